@@ -1,0 +1,41 @@
+#region
+
+using System.Windows.Forms;
+using DbConn;
+using DbConn.Base;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using Elvotor.Garmenix.Data.BUS;
+using Elvotor.Controls;
+using Elvotor.Data;
+using Elvotor.Form;
+using Elvotor.Resource;
+using Elvotor.Util.Base;
+using Zayko.Finance.CurrencyConverter;
+
+#endregion
+
+namespace Elvotor.Garmenix.Document {
+    public partial class frmDocST_SC : XtraForm {
+        #region Enums
+
+        /// <summary>
+        /// Where imported document lines come from: scanned barcodes, typed stock codes, or a
+        /// handheld data collector.
+        /// </summary>
+        private enum ImportType {
+            /// <summary>
+            /// Numbers are set explicitly, so reordering members keeps each one's value.
+            /// </summary>
+            Barcode = 0,
+            SKU = 1,
+            DataCollector = 2
+        } ;
+
+        #endregion
+    }
+}

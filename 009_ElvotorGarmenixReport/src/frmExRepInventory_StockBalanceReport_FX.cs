@@ -1,0 +1,172 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.ComponentModel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraBars;
+using DevExpress.XtraTreeList.Nodes;
+using Elvotor.Base.Master;
+using Elvotor.Data;
+using Elvotor.Util;
+using Elvotor.Controls;
+using Elvotor.Resource;
+using Elvotor.User;
+
+namespace Elvotor.Garmenix.Report
+{
+    public partial class frmExRepInventory_StockBalanceReport_FX : frmReportUI
+    {
+        private BarEditItem editDate;
+        private BarEditItem editBranch;
+        private BarEditItem editProductGroup;
+        private BarEditItem editReportOption;
+        private System.ComponentModel.IContainer components;
+
+        private string reportName = "Inventory_StockBalanceReport_FX";
+        private bool costVisible = PxUser.CurrentUser.CostVisible;
+        /// <summary>
+        /// Stays -1 until a group is picked with the product group button.
+        /// </summary>
+        private int gx_id = -1;
+
+        public frmExRepInventory_StockBalanceReport_FX()
+        {
+            InitializeComponent();
+            ReportKind = ReportKinds.Extra;
+            CreateMenuBar();
+            // Checks the options with values 0, 1, 3 and 4 and leaves 2 unchecked. This must run
+            // after CreateMenuBar, which creates editReportOption.
+            editReportOption.EditValue = "0, 1, 3, 4";
+
+            Load += new System.EventHandler(frmRepVat_SaleReport_Load);
+        }
+
+        public void GetAppearanceLanguage()
+        {
+            Text = PxResource.GetStringReport(reportName);
+        }
+
+        private void frmRepVat_SaleReport_Load(object sender, System.EventArgs e)
+        {
+            GetAppearanceLanguage();
+        }
+
+        private void CreateMenuBar()
+        {
+            BarEditItem editItem = CreateEditDate();
+            tools.LinksPersistInfo.Add(new LinkPersistInfo(editItem));
+            editDate = editItem;
+
+            editItem = CreateEditGetBranch(true);
+            tools.LinksPersistInfo.Add(new LinkPersistInfo(editItem));
+            editBranch = editItem;
+
+            RepositoryItemButtonEdit rItemButtonEdit = new RepositoryItemButtonEdit();
+            editItem = new BarEditItem(this.barManager, rItemButtonEdit);
+            editItem.Tag = "%ProductGroup";
+            editItem.PaintStyle = BarItemPaintStyle.Caption;
+            editItem.Width = 150;
+            rItemButtonEdit.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            rItemButtonEdit.ButtonClick += new ButtonPressedEventHandler(editProductGroup_ButtonClick);
+            tools.LinksPersistInfo.Add(new LinkPersistInfo(editItem));
+            editProductGroup = editItem;
+
+            editItem = new BarEditItem(this.barManager);
+            RepositoryItemCheckedComboBoxEdit rCheckedComboBoxEdit = new RepositoryItemCheckedComboBoxEdit();
+            rCheckedComboBoxEdit.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+                new DevExpress.XtraEditors.Controls.CheckedListBoxItem((object)0, "แสดงยอดศูนย์"),
+                new DevExpress.XtraEditors.Controls.CheckedListBoxItem((object)1, "แสดงยอดติดลบ"),
+                new DevExpress.XtraEditors.Controls.CheckedListBoxItem((object)2, "เฉพาะยอดติดลบ"),
+                new DevExpress.XtraEditors.Controls.CheckedListBoxItem((object)3, "แสดงแยกคลัง"),
+                new DevExpress.XtraEditors.Controls.CheckedListBoxItem((object)4, "แสดงหน่วยใหญ่หน่วยย่อย"),
+            });
+            rCheckedComboBoxEdit.ShowButtons = false;
+            rCheckedComboBoxEdit.ShowPopupCloseButton = false;
+            rCheckedComboBoxEdit.SelectAllItemVisible = false;
+            editItem.Edit = rCheckedComboBoxEdit;
+            editItem.Tag = "%Option";
+            editItem.PaintStyle = BarItemPaintStyle.Caption;
+            editItem.Width = 200;
+            tools.LinksPersistInfo.Add(new LinkPersistInfo(editItem));
+            editReportOption = editItem;
+            this.editReportOption.EditValueChanged += new EventHandler(editReportOption_EditValueChanged);
+
+            CreateEditReportLanguage();
+
+            BarButtonItem buttonItem = CreateButtonExecute();
+            buttonItem.ItemClick += new ItemClickEventHandler(ExecuteReport);
+            tools.LinksPersistInfo.Add(new LinkPersistInfo(buttonItem, true));
+        }
+
+        /// <summary>
+        /// Option 2 cannot be combined with options 0, 1 and 4. Checking it clears those three, and
+        /// the remaining checked items are written back to EditValue so the shown text matches.
+        /// </summary>
+        private void editReportOption_EditValueChanged(object sender, EventArgs e)
+        {
+            RepositoryItemCheckedComboBoxEdit editor = editReportOption.Edit as RepositoryItemCheckedComboBoxEdit;
+
+            if (editor.Items[2].CheckState == CheckState.Checked)
+            {
+                editor.Items[0].CheckState = CheckState.Unchecked;
+                editor.Items[1].CheckState = CheckState.Unchecked;
+                editor.Items[4].CheckState = CheckState.Unchecked;
+                editReportOption.EditValue = editor.GetCheckedItems();
+            }
+        }
+
+        private void editProductGroup_ButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            // Only the first returned group is used. A null or empty result keeps the previous
+            // group, name and hint.
+            DataRow[] groups = PxBaseMas.Product.Group.GetGroups(false);
+            if (groups != null && groups.Length > 0)
+            {
+                gx_id = PxConvert.ToInt32(groups[0]["Id"]);
+                editProductGroup.EditValue = PxConvert.ToString(groups[0]["GXName"]);
+                editProductGroup.Hint = PxConvert.ToString(groups[0]["FullPath"]);
+            }
+        }
+
+        private void ExecuteReport(object sender, ItemClickEventArgs e)
+        {
+            // With no branch chosen, the report falls back to the current user's branch.
+            if (editBranch.EditValue == null)
+            {
+                editBranch.EditValue = PxUser.CurrentUser.BH_Id;
+            }
+
+            // QueryData runs on a worker thread. The UI culture is copied to it so resource
+            // lookups there use the same language as the form.
+            StartReport();
+            System.Threading.Thread newThread = new System.Threading.Thread(QueryData);
+            newThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            newThread.Start();
+
+            // Pumps window messages while the worker is Running, so the form keeps repainting.
+            // StopReport runs once the worker's state is anything other than Running.
+            while (newThread.ThreadState == System.Threading.ThreadState.Running)
+                System.Windows.Forms.Application.DoEvents();
+
+            StopReport();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+        }
+    }
+}

@@ -1,0 +1,135 @@
+using System;
+using System.Windows.Forms;
+using System.Threading;
+
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+using Elvotor.Resource;
+using Elvotor.Util;
+using Elvotor.Data;
+using Elvotor.Form;
+using Elvotor.Controls;
+
+using FastReport;
+using FastReport.Data;
+using FastReport.Utils;
+using FastReport.Export.Pdf;
+using FastReport.Export.RichText;
+using FastReport.Export.Html;
+using FastReport.Export.Text;
+using FastReport.Export.OoXML;
+
+namespace Elvotor.Garmenix.Report
+{
+	public partial class frmExRepTreatment_BranchReport : frmReportUI
+	{
+		private BarEditItem editDate;
+		private BarEditItem editBranch;
+
+		public void GetAppearanceLanguage()
+		{
+			// reportName also serves as the resource key for the window title.
+			Text = PxResource.GetStringReport(reportName);
+		}
+
+		private void CreateMenuBar()
+		{
+			// get date range
+			var editRange = CreateEditDateRange();
+			tools.LinksPersistInfo.Add(new LinkPersistInfo(editRange));
+			editDate = editRange;
+			editDate.Tag = "%PerformDate";
+
+			// Default range is the whole current month; in a 30-day month that is day 1 through
+			// day 30.
+			SetStartDate(editRange, PxDate.FirstDayOfMonth(DateTime.Today));
+			SetEndDate(editRange, PxDate.LastDayOfMonth(DateTime.Today));
+
+			// get branch
+			var editBranch = CreateEditGetBranch(true);
+			editBranch.Tag = "%PerformBranch";
+			tools.LinksPersistInfo.Add(new LinkPersistInfo(editBranch));
+			// The local shadows the field, so this. is required; without it the field would stay
+			// null.
+			this.editBranch = editBranch;
+
+			// language
+			CreateEditReportLanguage();
+
+			// execute button
+			BarButtonItem barButtonExecute = CreateButtonExecute();
+			barButtonExecute.ItemClick += new ItemClickEventHandler(ExecuteReport);
+			// The true argument starts a new group, setting the execute button apart from the
+			// editors.
+			tools.LinksPersistInfo.Add(new LinkPersistInfo(barButtonExecute, true));
+		}
+
+		string reportName = "Treatment_BranchReport";
+
+		public frmExRepTreatment_BranchReport()
+		{
+			InitializeComponent();
+			ReportKind = ReportKinds.Extra;
+
+			CreateMenuBar();
+
+			Load += new EventHandler(frmExRepTreatment_BranchReport_Load);
+		}
+
+		#region events
+
+		private void frmExRepTreatment_BranchReport_Load(object sender, System.EventArgs e)
+		{
+			GetAppearanceLanguage();
+		}
+		
+		private void ExecuteReport(object sender, ItemClickEventArgs e)
+		{
+			StartReport();
+
+			Thread oThread = new Thread(new ThreadStart(this.QueryData));
+			// Copy the UI culture so culture-dependent text built in QueryData matches the
+			// screen's language.
+			oThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
+			oThread.Start();
+
+			// Wait for the thread to terminate.
+			while (oThread.ThreadState == ThreadState.Running)
+			{
+				// Give the GUI thread a chance to execute.
+				Application.DoEvents();
+			}
+			
+			// Runs on the UI thread after the wait loop ends, paired with StartReport above.
+			StopReport();
+		}
+
+		#endregion
+
+		#region Windows Form Designer generated code
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+		}
+		#endregion
+	}
+}

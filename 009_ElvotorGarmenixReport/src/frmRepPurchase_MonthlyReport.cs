@@ -1,0 +1,200 @@
+using System;
+using System.Windows.Forms;
+using System.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using Elvotor.Util;
+using Elvotor.Data;
+using Elvotor.Controls;
+using Elvotor.Resource;
+using Elvotor.Base.Document;
+using System.Threading;
+
+
+namespace Elvotor.Garmenix.Report
+{
+    public partial class frmRepPurchase_MonthlyReport : frmReportUI_Fx
+    {
+        /// <summary>
+        /// Drives the window title, the resource lookup for the printed report name and the
+        /// template file name built in the constructor.
+        /// </summary>
+        string reportName = "Purchase_MonthlyReport";
+        public void GetAppearanceLanguage() // เปลี่ยนภาษา
+        {
+            this.Text = PxResource.GetStringReport(reportName);
+        }
+
+        public frmRepPurchase_MonthlyReport()
+        {
+            InitializeComponent();
+
+            ReportKind = frmReportUI.ReportKinds.General;
+
+            CreateMenuBar();
+
+            // The .frx template must be in FR_ReportFormFolder under exactly this name, e.g.
+            // Purchase_MonthlyReport.frx.
+            FR_ReportFormFileName = FR_ReportFormFolder + @"\" + reportName + ".frx";
+
+            base.Load += new EventHandler(frmRepPurchase_MonthlyReport_Load);
+        }
+
+        void frmRepPurchase_MonthlyReport_Load(object sender, EventArgs e)
+        {
+            GetAppearanceLanguage();
+
+            // Front office users get only their current branch, with the editor locked and hidden
+            // so the selection cannot be changed.
+            if (IsFront) // FrontOffice 
+            {
+                SetBranchEditToCurrentBranchId(editBranch);  // กำหนดให้แสดง BranchId เท่ากับ CurremtBranchId
+                editBranch.Enabled = false;
+                editBranch.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            }
+        }
+
+        DevExpress.XtraBars.BarEditItem editMonthYear;
+        DevExpress.XtraBars.BarEditItem editBranch;
+
+        private void CreateMenuBar()  // Create Menu
+        {
+            BarEditItem edit = CreateEditMonthYearRange();   // กำหนด Array สำหรับใน ComboBox [MMMM yyyy,....] เพื่อเลือกเดือน
+            tools.LinksPersistInfo.Add(new LinkPersistInfo(edit));
+            editMonthYear = edit;
+
+            edit = CreateEditGetBranch(true);
+            tools.LinksPersistInfo.Add(new LinkPersistInfo(edit));
+            editBranch = edit;
+
+            CreateEditReportLanguage();
+
+            BarButtonItem exucute = CreateButtonExecute();
+            exucute.ItemClick += new ItemClickEventHandler(ExecuteReport);
+            tools.LinksPersistInfo.Add(new LinkPersistInfo(exucute, true));  // กำหนดปุ่ม
+            ExucuteBarItem = exucute;
+        }
+
+        void ExecuteReport(object sender, ItemClickEventArgs e)
+        {
+            StartReport();
+
+            Thread queryDataThread = new Thread(QueryData); 
+            // Copies the form's UI culture so anything in QueryData that reads CurrentUICulture
+            // sees the same culture as the form.
+            queryDataThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
+            queryDataThread.Start();
+            // Pumps UI messages while the worker runs. The loop also ends when QueryData aborts
+            // itself on a failed query or on empty data.
+            while (queryDataThread.ThreadState == System.Threading.ThreadState.Running) // wait until QueryData finish
+                System.Windows.Forms.Application.DoEvents();
+
+            StopReport();
+
+            try
+            {
+                // With AutoShrink off, shrink settings are cleared and the pages are prepared here
+                // before Show.
+                if (!AutoShrink)
+                {
+                    PxBaseDoc.Printing.ClearAutoShrink(report.ChildObjects);
+                    report.Prepare();
+                }
+
+                report.Preview = previewControl;
+                report.Show();
+                previewControl.Focus();
+                SendKeys.Send("{DOWN}");                
+            }
+            catch
+            {
+                // Any exception while preparing or showing reloads the template and opens it in
+                // the designer instead of the preview.
+                report.Load(FR_ReportFormFileName);
+                report.Design();
+            }
+        }
+
+        void QueryData()
+        {
+            // An empty branch selection copies every MAS_BH id, otherwise only the selected ids.
+            // @TableXX_Id and @TableU_MP go to the procedure empty. @Table must match the column
+            // order and types that sp_Rep_Purchase returns for 'SummaryBy=Month', or INSERT EXEC
+            // fails. A prefix of E selects EBHName as BHName and EMonth as MonthName.
+            string query = @" 
+                DECLARE @TableBH_Id TableTypeBH_Id
+                INSERT	@TableBH_Id SELECT Id FROM MAS_BH " +
+                (GetBranchIsEmpty(editBranch) ? "" : " WHERE Id IN(" + PxConvert.ToStringComma(GetBranchSelectedIds(editBranch)) + ")") +
+                @"
+
+                DECLARE @TableXX_Id TableTypeXX_Id 
+
+                DECLARE @TableU_MP TableTypeU_MP 
+            
+                DECLARE	@Table TABLE
+	            (
+		            BH_Id		int, 
+		            TBHName		varchar(20), 
+		            EBHName		varchar(20), 
+		            AYear		int,
+		            AMonth		int,
+		            TMonth		varchar(30),
+		            EMonth		varchar(30),
+		            Qty			decimal(19,6),
+		            Subtotal	decimal(19,6),
+		            DiscountAmt	decimal(19,6),
+		            Total		decimal(19,6),
+		            VatAmt		decimal(19,6),
+		            Net			decimal(19,6),
+		            Val			decimal(19,6),
+		            ValReturn	decimal(19,6),
+		            QtyPurch	decimal(19,6),		
+		            TransPurch	decimal(19,6),
+		            TransReturn	decimal(19,6)
+	            )	
+                INSERT  @Table
+                EXEC    sp_Rep_Purchase " +
+                        PxSQL.ToDate(GetStartDate(editMonthYear)) + " , " + PxSQL.ToDate(GetEndDate(editMonthYear)) +
+                        @",@TableBH_Id, @TableXX_Id, @TableU_MP, 'SummaryBy=Month'
+
+                SELECT  " + ReportLanguagePrefix + @"BHName BHName, " +
+                            ReportLanguagePrefix + @"Month MonthName, * FROM @Table ORDER BY "
+                            + ReportLanguagePrefix + "BHName, BH_Id, AYear, AMonth,"
+                            + ReportLanguagePrefix + "Month ";
+
+            PxDb db = new PxDb();
+            PxData d = new PxData(db);
+            DataSet ds = d.GetDataSet(query);
+
+            // ds is tested for null first, so a failed query never reaches Tables[0].
+            if (ds == null || PxReport.AlertNoReportData((ds.Tables[0].Rows.Count == 0), this.Text))  // Query ผิดพลาด หรือไม่พบข้อมูล
+            {
+                Thread.CurrentThread.Abort();   // สั่งหยุด thread นี้
+                return;
+            }
+
+            if (!PxReport.LoadReportForm(report, FR_ReportFormFileName))  // โหลด File frx ***
+                return;
+
+            // ตั้งค่ารายงาน
+            DataTable dtMaster = ds.Tables[0];
+            // "MASTER" is the data source name the template binds to, and the name enabled at the
+            // end.
+            dtMaster.TableName = "MASTER";
+
+            report.RegisterData(ds); // ส่งข้อมูลไปออกรายงาน
+
+            // These parameter names must match the ones declared in the template.
+            report.SetParameterValue("ReportLanguage", (int)ReportLanguage);
+            report.SetParameterValue("ReportName", PxResource.GetStringReport(reportName, ReportLanguage));
+            report.SetParameterValue("ReportDate", GetMonthYearString(editMonthYear));
+
+            SetReportElementText(report.ChildObjects, ReportLanguage);
+
+            // The table is looked up by the name set before RegisterData, so this has to come
+            // after registration.
+            report.GetDataSource("MASTER").Enabled = true;
+        }
+    }
+}

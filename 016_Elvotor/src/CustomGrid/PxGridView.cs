@@ -1,0 +1,235 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Registrator;
+using DevExpress.XtraGrid.Repository;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace CustomGrid
+{
+    /// <summary>
+    /// <see cref="GridView"/>のカスタムグリッドビュークラス
+    /// </summary>
+    public class PxGridView : GridView
+    {
+        private bool newItemRowActAsBarButton;
+        private bool numberRowIndicator;
+
+
+        /// <summary>
+        /// Only this constructor hooks MouseMove; the registrator path that passes a grid gets no
+        /// hover tracking.
+        /// </summary>
+        public PxGridView()
+            : this(null)
+        {
+            this.MouseMove += this.PxGridView_MouseMove;
+        }
+
+        public PxGridView(DevExpress.XtraGrid.GridControl grid)
+            : base(grid)
+        {
+        }
+
+        /// <summary>
+        /// ビュー名を取得する。
+        /// </summary>
+        protected override string ViewName
+        {
+            get { return "PxGridView"; }
+        }
+
+        /// <summary>
+        /// 選択しているデータ行の行ハンドルを取得する。
+        /// </summary>
+        /// <returns>行ハンドルの配列</returns>
+        public int[] GetSelectedRowsOfDataRow()
+        {
+            // Group rows and the new-item row are dropped from the selection.
+            int[] rows = GetSelectedRows();
+            List<int> dataRows = new List<int>();
+            foreach (int row in rows)
+            {
+                if (this.IsDataRow(row))
+                    dataRows.Add(row);
+            }
+            return dataRows.ToArray();
+        }
+
+        /// <summary>
+        /// 指定した行ハンドルの配列からデータ行を持つ<see cref="DataRow"/>の配列を取得する。
+        /// </summary>
+        /// <param name="rowHandles">行ハンドルの配列</param>
+        /// <returns><see cref="DataRow"/>の配列</returns>
+        public DataRow[] GetDataRows(int[] rowHandles)
+        {
+            int cnt = 0;
+            // Sized to the input, so skipped handles leave nulls at the end of the array.
+            DataRow[] dataRows = new DataRow[rowHandles.Length];
+            foreach (int row in rowHandles)
+            {
+                if (this.IsDataRow(row))
+                    dataRows[cnt++] = this.GetDataRow(row);
+            }
+            return dataRows;
+        }
+
+        /// <summary>
+        /// 指定した<see cref="DataRow"/>の行ハンドルを取得する
+        /// </summary>
+        /// <param name="row"><see cref="DataRow"/></param>
+        /// <returns>成功した場合は行ハンドル<br/>
+        /// 失敗した場合は<see cref="int.MinValue"/></returns>
+        public int GetRowHandleByDataRow(DataRow row)
+        {
+            // Searches only visible data rows; a row not found gives int.MinValue, and a null row
+            // throws.
+            for (int i = 0; i < DataRowCount; i++)
+            {
+                if (row.Equals(GetDataRow(i)))
+                    return i;
+            }
+            return int.MinValue;
+        }
+
+        #region NewItemRowActAnBarButton
+
+        /// <summary>
+        /// NewItemRowボタンの動作が設定されているかどうかを取得または設定し<br />
+        /// 動作が設定されている場合は<see cref="true" />以外は<see cref="false" />
+        /// </summary>
+        public bool NewItemRowActAsBarButton
+        {
+            get { return this.newItemRowActAsBarButton; }
+            set { SetNewItemRowAsBarButton(value); }
+        }
+
+        /// <summary>
+        /// Turning the mode off clears the flag but leaves the look and options set when it was on.
+        /// </summary>
+        private void SetNewItemRowAsBarButton(bool value)
+        {
+            this.newItemRowActAsBarButton = value;
+            if (newItemRowActAsBarButton)
+            {
+                Appearance.FocusedRow.BackColor = Color.DodgerBlue;
+                Appearance.FocusedRow.Options.UseBackColor = true;
+
+                Appearance.HorzLine.BackColor = Color.DimGray;
+                Appearance.HorzLine.Options.UseBackColor = true;
+
+                Appearance.VertLine.BackColor = Color.DimGray;
+                Appearance.VertLine.Options.UseBackColor = true;
+                
+                Appearance.EvenRow.BackColor = Color.WhiteSmoke;
+                Appearance.EvenRow.Options.UseBackColor = true;
+                OptionsView.EnableAppearanceEvenRow = true;
+
+                FocusRectStyle = DrawFocusRectStyle.CellFocus;
+                // With the row acting as a button, adding and editing in the grid are off and the
+                // row sits on top.
+                OptionsBehavior.AllowAddRows = DevExpress.Utils.DefaultBoolean.False;
+                OptionsBehavior.Editable = false;
+                OptionsSelection.EnableAppearanceFocusedCell = false;
+                OptionsView.NewItemRowPosition = NewItemRowPosition.Top;
+            }
+            GridControl.Refresh();
+        }
+
+        #endregion
+
+        #region NumberRowIndicator
+
+        /// <summary>
+        /// 行インジケータに行番号を表示するオプションが有効になっているかどうかを取得または設定し<br />
+        /// 有効になっている場合は<see cref="true" />以外は<see cref="false" />
+        /// </summary>
+        public bool NumberRowIndicator
+        {
+            get { return this.numberRowIndicator; }
+            set { SetNumberRowIndicator(value); }
+        }
+
+        /// <summary>
+        /// Each true adds another subscription; false removes one.
+        /// </summary>
+        private void SetNumberRowIndicator(bool value)
+        {
+            this.numberRowIndicator = value;
+            if (numberRowIndicator)
+            {
+                this.CustomDrawRowIndicator += this.view_CustomDrawRowIndicator;
+            }
+            else
+            {
+                this.CustomDrawRowIndicator -= this.view_CustomDrawRowIndicator;
+            }
+        }
+
+        private void view_CustomDrawRowIndicator(object sender, RowIndicatorCustomDrawEventArgs e)
+        {
+            if (e.Info.IsRowIndicator)
+            {
+                // Handles are zero based, so handle 0 shows "1"; negative handles show "*".
+                e.Info.DisplayText = e.RowHandle < 0 ? "*" : Convert.ToString(e.RowHandle + 1);
+                SizeF s = e.Cache.Graphics.MeasureString(">" + e.Info.DisplayText, e.Appearance.Font);
+                Size size = Size.Round(s);
+                int width = size.Width + 4;
+                // Width only grows, keeping room for the widest number seen so far.
+                if (width > IndicatorWidth)
+                {
+                    IndicatorWidth = width;
+                }
+            }
+        }
+
+        #endregion
+
+        #region NewItenmRow mouse state
+
+        private bool newItemRowMouseOvering;
+
+        /// <summary>
+        /// マウスポインタが新規行にあるかどうかを取得する
+        /// </summary>
+        public bool NewItemRowMouseOvering
+        {
+            get { return this.newItemRowMouseOvering; }
+        }
+
+        /// <summary>
+        /// Changes cursor and refreshes only on a state change, not on each mouse move.
+        /// </summary>
+        private void SetNewItemRowMouseOvering(bool value)
+        {
+            if (newItemRowMouseOvering != value)
+            {
+                this.newItemRowMouseOvering = value;
+                if (newItemRowMouseOvering)
+                {
+                    GridControl.Cursor = Cursors.Hand;
+                }
+                else
+                {
+                    GridControl.Cursor = Cursors.Default;
+                }
+                GridControl.Refresh();
+            }
+        }
+
+        #endregion
+
+        private void PxGridView_MouseMove(object sender, MouseEventArgs e)
+        {
+            // Hover state is tracked only when the new-item row acts as a button.
+            if(!this.newItemRowActAsBarButton) return;
+
+            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info = this.CalcHitInfo(e.X, e.Y);
+            SetNewItemRowMouseOvering(IsNewItemRow(info.RowHandle));
+        }
+    }
+}
