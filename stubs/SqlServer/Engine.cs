@@ -1,0 +1,499 @@
+// Stand-in for Microsoft SQL Server (stubs/SqlServer): runs T-SQL batches statement by statement on a
+// SQLite database file. This is a stand-in, not SQL Server.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using Microsoft.Data.Sqlite;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+
+namespace Elvotor.Stubs.SqlServer
+{
+    internal sealed class ColumnMeta
+    {
+        public string Name;
+        public SqlType Type;
+        public bool Identity;
+        public bool Nullable = true;
+        public bool Key;
+    }
+
+    internal sealed class TableMeta
+    {
+        public string Name;
+        public List<ColumnMeta> Columns = new List<ColumnMeta>();
+        public ColumnMeta Find(string name) { return this.Columns.FirstOrDefault(c => c.Name.Equals(name, StringComparison.OrdinalIgnoreCase)); }
+        public ColumnMeta IdentityColumn { get { return this.Columns.FirstOrDefault(c => c.Identity); } }
+    }
+
+    /// <summary>Where the replies of one request go: result sets, messages and DONE tokens.</summary>
+    internal sealed class Output
+    {
+        public TdsWriter W = new TdsWriter();
+        public bool Rpc;
+        /// <summary>INSERT..EXEC: result rows are kept here instead of going to the client.</summary>
+        public bool Capture;
+        public List<object[]> CapturedRows = new List<object[]>();
+
+        public void ResultSet(Engine e, Frame f, List<ResultColumn> cols, List<object[]> rows)
+        {
+            if (this.Capture) { this.CapturedRows.AddRange(rows); return; }
+            this.W.ColMetadata(cols, e.Browse);
+            if (!e.FmtOnly) foreach (var r in rows) this.W.Row(cols, r);
+            this.Done(e, f, 0xC1, e.FmtOnly ? 0 : rows.Count);
+        }
+
+        public void Done(Engine e, Frame f, int curCmd, long count)
+        {
+            bool inProc = f.InProc || this.Rpc;
+            int status = 0x01 | (e.NoCount || count < 0 ? 0 : 0x10);
+            this.W.Done((byte)(inProc ? 0xFF : 0xFD), status, curCmd, Math.Max(0, count));
+        }
+
+        public bool CollectErrors;
+        public List<SqlError> Errors = new List<SqlError>();
+
+        public void Error(SqlError err, Frame f)
+        {
+            if (this.CollectErrors) this.Errors.Add(err);
+            this.W.Message(true, err.Number, err.State, err.Class, err.Message, err.Proc ?? f?.ProcName, err.Line);
+            this.W.Done((byte)((f != null && f.InProc) || this.Rpc ? 0xFF : 0xFD), 0x01 | 0x02, 0, 0);
+        }
+
+        public void Info(string text, Frame f)
+        {
+            this.W.Message(false, 0, 1, 0, text, f?.ProcName, 1);
+        }
+    }
+
+    /// <summary>One client session: its SQLite connection, transaction count, options and batch interpreter.</summary>
+    internal sealed partial class Engine : IDisposable
+    {
+        private static readonly ConcurrentDictionary<string, TSqlScript> ParseCache = new ConcurrentDictionary<string, TSqlScript>();
+        private static readonly ConcurrentDictionary<string, int> SchemaVersions = new ConcurrentDictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+
+        public readonly string DataDir;
+        public SqliteConnection Conn;
+        public string Database;
+        public string LoginDatabase;
+        public string AppName = "";
+        public int TranCount;
+        public object Identity;
+        public bool NoCount, FmtOnly, Browse;
+        public Output Out = new Output();
+        public int Spid;
+        private int tryDepth;
+        private int tempCounter;
+        private int schemaVersion = -1;
+        private readonly Dictionary<string, TableMeta> metaCache = new Dictionary<string, TableMeta>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, TableMeta> tempMeta = new Dictionary<string, TableMeta>(StringComparer.OrdinalIgnoreCase);
+        private Dictionary<string, string> objectTypes;
+
+        public Engine(string dataDir, int spid)
+        {
+            this.DataDir = dataDir;
+            this.Spid = spid;
+        }
+
+        #region databases
+
+        public string FileOf(string db)
+        {
+            return Path.Combine(this.DataDir, db + ".db");
+        }
+
+        public bool DatabaseExists(string db)
+        {
+            return File.Exists(this.FileOf(db));
+        }
+
+        public static readonly object CreateLock = new object();
+
+        public void CreateDatabase(string db)
+        {
+            lock (CreateLock)
+            {
+                if (this.DatabaseExists(db)) throw new SqlError(1801, 16, "Database '" + db + "' already exists. Choose a different database name.");
+                using (var c = new SqliteConnection("Data Source=" + this.FileOf(db)))
+                {
+                    c.Open();
+                    using (var cmd = c.CreateCommand())
+                    {
+                        cmd.CommandText = "PRAGMA journal_mode=WAL; CREATE TABLE __columns(tbl TEXT COLLATE NOCASE, col TEXT COLLATE NOCASE, ord INTEGER, type TEXT, isidentity INTEGER, nullable INTEGER, pk INTEGER); "
+                            + "CREATE TABLE __objects(name TEXT PRIMARY KEY COLLATE NOCASE, type TEXT, definition TEXT);";
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+
+        public void Use(string db)
+        {
+            if (!this.DatabaseExists(db))
+            {
+                if (db.Equals("master", StringComparison.OrdinalIgnoreCase) || db.Equals("tempdb", StringComparison.OrdinalIgnoreCase))
+                {
+                    lock (CreateLock) { if (!this.DatabaseExists(db)) this.CreateDatabase(db); }
+                }
+                else throw new SqlError(911, 16, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.") { AbortBatch = true };
+            }
+            this.Conn?.Dispose();
+            this.Conn = new SqliteConnection("Data Source=" + this.FileOf(db) + ";Pooling=False");
+            this.Conn.Open();
+            // A double-quoted name that is no column is an error, as in SQL Server, not a string.
+            SQLitePCL.raw.sqlite3_db_config(this.Conn.Handle, 1013, 0, out int _);
+            SQLitePCL.raw.sqlite3_db_config(this.Conn.Handle, 1014, 0, out int _);
+            Functions.Register(this);
+            this.Exec("PRAGMA busy_timeout=30000; PRAGMA journal_mode=WAL; PRAGMA case_sensitive_like=OFF;");
+            this.Database = Path.GetFileNameWithoutExtension(this.FileOf(db));
+            foreach (var name in Directory.GetFiles(this.DataDir, "*.db"))
+            {
+                string n = Path.GetFileNameWithoutExtension(name);
+                if (n.Equals(db, StringComparison.OrdinalIgnoreCase)) this.Database = n;
+            }
+            this.TranCount = 0;
+            this.tempMeta.Clear();
+            this.metaCache.Clear();
+            this.objectTypes = null;
+            this.schemaVersion = -1;
+        }
+
+        public List<string> DatabaseNames()
+        {
+            return Directory.GetFiles(this.DataDir, "*.db").Select(Path.GetFileNameWithoutExtension).OrderBy(n => n, StringComparer.OrdinalIgnoreCase).ToList();
+        }
+
+        public void Dispose()
+        {
+            try { if (this.TranCount > 0) this.Exec("ROLLBACK"); } catch (Exception) { }
+            this.Conn?.Dispose();
+        }
+
+        /// <summary>What sp_reset_connection does when a pooled connection is taken again.</summary>
+        public void Reset()
+        {
+            if (this.TranCount > 0) { try { this.Exec("ROLLBACK"); } catch (SqliteException) { } this.TranCount = 0; }
+            foreach (var t in this.tempMeta.Keys.ToList()) { try { this.Exec("DROP TABLE IF EXISTS temp." + Translator.Quote(t)); } catch (SqliteException) { } }
+            this.tempMeta.Clear();
+            this.NoCount = this.FmtOnly = this.Browse = false;
+            if (this.LoginDatabase != null && !this.LoginDatabase.Equals(this.Database, StringComparison.OrdinalIgnoreCase)) this.Use(this.LoginDatabase);
+        }
+
+        #endregion
+
+        #region metadata
+
+        private void CheckSchemaVersion()
+        {
+            int v = SchemaVersions.GetOrAdd(this.Database, 0);
+            if (v != this.schemaVersion)
+            {
+                this.metaCache.Clear();
+                this.objectTypes = null;
+                this.schemaVersion = v;
+            }
+        }
+
+        public void SchemaChanged()
+        {
+            SchemaVersions.AddOrUpdate(this.Database, 1, (k, v) => v + 1);
+        }
+
+        public TableMeta Meta(string table)
+        {
+            if (table == null) return null;
+            if (this.tempMeta.TryGetValue(table, out TableMeta tm)) return tm;
+            this.CheckSchemaVersion();
+            if (this.metaCache.TryGetValue(table, out tm)) return tm;
+            tm = null;
+            using (var cmd = this.Conn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT col, type, isidentity, nullable, pk FROM __columns WHERE tbl = @t ORDER BY ord";
+                cmd.Parameters.AddWithValue("@t", table);
+                using (var r = cmd.ExecuteReader())
+                {
+                    while (r.Read())
+                    {
+                        if (tm == null) tm = new TableMeta { Name = table };
+                        tm.Columns.Add(new ColumnMeta { Name = r.GetString(0), Type = SqlType.Parse(r.GetString(1)), Identity = r.GetInt64(2) != 0, Nullable = r.GetInt64(3) != 0, Key = r.GetInt64(4) != 0 });
+                    }
+                }
+            }
+            if (tm == null)
+            {
+                // A view or a table made outside CREATE TABLE: its SQLite declared types.
+                using (var cmd = this.Conn.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT name, type, \"notnull\", pk FROM pragma_table_info(@t)";
+                    cmd.Parameters.AddWithValue("@t", table);
+                    using (var r = cmd.ExecuteReader())
+                    {
+                        while (r.Read())
+                        {
+                            if (tm == null) tm = new TableMeta { Name = table };
+                            string type = r.IsDBNull(1) ? "" : r.GetString(1);
+                            tm.Columns.Add(new ColumnMeta { Name = r.GetString(0), Type = type == "" ? null : SafeType(type), Nullable = r.GetInt64(2) == 0, Key = r.GetInt64(3) != 0 });
+                        }
+                    }
+                }
+            }
+            this.metaCache[table] = tm;
+            return tm;
+        }
+
+        private static SqlType SafeType(string type)
+        {
+            try
+            {
+                var t = SqlType.Parse(type);
+                if (t.Name == "integer" || t.Name == "int") return SqlType.Parse("int");
+                if (t.Name == "real") return SqlType.Parse("float");
+                if (t.Name == "blob") return SqlType.Parse("varbinary(max)");
+                if (t.IsString || t.IsNumeric || t.IsDate || t.IsBinary || t.Name == "uniqueidentifier") return t;
+                return null;
+            }
+            catch (Exception) { return null; }
+        }
+
+        /// <summary>Object type of a stored procedure, function, type or view; null when none.</summary>
+        public string ObjectType(string name)
+        {
+            this.CheckSchemaVersion();
+            if (this.objectTypes == null)
+            {
+                this.objectTypes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                using (var cmd = this.Conn.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT name, type FROM __objects";
+                    using (var r = cmd.ExecuteReader()) while (r.Read()) this.objectTypes[r.GetString(0)] = r.GetString(1);
+                }
+            }
+            return this.objectTypes.TryGetValue(name, out string t) ? t : null;
+        }
+
+        public bool IsUserFunction(string name)
+        {
+            return this.ObjectType(name) == "FN";
+        }
+
+        public string ObjectDefinition(string name)
+        {
+            using (var cmd = this.Conn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT definition FROM __objects WHERE name = @n";
+                cmd.Parameters.AddWithValue("@n", name);
+                return cmd.ExecuteScalar() as string;
+            }
+        }
+
+        public static TSqlScript Parse(string text, out IList<ParseError> errors)
+        {
+            if (ParseCache.TryGetValue(text, out TSqlScript cached)) { errors = new List<ParseError>(); return cached; }
+            var parser = new TSql160Parser(true);
+            using (var reader = new StringReader(text))
+            {
+                var script = parser.Parse(reader, out errors) as TSqlScript;
+                if (errors.Count == 0 && text.Length < 200000) ParseCache[text] = script;
+                return script;
+            }
+        }
+
+        #endregion
+
+        #region SQLite helpers
+
+        public int Exec(string sql, List<SqliteParameter> ps = null)
+        {
+            using (var cmd = this.Conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                if (ps != null) foreach (var p in ps) cmd.Parameters.Add(p);
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        public object Scalar(string sql, List<SqliteParameter> ps = null)
+        {
+            using (var cmd = this.Conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                if (ps != null) foreach (var p in ps) cmd.Parameters.Add(p);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private static readonly Regex StoredDate = new Regex(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2}\.\d{3}$");
+
+        /// <summary>Runs a query and types its columns as SQL Server would declare them.</summary>
+        public List<ResultColumn> Query(string sql, List<SqliteParameter> ps, Dictionary<string, SqlType> hints, out List<object[]> rows)
+        {
+            rows = new List<object[]>();
+            using (var cmd = this.Conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                if (ps != null) foreach (var p in ps) cmd.Parameters.Add(p);
+                using (var r = cmd.ExecuteReader())
+                {
+                    var cols = new List<ResultColumn>();
+                    DataTable schema = null;
+                    try { schema = r.FieldCount > 0 ? r.GetSchemaTable() : null; } catch (Exception) { }
+                    for (int i = 0; i < r.FieldCount; i++)
+                    {
+                        var col = new ResultColumn { Name = r.GetName(i) };
+                        string baseTable = schema != null && schema.Rows[i]["BaseTableName"] is string bt && bt != "" ? bt : null;
+                        string baseCol = schema != null && schema.Rows[i]["BaseColumnName"] is string bc && bc != "" ? bc : null;
+                        if (hints != null && hints.TryGetValue(col.Name, out SqlType hinted) && hinted != null) col.Type = hinted;
+                        if (baseTable != null && baseCol != null && !baseTable.StartsWith("__"))
+                        {
+                            var cm = this.Meta(baseTable)?.Find(baseCol);
+                            if (cm != null)
+                            {
+                                if (col.Type == null) col.Type = cm.Type;
+                                col.Identity = cm.Identity;
+                                col.Nullable = cm.Nullable;
+                                col.Key = cm.Key;
+                                col.Table = baseTable.StartsWith("#") || baseTable.StartsWith("@") ? null : baseTable;
+                                col.BaseColumn = cm.Name;
+                            }
+                        }
+                        if (col.Type == null)
+                        {
+                            string decl = null;
+                            try { decl = r.GetDataTypeName(i); } catch (Exception) { }
+                            if (!string.IsNullOrEmpty(decl)) col.Type = SafeType(decl);
+                            if (col.Type != null && col.Type.Name == "int" && !decl.Equals("int", StringComparison.OrdinalIgnoreCase) && !decl.Equals("integer", StringComparison.OrdinalIgnoreCase)) col.Type = null;
+                        }
+                        cols.Add(col);
+                    }
+                    var raw = new List<object[]>();
+                    while (r.Read())
+                    {
+                        var vals = new object[r.FieldCount];
+                        r.GetValues(vals);
+                        raw.Add(vals);
+                    }
+                    for (int i = 0; i < cols.Count; i++)
+                    {
+                        if (cols[i].Type != null) continue;
+                        cols[i].Type = InferType(raw, i);
+                    }
+                    foreach (var vals in raw)
+                    {
+                        var row = new object[cols.Count];
+                        for (int i = 0; i < cols.Count; i++) row[i] = Values.FromStorage(vals[i], cols[i].Type);
+                        rows.Add(row);
+                    }
+                    return cols;
+                }
+            }
+        }
+
+        private static SqlType InferType(List<object[]> rows, int i)
+        {
+            bool anyLong = false, anyDouble = false, anyText = false, anyBlob = false, big = false, allDates = true;
+            int maxLen = 1;
+            foreach (var row in rows)
+            {
+                var v = row[i];
+                switch (v)
+                {
+                    case long l: anyLong = true; if (l > int.MaxValue || l < int.MinValue) big = true; break;
+                    case double _: anyDouble = true; break;
+                    case string s: anyText = true; maxLen = Math.Max(maxLen, s.Length); if (!StoredDate.IsMatch(s)) allDates = false; break;
+                    case byte[] _: anyBlob = true; break;
+                }
+            }
+            if (anyBlob) return SqlType.Parse("varbinary(max)");
+            if (anyText) return allDates && !anyLong && !anyDouble ? SqlType.Parse("datetime") : SqlType.Parse(maxLen > 4000 ? "nvarchar(max)" : "nvarchar(4000)");
+            if (anyDouble) return SqlType.Parse("float");
+            if (anyLong) return SqlType.Parse(big ? "bigint" : "int");
+            return SqlType.Parse("int");
+        }
+
+        public SqlError MapError(SqliteException ex)
+        {
+            string m = ex.Message;
+            int p = m.IndexOf("SQLite Error ", StringComparison.Ordinal);
+            if (p >= 0) { int q = m.IndexOf(": ", p, StringComparison.Ordinal); if (q > 0) m = m.Substring(q + 2).Trim('\'', ' ', '.'); }
+            Match mm;
+            if ((mm = Regex.Match(m, @"no such table: (?:\w+\.)?(.+)")).Success) return new SqlError(208, 16, "Invalid object name '" + mm.Groups[1].Value + "'.");
+            if ((mm = Regex.Match(m, @"no such column: (.+)")).Success) return new SqlError(207, 16, "Invalid column name '" + mm.Groups[1].Value.Split('.').Last() + "'.");
+            if ((mm = Regex.Match(m, @"UNIQUE constraint failed: (\S+?)\.")).Success) return new SqlError(2627, 14, "Violation of PRIMARY KEY constraint 'PK_" + mm.Groups[1].Value + "'. Cannot insert duplicate key in object 'dbo." + mm.Groups[1].Value + "'.");
+            if ((mm = Regex.Match(m, @"NOT NULL constraint failed: (\S+?)\.(\S+)")).Success) return new SqlError(515, 16, "Cannot insert the value NULL into column '" + mm.Groups[2].Value + "', table '" + this.Database + ".dbo." + mm.Groups[1].Value + "'; column does not allow nulls. INSERT fails.");
+            if (m.Contains("FOREIGN KEY")) return new SqlError(547, 16, "The statement conflicted with a FOREIGN KEY constraint.");
+            if ((mm = Regex.Match(m, @"no such function: (\S+)")).Success) return new SqlError(195, 15, "'" + mm.Groups[1].Value + "' is not a recognized built-in function name.");
+            if (ex.InnerException is SqlError inner) return inner;
+            if (m.Contains("database is locked")) return new SqlError(1222, 16, "Lock request time out period exceeded.");
+            return new SqlError(8180, 16, m);
+        }
+
+        #endregion
+
+        #region system views
+
+        /// <summary>The rows of sys.* and INFORMATION_SCHEMA views the code reads, as an inline subquery.</summary>
+        public string SystemView(string name)
+        {
+            switch (name.ToLowerInvariant())
+            {
+                case "databases":
+                    {
+                        var parts = this.DatabaseNames().Select((n, i) => "SELECT '" + n.Replace("'", "''") + "' AS name, " + (i + 1) + " AS database_id, " + (i + 1) + " AS dbid, '2020-01-01 00:00:00.000' AS create_date, '2020-01-01 00:00:00.000' AS crdate, 0 AS is_broker_enabled, 0 AS state, 'ONLINE' AS state_desc, 150 AS compatibility_level, '" + this.FileOf(n).Replace("'", "''") + "' AS filename");
+                        return "(" + string.Join(" UNION ALL ", parts) + ")";
+                    }
+                case "database_files":
+                    return "(SELECT 1 AS file_id, 0 AS type, '" + this.Database.Replace("'", "''") + "' AS name, '" + Path.GetFullPath(this.FileOf(this.Database)).Replace("'", "''") + "' AS physical_name UNION ALL SELECT 2, 1, '"
+                        + this.Database.Replace("'", "''") + "_log', '" + Path.GetFullPath(this.FileOf(this.Database)).Replace("'", "''") + "-wal')";
+                case "objects":
+                case "tables":
+                case "views":
+                case "procedures":
+                    {
+                        string filter = name.ToLowerInvariant() == "tables" ? " WHERE type = 'U'" : name.ToLowerInvariant() == "views" ? " WHERE type = 'V'" : name.ToLowerInvariant() == "procedures" ? " WHERE type = 'P'" : "";
+                        return "(SELECT * FROM (SELECT name, t_object_id(name) AS object_id, t_object_id(name) AS id, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS type, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS xtype, 1 AS schema_id FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT LIKE 'sqlite%' "
+                            + "UNION ALL SELECT name, t_object_id(name), t_object_id(name), type, type, 1 FROM __objects WHERE type <> 'V')" + filter + ")";
+                    }
+                case "columns":
+                case "syscolumns":
+                    return "(SELECT t_object_id(tbl) AS object_id, t_object_id(tbl) AS id, col AS name, ord AS column_id, isidentity AS is_identity, nullable AS is_nullable, type AS type_name FROM __columns)";
+                case "information_schema.tables":
+                    return "(SELECT '" + this.Database.Replace("'", "''") + "' AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'table' THEN 'BASE TABLE' ELSE 'VIEW' END AS TABLE_TYPE FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT LIKE 'sqlite%')";
+                case "information_schema.columns":
+                    return "(SELECT '" + this.Database.Replace("'", "''") + "' AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, tbl AS TABLE_NAME, col AS COLUMN_NAME, ord AS ORDINAL_POSITION, CASE nullable WHEN 1 THEN 'YES' ELSE 'NO' END AS IS_NULLABLE, type AS DATA_TYPE FROM __columns)";
+                case "information_schema.routines":
+                    return "(SELECT name AS ROUTINE_NAME, CASE type WHEN 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END AS ROUTINE_TYPE, definition AS ROUTINE_DEFINITION FROM __objects WHERE type IN ('P','FN','TF','IF'))";
+            }
+            throw new SqlError(208, 16, "Invalid object name 'sys." + name + "'.");
+        }
+
+        public object GlobalVariable(string name, Frame f)
+        {
+            switch (name.ToUpperInvariant())
+            {
+                case "@@IDENTITY": return this.Identity;
+                case "@@ROWCOUNT": return f.RowCount;
+                case "@@ERROR": return (long)f.ErrorNumber;
+                case "@@TRANCOUNT": return (long)this.TranCount;
+                case "@@VERSION": return "Microsoft SQL Server 2019 (RTM) - 15.0.2000.5 (X64) stand-in on SQLite " + this.Conn.ServerVersion;
+                case "@@SERVICENAME": return "MSSQLSERVER";
+                case "@@SERVERNAME": return Environment.MachineName;
+                case "@@SPID": return (long)this.Spid;
+                case "@@FETCH_STATUS": return (long)this.FetchStatus;
+                case "@@LANGUAGE": return "us_english";
+                case "@@DATEFIRST": return 7L;
+                case "@@MAX_PRECISION": return 38L;
+                case "@@PROCID": return 0L;
+            }
+            return null;
+        }
+
+        public int FetchStatus = -1;
+
+        #endregion
+    }
+}

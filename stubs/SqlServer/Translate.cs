@@ -1,0 +1,417 @@
+// Stand-in for Microsoft SQL Server (stubs/SqlServer): turns parsed T-SQL queries and expressions into
+// SQLite SQL. Nodes that need no change are copied token by token; the others are rewritten. This is a
+// stand-in, not SQL Server.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using Microsoft.Data.Sqlite;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+
+namespace Elvotor.Stubs.SqlServer
+{
+    internal sealed class Translator
+    {
+        private readonly Engine engine;
+        private readonly Frame frame;
+        public readonly List<SqliteParameter> Parameters = new List<SqliteParameter>();
+
+        public Translator(Engine engine, Frame frame)
+        {
+            this.engine = engine;
+            this.frame = frame;
+        }
+
+        #region children of a node
+
+        private sealed class Collector : TSqlFragmentVisitor
+        {
+            public readonly List<TSqlFragment> All = new List<TSqlFragment>();
+            public override void Visit(TSqlFragment node) { if (node.FirstTokenIndex >= 0) this.All.Add(node); }
+        }
+
+        /// <summary>The outermost fragments below a node, in token order.</summary>
+        private static List<TSqlFragment> Children(TSqlFragment node)
+        {
+            var c = new Collector();
+            node.AcceptChildren(c);
+            var ordered = c.All.Select((f, i) => (f, i)).OrderBy(x => x.f.FirstTokenIndex).ThenByDescending(x => x.f.LastTokenIndex).ThenBy(x => x.i);
+            var result = new List<TSqlFragment>();
+            int last = -1;
+            foreach (var (f, _) in ordered)
+            {
+                if (f.FirstTokenIndex <= last) continue;
+                if (f.FirstTokenIndex < node.FirstTokenIndex || f.LastTokenIndex > node.LastTokenIndex) continue;
+                if (f.FirstTokenIndex == node.FirstTokenIndex && f.LastTokenIndex == node.LastTokenIndex && f.GetType() == node.GetType()) continue;
+                result.Add(f);
+                last = f.LastTokenIndex;
+            }
+            return result;
+        }
+
+        #endregion
+
+        private readonly HashSet<int> skipTokens = new HashSet<int>();
+
+        /// <summary>Leaves out the tokens of a clause such as SELECT ... INTO name (with its keyword).</summary>
+        public void SkipRange(TSqlFragment f)
+        {
+            var tokens = f.ScriptTokenStream;
+            int start = f.FirstTokenIndex - 1;
+            while (start > 0 && (tokens[start].TokenType == TSqlTokenType.WhiteSpace || tokens[start].TokenType == TSqlTokenType.MultilineComment || tokens[start].TokenType == TSqlTokenType.SingleLineComment)) start--;
+            if (start >= 0 && tokens[start].TokenType == TSqlTokenType.Into) this.skipTokens.Add(start);
+            for (int i = f.FirstTokenIndex; i <= f.LastTokenIndex; i++) this.skipTokens.Add(i);
+        }
+
+        public string Param(object value)
+        {
+            string name = "@p" + this.Parameters.Count;
+            this.Parameters.Add(new SqliteParameter(name, Values.ToStorage(value)));
+            return name;
+        }
+
+        public static string Quote(string identifier)
+        {
+            return "\"" + identifier.Replace("\"", "\"\"") + "\"";
+        }
+
+        public string Emit(TSqlFragment node)
+        {
+            if (node == null) return "";
+            string custom = this.Custom(node);
+            if (custom != null) return custom;
+            return this.EmitTokens(node, null);
+        }
+
+        /// <summary>Copies the tokens of a node, rewriting its child nodes; skip lists children to drop.</summary>
+        private string EmitTokens(TSqlFragment node, ICollection<TSqlFragment> skip)
+        {
+            var sb = new StringBuilder();
+            var tokens = node.ScriptTokenStream;
+            int t = node.FirstTokenIndex;
+            foreach (var child in Children(node))
+            {
+                if (this.skipTokens.Contains(child.FirstTokenIndex)) continue;
+                for (; t < child.FirstTokenIndex; t++) if (!this.skipTokens.Contains(t)) this.Token(sb, tokens[t]);
+                if (skip == null || !skip.Contains(child)) sb.Append(' ').Append(this.Emit(child)).Append(' ');
+                t = child.LastTokenIndex + 1;
+            }
+            for (; t <= node.LastTokenIndex; t++) if (!this.skipTokens.Contains(t)) this.Token(sb, tokens[t]);
+            return sb.ToString();
+        }
+
+        private void Token(StringBuilder sb, TSqlParserToken tok)
+        {
+            switch (tok.TokenType)
+            {
+                case TSqlTokenType.SingleLineComment:
+                case TSqlTokenType.MultilineComment:
+                    sb.Append(' ');
+                    return;
+                case TSqlTokenType.WhiteSpace:
+                    sb.Append(' ');
+                    return;
+                case TSqlTokenType.QuotedIdentifier:
+                    sb.Append(Quote(Unquote(tok.Text)));
+                    return;
+                case TSqlTokenType.UnicodeStringLiteral:
+                    sb.Append(tok.Text.Substring(1));
+                    return;
+                case TSqlTokenType.Variable:
+                    sb.Append(this.Param(this.frame.Get(tok.Text)?.Value));
+                    return;
+                case TSqlTokenType.Semicolon:
+                    return;
+                default:
+                    sb.Append(tok.Text);
+                    return;
+            }
+        }
+
+        public static string Unquote(string s)
+        {
+            if (s.StartsWith("[") && s.EndsWith("]")) return s.Substring(1, s.Length - 2).Replace("]]", "]");
+            if (s.StartsWith("\"") && s.EndsWith("\"")) return s.Substring(1, s.Length - 2).Replace("\"\"", "\"");
+            return s;
+        }
+
+        private string Custom(TSqlFragment node)
+        {
+            switch (node)
+            {
+                case VariableReference v:
+                    {
+                        var variable = this.frame.Get(v.Name);
+                        if (variable == null) throw new SqlError(137, 15, "Must declare the scalar variable \"" + v.Name + "\".") { AbortBatch = true };
+                        if (variable.TableName != null) return Quote(variable.TableName);
+                        return this.Param(variable.Value);
+                    }
+                case GlobalVariableExpression g:
+                    return this.Param(this.engine.GlobalVariable(g.Name, this.frame));
+                case StringLiteral s:
+                    return "'" + s.Value.Replace("'", "''") + "'";
+                case BinaryLiteral b:
+                    {
+                        string hex = b.Value.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? b.Value.Substring(2) : b.Value;
+                        if (hex.Length % 2 == 1) hex = "0" + hex;
+                        return "X'" + hex + "'";
+                    }
+                case MoneyLiteral m:
+                    return m.Value.TrimStart('$');
+                case Identifier id:
+                    return Quote(id.Value);
+                case SchemaObjectName so:
+                    return this.TableName(so);
+                case NamedTableReference nt:
+                    return this.NamedTable(nt);
+                case VariableTableReference vt:
+                    {
+                        var variable = this.frame.Get(vt.Variable.Name);
+                        if (variable?.TableName == null) throw new SqlError(1087, 15, "Must declare the table variable \"" + vt.Variable.Name + "\".") { AbortBatch = true };
+                        return Quote(variable.TableName) + (vt.Alias != null ? " AS " + Quote(vt.Alias.Value) : "");
+                    }
+                case SchemaObjectFunctionTableReference tvf:
+                    {
+                        string table = this.engine.MaterializeTableFunction(tvf, this.frame, this);
+                        return Quote(table) + (tvf.Alias != null ? " AS " + Quote(tvf.Alias.Value) : "");
+                    }
+                case ColumnReferenceExpression cr:
+                    return this.Column(cr);
+                case QuerySpecification qs:
+                    return this.Query(qs);
+                case SelectScalarExpression sse:
+                    {
+                        string expr = this.Emit(sse.Expression);
+                        if (sse.ColumnName != null) expr += " AS " + Quote(sse.ColumnName.Value);
+                        else if (sse.Expression is ColumnReferenceExpression) { }
+                        else expr += " AS " + Quote(this.ColumnNameOf(sse));
+                        return expr;
+                    }
+                case SelectSetVariable ssv:
+                    return this.Emit(ssv.Expression);
+                case SelectStarExpression star:
+                    return star.Qualifier == null ? "*" : Quote(star.Qualifier.Identifiers.Last().Value) + ".*";
+                case BinaryExpression be when be.BinaryExpressionType == BinaryExpressionType.Add:
+                    return "t_add(" + this.Emit(be.FirstExpression) + ", " + this.Emit(be.SecondExpression) + ")";
+                case BinaryExpression be when be.BinaryExpressionType == BinaryExpressionType.Subtract:
+                    return "t_sub(" + this.Emit(be.FirstExpression) + ", " + this.Emit(be.SecondExpression) + ")";
+                case BooleanComparisonExpression bc:
+                    return this.Compare(bc);
+                case BooleanTernaryExpression bt:
+                    return this.Operand(bt.FirstExpression, bt.SecondExpression) + (bt.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT BETWEEN " : " BETWEEN ")
+                        + this.Operand(bt.SecondExpression, bt.FirstExpression) + " AND " + this.Operand(bt.ThirdExpression, bt.FirstExpression);
+                case CastCall cc:
+                    return "t_convert('" + DataTypeText(cc.DataType) + "', " + this.Emit(cc.Parameter) + ", NULL)";
+                case TryCastCall tc:
+                    return "t_tryconvert('" + DataTypeText(tc.DataType) + "', " + this.Emit(tc.Parameter) + ", NULL)";
+                case ConvertCall cv:
+                    return "t_convert('" + DataTypeText(cv.DataType) + "', " + this.Emit(cv.Parameter) + ", " + (cv.Style == null ? "NULL" : this.Emit(cv.Style)) + ")";
+                case TryConvertCall tcv:
+                    return "t_tryconvert('" + DataTypeText(tcv.DataType) + "', " + this.Emit(tcv.Parameter) + ", " + (tcv.Style == null ? "NULL" : this.Emit(tcv.Style)) + ")";
+                case LeftFunctionCall lf:
+                    return "t_left(" + string.Join(", ", lf.Parameters.Select(this.Emit)) + ")";
+                case RightFunctionCall rf:
+                    return "t_right(" + string.Join(", ", rf.Parameters.Select(this.Emit)) + ")";
+                case IIfCall iif:
+                    return "(CASE WHEN " + this.Emit(iif.Predicate) + " THEN " + this.Emit(iif.ThenExpression) + " ELSE " + this.Emit(iif.ElseExpression) + " END)";
+                case ParameterlessCall pc:
+                    switch (pc.ParameterlessCallType)
+                    {
+                        case ParameterlessCallType.CurrentTimestamp: return "t_getdate()";
+                        default: return "'dbo'";
+                    }
+                case FunctionCall fc:
+                    return this.Function(fc);
+                case TableHint _:
+                    return "";
+                case OptimizerHint _:
+                    return "";
+                case LikePredicate lp:
+                    {
+                        string s = this.Emit(lp.FirstExpression) + (lp.NotDefined ? " NOT LIKE " : " LIKE ") + this.Emit(lp.SecondExpression);
+                        if (lp.EscapeExpression != null) s += " ESCAPE " + this.Emit(lp.EscapeExpression);
+                        return s;
+                    }
+            }
+            return null;
+        }
+
+        /// <summary>A comparison with a date column: a date literal on the other side is written as stored.</summary>
+        private string Compare(BooleanComparisonExpression bc)
+        {
+            string op;
+            switch (bc.ComparisonType)
+            {
+                case BooleanComparisonType.Equals: op = "="; break;
+                case BooleanComparisonType.NotEqualToBrackets:
+                case BooleanComparisonType.NotEqualToExclamation: op = "<>"; break;
+                case BooleanComparisonType.GreaterThan: op = ">"; break;
+                case BooleanComparisonType.LessThan: op = "<"; break;
+                case BooleanComparisonType.GreaterThanOrEqualTo: op = ">="; break;
+                case BooleanComparisonType.LessThanOrEqualTo: op = "<="; break;
+                case BooleanComparisonType.NotLessThan: op = ">="; break;
+                case BooleanComparisonType.NotGreaterThan: op = "<="; break;
+                default: op = "="; break;
+            }
+            return this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression);
+        }
+
+        private static readonly Regex DateLiteral = new Regex(@"^\s*(\d{4}-\d{1,2}-\d{1,2}|\d{8}|\d{4}/\d{1,2}/\d{1,2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?)?\s*$");
+
+        private string Operand(ScalarExpression e, ScalarExpression other)
+        {
+            if (e is StringLiteral s && DateLiteral.IsMatch(s.Value) && !(other is StringLiteral))
+            {
+                var t = this.engine.StaticType(other, this.frame);
+                if (t != null && t.IsDate) return this.Param(Values.ToDateTime(s.Value));
+            }
+            return this.Emit(e);
+        }
+
+        public static string DataTypeText(DataTypeReference dt)
+        {
+            if (dt is SqlDataTypeReference sdt)
+            {
+                string name = sdt.Name.BaseIdentifier.Value;
+                if (sdt.Parameters.Count > 0) name += "(" + string.Join(",", sdt.Parameters.Select(p => p.Value)) + ")";
+                return name.Replace("'", "");
+            }
+            return dt.Name.BaseIdentifier.Value.Replace("'", "");
+        }
+
+        private string ColumnNameOf(SelectScalarExpression sse)
+        {
+            return "";
+        }
+
+        public string TableName(SchemaObjectName so)
+        {
+            string name = so.BaseIdentifier.Value;
+            if (so.SchemaIdentifier != null && so.SchemaIdentifier.Value.Equals("sys", StringComparison.OrdinalIgnoreCase))
+                return this.engine.SystemView(name);
+            if (so.SchemaIdentifier != null && so.SchemaIdentifier.Value.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase))
+                return this.engine.SystemView("INFORMATION_SCHEMA." + name);
+            if (name.StartsWith("sys", StringComparison.OrdinalIgnoreCase) && so.SchemaIdentifier == null && (name.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)))
+                return this.engine.SystemView(name.Substring(3));
+            return Quote(name);
+        }
+
+        private string NamedTable(NamedTableReference nt)
+        {
+            string s = this.TableName(nt.SchemaObject);
+            if (nt.Alias != null) s += " AS " + Quote(nt.Alias.Value);
+            else if (s.StartsWith("(")) s += " AS " + Quote(nt.SchemaObject.BaseIdentifier.Value);
+            return s;
+        }
+
+        private string Column(ColumnReferenceExpression cr)
+        {
+            switch (cr.ColumnType)
+            {
+                case ColumnType.Wildcard:
+                    if (cr.MultiPartIdentifier == null || cr.MultiPartIdentifier.Count == 0) return "*";
+                    return Quote(cr.MultiPartIdentifier.Identifiers.Last().Value) + ".*";
+                case ColumnType.IdentityCol:
+                    return "rowid";
+                case ColumnType.Regular:
+                    break;
+                default:
+                    return "NULL";
+            }
+            var ids = cr.MultiPartIdentifier.Identifiers;
+            if (ids.Count == 1) return Quote(ids[0].Value);
+            return Quote(ids[ids.Count - 2].Value) + "." + Quote(ids[ids.Count - 1].Value);
+        }
+
+        private string Query(QuerySpecification qs)
+        {
+            var skip = new List<TSqlFragment>();
+            if (qs.TopRowFilter != null) skip.Add(qs.TopRowFilter);
+            if (qs.OffsetClause != null) skip.Add(qs.OffsetClause);
+            if (qs.ForClause != null) skip.Add(qs.ForClause);
+            string sql = this.EmitTokens(qs, skip);
+            if (qs.TopRowFilter != null)
+            {
+                sql = Regex.Replace(sql, @"^\s*SELECT\s+(ALL\s+|DISTINCT\s+)?TOP\b", m => "SELECT " + m.Groups[1].Value, RegexOptions.IgnoreCase);
+                if (qs.TopRowFilter.Percent)
+                    sql += " LIMIT (SELECT COUNT(*) FROM (" + sql + ")) * (" + this.Emit(qs.TopRowFilter.Expression) + ") / 100";
+                else
+                    sql += " LIMIT " + this.Emit(qs.TopRowFilter.Expression);
+            }
+            if (qs.OffsetClause != null)
+            {
+                sql += " LIMIT " + (qs.OffsetClause.FetchExpression != null ? this.Emit(qs.OffsetClause.FetchExpression) : "-1") + " OFFSET " + this.Emit(qs.OffsetClause.OffsetExpression);
+            }
+            return sql;
+        }
+
+        private static readonly HashSet<string> DateParts = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "DATEADD", "DATEDIFF", "DATEPART", "DATENAME", "DATEDIFF_BIG", "DATETRUNC",
+        };
+
+        private static readonly Dictionary<string, string> Renamed = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "ISNULL", "IFNULL" }, { "COUNT_BIG", "COUNT" }, { "STRING_AGG", "group_concat" }, { "NCHAR", "char" }, { "UNICODE", "unicode" },
+            { "ASCII", "unicode" }, { "CHAR", "char" }, { "SYSDATETIME", "t_getdate" }, { "GETDATE", "t_getdate" }, { "SYSUTCDATETIME", "t_getutcdate" },
+            { "GETUTCDATE", "t_getutcdate" }, { "RAND", "t_rand" }, { "LEN", "t_len" }, { "DATALENGTH", "t_datalength" }, { "SUBSTRING", "t_substring" },
+            { "CHARINDEX", "t_charindex" }, { "PATINDEX", "t_patindex" }, { "REPLICATE", "t_replicate" }, { "SPACE", "t_space" }, { "STUFF", "t_stuff" },
+            { "REVERSE", "t_reverse" }, { "STR", "t_str" }, { "CONCAT", "t_concat" }, { "FORMAT", "t_format" }, { "QUOTENAME", "t_quotename" },
+            { "DATEADD", "t_dateadd" }, { "DATEDIFF", "t_datediff" }, { "DATEDIFF_BIG", "t_datediff" }, { "DATEPART", "t_datepart" }, { "DATENAME", "t_datename" },
+            { "EOMONTH", "t_eomonth" }, { "DATEFROMPARTS", "t_datefromparts" }, { "ISDATE", "t_isdate" }, { "ISNUMERIC", "t_isnumeric" }, { "NEWID", "t_newid" },
+            { "ROUND", "t_round" }, { "FLOOR", "t_floor" }, { "CEILING", "t_ceiling" }, { "POWER", "t_power" }, { "SQRT", "t_sqrt" }, { "SQUARE", "t_square" },
+            { "SIGN", "t_sign" }, { "LOG", "t_log" }, { "EXP", "t_exp" }, { "PI", "t_pi" }, { "OBJECT_ID", "t_object_id" }, { "IDENT_CURRENT", "t_ident_current" },
+            { "SERVERPROPERTY", "t_serverproperty" }, { "DATABASEPROPERTYEX", "t_serverproperty" }, { "REPLACE", "t_replace" }, { "UPPER", "t_upper" },
+            { "LOWER", "t_lower" }, { "COL_LENGTH", "t_col_length" }, { "LTRIM", "t_ltrim" }, { "RTRIM", "t_rtrim" }, { "TRIM", "t_trim" },
+            { "TYPE_ID", "t_object_id" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
+        };
+
+        private string Function(FunctionCall fc)
+        {
+            string name = fc.FunctionName.Value;
+            string upper = name.ToUpperInvariant();
+            var args = new List<string>();
+            for (int i = 0; i < fc.Parameters.Count; i++)
+            {
+                var p = fc.Parameters[i];
+                if (i == 0 && (DateParts.Contains(upper)) && p is ColumnReferenceExpression dp)
+                    args.Add("'" + dp.MultiPartIdentifier.Identifiers.Last().Value + "'");
+                else
+                    args.Add(this.Emit(p));
+            }
+            if (fc.CallTarget != null || this.engine.IsUserFunction(name))
+            {
+                return "t_udf(" + string.Join(", ", new[] { "'" + name.Replace("'", "''") + "'" }.Concat(args)) + ")";
+            }
+            switch (upper)
+            {
+                case "SCOPE_IDENTITY": return this.Param(this.frame.ScopeIdentity);
+                case "DB_NAME": return args.Count == 0 ? this.Param(this.engine.Database) : "NULL";
+                case "DB_ID": return "1";
+                case "USER_NAME":
+                case "SUSER_SNAME":
+                case "SUSER_NAME":
+                case "USER":
+                    return "'dbo'";
+                case "HOST_NAME": return this.Param(Environment.MachineName);
+                case "APP_NAME": return this.Param(this.engine.AppName);
+                case "ERROR_MESSAGE": return this.Param(this.frame.CaughtError?.Message);
+                case "ERROR_NUMBER": return this.Param(this.frame.CaughtError?.Number);
+                case "ERROR_SEVERITY": return this.Param(this.frame.CaughtError == null ? (object)null : (long)this.frame.CaughtError.Class);
+                case "ERROR_STATE": return this.Param(this.frame.CaughtError == null ? (object)null : (long)this.frame.CaughtError.State);
+                case "ERROR_LINE": return this.Param(this.frame.CaughtError?.Line);
+                case "ERROR_PROCEDURE": return this.Param(this.frame.CaughtError?.Proc);
+                case "XACT_STATE": return this.engine.TranCount > 0 ? "1" : "0";
+                case "NEWSEQUENTIALID": return "t_newid()";
+                case "COALESCE": break;
+            }
+            string target = Renamed.TryGetValue(name, out string mapped) ? mapped : name;
+            string distinct = fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "";
+            string sql = target + "(" + distinct + string.Join(", ", args) + ")";
+            if (fc.OverClause != null) sql += " " + this.EmitTokens(fc.OverClause, null);
+            return sql;
+        }
+    }
+}
