@@ -405,6 +405,10 @@ namespace Elvotor.Stubs.SqlServer
                 case "ERROR_PROCEDURE": return this.Param(this.frame.CaughtError?.Proc);
                 case "XACT_STATE": return this.engine.TranCount > 0 ? "1" : "0";
                 case "NEWSEQUENTIALID": return "t_newid()";
+                case "YEAR":
+                case "MONTH":
+                case "DAY":
+                    return "t_datepart('" + upper.ToLowerInvariant() + "', " + args[0] + ")";
                 case "COALESCE": break;
             }
             string target = Renamed.TryGetValue(name, out string mapped) ? mapped : name;
