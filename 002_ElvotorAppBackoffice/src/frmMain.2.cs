@@ -182,7 +182,7 @@ namespace Elvotor.App.Backoffice
         {
             if (!PxUser.CurrentUser.IsMemberOf(PxUser.Administrators.Id))
             {
-                PxUser.Alert(PxUser.AlertMessage.PrivilegeError);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             frmPOSReceivePayment_CurrencyButtonIndex frmPOSReceivePayment_CurrencyButtonIndex1 = new frmPOSReceivePayment_CurrencyButtonIndex();
@@ -278,7 +278,7 @@ namespace Elvotor.App.Backoffice
         {
             if (!PxUser.CurrentUser.IsMemberOf(PxUser.Administrators.Id))
             {
-                PxUser.Alert(PxUser.AlertMessage.PrivilegeError);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             frmDocReceivePayment_CurrencyButtonIndex frmDocReceivePayment_CurrencyButtonIndex1 = new frmDocReceivePayment_CurrencyButtonIndex();

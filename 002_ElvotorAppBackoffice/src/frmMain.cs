@@ -452,7 +452,7 @@ namespace Elvotor.App.Backoffice
             // nothing opens.
             if (!PxUser.CurrentUser.IsMemberOf(PxUser.Administrators.Id))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

@@ -64,7 +64,7 @@ namespace Elvotor.Garmenix.Document
             if (!rights.CurrentUserHasRight(
                 PxBaseDocAR_SR.UserRights.ActionValue.Apply))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoAccessPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!CompleteTotal())
@@ -162,7 +162,7 @@ namespace Elvotor.Garmenix.Document
             if (!new PxBaseDocAR_SR.UserRights().CurrentUserHasRight(
                  PxBaseDocAR_SR.UserRights.ActionValue.Void))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoAccessPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit && !Doc.AllowModify)
@@ -210,7 +210,7 @@ namespace Elvotor.Garmenix.Document
             if (!new PxBaseDocAR_SR.UserRights().CurrentUserHasRight(
                  PxBaseDocAR_SR.UserRights.ActionValue.Print))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoAccessPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
@@ -219,7 +219,7 @@ namespace Elvotor.Garmenix.Document
             if (!new PxBaseDocAR_SR.UserRights().CurrentUserHasRight(
                  PxBaseDocAR_SR.UserRights.ActionValue.Print))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoAccessPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }

@@ -346,7 +346,7 @@ namespace Elvotor.Garmenix.Document
             // Rights are checked before any state change.
             if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.Edit))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.NoRight);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
             //
@@ -361,7 +361,7 @@ namespace Elvotor.Garmenix.Document
 		{
             if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.Void))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.NoRight);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -410,7 +410,7 @@ namespace Elvotor.Garmenix.Document
 		{
             if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.Delete))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.NoRight);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
             //
@@ -439,7 +439,7 @@ namespace Elvotor.Garmenix.Document
 		{
             if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.ExportToExcel))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.NoRight);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 		}
@@ -448,7 +448,7 @@ namespace Elvotor.Garmenix.Document
 		{
             if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.ExportToExcel))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.NoRight);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 		}

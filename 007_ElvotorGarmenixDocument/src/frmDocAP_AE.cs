@@ -312,7 +312,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.Add_From_Copy))
             {
-                PxUser.Alert(PxUser.AlertMessage.Alert_HaveNotAdjustPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             // The same guard is used by every action: a document that is not being edited is only
@@ -377,7 +377,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.Alert_HaveNotAdjustPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             //  Edit
@@ -410,7 +410,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.Delete))
             {
-                PxUser.Alert(PxUser.AlertMessage.Alert_HaveNotAdjustPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit)
@@ -452,7 +452,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.Apply))
             {
-                PxUser.Alert(PxUser.AlertMessage.Alert_HaveNotAdjustPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit)
@@ -499,7 +499,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.Void))
             {
-                PxUser.Alert(PxUser.AlertMessage.Alert_HaveNotAdjustPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit)
@@ -537,7 +537,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.ExportExcel))
             {
-                PxUser.Alert(PxUser.AlertMessage.Alert_HaveNotAdjustPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
@@ -547,7 +547,7 @@ namespace Elvotor.Garmenix.Document
             // separate PDF right.
             if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.ExportExcel))
             {
-                PxUser.Alert(PxUser.AlertMessage.Alert_HaveNotAdjustPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }

@@ -359,7 +359,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.Apply))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -427,7 +427,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.Void))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -472,7 +472,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.ExportToExcel))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
@@ -482,7 +482,7 @@ namespace Elvotor.Garmenix.Document
             // This check uses the Excel export right.
             if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.ExportToExcel))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }

@@ -336,7 +336,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.Add))
             {
-                PxUser.Alert(PxUser.AlertMessage.YouDoesnHaveRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else if ((this.Doc.IsEdit || this.Doc.AllowModify) && !this.Doc.AlertNoItems())
             {
@@ -397,7 +397,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.YouDoesnHaveRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else if (!this.Doc.IsEdit && this.Doc.AllowModify)
             {
@@ -432,7 +432,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.Delete))
             {
-                PxUser.Alert(PxUser.AlertMessage.YouDoesnHaveRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else if (this.Doc.IsEdit || this.Doc.AllowModify)
             {

@@ -21,7 +21,7 @@ namespace Elvotor.Garmenix.Document
     {
         void Apply()
         {
-            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Apply)) { PxUser.Alert(PxUser.AlertMessage.HasNoRight); return; }
+            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Apply)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
             // CompleteTotal runs first, so the net checked below is up to date. A false result
             // stops the apply without a message from this method.
             if (!CompleteTotal()) return;
@@ -87,7 +87,7 @@ namespace Elvotor.Garmenix.Document
 
         void Void()
         {
-            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.VoidDoc)) { PxUser.Alert(PxUser.AlertMessage.HasNoRight); return; }
+            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.VoidDoc)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
             if (!Doc.IsEdit && !Doc.AllowModify) return;
 
             if (Doc.UpdateDocStatus())
@@ -114,12 +114,12 @@ namespace Elvotor.Garmenix.Document
 
         void ExportToExcel()
         {
-            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Print)) { PxUser.Alert(PxUser.AlertMessage.HasNoRight); return; }
+            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Print)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
         }
 
         void ExportToPdf() 
         {
-            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Print)) { PxUser.Alert(PxUser.AlertMessage.HasNoRight); return; }
+            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Print)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
         }
 
         public bool Save()

@@ -229,7 +229,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Add))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -298,7 +298,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -331,7 +331,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Delete))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

@@ -24,7 +24,7 @@ namespace Elvotor.Garmenix.Document
             var oUserRights = new PxBaseDocAP_HP.UserRights();
             if (oUserRights.CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.CopyAndEdit) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.YouHaveNoAccessRightForThisOperation);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -108,7 +108,7 @@ namespace Elvotor.Garmenix.Document
             var oUserRights = new PxBaseDocAP_HP.UserRights();
             if (oUserRights.CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.Edit) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.YouHaveNoAccessRightForThisOperation);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -140,7 +140,7 @@ namespace Elvotor.Garmenix.Document
             var oUserRights = new PxBaseDocAP_HP.UserRights();
             if (oUserRights.CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.Delete) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.YouHaveNoAccessRightForThisOperation);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -179,7 +179,7 @@ namespace Elvotor.Garmenix.Document
             var oUserRights = new PxBaseDocAP_HP.UserRights();
             if (oUserRights.CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.Apply) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.YouHaveNoAccessRightForThisOperation);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -264,7 +264,7 @@ namespace Elvotor.Garmenix.Document
             var oUserRights = new PxBaseDocAP_HP.UserRights();
             if (oUserRights.CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.Void) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.YouHaveNoAccessRightForThisOperation);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -327,7 +327,7 @@ namespace Elvotor.Garmenix.Document
             var oUserRights = new PxBaseDocAP_HP.UserRights();
             if (oUserRights.CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.CreateFromOrder) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.YouHaveNoAccessRightForThisOperation);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

@@ -271,7 +271,7 @@ namespace Elvotor.Garmenix.Document
             // is alerted even when the document could not be modified anyway.
             if (!new PxBaseDocAP_HP.UserRights().CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.Approve))
             {
-                PxUser.Alert(PxUser.AlertMessage.OperationIsNotAllowed);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -349,7 +349,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_HP.UserRights().CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.Export))
             {
-                PxUser.Alert(PxUser.AlertMessage.OperationIsNotAllowed);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
@@ -358,7 +358,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_HP.UserRights().CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.Export))
             {
-                PxUser.Alert(PxUser.AlertMessage.OperationIsNotAllowed);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }

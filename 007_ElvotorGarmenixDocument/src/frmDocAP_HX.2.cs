@@ -357,7 +357,7 @@ namespace Elvotor.Garmenix.Document
         {
             if ((new PxBaseDocAP_HX.UserRights()).CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.ADD_NEW) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.YOU_DONNOT_AUTHORIZE);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -418,7 +418,7 @@ namespace Elvotor.Garmenix.Document
         {
             if ((new PxBaseDocAP_HX.UserRights()).CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.EDIT_DOC) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.YOU_DONNOT_AUTHORIZE);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -451,7 +451,7 @@ namespace Elvotor.Garmenix.Document
         {
             if ((new PxBaseDocAP_HX.UserRights()).CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.DELETE) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.YOU_DONNOT_AUTHORIZE);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (Doc.IsEdit == false && Doc.AllowModify == false) { return; }

@@ -110,7 +110,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAP_HX.UserRights rights = new PxBaseDocAP_HX.UserRights();
             if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.Apply))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotAuthorized);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -233,7 +233,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAP_HX.UserRights rights = new PxBaseDocAP_HX.UserRights();
             if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.Void))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotAuthorized);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -337,7 +337,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAP_HX.UserRights rights = new PxBaseDocAP_HX.UserRights();
             if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.CreateFromOrder))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotAuthorized);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -486,7 +486,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAP_HX.UserRights rights = new PxBaseDocAP_HX.UserRights();
             if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.PayBill))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotAuthorized);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -588,7 +588,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAP_HX.UserRights rights = new PxBaseDocAP_HX.UserRights();
             if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.ExportToExcel))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotAuthorized);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
 
@@ -597,7 +597,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAP_HX.UserRights rights = new PxBaseDocAP_HX.UserRights();
             if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.ExportToExcel))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotAuthorized);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
 

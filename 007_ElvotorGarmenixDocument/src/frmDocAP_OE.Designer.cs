@@ -306,7 +306,7 @@ namespace Elvotor.Garmenix.Document
 			if (new Base.Document.PxBaseDocAP_OE.UserRights().
 				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.CopyAndEdit) == false)
 			{
-				User.PxUser.Alert (User.PxUser.AlertMessage.NotAssigedRight);
+				User.PxUser.Alert (User.PxUser.AlertMessage.NoPermission);
 				return;
 			}
 
@@ -364,7 +364,7 @@ namespace Elvotor.Garmenix.Document
 			if (new Base.Document.PxBaseDocAP_OE.UserRights().
 				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.ModifyDoc) == false)
 			{
-				User.PxUser.Alert (User.PxUser.AlertMessage.NotAssigedRight);
+				User.PxUser.Alert (User.PxUser.AlertMessage.NoPermission);
 				return;
 			}
 
@@ -391,7 +391,7 @@ namespace Elvotor.Garmenix.Document
 			if (new Base.Document.PxBaseDocAP_OE.UserRights().
 				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.DeleteDoc) == false)
 			{
-				User.PxUser.Alert (User.PxUser.AlertMessage.NotAssigedRight);
+				User.PxUser.Alert (User.PxUser.AlertMessage.NoPermission);
 				return;
 			}
 
@@ -427,7 +427,7 @@ namespace Elvotor.Garmenix.Document
 			if (new Base.Document.PxBaseDocAP_OE.UserRights().
 				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.ApplyDoc) == false)
 			{
-				User.PxUser.Alert (User.PxUser.AlertMessage.NotAssigedRight);
+				User.PxUser.Alert (User.PxUser.AlertMessage.NoPermission);
 				return;
 			}
 
@@ -465,7 +465,7 @@ namespace Elvotor.Garmenix.Document
 			if (new Base.Document.PxBaseDocAP_OE.UserRights().
 				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.VoidDoc) == false)
 			{
-				User.PxUser.Alert (User.PxUser.AlertMessage.NotAssigedRight);
+				User.PxUser.Alert (User.PxUser.AlertMessage.NoPermission);
 				return;
 			}
 

@@ -183,7 +183,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void CopyAndEdit() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CopyAndEdit)) { PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CopyAndEdit)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
             // An action is allowed only while the document is being edited or still allows
             // modification. The same guard appears in Delete, CreateFromRequest and
@@ -234,7 +234,7 @@ namespace Elvotor.Garmenix.Document {
         private void Edit() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
             if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.Edit)) {
-                PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); 
+                PxUser.Alert(PxUser.AlertMessage.NoPermission); 
                 return; 
             }
 
@@ -261,7 +261,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void Delete() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.Delete)) { PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.Delete)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
             if (!Doc.IsEdit && !Doc.AllowModify) { return; }
             // If updating the status changed the document, the order is saved instead of deleted.
@@ -308,7 +308,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void CreateFromRequest() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CreateFromRequests)) { PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CreateFromRequests)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
             if (!Doc.IsEdit && !Doc.AllowModify) { return; }
 
@@ -417,7 +417,7 @@ namespace Elvotor.Garmenix.Document {
 
         private void CreateReceiveItem() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CreateReceiveItem)) { PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CreateReceiveItem)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
             if (!Doc.IsEdit && !Doc.AllowModify) { return; }
             if (Doc.AlertNoItems()) { return; }
@@ -457,11 +457,11 @@ namespace Elvotor.Garmenix.Document {
         }
         private void ExportToExcel() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.ViewAndPrint)) { PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.ViewAndPrint)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
         }
         private void ExportToPdf() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.ViewAndPrint)) { PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.ViewAndPrint)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
         }
         #endregion
 

@@ -192,7 +192,7 @@ public partial class frmDocAP_PR : XtraForm
     {
         if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.CopyAndEdit))
         {
-            PxUser.Alert (PxUser.AlertMessage.HaveNoRight);
+            PxUser.Alert (PxUser.AlertMessage.NoPermission);
             return;
         }
         if (!Doc.IsEdit && !Doc.AllowModify) return;
@@ -250,7 +250,7 @@ public partial class frmDocAP_PR : XtraForm
     {
         if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.Edit))
         {
-            PxUser.Alert (PxUser.AlertMessage.HaveNoRight);
+            PxUser.Alert (PxUser.AlertMessage.NoPermission);
             return;
         }
 
@@ -279,7 +279,7 @@ public partial class frmDocAP_PR : XtraForm
     {
         if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.Delete))
         {
-            PxUser.Alert (PxUser.AlertMessage.HaveNoRight);
+            PxUser.Alert (PxUser.AlertMessage.NoPermission);
             return;
         }
         if (!Doc.IsEdit && !Doc.AllowModify) return;
@@ -312,7 +312,7 @@ public partial class frmDocAP_PR : XtraForm
     {
         if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.Approve))
         {
-            PxUser.Alert (PxUser.AlertMessage.HaveNoRight);
+            PxUser.Alert (PxUser.AlertMessage.NoPermission);
             return;
         }
         if (!Doc.IsEdit && !Doc.AllowModify) return;
@@ -344,7 +344,7 @@ public partial class frmDocAP_PR : XtraForm
     {
         if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.Approve)) 
         {
-            PxUser.Alert (PxUser.AlertMessage.HaveNoRight);
+            PxUser.Alert (PxUser.AlertMessage.NoPermission);
             return;
         }
         if (!Doc.IsEdit && !Doc.AllowModify) return;
@@ -376,7 +376,7 @@ public partial class frmDocAP_PR : XtraForm
     {
         if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.CreatePO))
         {
-            PxUser.Alert (PxUser.AlertMessage.HaveNoRight);
+            PxUser.Alert (PxUser.AlertMessage.NoPermission);
             return;
         }
         if (!Doc.IsEdit && !Doc.AllowModify) return;
@@ -465,7 +465,7 @@ public partial class frmDocAP_PR : XtraForm
     {
         if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.ExportTo))
         {
-            PxUser.Alert (PxUser.AlertMessage.HaveNoRight);
+            PxUser.Alert (PxUser.AlertMessage.NoPermission);
             return;
         }
     }
@@ -473,7 +473,7 @@ public partial class frmDocAP_PR : XtraForm
     {
         if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.ExportTo))
         {
-            PxUser.Alert (PxUser.AlertMessage.HaveNoRight);
+            PxUser.Alert (PxUser.AlertMessage.NoPermission);
             return;
         }
     }

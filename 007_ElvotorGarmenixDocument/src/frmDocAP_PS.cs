@@ -172,7 +172,7 @@ namespace Elvotor.Garmenix.Document
 
             if (!userRights.CurrentUserHasRight(PxBaseDocAP_PS.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.HasNoRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -190,7 +190,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_PS.UserRights().CurrentUserHasRight((PxBaseDocAP_PS.UserRights.ActionValue.VoidDoc)))
             {
-                PxUser.Alert(PxUser.AlertMessage.HasNoRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -240,7 +240,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_PS.UserRights().CurrentUserHasRight((PxBaseDocAP_PS.UserRights.ActionValue.Paided)))
             {
-                PxUser.Alert(PxUser.AlertMessage.HasNoRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -274,7 +274,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_PS.UserRights().CurrentUserHasRight((PxBaseDocAP_PS.UserRights.ActionValue.Delete)))
             {
-                PxUser.Alert(PxUser.AlertMessage.HasNoRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -302,7 +302,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_PS.UserRights().CurrentUserHasRight((PxBaseDocAP_PS.UserRights.ActionValue.ExportToExecl)))
             {
-                PxUser.Alert(PxUser.AlertMessage.HasNoRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
@@ -311,7 +311,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_PS.UserRights().CurrentUserHasRight((PxBaseDocAP_PS.UserRights.ActionValue.ExportToExecl)))
             {
-                PxUser.Alert(PxUser.AlertMessage.HasNoRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }

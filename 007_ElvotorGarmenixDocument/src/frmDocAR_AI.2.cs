@@ -33,7 +33,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.Void)))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -102,7 +102,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.ReceivePayment)))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -160,13 +160,13 @@ namespace Elvotor.Garmenix.Document
         private void ExportToExcel()
         {
             if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.ExportToExcel)))
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
 
         private void ExportToPdf()
         {
             if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.ExportToExcel)))
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
 
         public bool Save()

@@ -395,7 +395,7 @@ namespace Elvotor.Garmenix.Document
             {
                 if (!new PxBaseDocAR_AI.UserRights().CurrentUserHasRight(PxBaseDocAR_AI.UserRights.ActionValue.CopyAndEdit))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.RightToPerform);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 
@@ -480,7 +480,7 @@ namespace Elvotor.Garmenix.Document
             {
                 if (!new PxBaseDocAR_AI.UserRights().CurrentUserHasRight(PxBaseDocAR_AI.UserRights.ActionValue.Edit))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.RightToPerform);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 
@@ -516,7 +516,7 @@ namespace Elvotor.Garmenix.Document
             {
                 if (!new PxBaseDocAR_AI.UserRights().CurrentUserHasRight(PxBaseDocAR_AI.UserRights.ActionValue.Delete))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.RightToPerform);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 
@@ -567,7 +567,7 @@ namespace Elvotor.Garmenix.Document
             {
                 if (!new PxBaseDocAR_AI.UserRights().CurrentUserHasRight(PxBaseDocAR_AI.UserRights.ActionValue.Apply))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.RightToPerform);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 

@@ -407,7 +407,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAR_BI.UserRights userRights = new PxBaseDocAR_BI.UserRights();
             if (!userRights.CurrentUserHasRight(PxBaseDocAR_BI.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.YouCannotDoThisTask);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -428,7 +428,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAR_BI.UserRights userRights = new PxBaseDocAR_BI.UserRights();
             if (!userRights.CurrentUserHasRight(PxBaseDocAR_BI.UserRights.ActionValue.VoidDoc))
             {
-                PxUser.Alert(PxUser.AlertMessage.YouCannotDoThisTask);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -476,7 +476,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAR_BI.UserRights userRights = new PxBaseDocAR_BI.UserRights();
             if (!userRights.CurrentUserHasRight(PxBaseDocAR_BI.UserRights.ActionValue.Delete))
             {
-                PxUser.Alert(Elvotor.User.PxUser.AlertMessage.YouCannotDoThisTask);
+                PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -504,7 +504,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAR_BI.UserRights userRights = new PxBaseDocAR_BI.UserRights();
             if (!userRights.CurrentUserHasRight(PxBaseDocAR_BI.UserRights.ActionValue.ExportToExcel))
             {
-                PxUser.Alert(Elvotor.User.PxUser.AlertMessage.YouCannotDoThisTask);
+                PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -517,7 +517,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAR_BI.UserRights userRights = new PxBaseDocAR_BI.UserRights();
             if (!userRights.CurrentUserHasRight(PxBaseDocAR_BI.UserRights.ActionValue.ExportToExcel))
             {
-                PxUser.Alert(Elvotor.User.PxUser.AlertMessage.YouCannotDoThisTask);
+                PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 

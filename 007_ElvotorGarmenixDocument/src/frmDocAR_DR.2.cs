@@ -29,7 +29,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.Apply))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!CompleteTotal()) return;
@@ -74,7 +74,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.Void))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit && !Doc.AllowModify) return;
@@ -108,12 +108,12 @@ namespace Elvotor.Garmenix.Document
         private void ExportToExcel()
         {
             // Only the rights check runs here; with the right, nothing else happens.
-            if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.PrintPreview)) PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+            if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.PrintPreview)) PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
 
         private void ExportToPdf()
         {
-            if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.PrintPreview)) PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+            if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.PrintPreview)) PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
 
         public bool Save()

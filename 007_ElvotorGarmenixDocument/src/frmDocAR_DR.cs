@@ -402,7 +402,7 @@ namespace Elvotor.Garmenix.Document
             // Copying creates a new document, so the New right is checked rather than Edit.
             if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.New))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -505,7 +505,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -544,7 +544,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.Delete))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

@@ -16,7 +16,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.ADD_DOC))
             {
-                PxUser.Alert(PxUser.AlertMessage.NO_AUTHORITY_TO_DO_THIS);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -102,7 +102,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.EDIT_DOC))
             {
-                PxUser.Alert(PxUser.AlertMessage.NO_AUTHORITY_TO_DO_THIS);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -138,7 +138,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.DELETE_DOC))
             {
-                PxUser.Alert(PxUser.AlertMessage.NO_AUTHORITY_TO_DO_THIS);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -182,7 +182,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.APPLY_DOC))
             {
-                PxUser.Alert(PxUser.AlertMessage.NO_AUTHORITY_TO_DO_THIS);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -331,7 +331,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.VOID_DOC))
             {
-                PxUser.Alert(PxUser.AlertMessage.NO_AUTHORITY_TO_DO_THIS);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -440,7 +440,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.CREATE_FROM_ORDER))
             {
-                PxUser.Alert(PxUser.AlertMessage.NO_AUTHORITY_TO_DO_THIS);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

@@ -268,7 +268,7 @@ namespace Elvotor.Garmenix.Document
             var _userRights = new Base.Document.PxBaseDocAR_HS.UserRights();
             if (!_userRights.CurrentUserHasRight(Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.ReceivePayment))
             {
-                PxUser.Alert(PxUser.AlertMessage.CannotPerformThisAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             #endregion
@@ -385,7 +385,7 @@ namespace Elvotor.Garmenix.Document
         private void ExportToExcel()
         {
             if (!new Base.Document.PxBaseDocAR_HS.UserRights().CurrentUserHasRight(Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.PrintOrExport))
-                PxUser.Alert(PxUser.AlertMessage.CannotPerformThisAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
         #endregion
 
@@ -394,7 +394,7 @@ namespace Elvotor.Garmenix.Document
         private void ExportToPdf()
         {
             if (!new Base.Document.PxBaseDocAR_HS.UserRights().CurrentUserHasRight(Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.PrintOrExport))
-                PxUser.Alert(PxUser.AlertMessage.CannotPerformThisAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
         #endregion
 

@@ -30,7 +30,7 @@ namespace Elvotor.Garmenix.Document
             // gets the policy alert even on a locked document.
             if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.Commit))
             {
-                PxUser.Alert(PxUser.AlertMessage.InvalidUserPolicy);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -157,7 +157,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.Void))
             {
-                PxUser.Alert(PxUser.AlertMessage.InvalidUserPolicy);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -250,7 +250,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.CreateFromOrder))
             {
-                PxUser.Alert(PxUser.AlertMessage.InvalidUserPolicy);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!(Doc.IsEdit || Doc.AllowModify)) return;
@@ -393,7 +393,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.ReceivePayment))
             {
-                PxUser.Alert(PxUser.AlertMessage.InvalidUserPolicy);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             // Unlike Apply and Void, payment requires AllowModify; edit mode alone is not enough.
@@ -503,7 +503,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.ExportExcelPDF))
             {
-                PxUser.Alert(PxUser.AlertMessage.InvalidUserPolicy);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
@@ -512,7 +512,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.ExportExcelPDF))
             {
-                PxUser.Alert(PxUser.AlertMessage.InvalidUserPolicy);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

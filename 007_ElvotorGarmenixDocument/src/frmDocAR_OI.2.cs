@@ -31,7 +31,7 @@ namespace Elvotor.Garmenix.Document {
 
         private void Void() {
             if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.VoidDoc)) {
-                PxUser.Alert(PxUser.AlertMessage.InvalidRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else {
                 String stringMessages;
@@ -77,7 +77,7 @@ namespace Elvotor.Garmenix.Document {
 
         private void ReceivePayment() {
             if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.ReceivePayment)) {
-                PxUser.Alert(PxUser.AlertMessage.InvalidRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else {
                 if (Doc.AllowModify) {
@@ -126,13 +126,13 @@ namespace Elvotor.Garmenix.Document {
         private void ExportToExcel() {
             // Export needs the PrintReport right.
             if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.PrintReport)) {
-                PxUser.Alert(PxUser.AlertMessage.InvalidRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
 
         private void ExportToPdf() {
             if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.PrintReport)) {
-                PxUser.Alert(PxUser.AlertMessage.InvalidRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
 

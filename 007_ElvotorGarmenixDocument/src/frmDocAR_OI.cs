@@ -359,7 +359,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.CopyAndEdit))
             {
-                PxUser.Alert(PxUser.AlertMessage.YouCannotExecuteThisAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -426,7 +426,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.YouCannotExecuteThisAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -460,7 +460,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.Delete))
             {
-                PxUser.Alert(PxUser.AlertMessage.YouCannotExecuteThisAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -502,7 +502,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.Apply))
             {
-                PxUser.Alert(PxUser.AlertMessage.YouCannotExecuteThisAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

@@ -326,7 +326,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_RE.UserRights().CurrentUserHasRight(PxBaseDocAR_RE.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -346,7 +346,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_RE.UserRights().CurrentUserHasRight(PxBaseDocAR_RE.UserRights.ActionValue.Cancel))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -423,7 +423,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_RE.UserRights().CurrentUserHasRight(PxBaseDocAR_RE.UserRights.ActionValue.Paid))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -499,7 +499,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_RE.UserRights().CurrentUserHasRight(PxBaseDocAR_RE.UserRights.ActionValue.Delete))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -532,7 +532,7 @@ namespace Elvotor.Garmenix.Document
 
             if (!new PxBaseDocAR_RE.UserRights().CurrentUserHasRight(PxBaseDocAR_RE.UserRights.ActionValue.Print))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
 
@@ -540,7 +540,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_RE.UserRights().CurrentUserHasRight(PxBaseDocAR_RE.UserRights.ActionValue.Print))
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
         /// <summary>

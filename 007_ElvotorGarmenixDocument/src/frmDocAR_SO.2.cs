@@ -186,7 +186,7 @@ namespace Elvotor.Garmenix.Document
     {
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.Create))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
 
@@ -245,7 +245,7 @@ namespace Elvotor.Garmenix.Document
     {
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.Edit))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
 
@@ -278,7 +278,7 @@ namespace Elvotor.Garmenix.Document
      
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.Delete))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
 
@@ -362,7 +362,7 @@ namespace Elvotor.Garmenix.Document
     {
       // Allow Right
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.CreateFromQuote))
-      { PxUser.Alert(PxUser.AlertMessage.NotAllowPermission); return; }
+      { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
       if (!Doc.IsEdit && !Doc.AllowModify) { return; }  // No Edit and Not Allow Modify
 
@@ -493,7 +493,7 @@ namespace Elvotor.Garmenix.Document
     {
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.CreateHS))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
 
@@ -542,7 +542,7 @@ namespace Elvotor.Garmenix.Document
     {
       if (!new Elvotor.Base.Document.PxBaseDocAR_HS.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.ReceivePayment))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
       // A user from the Managements group must authorise the payment; -1 means authorisation was
@@ -600,7 +600,7 @@ namespace Elvotor.Garmenix.Document
     {
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.ExportToExcel))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
     }
@@ -609,7 +609,7 @@ namespace Elvotor.Garmenix.Document
     {
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.ExportToExcel))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
     }

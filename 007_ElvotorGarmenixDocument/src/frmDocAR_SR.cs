@@ -350,7 +350,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAR_SR.UserRights ur = new PxBaseDocAR_SR.UserRights();
             if (!ur.CurrentUserHasRight(PxBaseDocAR_SR.UserRights.ActionValue.Add))
             {
-                PxUser.Alert(PxUser.AlertMessage.InsufficientUserRights);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -428,7 +428,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAR_SR.UserRights ur = new PxBaseDocAR_SR.UserRights();
             if (!ur.CurrentUserHasRight(PxBaseDocAR_SR.UserRights.ActionValue.Modify))
             {
-                PxUser.Alert(PxUser.AlertMessage.InsufficientUserRights);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -463,7 +463,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAR_SR.UserRights ur = new PxBaseDocAR_SR.UserRights();
             if (!ur.CurrentUserHasRight(PxBaseDocAR_SR.UserRights.ActionValue.Delete))
             {
-                PxUser.Alert(PxUser.AlertMessage.InsufficientUserRights);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

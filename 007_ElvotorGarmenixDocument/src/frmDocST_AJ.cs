@@ -588,7 +588,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
             if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.CopyAndEdit) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             
@@ -635,7 +635,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (new PxBaseDocST_AJ.UserRights().CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Edit) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             
@@ -663,7 +663,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
             if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Delete) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             
@@ -698,7 +698,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
             if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Apply) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -730,7 +730,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
             if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Void) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -759,7 +759,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
             if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Preview) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
 
@@ -768,7 +768,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
             if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Preview) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
 

@@ -172,7 +172,7 @@ namespace Elvotor.Garmenix.Document {
         private void CopyAndEdit() {
             // Copying requires the Create right, not the Edit right.
             if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Create) == false) {
-                PxUser.Alert(PxUser.AlertMessage.NotHasRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             // Returns silently when the document is neither in edit mode nor modifiable.
@@ -229,7 +229,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void Edit() {
             if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Edit) == false) {
-                PxUser.Alert(PxUser.AlertMessage.NotHasRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             // Entering edit mode requires a modifiable document not already in edit mode. It marks
@@ -253,7 +253,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void Delete() {
             if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Delete) == false) {
-                PxUser.Alert(PxUser.AlertMessage.NotHasRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if(Doc.IsEdit == false && Doc.AllowModify== false)
@@ -280,7 +280,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void Apply() {
             if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Apply) == false) {
-                PxUser.Alert(PxUser.AlertMessage.NotHasRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -316,7 +316,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void Void() {
             if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Void) == false) {
-                PxUser.Alert(PxUser.AlertMessage.NotHasRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if(Doc.IsEdit == false && Doc.AllowModify == false)
@@ -344,13 +344,13 @@ namespace Elvotor.Garmenix.Document {
         }
         private void ExportToExcel() {
             if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Create) == false) {
-                PxUser.Alert(PxUser.AlertMessage.NotHasRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
         private void ExportToPdf() {
             if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Create) == false) {
-                PxUser.Alert(PxUser.AlertMessage.NotHasRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }

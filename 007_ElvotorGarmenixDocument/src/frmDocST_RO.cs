@@ -667,7 +667,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowCopyAndEdit))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToUse);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -733,7 +733,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowEdit))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToUse);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -769,7 +769,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowDelete))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToUse);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -815,7 +815,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowApply))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToUse);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -855,7 +855,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowVoid))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToUse);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -894,7 +894,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowPrint))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToUse);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
@@ -903,7 +903,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowPrint))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToUse);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }

@@ -571,7 +571,7 @@ namespace Elvotor.Garmenix.Document
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
             if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.CopyAndEdit))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.AccessDeny);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -621,7 +621,7 @@ namespace Elvotor.Garmenix.Document
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
             if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.Edit))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.AccessDeny);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -648,7 +648,7 @@ namespace Elvotor.Garmenix.Document
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
             if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.Delete))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.AccessDeny);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -678,7 +678,7 @@ namespace Elvotor.Garmenix.Document
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
             if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.Apply))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.AccessDeny);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -728,7 +728,7 @@ namespace Elvotor.Garmenix.Document
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
             if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.Void))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.AccessDeny);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -753,7 +753,7 @@ namespace Elvotor.Garmenix.Document
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
             if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.PrintAndExport))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.AccessDeny);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
             }
         }
         void ExportToPdf()
@@ -761,7 +761,7 @@ namespace Elvotor.Garmenix.Document
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
             if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.PrintAndExport))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.AccessDeny);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
             }
         }
 

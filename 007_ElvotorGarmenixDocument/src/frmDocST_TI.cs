@@ -251,7 +251,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_TI.UserRights().CurrentUserHasRight(PxBaseDocST_TI.UserRights.ActionValue.Transfer))
             {
-                PxUser.Alert(PxUser.AlertMessage.HasNotAuthorization);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else if (this.Doc.IsEdit || this.Doc.AllowModify)
             {
@@ -392,7 +392,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_TI.UserRights().CurrentUserHasRight(PxBaseDocST_TI.UserRights.ActionValue.Print_Doc_PDF_Excel))
             {
-                PxUser.Alert(PxUser.AlertMessage.HasNotAuthorization);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
 
@@ -400,7 +400,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_TI.UserRights().CurrentUserHasRight(PxBaseDocST_TI.UserRights.ActionValue.Print_Doc_PDF_Excel))
             {
-                PxUser.Alert(PxUser.AlertMessage.HasNotAuthorization);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
 

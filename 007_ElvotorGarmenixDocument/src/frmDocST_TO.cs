@@ -496,7 +496,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.CopyAndEdit))
             {
-                User.Alert(User.AlertMessage.HasNotRightToUse);
+                User.Alert(User.AlertMessage.NoPermission);
                 return;
             }
 
@@ -563,7 +563,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.Edit))
             {
-                User.Alert(User.AlertMessage.HasNotRightToUse);
+                User.Alert(User.AlertMessage.NoPermission);
                 return;
             }
 
@@ -590,7 +590,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.Delete))
             {
-                User.Alert(User.AlertMessage.HasNotRightToUse);
+                User.Alert(User.AlertMessage.NoPermission);
                 return;
             }
 
@@ -624,7 +624,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.Apply))
             {
-                User.Alert(User.AlertMessage.HasNotRightToUse);
+                User.Alert(User.AlertMessage.NoPermission);
                 return;
             }
 
@@ -680,7 +680,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.Void))
             {
-                User.Alert(User.AlertMessage.HasNotRightToUse);
+                User.Alert(User.AlertMessage.NoPermission);
                 return;
             }
 
@@ -711,14 +711,14 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.Export))
             {
-                User.Alert(User.AlertMessage.HasNotRightToUse);
+                User.Alert(User.AlertMessage.NoPermission);
             }
         }
         void ExportToPdf()
         {
             if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.Export))
             {
-                User.Alert(User.AlertMessage.HasNotRightToUse);
+                User.Alert(User.AlertMessage.NoPermission);
             }
         }
         #endregion 

@@ -484,7 +484,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_XI.UserRights().CurrentUserHasRight(PxBaseDocST_XI.UserRights.ActionValue.New))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.ConnotDoThisAction);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit && !Doc.AllowModify) return;
@@ -541,7 +541,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_XI.UserRights().CurrentUserHasRight(PxBaseDocST_XI.UserRights.ActionValue.Edit))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.ConnotDoThisAction);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit && Doc.AllowModify)
@@ -569,7 +569,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_XI.UserRights().CurrentUserHasRight(PxBaseDocST_XI.UserRights.ActionValue.Delete))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.ConnotDoThisAction);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit && !Doc.AllowModify) return;
@@ -598,7 +598,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_XI.UserRights().CurrentUserHasRight(PxBaseDocST_XI.UserRights.ActionValue.Apply))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.ConnotDoThisAction);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit && !Doc.AllowModify) return;
@@ -626,7 +626,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocST_XI.UserRights().CurrentUserHasRight(PxBaseDocST_XI.UserRights.ActionValue.Void))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.ConnotDoThisAction);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit && !Doc.AllowModify) return;
@@ -648,12 +648,12 @@ namespace Elvotor.Garmenix.Document
         private void ExportToExcel()
         {
             if (!(new PxBaseDocST_XI.UserRights().CurrentUserHasRight(PxBaseDocST_XI.UserRights.ActionValue.Print)))
-                User.PxUser.Alert(User.PxUser.AlertMessage.ConnotDoThisAction);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
         }
         private void ExportToPdf()
         {
             if (!(new PxBaseDocST_XI.UserRights().CurrentUserHasRight(PxBaseDocST_XI.UserRights.ActionValue.Print)))
-                User.PxUser.Alert(User.PxUser.AlertMessage.ConnotDoThisAction);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
         }
 
         /// <summary>

@@ -207,7 +207,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_SC.UserRights userRights = new PxBaseDocST_SC.UserRights();
             if (!userRights.CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.ViewReport))
             {
-                Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.UserDontHaveAccessRight);
+                Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 

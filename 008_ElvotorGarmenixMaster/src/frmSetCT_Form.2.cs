@@ -164,7 +164,7 @@ namespace Elvotor.Garmenix.Master
             {
                 if (!new Customer.UserRights().CurrentUserHasRight(Customer.UserRights.ActionValue.New))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.UserHasNoAccess);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
             }
@@ -208,7 +208,7 @@ namespace Elvotor.Garmenix.Master
                 if (!new pb.Customer.UserRights().
                     CurrentUserHasRight(pb.Customer.UserRights.ActionValue.Edit))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.UserHasNoAccess);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
             }
@@ -472,7 +472,7 @@ namespace Elvotor.Garmenix.Master
                 if (!new Customer.UserRights().
                     CurrentUserHasRight(Customer.UserRights.ActionValue.Delete))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.UserHasNoAccess);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
             }

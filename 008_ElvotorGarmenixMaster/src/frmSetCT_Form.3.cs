@@ -343,7 +343,7 @@ namespace Elvotor.Garmenix.Master
             if (Debugger.IsAttached) { panel_AddEditPurchaseNPoint.Visible = true; }
 
             // The web-user group is shown only when the database flag is set.
-            lcg_WebUser.Visibility = PxHelper.GetLayoutVisibility(PxBaseMas.Db.IsSyveDexDB);
+            lcg_WebUser.Visibility = PxHelper.GetLayoutVisibility(PxBaseMas.Db.IsCleverRouteDB);
 
             this.CreateMenuBar();
             this.CreateEditorPersonalData();

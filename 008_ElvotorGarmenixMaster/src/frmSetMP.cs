@@ -615,7 +615,7 @@ namespace Elvotor.Garmenix.Master
         {
             if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.InsufficientRight); return;
+                PxUser.Alert(PxUser.AlertMessage.NoPermission); return;
             }
 
             int[] selectedRows = this.viewMP.GetSelectedRowsOfDataRow();
@@ -662,7 +662,7 @@ namespace Elvotor.Garmenix.Master
         {
             if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.NewGroup))
             {
-                PxUser.Alert(PxUser.AlertMessage.InsufficientRight); return;
+                PxUser.Alert(PxUser.AlertMessage.NoPermission); return;
             }
             DevExpress.XtraTreeList.TreeList tree = ((frmGroupList)((DevExpress.XtraEditors.SimpleButton)sender).FindForm()).TreeList;
             DataRow row = ((DataRowView)tree.GetDataRecordByNode(tree.FocusedNode)).Row;
@@ -687,7 +687,7 @@ namespace Elvotor.Garmenix.Master
         {
             if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.Export))
             {
-                PxUser.Alert(PxUser.AlertMessage.InsufficientRight); return;
+                PxUser.Alert(PxUser.AlertMessage.NoPermission); return;
             }
             string fileName = this.Text;
             string excelFileName;

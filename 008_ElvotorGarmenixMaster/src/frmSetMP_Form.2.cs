@@ -199,7 +199,7 @@ namespace Elvotor.Garmenix.Master
         {
             if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.Add))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotAuthorized);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -245,7 +245,7 @@ namespace Elvotor.Garmenix.Master
         {
             if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotAuthorized);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -705,7 +705,7 @@ namespace Elvotor.Garmenix.Master
         {
             if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.Delete))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotAuthorized);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

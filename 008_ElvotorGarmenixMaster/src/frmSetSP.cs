@@ -510,7 +510,7 @@ namespace Elvotor.Garmenix.Master
             // moved.
             if (!(new Supplier.UserRights()).CurrentUserHasRight(Supplier.UserRights.ActionValue.Modify))
             {
-                Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.Cannot);
+                Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -543,7 +543,7 @@ namespace Elvotor.Garmenix.Master
             // Creating a group from inside the move dialog needs the CreateNew right as well.
             if (!(new Supplier.UserRights()).CurrentUserHasRight(Supplier.UserRights.ActionValue.CreateNew))
             {
-                Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.Cannot);
+                Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -584,7 +584,7 @@ namespace Elvotor.Garmenix.Master
             // the back application.
             if (!(new Supplier.UserRights()).CurrentUserHasRight(Supplier.UserRights.ActionValue.ExportDatabase))
             {
-                Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.Cannot);
+                Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 

@@ -636,7 +636,7 @@ namespace Elvotor.Garmenix.Master
             {
                 // Without the UpdateRecord right, the user gets an alert and the group dialog
                 // never opens.
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToPerformAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -672,7 +672,7 @@ namespace Elvotor.Garmenix.Master
             {
                 // The same UpdateRecord check applies here, because this button is reached from
                 // inside the open dialog.
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToPerformAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -693,7 +693,7 @@ namespace Elvotor.Garmenix.Master
             // ตรวจสอบสิทธิ์ผู้ใช้ระดับ Action
             if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.UpdateRecord))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToPerformAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -832,7 +832,7 @@ namespace Elvotor.Garmenix.Master
             }
             else
             {
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToPerformAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             
         }//ExportToExcel

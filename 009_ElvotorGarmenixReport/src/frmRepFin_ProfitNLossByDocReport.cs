@@ -101,7 +101,7 @@ namespace Elvotor.Garmenix.Report
             // to the user's rights afterwards is not seen by this form.
             if (!this.costVisible)
             {
-                Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NotAuthorize);
+                Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 

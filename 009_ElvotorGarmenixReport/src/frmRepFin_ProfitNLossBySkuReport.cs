@@ -125,7 +125,7 @@ namespace Elvotor.Garmenix.Report
         {
             if (!costVisible)
             {
-                PxUser.Alert(PxUser.AlertMessage.CostAccessNotAllow);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             StartReport();

@@ -38,7 +38,7 @@ namespace Elvotor.Base.Backoffice
                 // An unauthorized caller gets an alert, and the dialog is never shown.
                 if (!CanBackup)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.YouAreNotAuthorizedToPerformRequestedOperation);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 

@@ -106,7 +106,7 @@ namespace Elvotor.Base.Backoffice
             else if (e.Control && e.KeyCode == Keys.Space)
             {
                 //สำหรับ Admin User เท่านั้น ไม่ต้องใส่รหัสผ่าน ( demo )
-                if (!PxBaseBackoffice.Db.IsSyveDexDB)
+                if (!PxBaseBackoffice.Db.IsCleverRouteDB)
                 {
                     var drUser = PxUser.Db.GetSqlDataReader("SELECT * FROM MAS_US WHERE Id = " + PxUser.Admin.Id);
                     if (drUser.HasRows)

@@ -768,7 +768,7 @@ namespace Elvotor.Base.Document
 
                     if (inValid)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.UnableToAccess);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
 

@@ -716,7 +716,7 @@ namespace Elvotor.Base.Document
             string docType = this.DocParam.DocType;
             if (!PxBaseDoc.CanRead(docType))
             {
-                PxUser.Alert(PxUser.AlertMessage.PermissionDeny);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

@@ -802,7 +802,7 @@ namespace Elvotor.Base.Document
             string docType = this.DocParam.DocType;
             if (!Elvotor.Base.Document.PxBaseDoc.CanRead(docType))
             {
-                Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.PermissionDenied);
+                Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (formDoc != null)

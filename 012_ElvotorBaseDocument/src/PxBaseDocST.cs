@@ -705,7 +705,7 @@ namespace Elvotor.Base.Document
             String docType = DocParam.DocType;
             if (!CanRead(docType))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotAllowReadDocument);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

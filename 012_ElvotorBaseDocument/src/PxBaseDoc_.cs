@@ -68,7 +68,7 @@ namespace Elvotor.Base.Document
                     {
                         if (!allowPosting)
                         {
-                            PxUser.Alert(PxUser.AlertMessage.Right);
+                            PxUser.Alert(PxUser.AlertMessage.NoPermission);
                             return;
                         }
                         int _handle = view.FocusedRowHandle;
@@ -104,7 +104,7 @@ namespace Elvotor.Base.Document
                     {
                         if (!allowSetting)
                         {
-                            PxUser.Alert(PxUser.AlertMessage.Right);
+                            PxUser.Alert(PxUser.AlertMessage.NoPermission);
                             return;
                         }
                         frmDocSetFlag frm = new frmDocSetFlag(dpcode);
@@ -132,7 +132,7 @@ namespace Elvotor.Base.Document
                     {
                         if (!allowSetting)
                         {
-                            PxUser.Alert(PxUser.AlertMessage.Right);
+                            PxUser.Alert(PxUser.AlertMessage.NoPermission);
                             return;
                         }
                         frmDocSetFlagQuickClick frm = new frmDocSetFlagQuickClick(dpcode);

@@ -189,7 +189,7 @@ namespace Elvotor.Base.Document
             // and no row is touched.
             if (!userRights.CurrentUserHasRight(PxBaseMas.BankAccount.UserRights.ActionValue.CreateBankEntryCR))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoEditPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             int value = (int)e.Item.Tag;

@@ -32,7 +32,7 @@ namespace Elvotor.Base.Master
             {
                 if (!CanReadCreditCardTypesSetting)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.PlzSetProgramRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 frmSetLU f = new frmSetLU(LookupTypes.CreditCardTypes);

@@ -97,7 +97,7 @@ namespace Elvotor.Base.Master
             public static void ShowCustomers(Form mdiParent)
             {
                 // The POS application skips the Read right check.
-                if (!PxShare.IsPOSApplication && !CanReadCustomers) { PxUser.Alert(PxUser.AlertMessage.Access_Denied); return; }
+                if (!PxShare.IsPOSApplication && !CanReadCustomers) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
                 if (FormItems == null)
                 {

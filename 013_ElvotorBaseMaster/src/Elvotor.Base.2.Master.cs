@@ -233,7 +233,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.Add) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
 
@@ -425,7 +425,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.Delete) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 
@@ -488,7 +488,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.Edit) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
 
@@ -692,7 +692,7 @@ namespace Elvotor.Base.Master
                 {
                     if (CanManageGroupList == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
 
@@ -735,7 +735,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.GroupSetting) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return null;
                     }
 
@@ -747,7 +747,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.GroupSetting) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 
@@ -769,7 +769,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.GroupSetting) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 
@@ -804,7 +804,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.GroupSetting) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 

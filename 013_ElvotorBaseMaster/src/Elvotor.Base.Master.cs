@@ -70,7 +70,7 @@ namespace Elvotor.Base.Master {
             public static void Import() {
                 UserRights ur = new UserRights();
                 if (!ur.CurrentUserHasRight(UserRights.ActionValue.Import)) {
-                    PxUser.Alert(PxUser.AlertMessage.HasNoRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 
@@ -301,7 +301,7 @@ namespace Elvotor.Base.Master {
             public static Boolean Delete(DataRow[] rows, Boolean showDialog) {
                 UserRights ur = new UserRights();
                 if (!ur.CurrentUserHasRight(UserRights.ActionValue.Delete)) {
-                    PxUser.Alert(PxUser.AlertMessage.HasNoRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return false;
                 }
                 if (showDialog && PxForm.ConfirmDelete() != DialogResult.Yes) { 
@@ -334,7 +334,7 @@ namespace Elvotor.Base.Master {
             public static void MoveToGroup(DataRow[] rows, int newGroupId) {
                 UserRights ur = new UserRights();
                 if (!ur.CurrentUserHasRight(UserRights.ActionValue.Edit)) {
-                    PxUser.Alert(PxUser.AlertMessage.HasNoRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 MasterItems.MoveToGroup(rows, TableName, newGroupId);

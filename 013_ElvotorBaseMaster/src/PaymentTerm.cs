@@ -68,7 +68,7 @@ namespace Elvotor.Base.Master
                 // turned away here.
                 if (Elvotor.Util.PxShare.IsPOSApplication || Elvotor.Util.PxShare.IsFrontApplication)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.PlzSetProgramRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return null; //พนักงาน ไม่ให้เพิ่มได้เด็ดขาด (Project มีร้าน Accecess right เป็น Role)
                 }
                 // Uses the cached field directly, so it can still be null when Table has never

@@ -125,7 +125,7 @@ namespace Elvotor.Base.Master
                 {
                     if (!CanNewCustomer)
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NotPermission);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return null;
                     }
                 }
@@ -184,7 +184,7 @@ namespace Elvotor.Base.Master
                     var u = new Elvotor.Base.Master.PxBaseMas.Customer.UserRights();
                     if (!u.CurrentUserHasRight(UserRights.ActionValue.Read))
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NotPermission);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return;
                     }
                 }
@@ -213,7 +213,7 @@ namespace Elvotor.Base.Master
                     var u = new Elvotor.Base.Master.PxBaseMas.Customer.UserRights();
                     if (!u.CurrentUserHasRight(UserRights.ActionValue.Read))
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NotPermission);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return;
                     }
                 }
@@ -244,7 +244,7 @@ namespace Elvotor.Base.Master
                     var u = new Elvotor.Base.Master.PxBaseMas.Customer.UserRights();
                     if (!u.CurrentUserHasRight(UserRights.ActionValue.Read))
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NotPermission);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return;
                     }
                 }
@@ -376,7 +376,7 @@ namespace Elvotor.Base.Master
                 // Import is never allowed inside the POS application, whatever the user's rights.
                 if (PxShare.IsPOSApplication)
                 {
-                    Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NotPermission);
+                    Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 else
@@ -384,7 +384,7 @@ namespace Elvotor.Base.Master
                     var u = new Elvotor.Base.Master.PxBaseMas.Customer.UserRights();
                     if (!u.CurrentUserHasRight(UserRights.ActionValue.Import))
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NotPermission);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return;
                     }
                 }

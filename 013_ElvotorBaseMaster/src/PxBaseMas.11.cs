@@ -629,7 +629,7 @@ namespace Elvotor.Base.Master {
                     bItem.Tag = row;
                     bItem.ItemClick += (sender, e) => {
                         if (!allowPosting) {
-                            PxUser.Alert(PxUser.AlertMessage.NotAuthorize);
+                            PxUser.Alert(PxUser.AlertMessage.NoPermission);
                             return;
                         }
 
@@ -662,7 +662,7 @@ namespace Elvotor.Base.Master {
                     bItem.Caption = PxResource.GetStringControls(bItem.Tag.ToString().Replace("%", ""));
                     bItem.ItemClick += (sender, e) => {
                         if (!allowSetting) {
-                            PxUser.Alert(PxUser.AlertMessage.NotAuthorize);
+                            PxUser.Alert(PxUser.AlertMessage.NoPermission);
                             return;
                         }
                         frmMasSetFlag f = new frmMasSetFlag(tableName);

@@ -109,7 +109,7 @@ namespace Elvotor.Base.Master
             {
                 if (CanReadProducts == false)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.CannotAccess);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 
@@ -425,7 +425,7 @@ namespace Elvotor.Base.Master
             {
                 if (CanNewProduct == false)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.CannotAccess);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return null;
                 }
 
@@ -480,7 +480,7 @@ namespace Elvotor.Base.Master
             {
                 if (new UserRights().CurrentUserHasRight(UserRights.ActionValue.Read) == false)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.CannotAccess);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 
@@ -506,7 +506,7 @@ namespace Elvotor.Base.Master
             {
                 if (new UserRights().CurrentUserHasRight(UserRights.ActionValue.Read) == false)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.CannotAccess);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 
@@ -538,7 +538,7 @@ namespace Elvotor.Base.Master
             {
                 if (CanChangePrice == false)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.CannotAccess);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 

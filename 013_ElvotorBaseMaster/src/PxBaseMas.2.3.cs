@@ -74,7 +74,7 @@ namespace Elvotor.Base.Master
                     /// </summary>
                     public static bool ManageColor()
                     {
-                        if (!CanManageColor) { PxUser.Alert(PxUser.AlertMessage.Access_Denied); return false; }
+                        if (!CanManageColor) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return false; }
 
                         frmSetFS_CL f = new frmSetFS_CL();
                         f.ShowDialog();

@@ -45,7 +45,7 @@ namespace Elvotor.Base.Master
 
                     public static bool ManageSize()
                     {
-                        if (!CanManageSize) { PxUser.Alert(PxUser.AlertMessage.Access_Denied); return false; }
+                        if (!CanManageSize) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return false; }
 
                         frmSetFS_SZ f = new frmSetFS_SZ();
                         f.ShowDialog();

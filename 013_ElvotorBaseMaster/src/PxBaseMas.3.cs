@@ -508,7 +508,7 @@ namespace Elvotor.Base.Master
             {
                 if (!CanReadPointPeriodSetting)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NotHaveRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 frmSetCT_DT f = new frmSetCT_DT();
@@ -519,7 +519,7 @@ namespace Elvotor.Base.Master
             {
                 if (!CanReadPointForGiftNDiscountSetting)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NotHaveRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 frmSetPointForGift f = new frmSetPointForGift();
@@ -530,7 +530,7 @@ namespace Elvotor.Base.Master
             {
                 if (!CanReadPointForGiftNDiscountSetting)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NotHaveRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 frmSetPointForDiscount f = new frmSetPointForDiscount();
@@ -697,7 +697,7 @@ namespace Elvotor.Base.Master
             {
                 if (!(new UserRights()).CurrentUserHasRight(UserRights.ActionValue.Delete))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NotHaveRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return false;
                 }
 
@@ -743,7 +743,7 @@ namespace Elvotor.Base.Master
             {
                 if (!(new UserRights()).CurrentUserHasRight(UserRights.ActionValue.Edit))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NotHaveRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 

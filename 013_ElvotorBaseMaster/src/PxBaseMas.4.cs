@@ -40,7 +40,7 @@ namespace Elvotor.Base.Master {
 
                 public static void ManageGroupList() {
                     if (!CanManageGroupList) {
-                        PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     frmSetLU f = new frmSetLU(PxBaseMas.LookupTypes.IncomeGroups);
@@ -85,7 +85,7 @@ namespace Elvotor.Base.Master {
 
                 public static DataRow Add() {
                     if (!new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.GroupSetting)) {
-                        PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return null;
                     }
                     // Passes the cached table field to the form, not the Table property, so no
@@ -96,7 +96,7 @@ namespace Elvotor.Base.Master {
 
                 public static bool Edit(DataRow row) {
                     if (!new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.GroupSetting)) {
-                        PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     // Edits go against whatever table the row already belongs to.
@@ -112,7 +112,7 @@ namespace Elvotor.Base.Master {
                 /// </summary>
                 public static bool Delete(DataRow[] rows) {
                     if (!new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.GroupSetting)) {
-                        PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     bool ok = true;
@@ -134,7 +134,7 @@ namespace Elvotor.Base.Master {
                 /// </summary>
                 public static bool Remove(int[] groupIds) {
                     if (!new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.GroupSetting)) {
-                        PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     string sql = "DELETE MAS_LU WHERE Id IN (" + PxConvert.ToStringComma(groupIds) + ")";
@@ -241,7 +241,7 @@ namespace Elvotor.Base.Master {
             /// </summary>
             public static void ShowCodeSetting(Form mdiParent) {
                 if (!CanReadCodeSetting) {
-                    PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 if (FormItems == null) {
@@ -284,7 +284,7 @@ namespace Elvotor.Base.Master {
             /// </summary>
             public static DataRow NewItem(DataRow row, bool adhoc) {
                 if (!new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.Add)) {
-                    PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return null;
                 }
                 Cursor.Current = Cursors.WaitCursor;
@@ -457,7 +457,7 @@ namespace Elvotor.Base.Master {
 
                 public static void ManageGroupList() {
                     if (!CanManageGroupList) {
-                        PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     frmSetLU f = new frmSetLU(PxBaseMas.LookupTypes.ExpenseGroups);
@@ -507,7 +507,7 @@ namespace Elvotor.Base.Master {
             /// </summary>
             public static void ShowCodeSetting(Form mdiParent) {
                 if (!CanReadCodeSetting) {
-                    PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 if (FormItems == null) {
@@ -546,7 +546,7 @@ namespace Elvotor.Base.Master {
             /// </summary>
             public static DataRow NewItem(DataRow row, bool adhoc) {
                 if (!new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.Add)) {
-                    PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return null;
                 }
                 Cursor.Current = Cursors.WaitCursor;

@@ -29,7 +29,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new UserRights().CurrentUserHasRight(UserRights.ActionValue.GroupSetting) == false)
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.CannotAccess);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return null;
                     }
 
@@ -45,7 +45,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new UserRights().CurrentUserHasRight(UserRights.ActionValue.GroupSetting) == false)
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.CannotAccess);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     frmSetLU_FullNames frm = new frmSetLU_FullNames(LookupTypes.ExpenseGroups, row.Table);
@@ -61,7 +61,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new UserRights().CurrentUserHasRight(UserRights.ActionValue.GroupSetting) == false)
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.CannotAccess);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 
@@ -95,7 +95,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new UserRights().CurrentUserHasRight(UserRights.ActionValue.GroupSetting) == false)
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.CannotAccess);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 

@@ -19,7 +19,7 @@ namespace Elvotor.Base.Master
             {
                 if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.Import))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NOT_HAVE_RIGHT);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 }
                 else
                 {
@@ -219,7 +219,7 @@ namespace Elvotor.Base.Master
             {
                 if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.Import))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NOT_HAVE_RIGHT);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 }
                 else
                 {

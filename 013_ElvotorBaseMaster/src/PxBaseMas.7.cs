@@ -320,7 +320,7 @@ namespace Elvotor.Base.Master
                 {                                                           
                     if (new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.Import) == false)
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.YouDontHavePermissionToAccess);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     DevExpress.XtraEditors.Controls.RadioGroupItem[] items = Elvotor.Util.PxImport.CreateRadioGroupItemImportFroms(new Elvotor.Util.PxFile.FileTypes[] { Elvotor.Util.PxFile.FileTypes.MSExcel });
@@ -563,7 +563,7 @@ namespace Elvotor.Base.Master
                 {
                     if (CanPrintBarcodeSticker == false)
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.YouDontHavePermissionToAccess);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     Elvotor.Forms.PxForm.ShowForm(typeof(frmPrintBarcodeSticker), mdiParent);                    

@@ -99,7 +99,7 @@ namespace Elvotor.Base.Master
                         {
                             if (!CanPrintBarcodeSticker)
                             {
-                                PxUser.Alert(PxUser.AlertMessage.AccessingForbidden);
+                                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                                 return;
                             } 
 
@@ -880,7 +880,7 @@ namespace Elvotor.Base.Master
 
                             if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.GroupSetting))
                             {
-                                PxUser.Alert(PxUser.AlertMessage.AccessingForbidden);
+                                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                                 return false;
                             }
 
@@ -929,7 +929,7 @@ namespace Elvotor.Base.Master
                         {
                             if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.GroupSetting))
                             {
-                                PxUser.Alert(PxUser.AlertMessage.AccessingForbidden);
+                                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                                 return;
                             }
 
@@ -964,7 +964,7 @@ namespace Elvotor.Base.Master
                         {
                             if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.GroupSetting))
                             {
-                                PxUser.Alert(PxUser.AlertMessage.AccessingForbidden);
+                                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                                 return null;
                             }
 
@@ -1041,7 +1041,7 @@ namespace Elvotor.Base.Master
                         {
                             if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.GroupSetting))
                             {
-                                PxUser.Alert(PxUser.AlertMessage.AccessingForbidden);
+                                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                                 return null;
                             }
 
@@ -1168,7 +1168,7 @@ namespace Elvotor.Base.Master
                         {
                             if (!CanManageUnitMeasure)
                             {
-                                PxUser.Alert(PxUser.AlertMessage.AccessingForbidden);
+                                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                                 return;
                             }
 
@@ -1261,7 +1261,7 @@ namespace Elvotor.Base.Master
 
                             if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.UnitMeasureSetting))
                             {
-                                PxUser.Alert(PxUser.AlertMessage.AccessingForbidden);
+                                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                                 return null;
                             }
 

@@ -231,7 +231,7 @@ namespace Elvotor.Base.Master
                     {
                         // Without the ProductModel right the user is alerted and null is returned
                         // before any row is built.
-                        if (!CanManageModel) { PxUser.Alert(PxUser.AlertMessage.Access_Denied); return null; }
+                        if (!CanManageModel) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return null; }
 
                         if (row == null)
                         {

@@ -58,7 +58,7 @@ namespace Elvotor.Base.Master
 
                 public static DataRow Add() {
                     if (PxShare.IsPOSApplication || PxShare.IsFrontApplication) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return null;
                     }
 

@@ -73,11 +73,11 @@ namespace Elvotor.Base.Master
                 /// </summary>
                 public static void ManageGroupList() {
                     if (PxShare.IsPOSApplication) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     else if (!CanManageGroupList) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     
@@ -117,13 +117,13 @@ namespace Elvotor.Base.Master
                     // group-setting right. Add is stricter than Edit, Delete and Remove, which
                     // block only POS.
                     if (PxShare.IsPOSApplication || PxShare.IsFrontApplication) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return null;
                     }
                     UserRights right = new UserRights();
                     if (!right.CurrentUserHasRight(UserRights.ActionValue.GroupSetting))
                     {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return null;
                     }
 
@@ -134,12 +134,12 @@ namespace Elvotor.Base.Master
                 }
                 public static bool Edit(DataRow row) {
                     if (PxShare.IsPOSApplication) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     else if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.GroupSetting))
                     {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     
@@ -152,12 +152,12 @@ namespace Elvotor.Base.Master
                 /// </summary>
                 public static bool Delete(DataRow[] rows) {
                     if (PxShare.IsPOSApplication) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     else if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.GroupSetting))
                     {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                
@@ -181,12 +181,12 @@ namespace Elvotor.Base.Master
                 /// </summary>
                 public static bool Remove(int[] groupIds) {
                     if (PxShare.IsPOSApplication) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     else if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.GroupSetting))
                     {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     

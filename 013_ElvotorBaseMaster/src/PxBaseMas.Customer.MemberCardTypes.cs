@@ -268,7 +268,7 @@ namespace Elvotor.Base.Master
                 {
                     if (!CanReadCoProCardTypesSetting)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.CannotAccessFunction);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
 
@@ -402,7 +402,7 @@ namespace Elvotor.Base.Master
             {
                 if (!CanReadSuppliers)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.CannotAccessFunction);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 
@@ -470,7 +470,7 @@ namespace Elvotor.Base.Master
             {
                 if (!CanNewSupplier)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.CannotAccessFunction);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return null;
                 }
 
@@ -514,7 +514,7 @@ namespace Elvotor.Base.Master
                 Supplier.UserRights userRights = new Supplier.UserRights();
                 if (!userRights.CurrentUserHasRight(Supplier.UserRights.ActionValue.Read))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.CannotAccessFunction);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 
@@ -540,7 +540,7 @@ namespace Elvotor.Base.Master
                 Supplier.UserRights userRights = new Supplier.UserRights();
                 if (!userRights.CurrentUserHasRight(Supplier.UserRights.ActionValue.Read))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.CannotAccessFunction);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 

@@ -330,7 +330,7 @@ namespace Elvotor.Base.Master
                         // Adding a branch from the lookup requires the customer Edit right.
                         if (!new PxBaseMas.Customer.UserRights().CurrentUserHasRight(PxBaseMas.Customer.UserRights.ActionValue.Edit))
                         {
-                            PxUser.Alert(PxUser.AlertMessage.NoRight);
+                            PxUser.Alert(PxUser.AlertMessage.NoPermission);
                             return;
                         }
 

@@ -30,7 +30,7 @@ namespace Elvotor.Base.Master
                 {
                     if (!CanReadMemberCardTypesSetting)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.NoRight);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     frmSetLU form = new frmSetLU(PxBaseMas.LookupTypes.MemberCardTypes);

@@ -352,7 +352,7 @@ namespace Elvotor.Base.Master
                     // callers nothing was added.
                     if (PxShare.IsPOSApplication || PxShare.IsFrontApplication)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.NoPermissionToManageMasterData);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return null;
                     }
                     // Passes the cached field, not the Table property, so it can be null or out of

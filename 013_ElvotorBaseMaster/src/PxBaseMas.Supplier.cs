@@ -39,7 +39,7 @@ namespace Elvotor.Base.Master
                 PxBaseMas.Supplier.UserRights userRight = new PxBaseMas.Supplier.UserRights();
                 if (!userRight.CurrentUserHasRight(PxBaseMas.Supplier.UserRights.ActionValue.Import))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NotAuthorizedToUse);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 /* End User Right */
@@ -386,7 +386,7 @@ namespace Elvotor.Base.Master
                 PxBaseMas.Supplier.UserRights userRight = new PxBaseMas.Supplier.UserRights();
                 if (!userRight.CurrentUserHasRight(PxBaseMas.Supplier.UserRights.ActionValue.Delete))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NotAuthorizedToUse);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return false;
                 }
                 /* End User Right */
@@ -434,7 +434,7 @@ namespace Elvotor.Base.Master
                 PxBaseMas.Supplier.UserRights userRight = new PxBaseMas.Supplier.UserRights();
                 if (!userRight.CurrentUserHasRight(PxBaseMas.Supplier.UserRights.ActionValue.Edit))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NotAuthorizedToUse);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 /* End User Right */
@@ -744,7 +744,7 @@ namespace Elvotor.Base.Master
                     /* User Right */
                     if (!CanManageGroupList)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.NotAuthorizedToUse);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     /* End User Right */

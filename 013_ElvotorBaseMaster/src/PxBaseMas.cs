@@ -91,7 +91,7 @@ namespace Elvotor.Base.Master
         {
             if (!CanReadConfigPolicy)
             {
-                PxUser.Alert(PxUser.AlertMessage.Administrators);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             frmConfigPolicy frm = new frmConfigPolicy();

@@ -223,7 +223,7 @@ namespace Elvotor.Base.Master
             public static bool Delete(DataRow[] rows, bool showDialog)
             {
 				if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.Delete))
-					{ PxUser.Alert(PxUser.AlertMessage.NoRight); return false; }
+					{ PxUser.Alert(PxUser.AlertMessage.NoPermission); return false; }
 
                 if (showDialog)
                     if (PxForm.ConfirmDelete() != DialogResult.Yes)
@@ -260,7 +260,7 @@ namespace Elvotor.Base.Master
             {
 				if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.GroupSetting))
 				{
-					PxUser.Alert(PxUser.AlertMessage.NoRight);
+					PxUser.Alert(PxUser.AlertMessage.NoPermission);
 					return 0;
 				}
 

@@ -29,7 +29,7 @@ namespace Elvotor.Base.Master
                 UserRights userRights = new UserRights();
                 if (!userRights.CurrentUserHasRight(UserRights.ActionValue.Import))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NoRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 RadioGroupItem[] importRadioItems = PxImport.CreateRadioGroupItemImportFroms
@@ -145,7 +145,7 @@ namespace Elvotor.Base.Master
                 UserRights userRights = new UserRights();
                 if (!userRights.CurrentUserHasRight(UserRights.ActionValue.Import))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NoRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 RadioGroupItem[] importRadioItems = PxImport.CreateRadioGroupItemImportFroms
@@ -271,7 +271,7 @@ namespace Elvotor.Base.Master
                 UserRights userRights = new UserRights();
                 if (!userRights.CurrentUserHasRight(UserRights.ActionValue.Import))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NoRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 RadioGroupItem[] importRadioItems = PxImport.CreateRadioGroupItemImportFroms

@@ -149,8 +149,8 @@ namespace Elvotor.Base.Master
                 {
                     // Group maintenance is refused in POS and front applications, even for users
                     // who hold the GroupSetting right.
-                    if (PxShare.IsPOSApplication || PxShare.IsFrontApplication) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return; }
-                    if (!CanManageGroupList) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return; }
+                    if (PxShare.IsPOSApplication || PxShare.IsFrontApplication) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
+                    if (!CanManageGroupList) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
                     // The lookup dialog is modal, so the call returns only after the user closes
                     // it.
                     frmSetLU formItems = new frmSetLU(PxBaseMas.LookupTypes.EmployeeGroups);
@@ -185,7 +185,7 @@ namespace Elvotor.Base.Master
                 // FUNCTION COMMENT {"Description":"??"}
                 public static DataRow Add()
                 {
-                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return null; }
+                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return null; }
                     // This passes the cached field, not the Table property, so the dialog works on
                     // whatever table was cached by the last read of Table.
                     frmSetLU_FullNames formItems = new frmSetLU_FullNames(PxBaseMas.LookupTypes.EmployeeGroups, table);
@@ -194,14 +194,14 @@ namespace Elvotor.Base.Master
                 // FUNCTION COMMENT {"Description":"??"}
                 public static bool Edit(DataRow row)
                 {
-                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return false; }
+                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return false; }
                     frmSetLU_FullNames formItems = new frmSetLU_FullNames(PxBaseMas.LookupTypes.EmployeeGroups, row.Table);
                     return formItems.Edit(row);
                 }
                 // FUNCTION COMMENT {"Description":"??"}
                 public static bool Delete(DataRow[] rows)
                 {
-                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return false; }
+                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return false; }
                     bool retVal = true;
                     foreach (DataRow row in rows)
                     {
@@ -220,7 +220,7 @@ namespace Elvotor.Base.Master
                 }
                 public static bool Remove(int[] groupIds)
                 {
-                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return false; }
+                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return false; }
                     // The ids are sent as one comma-separated IN list. This deletes straight in
                     // the database and leaves any cached Table untouched until its modified time
                     // changes.
@@ -373,7 +373,7 @@ namespace Elvotor.Base.Master
                 {
                     // Adding is refused in POS and front applications. Edit, Delete and Remove
                     // below have no such check.
-                    if (PxShare.IsPOSApplication || PxShare.IsFrontApplication) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return null; }
+                    if (PxShare.IsPOSApplication || PxShare.IsFrontApplication) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return null; }
                     // This passes the cached field, not the Table property, as Group.Add does.
                     frmSetLU_FullNames formItems = new frmSetLU_FullNames(PxBaseMas.LookupTypes.JobTitles, table);
                     return formItems.Add();
@@ -506,7 +506,7 @@ namespace Elvotor.Base.Master
             // FUNCTION COMMENT {"Description":"????????????? Login ????????????"}
             public static void ShowCompanyInfo()
             {
-                if (!CanReadCompanyInfo) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return; }
+                if (!CanReadCompanyInfo) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
                 // A single form instance is reused and rebuilt only after it has been disposed, so
                 // fields typed into an open, undisposed form are kept between calls.
                 if (FormCompanyInfo == null || FormCompanyInfo.IsDisposed) { FormCompanyInfo = new frmCompanyInfo(); }
@@ -677,7 +677,7 @@ namespace Elvotor.Base.Master
                 // FUNCTION COMMENT {"Description":"????????????? Login ???????????? ?????????? ???? View=null"}
                 public static void ShowBranchs(System.Windows.Forms.Form mdiParent)
                 {
-                    if (!CanReadBranchs) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return; }
+                    if (!CanReadBranchs) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
                     // Only one branch list is kept. Later calls show the existing form and bring
                     // it to the front.
                     if (FormItems == null)

@@ -498,7 +498,7 @@ namespace Elvotor.Base.Master
                     PxBaseMas.Customer.UserRights r = new PxBaseMas.Customer.UserRights();
                     if (!r.CurrentUserHasRight(PxBaseMas.Customer.UserRights.ActionValue.Delete))
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Forbidden);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                 }
@@ -546,7 +546,7 @@ namespace Elvotor.Base.Master
                     // group-setting right.
                     if (!r.CurrentUserHasRight(PxBaseMas.Customer.UserRights.ActionValue.Edit))
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Forbidden);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
                 }

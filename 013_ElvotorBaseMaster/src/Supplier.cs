@@ -68,7 +68,7 @@ namespace Elvotor.Base.Master
                     PxBaseMas.Supplier.UserRights r = new PxBaseMas.Supplier.UserRights();
                     if (!r.CurrentUserHasRight( PxBaseMas.Supplier.UserRights.ActionValue.GroupSetting))
                     {
-                        PxUser.Alert (PxUser.AlertMessage.AccessDenied);
+                        PxUser.Alert (PxUser.AlertMessage.NoPermission);
                         return null;
                     }
                     // This passes the cached field rather than the Table property, so it is null
@@ -82,7 +82,7 @@ namespace Elvotor.Base.Master
                     PxBaseMas.Supplier.UserRights r = new PxBaseMas.Supplier.UserRights();
                     if (!r.CurrentUserHasRight(PxBaseMas.Supplier.UserRights.ActionValue.GroupSetting))
                     {
-                        PxUser.Alert (PxUser.AlertMessage.AccessDenied);
+                        PxUser.Alert (PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 
@@ -100,7 +100,7 @@ namespace Elvotor.Base.Master
                     PxBaseMas.Supplier.UserRights r = new PxBaseMas.Supplier.UserRights();
                     if (!r.CurrentUserHasRight(PxBaseMas.Supplier.UserRights.ActionValue.GroupSetting))
                     {
-                        PxUser.Alert (PxUser.AlertMessage.AccessDenied);
+                        PxUser.Alert (PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 
@@ -133,7 +133,7 @@ namespace Elvotor.Base.Master
                     PxBaseMas.Supplier.UserRights r = new PxBaseMas.Supplier.UserRights();
                     if (!r.CurrentUserHasRight(PxBaseMas.Supplier.UserRights.ActionValue.GroupSetting))
                     {
-                        PxUser.Alert (PxUser.AlertMessage.AccessDenied);
+                        PxUser.Alert (PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 
@@ -519,7 +519,7 @@ namespace Elvotor.Base.Master
                             PxBaseMas.Supplier.UserRights ur = new PxBaseMas.Supplier.UserRights();
                             if (!ur.CurrentUserHasRight(PxBaseMas.Supplier.UserRights.ActionValue.Edit))
                             {
-                                PxUser.Alert (PxUser.AlertMessage.AccessDenied);
+                                PxUser.Alert (PxUser.AlertMessage.NoPermission);
                                 return;
                             }
 
@@ -692,7 +692,7 @@ namespace Elvotor.Base.Master
             {
                 if (!CanReadEmployees)
                 {
-                    PxUser.Alert (PxUser.AlertMessage.AccessDenied);
+                    PxUser.Alert (PxUser.AlertMessage.NoPermission);
                     return;
                 }
 
@@ -771,13 +771,13 @@ namespace Elvotor.Base.Master
             {
                 if (PxShare.IsPOSApplication || PxShare.IsFrontApplication)
                 {
-                    PxUser.Alert (PxUser.AlertMessage.AccessDenied);
+                    PxUser.Alert (PxUser.AlertMessage.NoPermission);
                     return null;
                 }
 
                 if (!CanNewEmployee)
                 {
-                    PxUser.Alert (PxUser.AlertMessage.AccessDenied);
+                    PxUser.Alert (PxUser.AlertMessage.NoPermission);
                     return null;
                 }
 

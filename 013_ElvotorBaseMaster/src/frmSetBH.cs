@@ -618,7 +618,7 @@ namespace Elvotor.Base.Master
             // alert is shown.
             if (!new Company.Branch.UserRights().CurrentUserHasRight(Company.Branch.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.InsufficientPermisionToExecuteThisCommand);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else
             {
@@ -659,7 +659,7 @@ namespace Elvotor.Base.Master
         {
             if (!new Company.Branch.UserRights().CurrentUserHasRight(Company.Branch.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.InsufficientPermisionToExecuteThisCommand);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else
             {

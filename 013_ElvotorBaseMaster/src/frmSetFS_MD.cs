@@ -110,7 +110,7 @@ namespace Elvotor.Base.Master
         {
             if (!PxBaseMas.Product.FashionItems.Model.CanManageModel)
             {
-                PxUser.Alert(PxUser.AlertMessage.CanNotManage);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
 
                 return;
             }
@@ -128,7 +128,7 @@ namespace Elvotor.Base.Master
         {
             if (!PxBaseMas.Product.FashionItems.Model.CanManageModel)
             {
-                PxUser.Alert(PxUser.AlertMessage.CanNotManage);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
 
                 return;
             }
@@ -147,7 +147,7 @@ namespace Elvotor.Base.Master
         {
             if (!PxBaseMas.Product.FashionItems.Model.CanManageModel)
             {
-                PxUser.Alert(PxUser.AlertMessage.CanNotManage);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
 
                 return;
             }

@@ -531,7 +531,7 @@ namespace Elvotor.Base.Master
             // checked separately against Edit.
             if (new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.GroupSetting) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.RightsNotEnough);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -572,7 +572,7 @@ namespace Elvotor.Base.Master
         {
             if (new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.Edit) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.RightsNotEnough);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

@@ -320,7 +320,7 @@ namespace Elvotor.Base.POS
         {
             if (!CanReadPOSTerminalSetting)
             {
-                PxUser.Alert(PxUser.AlertMessage.RequiresMinistratorPrivileges);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -336,7 +336,7 @@ namespace Elvotor.Base.POS
         {
             if (!CanReadFormPrint)
             {
-                PxUser.Alert(PxUser.AlertMessage.RequiresMinistratorPrivileges);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -352,7 +352,7 @@ namespace Elvotor.Base.POS
         {
             if (!CanReadTouchPanelThemeSetting)
             {
-                PxUser.Alert(PxUser.AlertMessage.RequiresMinistratorPrivileges);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -368,7 +368,7 @@ namespace Elvotor.Base.POS
         {
             if (!CanReadFunctionLockSetting)
             {
-                PxUser.Alert(PxUser.AlertMessage.RequiresMinistratorPrivileges);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -386,7 +386,7 @@ namespace Elvotor.Base.POS
         {
             if (!CanReadConfigPOS)
             {
-                PxUser.Alert(PxUser.AlertMessage.RequiresMinistratorPrivileges);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -877,7 +877,7 @@ namespace Elvotor.Base.POS
         public static void Alert(AlertMessage msg)
         {
             string sMessage = "";
-            if (msg == AlertMessage.RequiresMinistratorPrivileges)
+            if (msg == AlertMessage.NoPermission)
             {
                 sMessage = "ขออภัยเป็นอย่างยิ่ง ท่านยังไม่ได้รับสิทธิสำหรับการกระทำนี้!";
 

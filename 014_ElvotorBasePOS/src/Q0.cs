@@ -136,7 +136,7 @@ namespace Elvotor.Base.POS
         {
             if (CanReadNormalSetting == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenined);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             PxForm.ShowForm(
@@ -188,7 +188,7 @@ namespace Elvotor.Base.POS
         {
             if (CanReadPointPromotionSetting == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.AccessDenined);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -215,7 +215,7 @@ namespace Elvotor.Base.POS
         {
             if(CanReadFootPrintSetting == false)
             {
-				PxUser.Alert(PxUser.AlertMessage.AccessDenined);
+				PxUser.Alert(PxUser.AlertMessage.NoPermission);
 				return;
             }
 

@@ -147,7 +147,7 @@ namespace Elvotor.Base.POS
                 if(PxBasePOS.Terminal!=null) PxBasePOS.Terminal.CloseAllDevice();
                 Close();
             }
-            else if (e.Control && e.KeyCode == Keys.Space && !PxBasePOS.Db.IsSyveDexDB)//Ctrl+Space
+            else if (e.Control && e.KeyCode == Keys.Space && !PxBasePOS.Db.IsCleverRouteDB)//Ctrl+Space
             {
                 if (PxConfigDb.IsCustom_Dradato && !System.Diagnostics.Debugger.IsAttached)
                 {

@@ -581,7 +581,7 @@ namespace Elvotor.Base.Stock
             {
                 if (!CanReadReorderPointSetting)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 }
                 else
                 {
@@ -691,7 +691,7 @@ namespace Elvotor.Base.Stock
             {
                 if (!CanReadOpeningBalanceSetting)
                 {
-                    PxUser.Alert(PxUser.AlertMessage.AccessDenied);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 }
                 else
                 {

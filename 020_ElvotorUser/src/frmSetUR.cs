@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using PxUser;
+using static Elvotor.User.PxUser;
 using Elvotor.Util;
 using Elvotor.Resource;
 using Elvotor.Data;
