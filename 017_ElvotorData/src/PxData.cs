@@ -73,6 +73,11 @@ namespace Elvotor.Data
             return GetDataTable(sqlCmd, tableName, tableName != "", false);
         }
 
+        public DataTable GetDataTable(string sqlCmd, string tableName, bool fillSchema)
+        {
+            return GetDataTable(sqlCmd, tableName, fillSchema, false);
+        }
+
         public DataTable GetDataTable(string sqlCmd, string tableName, bool fillSchema, bool with_CreateDt_UpdateDt)
         {
             System.Text.StringBuilder sbErrors = new System.Text.StringBuilder();
