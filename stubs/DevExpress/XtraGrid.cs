@@ -1,0 +1,1720 @@
+// Stand-in for DevExpress.XtraGrid (grid control, grid/banded views, columns): a small working replacement on the
+// WinForms DataGridView, written from the project's callers. The grid shows the bound DataTable/DataView/list with the
+// main view's visible columns. A row handle is the row's index in the bound list (after the list's own sort); the
+// focused row follows the grid's CurrencyManager. Get/set of cell values, new and deleted rows, selection and the
+// events FocusedRowChanged, CellValueChanged, InitNewRow and RowCountChanged work for real. Appearance and paint
+// options are plain settings.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public partial class ViewCollection : IEnumerable
+    {
+        private readonly List<BaseView> views = new List<BaseView>();
+        private readonly GridControl grid;
+
+        internal ViewCollection(GridControl grid)
+        {
+            this.grid = grid;
+        }
+
+        public int Count { get { return views.Count; } }
+        public BaseView this[int index] { get { return views[index]; } }
+
+        public void Add(BaseView view)
+        {
+            if (views.Contains(view))
+                return;
+            views.Add(view);
+            view.GridControl = grid;
+        }
+
+        public void AddRange(BaseView[] range)
+        {
+            foreach (BaseView view in range)
+            {
+                Add(view);
+            }
+        }
+
+        public void Remove(BaseView view)
+        {
+            views.Remove(view);
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return views.GetEnumerator();
+        }
+    }
+
+    /// <summary>
+    /// The grid: a DataGridView bound to DataSource/DataMember, showing MainView's visible columns.
+    /// </summary>
+    public partial class GridControl : DataGridView, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = int.MinValue + 1;
+        public const int AutoFilterRowHandle = int.MinValue + 2;
+
+        private readonly ViewCollection views;
+        private BaseView mainView;
+        private CurrencyManager currencyManager;
+        private readonly DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel();
+        private int initializing;
+
+        public GridControl()
+        {
+            views = new ViewCollection(this);
+            this.AutoGenerateColumns = false;
+            this.AllowUserToAddRows = false;
+            this.AllowUserToDeleteRows = false;
+            this.RowHeadersWidth = 24;
+            this.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.BackgroundColor = SystemColors.Window;
+            this.DataSourceChanged += delegate { OnDataChanged(); };
+            this.DataMemberChanged += delegate { OnDataChanged(); };
+            this.BindingContextChanged += delegate { OnDataChanged(); };
+            this.CellValueChanged += delegate(object sender, DataGridViewCellEventArgs e)
+            {
+                ColumnView view = MainView as ColumnView;
+                if (view != null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+                    view.RaiseCellValueChanged(e.RowIndex, this.Columns[e.ColumnIndex].Tag as GridColumn, this.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            };
+            this.CurrentCellDirtyStateChanged += delegate
+            {
+                if (this.IsCurrentCellDirty && this.CurrentCell is DataGridViewCheckBoxCell)
+                    this.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
+            this.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+        }
+
+        public ViewCollection Views { get { return views; } }
+        public ViewCollection ViewCollection { get { return views; } }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
+        public bool UseEmbeddedNavigator { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public object RepositoryItems { get; set; }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                mainView = value;
+                if (value != null)
+                    views.Add(value);
+                RefreshColumns();
+            }
+        }
+
+        public BaseView DefaultView
+        {
+            get { return mainView; }
+        }
+
+        public BaseView FocusedView
+        {
+            get { return mainView; }
+            set { }
+        }
+
+        public BaseView KeyboardFocusView
+        {
+            get { return mainView; }
+        }
+
+        /// <summary>
+        /// The currency manager of DataSource/DataMember; row handles index its list.
+        /// </summary>
+        internal CurrencyManager CurrencyManager
+        {
+            get
+            {
+                if (this.DataSource == null)
+                    return null;
+                if (this.BindingContext == null)
+                    this.BindingContext = new BindingContext();
+                CurrencyManager manager = null;
+                try
+                {
+                    manager = this.BindingContext[this.DataSource, this.DataMember] as CurrencyManager;
+                }
+                catch (ArgumentException)
+                {
+                }
+                if (manager != currencyManager)
+                {
+                    if (currencyManager != null)
+                    {
+                        currencyManager.PositionChanged -= CurrencyManager_PositionChanged;
+                        currencyManager.ListChanged -= CurrencyManager_ListChanged;
+                    }
+                    currencyManager = manager;
+                    if (manager != null)
+                    {
+                        manager.PositionChanged += CurrencyManager_PositionChanged;
+                        manager.ListChanged += CurrencyManager_ListChanged;
+                    }
+                }
+                return manager;
+            }
+        }
+
+        private void CurrencyManager_PositionChanged(object sender, EventArgs e)
+        {
+            ColumnView view = mainView as ColumnView;
+            if (view != null)
+                view.OnPositionChanged();
+        }
+
+        private void CurrencyManager_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            ColumnView view = mainView as ColumnView;
+            if (view != null)
+                view.OnListChanged(e);
+        }
+
+        private void OnDataChanged()
+        {
+            if (initializing > 0)
+                return;
+            ColumnView view = mainView as ColumnView;
+            CurrencyManager manager = CurrencyManager;
+            if (view != null)
+            {
+                if (view.Columns.Count == 0 && manager != null)
+                    view.PopulateColumns();
+                RefreshColumns();
+                view.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+                view.OnPositionChanged();
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds the DataGridView columns from the main view's visible columns, in VisibleIndex order.
+        /// </summary>
+        internal void RefreshColumns()
+        {
+            ColumnView view = mainView as ColumnView;
+            if (view == null || initializing > 0)
+                return;
+            this.Columns.Clear();
+            foreach (GridColumn column in view.Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
+            {
+                DataGridViewColumn shown;
+                Type type = view.GetColumnType(column);
+                if (type == typeof(bool) || column.ColumnEdit is RepositoryItemCheckEdit)
+                    shown = new DataGridViewCheckBoxColumn();
+                else if (type == typeof(byte[]) || type == typeof(Image))
+                    shown = new DataGridViewImageColumn();
+                else
+                    shown = new DataGridViewTextBoxColumn();
+                shown.Name = string.IsNullOrEmpty(column.Name) ? column.FieldName : column.Name;
+                shown.DataPropertyName = column.FieldName;
+                shown.HeaderText = column.GetCaption();
+                shown.Width = column.Width > 0 ? column.Width : 75;
+                shown.ReadOnly = !view.IsColumnEditable(column);
+                shown.Tag = column;
+                if (!string.IsNullOrEmpty(column.DisplayFormat.FormatString))
+                    shown.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
+                this.Columns.Add(shown);
+            }
+        }
+
+        public void ForceInitialize()
+        {
+            OnDataChanged();
+        }
+
+        public void RefreshDataSource()
+        {
+            CurrencyManager manager = CurrencyManager;
+            if (manager != null)
+                manager.Refresh();
+            OnDataChanged();
+        }
+
+        public void BeginUpdate()
+        {
+        }
+
+        public void EndUpdate()
+        {
+        }
+
+        public void BeginInit()
+        {
+            initializing++;
+        }
+
+        public void EndInit()
+        {
+            initializing--;
+            OnDataChanged();
+        }
+
+        /// <summary>
+        /// Writes the main view's visible columns and rows to an Excel workbook through ClosedXML.
+        /// </summary>
+        public void ExportToXlsx(string filePath)
+        {
+            ColumnView view = mainView as ColumnView;
+            using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook())
+            {
+                ClosedXML.Excel.IXLWorksheet sheet = book.Worksheets.Add("Sheet1");
+                if (view != null)
+                {
+                    List<GridColumn> columns = view.Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+                    for (int c = 0; c < columns.Count; c++)
+                    {
+                        sheet.Cell(1, c + 1).Value = columns[c].GetCaption();
+                        sheet.Cell(1, c + 1).Style.Font.Bold = true;
+                    }
+                    for (int r = 0; r < view.RowCount; r++)
+                    {
+                        for (int c = 0; c < columns.Count; c++)
+                        {
+                            object value = view.GetRowCellValue(r, columns[c]);
+                            ClosedXML.Excel.IXLCell cell = sheet.Cell(r + 2, c + 1);
+                            if (value == null || value == DBNull.Value || value is byte[])
+                                continue;
+                            if (value is DateTime)
+                                cell.Value = (DateTime)value;
+                            else if (value is bool)
+                                cell.Value = (bool)value;
+                            else if (value is string || value is char || !(value is IConvertible))
+                                cell.Value = Convert.ToString(value);
+                            else
+                                cell.Value = Convert.ToDouble(value);
+                        }
+                    }
+                }
+                book.SaveAs(filePath);
+            }
+        }
+
+        public void ExportToXls(string filePath)
+        {
+            ExportToXlsx(filePath);
+        }
+
+        public void ExportToExcelOld(string filePath)
+        {
+            ExportToXlsx(filePath);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public partial class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        {
+            this.PrevFocusedRowHandle = prevFocusedRowHandle;
+            this.FocusedRowHandle = focusedRowHandle;
+        }
+
+        public int PrevFocusedRowHandle { get; private set; }
+        public int FocusedRowHandle { get; private set; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public partial class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            this.RowHandle = rowHandle;
+            this.Column = column;
+            this.Value = value;
+        }
+
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object Value { get; private set; }
+    }
+
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+
+    public partial class FocusedColumnChangedEventArgs : EventArgs
+    {
+        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn)
+        {
+            this.PrevFocusedColumn = prevFocusedColumn;
+            this.FocusedColumn = focusedColumn;
+        }
+
+        public GridColumn PrevFocusedColumn { get; private set; }
+        public GridColumn FocusedColumn { get; private set; }
+    }
+
+    public partial class ColumnViewOptionsBehavior
+    {
+        public ColumnViewOptionsBehavior()
+        {
+            Editable = true;
+            AllowDeleteRows = DefaultBoolean.Default;
+            AllowAddRows = DefaultBoolean.Default;
+        }
+
+        public bool Editable { get; set; }
+        public bool ReadOnly { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public bool AutoSelectAllInEditor { get; set; }
+        public bool ImmediateUpdateRowPosition { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AutoPopulateColumns { get; set; }
+        public bool FocusLeaveOnTab { get; set; }
+    }
+
+    public partial class ColumnViewOptionsSelection
+    {
+        public ColumnViewOptionsSelection()
+        {
+            EnableAppearanceFocusedCell = true;
+            EnableAppearanceFocusedRow = true;
+        }
+
+        public bool MultiSelect { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; }
+        public bool EnableAppearanceFocusedRow { get; set; }
+        public bool EnableAppearanceHideSelection { get; set; }
+        public bool InvertSelection { get; set; }
+    }
+
+    /// <summary>
+    /// The base of all views.
+    /// </summary>
+    public partial class BaseView : Component, ISupportInitialize
+    {
+        public GridControl GridControl { get; set; }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public string ViewCaption { get; set; }
+        public string LevelName { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        public virtual void BeginUpdate()
+        {
+        }
+
+        public virtual void EndUpdate()
+        {
+        }
+
+        public virtual void BeginDataUpdate()
+        {
+        }
+
+        public virtual void EndDataUpdate()
+        {
+            RefreshData();
+        }
+
+        public virtual void RefreshData()
+        {
+            if (GridControl != null)
+                GridControl.Invalidate();
+        }
+
+        public virtual void LayoutChanged()
+        {
+            if (GridControl != null)
+                GridControl.RefreshColumns();
+        }
+
+        public void Focus()
+        {
+            if (GridControl != null)
+                GridControl.Focus();
+        }
+    }
+
+    /// <summary>
+    /// A view of columns over the grid's data: row handles, the focused row, cell values, new and deleted rows.
+    /// </summary>
+    public partial class ColumnView : BaseView
+    {
+        private readonly GridColumnCollection columns;
+        private readonly ColumnViewOptionsBehavior optionsBehavior = new ColumnViewOptionsBehavior();
+        private readonly ColumnViewOptionsSelection optionsSelection = new ColumnViewOptionsSelection();
+        private readonly List<int> selectedRows = new List<int>();
+        private int lastFocusedRowHandle = GridControl.InvalidRowHandle;
+        private int lastRowCount;
+        private GridColumn focusedColumn;
+
+        public ColumnView()
+        {
+            columns = new GridColumnCollection(this);
+        }
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+        public event InitNewRowEventHandler InitNewRow;
+        public event EventHandler RowCountChanged;
+        public event EventHandler ColumnFilterChanged;
+        public event EventHandler SelectionChanged;
+        public event RowObjectEventHandler RowUpdated;
+
+        public GridColumnCollection Columns { get { return columns; } }
+        public ColumnViewOptionsBehavior OptionsBehavior { get { return optionsBehavior; } }
+        public ColumnViewOptionsSelection OptionsSelection { get { return optionsSelection; } }
+        public string ActiveFilterString { get; set; }
+
+        internal CurrencyManager CurrencyManager
+        {
+            get { return GridControl == null ? null : GridControl.CurrencyManager; }
+        }
+
+        internal IList List
+        {
+            get
+            {
+                CurrencyManager manager = CurrencyManager;
+                return manager == null ? null : manager.List;
+            }
+        }
+
+        public int RowCount
+        {
+            get
+            {
+                IList list = List;
+                return list == null ? 0 : list.Count;
+            }
+        }
+
+        public int DataRowCount
+        {
+            get { return RowCount; }
+        }
+
+        public bool IsEmpty
+        {
+            get { return RowCount == 0; }
+        }
+
+        public bool IsValidRowHandle(int rowHandle)
+        {
+            return rowHandle >= 0 && rowHandle < RowCount;
+        }
+
+        public bool IsDataRow(int rowHandle)
+        {
+            return IsValidRowHandle(rowHandle);
+        }
+
+        public bool IsNewItemRow(int rowHandle)
+        {
+            return rowHandle == GridControl.NewItemRowHandle;
+        }
+
+        public bool IsGroupRow(int rowHandle)
+        {
+            return false;
+        }
+
+        public int FocusedRowHandle
+        {
+            get
+            {
+                CurrencyManager manager = CurrencyManager;
+                if (manager == null || manager.Count == 0)
+                    return GridControl.InvalidRowHandle;
+                return manager.Position;
+            }
+            set
+            {
+                CurrencyManager manager = CurrencyManager;
+                if (manager != null && value >= 0 && value < manager.Count)
+                    manager.Position = value;
+            }
+        }
+
+        public GridColumn FocusedColumn
+        {
+            get { return focusedColumn; }
+            set
+            {
+                GridColumn previous = focusedColumn;
+                focusedColumn = value;
+                if (previous != value && FocusedColumnChanged != null)
+                    FocusedColumnChanged(this, new FocusedColumnChangedEventArgs(previous, value));
+            }
+        }
+
+        internal void OnPositionChanged()
+        {
+            int handle = FocusedRowHandle;
+            if (handle == lastFocusedRowHandle)
+                return;
+            int previous = lastFocusedRowHandle;
+            lastFocusedRowHandle = handle;
+            if (FocusedRowChanged != null)
+                FocusedRowChanged(this, new FocusedRowChangedEventArgs(previous, handle));
+        }
+
+        internal void OnListChanged(ListChangedEventArgs e)
+        {
+            int count = RowCount;
+            if (count != lastRowCount)
+            {
+                lastRowCount = count;
+                selectedRows.RemoveAll(h => h >= count);
+                if (RowCountChanged != null)
+                    RowCountChanged(this, EventArgs.Empty);
+            }
+            OnPositionChanged();
+        }
+
+        internal Type GetColumnType(GridColumn column)
+        {
+            PropertyDescriptor property = GetProperty(column == null ? null : column.FieldName);
+            if (property == null)
+                return column == null || column.UnboundType == DevExpress.Data.UnboundColumnType.Bound ? typeof(object) : column.UnboundTypeToType();
+            return Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+        }
+
+        internal virtual bool IsColumnEditable(GridColumn column)
+        {
+            return optionsBehavior.Editable && !optionsBehavior.ReadOnly && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly;
+        }
+
+        private PropertyDescriptor GetProperty(string fieldName)
+        {
+            CurrencyManager manager = CurrencyManager;
+            if (manager == null || string.IsNullOrEmpty(fieldName))
+                return null;
+            return manager.GetItemProperties().Find(fieldName, true);
+        }
+
+        /// <summary>
+        /// Adds a visible column for each field of the data source.
+        /// </summary>
+        public virtual void PopulateColumns()
+        {
+            CurrencyManager manager = CurrencyManager;
+            if (manager == null)
+                return;
+            foreach (PropertyDescriptor property in manager.GetItemProperties())
+            {
+                if (columns[property.Name] != null)
+                    continue;
+                GridColumn column = columns.AddField(property.Name);
+                column.Visible = true;
+            }
+        }
+
+        public object GetRow(int rowHandle)
+        {
+            IList list = List;
+            return list != null && rowHandle >= 0 && rowHandle < list.Count ? list[rowHandle] : null;
+        }
+
+        public DataRow GetDataRow(int rowHandle)
+        {
+            DataRowView rowView = GetRow(rowHandle) as DataRowView;
+            return rowView == null ? null : rowView.Row;
+        }
+
+        public object GetFocusedRow()
+        {
+            return GetRow(FocusedRowHandle);
+        }
+
+        public DataRow GetFocusedDataRow()
+        {
+            return GetDataRow(FocusedRowHandle);
+        }
+
+        public int GetRowHandle(int dataSourceIndex)
+        {
+            return dataSourceIndex;
+        }
+
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            return rowHandle;
+        }
+
+        public int GetVisibleIndex(int rowHandle)
+        {
+            return rowHandle;
+        }
+
+        public int GetVisibleRowHandle(int visibleIndex)
+        {
+            return visibleIndex;
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            return column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
+        }
+
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            object row = GetRow(rowHandle);
+            PropertyDescriptor property = GetProperty(fieldName);
+            if (row == null || property == null)
+                return null;
+            return property.GetValue(row);
+        }
+
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            object value = GetRowCellValue(rowHandle, column);
+            IFormattable formattable = value as IFormattable;
+            if (formattable != null && column != null && !string.IsNullOrEmpty(column.DisplayFormat.FormatString))
+                return formattable.ToString(column.DisplayFormat.FormatString, null);
+            return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
+        }
+
+        public string GetRowCellDisplayText(int rowHandle, string fieldName)
+        {
+            return GetRowCellDisplayText(rowHandle, columns[fieldName] ?? new GridColumn { FieldName = fieldName });
+        }
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            if (column != null)
+                SetRowCellValue(rowHandle, column.FieldName, value);
+        }
+
+        /// <summary>
+        /// Writes a value into the row and raises CellValueChanged, as an edit in the grid does.
+        /// </summary>
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            object row = GetRow(rowHandle);
+            PropertyDescriptor property = GetProperty(fieldName);
+            if (row == null || property == null)
+                return;
+            GridColumn column = columns[fieldName] ?? new GridColumn { FieldName = fieldName };
+            if (CellValueChanging != null)
+                CellValueChanging(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            object stored = value;
+            if (stored == null)
+                stored = DBNull.Value;
+            else if (stored != DBNull.Value)
+            {
+                Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                if (type != typeof(object) && !type.IsInstanceOfType(stored) && stored is IConvertible)
+                    stored = Convert.ChangeType(stored, type);
+            }
+            if (!(row is DataRowView) && stored == DBNull.Value)
+                stored = null;
+            property.SetValue(row, stored);
+            RaiseCellValueChanged(rowHandle, column, value);
+            if (GridControl != null)
+                GridControl.InvalidateRow(rowHandle);
+        }
+
+        internal void RaiseCellValueChanged(int rowHandle, GridColumn column, object value)
+        {
+            if (CellValueChanged != null)
+                CellValueChanged(this, new CellValueChangedEventArgs(rowHandle, column, value));
+        }
+
+        public object GetFocusedRowCellValue(GridColumn column)
+        {
+            return GetRowCellValue(FocusedRowHandle, column);
+        }
+
+        public object GetFocusedRowCellValue(string fieldName)
+        {
+            return GetRowCellValue(FocusedRowHandle, fieldName);
+        }
+
+        public string GetFocusedRowCellDisplayText(string fieldName)
+        {
+            return GetRowCellDisplayText(FocusedRowHandle, fieldName);
+        }
+
+        public void SetFocusedRowCellValue(GridColumn column, object value)
+        {
+            SetRowCellValue(FocusedRowHandle, column, value);
+        }
+
+        public void SetFocusedRowCellValue(string fieldName, object value)
+        {
+            SetRowCellValue(FocusedRowHandle, fieldName, value);
+        }
+
+        public object GetFocusedValue()
+        {
+            return GetFocusedRowCellValue(FocusedColumn);
+        }
+
+        public void SetFocusedValue(object value)
+        {
+            SetFocusedRowCellValue(FocusedColumn, value);
+        }
+
+        /// <summary>
+        /// Adds a row to the bound list, focuses it and raises InitNewRow.
+        /// </summary>
+        public virtual void AddNewRow()
+        {
+            CurrencyManager manager = CurrencyManager;
+            if (manager == null)
+                return;
+            manager.AddNew();
+            int handle = manager.Position;
+            if (InitNewRow != null)
+                InitNewRow(this, new InitNewRowEventArgs(handle));
+        }
+
+        public virtual void DeleteRow(int rowHandle)
+        {
+            CurrencyManager manager = CurrencyManager;
+            if (manager != null && rowHandle >= 0 && rowHandle < manager.Count)
+                manager.RemoveAt(rowHandle);
+        }
+
+        public void DeleteSelectedRows()
+        {
+            int[] handles = GetSelectedRows();
+            Array.Sort(handles);
+            for (int i = handles.Length - 1; i >= 0; i--)
+                DeleteRow(handles[i]);
+            selectedRows.Clear();
+        }
+
+        /// <summary>
+        /// Ends the current edit of the focused row (a new row becomes part of the list).
+        /// </summary>
+        public virtual bool UpdateCurrentRow()
+        {
+            if (GridControl != null && GridControl.IsCurrentCellInEditMode)
+                GridControl.EndEdit();
+            CurrencyManager manager = CurrencyManager;
+            if (manager != null && manager.Count > 0)
+            {
+                manager.EndCurrentEdit();
+                if (RowUpdated != null)
+                    RowUpdated(this, new RowObjectEventArgs(FocusedRowHandle, GetFocusedRow()));
+            }
+            return true;
+        }
+
+        public virtual void CancelUpdateCurrentRow()
+        {
+            CurrencyManager manager = CurrencyManager;
+            if (manager != null)
+                manager.CancelCurrentEdit();
+        }
+
+        public bool PostEditor()
+        {
+            if (GridControl != null && GridControl.IsCurrentCellInEditMode)
+                return GridControl.EndEdit();
+            return true;
+        }
+
+        public void CloseEditor()
+        {
+            PostEditor();
+        }
+
+        public void HideEditor()
+        {
+            if (GridControl != null && GridControl.IsCurrentCellInEditMode)
+                GridControl.CancelEdit();
+        }
+
+        public void ShowEditor()
+        {
+            if (GridControl != null)
+                GridControl.BeginEdit(true);
+        }
+
+        public bool ValidateEditor()
+        {
+            return PostEditor();
+        }
+
+        public bool IsEditing
+        {
+            get { return GridControl != null && GridControl.IsCurrentCellInEditMode; }
+        }
+
+        public int SelectedRowsCount
+        {
+            get { return GetSelectedRows().Length; }
+        }
+
+        /// <summary>
+        /// The selected rows; without multi-select, the focused row.
+        /// </summary>
+        public int[] GetSelectedRows()
+        {
+            if (!optionsSelection.MultiSelect)
+            {
+                int focused = FocusedRowHandle;
+                return IsValidRowHandle(focused) ? new[] { focused } : new int[0];
+            }
+            List<int> handles = new List<int>(selectedRows);
+            if (GridControl != null)
+            {
+                foreach (DataGridViewRow row in GridControl.SelectedRows)
+                {
+                    if (!handles.Contains(row.Index))
+                        handles.Add(row.Index);
+                }
+            }
+            handles.Sort();
+            return handles.ToArray();
+        }
+
+        public void SelectRow(int rowHandle)
+        {
+            if (IsValidRowHandle(rowHandle) && !selectedRows.Contains(rowHandle))
+            {
+                selectedRows.Add(rowHandle);
+                if (GridControl != null && rowHandle < GridControl.Rows.Count)
+                    GridControl.Rows[rowHandle].Selected = true;
+                OnSelectionChanged();
+            }
+        }
+
+        public void UnselectRow(int rowHandle)
+        {
+            selectedRows.Remove(rowHandle);
+            if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count)
+                GridControl.Rows[rowHandle].Selected = false;
+            OnSelectionChanged();
+        }
+
+        public bool IsRowSelected(int rowHandle)
+        {
+            return Array.IndexOf(GetSelectedRows(), rowHandle) >= 0;
+        }
+
+        public void SelectAll()
+        {
+            for (int i = 0; i < RowCount; i++)
+            {
+                if (!selectedRows.Contains(i))
+                    selectedRows.Add(i);
+            }
+            OnSelectionChanged();
+        }
+
+        public void ClearSelection()
+        {
+            selectedRows.Clear();
+            if (GridControl != null)
+                GridControl.ClearSelection();
+            OnSelectionChanged();
+        }
+
+        private void OnSelectionChanged()
+        {
+            if (SelectionChanged != null)
+                SelectionChanged(this, EventArgs.Empty);
+        }
+
+        public void MoveFirst()
+        {
+            FocusedRowHandle = 0;
+        }
+
+        public void MovePrev()
+        {
+            if (FocusedRowHandle > 0)
+                FocusedRowHandle = FocusedRowHandle - 1;
+        }
+
+        public void MoveNext()
+        {
+            FocusedRowHandle = FocusedRowHandle + 1;
+        }
+
+        public void MoveLast()
+        {
+            FocusedRowHandle = RowCount - 1;
+        }
+
+        public void MoveBy(int delta)
+        {
+            FocusedRowHandle = Math.Max(0, Math.Min(RowCount - 1, FocusedRowHandle + delta));
+        }
+
+        /// <summary>
+        /// The handle of the first row whose field holds the value, or InvalidRowHandle.
+        /// </summary>
+        public int LocateByValue(string fieldName, object value)
+        {
+            return LocateByValue(0, columns[fieldName] ?? new GridColumn { FieldName = fieldName }, value);
+        }
+
+        public int LocateByValue(int startRowHandle, GridColumn column, object value)
+        {
+            for (int i = Math.Max(0, startRowHandle); i < RowCount; i++)
+            {
+                object cell = GetRowCellValue(i, column);
+                if (Equals(cell, value) || (cell != null && value != null && cell != DBNull.Value && Convert.ToString(cell) == Convert.ToString(value)))
+                    return i;
+            }
+            return GridControl.InvalidRowHandle;
+        }
+
+        public override void RefreshData()
+        {
+            CurrencyManager manager = CurrencyManager;
+            if (manager != null)
+                manager.Refresh();
+            base.RefreshData();
+        }
+
+        public void RefreshRow(int rowHandle)
+        {
+            if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count)
+                GridControl.InvalidateRow(rowHandle);
+        }
+
+        public void RefreshRowCell(int rowHandle, GridColumn column)
+        {
+            RefreshRow(rowHandle);
+        }
+
+        public void ClearColumnsFilter()
+        {
+            ActiveFilterString = null;
+            if (ColumnFilterChanged != null)
+                ColumnFilterChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Saves each column's visibility, order and width, and the view's options, to an XML file.
+        /// </summary>
+        public virtual void SaveLayoutToXml(string xmlFile)
+        {
+            XmlDocument doc = new XmlDocument();
+            XmlElement root = doc.CreateElement("Layout");
+            root.SetAttribute("View", Name ?? "");
+            doc.AppendChild(root);
+            foreach (GridColumn column in columns)
+            {
+                XmlElement element = doc.CreateElement("Column");
+                element.SetAttribute("FieldName", column.FieldName ?? "");
+                element.SetAttribute("Name", column.Name ?? "");
+                element.SetAttribute("Visible", column.Visible.ToString());
+                element.SetAttribute("VisibleIndex", column.VisibleIndex.ToString());
+                element.SetAttribute("Width", column.Width.ToString());
+                root.AppendChild(element);
+            }
+            SaveOptions(root);
+            doc.Save(xmlFile);
+        }
+
+        public virtual void RestoreLayoutFromXml(string xmlFile)
+        {
+            if (!File.Exists(xmlFile))
+                return;
+            XmlDocument doc = new XmlDocument();
+            doc.Load(xmlFile);
+            foreach (XmlElement element in doc.DocumentElement.SelectNodes("Column"))
+            {
+                GridColumn column = columns.ColumnByName(element.GetAttribute("Name")) ?? columns[element.GetAttribute("FieldName")];
+                if (column == null)
+                    continue;
+                column.Width = int.Parse(element.GetAttribute("Width"));
+                column.VisibleIndex = int.Parse(element.GetAttribute("VisibleIndex"));
+                column.Visible = bool.Parse(element.GetAttribute("Visible"));
+            }
+            RestoreOptions(doc.DocumentElement);
+            LayoutChanged();
+        }
+
+        protected virtual void SaveOptions(XmlElement root)
+        {
+        }
+
+        protected virtual void RestoreOptions(XmlElement root)
+        {
+        }
+    }
+
+    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
+
+    public partial class RowObjectEventArgs : EventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row)
+        {
+            this.RowHandle = rowHandle;
+            this.Row = row;
+        }
+
+        public int RowHandle { get; private set; }
+        public object Row { get; private set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+
+    public partial class InitNewRowEventArgs : EventArgs
+    {
+        public InitNewRowEventArgs(int rowHandle)
+        {
+            this.RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; private set; }
+    }
+
+    public enum NewItemRowPosition
+    {
+        None,
+        Top,
+        Bottom
+    }
+
+    public enum DrawFocusRectStyle
+    {
+        None,
+        CellFocus,
+        RowFocus,
+        RowFullFocus
+    }
+
+    public partial class GridOptionsView
+    {
+        public GridOptionsView()
+        {
+            ShowGroupPanel = true;
+            ShowIndicator = true;
+            ShowColumnHeaders = true;
+            ColumnAutoWidth = true;
+            ShowHorizontalLines = DefaultBoolean.Default;
+            ShowVerticalLines = DefaultBoolean.Default;
+        }
+
+        public event EventHandler Changed;
+
+        private bool showColumnHeaders;
+        private bool showIndicator;
+        private bool columnAutoWidth;
+
+        public bool ShowGroupPanel { get; set; }
+        public bool ShowPreview { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowFooter { get; set; }
+        public bool ShowGroupedColumns { get; set; }
+        public bool ShowDetailButtons { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool RowAutoHeight { get; set; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get; set; }
+        public bool ShowBands { get; set; }
+
+        public bool ShowColumnHeaders
+        {
+            get { return showColumnHeaders; }
+            set { showColumnHeaders = value; OnChanged(); }
+        }
+
+        public bool ShowIndicator
+        {
+            get { return showIndicator; }
+            set { showIndicator = value; OnChanged(); }
+        }
+
+        public bool ColumnAutoWidth
+        {
+            get { return columnAutoWidth; }
+            set { columnAutoWidth = value; OnChanged(); }
+        }
+
+        private void OnChanged()
+        {
+            if (Changed != null)
+                Changed(this, EventArgs.Empty);
+        }
+    }
+
+    public partial class GridViewAppearances
+    {
+        private readonly Dictionary<string, AppearanceObject> parts = new Dictionary<string, AppearanceObject>();
+
+        private AppearanceObject Get(string name)
+        {
+            AppearanceObject appearance;
+            if (!parts.TryGetValue(name, out appearance))
+            {
+                appearance = new AppearanceObject();
+                parts[name] = appearance;
+            }
+            return appearance;
+        }
+
+        public AppearanceObject Row { get { return Get("Row"); } }
+        public AppearanceObject HeaderPanel { get { return Get("HeaderPanel"); } }
+        public AppearanceObject FocusedRow { get { return Get("FocusedRow"); } }
+        public AppearanceObject FocusedCell { get { return Get("FocusedCell"); } }
+        public AppearanceObject SelectedRow { get { return Get("SelectedRow"); } }
+        public AppearanceObject HideSelectionRow { get { return Get("HideSelectionRow"); } }
+        public AppearanceObject EvenRow { get { return Get("EvenRow"); } }
+        public AppearanceObject OddRow { get { return Get("OddRow"); } }
+        public AppearanceObject FooterPanel { get { return Get("FooterPanel"); } }
+        public AppearanceObject GroupRow { get { return Get("GroupRow"); } }
+        public AppearanceObject GroupPanel { get { return Get("GroupPanel"); } }
+        public AppearanceObject Preview { get { return Get("Preview"); } }
+        public AppearanceObject Empty { get { return Get("Empty"); } }
+        public AppearanceObject BandPanel { get { return Get("BandPanel"); } }
+    }
+
+    /// <summary>
+    /// The usual table view.
+    /// </summary>
+    public partial class GridView : ColumnView
+    {
+        private readonly GridOptionsView optionsView = new GridOptionsView();
+        private readonly GridViewAppearances appearance = new GridViewAppearances();
+
+        public GridView()
+        {
+            optionsView.Changed += delegate { ApplyOptions(); };
+        }
+
+        public GridView(GridControl grid) : this()
+        {
+            this.GridControl = grid;
+        }
+
+        public GridOptionsView OptionsView { get { return optionsView; } }
+        public GridViewAppearances Appearance { get { return appearance; } }
+        public int RowHeight { get; set; }
+        public int IndicatorWidth { get; set; }
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public string NewItemRowText { get; set; }
+        public string PreviewFieldName { get; set; }
+
+        private void ApplyOptions()
+        {
+            if (GridControl == null)
+                return;
+            GridControl.ColumnHeadersVisible = optionsView.ShowColumnHeaders;
+            GridControl.RowHeadersVisible = optionsView.ShowIndicator;
+            GridControl.AutoSizeColumnsMode = optionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+        }
+
+        /// <summary>
+        /// A small window listing the columns with a check box each; unticking hides a column.
+        /// </summary>
+        public void ShowCustomization()
+        {
+            Form form = new Form();
+            form.Text = "Customization";
+            form.FormBorderStyle = FormBorderStyle.SizableToolWindow;
+            form.Size = new Size(220, 300);
+            CheckedListBox list = new CheckedListBox();
+            list.Dock = DockStyle.Fill;
+            list.CheckOnClick = true;
+            foreach (GridColumn column in Columns)
+            {
+                list.Items.Add(column.GetCaption(), column.Visible);
+            }
+            list.ItemCheck += delegate(object sender, ItemCheckEventArgs e)
+            {
+                Columns[e.Index].Visible = e.NewValue == CheckState.Checked;
+                LayoutChanged();
+            };
+            form.Controls.Add(list);
+            form.Show(GridControl == null ? null : GridControl.FindForm());
+        }
+
+        public void HideCustomization()
+        {
+        }
+
+        public void BestFitColumns()
+        {
+            if (GridControl != null)
+                GridControl.AutoResizeColumns();
+        }
+
+        public void ExpandAllGroups()
+        {
+        }
+
+        public void CollapseAllGroups()
+        {
+        }
+
+        protected override void SaveOptions(XmlElement root)
+        {
+            root.SetAttribute("ShowGroupPanel", optionsView.ShowGroupPanel.ToString());
+            root.SetAttribute("ShowPreview", optionsView.ShowPreview.ToString());
+            root.SetAttribute("ColumnAutoWidth", optionsView.ColumnAutoWidth.ToString());
+            root.SetAttribute("ShowAutoFilterRow", optionsView.ShowAutoFilterRow.ToString());
+            root.SetAttribute("ShowIndicator", optionsView.ShowIndicator.ToString());
+            root.SetAttribute("ShowHorizontalLines", optionsView.ShowHorizontalLines.ToString());
+            root.SetAttribute("ShowVerticalLines", optionsView.ShowVerticalLines.ToString());
+        }
+
+        protected override void RestoreOptions(XmlElement root)
+        {
+            if (!root.HasAttribute("ShowGroupPanel"))
+                return;
+            optionsView.ShowGroupPanel = bool.Parse(root.GetAttribute("ShowGroupPanel"));
+            optionsView.ShowPreview = bool.Parse(root.GetAttribute("ShowPreview"));
+            optionsView.ColumnAutoWidth = bool.Parse(root.GetAttribute("ColumnAutoWidth"));
+            optionsView.ShowAutoFilterRow = bool.Parse(root.GetAttribute("ShowAutoFilterRow"));
+            optionsView.ShowIndicator = bool.Parse(root.GetAttribute("ShowIndicator"));
+            optionsView.ShowHorizontalLines = (DefaultBoolean)Enum.Parse(typeof(DefaultBoolean), root.GetAttribute("ShowHorizontalLines"));
+            optionsView.ShowVerticalLines = (DefaultBoolean)Enum.Parse(typeof(DefaultBoolean), root.GetAttribute("ShowVerticalLines"));
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public enum GridHitTest
+    {
+        None,
+        Row,
+        RowCell,
+        Column,
+        RowIndicator,
+        EmptyRow
+    }
+
+    /// <summary>
+    /// What lies under a point of the grid.
+    /// </summary>
+    public partial class GridHitInfo
+    {
+        public int RowHandle { get; set; }
+        public GridColumn Column { get; set; }
+        public GridHitTest HitTest { get; set; }
+
+        public bool InRow { get { return HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator; } }
+        public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
+        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
+        public bool InColumnPanel { get { return HitTest == GridHitTest.Column; } }
+        public bool InDataRow { get { return InRow && RowHandle >= 0; } }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public partial class GridBand
+    {
+        private readonly AppearanceObject appearanceHeader = new AppearanceObject();
+        private readonly GridBandCollection children = new GridBandCollection();
+        private readonly List<BandedGridColumn> columns = new List<BandedGridColumn>();
+
+        public GridBand()
+        {
+            Visible = true;
+        }
+
+        public string Caption { get; set; }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public bool Visible { get; set; }
+        public int VisibleIndex { get; set; }
+        public int Width { get; set; }
+        public AppearanceObject AppearanceHeader { get { return appearanceHeader; } }
+        public GridBandCollection Children { get { return children; } }
+        public List<BandedGridColumn> Columns { get { return columns; } }
+    }
+
+    public partial class GridBandCollection : IEnumerable
+    {
+        private readonly List<GridBand> bands = new List<GridBand>();
+
+        public int Count { get { return bands.Count; } }
+        public GridBand this[int index] { get { return bands[index]; } }
+
+        public GridBand Add(GridBand band)
+        {
+            bands.Add(band);
+            return band;
+        }
+
+        public GridBand AddBand(string caption)
+        {
+            return Add(new GridBand { Caption = caption });
+        }
+
+        public void AddRange(GridBand[] range)
+        {
+            bands.AddRange(range);
+        }
+
+        public void Clear()
+        {
+            bands.Clear();
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return bands.GetEnumerator();
+        }
+    }
+
+    public partial class BandedGridColumn : GridColumn
+    {
+        private GridBand ownerBand;
+
+        public int RowIndex { get; set; }
+        public int ColVIndex { get; set; }
+        public bool AutoFillDown { get; set; }
+
+        public GridBand OwnerBand
+        {
+            get { return ownerBand; }
+            set
+            {
+                if (ownerBand != null)
+                    ownerBand.Columns.Remove(this);
+                ownerBand = value;
+                if (value != null && !value.Columns.Contains(this))
+                    value.Columns.Add(this);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A grid view whose column headers sit under bands; shown as its columns here.
+    /// </summary>
+    public partial class BandedGridView : GridView
+    {
+        private readonly GridBandCollection bands = new GridBandCollection();
+
+        public BandedGridView()
+        {
+        }
+
+        public BandedGridView(GridControl grid) : base(grid)
+        {
+        }
+
+        public GridBandCollection Bands { get { return bands; } }
+    }
+
+    public partial class AdvBandedGridView : BandedGridView
+    {
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public partial class OptionsColumn
+    {
+        public OptionsColumn()
+        {
+            AllowEdit = true;
+            AllowFocus = true;
+            AllowSort = DefaultBoolean.Default;
+            ShowInCustomizationForm = true;
+        }
+
+        public bool AllowEdit { get; set; }
+        public bool ReadOnly { get; set; }
+        public bool AllowFocus { get; set; }
+        public bool AllowMove { get; set; }
+        public bool AllowSize { get; set; }
+        public bool AllowGroup { get; set; }
+        public DefaultBoolean AllowSort { get; set; }
+        public bool FixedWidth { get; set; }
+        public bool ShowCaption { get; set; }
+        public bool ShowInCustomizationForm { get; set; }
+        public bool TabStop { get; set; }
+    }
+
+    public enum FixedStyle
+    {
+        None,
+        Left,
+        Right
+    }
+
+    /// <summary>
+    /// A column of a view, bound to a field of the data by FieldName.
+    /// </summary>
+    public partial class GridColumn : Component
+    {
+        private readonly AppearanceObject appearanceHeader = new AppearanceObject();
+        private readonly AppearanceObject appearanceCell = new AppearanceObject();
+        private readonly OptionsColumn optionsColumn = new OptionsColumn();
+        private readonly FormatInfo displayFormat = new FormatInfo();
+        private string caption;
+        private bool visible;
+        private int visibleIndex = -1;
+        private int width = 75;
+
+        public string FieldName { get; set; }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public string ToolTip { get; set; }
+        public RepositoryItem ColumnEdit { get; set; }
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
+        public string UnboundExpression { get; set; }
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        public int SortIndex { get; set; }
+        public int GroupIndex { get; set; }
+        public FixedStyle Fixed { get; set; }
+        public int MinWidth { get; set; }
+        public int MaxWidth { get; set; }
+        public ColumnView View { get; internal set; }
+        public AppearanceObject AppearanceHeader { get { return appearanceHeader; } }
+        public AppearanceObject AppearanceCell { get { return appearanceCell; } }
+        public OptionsColumn OptionsColumn { get { return optionsColumn; } }
+        public FormatInfo DisplayFormat { get { return displayFormat; } }
+
+        public int AbsoluteIndex
+        {
+            get { return View == null ? -1 : View.Columns.IndexOf(this); }
+        }
+
+        public string Caption
+        {
+            get { return caption ?? ""; }
+            set { caption = value; Changed(); }
+        }
+
+        public string GetCaption()
+        {
+            return string.IsNullOrEmpty(caption) ? (FieldName ?? "") : caption;
+        }
+
+        public string CustomizationCaption { get; set; }
+
+        /// <summary>
+        /// A visible column takes the next VisibleIndex; a hidden one has -1.
+        /// </summary>
+        public bool Visible
+        {
+            get { return visible; }
+            set
+            {
+                if (visible == value)
+                    return;
+                visible = value;
+                if (value && visibleIndex < 0)
+                    visibleIndex = View == null ? 0 : View.Columns.Cast<GridColumn>().Where(c => c != this && c.Visible).Select(c => c.VisibleIndex + 1).DefaultIfEmpty(0).Max();
+                else if (!value)
+                    visibleIndex = -1;
+                Changed();
+            }
+        }
+
+        public int VisibleIndex
+        {
+            get { return visibleIndex; }
+            set
+            {
+                visibleIndex = value;
+                visible = value >= 0;
+                Changed();
+            }
+        }
+
+        public int Width
+        {
+            get { return width; }
+            set { width = value; Changed(); }
+        }
+
+        internal Type UnboundTypeToType()
+        {
+            switch (UnboundType)
+            {
+                case DevExpress.Data.UnboundColumnType.Boolean: return typeof(bool);
+                case DevExpress.Data.UnboundColumnType.DateTime: return typeof(DateTime);
+                case DevExpress.Data.UnboundColumnType.Decimal: return typeof(decimal);
+                case DevExpress.Data.UnboundColumnType.Integer: return typeof(int);
+                case DevExpress.Data.UnboundColumnType.String: return typeof(string);
+                default: return typeof(object);
+            }
+        }
+
+        private void Changed()
+        {
+            if (View != null && View.GridControl != null && View.GridControl.MainView == View)
+                View.GridControl.RefreshColumns();
+        }
+
+        public void BestFit()
+        {
+        }
+    }
+
+    public partial class GridColumnCollection : IEnumerable
+    {
+        private readonly List<GridColumn> columns = new List<GridColumn>();
+        private readonly ColumnView view;
+
+        internal GridColumnCollection(ColumnView view)
+        {
+            this.view = view;
+        }
+
+        public int Count { get { return columns.Count; } }
+        public GridColumn this[int index] { get { return columns[index]; } }
+
+        /// <summary>
+        /// The column bound to a field (or, failing that, named so); null when there is none.
+        /// </summary>
+        public GridColumn this[string fieldName]
+        {
+            get { return ColumnByFieldName(fieldName) ?? ColumnByName(fieldName); }
+        }
+
+        public GridColumn ColumnByFieldName(string fieldName)
+        {
+            return columns.Find(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public GridColumn ColumnByName(string name)
+        {
+            return string.IsNullOrEmpty(name) ? null : columns.Find(c => c.Name == name);
+        }
+
+        public GridColumn Add()
+        {
+            return Add(new GridColumn());
+        }
+
+        public GridColumn Add(GridColumn column)
+        {
+            column.View = view;
+            columns.Add(column);
+            Changed();
+            return column;
+        }
+
+        public GridColumn AddField(string fieldName)
+        {
+            GridColumn column = view is DevExpress.XtraGrid.Views.BandedGrid.BandedGridView ? new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn() : new GridColumn();
+            column.FieldName = fieldName;
+            column.Name = "col" + fieldName;
+            return Add(column);
+        }
+
+        public GridColumn AddVisible(string fieldName)
+        {
+            GridColumn column = AddField(fieldName);
+            column.Visible = true;
+            return column;
+        }
+
+        public GridColumn AddVisible(string fieldName, string caption)
+        {
+            GridColumn column = AddVisible(fieldName);
+            column.Caption = caption;
+            return column;
+        }
+
+        public void AddRange(GridColumn[] range)
+        {
+            foreach (GridColumn column in range)
+            {
+                column.View = view;
+                columns.Add(column);
+            }
+            Changed();
+        }
+
+        public void Remove(GridColumn column)
+        {
+            columns.Remove(column);
+            Changed();
+        }
+
+        public void Clear()
+        {
+            columns.Clear();
+            Changed();
+        }
+
+        public int IndexOf(GridColumn column)
+        {
+            return columns.IndexOf(column);
+        }
+
+        public bool Contains(GridColumn column)
+        {
+            return columns.Contains(column);
+        }
+
+        private void Changed()
+        {
+            if (view.GridControl != null && view.GridControl.MainView == view)
+                view.GridControl.RefreshColumns();
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return columns.GetEnumerator();
+        }
+    }
+}
+
+namespace DevExpress.Data
+{
+    public enum UnboundColumnType
+    {
+        Bound,
+        Integer,
+        Decimal,
+        DateTime,
+        String,
+        Boolean,
+        Object
+    }
+
+    public enum ColumnSortOrder
+    {
+        None,
+        Ascending,
+        Descending
+    }
+
+    public enum SummaryItemType
+    {
+        Sum,
+        Min,
+        Max,
+        Count,
+        Average,
+        Custom,
+        None
+    }
+}

@@ -1,0 +1,93 @@
+// Stand-in for DevExpress.XtraTab (tab control and pages): a small working replacement on the WinForms TabControl,
+// written from the project's callers. Page images and header appearances are plain settings.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraTab
+{
+    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+
+    public partial class TabPageChangedEventArgs : EventArgs
+    {
+        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
+        {
+            this.PrevPage = prevPage;
+            this.Page = page;
+        }
+
+        public XtraTabPage PrevPage { get; private set; }
+        public XtraTabPage Page { get; private set; }
+    }
+
+    public partial class XtraTabControl : TabControl, ISupportInitialize
+    {
+        private readonly UserLookAndFeel lookAndFeel = new UserLookAndFeel();
+        private XtraTabPage lastPage;
+
+        public XtraTabControl()
+        {
+            this.SelectedIndexChanged += delegate
+            {
+                XtraTabPage page = SelectedTabPage;
+                if (SelectedPageChanged != null)
+                    SelectedPageChanged(this, new TabPageChangedEventArgs(lastPage, page));
+                lastPage = page;
+            };
+        }
+
+        public event TabPageChangedEventHandler SelectedPageChanged;
+
+        public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
+        public BorderStyles BorderStyle { get; set; }
+        public BorderStyles BorderStylePage { get; set; }
+        public DefaultBoolean ShowTabHeader { get; set; }
+        public object Images { get; set; }
+
+        public XtraTabPage SelectedTabPage
+        {
+            get { return this.SelectedTab as XtraTabPage; }
+            set { this.SelectedTab = value; }
+        }
+
+        public int SelectedTabPageIndex
+        {
+            get { return this.SelectedIndex; }
+            set { this.SelectedIndex = value; }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    public partial class XtraTabPageAppearance
+    {
+        private readonly AppearanceObject header = new AppearanceObject();
+        private readonly AppearanceObject headerActive = new AppearanceObject();
+        private readonly AppearanceObject pageClient = new AppearanceObject();
+
+        public AppearanceObject Header { get { return header; } }
+        public AppearanceObject HeaderActive { get { return headerActive; } }
+        public AppearanceObject PageClient { get { return pageClient; } }
+    }
+
+    public partial class XtraTabPage : TabPage
+    {
+        private readonly XtraTabPageAppearance appearance = new XtraTabPageAppearance();
+
+        public XtraTabPageAppearance Appearance { get { return appearance; } }
+        public Image Image { get; set; }
+        public bool PageVisible { get; set; }
+        public bool PageEnabled { get; set; }
+        public string Tooltip { get; set; }
+    }
+}
