@@ -108,7 +108,7 @@ namespace DevExpress.XtraGrid
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public bool UseEmbeddedNavigator { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
-        public object RepositoryItems { get; set; }
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get { return repositoryItems; } }
 
         public BaseView MainView
         {
@@ -481,7 +481,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event InitNewRowEventHandler InitNewRow;
         public event EventHandler RowCountChanged;
         public event EventHandler ColumnFilterChanged;
-        public event EventHandler SelectionChanged;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public event RowObjectEventHandler RowUpdated;
 
         public GridColumnCollection Columns { get { return columns; } }
@@ -940,7 +940,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private void OnSelectionChanged()
         {
             if (SelectionChanged != null)
-                SelectionChanged(this, EventArgs.Empty);
+                SelectionChanged(this, new DevExpress.Data.SelectionChangedEventArgs());
         }
 
         public void MoveFirst()
