@@ -586,7 +586,7 @@ namespace Elvotor.User
                     }
                     else
                     {
-                        string aValue = PxConvert.ToString(aUR.Rows[0]["RightValueText"]);
+                        string aValue = string.Empty;
                         foreach (DataRow dr in aUR.Rows)
                         {
                             aValue = aValue + PxConvert.ToString(dr["RightValueText"])+",";

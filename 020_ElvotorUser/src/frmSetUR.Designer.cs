@@ -192,7 +192,7 @@ namespace Elvotor.User
             // UR_FullName
             // 
             this.UR_FullName.Caption = "ชื่อเต็ม";
-            this.UR_FullName.FieldName = "Description";
+            this.UR_FullName.FieldName = "FullName";
             this.UR_FullName.Name = "UR_FullName";
             this.UR_FullName.Visible = true;
             this.UR_FullName.VisibleIndex = 2;
