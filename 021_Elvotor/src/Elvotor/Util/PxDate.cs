@@ -30,7 +30,7 @@ namespace Elvotor.Util
         /// </summary>
         public static int GetCultureYear(int year)
         {
-            if (PxResource.CalendarType == PxResource.CalendarTypes.Buddhist)
+            if (PxResource.CalendarType == PxResource.CalendarTypes.ThaiBuddhistCalendar)
                 return (year + 543);
             return year;
         }
