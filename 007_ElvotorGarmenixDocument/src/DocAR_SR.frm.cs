@@ -45,7 +45,7 @@ namespace Elvotor.Garmenix.Document
                 {
                     message = "ยอดเงินไม่ถูกต้อง! เนื่องจากมูลค่าในใบลดหนี้สูงกว่ามูลตามใบกำกับที่อ้างถึง";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     message = "Invalid total value! Because the value of this Credit Notes is greater than the value of referencing Receipt.";
                 }

@@ -249,7 +249,7 @@ namespace Elvotor.Garmenix.Document
 				// For other languages the grid keeps its default new-row text.
 				View.NewItemRowText = "เพิ่มรายการเอกสารที่วางบิล";
 			}
-			else if (PxResource.Language == PxResource.Languages.English)
+			else if (PxResource.Language == PxResource.Languages.EnglishUS)
 			{
 				View.NewItemRowText = "Add bill items";
 			}
@@ -699,7 +699,7 @@ namespace Elvotor.Garmenix.Document
 				fDocList.Caption = "เลือกเอกสาร";
 				fDocList.Description = "เลือกรายการเอกสารที่วางบิล จากนั้นคลิกปุ่มตกลง";
 			}
-			else if (PxResource.Language == PxResource.Languages.English)
+			else if (PxResource.Language == PxResource.Languages.EnglishUS)
 			{
 				fDocList.Caption = "Select Documents";
 				fDocList.Description = "Select the availble unbilling documents that you want to create in the bill, and then click OK";

@@ -456,7 +456,7 @@ namespace Elvotor.Garmenix.Document
                 fDocList.Caption = "เลือกใบรับสินค้า";
                 fDocList.Description = "เลือกใบรับสินค้าที่อ้างอิงสำหรับการทำใบเพิ่มหนี้ โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select an Items Received";
                 fDocList.Description = "Select an Items Received that you want to referece in this Debit Note. Select the document from which you want, and then click OK";
@@ -476,7 +476,7 @@ namespace Elvotor.Garmenix.Document
                 {
                     msg = "ไม่มีใบรับสินค้าของผู้จำหน่ายรายนี้ อย่างไรก็ตามหากคุณแน่ใจว่ามีใบรับสินค้าอยู่ ลองตรวจสอบประเภทราคาและอัตราภาษีในใบรับสินค้าว่าตรงกันกับเอกสารที่กำลังทำอยู่นี้หรือไม่";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     msg = "No available an Items Received for this supplier. However if you have created an Items Received, try to verify a [Vat Type] and [Vat Rate] of the documents. It must be same.";
                 }

@@ -31,7 +31,7 @@ namespace Elvotor.Garmenix.Document {
         fDocList.Caption = "เลือกรายการ";
         fDocList.Description = "เลือกรายการที่เหลืออยู่จากใบรับสินค้าที่อ้างถึง เพื่อนำไปสร้างรายการในใบเพิ่มหนี้ จากนั้นคลิกปุ่มตกลง";      
       }
-      else if (PxResource.Language == PxResource.Languages.English) {
+      else if (PxResource.Language == PxResource.Languages.EnglishUS) {
         fDocList.Caption = "Select items";
         fDocList.Description = "Select the availble items that you want to create in the Debit Note, and then click OK";      
       }

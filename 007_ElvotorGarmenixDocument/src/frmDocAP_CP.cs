@@ -484,7 +484,7 @@ namespace Elvotor.Garmenix.Document
                 {
                     text = "ยอดเงินไม่ถูกต้อง! เนื่องจากมูลค่าในใบลดหนี้สูงกว่ามูลตามใบรับสินค้าที่อ้างถึง";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     text = "Invalid total value! Because the value of this Debit Note is greater than the value of referencing Receipt.";
                 }

@@ -512,7 +512,7 @@ namespace Elvotor.Garmenix.Document
                 fDocList.Caption = "เลือกใบรับสินค้า";
                 fDocList.Description = "เลือกใบรับสินค้าที่อ้างอิงสำหรับการทำใบลดหนี้/ส่งคืนสินค้า โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select an Items Receipt";
                 fDocList.Description = "Select an Items Receipt that you want to referece in this Credit Notes. Select the document from which you want, and then click OK";
@@ -536,7 +536,7 @@ namespace Elvotor.Garmenix.Document
                             "อย่างไรก็ตามหากคุณแน่ใจว่ามีใบรับสินค้าคงเหลืออยู่ " +
                             "ลองตรวจสอบประเภทราคาและอัตราภาษีในใบรับสินค้าว่าตรงกันกับเอกสารที่กำลังทำอยู่นี้หรือไม่";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     msg = "No available an Items Receipt for this supplier. " +
                             "However if you have created an Items Receipt, " +

@@ -66,7 +66,7 @@ namespace Elvotor.Garmenix.Document {
                 fDocList.Description = "เลือกรายการที่เหลืออยู่จากใบรับสินค้าที่อ้างถึง เพื่อนำไปสร้างรายการในใบลดหนี้/ส่งคืนสินค้า จากนั้นคลิกปุ่มตกลง";
             }
 
-            else if (Resource.PxResource.Language == Resource.PxResource.Languages.English) {
+            else if (Resource.PxResource.Language == Resource.PxResource.Languages.EnglishUS) {
                 fDocList.Caption = "Select items";
                 fDocList.Description =
                     "Select the availble items that you want to create in the Credit Notes, and then click OK";

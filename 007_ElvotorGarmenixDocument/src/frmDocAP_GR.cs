@@ -378,7 +378,7 @@ namespace Elvotor.Garmenix.Document
                 // shows an empty text.
                 if (PxResource.Language == PxResource.Languages.Thai)
                     msg = "ยอดเงินไม่ถูกต้อง! เนื่องจากมูลค่าในใบลดหนี้สูงกว่ามูลตามใบรับสินค้าที่อ้างถึง";
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     msg = "Invalid total value! Because the value of this Credit Notes is greater than the value of referencing Receipt.";
 
                 MessageBox.Show(msg, PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -162,7 +162,7 @@ namespace Elvotor.Garmenix.Document {
         private void Import() {
 
             // step 1 - select type from
-            RadioGroupItem[] imports = PxImport.CreateRadioGroupItemImportFroms(new PxFile.FileTypes[] { PxFile.FileTypes.CSV, PxFile.FileTypes.Excel });
+            RadioGroupItem[] imports = PxImport.CreateRadioGroupItemImportFroms(new PxFile.FileTypes[] { PxFile.FileTypes.Csv, PxFile.FileTypes.Excel });
             frmImportFrom frmImport = new frmImportFrom(this.Text, imports);
             frmImport.sbSample.Click += delegate(object sender, EventArgs e) {
 
@@ -179,7 +179,7 @@ namespace Elvotor.Garmenix.Document {
                 }
 
                 PxFile.FileTypes fileType = (PxFile.FileTypes)(int)frmImport.SelectedValue;
-                if (fileType == PxFile.FileTypes.CSV) {
+                if (fileType == PxFile.FileTypes.Csv) {
                     string fileName = PxFile.Directories.PersonalFolder + @"\Sample Import Format.csv";
                     PxExport.CreateCsvFile(dtSample, fileName);
                     System.Diagnostics.Process.Start("notepad.exe", fileName);
@@ -199,7 +199,7 @@ namespace Elvotor.Garmenix.Document {
 
                 DataTable dt = PxBaseDoc.Data.GetDataTable(sql1 + " SELECT * FROM @Table ", "IMPORT", true, false);
                 PxFile.FileTypes fileType = (PxFile.FileTypes)(int)frmImport.SelectedValue;
-                if (fileType == PxFile.FileTypes.CSV) {
+                if (fileType == PxFile.FileTypes.Csv) {
                     string file = PxFile.OpenCsvFile(PxFile.Directories.Desktop);
                     if (file == null) return;
                     if (!PxImport.ImportCsv.FillDataTable(dt, file, true)) return;

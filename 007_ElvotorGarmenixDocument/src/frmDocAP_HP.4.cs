@@ -41,7 +41,7 @@ namespace Elvotor.Garmenix.Document
                 fDocList.Caption = "เลือกรายการ";
                 fDocList.Description = "เลือกรายการที่เหลืออยู่จากใบสั่งซื้อสินค้าที่อ้างถึง เพื่อนำไปสร้างรายการในใบรับสินค้า จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select items";
                 fDocList.Description = "Select the availble items that you want to create in the Items Received, and then click OK";

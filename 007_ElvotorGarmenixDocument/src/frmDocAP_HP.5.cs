@@ -247,7 +247,7 @@ namespace Elvotor.Garmenix.Document
             {
                 body = "คุณมีใบสั่งซื้อ " + AlertTable.Rows.Count.ToString() + "ใบ ที่สามารถนำมาสร้างรายการในใบสั่งซื้อ";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 body = "You have " + AlertTable.Rows.Count.ToString() + " Purchase Request that you can create from them.";
             }
@@ -271,7 +271,7 @@ namespace Elvotor.Garmenix.Document
             {
                 body = "คุณมียอดเงินมัดจำคงเหลือของผู้จำหน่ายรายนี้ ที่สามารถนำมาหักจากยอดชำระในบิลใบนี้ได้";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 body = "You have a Deposit Payments of this supplier that you can referenced";
             }

@@ -174,7 +174,7 @@ namespace Elvotor.Garmenix.Document
 
         private void Import()
         {
-            DevExpress.XtraEditors.Controls.RadioGroupItem[] radioGroups = PxImport.CreateRadioGroupItemImportFroms(new PxFile.FileTypes[] { PxFile.FileTypes.CSV, PxFile.FileTypes.XLS });
+            DevExpress.XtraEditors.Controls.RadioGroupItem[] radioGroups = PxImport.CreateRadioGroupItemImportFroms(new PxFile.FileTypes[] { PxFile.FileTypes.Csv, PxFile.FileTypes.Excel });
 
             frmImportFrom frmImport = new frmImportFrom(this.Text, radioGroups, 0);
             frmImport.sbSample.Click += delegate
@@ -195,13 +195,13 @@ namespace Elvotor.Garmenix.Document
                     table.Rows.Add("8853512435175", 300d, 45);
                 }
                 PxFile.FileTypes selectedValue = (PxFile.FileTypes)frmImport.SelectedValue;
-                if (selectedValue == PxFile.FileTypes.CSV)
+                if (selectedValue == PxFile.FileTypes.Csv)
                 {
                     string csvFileName = PxFile.Directories.PersonalFolder + @"\Sample Import Format.csv";
                     PxExport.CreateCsvFile(table, csvFileName, true);
                     System.Diagnostics.Process.Start("notepad.exe", csvFileName);
                 }
-                else if (selectedValue == PxFile.FileTypes.XLS)
+                else if (selectedValue == PxFile.FileTypes.Excel)
                 {
                     string excelFileName = PxFile.Directories.PersonalFolder + @"\Sample Import Format.xls";
                     PxExcel excel = PxExport.CreateExcelFile(table, excelFileName);
@@ -219,13 +219,13 @@ namespace Elvotor.Garmenix.Document
                 DataTable table = PxBaseDoc.Data.GetDataTable(sqlTemp + " SELECT * FROM @Table ", "IMPORT", true, false);
 
                 PxFile.FileTypes selectedValue = (PxFile.FileTypes)frmImport.SelectedValue;
-                if (selectedValue == PxFile.FileTypes.CSV)
+                if (selectedValue == PxFile.FileTypes.Csv)
                 {
                     string csvFileName = PxFile.OpenCsvFile(PxFile.Directories.Desktop);
                     if (csvFileName == null) return;
                     if (PxImport.ImportCsv.FillDataTable(table, csvFileName, true) == false) return;
                 }
-                else if (selectedValue == PxFile.FileTypes.XLS)
+                else if (selectedValue == PxFile.FileTypes.Excel)
                 {
                     string excelFileName = PxFile.OpenExcelFile(PxFile.Directories.Desktop);
                     if (excelFileName == null) return;

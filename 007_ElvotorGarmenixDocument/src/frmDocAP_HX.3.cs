@@ -355,7 +355,7 @@ namespace Elvotor.Garmenix.Document
                 fDocList.Caption = "เลือกใบสั่งซื้อ";
                 fDocList.Description = "คุณสามารถสร้างรายการในใบสั่งซื้อ จากรายการที่ได้บันทึกไว้ในใบสั่งซื้อ โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select a Purchase Request";
                 fDocList.Description = "You can create your Received Items on the information entered in a Purchase Order. Select the document from which you want to create the items in a Purchase Order, and then click OK";
@@ -374,7 +374,7 @@ namespace Elvotor.Garmenix.Document
                 {
                     message = "ไม่มีรายการใบสั่งซื้อค้างรับสำหรับผู้จำหน่ายรายนี้";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     message = "No available Purchase Order that are pending receive for this supplier";
                 }

@@ -228,11 +228,11 @@ namespace Elvotor.Garmenix.Document
             alertControl.FormLocation = DevExpress.XtraBars.Alerter.AlertFormLocation.BottomRight;
 
             string infoSet = "";
-            if (PxResource.Language == PxResource.Languages.TH)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 infoSet = "คุณมีใบสั่งซื้อ " + dt.Rows.Count.ToString() + "ใบ ที่สามารถนำมาสร้างรายการในใบสั่งซื้อ";
             }
-            else if (PxResource.Language == PxResource.Languages.EN)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 infoSet = "You have " + dt.Rows.Count.ToString() + " Purchase Request that you can create from them.";
             }
@@ -257,11 +257,11 @@ namespace Elvotor.Garmenix.Document
             }
 
             string infoSet = "";
-            if (PxResource.Language == PxResource.Languages.TH)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 infoSet = "คุณมียอดเงินมัดจำคงเหลือของผู้จำหน่ายรายนี้ ที่สามารถนำมาหักจากยอดชำระในบิลใบนี้ได้";
             }
-            else if (PxResource.Language == PxResource.Languages.EN)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 infoSet = "You have a Deposit Payments of this supplier that you can referenced";
             }

@@ -413,7 +413,7 @@ namespace Elvotor.Garmenix.Document
                 fDocList.Caption = "เลือกใบจ่ายเงินมัดจำ";
                 fDocList.Description = "คุณสามารถหักยอดชำระจากเงินมัดจำที่จ่ายไว้ล่วงหน้า โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select a Deposit Payments";
                 fDocList.Description = "You can subtract your payment amount from your available Deposit Payments. Select the document from which you want to substract the payment amount, and then click OK";
@@ -431,7 +431,7 @@ namespace Elvotor.Garmenix.Document
                 {
                     s = "ไม่มีรายการเงินมัดจำคงเหลือสำหรับผู้จำหน่ายรายนี้ อย่างไรก็ตามหากคุณได้ทำใบมัดจำไว้แล้ว ลองตรวจสอบประเภทราคาและอัตราภาษีในใบมัดจำว่าตรงกันกับเอกสารที่กำลังทำอยู่นี้หรือไม่";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     s = "No available Deposit Payment balance for this supplier. However if you are created a Deposit Payment, try to verify a [Vat Type] and [Vat Rate] of the documents. It must be same.";
                 }

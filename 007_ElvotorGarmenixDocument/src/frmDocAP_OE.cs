@@ -242,7 +242,7 @@ namespace Elvotor.Garmenix.Document
                 msg = "คุณมียอดเงินมัดจำคงเหลือของผู้จำหน่ายรายนี้ "
                     + "ที่สามารถนำมาหักจากยอดชำระในบิลใบนี้ได้";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 msg = "You have a Deposit Payments of this supplier "
                     + "that you can referenced";

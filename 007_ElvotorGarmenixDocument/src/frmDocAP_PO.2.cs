@@ -319,7 +319,7 @@ namespace Elvotor.Garmenix.Document {
             if (Resource.PxResource.Language == Resource.PxResource.Languages.Thai) {
                 fDocList.Caption = "เลือกใบเสนอซื้อ";
                 fDocList.Description = "คุณสามารถสร้างรายการในใบสั่งซื้อ จากรายการที่ได้บันทึกไว้ในใบเสนอซื้อ โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
-            } else if (Resource.PxResource.Language == Resource.PxResource.Languages.English) {
+            } else if (Resource.PxResource.Language == Resource.PxResource.Languages.EnglishUS) {
                 fDocList.Caption = "Select a Purchase Request";
                 fDocList.Description = "You can create your Purchase Order Items on the information entered in a Purchase Request. Select the document from which you want to create the items in a Purchase Order, and then click OK";
             }
@@ -332,7 +332,7 @@ namespace Elvotor.Garmenix.Document {
                 string msg = "";
                 if (Elvotor.Resource.PxResource.Language == Resource.PxResource.Languages.Thai) {
                     msg = "ไม่มีรายการใบเสนอซื้อซื้อค้างสั่ง";
-                } else if (Resource.PxResource.Language == Resource.PxResource.Languages.English) {
+                } else if (Resource.PxResource.Language == Resource.PxResource.Languages.EnglishUS) {
                     msg = "No available Purchase Request that are pending receive";
                 }
                 MessageBox.Show(msg, Util.PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);

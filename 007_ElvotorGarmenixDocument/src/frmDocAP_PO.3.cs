@@ -259,7 +259,7 @@ namespace Elvotor.Garmenix.Document
             {
                 message = "คุณมีใบเสนอซื้อ " + table.Rows.Count.ToString() + "ใบ ที่สามารถนำมาสร้างรายการในใบสั่งซื้อ";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 message = "You have " + table.Rows.Count.ToString() + " Purchase Request that you can create from them.";
             }

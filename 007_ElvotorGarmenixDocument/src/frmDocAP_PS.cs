@@ -58,7 +58,7 @@ namespace Elvotor.Garmenix.Document
             // Change label New Item of Grid Detail
             if (PxResource.Language == Elvotor.Resource.PxResource.Languages.Thai)
                 View.NewItemRowText = "เพิ่มรายการเอกสารที่จ่ายชำระ";
-            else if (PxResource.Language == Elvotor.Resource.PxResource.Languages.English)
+            else if (PxResource.Language == Elvotor.Resource.PxResource.Languages.EnglishUS)
                 View.NewItemRowText = "Add bills paid";
 
             DisplayDocDesc();
@@ -824,7 +824,7 @@ namespace Elvotor.Garmenix.Document
                 fDocList.Caption = "เลือกเอกสาร";
                 fDocList.Description = "เลือกรายการเอกสารที่จะจ่ายชำระ จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select Documents";
                 fDocList.Description = "Select the availble unpaid documents that you want to create in the payment, and then click OK";
@@ -1032,7 +1032,7 @@ namespace Elvotor.Garmenix.Document
                 if ( PxResource.Language == PxResource.Languages.Thai ) {
                     message = "ขออภัย ระบบไม่อนุญาติให้คุณแก้ไขยอดชำระของใบลดหนี้";
                 }
-                else if ( PxResource.Language == PxResource.Languages.English ) {
+                else if ( PxResource.Language == PxResource.Languages.EnglishUS ) {
                     message = "Sorry. System is not allow you to edit the amount paid of Credit Note.";
                 }
                 MessageBox.Show( message , PxShare.ApplicationName , MessageBoxButtons.OK,
@@ -1093,7 +1093,7 @@ namespace Elvotor.Garmenix.Document
                 if ( PxResource.Language == PxResource.Languages.Thai ) {
                     errorMsg = "ข้อมูลที่คุณป้อนไม่ถูกต้อง! ยอดชำระเงินจะต้องมีค่าอยู่ระหว่าง " + string.Format("{0:#,##0.00##} ถึง {1:#,##0.00##}", 1, unpaidAmount);
                 }
-                else if ( PxResource.Language == PxResource.Languages.English ) {
+                else if ( PxResource.Language == PxResource.Languages.EnglishUS ) {
                     errorMsg = "Invalid value. The length of amount paid value must between " + string.Format("{0:#,##0.00##} and {1:#,##0.00##}", 1, unpaidAmount);
                 }
                 MessageBox.Show( errorMsg , PxShare.ApplicationName , MessageBoxButtons.OK , MessageBoxIcon.Warning);

@@ -250,7 +250,7 @@ namespace Elvotor.Garmenix.Document {
                     string msg = "";
                     if (PxResource.Language == PxResource.Languages.Thai)
                         msg = "คุณต้องการจะเพิ่มผู้ติดต่อ \"" + contactName + "\" เข้าไปในรายการผู้ติดต่อของ \"" + Doc.CTName + "\" หรือไม่?";
-                    else if (PxResource.Language == PxResource.Languages.English)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                         msg = "Do you want to add \"" + contactName + "\" into the \"" + Doc.CTName + "\", Contact list?";
 
                     if (MessageBox.Show(msg, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {

@@ -71,11 +71,11 @@ namespace Elvotor.Garmenix.Document
 
             // Caption Form 
             this.Text = PxBaseMas.Company.Branch.GetDataRow(((PxBaseDocAR)Doc).BH_Id)[PxResource.Prefix + "BHName"].ToString();
-            if (PxResource.Language == PxResource.Languages.THAI)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 View.NewItemRowText = "เพิ่มรายการเอกสารที่วางบิล";
             }
-            else if (Elvotor.Resource.PxResource.Language == PxResource.Languages.USER01)
+            else if (Elvotor.Resource.PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 View.NewItemRowText = "Add bill items";
             };
@@ -862,11 +862,11 @@ namespace Elvotor.Garmenix.Document
                 if (text != string.Empty && cbe_CT_ContactName.Properties.Items.IndexOf(text) == -1)
                 {
                     string msg = "";
-                    if (PxResource.Language == PxResource.Languages.THAI)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         msg = "คุณต้องการจะเพิ่มผู้ติดต่อ \"" + text + "\" เข้าไปในรายการผู้ติดต่อของ \"" + Doc.CTName + "\" หรือไม่?";
                     }
-                    else if (PxResource.Language == PxResource.Languages.USER01)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         msg = "Do you want to add \"" + text + "\" into the \"" + Doc.CTName + "\", Contact list?";
                     };
@@ -956,12 +956,12 @@ namespace Elvotor.Garmenix.Document
             // field so the OK handler can read the check marks.
             fDocList = new Elvotor.Base.Document.frmDocList();
             fDocList.Size = new System.Drawing.Size(800, 450);
-            if (PxResource.Language == PxResource.Languages.THAI)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 fDocList.Caption = "เลือกเอกสาร";
                 fDocList.Description = "เลือกรายการเอกสารที่วางบิล จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.USER01)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select Documents";
                 fDocList.Description = "Select the availble unbilling documents that you want to create in the bill, and then click OK";

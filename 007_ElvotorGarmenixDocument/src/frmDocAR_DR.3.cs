@@ -468,7 +468,7 @@ namespace Elvotor.Garmenix.Document
                         s = "คุณต้องการจะเพิ่มผู้ติดต่อ \"" + contactName +
                             "\" เข้าไปในรายการผู้ติดต่อของ \"" + Doc.CTName + "\" หรือไม่?";
                     }
-                    else if (PxResource.Language == PxResource.Languages.English)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         s = "Do you want to add \"" + contactName +
                             "\" into the \"" + Doc.CTName + "\", Contact list?";

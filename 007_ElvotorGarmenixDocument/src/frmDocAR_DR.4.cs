@@ -68,7 +68,7 @@ namespace Elvotor.Garmenix.Document
             if (PxResource.Language == PxResource.Languages.Thai) {
                 fDocList.Caption = "เลือกใบกำกับสินค้า";
                 fDocList.Description = "เลือกใบกำกับสินค้าที่อ้างอิงสำหรับการทำใบเพิ่มหนี้ โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
-            } else if (PxResource.Language == PxResource.Languages.English) {
+            } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                 fDocList.Caption = "Select Invoice";
                 fDocList.Description = "Select Invoice that you want to referece in this Debit Note. Select the document from which you want, and then click OK";
             }
@@ -84,7 +84,7 @@ namespace Elvotor.Garmenix.Document
                 string text = "";
                 if (PxResource.Language == PxResource.Languages.Thai) {
                     text = "ไม่มีใบกำกับสินค้าของลูกค้ารายนี้ อย่างไรก็ตามหากคุณแน่ใจว่ามีใบกำกับสินค้าอยู่ ลองตรวจสอบประเภทราคาและอัตราภาษีในใบกำกับสินค้าว่าตรงกันกับเอกสารที่กำลังทำอยู่นี้หรือไม่";
-                } else if (PxResource.Language == PxResource.Languages.English) {
+                } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                     text = "No available Invoice for this Customer. However if you have created Invoice, try to verify a [Vat Type] and [Vat Rate] of the documents. It must be same.";
                 }
                 MessageBox.Show(text, PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -184,7 +184,7 @@ namespace Elvotor.Garmenix.Document
             if (PxResource.Language == PxResource.Languages.Thai) {
                 fDocList.Caption = "เลือกรายการ";
                 fDocList.Description = "เลือกรายการที่เหลืออยู่จากใบกำกับสินค้าที่อ้างถึง เพื่อนำไปสร้างรายการในใบเพิ่มหนี้ จากนั้นคลิกปุ่มตกลง";
-            } else if (PxResource.Language == PxResource.Languages.English) {
+            } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                 fDocList.Caption = "Select items";
                 fDocList.Description = "Select the availble items that you want to create in the Debit Note, and then click OK";
             }

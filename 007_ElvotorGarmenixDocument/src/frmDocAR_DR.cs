@@ -621,7 +621,7 @@ namespace Elvotor.Garmenix.Document
                     // language is supported.
                     message = "ยอดเงินไม่ถูกต้อง! เนื่องจากมูลค่าในใบลดหนี้สูงกว่ามูลตามใบกำกับสินค้าที่อ้างถึง";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     message = "Invalid total value! Because the value of this Debit Note is greater than the value of referencing Receipt.";
                 }

@@ -165,7 +165,7 @@ namespace Elvotor.Garmenix.Document
         private void Import()
         {
             #region RadioGroupItemImportFroms
-            var rdGroupImportFroms = PxImport.CreateRadioGroupItemImportFroms(new PxFile.FileTypes[] { PxFile.FileTypes.CSV, PxFile.FileTypes.Excel });
+            var rdGroupImportFroms = PxImport.CreateRadioGroupItemImportFroms(new PxFile.FileTypes[] { PxFile.FileTypes.Csv, PxFile.FileTypes.Excel });
             #endregion
 
             frmImportFrom frm = new frmImportFrom(this.Text, rdGroupImportFroms, 0);
@@ -193,7 +193,7 @@ namespace Elvotor.Garmenix.Document
                 // currently selected in the dialog.
                 PxFile.FileTypes importFroms = (PxFile.FileTypes)(int)frm.SelectedValue;
 
-                if (importFroms == PxFile.FileTypes.CSV)
+                if (importFroms == PxFile.FileTypes.Csv)
                 {
                     string fileName = PxFile.Directories.PersonalFolder + "\\Sample Import Format.csv";
                     PxExport.CreateCsvFile(tb, fileName, true);
@@ -221,7 +221,7 @@ namespace Elvotor.Garmenix.Document
 
                 PxFile.FileTypes importFroms = (PxFile.FileTypes)(int)frm.SelectedValue;
 
-                if (importFroms == PxFile.FileTypes.CSV)
+                if (importFroms == PxFile.FileTypes.Csv)
                 {
                     string fileName = PxFile.OpenCsvFile(PxFile.Directories.Desktop);
                     // The user may cancel the file picker, which leaves the document unchanged.

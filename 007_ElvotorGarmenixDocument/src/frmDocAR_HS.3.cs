@@ -456,7 +456,7 @@ namespace Elvotor.Garmenix.Document
                 fDocList.Caption = "เลือกใบสั่งขาย";
                 fDocList.Description = "คุณสามารถสร้างรายการในใบสั่งขาย จากรายการที่ได้บันทึกไว้ในใบสั่งขาย โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select a Quotation";
                 fDocList.Description = "You can create your Invoice on the information entered in a Quotaion. Select the document from which you want to create the items in a Invoice, and then click OK";
@@ -500,7 +500,7 @@ namespace Elvotor.Garmenix.Document
                 {
                     s = "ไม่มีรายการใบสั่งขายคงค้างสำหรับลูกค้ารายนี้";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     s = "No available Sale Order that are pending invoice for this Customer";
                 }

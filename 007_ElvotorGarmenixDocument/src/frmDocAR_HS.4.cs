@@ -39,12 +39,12 @@ namespace Elvotor.Garmenix.Document
         {
             fDocList = new frmDocList();
             fDocList.Size = new System.Drawing.Size(940, 740);
-            if (PxResource.Language == PxResource.Languages.TH)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 fDocList.Caption = "เลือกรายการ";
                 fDocList.Description = "เลือกรายการที่เหลืออยู่จากใบสั่งขายสินค้าที่อ้างถึง เพื่อนำไปสร้างรายการในใบกำกับสินค้า จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.EN)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select items";
                 fDocList.Description = "Select the availble items that you want to create in the Invoice, and then click OK";

@@ -347,9 +347,9 @@ namespace Elvotor.Garmenix.Document
             alert.FormLocation = DevExpress.XtraBars.Alerter.AlertFormLocation.BottomRight;
 
             string message = "";
-            if (PxResource.Language == PxResource.Languages.ENGTH)
+            if (PxResource.Language == PxResource.Languages.Thai)
                 message = "คุณมีใบสั่งขาย " + seTable.Rows.Count.ToString() + "ใบ ที่สามารถนำมาสร้างรายการในใบเอกสาร";
-            else if (PxResource.Language == PxResource.Languages.ENGUS)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 message = "You have " + seTable.Rows.Count.ToString() + " Sale Order that you can create from them.";
 
             alert.Show(this, PxResource.GetStringControls("Information"),
@@ -373,9 +373,9 @@ namespace Elvotor.Garmenix.Document
             if (dTable == null) return;
 
             string strMessage = "";
-            if (PxResource.Language == PxResource.Languages.ENGTH)
+            if (PxResource.Language == PxResource.Languages.Thai)
                 strMessage = "คุณมียอดเงินมัดจำคงเหลือของลูกค้ารายนี้ ที่สามารถนำมาหักจากยอดชำระในบิลใบนี้ได้";
-            else if (PxResource.Language == PxResource.Languages.ENGUS)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 strMessage = "You have a Deposit Receiveds of this Customer that you can referenced";
 
             ToolTipController toolTipController = new ToolTipController();

@@ -134,7 +134,7 @@ namespace Elvotor.Garmenix.Document
                                 {
                                     text = "คุณต้องการจะเพิ่มผู้ติดต่อ \"" + contactName + "\" เข้าไปในรายการผู้ติดต่อของ \"" + Doc.CTName + "\" หรือไม่?";
                                 }
-                                else if (PxResource.Language == PxResource.Languages.English)
+                                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                                 {
                                     text = "Do you want to add \"" + contactName + "\" into the \"" + Doc.CTName + "\", Contact list?";
                                 }
@@ -292,7 +292,7 @@ namespace Elvotor.Garmenix.Document
                 fDocList.Caption = "เลือกใบรับเงินมัดจำ";
                 fDocList.Description = "คุณสามารถหักยอดชำระจากเงินมัดจำที่รับไว้ล่วงหน้า โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select a Deposit Received";
                 fDocList.Description = "You can subtract your received amount from your available Deposit Received. Select the document from which you want to substract the received amount, and then click OK";
@@ -312,7 +312,7 @@ namespace Elvotor.Garmenix.Document
                 {
                     text = "ไม่มีรายการเงินมัดจำคงเหลือสำหรับลูกค้ารายนี้ อย่างไรก็ตามหากคุณได้ทำใบมัดจำไว้แล้ว ลองตรวจสอบประเภทราคาและอัตราภาษีในใบมัดจำว่าตรงกันกับเอกสารที่กำลังทำอยู่นี้หรือไม่";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     text = "No available Deposit Received balance for this Customer. However if you are created a Deposit Received, try to verify a [Vat Type] and [Vat Rate] of the documents. It must be same.";
                 }

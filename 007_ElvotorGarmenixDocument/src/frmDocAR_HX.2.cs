@@ -151,7 +151,7 @@ namespace Elvotor.Garmenix.Document
         #region function
         private void Import()
         {
-            DevExpress.XtraEditors.Controls.RadioGroupItem[] imports = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.CSV,PxFile.FileTypes.Excel);
+            DevExpress.XtraEditors.Controls.RadioGroupItem[] imports = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.Csv,PxFile.FileTypes.Excel);
             frmImportFrom frm = new frmImportFrom(this.Text, imports, 0);
             frm.sbSample.Click += (sender, e) => {
                 string sql = string.Format(@"
@@ -169,7 +169,7 @@ namespace Elvotor.Garmenix.Document
 
                 PxFile.FileTypes docType = (PxFile.FileTypes)(int)frm.SelectedValue;
 
-                if (docType == PxFile.FileTypes.CSV)
+                if (docType == PxFile.FileTypes.Csv)
                 {
                     string filePath = PxFile.Directories.PersonalFolder + @"\Sample Import Format.csv";
                     PxExport.CreateCsvFile(table, filePath, true);
@@ -191,7 +191,7 @@ namespace Elvotor.Garmenix.Document
                 DataTable table = PxBaseDoc.Data.GetDataTable(sql + @" SELECT * FROM @Table ", "IMPORT", true, false);
                 PxFile.FileTypes docType = (PxFile.FileTypes)(int)frm.SelectedValue;
 
-                if (docType == PxFile.FileTypes.CSV)
+                if (docType == PxFile.FileTypes.Csv)
                 {
                     string filePath = PxFile.OpenCsvFile(PxFile.Directories.Desktop);
                     if (filePath == null) return;

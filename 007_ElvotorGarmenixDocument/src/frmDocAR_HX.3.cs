@@ -257,14 +257,14 @@ namespace Elvotor.Garmenix.Document
 
             // -- Form Doc List
             fDocList = new frmDocList();
-            if (PxResource.Language == PxResource.Languages.TH)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 fDocList.Caption = "เลือกใบสั่งขาย";
                 fDocList.Description =
                     @"คุณสามารถสร้างรายการในใบสั่งขาย จากรายการที่ได้บันทึกไว้ในใบสั่งขาย " +
                     @"โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.EN)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select a Quotation";
                 fDocList.Description =
@@ -286,11 +286,11 @@ namespace Elvotor.Garmenix.Document
                 // For a language other than TH or EN, msg stays empty and an empty message box is
                 // shown.
                 string msg = "";
-                if (PxResource.Language == PxResource.Languages.TH)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     msg = "ไม่มีรายการใบสั่งขายคงค้างสำหรับลูกค้ารายนี้";
                 }
-                else if (PxResource.Language == PxResource.Languages.EN)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     msg = "No available Sale Order that are pending invoice for this Customer";
                 }

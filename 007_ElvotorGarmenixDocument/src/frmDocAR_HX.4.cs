@@ -343,8 +343,8 @@ namespace Elvotor.Garmenix.Document
                 ac.FormLocation = DevExpress.XtraBars.Alerter.AlertFormLocation.BottomRight;
                 string Message = "";
                 // Any language other than TH or EN leaves the message blank.
-                if (PxResource.Language == PxResource.Languages.TH) { Message = "คุณมีใบสั่งขาย " + dt.Rows.Count.ToString() + "ใบ ที่สามารถนำมาสร้างรายการในใบเอกสาร"; }
-                else if (PxResource.Language == PxResource.Languages.EN) { Message = "You have " + dt.Rows.Count.ToString() + " Sale Order that you can create from them."; }
+                if (PxResource.Language == PxResource.Languages.Thai) { Message = "คุณมีใบสั่งขาย " + dt.Rows.Count.ToString() + "ใบ ที่สามารถนำมาสร้างรายการในใบเอกสาร"; }
+                else if (PxResource.Language == PxResource.Languages.EnglishUS) { Message = "You have " + dt.Rows.Count.ToString() + " Sale Order that you can create from them."; }
                 ac.Show(this, PxResource.GetStringControls("Information"), "\n" + Message, this.image16.Images["Info"]);
                 // Clicking the alert starts creating the invoice from the open orders.
                 ac.AlertClick += new DevExpress.XtraBars.Alerter.AlertClickEventHandler(AlertOnRequestExists_AlertClick);
@@ -371,8 +371,8 @@ namespace Elvotor.Garmenix.Document
             else
             {
                 string Message = "";
-                if (PxResource.Language == PxResource.Languages.TH) { Message = "คุณมียอดเงินมัดจำคงเหลือของลูกค้ารายนี้ ที่สามารถนำมาหักจากยอดชำระในบิลใบนี้ได้"; }
-                else if (PxResource.Language == PxResource.Languages.EN) { Message = "You have a Deposit Receiveds of this Customer that you can referenced"; }
+                if (PxResource.Language == PxResource.Languages.Thai) { Message = "คุณมียอดเงินมัดจำคงเหลือของลูกค้ารายนี้ ที่สามารถนำมาหักจากยอดชำระในบิลใบนี้ได้"; }
+                else if (PxResource.Language == PxResource.Languages.EnglishUS) { Message = "You have a Deposit Receiveds of this Customer that you can referenced"; }
                 ToolTipController tp = new ToolTipController();
                 tp.ShowHint(Message, be_CTName, ToolTipLocation.BottomLeft);
             }

@@ -136,7 +136,7 @@ namespace Elvotor.Garmenix.Document {
                             string msg = "";
                             if (PxResource.Language == PxResource.Languages.Thai) {
                                 msg = "คุณต้องการจะเพิ่มผู้ติดต่อ \"" + value + "\" เข้าไปในรายการผู้ติดต่อของ \"" + Doc.CTName + "\" หรือไม่?";
-                            } else if (PxResource.Language == PxResource.Languages.English) {
+                            } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                                 msg = "Do you want to add \"" + value + "\" into the \"" + Doc.CTName + "\", Contact list?";
                             }
 
@@ -274,7 +274,7 @@ namespace Elvotor.Garmenix.Document {
             if (PxResource.Language == PxResource.Languages.Thai) {
                 fDocList.Caption = "เลือกใบรับเงินมัดจำ";
                 fDocList.Description = "คุณสามารถหักยอดชำระจากเงินมัดจำที่รับไว้ล่วงหน้า โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
-            } else if (PxResource.Language == PxResource.Languages.English) {
+            } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                 fDocList.Caption = "Select a Deposit Received";
                 fDocList.Description = "You can subtract your received amount from your available Deposit Received. Select the document from which you want to substract the received amount, and then click OK";
             }
@@ -292,7 +292,7 @@ namespace Elvotor.Garmenix.Document {
 
                 if (PxResource.Language == PxResource.Languages.Thai) {
                     msg = "ไม่มีรายการเงินมัดจำคงเหลือสำหรับลูกค้ารายนี้ อย่างไรก็ตามหากคุณได้ทำใบมัดจำไว้แล้ว ลองตรวจสอบประเภทราคาและอัตราภาษีในใบมัดจำว่าตรงกันกับเอกสารที่กำลังทำอยู่นี้หรือไม่";
-                } else if (PxResource.Language == PxResource.Languages.English) {
+                } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                     msg = "No available Deposit Received balance for this Customer. However if you are created a Deposit Received, try to verify a [Vat Type] and [Vat Rate] of the documents. It must be same.";
                 }
 

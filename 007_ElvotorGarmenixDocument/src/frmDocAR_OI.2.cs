@@ -310,7 +310,7 @@ namespace Elvotor.Garmenix.Document {
             if (PxResource.Language == PxResource.Languages.Thai) {
                 msg = "คุณมียอดเงินมัดจำคงเหลือของลูกค้ารายนี้ ที่สามารถนำมาหักจากยอดชำระในบิลใบนี้ได้";
             }
-            else if (PxResource.Language == PxResource.Languages.English) {
+            else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                 msg = "You have a Deposit Payments of this supplier that you can referenced";
             }
 

@@ -495,12 +495,12 @@ namespace Elvotor.Garmenix.Document
                         cbe_CT_ContactName.Properties.Items.IndexOf(contactName) == -1)
                     {
                         string message = "";
-                        if (PxResource.Language == PxResource.Languages.THAI)
+                        if (PxResource.Language == PxResource.Languages.Thai)
                         {
                             message = "คุณต้องการจะเพิ่มผู้ติดต่อ \"" + contactName + "\" เข้าไปในรายการผู้ติดต่อของ \"" + 
                                                                         Doc.CTName + "\" หรือไม่?";
                         }
-                        else if (PxResource.Language == PxResource.Languages.ENGLISH)
+                        else if (PxResource.Language == PxResource.Languages.EnglishUS)
                         {
                             message = "Do you want to add \"" + contactName + "\" into the \"" + Doc.CTName + "\", Contact list?";
                         }
@@ -657,12 +657,12 @@ namespace Elvotor.Garmenix.Document
             // from the instance held in fDocList.
             fDocList = new frmDocList();
 
-            if (PxResource.Language == PxResource.Languages.THAI)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 fDocList.Caption = "เลือกใบจ่ายเงินมัดจำ";
                 fDocList.Description = "คุณสามารถหักยอดชำระจากเงินมัดจำที่จ่ายไว้ล่วงหน้า โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.ENGLISH)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select a Deposit Payments";
                 fDocList.Description = "You can subtract your payment amount from your available Deposit Payments. Select the document from which you want to substract the payment amount, and then click OK";
@@ -678,12 +678,12 @@ namespace Elvotor.Garmenix.Document
             if (dataTable == null)
             {
                 string message = "";
-                if (PxResource.Language == PxResource.Languages.THAI)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     message = "ไม่มีรายการเงินมัดจำคงเหลือสำหรับลูกค้ารายนี้ " +
                               "อย่างไรก็ตามหากคุณได้ทำใบมัดจำไว้แล้ว ลองตรวจสอบประเภทราคาและอัตราภาษีในใบมัดจำว่าตรงกันกับเอกสารที่กำลังทำอยู่นี้หรือไม่";
                 }
-                else if (PxResource.Language == PxResource.Languages.ENGLISH)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     message = "No available Deposit Payment balance for this supplier. " +
                               "However if you are created a Deposit Payment, " +

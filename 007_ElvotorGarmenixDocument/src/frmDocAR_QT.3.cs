@@ -351,7 +351,7 @@ namespace Elvotor.Garmenix.Document {
                     string wmessage = "";
                     if (PxResource.Language == PxResource.Languages.Thai) {
                         wmessage = "คุณต้องการจะเพิ่มผู้ติดต่อ \"" + itemValue + "\" เข้าไปในรายการผู้ติดต่อของ \"" + Doc.CTName + "\" หรือไม่?";
-                    } else if (PxResource.Language == PxResource.Languages.English) {
+                    } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         wmessage = "Do you want to add \"" + itemValue + "\" into the \"" + Doc.CTName + "\", Contact list?";
                     }
                     if (MessageBox.Show(wmessage, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {

@@ -208,11 +208,11 @@ namespace Elvotor.Garmenix.Document
             // The window title is the company branch name in the current language.
             this.Text = PxBaseMas.Company.Branch.GetDataRow(Doc.BH_Id)[PxResource.Prefix + "BHName"].ToString();
 
-            if (PxResource.Language == PxResource.Languages.TH)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 View.NewItemRowText = "เพิ่มรายการเอกสารที่รัยชำระ";
             }
-            else if (PxResource.Language == PxResource.Languages.EN)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 View.NewItemRowText = "Add bills paid";
             }
@@ -1027,11 +1027,11 @@ namespace Elvotor.Garmenix.Document
             {
                 string confirmMessage = "";
 
-                if (PxResource.Language == PxResource.Languages.TH)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     confirmMessage = "คุณต้องการจะเพิ่มผู้ติดต่อ \"" + s + "\" เข้าไปในรายการผู้ติดต่อของ \"" + Doc.CTName + "\" หรือไม่?";
                 }
-                else if (PxResource.Language == PxResource.Languages.EN)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     confirmMessage = "Do you want to add \"" + s + "\" into the \"" + Doc.CTName + "\", Contact list?";
                 }
@@ -1118,12 +1118,12 @@ namespace Elvotor.Garmenix.Document
             // instance only.
             fDocList = new frmDocList();
             fDocList.Size = new System.Drawing.Size(800, 450);
-            if (PxResource.Language == PxResource.Languages.TH)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 fDocList.Caption = "เลือกเอกสาร";
                 fDocList.Description = "เลือกรายการเอกสารที่จะออกใบเสร็จรับเงิน จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.EN)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select Documents";
                 fDocList.Description = "Select the availble Invoice documents that you want to create in the Receipt, and then click OK";
@@ -1252,11 +1252,11 @@ namespace Elvotor.Garmenix.Document
             if (row["AR_DocType"].ToString() == DocTypes.AR_SR)
             {
                 string confirmMessage = "";
-                if (PxResource.Language == PxResource.Languages.TH)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     confirmMessage = "ขออภัย ระบบไม่อนุญาติให้คุณแก้ไขยอดชำระของใบลดหนี้";
                 }
-                else if (PxResource.Language == PxResource.Languages.EN)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     confirmMessage = "Sorry. System is not allow you to edit the amount paid of Credit Note.";
                 }
@@ -1306,11 +1306,11 @@ namespace Elvotor.Garmenix.Document
             if (amountPaid < 1 || amountPaid > UnpaidAmount)
             {
                 string confirmMessage = "";
-                if (PxResource.Language == PxResource.Languages.TH)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     confirmMessage = "ข้อมูลที่คุณป้อนไม่ถูกต้อง! ยอดชำระเงินจะต้องมีค่าอยู่ระหว่าง " + String.Format("{0:#,##0.00##} ถึง {1:#,##0.00##}", 1, UnpaidAmount);
                 }
-                else if (PxResource.Language == PxResource.Languages.EN)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     confirmMessage = "Invalid value. The length of amount paid value must between " + String.Format("{0:#,##0.00##} ถึง {1:#,##0.00##}", 1, UnpaidAmount);
                 }

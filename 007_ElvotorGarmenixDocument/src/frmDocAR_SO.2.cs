@@ -22,7 +22,7 @@ namespace Elvotor.Garmenix.Document
   {
     private void Import()
     {
-      RadioGroupItem[] radioGroupItems = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.csv, PxFile.FileTypes.xls);
+      RadioGroupItem[] radioGroupItems = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.Csv, PxFile.FileTypes.Excel);
 
       Elvotor.Util.frmImportFrom f = new Elvotor.Util.frmImportFrom(Text, radioGroupItems, 0);
 
@@ -45,13 +45,13 @@ namespace Elvotor.Garmenix.Document
 
         PxFile.FileTypes fileType = (PxFile.FileTypes)(int)f.SelectedValue;
 
-        if (fileType == PxFile.FileTypes.csv)
+        if (fileType == PxFile.FileTypes.Csv)
         {
           string path = PxFile.Directories.PersonalFolder + "\\Sample Import Format.csv";
           PxExport.CreateCsvFile(dt, path, true);
           System.Diagnostics.Process.Start("notepad.exe", path);
         }
-        else if (fileType == PxFile.FileTypes.xls)
+        else if (fileType == PxFile.FileTypes.Excel)
         {
           string path = PxFile.Directories.PersonalFolder + "\\Sample Import Format.xls";
           Elvotor.Util.PxExcel ooxls = PxExport.CreateExcelFile(dt, path);
@@ -72,13 +72,13 @@ namespace Elvotor.Garmenix.Document
       // The file type is read again after the dialog closes, since the sample button may have been
       // used with a different selection.
       PxFile.FileTypes fileTypex = (PxFile.FileTypes)(int)f.SelectedValue;
-      if (fileTypex == PxFile.FileTypes.csv)
+      if (fileTypex == PxFile.FileTypes.Csv)
       {
         string file = PxFile.OpenCsvFile(PxFile.Directories.Desktop);
         if (file == null) { return; }
         else { if (!PxImport.ImportCsv.FillDataTable(dataTable, file, true)) { return; } }
       }
-      else if (fileTypex == PxFile.FileTypes.xls)
+      else if (fileTypex == PxFile.FileTypes.Excel)
       {
         string file = PxFile.OpenExcelFile(PxFile.Directories.Desktop);
         if (file == null) { return; }
@@ -369,12 +369,12 @@ namespace Elvotor.Garmenix.Document
       // Prepare    
       fDocList = new Elvotor.Base.Document.frmDocList();
 
-      if (PxResource.Language == PxResource.Languages.TH)
+      if (PxResource.Language == PxResource.Languages.Thai)
       {
         fDocList.Caption = "เลือกใบเสนอราคา";
         fDocList.Description = "คุณสามารถสร้างรายการในใบสั่งขาย จากรายการที่ได้บันทึกไว้ในใบเสนอราคา โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
       }
-      else if (PxResource.Language == PxResource.Languages.EN)
+      else if (PxResource.Language == PxResource.Languages.EnglishUS)
       {
         fDocList.Caption = "Select a Quotation";
         fDocList.Description = "You can create your Sale Order Items on the information entered in a Quotation. Select the document from which you want to create the items in a Sale Order, and then click OK";
@@ -389,11 +389,11 @@ namespace Elvotor.Garmenix.Document
       if (dt == null)
       {
         string msg = "";
-        if (PxResource.Language == PxResource.Languages.TH)
+        if (PxResource.Language == PxResource.Languages.Thai)
         {
           msg = "ไม่มีรายการใบเสนอราคาค้างสั่ง";
         }
-        else if (PxResource.Language == PxResource.Languages.EN)
+        else if (PxResource.Language == PxResource.Languages.EnglishUS)
         {
           msg = "No available Quotation that are pending.";
         }

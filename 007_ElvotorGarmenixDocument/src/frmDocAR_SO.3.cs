@@ -288,7 +288,7 @@ namespace Elvotor.Garmenix.Document {
             if (PxResource.Language == PxResource.Languages.Thai) {
                 // สไตล์ : คุณมีใบเสนอราคา 3 ใบ ที่สามารถนำมาสร้างรายการในใบสั่งขาย
                 msg = "คุณมีใบเสนอราคา " + dt.Rows.Count.ToString() + "ใบ ที่สามารถนำมาสร้างรายการในใบสั่งขาย";
-            } else if (PxResource.Language == PxResource.Languages.Latin) {
+            } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                 msg = "You have "+ dt.Rows.Count.ToString() +" Quotaion that you can create from them.";
             }
             // The title comes from the control resources, and the body starts on a new line.

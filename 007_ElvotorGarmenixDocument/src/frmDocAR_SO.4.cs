@@ -102,7 +102,7 @@ namespace Elvotor.Garmenix.Document
                     {
                         questionMessage = "คุณต้องการจะเพิ่มผู้ติดต่อ \"" + contactName + "\" เข้าไปในรายการผู้ติดต่อของ \"" + Doc.CTName + "\" หรือไม่?";
                     }
-                    else if (PxResource.Language == PxResource.Languages.English)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         questionMessage = "Do you want to add \"" + contactName + "\" into the \"" + Doc.CTName + "\", Contact list?";
                     }

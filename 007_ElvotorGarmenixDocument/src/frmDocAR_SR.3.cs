@@ -43,11 +43,11 @@ namespace Elvotor.Garmenix.Document
                     string message = "";
 
                     // For any other language the message stays empty.
-                    if (PxResource.Language == PxResource.Languages.ThThai)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         message = "คุณต้องการจะเพิ่มผู้ติดต่อ \"" + str + "\" เข้าไปในรายการผู้ติดต่อของ \"" + Doc.CTName + "\" หรือไม่?";
                     }
-                    else if (PxResource.Language == PxResource.Languages.EnGB)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         message = "Do you want to add \"" + str + "\" into the \"" + Doc.CTName + "\", Contact list?";
                     }
@@ -182,12 +182,12 @@ namespace Elvotor.Garmenix.Document
             // to the dialog that raised the click.
             fDocList = new frmDocList();
 
-            if (PxResource.Language == PxResource.Languages.ThThai)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 fDocList.Caption = "เลือกใบกำกับ";
                 fDocList.Description = "เลือกใบกำกับที่อ้างอิงสำหรับการทำใบลดหนี้/รับคืนสินค้า โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.EnGB)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select an Items Receipt";
                 fDocList.Description = "Select an Items Receipt that you want to referece in this Credit Notes. Select the document from which you want, and then click OK";
@@ -202,11 +202,11 @@ namespace Elvotor.Garmenix.Document
             if (dataTable == null)
             {
                 string message = "";
-                if (PxResource.Language == PxResource.Languages.ThThai)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     message = "ไม่มีใบกำกับคงเหลือของลูกค้ารายนี้ อย่างไรก็ตามหากคุณแน่ใจว่ามีใบกำกับคงเหลืออยู่ ลองตรวจสอบประเภทราคาและอัตราภาษีในใบกำกับว่าตรงกันกับเอกสารที่กำลังทำอยู่นี้หรือไม่";
                 }
-                else if (PxResource.Language == PxResource.Languages.EnGB)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     message = "No available an Items Receipt for this supplier. However if you have created an Items Receipt, try to verify a [Vat Type] and [Vat Rate] of the documents. It must be same.";
                 }
@@ -335,12 +335,12 @@ namespace Elvotor.Garmenix.Document
 
             fDocList = new frmDocList();
             fDocList.Size = new Size(940, 740);
-            if (PxResource.Language == PxResource.Languages.ThThai)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 fDocList.Caption = "เลือกรายการ";
                 fDocList.Description = "เลือกรายการที่เหลืออยู่จากใบกำกับที่อ้างถึง เพื่อนำไปสร้างรายการในใบลดหนี้/รับคืนสินค้า จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.EnGB)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select items";
                 fDocList.Description = "Select the availble items that you want to create in the Credit Notes, and then click OK";

@@ -327,7 +327,7 @@ namespace Elvotor.Garmenix.Document
 
         void Import()
         {
-            RadioGroupItem[] itemImportFrom = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.CSV, PxFile.FileTypes.Excel);
+            RadioGroupItem[] itemImportFrom = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.Csv, PxFile.FileTypes.Excel);
             frmImportFrom frmImportFrom = new frmImportFrom(this.Text, itemImportFrom);
             frmImportFrom.sbSample.Click += (sender,e) => 
             {
@@ -344,7 +344,7 @@ namespace Elvotor.Garmenix.Document
                 }
 
                 PxFile.FileTypes selectedFileType = (PxFile.FileTypes)(int)frmImportFrom.SelectedValue;
-                if (selectedFileType == PxFile.FileTypes.CSV)
+                if (selectedFileType == PxFile.FileTypes.Csv)
                 {
                     string fileName = PxFile.Directories.PersonalFolder + "\\Sample Import Format.csv";
                     PxExport.CreateCsvFile(sample, fileName, true);
@@ -365,7 +365,7 @@ namespace Elvotor.Garmenix.Document
 
                 DataTable inTable = PxBaseDoc.Data.GetDataTable(sql + " SELECT * FROM @Table ", "IMPORT", true, false);
                 PxFile.FileTypes fileType = (PxFile.FileTypes)(int)frmImportFrom.SelectedValue;
-                if (fileType == PxFile.FileTypes.CSV)
+                if (fileType == PxFile.FileTypes.Csv)
                 {
                     string fileName = PxFile.OpenCsvFile(PxFile.Directories.Desktop);
                     if (fileName == null) return;

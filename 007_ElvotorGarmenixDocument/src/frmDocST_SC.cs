@@ -305,8 +305,8 @@ namespace Elvotor.Garmenix.Document
             if (importType == ImportType.Barcode || importType == ImportType.SKU)
             {
                 // Only CSV and Excel are offered, and CSV is the default selection.
-                DevExpress.XtraEditors.Controls.RadioGroupItem[] items = PxImport.CreateRadioGroupItemImportFroms(new PxFile.FileTypes[] { PxFile.FileTypes.CSV, PxFile.FileTypes.Excel });
-                frmImportFrom formImportFrom = new frmImportFrom(PxResource.GetStringControls("ImportBy" + importType.ToString() + ".."), items, PxFile.FileTypes.CSV);
+                DevExpress.XtraEditors.Controls.RadioGroupItem[] items = PxImport.CreateRadioGroupItemImportFroms(new PxFile.FileTypes[] { PxFile.FileTypes.Csv, PxFile.FileTypes.Excel });
+                frmImportFrom formImportFrom = new frmImportFrom(PxResource.GetStringControls("ImportBy" + importType.ToString() + ".."), items, PxFile.FileTypes.Csv);
                 // The sample button writes a file in the chosen format into the personal folder
                 // and opens it. The same file name is reused, so each sample replaces the previous
                 // one.
@@ -346,7 +346,7 @@ namespace Elvotor.Garmenix.Document
                     // file type enum.
                     PxFile.FileTypes fileType = (PxFile.FileTypes)((int)formImportFrom.SelectedValue);
 
-                    if (fileType == PxFile.FileTypes.CSV)
+                    if (fileType == PxFile.FileTypes.Csv)
                     {
                         string path = PxFile.Directories.PersonalFolder + "\\Sample Import Format.csv";
                         PxExport.CreateCsvFile(dataTable, path, true);
@@ -373,7 +373,7 @@ namespace Elvotor.Garmenix.Document
                     System.Data.DataTable dataTable = PxBaseDoc.Data.GetDataTable(commandText + " SELECT * FROM @Table ", "IMPORT", true, false);
                     PxFile.FileTypes fileType = (PxFile.FileTypes)((int)formImportFrom.SelectedValue);
 
-                    if (fileType == PxFile.FileTypes.CSV)
+                    if (fileType == PxFile.FileTypes.Csv)
                     {
                         string path = PxFile.OpenCsvFile(PxFile.Directories.Desktop);
                         // A null path means the file dialog was cancelled, and the import stops

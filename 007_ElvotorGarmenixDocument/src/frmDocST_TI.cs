@@ -273,7 +273,7 @@ namespace Elvotor.Garmenix.Document
                             {
                                 text = "ระบบจะเปลี่ยนวันที่เอกสารเป็นวันที่ปัจจุบันให้อัตโนมัติ\nหากท่านต้องการเปลี่ยนแปลงตัวเลือกการทำงานนี้ ให้เข้าไปที่เมนูการตั้งค่าระบบ";
                             }
-                            else if (PxResource.Language == PxResource.Languages.English)
+                            else if (PxResource.Language == PxResource.Languages.EnglishUS)
                             {
                                 text = "System is always changed a document date automatic\nIf you want to change this setting. Go to the system setting menu.";
                             }

@@ -1237,11 +1237,11 @@ namespace Elvotor.Garmenix.Document
                     if (!View.IsEmpty)
                     {
                         string msg = "";
-                        if (PxResource.Language == PxResource.Languages.ThaiLanguage)
+                        if (PxResource.Language == PxResource.Languages.Thai)
                         {
                             msg = "การเปลี่ยนแปลงสาขาที่โอนเข้า ระบบจะทำการเปลี่ยนคลังปลายทางของรายการสินค้าที่คุณป้อนไว้ให้อัตโนมัติ";
                         }
-                        else if (PxResource.Language == PxResource.Languages.EnglishLanguage)
+                        else if (PxResource.Language == PxResource.Languages.EnglishUS)
                         {
                             msg = "The destination branch has been changed. System will be change a destination Warehouse on the items that you are entered.";
                         }

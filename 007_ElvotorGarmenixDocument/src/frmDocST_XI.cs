@@ -232,7 +232,7 @@ namespace Elvotor.Garmenix.Document
         }
         private void Import()
         {
-            RadioGroupItem[] buttons = Util.PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.CSV, PxFile.FileTypes.Excel);
+            RadioGroupItem[] buttons = Util.PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.Csv, PxFile.FileTypes.Excel);
             Util.frmImportFrom frmImportFrom = new Util.frmImportFrom(this.Text, buttons, 0);
             frmImportFrom.sbSample.Click += (sender, e) =>
             {
@@ -248,7 +248,7 @@ namespace Elvotor.Garmenix.Document
                 }
                 PxFile.FileTypes type = (PxFile.FileTypes)frmImportFrom.SelectedValue;
 
-                if (type == PxFile.FileTypes.CSV)
+                if (type == PxFile.FileTypes.Csv)
                 {
                     string filePath = Util.PxFile.Directories.PersonalFolder + "\\Sample Import Format.csv";
                     Util.PxExport.CreateCsvFile(table, filePath, true);
@@ -272,7 +272,7 @@ namespace Elvotor.Garmenix.Document
                 DataTable imTable = PxBaseDoc.Data.GetDataTable(sql + " SELECT * FROM @Table ", "IMPORT", true, false);
                 PxFile.FileTypes type = (PxFile.FileTypes)frmImportFrom.SelectedValue;
 
-                if (type == PxFile.FileTypes.CSV)
+                if (type == PxFile.FileTypes.Csv)
                 {
                     string csvFile = PxFile.OpenCsvFile(PxFile.Directories.Desktop);
                     if (csvFile == null) return;

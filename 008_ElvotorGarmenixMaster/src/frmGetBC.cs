@@ -50,10 +50,10 @@ namespace Elvotor.Garmenix.Master
             
             // กำหนด Column ที่จะให้แสดงบนหน้าจอ
             pxGridView1.BeginUpdate();
-            gridColumn_TMPName.Visible = ( PxResource.Language == PxResource.Languages.Thai_TH );     // Thai
-            gridColumn_EMPName.Visible = ( PxResource.Language == PxResource.Languages.English_US );    // English
-            gridColumn_TUMName.Visible = ( PxResource.Language == PxResource.Languages.Thai_TH );
-            gridColumn_EUMName.Visible = ( PxResource.Language == PxResource.Languages.English_US );
+            gridColumn_TMPName.Visible = ( PxResource.Language == PxResource.Languages.Thai );     // Thai
+            gridColumn_EMPName.Visible = ( PxResource.Language == PxResource.Languages.EnglishUS );    // English
+            gridColumn_TUMName.Visible = ( PxResource.Language == PxResource.Languages.Thai );
+            gridColumn_EUMName.Visible = ( PxResource.Language == PxResource.Languages.EnglishUS );
 
             // Type of MP
             gridColumn_MPType.ColumnEdit = new PxBaseMas.Product().GetRepositoryItemImageComboBox_MPType( false );

@@ -84,8 +84,8 @@ namespace Elvotor.Garmenix.Master
 
             this.gridColumn_CT_TCTName.Visible = PxResource.Language == PxResource.Languages.Thai;
             this.gridColumn_CT_TFullName.Visible = PxResource.Language == PxResource.Languages.Thai;
-            this.gridColumn_CT_ECTName.Visible = PxResource.Language == PxResource.Languages.English;
-            this.gridColumn_CT_EFullName.Visible = PxResource.Language == PxResource.Languages.English;
+            this.gridColumn_CT_ECTName.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
+            this.gridColumn_CT_EFullName.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
             if (this.gridColumn_CT_TCTName.Visible) this.gridColumn_CT_TCTName.VisibleIndex = 1;
             if (this.gridColumn_CT_TFullName.Visible) this.gridColumn_CT_TFullName.VisibleIndex = 2;
             if (this.gridColumn_CT_ECTName.Visible) this.gridColumn_CT_ECTName.VisibleIndex = 1;

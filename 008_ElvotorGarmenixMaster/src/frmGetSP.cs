@@ -49,8 +49,8 @@ namespace Elvotor.Garmenix.Master
 
             gridColumn_SP_TSPName.Visible = PxResource.Language == PxResource.Languages.Thai;
             gridColumn_SP_TFullName.Visible = PxResource.Language == PxResource.Languages.Thai;
-            gridColumn_SP_ESPName.Visible = PxResource.Language == PxResource.Languages.English;
-            gridColumn_SP_EFullName.Visible = PxResource.Language == PxResource.Languages.English;
+            gridColumn_SP_ESPName.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
+            gridColumn_SP_EFullName.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
             if (gridColumn_SP_TSPName.Visible) gridColumn_SP_TSPName.VisibleIndex = 1;
             if (gridColumn_SP_TFullName.Visible) gridColumn_SP_TFullName.VisibleIndex = 2;
             if (gridColumn_SP_ESPName.Visible) gridColumn_SP_ESPName.VisibleIndex = 1;

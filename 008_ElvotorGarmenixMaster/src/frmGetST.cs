@@ -106,10 +106,10 @@ namespace Elvotor.Garmenix.Master {
             this.menu.FindBar.SetFindUnderItems(new GridColumn[] { this.viewST.Columns["STCode"], this.viewST.Columns["TSTName"], this.viewST.Columns["ESTName"], this.viewST.Columns["TFullName"], this.viewST.Columns["EFullName"] }, "STCode, TSTName, ESTName, TFullName, EFullName");
             this.dockPanel1.Text = PxResource.GetStringControls("GroupName");
             this.viewST.BeginUpdate();
-            this.gridColumn_TSTName.Visible = PxResource.Language == PxResource.Languages.Th;
-            this.gridColumn_ESTName.Visible = PxResource.Language == PxResource.Languages.En;
-            this.gridColumn_TFullName.Visible = PxResource.Language == PxResource.Languages.Th;
-            this.gridColumn_EFullName.Visible = PxResource.Language == PxResource.Languages.En;
+            this.gridColumn_TSTName.Visible = PxResource.Language == PxResource.Languages.Thai;
+            this.gridColumn_ESTName.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
+            this.gridColumn_TFullName.Visible = PxResource.Language == PxResource.Languages.Thai;
+            this.gridColumn_EFullName.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
             this.viewST.EndUpdate();
         }
 

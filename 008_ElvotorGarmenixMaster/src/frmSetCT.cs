@@ -84,10 +84,10 @@ namespace Elvotor.Garmenix.Master
                     findUnderItemCaptions = findUnderItemCaptions + ((findUnderItemCaptions != string.Empty) ? ", " : "") + column.FieldName;
                 }
                 this.menu.FindBar.SetFindUnderItems(findUnderColumns.ToArray(), findUnderItemCaptions);
-                this.gridColumn_CT_TCTName.Visible = (PxResource.Language == PxResource.Languages.TH);
-                this.gridColumn_CT_TFullName.Visible = (PxResource.Language == PxResource.Languages.TH);
-                this.gridColumn_CT_ECTName.Visible = (PxResource.Language == PxResource.Languages.EN);
-                this.gridColumn_CT_EFullName.Visible = (PxResource.Language == PxResource.Languages.EN);
+                this.gridColumn_CT_TCTName.Visible = (PxResource.Language == PxResource.Languages.Thai);
+                this.gridColumn_CT_TFullName.Visible = (PxResource.Language == PxResource.Languages.Thai);
+                this.gridColumn_CT_ECTName.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
+                this.gridColumn_CT_EFullName.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
                 if (this.gridColumn_CT_TCTName.Visible)
                 {
                     this.gridColumn_CT_TCTName.VisibleIndex = 2;
@@ -105,11 +105,11 @@ namespace Elvotor.Garmenix.Master
                     this.gridColumn_CT_EFullName.VisibleIndex = 3;
                 }
                 (this.bbi_ReadTop.Edit as RepositoryItemButtonEdit).Buttons[0].Caption = PxResource.GetStringControls("OK");
-                if (PxResource.Language == PxResource.Languages.TH)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     this.bbi_ReadTop.Edit.DisplayFormat.FormatString = "{0} รายการแรก";
                 }
-                else if (PxResource.Language == PxResource.Languages.EN)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     this.bbi_ReadTop.Edit.DisplayFormat.FormatString = "Top {0} rows";
                 }
@@ -413,11 +413,11 @@ namespace Elvotor.Garmenix.Master
                 idColumn.Visible = false;
                 {
                     TreeListColumn descColumn = frm.TreeList.Columns.Add();
-                    if (PxResource.Language == PxResource.Languages.TH)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         descColumn.FieldName = "TFullName";
                     }
-                    else if (PxResource.Language == PxResource.Languages.EN)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         descColumn.FieldName = "EFullName";
                     }

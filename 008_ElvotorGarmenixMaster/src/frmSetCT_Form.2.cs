@@ -693,7 +693,7 @@ namespace Elvotor.Garmenix.Master
                 this.Text += " - " + currentDataRow["TCTName"].ToString() + " -";
 
             titleNameTH = new Customer.TitleName(te_TFullName, CurrentClientType, PxResource.Languages.Thai);
-            titleNameEN = new Customer.TitleName(te_EFullName, CurrentClientType, PxResource.Languages.English);
+            titleNameEN = new Customer.TitleName(te_EFullName, CurrentClientType, PxResource.Languages.EnglishUS);
 
             this.SetClientUI();
 

@@ -33,7 +33,7 @@ namespace Elvotor.Garmenix.Master
             string s = string.Empty;
             if (PxResource.Language == PxResource.Languages.Thai)
                 s = "เลือกประเภทบัตรสมาชิก";
-            else if (PxResource.Language == PxResource.Languages.Engilsh)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 s = "Select a type of member card";
 
             frmItemList frm = new frmItemList(s);
@@ -56,7 +56,7 @@ namespace Elvotor.Garmenix.Master
                         string msg = string.Empty;
                         if (PxResource.Language == PxResource.Languages.Thai)
                             msg = "บัตรสมาชิกเดิมของลูกค้าจะถูกยกเลิกอัตโนมัติ คุณต้องการดำเนินการต่อหรือไม่?";
-                        else if (PxResource.Language == PxResource.Languages.Engilsh)
+                        else if (PxResource.Language == PxResource.Languages.EnglishUS)
                             msg = "Exists customer member card are automatic closed. Do you want to continue?";
                         if (MessageBox.Show(msg, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                             return;

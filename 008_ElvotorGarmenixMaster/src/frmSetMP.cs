@@ -61,7 +61,7 @@ namespace Elvotor.Garmenix.Master
             this.menu.FindBar.SetFindUnderItems(new DevExpress.XtraGrid.Columns.GridColumn[] { this.viewMP.Columns["MPCode"], this.viewMP.Columns["TMPName"], this.viewMP.Columns["EMPName"], this.viewMP.Columns["BCCode"] }, "MPCode, TMPName, EMPName, BCCodeList");
             this.dockPanel1.Text = PxResource.GetStringControls("GroupName");
             this.gridColumn_MP_TMPName.Visible = PxResource.Language == PxResource.Languages.Thai;
-            this.gridColumn_MP_EMPName.Visible = PxResource.Language == PxResource.Languages.English;
+            this.gridColumn_MP_EMPName.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
             if (this.gridColumn_MP_TMPName.Visible)
             {
                 this.gridColumn_MP_TMPName.VisibleIndex = 4;
@@ -1221,7 +1221,7 @@ namespace Elvotor.Garmenix.Master
                     {
                         message = "ไม่สามารถย้ายกลุ่มไปยังรูทอื่น การย้ายกลุ่มจะต้องอยู่ภายในรูทเดียวกัน";
                     }
-                    else if (PxResource.Language == PxResource.Languages.English)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         message = "A selected group can not be moved. Because the destination must in a same root.";
                     }
@@ -1237,7 +1237,7 @@ namespace Elvotor.Garmenix.Master
                     {
                         message = "ไม่สามารถย้ายกลุุ่มได้ เนื่องจากเกินระดับสูงสุดที่กำหนดไว้ (ไม่เกิน 6 ระดับ)";
                     }
-                    else if (PxResource.Language == PxResource.Languages.English)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         message = "A selected group can not be moved. Because the destination is over than the level limited. (limit to 6 level)";
                     }

@@ -227,8 +227,8 @@ namespace Elvotor.Garmenix.Master
             // ClientType, Active and SPCode. A language other than Thai or English hides all four.
             this.gridColumn_SP_TSPName.Visible = PxResource.Language == PxResource.Languages.Thai;
             this.gridColumn_SP_TFullName.Visible = PxResource.Language == PxResource.Languages.Thai;
-            this.gridColumn_SP_ESPName.Visible = PxResource.Language == PxResource.Languages.English;
-            this.gridColumn_SP_EFullName.Visible = PxResource.Language == PxResource.Languages.English;
+            this.gridColumn_SP_ESPName.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
+            this.gridColumn_SP_EFullName.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
             if (gridColumn_SP_TSPName.Visible)
             {
                 gridColumn_SP_TSPName.VisibleIndex = 3;
@@ -526,7 +526,7 @@ namespace Elvotor.Garmenix.Master
             // The name column follows the UI language. A language other than Thai or English
             // leaves its field unset.
             if (PxResource.Language == PxResource.Languages.Thai) colName.FieldName = "TFullName";
-            else if (PxResource.Language == PxResource.Languages.English) colName.FieldName = "EFullName";
+            else if (PxResource.Language == PxResource.Languages.EnglishUS) colName.FieldName = "EFullName";
             colName.VisibleIndex = 1;
             frmGroupList.ShowDialog();
             if (frmGroupList.DialogResult == DialogResult.OK)

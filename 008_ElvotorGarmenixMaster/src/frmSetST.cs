@@ -102,8 +102,8 @@ namespace Elvotor.Garmenix.Master
             gridColumn_ST_TSTName.Visible = (PxResource.Language == PxResource.Languages.Thai);
             gridColumn_ST_TFullName.Visible = (PxResource.Language == PxResource.Languages.Thai);
 
-            gridColumn_ST_ESTName.Visible = (PxResource.Language == PxResource.Languages.English);
-            gridColumn_ST_EFullName.Visible = (PxResource.Language == PxResource.Languages.English);
+            gridColumn_ST_ESTName.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
+            gridColumn_ST_EFullName.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
 
             // In XtraGrid, giving a column a VisibleIndex of 0 or more shows it. The guard makes
             // sure only the pair for the current language takes slots 3 and 4, and the other pair
@@ -651,7 +651,7 @@ namespace Elvotor.Garmenix.Master
             TreeListColumn tt2 = frm.TreeList.Columns.Add();
             // Any language other than Thai or English leaves this column without a FieldName.
             if (PxResource.Language == PxResource.Languages.Thai) { tt2.FieldName = "TFullName"; }
-            else if (PxResource.Language == PxResource.Languages.English) { tt2.FieldName = "EFullName"; }
+            else if (PxResource.Language == PxResource.Languages.EnglishUS) { tt2.FieldName = "EFullName"; }
             tt2.VisibleIndex = 1;
             // The selection is read only after the dialog closes with OK. Any other result leaves
             // groups unchanged.

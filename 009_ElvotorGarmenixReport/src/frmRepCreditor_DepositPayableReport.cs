@@ -67,12 +67,12 @@ namespace Elvotor.Garmenix.Report
             this.Text                          = PxResource.GetStringReport(reportName);
 
             // The caption is set only for THA and ENG, so any other language leaves it as it was.
-            if (PxResource.Language == PxResource.Languages.THA)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 ((DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit)   btnOutstandingOnly.Edit).Caption
                                     = "เฉพาะที่มียอดคงเหลือ";
             }
-            else if (PxResource.Language == PxResource.Languages.ENG)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 ((DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit)   btnOutstandingOnly.Edit).Caption
                                     = "Outstanding only"; 

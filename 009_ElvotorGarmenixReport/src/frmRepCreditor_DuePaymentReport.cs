@@ -62,12 +62,12 @@ namespace Elvotor.Garmenix.Report
         {
             this.Text                          = PxResource.GetStringReport(reportName);
 
-            if (PxResource.Language == PxResource.Languages.THA)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 // The single date is a due-by cut-off, not the start of a period.
                 editDate.Caption               = "ครบกำหนดก่อนวันที่";
             }
-            else if (PxResource.Language == PxResource.Languages.ENG)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 editDate.Caption               = "Due before";
             }

@@ -35,7 +35,7 @@ namespace Elvotor.Garmenix.Report
             // Only Thai and EN set the check box caption; any other language leaves it unchanged.
             if (PxResource.Language == PxResource.Languages.Thai)
                 ((RepositoryItemCheckEdit)btnOutstandingOnly.Edit).Caption = "เฉพาะที่มียอดคงเหลือ";
-            else if (PxResource.Language == PxResource.Languages.EN)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 ((RepositoryItemCheckEdit)btnOutstandingOnly.Edit).Caption = "Outstanding only";
         }
 

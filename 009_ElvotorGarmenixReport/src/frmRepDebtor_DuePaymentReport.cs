@@ -38,9 +38,9 @@ namespace Elvotor.Garmenix.Report
 			this.Text = PxResource.GetStringReport(reportName);
 			// Only Thai and English set a caption here; any other language keeps the caption given
 			// by CreateEditDateRange.
-			if (PxResource.Language == PxResource.Languages.TH)
+			if (PxResource.Language == PxResource.Languages.Thai)
 				editDate.Caption = "ครบกำหนดก่อนวันที่";
-			else if (PxResource.Language == PxResource.Languages.EN)
+			else if (PxResource.Language == PxResource.Languages.EnglishUS)
 				editDate.Caption = "Due before";
 		}
 

@@ -142,7 +142,7 @@ namespace Elvotor.Garmenix.Report {
             if (this.editWarehouse.EditValue == null || this.editWarehouse.EditValue.ToString() == "" ) {
 
                 String alert = String.Empty;
-                if (PxResource.Language == PxResource.Languages.English) {
+                if (PxResource.Language == PxResource.Languages.EnglishUS) {
                     alert = "You did not select a Warehouse. Please select them before the report." ;
                 }
                 else if (PxResource.Language == PxResource.Languages.Thai) {

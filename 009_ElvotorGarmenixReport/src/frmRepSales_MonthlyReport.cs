@@ -153,7 +153,7 @@ namespace Elvotor.Garmenix.Report
             // For the Thai calendar, years are shifted to the Buddhist era before the final
             // SELECT, e.g. 2024 + 543 = 2567. Every row gets the same offset, so the year sort
             // order is unchanged.
-            if (PxResource.CalendarType == PxResource.CalendarTypes.Thai)
+            if (PxResource.CalendarType == PxResource.CalendarTypes.ThaiBuddhistCalendar)
             {
                 strSql += @" UPDATE @Table SET AYear = AYear + 543 ";
             }

@@ -169,7 +169,7 @@ namespace Elvotor.Garmenix.Report
             // IndexOf returns -1 when an image name is missing from the collection, and that item
             // then shows no image.
             edit.Items.AddRange(new ImageComboBoxItem[] { new ImageComboBoxItem("TH", (int)PxResource.Languages.Thai, image16.Images.IndexOf(image16.Images["FlagTH"])),
-                                                          new ImageComboBoxItem("EN", (int)PxResource.Languages.English, image16.Images.IndexOf(image16.Images["FlagEN"]))});
+                                                          new ImageComboBoxItem("EN", (int)PxResource.Languages.EnglishUS, image16.Images.IndexOf(image16.Images["FlagEN"]))});
             edit.EditValueChanged += new EventHandler(editReportLanguage_EditValueChanged);
             
             editReportLanguage.Width = 58;
@@ -1059,7 +1059,7 @@ namespace Elvotor.Garmenix.Report
         private string GetTextByLanguage(string text, PxResource.Languages lang)
         {
             string tagDel = "";
-            if (lang.Equals(PxResource.Languages.Thai)) { tagDel = "<en"; } else if (lang.Equals(PxResource.Languages.English)) { tagDel = "<th"; }
+            if (lang.Equals(PxResource.Languages.Thai)) { tagDel = "<en"; } else if (lang.Equals(PxResource.Languages.EnglishUS)) { tagDel = "<th"; }
 
             int startPos = text.IndexOf(tagDel, 0);
 

@@ -77,7 +77,7 @@ namespace Elvotor.Base.Backoffice
             PxBaseMas.Product.TypeOfFormItem = typeof(frmSetMP_Form);
             PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(frmGetBC);
 
-            PxShare.BizVersion = PxShare.BizType.Lite;
+            PxShare.BizVersion = PxShare.BizType.Retail;
             PxShare.ApplicationName = "ELVOTOR.net V12";
 
             PxConfigPolicy.SetData(data);

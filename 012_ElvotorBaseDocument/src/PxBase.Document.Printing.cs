@@ -47,7 +47,7 @@ namespace Elvotor.Base.Document
 
                 string selectSNList;
 
-                if (PxShare.BizVersion == Elvotor.Util.PxShare.BizType.ProfessionalEdition)
+                if (PxShare.BizVersion == Elvotor.Util.PxShare.BizType.Hardware)
                 {
                     if (docType.StartsWith("POS"))
                     {

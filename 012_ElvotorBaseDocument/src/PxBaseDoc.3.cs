@@ -54,10 +54,10 @@ namespace Elvotor.Base.Document
                 ds.Tables.Add(tblCo);
 
 
-                // Serial-number lists are looked up only for the STD3 business version. Other
+                // Serial-number lists are looked up only for the Hardware business version. Other
                 // versions return a NULL SNList column, so templates can still bind to the column.
                 string onlySN_Item =
-                Elvotor.Util.PxShare.BizVersion == PxShare.BizType.STD3 ?
+                Elvotor.Util.PxShare.BizVersion == PxShare.BizType.Hardware ?
                 "dbo.sv_GetSN_POS(I.BH_Id,I.TMCode,I.AbbNo,I.AbbDate,I.ItemNo) AS SNList " :
                 "NULL SNList";
                 string DocDesc = PxSQL.ToVarchar(docParam.GetDocDescByCurrentLanguage());

@@ -130,7 +130,7 @@ namespace Elvotor.Base.Document
 
                 // Only one name column is added, TH or EN. For any other language none is added
                 // and DisplayMember is left unset.
-                if (PxResource.Language == PxResource.Languages.TH)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     col = r.View.Columns.Add();
                     col.FieldName = "TBHName";
@@ -140,7 +140,7 @@ namespace Elvotor.Base.Document
                     totalWidth += col.Width;
                     r.DisplayMember = col.FieldName;
                 }
-                else if (PxResource.Language == PxResource.Languages.EN)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     col = r.View.Columns.Add();
                     col.FieldName = "EBHName";

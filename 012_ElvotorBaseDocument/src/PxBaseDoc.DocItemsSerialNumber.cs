@@ -436,11 +436,11 @@ namespace Elvotor.Base.Document
                     f.Title = PxResource.GetStringControls("SerialNumber");
 
                     string desc = "";
-                    if (PxResource.Language == PxResource.Languages.TH)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         desc = "ป้อนหมายเลขทะเบียนสินค้า จากนั้นคลิกปุ่มตกลง";
                     }
-                    else if (PxResource.Language == PxResource.Languages.EN)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         desc = "Enter a product Serial Number, and then click OK.";
                     }

@@ -360,7 +360,7 @@ namespace Elvotor.Base.Document
                 {
                     msg = "ไม่สามารถปฏิบัติตามการกระทำนี้ ในขณะที่ยังไม่มีรายการใด ๆ";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     msg = "Cannot perform this action on empty rows of items list.";
                 }

@@ -90,7 +90,7 @@ namespace Elvotor.Base.Document
             {
                 lb_SNCode.Text = "ป้อนหมายเลขทะเบียนสินค้าใหม่";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 lb_SNCode.Text = "Enter a new serial number";
             }
@@ -441,7 +441,7 @@ namespace Elvotor.Base.Document
 
         private void Import()
         {
-            var items = PxImport.CreateRadioGroupItemImportFroms(new PxFile.FileTypes[] { PxFile.FileTypes.Csv, PxFile.FileTypes.Xls });
+            var items = PxImport.CreateRadioGroupItemImportFroms(new PxFile.FileTypes[] { PxFile.FileTypes.Csv, PxFile.FileTypes.Excel });
 
             frmImportFrom frmImportFrom = new frmImportFrom(this.Text, items, 0);
             frmImportFrom.sbSample.Click += new System.EventHandler((s, e) =>
@@ -466,7 +466,7 @@ namespace Elvotor.Base.Document
                     PxExport.CreateCsvFile(dtSample, openFilePath, true);
                     System.Diagnostics.Process.Start("notepad.exe", openFilePath);
                 }
-                else if (sampleType == PxFile.FileTypes.Xls)
+                else if (sampleType == PxFile.FileTypes.Excel)
                 {
                     String openFilePath = PxFile.Directories.PersonalFolder + "\\Sample Import Format.xls";
                     PxExcel excel = PxExport.CreateExcelFile(dtSample, openFilePath);
@@ -504,7 +504,7 @@ namespace Elvotor.Base.Document
                         return;
                     }
                 }
-                else if (excelType == PxFile.FileTypes.Xls)
+                else if (excelType == PxFile.FileTypes.Excel)
                 {
                     String openFilePath = PxFile.OpenExcelFile(PxFile.Directories.Desktop);
                     if (openFilePath == null)
@@ -595,7 +595,7 @@ namespace Elvotor.Base.Document
                             {
                                 message = "หมายเลขซ้ำกับที่มีอยู่ในสต็อก!";
                             }
-                            else if (PxResource.Language == PxResource.Languages.English)
+                            else if (PxResource.Language == PxResource.Languages.EnglishUS)
                             {
                                 message = "This number is already in a stock!";
                             }

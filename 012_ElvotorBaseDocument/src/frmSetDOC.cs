@@ -73,7 +73,7 @@ namespace Elvotor.Base.Document
                 xtraTabPage2.Text = "นำไปใช้กับสาขา";
 
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
 
                 se_PrintCnt.Properties.DisplayFormat.FormatString = "0 Times;;Unlimited";

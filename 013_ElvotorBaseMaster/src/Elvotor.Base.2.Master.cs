@@ -548,7 +548,7 @@ namespace Elvotor.Base.Master
                     repositoryItemLookUpEdit.NullText = "";
                     repositoryItemLookUpEdit.ValueMember = "Id";
                     if (PxResource.Language == PxResource.Languages.Thai) repositoryItemLookUpEdit.DisplayMember = "TBHName";
-                    else if (PxResource.Language == PxResource.Languages.English) repositoryItemLookUpEdit.DisplayMember = "EBHName";
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) repositoryItemLookUpEdit.DisplayMember = "EBHName";
 
                     string where = "";
                     if (view == ActiveViews.Active)
@@ -613,7 +613,7 @@ namespace Elvotor.Base.Master
                         c.Visible = true;
                         c.Width = 300;
                     }
-                    else if (PxResource.Language == PxResource.Languages.English)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         c = r.View.Columns.Add();
                         c.FieldName = "EBHName";
@@ -831,7 +831,7 @@ namespace Elvotor.Base.Master
                     repositoryItemLookUpEdit.NullText = "";
                     repositoryItemLookUpEdit.ValueMember = "Id";
                     if (PxResource.Language == PxResource.Languages.Thai) repositoryItemLookUpEdit.DisplayMember = "TFullName";
-                    else if (PxResource.Language == PxResource.Languages.English) repositoryItemLookUpEdit.DisplayMember = "EFullName";
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) repositoryItemLookUpEdit.DisplayMember = "EFullName";
 
                     // ForceInitialize must run before the columns are replaced, so the single
                     // display column set here is kept.

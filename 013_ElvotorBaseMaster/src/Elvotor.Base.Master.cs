@@ -448,13 +448,13 @@ namespace Elvotor.Base.Master {
                 col = r.View.Columns.Add();
                 col.FieldName = "ESTName";
                 col.Tag = "%STName";
-                col.Visible = PxResource.Language == PxResource.Languages.English;
+                col.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
                 col.Width = 183;
 
                 col = r.View.Columns.Add();
                 col.FieldName = "EFullName";
                 col.Tag = "%FullName";
-                col.Visible = PxResource.Language == PxResource.Languages.English;
+                col.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
                 col.Width = 150;
 
                 col = r.View.Columns.Add();
@@ -477,7 +477,7 @@ namespace Elvotor.Base.Master {
 
                 if (PxResource.Language == PxResource.Languages.Thai) {
                     r.DisplayMember = "TSTName";
-                } else if (PxResource.Language == PxResource.Languages.English) {
+                } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                     r.DisplayMember = "ESTName";
                 }
                 PxAppearanceLanguage.ChangeGridColumnCaption(r.View.GridControl);

@@ -74,7 +74,7 @@ namespace Elvotor.Base.Master {
                         c.Visible = true;
                         c.Width = 300;
                         r.DisplayMember = c.FieldName;
-                    } else if (PxResource.Language == PxResource.Languages.English) {
+                    } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         c = r.View.Columns.Add();
                         c.FieldName = "EFullName";
                         c.Visible = true;

@@ -106,12 +106,12 @@ namespace Elvotor.Base.Master
                 gridColumn = r.View.Columns.Add();
                 gridColumn.FieldName = "EAbbName";
                 gridColumn.OptionsColumn.ShowCaption = false;
-                gridColumn.Visible = PxResource.Language == PxResource.Languages.Eng;
+                gridColumn.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
                 gridColumn.Width = 150;
                 gridColumn = r.View.Columns.Add();
                 gridColumn.FieldName = "EFullName";
                 gridColumn.OptionsColumn.ShowCaption = false;
-                gridColumn.Visible = PxResource.Language == PxResource.Languages.Eng;
+                gridColumn.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
                 gridColumn.Width = 200;
                 r.DisplayMember = PxResource.Prefix + "AbbName";
                 // This runs last so that captions are translated for the columns just added.

@@ -75,13 +75,13 @@ namespace Elvotor.Base.Master
                 colImage.Caption = "ธนาคาร";
                 // Thai and English bank names are separate columns, and only the one matching the
                 // current language is shown.
-                colImage.Visible = (PxResource.Language == PxResource.Languages.T);
+                colImage.Visible = (PxResource.Language == PxResource.Languages.Thai);
                 colImage.Width = 200;
                 // EBKName.
                 colImage = r.View.Columns.Add();
                 colImage.FieldName = "EBKName";
                 colImage.Caption = "Bank Name";
-                colImage.Visible = (PxResource.Language == PxResource.Languages.E);
+                colImage.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
                 colImage.Width = 200;
 
                 // Branch.
@@ -453,25 +453,25 @@ namespace Elvotor.Base.Master
                 colImage = r.View.Columns.Add();
                 colImage.FieldName = "TCurName";
                 colImage.OptionsColumn.ShowCaption = false;
-                colImage.Visible = (PxResource.Language == PxResource.Languages.T);
+                colImage.Visible = (PxResource.Language == PxResource.Languages.Thai);
                 colImage.Width = 150;
                 // ECurName.
                 colImage = r.View.Columns.Add();
                 colImage.FieldName = "ECurName";
                 colImage.OptionsColumn.ShowCaption = false;
-                colImage.Visible = (PxResource.Language == PxResource.Languages.E);
+                colImage.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
                 colImage.Width = 150;
                 // TContinent.
                 colImage = r.View.Columns.Add();
                 colImage.FieldName = "TContinent";
                 colImage.OptionsColumn.ShowCaption = false;
-                colImage.Visible = (PxResource.Language == PxResource.Languages.T);
+                colImage.Visible = (PxResource.Language == PxResource.Languages.Thai);
                 colImage.Width = 183;
                 // EContinent.
                 colImage = r.View.Columns.Add();
                 colImage.FieldName = "EContinent";
                 colImage.OptionsColumn.ShowCaption = false;
-                colImage.Visible = (PxResource.Language == PxResource.Languages.E);
+                colImage.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
                 colImage.Width = 183;
 
                 r.DisplayMember = "Code";

@@ -155,7 +155,7 @@ namespace Elvotor.Base.Master {
                     r.ValueMember = "Id";
                     if (PxResource.Language == PxResource.Languages.Thai) {
                         r.DisplayMember = "TFullName";
-                    } else if (PxResource.Language == PxResource.Languages.English) {
+                    } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         r.DisplayMember = "EFullName";
                     }
                     // ForceInitialize runs before Columns.Clear, so any columns it creates are
@@ -217,7 +217,7 @@ namespace Elvotor.Base.Master {
                         c.Width = 300;
                         r.DisplayMember = c.FieldName;
 
-                    } else if (PxResource.Language == PxResource.Languages.English) {
+                    } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         c = r.View.Columns.Add();
                         c.FieldName = "EFullName";
                         c.Visible = true;
@@ -399,7 +399,7 @@ namespace Elvotor.Base.Master {
                 c = r.View.Columns.Add();
                 c.FieldName = "EIEName";
                 c.Tag = "%Description";
-                c.Visible = (PxResource.Language == PxResource.Languages.English);
+                c.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
                 c.Width = 183;
 
                 // Add Barcode
@@ -412,7 +412,7 @@ namespace Elvotor.Base.Master {
                 // Display Name Configure
                 if (PxResource.Language == PxResource.Languages.Thai) {
                     r.DisplayMember = "TIEName";
-                } else if (PxResource.Language == PxResource.Languages.English) {
+                } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                     r.DisplayMember = "EIEName";
                 }
                 // Caption changes run last, after every tagged column exists. Columns added after
@@ -648,7 +648,7 @@ namespace Elvotor.Base.Master {
                 c = r.View.Columns.Add();
                 c.FieldName = "EIEName";
                 c.Tag = "%Description";
-                c.Visible = (PxResource.Language == PxResource.Languages.English);
+                c.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
                 c.Width = 183;
 
                 // Add Barcode
@@ -661,7 +661,7 @@ namespace Elvotor.Base.Master {
                 // Display Name Configure
                 if (PxResource.Language == PxResource.Languages.Thai) {
                     r.DisplayMember = "TIEName";
-                } else if (PxResource.Language == PxResource.Languages.English) {
+                } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                     r.DisplayMember = "EIEName";
                 }
                 // This runs after all the expense columns are added, for the same reason as in the

@@ -124,9 +124,9 @@ namespace Elvotor.Base.Master
 
                     // Only Thai and English are handled. For any other language the display member
                     // stays unset and the added column has no field.
-                    if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.TH)
+                    if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.Thai)
                         r.DisplayMember = "TFullName";
-                    else if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.EN)
+                    else if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.EnglishUS)
                         r.DisplayMember = "EFullName";
 
                     // The editor is initialised before the columns are cleared so that the single
@@ -187,7 +187,7 @@ namespace Elvotor.Base.Master
 
                     // The display member follows the visible name column. With any language other
                     // than Thai or English only the hidden Id column exists.
-                    if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.TH)
+                    if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.Thai)
                     {
                         col = r.View.Columns.Add();
                         col.FieldName = "TFullName";
@@ -195,7 +195,7 @@ namespace Elvotor.Base.Master
                         col.Width = 300;
                         r.DisplayMember = col.FieldName;
                     }
-                    else if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.EN)
+                    else if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.EnglishUS)
                     {
                         col = r.View.Columns.Add();
                         col.FieldName = "EFullName";

@@ -323,7 +323,7 @@ namespace Elvotor.Base.Master
                         Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.YouDontHavePermissionToAccess);
                         return;
                     }
-                    DevExpress.XtraEditors.Controls.RadioGroupItem[] items = Elvotor.Util.PxImport.CreateRadioGroupItemImportFroms(new Elvotor.Util.PxFile.FileTypes[] { Elvotor.Util.PxFile.FileTypes.MSExcel });
+                    DevExpress.XtraEditors.Controls.RadioGroupItem[] items = Elvotor.Util.PxImport.CreateRadioGroupItemImportFroms(new Elvotor.Util.PxFile.FileTypes[] { Elvotor.Util.PxFile.FileTypes.Excel });
                     string cpation = Elvotor.Resource.PxResource.GetStringControls("ImportBarcode");
                     Elvotor.Util.frmImportFrom frm = new Elvotor.Util.frmImportFrom(cpation, items, 0);
                     frm.KeyPreview = true;
@@ -339,7 +339,7 @@ namespace Elvotor.Base.Master
                     {
                         DataTable dt = GetImportDataTable(true);
                         Elvotor.Util.PxFile.FileTypes fileType = (Elvotor.Util.PxFile.FileTypes)frm.SelectedValue;
-                        if (fileType == Elvotor.Util.PxFile.FileTypes.MSExcel)
+                        if (fileType == Elvotor.Util.PxFile.FileTypes.Excel)
                         {                            
                             string file = Elvotor.Util.PxFile.Directories.PersonalFolder + @"\Master Barcode.xls";
                             Elvotor.Util.PxExcel excel = Elvotor.Util.PxExport.CreateExcelFile(dt, file);
@@ -351,7 +351,7 @@ namespace Elvotor.Base.Master
                     {
                         DataTable dt = null;
                         Elvotor.Util.PxFile.FileTypes fileType = (Elvotor.Util.PxFile.FileTypes)frm.SelectedValue;
-                        if (fileType == Elvotor.Util.PxFile.FileTypes.MSExcel)
+                        if (fileType == Elvotor.Util.PxFile.FileTypes.Excel)
                         {
                             string file = Elvotor.Util.PxFile.OpenExcelFile(Elvotor.Util.PxFile.Directories.Desktop);
                             if (file == null)

@@ -978,7 +978,7 @@ namespace Elvotor.Base.Master
                                 title   = "สร้างกลุ่มย่อยภายใต้ \"" + parentGroupRow["GXName"].ToString() + "\"";
                                 message = "คุณสามารถสร้างได้หลายกลุ่มพร้อมกัน โดยการขึ้นบรรทัดใหม่";
                             }
-                            else if (PxResource.Language == Elvotor.Resource.PxResource.Languages.English)
+                            else if (PxResource.Language == Elvotor.Resource.PxResource.Languages.EnglishUS)
                             {
                                 title   = "Add new groups list under \"" + parentGroupRow["GXName"].ToString() + "\"";
                                 message = "You can add a multiple groups by enter a new line.";

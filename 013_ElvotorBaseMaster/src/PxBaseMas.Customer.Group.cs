@@ -46,7 +46,7 @@ namespace Elvotor.Base.Master
                     if (PxResource.Language == PxResource.Languages.Thai) {
                         column.FieldName = "TFullName";
                     }
-                    else if (PxResource.Language == PxResource.Languages.English) {
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         column.FieldName = "EFullName";
                     }
                     column.VisibleIndex = 1;
@@ -208,7 +208,7 @@ namespace Elvotor.Base.Master
                     if (PxResource.Language == PxResource.Languages.Thai) {
                         r.DisplayMember = "TFullName";
                     }
-                    else if (PxResource.Language == PxResource.Languages.English) {
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         r.DisplayMember = "EFullName";
                     }
                     // ForceInitialize comes before the column reset so the lookup's own default
@@ -249,7 +249,7 @@ namespace Elvotor.Base.Master
                         column.Width = 300;
                         r.DisplayMember = column.FieldName;
                     }
-                    else if (PxResource.Language == PxResource.Languages.English) {
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         column = r.View.Columns.Add();
                         column.FieldName = "EFullName";
                         column.Visible = true;

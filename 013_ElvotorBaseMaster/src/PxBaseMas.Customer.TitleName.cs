@@ -126,7 +126,7 @@ namespace Elvotor.Base.Master
                     string fieldName = "";
                     if (lang == PxResource.Languages.Thai)
                         fieldName = "TFullName";
-                    else if (lang == PxResource.Languages.English)
+                    else if (lang == PxResource.Languages.EnglishUS)
                         fieldName = "EFullName";
 
                     BarButtonItem item; 
@@ -160,7 +160,7 @@ namespace Elvotor.Base.Master
                     string fieldName = string.Empty;
                     if (lang == PxResource.Languages.Thai)
                         fieldName = "TFullName";
-                    else if (lang == PxResource.Languages.English)
+                    else if (lang == PxResource.Languages.EnglishUS)
                         fieldName = "EFullName";
 
                     // Longest titles are tried first so that a title such as "นางสาว" is stripped

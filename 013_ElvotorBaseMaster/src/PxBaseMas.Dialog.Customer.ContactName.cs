@@ -187,7 +187,7 @@ namespace Elvotor.Base.Master
                     column.FieldName = "Id";
                     column.Visible = false;
 
-                    if (PxResource.Language == PxResource.Languages.TH)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         column = r.View.Columns.Add();
                         column.FieldName = "TFullName";
@@ -196,7 +196,7 @@ namespace Elvotor.Base.Master
 
                         r.DisplayMember = column.FieldName;
                     }
-                    else if (PxResource.Language == PxResource.Languages.EN)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         column = r.View.Columns.Add();
                         column.FieldName = "EFullName";

@@ -101,7 +101,7 @@ namespace Elvotor.Base.Master
 
                     if (form.IsEmpty)
                     {
-                        MessageBox.Show(PxResource.Language == PxResource.Languages.TH ? "ลูกค้าท่านนี้เป็นลูกค้าทั่วไป ไม่มีบัตรสมาชิก" : "Normal Customer Have No Member Card", PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(PxResource.Language == PxResource.Languages.Thai ? "ลูกค้าท่านนี้เป็นลูกค้าทั่วไป ไม่มีบัตรสมาชิก" : "Normal Customer Have No Member Card", PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return null;
                     }
 
@@ -159,11 +159,11 @@ namespace Elvotor.Base.Master
                 {
                     string message = string.Empty;
                     // For any language other than TH or EN the message is empty.
-                    if (PxResource.Language == PxResource.Languages.TH)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         message = "คุณแน่ใจหรือไม่ว่าต้องการยกเลิกบัตรสมาชิกเลขที่: " + row["CardNo"].ToString();
                     }
-                    else if (PxResource.Language == PxResource.Languages.EN)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         message = "Are you sure that you want to cancel this member card?";
                     }

@@ -131,11 +131,11 @@ namespace Elvotor.Base.Master
                     // An empty prefix remains if the language is neither local nor English, giving
                     // a bare "LUName" or "FullName" member.
                     string _Prefix = string.Empty;
-                    if (PxResource.Language == PxResource.Languages.LocalLang)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         _Prefix = "T";
                     }
-                    else if (PxResource.Language == PxResource.Languages.EngLang)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         _Prefix = "E";
                     }
@@ -202,7 +202,7 @@ namespace Elvotor.Base.Master
                     RepositoryItemImageComboBox _RepImageCB = new RepositoryItemImageComboBox();
                     // Type labels are hard-coded per language here instead of using resource
                     // strings, unlike GetRepositoryItemImageComboBox_UMType.
-                    if (PxResource.Language == PxResource.Languages.LocalLang)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         _RepImageCB.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
                         new DevExpress.XtraEditors.Controls.ImageComboBoxItem("หน่วยนับ", 0, -1),
@@ -212,7 +212,7 @@ namespace Elvotor.Base.Master
                         new DevExpress.XtraEditors.Controls.ImageComboBoxItem("เวลา", 4, -1),
                         new DevExpress.XtraEditors.Controls.ImageComboBoxItem("อื่น ๆ", 5, -1)});
                     }
-                    else if (PxResource.Language == PxResource.Languages.EngLang)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         _RepImageCB.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
                         new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Unit Count", 0, -1),
@@ -228,7 +228,7 @@ namespace Elvotor.Base.Master
                     _Column.AppearanceCell.Font = new System.Drawing.Font(_Column.AppearanceCell.Font, System.Drawing.FontStyle.Bold); 
                     // If the language is neither local nor English, no name columns are added and
                     // DisplayMember is not set.
-                    if (PxResource.Language == PxResource.Languages.LocalLang)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         //Name
                         _Column = r.View.Columns.Add();
@@ -246,7 +246,7 @@ namespace Elvotor.Base.Master
 
                         r.DisplayMember = "TFullName";
                     }
-                    else if (PxResource.Language == PxResource.Languages.EngLang)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         //Name
                         _Column = r.View.Columns.Add();

@@ -145,7 +145,7 @@ namespace Elvotor.Base.Master
                     r.DisplayMember = _Column.FieldName;
 
                     //T TCLName
-                    if (PxResource.Language == PxResource.Languages.LocalLang)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         _Column = r.View.Columns.Add();
                         _Column.FieldName = "TCLName";
@@ -155,7 +155,7 @@ namespace Elvotor.Base.Master
                         r.DisplayMember = _Column.FieldName;
                     }
                     //E ECLName
-                    else if (PxResource.Language == PxResource.Languages.EngLang)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {                        
                         _Column = r.View.Columns.Add();
                         _Column.FieldName = "ECLName";

@@ -543,7 +543,7 @@ namespace Elvotor.Base.Master
                 {
                     ctl.DisplayMember = "TSPName";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     ctl.DisplayMember = "ESPName";
                 }
@@ -619,13 +619,13 @@ namespace Elvotor.Base.Master
 				dc = r.View.Columns.Add();
                 dc.FieldName = "ESPName";
 				dc.Tag = "%SPName";
-                dc.Visible = PxResource.Language == PxResource.Languages.English;
+                dc.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
 				dc.Width = 183;
 
 				dc = r.View.Columns.Add();
                 dc.FieldName = "EFullName";
 				dc.Tag = "%FullName";
-                dc.Visible = PxResource.Language == PxResource.Languages.English;
+                dc.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
 				dc.Width = 150;
 
 				dc = r.View.Columns.Add();
@@ -657,7 +657,7 @@ namespace Elvotor.Base.Master
                 {
                     r.DisplayMember = "TSPName";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     r.DisplayMember = "ESPName";
                 }
@@ -710,7 +710,7 @@ namespace Elvotor.Base.Master
                     {
                         col.FieldName = "TFullName";
                     }
-                    else if (PxResource.Language == PxResource.Languages.English)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         col.FieldName = "EFullName";
                     }

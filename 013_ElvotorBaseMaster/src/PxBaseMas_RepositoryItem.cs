@@ -26,11 +26,11 @@ namespace Elvotor.Base.Master
                 rpItem.ShowHeader = false;
                 rpItem.NullText = "";
                 rpItem.ValueMember = "Id";
-                if (PxResource.Language == PxResource.Languages.Thailand)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     rpItem.DisplayMember = "TFullName";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     rpItem.DisplayMember = "EFullName";
                 }

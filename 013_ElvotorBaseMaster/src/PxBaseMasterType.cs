@@ -240,8 +240,8 @@ namespace Elvotor.Base.Master
                     repositoryItemLookUpEdit_Group.ValueMember = "Id";
                     // If the language is neither TH nor EN, DisplayMember keeps its default and
                     // the single column below is built from that default.
-                    if (PxResource.Language == PxResource.Languages.TH) { repositoryItemLookUpEdit_Group.DisplayMember = "TFullName"; }
-                    else if (PxResource.Language == PxResource.Languages.EN) { repositoryItemLookUpEdit_Group.DisplayMember = "EFullName"; }
+                    if (PxResource.Language == PxResource.Languages.Thai) { repositoryItemLookUpEdit_Group.DisplayMember = "TFullName"; }
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) { repositoryItemLookUpEdit_Group.DisplayMember = "EFullName"; }
                     // Columns are cleared after ForceInitialize, so the one display column added
                     // next is the only column shown.
                     repositoryItemLookUpEdit_Group.ForceInitialize();
@@ -293,7 +293,7 @@ namespace Elvotor.Base.Master
                     column = repositoryItemPxGridLookUpEdit.View.Columns.Add();
                     column.FieldName = "Id";
                     column.Visible = false;
-                    if (PxResource.Language == PxResource.Languages.TH)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         column = repositoryItemPxGridLookUpEdit.View.Columns.Add();
                         column.FieldName = "TFullName";
@@ -303,7 +303,7 @@ namespace Elvotor.Base.Master
                         column.Width = 300;
                         repositoryItemPxGridLookUpEdit.DisplayMember = column.FieldName;
                     }
-                    else if (PxResource.Language == PxResource.Languages.EN)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         column = repositoryItemPxGridLookUpEdit.View.Columns.Add();
                         column.FieldName = "EFullName";
@@ -417,8 +417,8 @@ namespace Elvotor.Base.Master
                     repositoryItemLookUpEdit_Job.ShowHeader = false;
                     repositoryItemLookUpEdit_Job.NullText = "";
                     repositoryItemLookUpEdit_Job.ValueMember = "Id";
-                    if (PxResource.Language == PxResource.Languages.TH) { repositoryItemLookUpEdit_Job.DisplayMember = "TFullName"; }
-                    else if (PxResource.Language == PxResource.Languages.EN) { repositoryItemLookUpEdit_Job.DisplayMember = "EFullName"; }
+                    if (PxResource.Language == PxResource.Languages.Thai) { repositoryItemLookUpEdit_Job.DisplayMember = "TFullName"; }
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) { repositoryItemLookUpEdit_Job.DisplayMember = "EFullName"; }
                     // Unlike the Group version, no columns are cleared or added here, so the
                     // editor shows whatever columns it builds from the data source.
                     repositoryItemLookUpEdit_Job.DataSource = Table;
@@ -445,7 +445,7 @@ namespace Elvotor.Base.Master
                     column = repositoryItemPxGridLookUpEdit.View.Columns.Add();
                     column.FieldName = "Id";
                     column.Visible = false;
-                    if (PxResource.Language == PxResource.Languages.TH)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         column = repositoryItemPxGridLookUpEdit.View.Columns.Add();
                         column.FieldName = "TFullName";
@@ -453,7 +453,7 @@ namespace Elvotor.Base.Master
                         column.Width = 300;
                         repositoryItemPxGridLookUpEdit.DisplayMember = column.FieldName;
                     }
-                    else if (PxResource.Language == PxResource.Languages.EN)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         column = repositoryItemPxGridLookUpEdit.View.Columns.Add();
                         column.FieldName = "EFullName";

@@ -765,9 +765,9 @@ namespace Elvotor.Base.Master
                 col.FieldName = "TFullName"; col.Tag = "%FullName"; col.Visible = (PxResource.Language == PxResource.Languages.Thai); col.Width = 150;
 
                 col = r.View.Columns.Add();
-                col.FieldName = "ECTName"; col.Tag = "%CTName"; col.Visible = (PxResource.Language == PxResource.Languages.English); col.Width = 183;
+                col.FieldName = "ECTName"; col.Tag = "%CTName"; col.Visible = (PxResource.Language == PxResource.Languages.EnglishUS); col.Width = 183;
                 col = r.View.Columns.Add();
-                col.FieldName = "EFullName"; col.Tag = "%FullName"; col.Visible = (PxResource.Language == PxResource.Languages.English); col.Width = 150;
+                col.FieldName = "EFullName"; col.Tag = "%FullName"; col.Visible = (PxResource.Language == PxResource.Languages.EnglishUS); col.Width = 150;
 
                 col = r.View.Columns.Add();
                 col.FieldName = "Phone"; col.Tag = "%Phone"; col.Visible = true; col.Width = 101;
@@ -780,7 +780,7 @@ namespace Elvotor.Base.Master
 
                 // display member
                 if (PxResource.Language == PxResource.Languages.Thai) r.DisplayMember = "TCTName";
-                else if (PxResource.Language == PxResource.Languages.English) r.DisplayMember = "ECTName";
+                else if (PxResource.Language == PxResource.Languages.EnglishUS) r.DisplayMember = "ECTName";
 
                 PxAppearanceLanguage.ChangeGridColumnCaption(r.View.GridControl);
             }

@@ -119,7 +119,7 @@ namespace Elvotor.Base.Master
                 labelControl1.Text = "รายชื่อสาขาทั้งหมด";
                 labelControl2.Text = "รายชื่อสาขาที่เลือก";
             }
-            else if (PxResource.Language == PxResource.Languages.English) {
+            else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                 labelControl1.Text = "All Available Branchs";
                 labelControl2.Text = "Selected Branchs";
             }

@@ -185,7 +185,7 @@ namespace Elvotor.Base.Master
                 labelControl1.Text = "รายชื่อพนักงานทั้งหมด";
                 labelControl2.Text = "รายชื่อพนักงานที่เลือก";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 labelControl1.Text = "All Available Employees";
                 labelControl2.Text = "Selected Employees";

@@ -116,13 +116,13 @@ namespace Elvotor.Base.Master
 
         public void GetAppearanceLanguage()
         {
-            if (Resource.PxResource.Language == Resource.PxResource.Languages.TH)
+            if (Resource.PxResource.Language == Resource.PxResource.Languages.Thai)
             {
                 labelControl1.Text = "รายชื่อผู้จำหน่ายทั้งหมด";
                 labelControl2.Text = "รายชื่อผู้จำหน่ายที่เลือก";
             }
 
-            if (Resource.PxResource.Language == Resource.PxResource.Languages.EN)
+            if (Resource.PxResource.Language == Resource.PxResource.Languages.EnglishUS)
             {
                 labelControl1.Text = "All Available Suppliers";
                 labelControl2.Text = "Selected Suppliers";

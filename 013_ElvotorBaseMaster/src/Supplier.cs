@@ -160,7 +160,7 @@ namespace Elvotor.Base.Master
                     // value and the only lookup column is built from that value.
                     if (PxResource.Language == PxResource.Languages.Thai)
                         r.DisplayMember = "TFullName";
-                    else if (PxResource.Language == PxResource.Languages.Eng)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                         r.DisplayMember = "EFullName";
                     // ForceInitialize runs before the columns are replaced, so the single column
                     // added next is the only one the drop-down shows.
@@ -222,7 +222,7 @@ namespace Elvotor.Base.Master
                         c.Width = 300;
                         r.DisplayMember = c.FieldName;
                     }
-                    else if (PxResource.Language == PxResource.Languages.Eng)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {    //english
                         c = r.View.Columns.Add();
                         c.FieldName = "EFullName";

@@ -338,8 +338,8 @@ namespace Elvotor.Base.Master
             // language other than Thai or English hides all four name columns.
             gridColumn_BH_TBHName.Visible = (PxResource.Language == PxResource.Languages.Thai);
             gridColumn_BH_TFullName.Visible = (PxResource.Language == PxResource.Languages.Thai);
-            gridColumn_BH_EBHName.Visible = (PxResource.Language == PxResource.Languages.English);
-            gridColumn_BH_EFullName.Visible = (PxResource.Language == PxResource.Languages.English);
+            gridColumn_BH_EBHName.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
+            gridColumn_BH_EFullName.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
             if (gridColumn_BH_TBHName.Visible) gridColumn_BH_TBHName.VisibleIndex = 3;
             if (gridColumn_BH_TFullName.Visible) gridColumn_BH_TFullName.VisibleIndex = 4;
             if (gridColumn_BH_EBHName.Visible) gridColumn_BH_EBHName.VisibleIndex = 3;
@@ -638,7 +638,7 @@ namespace Elvotor.Base.Master
                 {
                     treeColumn.FieldName = "TFullName";
                 } 
-                else if (PxResource.Language == PxResource.Languages.English) 
+                else if (PxResource.Language == PxResource.Languages.EnglishUS) 
                 {
                     treeColumn.FieldName = "EFullName";
                 }

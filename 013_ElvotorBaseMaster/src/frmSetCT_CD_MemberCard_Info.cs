@@ -242,11 +242,11 @@ namespace Elvotor.Base.Master
             {
                 string messages = string.Empty;
                 // With a language other than TH or EN, the warning shows an empty message.
-                if (PxResource.Language == PxResource.Languages.TH)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     messages = "บัตรสมาชิกเลขที่: "+be_CardNo.Text+" ได้มีการจ่ายออกไปแล้ว ไม่สามารถใช้หมายเลขนี้ออกบัตรได้อีก";
                 }
-                else if (PxResource.Language == PxResource.Languages.EN)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     messages = "Card number: " + be_CardNo.Text + " has been issued. Cannot be use the duplicated number.";
                 }

@@ -111,7 +111,7 @@ namespace Elvotor.Base.Master
             // Only one description column is shown, matching the UI language. A language other
             // than Thai or English hides both.
             gridColumn_IE_TIEName.Visible = (PxResource.Language == PxResource.Languages.Thai);
-            gridColumn_IE_EIEName.Visible = (PxResource.Language == PxResource.Languages.English);
+            gridColumn_IE_EIEName.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
 
             // Both columns get VisibleIndex 3 because at most one of them is visible at a time.
             if (gridColumn_IE_TIEName.Visible == true)
@@ -550,7 +550,7 @@ namespace Elvotor.Base.Master
             {
                 column.FieldName = "TFullName";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 column.FieldName = "EFullName";
             }

@@ -66,7 +66,7 @@ namespace Elvotor.Base.Master
                                                                  });
 
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 icbe_ExpiredMethod.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[]
                                                                  {

@@ -37,7 +37,7 @@ namespace Elvotor.Base.POS
             if (actionType == ActionType.CashIn)
             {
                 this.labelControl1.Appearance.Image = this.image1.Images["CashIn"];
-                if (PxResource.Language == PxResource.Languages.ThaiLanguage)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     this.labelControl1.Text = "จำนวนเงินนำเข้า";
                 }
@@ -49,7 +49,7 @@ namespace Elvotor.Base.POS
             else
             {
                 this.labelControl1.Appearance.Image = this.image1.Images["CashOut"];
-                if (PxResource.Language == PxResource.Languages.ThaiLanguage)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     this.labelControl1.Text = "จำนวนเงินนำออก";
                 }

@@ -24,7 +24,7 @@ namespace Elvotor.Base.POS
             Elvotor.Util.PxAppearanceLanguage.ChangeGridColumnCaption(gridControlDoc);
 
             // Runs after the generic caption pass above, so these explicit texts take precedence.
-            if (PxResource.Language == PxResource.Languages.THAI)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 xtraTabPageInvoiceAbb.Text = "สร้างใบลดหนี้";
                 xtraTabPageCreditNote.Text = "แฟ้มใบลดหนี้";

@@ -198,7 +198,7 @@ namespace Elvotor.Base.POS
             {
                 string msg = "";
                 string capt  = "";
-                if (PxResource.Language == PxResource.Languages.TH)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     msg = "ท่านต้องการยกเลิกรายการที่ " + row["ItemNo"].ToString() +
                         "\nบาร์โค้ด " + row["BCCode"].ToString() + 

@@ -34,7 +34,7 @@ namespace Elvotor.Base.POS
             PxAppearanceLanguage.ChangeControlText(this);
             PxAppearanceLanguage.ChangeGridColumnCaption(viewMX);
 
-            this.label3.Text = PxResource.Language == PxResource.Languages.TH ? "(รายการที่ไม่นำมารวมเป็นยอดซื้อเพื่อคิดคะแนน)"
+            this.label3.Text = PxResource.Language == PxResource.Languages.Thai ? "(รายการที่ไม่นำมารวมเป็นยอดซื้อเพื่อคิดคะแนน)"
                                                                               : "(Exclude items that not to be summary to purchase value for calculate a point.";
 
             this.te_Amount.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -373,7 +373,7 @@ namespace Elvotor.Base.POS
             // The extra-point multiplier must be between 2 and 10, inclusive.
             if (multiply < 2 || multiply > 10)
             {
-                e.ErrorText += (PxResource.Language == PxResource.Languages.TH ? "[คะแนนเพิ่ม] ไม่ถูกต้อง\nมีค่าอยู่ระหว่าง [2..10]"
+                e.ErrorText += (PxResource.Language == PxResource.Languages.Thai ? "[คะแนนเพิ่ม] ไม่ถูกต้อง\nมีค่าอยู่ระหว่าง [2..10]"
                                                                                : "[Xtra Point] is invalid\nValue must be in [2..10]");
                 errCol = viewDT.Columns["Multiply"];
             }

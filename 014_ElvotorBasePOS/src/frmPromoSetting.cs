@@ -320,7 +320,7 @@ namespace Elvotor.Base.POS
         private string GetFordayString(int forday)
         {
             string strResult = "";
-            if (PxResource.Language == PxResource.Languages.TH)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 if ((forday & 2) > 0)
                     strResult += "จ ";
@@ -405,7 +405,7 @@ namespace Elvotor.Base.POS
                 }
                 else
                 {
-                    strDate = (PxResource.Language == PxResource.Languages.TH ? "ตลอดเวลา  " : "All Time  ") + strTime + strWeek;
+                    strDate = (PxResource.Language == PxResource.Languages.Thai ? "ตลอดเวลา  " : "All Time  ") + strTime + strWeek;
                 }
 
                 labelSetSchedule.Text = strDate.Trim();

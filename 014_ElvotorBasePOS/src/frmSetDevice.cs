@@ -67,7 +67,7 @@ namespace Elvotor.Base.POS
             cbe_PosPrinterName.Properties.Items.AddRange(GetAvailableDevices("PosPrinter"));
 
             icbe_PosPrinterLanguage.Properties.Items.Clear();
-            if (PxResource.Language == PxResource.Languages.TH)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 icbe_PosPrinterLanguage.Properties.Items.AddRange(new ImageComboBoxItem[] {
                     new ImageComboBoxItem("ภาษาไทย", PrintLanguage.Thai, -1),

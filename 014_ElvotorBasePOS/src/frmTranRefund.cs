@@ -62,7 +62,7 @@ namespace Elvotor.Base.POS
         public void GetAppearanceLanguage()
         {
             PxAppearanceLanguage.ChangeControlText(this);
-            if (PxResource.Language == PxResource.Languages.ThaiLanguage)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 this.labelControl2.Text = "อ้างถึงเลขที่บิล ที่ซื้อสินค้า";
             }

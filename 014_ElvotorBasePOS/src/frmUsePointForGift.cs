@@ -326,7 +326,7 @@ namespace Elvotor.Base.POS
                     {
                         // No active card matched; the warning shows the number as typed (after
                         // trimming).
-                        MessageBox.Show(PxResource.Language == PxResource.Languages.TH
+                        MessageBox.Show(PxResource.Language == PxResource.Languages.Thai
                             ? "บัตรสมาชิกเลขที่: '" + cardno + "' ไม่มีในระบบหรือบัตรอาจจะถูกยกเลิก"
                             : "Member Card no: '" + cardno + "' is not found or may be canceled",
                             PxShare.ApplicationName,

@@ -48,8 +48,8 @@ namespace Elvotor.Base.Stock
 
             // Other
             viewMP.BeginUpdate();
-            gridColumn_TMPName.Visible = (Elvotor.Resource.PxResource.Language == Resource.PxResource.Languages.TH);
-            gridColumn_EMPName.Visible = (Elvotor.Resource.PxResource.Language == Resource.PxResource.Languages.EN);
+            gridColumn_TMPName.Visible = (Elvotor.Resource.PxResource.Language == Resource.PxResource.Languages.Thai);
+            gridColumn_EMPName.Visible = (Elvotor.Resource.PxResource.Language == Resource.PxResource.Languages.EnglishUS);
             gridColumn_MPType.ColumnEdit = new Elvotor.Base.Master.PxBaseMas.Product().GetRepositoryItemImageComboBox_MPType(false);
             viewMP.EndUpdate();
         }

@@ -90,7 +90,7 @@ namespace Elvotor.Controls
 
         private string GetDayTitle()
         {
-            if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.ThaiLanguage)
+            if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.Thai)
                 return "เฉพาะวัน: ";
             else
                 return "Days: "; 
@@ -98,7 +98,7 @@ namespace Elvotor.Controls
 
         private string GetDateTitle()
         {
-            if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.ThaiLanguage)
+            if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.Thai)
                 return "เฉพาะวันที่: ";
             else
                 return "Dates: "; 
@@ -106,7 +106,7 @@ namespace Elvotor.Controls
 
         private string GetWeekTitle()
         {
-            if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.ThaiLanguage)
+            if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.Thai)
                 return "เฉพาะสัปดาห์ที่: ";
             else
                 return "Weeks: "; 
@@ -114,7 +114,7 @@ namespace Elvotor.Controls
 
         private string GetTimeTitle()
         {
-            if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.ThaiLanguage)
+            if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.Thai)
                 return "เวลาทำการ: ";
             else
                 return "Time: "; 
@@ -134,7 +134,7 @@ namespace Elvotor.Controls
 
             for (int i = 0;  i < days.Length; i++)
             {
-                if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.ThaiLanguage)
+                if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.Thai)
                     text = text + daysTH[System.Convert.ToInt32(days[i].Trim())];
                 else
                     text = text + daysEN[System.Convert.ToInt32(days[i].Trim())];

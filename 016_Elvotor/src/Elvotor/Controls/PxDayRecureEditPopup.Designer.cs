@@ -971,7 +971,7 @@ namespace Elvotor.Controls
                 this.pxHeadLine3.Text = "เฉพาะสัปดาห์ที่";
                 this.pxHeadLine4.Text = "เวลาทำการ";
             }
-            else if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.English)
+            else if (Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.EnglishUS)
             {
                 this.pxHeadLine1.Text = "Only Days";
                 this.pxHeadLine2.Text = "Only Dates";

@@ -204,7 +204,7 @@ namespace Elvotor.Controls
 						,new DataColumn("EProvince", typeof(System.String)) 
 					});
 					break;
-				case PxResource.Languages.English:
+				case PxResource.Languages.EnglishUS:
 					cresult.Columns.AddRange(new DataColumn[] { 
 						new DataColumn("EProvince", typeof(System.String)) 
 						,new DataColumn("Province", typeof(System.String)) 

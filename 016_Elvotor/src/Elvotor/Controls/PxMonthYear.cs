@@ -73,7 +73,7 @@ namespace Elvotor.Controls
         {
             // The year is shifted only for display, e.g. 2010 shows as 2553. All stored years and
             // button tags stay in the Gregorian year.
-            if (PxResource.CalendarType == PxResource.CalendarTypes.Thai)
+            if (PxResource.CalendarType == PxResource.CalendarTypes.ThaiBuddhistCalendar)
                 return year + 543;
             else
                 return year;

@@ -41,7 +41,7 @@ namespace Elvotor.Controls
                     // focuses.
                     if (PxResource.Language == PxResource.Languages.Thai)
                         this.TextEditAmphoeTambon.EditValue = frmZipData.TTambon + " " + frmZipData.TAmphoe;
-                    else if (PxResource.Language == PxResource.Languages.English)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                         this.TextEditAmphoeTambon.EditValue = frmZipData.ETambon + ", " + frmZipData.EAmphoe;
                     // Validating right after the assignment commits the new value before focus
                     // moves to that editor.
@@ -53,7 +53,7 @@ namespace Elvotor.Controls
                 {
                     if (PxResource.Language == PxResource.Languages.Thai)
                         this.TextEditProvince.EditValue = frmZipData.TProvince;
-                    else if (PxResource.Language == PxResource.Languages.English)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                         this.TextEditProvince.EditValue = frmZipData.EProvince;
                 }
             }

@@ -765,7 +765,7 @@ namespace Elvotor.Controls
                 g = this.gridView.Columns.Add();
                 g.FieldName = "Id";
                 g.Visible = false;
-                if (PxResource.Language == PxResource.Languages.T)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     g = this.gridView.Columns.Add();
                     g.FieldName = "TBHName";
@@ -773,7 +773,7 @@ namespace Elvotor.Controls
                     g.Width = 300;
                     this.DisplayMember = "TBHName";
                 }
-                else if (PxResource.Language == PxResource.Languages.E)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     g = this.gridView.Columns.Add();
                     g.FieldName = "EBHName";
@@ -786,11 +786,11 @@ namespace Elvotor.Controls
             {
                 this.popupContainerControl.Size = new System.Drawing.Size(725, 255);
                 this.panelTools.Dock = DockStyle.Top;
-                if (PxResource.Language == PxResource.Languages.T)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     this.DisplayMember = "TSTName";
                 }
-                else if (PxResource.Language == PxResource.Languages.E)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     this.DisplayMember = "ESTName";
                 }
@@ -799,42 +799,42 @@ namespace Elvotor.Controls
                 g.FieldName = "Id";
                 g.Visible = false;
                 g = this.gridView.Columns.Add();
-                g.Caption = (Resource.PxResource.Language == Resource.PxResource.Languages.T) ? "รหัส" : "Code";
+                g.Caption = (Resource.PxResource.Language == Resource.PxResource.Languages.Thai) ? "รหัส" : "Code";
                 g.FieldName = "STCode";
                 g.Visible = true;
                 g.Width = 77;
                 g = this.gridView.Columns.Add();
                 g.Caption = "ชื่อพนักงาน";
                 g.FieldName = "TSTName";
-                g.Visible = (Resource.PxResource.Language == Resource.PxResource.Languages.T);
+                g.Visible = (Resource.PxResource.Language == Resource.PxResource.Languages.Thai);
                 g.Width = 183;
                 g = this.gridView.Columns.Add();
                 g.Caption = "ชื่อเต็ม";
                 g.FieldName = "TFullName";
-                g.Visible = (Resource.PxResource.Language == Resource.PxResource.Languages.T);
+                g.Visible = (Resource.PxResource.Language == Resource.PxResource.Languages.Thai);
                 g.Width = 150;
                 g = this.gridView.Columns.Add();
                 g.Caption = "Name";
                 g.FieldName = "ESTName";
-                g.Visible = (Resource.PxResource.Language == Resource.PxResource.Languages.E);
+                g.Visible = (Resource.PxResource.Language == Resource.PxResource.Languages.EnglishUS);
                 g.Width = 183;
                 g = this.gridView.Columns.Add();
                 g.Caption = "Full Name";
                 g.FieldName = "EFullName";
-                g.Visible = (Resource.PxResource.Language == Resource.PxResource.Languages.E);
+                g.Visible = (Resource.PxResource.Language == Resource.PxResource.Languages.EnglishUS);
                 g.Width = 150;
                 g = this.gridView.Columns.Add();
-                g.Caption = (Resource.PxResource.Language == Resource.PxResource.Languages.T) ? "โทรศัพท์" : "Phone";
+                g.Caption = (Resource.PxResource.Language == Resource.PxResource.Languages.Thai) ? "โทรศัพท์" : "Phone";
                 g.FieldName = "Phone";
                 g.Visible = true;
                 g.Width = 101;
                 g = this.gridView.Columns.Add();
-                g.Caption = (Resource.PxResource.Language == Resource.PxResource.Languages.T) ? "มือถือ" : "Mobile";
+                g.Caption = (Resource.PxResource.Language == Resource.PxResource.Languages.Thai) ? "มือถือ" : "Mobile";
                 g.FieldName = "Mobile";
                 g.Visible = true;
                 g.Width = 101;
                 g = this.gridView.Columns.Add();
-                g.Caption = (Resource.PxResource.Language == Resource.PxResource.Languages.T) ? "อีเมล์" : "Email";
+                g.Caption = (Resource.PxResource.Language == Resource.PxResource.Languages.Thai) ? "อีเมล์" : "Email";
                 g.FieldName = "Email";
                 g.Visible = true;
                 g.Width = 101;
@@ -926,7 +926,7 @@ namespace Elvotor.Controls
                 g = this.gridView.Columns.Add();
                 g.FieldName = "Id";
                 g.Visible = false;
-                if (PxResource.Language == PxResource.Languages.T)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     g = this.gridView.Columns.Add();
                     g.Caption = "ชื่อกลุ่ม (ไทย)";
@@ -935,7 +935,7 @@ namespace Elvotor.Controls
                     g.Width = 300;
                     this.DisplayMember = "TFullName";
                 }
-                else if (PxResource.Language == PxResource.Languages.E)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     g = this.gridView.Columns.Add();
                     g.Caption = "ชื่อกลุ่ม (อังกฤษ)";
@@ -958,7 +958,7 @@ namespace Elvotor.Controls
                 g = this.gridView.Columns.Add();
                 g.FieldName = "Id";
                 g.Visible = false;
-                if (PxResource.Language == PxResource.Languages.T)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     g = this.gridView.Columns.Add();
                     g.FieldName = "TFullName";
@@ -966,7 +966,7 @@ namespace Elvotor.Controls
                     g.Width = 300;
                     this.DisplayMember = "TFullName";
                 }
-                else if (PxResource.Language == PxResource.Languages.E)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     g = this.gridView.Columns.Add();
                     g.FieldName = "EFullName";
@@ -1037,7 +1037,7 @@ namespace Elvotor.Controls
                 // The combo editor shows SubType values 0 to 5 as named kinds. Any other value has
                 // no matching item.
                 DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox cboSubType = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-                if (Resource.PxResource.Language == Resource.PxResource.Languages.T)
+                if (Resource.PxResource.Language == Resource.PxResource.Languages.Thai)
                 {
                     cboSubType.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
                         new DevExpress.XtraEditors.Controls.ImageComboBoxItem("หน่วยนับ", 0, -1),
@@ -1047,7 +1047,7 @@ namespace Elvotor.Controls
                         new DevExpress.XtraEditors.Controls.ImageComboBoxItem("เวลา", 4, -1),
                         new DevExpress.XtraEditors.Controls.ImageComboBoxItem("อื่น ๆ", 5, -1)});
                 }
-                else if (Resource.PxResource.Language == Resource.PxResource.Languages.E)
+                else if (Resource.PxResource.Language == Resource.PxResource.Languages.EnglishUS)
                 {
                     cboSubType.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
                         new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Unit Count", 0, -1),
@@ -1061,7 +1061,7 @@ namespace Elvotor.Controls
                 g.AppearanceCell.BackColor = Color.DarkGray;
                 g.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Center;
                 g.AppearanceCell.Font = new Font(g.AppearanceCell.Font, FontStyle.Bold);
-                if (PxResource.Language == PxResource.Languages.T)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     g = this.gridView.Columns.Add();
                     g.FieldName = "TLUName";
@@ -1076,7 +1076,7 @@ namespace Elvotor.Controls
                     this.ValueMember = "Id";
                     this.DisplayMember = "TFullName";
                 }
-                else if (PxResource.Language == PxResource.Languages.E)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     g = this.gridView.Columns.Add();
                     g.FieldName = "ELUName";

@@ -84,7 +84,7 @@ namespace Elvotor.Controls
         /// </summary>
         private int GetCultureYear(int year)
         {
-            if (PxResource.CalendarType == PxResource.CalendarTypes.Buddhist)
+            if (PxResource.CalendarType == PxResource.CalendarTypes.ThaiBuddhistCalendar)
             {
                 return (year + 543);
             }
