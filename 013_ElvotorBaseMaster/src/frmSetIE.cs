@@ -633,9 +633,9 @@ namespace Elvotor.Base.Master
             string path;
             GridView view = viewIE;
             string fileName = this.Text;
-            var action = PxFile.GetOpenSaveAction(fileName, PxFile.OpenSaveIcons.Default);
+            var action = PxFile.GetOpenSaveAction(fileName, PxFile.OpenSaveIcons.Excel);
 
-            if (action == PxFile.OpenSaveActions.AutoSaveAndOpen)
+            if (action == PxFile.OpenSaveActions.Open)
             {
                 // The file name comes from the form caption with special characters removed, in
                 // the application folder. Each automatic export reuses that same name.
@@ -643,7 +643,7 @@ namespace Elvotor.Base.Master
                 view.ExportToXls(path, new DevExpress.XtraPrinting.XlsExportOptions());
                 System.Diagnostics.Process.Start(path);
             }
-            else if (action == PxFile.OpenSaveActions.OpenSaveWindow)
+            else if (action == PxFile.OpenSaveActions.Save)
             {
                 path = PxFile.SaveExcelFile(Environment.GetFolderPath(Environment.SpecialFolder.MyComputer), PxFile.RemoveSpecialCharOfFileName(fileName));
 
