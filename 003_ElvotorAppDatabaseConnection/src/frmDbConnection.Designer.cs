@@ -224,6 +224,8 @@ namespace Elvotor.App.Database.Connection
             this.cbe_lc_Database.Properties.DropDownRows = 25;
             this.cbe_lc_Database.Size = new System.Drawing.Size(325, 22);
             this.cbe_lc_Database.TabIndex = 21;
+            this.cbe_lc_Database.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.cbe_lc_Database_QueryPopUp);
+            this.cbe_lc_Database.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.cbe_lc_Database_ButtonClick);
             // 
             // cbe_lc_ServerName
             // 
@@ -236,6 +238,8 @@ namespace Elvotor.App.Database.Connection
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, ((System.Drawing.Image)(resources.GetObject("cbe_lc_ServerName.Properties.Buttons"))), new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject2, "", null, null, true)});
             this.cbe_lc_ServerName.Size = new System.Drawing.Size(325, 22);
             this.cbe_lc_ServerName.TabIndex = 20;
+            this.cbe_lc_ServerName.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.cbe_lc_ServerName_QueryPopUp);
+            this.cbe_lc_ServerName.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.cbe_lc_ServerName_ButtonClick);
             // 
             // labelControl2
             // 
