@@ -217,7 +217,16 @@ namespace Elvotor.App.Database.Connection
         {
             this.Cursor = Cursors.WaitCursor;
             System.Data.Sql.SqlDataSourceEnumerator dseres = System.Data.Sql.SqlDataSourceEnumerator.Instance;
-            DataTable dstable = dseres.GetDataSources();
+            DataTable dstable;
+            try
+            {
+                dstable = dseres.GetDataSources();
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no SQL Server browser enumeration; the list then stays empty and the name is typed.
+                dstable = new DataTable();
+            }
             this.Cursor = Cursors.Default;
 
             cbe_lc_ServerName.Properties.Items.Clear();

@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Elvotor.App.Database.Connection;
+using Elvotor.Resource;
+using Elvotor.Util;
+using Xunit;
+
+namespace Elvotor.Tests
+{
+    /// <summary>
+    /// The jobs of 019 (captions), 021 (conversions, keylock check) and 003 (connection profile and dialog).
+    /// </summary>
+    public class CoreTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "Elvotor.Tests." + Guid.NewGuid().ToString("N"));
+
+        public CoreTests()
+        {
+            Directory.CreateDirectory(folder);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void LocalProfileKeepsThePasswordEncryptedAndReadsItBack()
+        {
+            string path = Path.Combine(folder, "Database.Connection.xml");
+            PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(path);
+            profile.Server = "127.0.0.1,14330";
+            profile.Database = "Shop";
+            profile.Login = "sa";
+            profile.Password = "Pa'ss;word";
+            profile.SaveProfile();
+
+            Assert.DoesNotContain("Pa'ss;word", File.ReadAllText(path));
+            PxDatabaseConnection.Profiles read = new PxDatabaseConnection.Profiles(path);
+            Assert.Equal("Pa'ss;word", read.Password);
+            System.Data.SqlClient.SqlConnectionStringBuilder built = new System.Data.SqlClient.SqlConnectionStringBuilder(read.ConnectionString);
+            Assert.Equal("127.0.0.1,14330", built.DataSource);
+            Assert.Equal("Shop", built.InitialCatalog);
+            Assert.Equal("Pa'ss;word", built.Password);
+        }
+
+        [Fact]
+        public void ConnectionDialogOkSavesTheLocalProfile()
+        {
+            string path = Path.Combine(folder, "Dialog.Connection.xml");
+            using (frmDbConnection form = new frmDbConnection(PxDatabaseConnection.Storage.LocalProfile, path))
+            {
+                form.Show();
+                Field<Control>(form, "cbe_lc_ServerName").Text = "dbhost";
+                Field<Control>(form, "cbe_lc_Database").Text = "Elvotor";
+                Field<Control>(form, "te_lc_UserID").Text = "sa";
+                Field<Control>(form, "te_lc_Password").Text = "secret ";
+                Field<Button>(form, "sbOK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            PxDatabaseConnection.Profiles saved = new PxDatabaseConnection.Profiles(path);
+            Assert.Equal("dbhost", saved.Server);
+            Assert.Equal("Elvotor", saved.Database);
+            Assert.Equal("sa", saved.Login);
+            Assert.Equal("secret", saved.Password);
+        }
+
+        [Fact]
+        public void CaptionsFallBackToEnglishForThai()
+        {
+            PxResource.Languages before = PxResource.Language;
+            try
+            {
+                PxResource.Language = PxResource.Languages.Thai;
+                Assert.Equal("Add New Customer", PxResource.GetStringControls("AddNewCustomer"));
+                Assert.Equal("5 records were imported.", string.Format(PxResource.GetStringMessages("TotalImport"), 5));
+                Assert.Null(PxResource.GetStringControls("NoSuchCaptionKey"));
+            }
+            finally
+            {
+                PxResource.Language = before;
+            }
+        }
+
+        [Fact]
+        public void ConvertTakesNullAndDBNullAsEmptyAndQuotesTextLists()
+        {
+            Assert.Equal(0, PxConvert.ToInt32(DBNull.Value));
+            Assert.Equal(0m, PxConvert.ToDecimal(null));
+            Assert.Equal("", PxConvert.ToString(DBNull.Value));
+            Assert.False(PxConvert.ToBoolean(DBNull.Value));
+            Assert.Equal(1234.5m, PxConvert.ToDecimal("1,234.50"));
+            Assert.Equal("1,2,3", PxConvert.ToStringComma(new int[] { 1, 2, 3 }));
+            Assert.Equal("'A1','O''Neil'", PxConvert.ToStringComma(new string[] { "A1", "O'Neil" }));
+        }
+
+        [Fact]
+        public void VatIsTakenOutOfExclusiveAmountsAndAddedToInclusiveOnes()
+        {
+            Assert.Equal(7.00m, PxConvert.GetVat(107.00m, 1, 7));
+            Assert.Equal(100.00m, PxConvert.GetVal(107.00m, 1, 7));
+            Assert.Equal(7.00m, PxConvert.GetVat(100.00m, 0, 7));
+            Assert.Equal(0m, PxConvert.GetVat(100.00m, 2, 7));
+        }
+
+        [Fact]
+        public void KeylockRejectsAnUnlockCodeNotSignedByTheVendor()
+        {
+            Elvotor.KinNumChar.Keylock keylock = new Elvotor.KinNumChar.Keylock("key");
+            string forged = Convert.ToBase64String(new byte[256]);
+            Assert.False(keylock.IsValidUnlockCode("KL-0001", Elvotor.KinNumChar.Product.ElvotorEnterprise.ID, forged));
+            Assert.Equal(0, keylock.GetConnectedKeylockTableInfo().Rows.Count);
+        }
+
+        private static T Field<T>(object owner, string name) where T : class
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner) as T;
+        }
+    }
+}
