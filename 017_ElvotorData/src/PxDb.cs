@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
-using Elvotor.Tools;
 using DevExpress.XtraSplashScreen;
 using Elvotor.App.Database.Connection;
 using Elvotor.App.Database.Tools;
