@@ -403,13 +403,15 @@ namespace Elvotor.Data
                     }
                 }
 
-                errMsg = db.ExecQuery(sql);
+                // SCOPE_IDENTITY() read in a later batch is always NULL (another scope): the new Id is
+                // read as @@IDENTITY on the same connection, which stays open for it.
+                errMsg = db.ExecQuery(sql, !hasAutoIdValue, null);
 
                 if (errMsg == null)
                 {
                     if (hasAutoIdValue == true)
                     {
-                        DataTable dtID = GetDataTable("SELECT SCOPE_IDENTITY() AS Id ", tableName, false, false);
+                        DataTable dtID = GetDataTable("SELECT @@IDENTITY AS Id ", tableName, false, false);
                         autoIdColumn.ReadOnly = false;
                         row[autoIdColumn.ColumnName] = dtID.Rows[0]["Id"];
                         autoIdColumn.ReadOnly = true;

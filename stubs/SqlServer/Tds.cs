@@ -366,7 +366,9 @@ namespace Elvotor.Stubs.SqlServer
             foreach (var c in cols)
             {
                 this.UInt(0);
-                int flags = (c.Nullable ? 0x01 : 0) | (c.Identity ? 0x10 : 0) | (c.Identity || c.Table == null ? 0 : 0x04) | (c.Table == null ? 0x08 : 0);
+                // Updatability is read by SqlClient through the mask 0x0b: 0x08 (unknown) is what marks a column
+                // writable there; 0x04 alone would read as read-only.
+                int flags = (c.Nullable ? 0x01 : 0) | (c.Identity ? 0x10 : 0) | (c.Identity ? 0 : 0x08);
                 this.UShort(flags);
                 if (!c.Nullable && FixedType(c.Type) != 0) this.Byte(FixedType(c.Type));
                 else this.TypeInfo(c.Type);
