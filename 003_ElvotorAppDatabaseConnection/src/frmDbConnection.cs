@@ -249,6 +249,9 @@ namespace Elvotor.App.Database.Connection
         {
 
             string conn = "Data Source=" + cbe_lc_ServerName.Text + "; Integrated Security=True;";
+            // Mono has no Windows authentication: with a login typed, the list is read with that login.
+            if (te_lc_UserID.Text.Trim() != "")
+                conn = PxDatabaseConnection.GetSQLConnection(cbe_lc_ServerName.Text, "master", te_lc_UserID.Text, te_lc_Password.Text).ConnectionString;
 
             try
             {

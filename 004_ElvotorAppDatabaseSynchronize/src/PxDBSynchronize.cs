@@ -18,7 +18,7 @@ namespace Elvotor.App.Database.Synchronize
 
         public static string FilePath = Elvotor.Util.PxFile.File.DBSync_Setting;
         public static string CentralDB_ProfileSection = "ConnectionString";
-        public static string CentralDB_EncryptPassword = "<encrypt-password-placeholder>";
+        public static string CentralDB_EncryptPassword = Elvotor.App.Database.Connection.frmDbConnection.CentralDB_EncryptPassword;
         public static string GeneralSetting_ProfileSection = "GeneralSetting";
 
         private static string CentralDB_SQLServerFormatName
