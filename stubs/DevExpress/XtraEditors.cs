@@ -97,6 +97,16 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public AppearanceObject Appearance { get { return appearance; } }
         public bool AllowFormSkin { get; set; }
+
+        /// <summary>
+        /// Forms keep the designed pixel layout: the fonts the designers measured (Tahoma) are mostly
+        /// missing here and the wider fallback would scale every control past the form's fixed size.
+        /// </summary>
+        public new AutoScaleMode AutoScaleMode
+        {
+            get { return base.AutoScaleMode; }
+            set { base.AutoScaleMode = value == AutoScaleMode.Font ? AutoScaleMode.None : value; }
+        }
     }
 
     public partial class XtraUserControl : UserControl
@@ -111,6 +121,15 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public AppearanceObject Appearance { get { return appearance; } }
+
+        /// <summary>
+        /// Keeps the designed pixel layout, as XtraForm does.
+        /// </summary>
+        public new AutoScaleMode AutoScaleMode
+        {
+            get { return base.AutoScaleMode; }
+            set { base.AutoScaleMode = value == AutoScaleMode.Font ? AutoScaleMode.None : value; }
+        }
     }
 
     /// <summary>
