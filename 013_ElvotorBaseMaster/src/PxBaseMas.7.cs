@@ -367,7 +367,7 @@ namespace Elvotor.Base.Master
                             Elvotor.Data.PxDb db = new Elvotor.Data.PxDb();
                             Elvotor.Data.PxData data = new Elvotor.Data.PxData(db);
                             db.BeginTransaction();
-                            System.Data.DataTable dt_lu = data.GetDataTable("SELECT * FROM MAS_LU WHERE LUType = " + ((int)Elvotor.Resource.PxResource.LookupTable.UnitMeasure).ToString());
+                            System.Data.DataTable dt_lu = data.GetDataTable("SELECT * FROM MAS_LU WHERE LUType = " + ((int)PxBaseMas.LookupTypes.UnitMeasure).ToString());
 
                             int id = PxBaseMas.Product.Barcode.GetNewId(Elvotor.User.PxUser.CurrentUser.BH_Id);
                             int count = 1;
@@ -406,7 +406,7 @@ namespace Elvotor.Base.Master
                                     else
                                     {
                                         PxBaseMas.Product.UnitMeasure.AddWhenNotExists(db, row["UnitName"].ToString());
-                                        dt_lu = data.GetDataTable("SELECT * FROM MAS_LU WHERE LUType = " + ((int)Elvotor.Resource.PxResource.LookupTable.UnitMeasure).ToString());
+                                        dt_lu = data.GetDataTable("SELECT * FROM MAS_LU WHERE LUType = " + ((int)PxBaseMas.LookupTypes.UnitMeasure).ToString());
                                         utmeasurename = Elvotor.Data.PxSQL.ToValues(Elvotor.Util.PxConvert.ToString(row["UnitName"]));
                                         rows = dt_lu.Select("TLUName = " + utmeasurename + " OR ELUName = " + utmeasurename + " OR TFullName = " + utmeasurename + " OR EFullName = " + utmeasurename);
                                         if (rows.Length > 0)
