@@ -54,6 +54,14 @@ namespace Elvotor.Util
         }
 
         /// <summary>
+        /// The same CSV with the column names in its first line, as the sample import files are written.
+        /// </summary>
+        public static void CreateCsvFile(DataTable dt, string fileName)
+        {
+            CreateCsvFile(dt, fileName, true);
+        }
+
+        /// <summary>
         /// 資料表轉換成 Excel 檔案
         /// </summary>
         /// <param name="dt">資料表</param>
