@@ -16,6 +16,7 @@ using System.Windows.Forms;
 
 using Elvotor.KinNumChar;
 using AMS.Profile;
+using Elvotor.Util;
 
 namespace Elvotor.App.LicenseService
 {
@@ -99,6 +100,8 @@ namespace Elvotor.App.LicenseService
         private void UpdateLog(string text)
         {
             string path = @"c:\Elvotor.License.Log.txt";
+            // There is no drive c: off Windows: the log goes to the working folder there.
+            if (Path.DirectorySeparatorChar != '\\') path = "Elvotor.License.Log.txt";
             if (!File.Exists(path))
             {
                 using (StreamWriter sw = File.CreateText(path))
@@ -520,9 +523,11 @@ namespace Elvotor.App.LicenseService
             base.OnStart(args);
             UpdateLog("Initial USB");
             ManagementScope scope = new ManagementScope(@"root\CIMV2");
-            scope.Options.EnablePrivileges = true;
             try
             {
+                // Mono has no WMI (it throws NotImplementedException): the watchers stay off and
+                // the timer alone repeats the check.
+                scope.Options.EnablePrivileges = true;
                 insert = new WqlEventQuery();
                 insert.EventClassName = "__InstanceCreationEvent";
                 // WMI polls for these events every 3 seconds, so plug changes can arrive up to
@@ -589,8 +594,8 @@ namespace Elvotor.App.LicenseService
         protected override void OnStop()
         {
             base.OnStop();
-            watchInsert.Stop();
-            watchRemove.Stop();
+            if (watchInsert != null) watchInsert.Stop();
+            if (watchRemove != null) watchRemove.Stop();
         }
         #endregion
 
