@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 using System.ServiceProcess;
 using System.Xml;
 using System.Net.Http;
+using Elvotor.Util;
 namespace Elvotor.App.WebUpdate
 {
     /// <summary>
@@ -65,6 +66,11 @@ namespace Elvotor.App.WebUpdate
 
         static bool devExpressHasUpdate;
 
+        /// <summary>
+        /// The web API's licence answer of the last check; the update shortcuts need it too.
+        /// </summary>
+        bool allowUpdate;
+
         public frmCheckUpdate(string appName, string downloadURL, string version, int lookupRowInVersionFile, string _devExpressVersion, int _devExpressLookupRowInVersionFile)
         {
 
@@ -98,7 +104,7 @@ namespace Elvotor.App.WebUpdate
             this.KeyDown += (sender, e) =>
                 {
                     if (e.KeyCode == Keys.Escape) Close();
-                    else if (e.KeyCode == Keys.O && e.Control)
+                    else if (e.KeyCode == Keys.O && e.Control && allowUpdate)
                     {
                         OfflineUpdate();
                     }
@@ -107,7 +113,7 @@ namespace Elvotor.App.WebUpdate
                         this.Release_btn.Visible = true;
                         this.Release_btn.PerformClick();
                     }
-                    else if (e.KeyCode == Keys.U && e.Control && e.Shift)
+                    else if (e.KeyCode == Keys.U && e.Control && e.Shift && allowUpdate)
                     {
                         this.Update_bttn.Visible = true;
                         this.Update_bttn.PerformClick();
@@ -123,6 +129,8 @@ namespace Elvotor.App.WebUpdate
             {
                 string absolutePath = AppDomain.CurrentDomain.BaseDirectory;
                 char driveLetter = absolutePath[0];
+                // Off Windows a local path starts with '/' and has no drive letter.
+                if (Path.DirectorySeparatorChar == '/') return false;
 
                 // it's not a letter, must be a Network drive
                 if (!Char.IsLetter(driveLetter)) return true;
@@ -315,6 +323,7 @@ namespace Elvotor.App.WebUpdate
             this.lastversion.Text = lastest;
 
             bool visible = AllowUpdate;
+            allowUpdate = visible;
 
             if (lastest != current)
             {
@@ -510,7 +519,7 @@ namespace Elvotor.App.WebUpdate
                 bool temp = true;
                 using (var client = new HttpClient())
                 {
-                    client.BaseAddress = new Uri("http://www.elvotor.net");
+                    client.BaseAddress = new Uri(Program.GetSetting("WebApiAddress", "http://www.elvotor.net"));
 
                     string query = String.Format("api/GetCustomerLicenseIsExpired/{0}", keylockID);
                     HttpResponseMessage response = client.GetAsync(query).Result;  // Blocking call! Program will wait here until a response is received or a timeout occurs.
@@ -528,7 +537,7 @@ namespace Elvotor.App.WebUpdate
             bool isAlt = false;
             using (var client = new HttpClient())
             {
-                client.BaseAddress = new Uri("http://www.elvotor.net");
+                client.BaseAddress = new Uri(Program.GetSetting("WebApiAddress", "http://www.elvotor.net"));
 
 
                 string query = String.Format("api/ElvotorWebApi/GetSYS_ALT/{0}", keylockID);
@@ -562,7 +571,7 @@ namespace Elvotor.App.WebUpdate
             string dnsName = string.Empty;
             using (var client = new HttpClient())
             {
-                client.BaseAddress = new Uri("http://www.elvotor.net");
+                client.BaseAddress = new Uri(Program.GetSetting("WebApiAddress", "http://www.elvotor.net"));
 
                 string query = String.Format("api/ElvotorWebApi/GetElvotorDnsName/{0}", keylockID);
                 HttpResponseMessage response = client.GetAsync(query).Result;  // Blocking call! Program will wait here until a response is received or a timeout occurs.
