@@ -11,40 +11,8 @@ namespace Elvotor.App.LicenseService
     {
         public static string Value(Object oj)
         {
-            if (Convert.IsDBNull(oj) || oj == null)
-                return "NULL";
-            else
-                //---------------------------------------------
-                if (oj.GetType() == Type.GetType("System.Int64") ||
-                        oj.GetType() == Type.GetType("System.Int32") ||
-                        oj.GetType() == Type.GetType("System.Int16") ||
-                        oj.GetType() == Type.GetType("System.Double") ||
-                        oj.GetType() == Type.GetType("System.Decimal"))
-                    return oj.ToString();
-                else
-                    //---------------------------------------------
-                    if (oj.GetType() == Type.GetType("System.Char") ||
-                        oj.GetType() == Type.GetType("System.String"))
-                        return "'" + oj.ToString().Trim().Replace(@"'", @"''") + "'";
-                    else
-                        //---------------------------------------------
-                        if (oj.GetType() == Type.GetType("System.DateTime"))
-                            return "'" + String.Format("{0:" + ((System.DateTime)oj).Year.ToString() + ".MM.dd HH:mm:ss}", oj) + "'";
-                        else
-                            //---------------------------------------------
-                            if (oj.GetType() == Type.GetType("System.TimeSpan"))
-                                return "'" + String.Format("{0:c}", oj) + "'";
-                            else //---------------------------------------------
-                                if (oj.GetType() == Type.GetType("System.Boolean"))
-                                {
-                                    if (!oj.Equals(true))
-                                        return "'False'";
-                                    else
-                                        return "'True'";
-                                }
-                                else
-
-                                   return "NULL";
+            // The service writes its literals as Elvotor.Data does (one implementation, Cv.Value).
+            return Elvotor.Data.Cv.Value(oj);
         }
 
 
