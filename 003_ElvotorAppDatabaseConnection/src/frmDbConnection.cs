@@ -217,7 +217,16 @@ namespace Elvotor.App.Database.Connection
         {
             this.Cursor = Cursors.WaitCursor;
             System.Data.Sql.SqlDataSourceEnumerator dseres = System.Data.Sql.SqlDataSourceEnumerator.Instance;
-            DataTable dstable = dseres.GetDataSources();
+            DataTable dstable;
+            try
+            {
+                dstable = dseres.GetDataSources();
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no SQL Server browser enumeration; the list then stays empty and the name is typed.
+                dstable = new DataTable();
+            }
             this.Cursor = Cursors.Default;
 
             cbe_lc_ServerName.Properties.Items.Clear();
@@ -240,6 +249,9 @@ namespace Elvotor.App.Database.Connection
         {
 
             string conn = "Data Source=" + cbe_lc_ServerName.Text + "; Integrated Security=True;";
+            // Mono has no Windows authentication: with a login typed, the list is read with that login.
+            if (te_lc_UserID.Text.Trim() != "")
+                conn = PxDatabaseConnection.GetSQLConnection(cbe_lc_ServerName.Text, "master", te_lc_UserID.Text, te_lc_Password.Text).ConnectionString;
 
             try
             {

@@ -249,7 +249,7 @@ namespace Elvotor.Garmenix.Document
 				// For other languages the grid keeps its default new-row text.
 				View.NewItemRowText = "เพิ่มรายการเอกสารที่วางบิล";
 			}
-			else if (PxResource.Language == PxResource.Languages.English)
+			else if (PxResource.Language == PxResource.Languages.EnglishUS)
 			{
 				View.NewItemRowText = "Add bill items";
 			}
@@ -346,7 +346,7 @@ namespace Elvotor.Garmenix.Document
             // Rights are checked before any state change.
             if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.Edit))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.NoRight);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
             //
@@ -361,7 +361,7 @@ namespace Elvotor.Garmenix.Document
 		{
             if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.Void))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.NoRight);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -410,7 +410,7 @@ namespace Elvotor.Garmenix.Document
 		{
             if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.Delete))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.NoRight);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
             //
@@ -439,7 +439,7 @@ namespace Elvotor.Garmenix.Document
 		{
             if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.ExportToExcel))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.NoRight);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 		}
@@ -448,7 +448,7 @@ namespace Elvotor.Garmenix.Document
 		{
             if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.ExportToExcel))
             {
-                User.PxUser.Alert(User.PxUser.AlertMessage.NoRight);
+                User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
             }
 		}
@@ -699,7 +699,7 @@ namespace Elvotor.Garmenix.Document
 				fDocList.Caption = "เลือกเอกสาร";
 				fDocList.Description = "เลือกรายการเอกสารที่วางบิล จากนั้นคลิกปุ่มตกลง";
 			}
-			else if (PxResource.Language == PxResource.Languages.English)
+			else if (PxResource.Language == PxResource.Languages.EnglishUS)
 			{
 				fDocList.Caption = "Select Documents";
 				fDocList.Description = "Select the availble unbilling documents that you want to create in the bill, and then click OK";

@@ -16,7 +16,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.ADD_DOC))
             {
-                PxUser.Alert(PxUser.AlertMessage.NO_AUTHORITY_TO_DO_THIS);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -102,7 +102,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.EDIT_DOC))
             {
-                PxUser.Alert(PxUser.AlertMessage.NO_AUTHORITY_TO_DO_THIS);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -138,7 +138,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.DELETE_DOC))
             {
-                PxUser.Alert(PxUser.AlertMessage.NO_AUTHORITY_TO_DO_THIS);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -182,7 +182,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.APPLY_DOC))
             {
-                PxUser.Alert(PxUser.AlertMessage.NO_AUTHORITY_TO_DO_THIS);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -331,7 +331,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.VOID_DOC))
             {
-                PxUser.Alert(PxUser.AlertMessage.NO_AUTHORITY_TO_DO_THIS);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -440,7 +440,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.CREATE_FROM_ORDER))
             {
-                PxUser.Alert(PxUser.AlertMessage.NO_AUTHORITY_TO_DO_THIS);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -456,7 +456,7 @@ namespace Elvotor.Garmenix.Document
                 fDocList.Caption = "เลือกใบสั่งขาย";
                 fDocList.Description = "คุณสามารถสร้างรายการในใบสั่งขาย จากรายการที่ได้บันทึกไว้ในใบสั่งขาย โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select a Quotation";
                 fDocList.Description = "You can create your Invoice on the information entered in a Quotaion. Select the document from which you want to create the items in a Invoice, and then click OK";
@@ -500,7 +500,7 @@ namespace Elvotor.Garmenix.Document
                 {
                     s = "ไม่มีรายการใบสั่งขายคงค้างสำหรับลูกค้ารายนี้";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     s = "No available Sale Order that are pending invoice for this Customer";
                 }

@@ -22,7 +22,7 @@ namespace Elvotor.Garmenix.Document
   {
     private void Import()
     {
-      RadioGroupItem[] radioGroupItems = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.csv, PxFile.FileTypes.xls);
+      RadioGroupItem[] radioGroupItems = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.Csv, PxFile.FileTypes.Excel);
 
       Elvotor.Util.frmImportFrom f = new Elvotor.Util.frmImportFrom(Text, radioGroupItems, 0);
 
@@ -45,13 +45,13 @@ namespace Elvotor.Garmenix.Document
 
         PxFile.FileTypes fileType = (PxFile.FileTypes)(int)f.SelectedValue;
 
-        if (fileType == PxFile.FileTypes.csv)
+        if (fileType == PxFile.FileTypes.Csv)
         {
           string path = PxFile.Directories.PersonalFolder + "\\Sample Import Format.csv";
           PxExport.CreateCsvFile(dt, path, true);
           System.Diagnostics.Process.Start("notepad.exe", path);
         }
-        else if (fileType == PxFile.FileTypes.xls)
+        else if (fileType == PxFile.FileTypes.Excel)
         {
           string path = PxFile.Directories.PersonalFolder + "\\Sample Import Format.xls";
           Elvotor.Util.PxExcel ooxls = PxExport.CreateExcelFile(dt, path);
@@ -72,13 +72,13 @@ namespace Elvotor.Garmenix.Document
       // The file type is read again after the dialog closes, since the sample button may have been
       // used with a different selection.
       PxFile.FileTypes fileTypex = (PxFile.FileTypes)(int)f.SelectedValue;
-      if (fileTypex == PxFile.FileTypes.csv)
+      if (fileTypex == PxFile.FileTypes.Csv)
       {
         string file = PxFile.OpenCsvFile(PxFile.Directories.Desktop);
         if (file == null) { return; }
         else { if (!PxImport.ImportCsv.FillDataTable(dataTable, file, true)) { return; } }
       }
-      else if (fileTypex == PxFile.FileTypes.xls)
+      else if (fileTypex == PxFile.FileTypes.Excel)
       {
         string file = PxFile.OpenExcelFile(PxFile.Directories.Desktop);
         if (file == null) { return; }
@@ -186,7 +186,7 @@ namespace Elvotor.Garmenix.Document
     {
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.Create))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
 
@@ -245,7 +245,7 @@ namespace Elvotor.Garmenix.Document
     {
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.Edit))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
 
@@ -278,7 +278,7 @@ namespace Elvotor.Garmenix.Document
      
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.Delete))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
 
@@ -362,19 +362,19 @@ namespace Elvotor.Garmenix.Document
     {
       // Allow Right
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.CreateFromQuote))
-      { PxUser.Alert(PxUser.AlertMessage.NotAllowPermission); return; }
+      { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
       if (!Doc.IsEdit && !Doc.AllowModify) { return; }  // No Edit and Not Allow Modify
 
       // Prepare    
       fDocList = new Elvotor.Base.Document.frmDocList();
 
-      if (PxResource.Language == PxResource.Languages.TH)
+      if (PxResource.Language == PxResource.Languages.Thai)
       {
         fDocList.Caption = "เลือกใบเสนอราคา";
         fDocList.Description = "คุณสามารถสร้างรายการในใบสั่งขาย จากรายการที่ได้บันทึกไว้ในใบเสนอราคา โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
       }
-      else if (PxResource.Language == PxResource.Languages.EN)
+      else if (PxResource.Language == PxResource.Languages.EnglishUS)
       {
         fDocList.Caption = "Select a Quotation";
         fDocList.Description = "You can create your Sale Order Items on the information entered in a Quotation. Select the document from which you want to create the items in a Sale Order, and then click OK";
@@ -389,11 +389,11 @@ namespace Elvotor.Garmenix.Document
       if (dt == null)
       {
         string msg = "";
-        if (PxResource.Language == PxResource.Languages.TH)
+        if (PxResource.Language == PxResource.Languages.Thai)
         {
           msg = "ไม่มีรายการใบเสนอราคาค้างสั่ง";
         }
-        else if (PxResource.Language == PxResource.Languages.EN)
+        else if (PxResource.Language == PxResource.Languages.EnglishUS)
         {
           msg = "No available Quotation that are pending.";
         }
@@ -493,7 +493,7 @@ namespace Elvotor.Garmenix.Document
     {
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.CreateHS))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
 
@@ -542,7 +542,7 @@ namespace Elvotor.Garmenix.Document
     {
       if (!new Elvotor.Base.Document.PxBaseDocAR_HS.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.ReceivePayment))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
       // A user from the Managements group must authorise the payment; -1 means authorisation was
@@ -600,7 +600,7 @@ namespace Elvotor.Garmenix.Document
     {
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.ExportToExcel))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
     }
@@ -609,7 +609,7 @@ namespace Elvotor.Garmenix.Document
     {
       if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.ExportToExcel))
       {
-        PxUser.Alert(PxUser.AlertMessage.NotAllowPermission);
+        PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
       }
     }

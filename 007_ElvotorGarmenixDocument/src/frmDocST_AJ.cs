@@ -327,7 +327,7 @@ namespace Elvotor.Garmenix.Document
 
         void Import()
         {
-            RadioGroupItem[] itemImportFrom = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.CSV, PxFile.FileTypes.Excel);
+            RadioGroupItem[] itemImportFrom = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.Csv, PxFile.FileTypes.Excel);
             frmImportFrom frmImportFrom = new frmImportFrom(this.Text, itemImportFrom);
             frmImportFrom.sbSample.Click += (sender,e) => 
             {
@@ -344,7 +344,7 @@ namespace Elvotor.Garmenix.Document
                 }
 
                 PxFile.FileTypes selectedFileType = (PxFile.FileTypes)(int)frmImportFrom.SelectedValue;
-                if (selectedFileType == PxFile.FileTypes.CSV)
+                if (selectedFileType == PxFile.FileTypes.Csv)
                 {
                     string fileName = PxFile.Directories.PersonalFolder + "\\Sample Import Format.csv";
                     PxExport.CreateCsvFile(sample, fileName, true);
@@ -365,7 +365,7 @@ namespace Elvotor.Garmenix.Document
 
                 DataTable inTable = PxBaseDoc.Data.GetDataTable(sql + " SELECT * FROM @Table ", "IMPORT", true, false);
                 PxFile.FileTypes fileType = (PxFile.FileTypes)(int)frmImportFrom.SelectedValue;
-                if (fileType == PxFile.FileTypes.CSV)
+                if (fileType == PxFile.FileTypes.Csv)
                 {
                     string fileName = PxFile.OpenCsvFile(PxFile.Directories.Desktop);
                     if (fileName == null) return;
@@ -588,7 +588,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
             if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.CopyAndEdit) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             
@@ -635,7 +635,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (new PxBaseDocST_AJ.UserRights().CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Edit) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             
@@ -663,7 +663,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
             if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Delete) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             
@@ -698,7 +698,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
             if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Apply) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -730,7 +730,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
             if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Void) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -759,7 +759,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
             if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Preview) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
 
@@ -768,7 +768,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
             if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Preview) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.UserNoPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
 

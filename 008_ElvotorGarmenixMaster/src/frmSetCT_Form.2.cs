@@ -164,7 +164,7 @@ namespace Elvotor.Garmenix.Master
             {
                 if (!new Customer.UserRights().CurrentUserHasRight(Customer.UserRights.ActionValue.New))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.UserHasNoAccess);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
             }
@@ -208,7 +208,7 @@ namespace Elvotor.Garmenix.Master
                 if (!new pb.Customer.UserRights().
                     CurrentUserHasRight(pb.Customer.UserRights.ActionValue.Edit))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.UserHasNoAccess);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
             }
@@ -472,7 +472,7 @@ namespace Elvotor.Garmenix.Master
                 if (!new Customer.UserRights().
                     CurrentUserHasRight(Customer.UserRights.ActionValue.Delete))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.UserHasNoAccess);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
             }
@@ -693,7 +693,7 @@ namespace Elvotor.Garmenix.Master
                 this.Text += " - " + currentDataRow["TCTName"].ToString() + " -";
 
             titleNameTH = new Customer.TitleName(te_TFullName, CurrentClientType, PxResource.Languages.Thai);
-            titleNameEN = new Customer.TitleName(te_EFullName, CurrentClientType, PxResource.Languages.English);
+            titleNameEN = new Customer.TitleName(te_EFullName, CurrentClientType, PxResource.Languages.EnglishUS);
 
             this.SetClientUI();
 

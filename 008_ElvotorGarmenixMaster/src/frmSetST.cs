@@ -102,8 +102,8 @@ namespace Elvotor.Garmenix.Master
             gridColumn_ST_TSTName.Visible = (PxResource.Language == PxResource.Languages.Thai);
             gridColumn_ST_TFullName.Visible = (PxResource.Language == PxResource.Languages.Thai);
 
-            gridColumn_ST_ESTName.Visible = (PxResource.Language == PxResource.Languages.English);
-            gridColumn_ST_EFullName.Visible = (PxResource.Language == PxResource.Languages.English);
+            gridColumn_ST_ESTName.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
+            gridColumn_ST_EFullName.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
 
             // In XtraGrid, giving a column a VisibleIndex of 0 or more shows it. The guard makes
             // sure only the pair for the current language takes slots 3 and 4, and the other pair
@@ -636,7 +636,7 @@ namespace Elvotor.Garmenix.Master
             {
                 // Without the UpdateRecord right, the user gets an alert and the group dialog
                 // never opens.
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToPerformAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -651,7 +651,7 @@ namespace Elvotor.Garmenix.Master
             TreeListColumn tt2 = frm.TreeList.Columns.Add();
             // Any language other than Thai or English leaves this column without a FieldName.
             if (PxResource.Language == PxResource.Languages.Thai) { tt2.FieldName = "TFullName"; }
-            else if (PxResource.Language == PxResource.Languages.English) { tt2.FieldName = "EFullName"; }
+            else if (PxResource.Language == PxResource.Languages.EnglishUS) { tt2.FieldName = "EFullName"; }
             tt2.VisibleIndex = 1;
             // The selection is read only after the dialog closes with OK. Any other result leaves
             // groups unchanged.
@@ -672,7 +672,7 @@ namespace Elvotor.Garmenix.Master
             {
                 // The same UpdateRecord check applies here, because this button is reached from
                 // inside the open dialog.
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToPerformAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -693,7 +693,7 @@ namespace Elvotor.Garmenix.Master
             // ตรวจสอบสิทธิ์ผู้ใช้ระดับ Action
             if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.UpdateRecord))
             {
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToPerformAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -832,7 +832,7 @@ namespace Elvotor.Garmenix.Master
             }
             else
             {
-                PxUser.Alert(PxUser.AlertMessage.NotHaveRightToPerformAction);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             
         }//ExportToExcel

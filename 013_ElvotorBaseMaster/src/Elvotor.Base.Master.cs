@@ -70,7 +70,7 @@ namespace Elvotor.Base.Master {
             public static void Import() {
                 UserRights ur = new UserRights();
                 if (!ur.CurrentUserHasRight(UserRights.ActionValue.Import)) {
-                    PxUser.Alert(PxUser.AlertMessage.HasNoRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
 
@@ -301,7 +301,7 @@ namespace Elvotor.Base.Master {
             public static Boolean Delete(DataRow[] rows, Boolean showDialog) {
                 UserRights ur = new UserRights();
                 if (!ur.CurrentUserHasRight(UserRights.ActionValue.Delete)) {
-                    PxUser.Alert(PxUser.AlertMessage.HasNoRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return false;
                 }
                 if (showDialog && PxForm.ConfirmDelete() != DialogResult.Yes) { 
@@ -334,7 +334,7 @@ namespace Elvotor.Base.Master {
             public static void MoveToGroup(DataRow[] rows, int newGroupId) {
                 UserRights ur = new UserRights();
                 if (!ur.CurrentUserHasRight(UserRights.ActionValue.Edit)) {
-                    PxUser.Alert(PxUser.AlertMessage.HasNoRight);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 MasterItems.MoveToGroup(rows, TableName, newGroupId);
@@ -448,13 +448,13 @@ namespace Elvotor.Base.Master {
                 col = r.View.Columns.Add();
                 col.FieldName = "ESTName";
                 col.Tag = "%STName";
-                col.Visible = PxResource.Language == PxResource.Languages.English;
+                col.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
                 col.Width = 183;
 
                 col = r.View.Columns.Add();
                 col.FieldName = "EFullName";
                 col.Tag = "%FullName";
-                col.Visible = PxResource.Language == PxResource.Languages.English;
+                col.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
                 col.Width = 150;
 
                 col = r.View.Columns.Add();
@@ -477,7 +477,7 @@ namespace Elvotor.Base.Master {
 
                 if (PxResource.Language == PxResource.Languages.Thai) {
                     r.DisplayMember = "TSTName";
-                } else if (PxResource.Language == PxResource.Languages.English) {
+                } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                     r.DisplayMember = "ESTName";
                 }
                 PxAppearanceLanguage.ChangeGridColumnCaption(r.View.GridControl);

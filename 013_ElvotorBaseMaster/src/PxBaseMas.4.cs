@@ -40,7 +40,7 @@ namespace Elvotor.Base.Master {
 
                 public static void ManageGroupList() {
                     if (!CanManageGroupList) {
-                        PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     frmSetLU f = new frmSetLU(PxBaseMas.LookupTypes.IncomeGroups);
@@ -85,7 +85,7 @@ namespace Elvotor.Base.Master {
 
                 public static DataRow Add() {
                     if (!new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.GroupSetting)) {
-                        PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return null;
                     }
                     // Passes the cached table field to the form, not the Table property, so no
@@ -96,7 +96,7 @@ namespace Elvotor.Base.Master {
 
                 public static bool Edit(DataRow row) {
                     if (!new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.GroupSetting)) {
-                        PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     // Edits go against whatever table the row already belongs to.
@@ -112,7 +112,7 @@ namespace Elvotor.Base.Master {
                 /// </summary>
                 public static bool Delete(DataRow[] rows) {
                     if (!new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.GroupSetting)) {
-                        PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     bool ok = true;
@@ -134,7 +134,7 @@ namespace Elvotor.Base.Master {
                 /// </summary>
                 public static bool Remove(int[] groupIds) {
                     if (!new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.GroupSetting)) {
-                        PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     string sql = "DELETE MAS_LU WHERE Id IN (" + PxConvert.ToStringComma(groupIds) + ")";
@@ -155,7 +155,7 @@ namespace Elvotor.Base.Master {
                     r.ValueMember = "Id";
                     if (PxResource.Language == PxResource.Languages.Thai) {
                         r.DisplayMember = "TFullName";
-                    } else if (PxResource.Language == PxResource.Languages.English) {
+                    } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         r.DisplayMember = "EFullName";
                     }
                     // ForceInitialize runs before Columns.Clear, so any columns it creates are
@@ -217,7 +217,7 @@ namespace Elvotor.Base.Master {
                         c.Width = 300;
                         r.DisplayMember = c.FieldName;
 
-                    } else if (PxResource.Language == PxResource.Languages.English) {
+                    } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         c = r.View.Columns.Add();
                         c.FieldName = "EFullName";
                         c.Visible = true;
@@ -241,7 +241,7 @@ namespace Elvotor.Base.Master {
             /// </summary>
             public static void ShowCodeSetting(Form mdiParent) {
                 if (!CanReadCodeSetting) {
-                    PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 if (FormItems == null) {
@@ -284,7 +284,7 @@ namespace Elvotor.Base.Master {
             /// </summary>
             public static DataRow NewItem(DataRow row, bool adhoc) {
                 if (!new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.Add)) {
-                    PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return null;
                 }
                 Cursor.Current = Cursors.WaitCursor;
@@ -399,7 +399,7 @@ namespace Elvotor.Base.Master {
                 c = r.View.Columns.Add();
                 c.FieldName = "EIEName";
                 c.Tag = "%Description";
-                c.Visible = (PxResource.Language == PxResource.Languages.English);
+                c.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
                 c.Width = 183;
 
                 // Add Barcode
@@ -412,7 +412,7 @@ namespace Elvotor.Base.Master {
                 // Display Name Configure
                 if (PxResource.Language == PxResource.Languages.Thai) {
                     r.DisplayMember = "TIEName";
-                } else if (PxResource.Language == PxResource.Languages.English) {
+                } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                     r.DisplayMember = "EIEName";
                 }
                 // Caption changes run last, after every tagged column exists. Columns added after
@@ -457,7 +457,7 @@ namespace Elvotor.Base.Master {
 
                 public static void ManageGroupList() {
                     if (!CanManageGroupList) {
-                        PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     frmSetLU f = new frmSetLU(PxBaseMas.LookupTypes.ExpenseGroups);
@@ -507,7 +507,7 @@ namespace Elvotor.Base.Master {
             /// </summary>
             public static void ShowCodeSetting(Form mdiParent) {
                 if (!CanReadCodeSetting) {
-                    PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 if (FormItems == null) {
@@ -546,7 +546,7 @@ namespace Elvotor.Base.Master {
             /// </summary>
             public static DataRow NewItem(DataRow row, bool adhoc) {
                 if (!new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.Add)) {
-                    PxUser.Alert(PxUser.AlertMessage.Unauthorized);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return null;
                 }
                 Cursor.Current = Cursors.WaitCursor;
@@ -648,7 +648,7 @@ namespace Elvotor.Base.Master {
                 c = r.View.Columns.Add();
                 c.FieldName = "EIEName";
                 c.Tag = "%Description";
-                c.Visible = (PxResource.Language == PxResource.Languages.English);
+                c.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
                 c.Width = 183;
 
                 // Add Barcode
@@ -661,7 +661,7 @@ namespace Elvotor.Base.Master {
                 // Display Name Configure
                 if (PxResource.Language == PxResource.Languages.Thai) {
                     r.DisplayMember = "TIEName";
-                } else if (PxResource.Language == PxResource.Languages.English) {
+                } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                     r.DisplayMember = "EIEName";
                 }
                 // This runs after all the expense columns are added, for the same reason as in the

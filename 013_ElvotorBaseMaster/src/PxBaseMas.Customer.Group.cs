@@ -46,7 +46,7 @@ namespace Elvotor.Base.Master
                     if (PxResource.Language == PxResource.Languages.Thai) {
                         column.FieldName = "TFullName";
                     }
-                    else if (PxResource.Language == PxResource.Languages.English) {
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         column.FieldName = "EFullName";
                     }
                     column.VisibleIndex = 1;
@@ -73,11 +73,11 @@ namespace Elvotor.Base.Master
                 /// </summary>
                 public static void ManageGroupList() {
                     if (PxShare.IsPOSApplication) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     else if (!CanManageGroupList) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     
@@ -117,13 +117,13 @@ namespace Elvotor.Base.Master
                     // group-setting right. Add is stricter than Edit, Delete and Remove, which
                     // block only POS.
                     if (PxShare.IsPOSApplication || PxShare.IsFrontApplication) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return null;
                     }
                     UserRights right = new UserRights();
                     if (!right.CurrentUserHasRight(UserRights.ActionValue.GroupSetting))
                     {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return null;
                     }
 
@@ -134,12 +134,12 @@ namespace Elvotor.Base.Master
                 }
                 public static bool Edit(DataRow row) {
                     if (PxShare.IsPOSApplication) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     else if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.GroupSetting))
                     {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     
@@ -152,12 +152,12 @@ namespace Elvotor.Base.Master
                 /// </summary>
                 public static bool Delete(DataRow[] rows) {
                     if (PxShare.IsPOSApplication) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     else if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.GroupSetting))
                     {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                
@@ -181,12 +181,12 @@ namespace Elvotor.Base.Master
                 /// </summary>
                 public static bool Remove(int[] groupIds) {
                     if (PxShare.IsPOSApplication) {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     else if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.GroupSetting))
                     {
-                        PxUser.Alert(PxUser.AlertMessage.DoHaveAuthority);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
                     
@@ -208,7 +208,7 @@ namespace Elvotor.Base.Master
                     if (PxResource.Language == PxResource.Languages.Thai) {
                         r.DisplayMember = "TFullName";
                     }
-                    else if (PxResource.Language == PxResource.Languages.English) {
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         r.DisplayMember = "EFullName";
                     }
                     // ForceInitialize comes before the column reset so the lookup's own default
@@ -249,7 +249,7 @@ namespace Elvotor.Base.Master
                         column.Width = 300;
                         r.DisplayMember = column.FieldName;
                     }
-                    else if (PxResource.Language == PxResource.Languages.English) {
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         column = r.View.Columns.Add();
                         column.FieldName = "EFullName";
                         column.Visible = true;
