@@ -368,25 +368,24 @@ namespace Elvotor.Stubs.SqlServer
             switch (spec.InsertSource)
             {
                 case ValuesInsertSource vs:
-                    if (vs.IsDefaultValues) { count = this.Exec("INSERT INTO " + Translator.Quote(table) + " DEFAULT VALUES"); break; }
+                    if (vs.IsDefaultValues) { count = this.WithTriggers(table, TriggerActionType.Insert, () => this.Exec("INSERT INTO " + Translator.Quote(table) + " DEFAULT VALUES")); break; }
                     {
-                        var rows = vs.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select((v, i) => this.InsertValue(v, i < cols.Count ? meta.Find(cols[i]) : null, tr))) + ")");
-                        count = this.Exec(head + "VALUES " + string.Join(", ", rows), tr.Parameters);
+                        var rows = vs.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select((v, i) => this.InsertValue(v, i < cols.Count ? meta.Find(cols[i]) : null, tr))) + ")").ToList();
+                        count = this.WithTriggers(table, TriggerActionType.Insert, () => this.Exec(head + "VALUES " + string.Join(", ", rows), tr.Parameters));
                     }
                     break;
                 case SelectInsertSource ss:
                     {
                         string q = tr.Emit(ss.Select);
                         if (ss.Select is QuerySpecification qs0 && qs0.FromClause == null && qs0.TopRowFilter == null) q = "SELECT * FROM (" + q + ")";
-                        count = this.Exec(head + q, tr.Parameters);
+                        count = this.WithTriggers(table, TriggerActionType.Insert, () => this.Exec(head + q, tr.Parameters));
                     }
                     break;
                 case ExecuteInsertSource es:
                     {
                         var rows = new List<object[]>();
                         this.ExecuteProc(es.Execute, f, rows);
-                        this.InsertRows(table, cols, rows.Select(r => r.Take(cols.Count).ToArray()).ToList());
-                        count = rows.Count;
+                        count = this.WithTriggers(table, TriggerActionType.Insert, () => { this.InsertRows(table, cols, rows.Select(r => r.Take(cols.Count).ToArray()).ToList()); return rows.Count; });
                     }
                     break;
                 default:
@@ -453,14 +452,14 @@ namespace Elvotor.Stubs.SqlServer
             string where = spec.WhereClause != null ? " " + tr.Emit(spec.WhereClause) : "";
             if (spec.FromClause == null)
             {
-                count = this.Exec(cte + "UPDATE " + Translator.Quote(table) + " SET " + string.Join(", ", sets.Select(s => Translator.Quote(s.col) + " = " + s.expr)) + where, tr.Parameters);
+                count = this.WithTriggers(table, TriggerActionType.Update, () => this.Exec(cte + "UPDATE " + Translator.Quote(table) + " SET " + string.Join(", ", sets.Select(s => Translator.Quote(s.col) + " = " + s.expr)) + where, tr.Parameters));
             }
             else
             {
                 string from = tr.Emit(spec.FromClause);
                 string inner = "SELECT " + Translator.Quote(rowidOf) + ".rowid AS __rid" + string.Concat(sets.Select((s, i) => ", " + s.expr + " AS __v" + i)) + " " + from + where;
-                count = this.Exec(cte + "UPDATE " + Translator.Quote(table) + " AS __t SET " + string.Join(", ", sets.Select((s, i) => Translator.Quote(s.col) + " = __s.__v" + i))
-                    + " FROM (" + inner + ") AS __s WHERE __t.rowid = __s.__rid", tr.Parameters);
+                count = this.WithTriggers(table, TriggerActionType.Update, () => this.Exec(cte + "UPDATE " + Translator.Quote(table) + " AS __t SET " + string.Join(", ", sets.Select((s, i) => Translator.Quote(s.col) + " = __s.__v" + i))
+                    + " FROM (" + inner + ") AS __s WHERE __t.rowid = __s.__rid", tr.Parameters));
             }
             f.RowCount = count;
             this.Out.Done(this, f, 0xC5, count);
@@ -481,12 +480,13 @@ namespace Elvotor.Stubs.SqlServer
                 var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase));
                 string table = match.table ?? targetName;
                 string alias = match.alias ?? targetName;
-                count = this.Exec(cte + "DELETE FROM " + Translator.Quote(table) + " WHERE rowid IN (SELECT " + Translator.Quote(alias) + ".rowid " + tr.Emit(spec.FromClause) + where + ")", tr.Parameters);
+                string sql = cte + "DELETE FROM " + Translator.Quote(table) + " WHERE rowid IN (SELECT " + Translator.Quote(alias) + ".rowid " + tr.Emit(spec.FromClause) + where + ")";
+                count = this.WithTriggers(table, TriggerActionType.Delete, () => this.Exec(sql, tr.Parameters));
             }
             else
             {
                 string table = this.TargetTable(spec.Target, f, out TableMeta meta);
-                count = this.Exec(cte + "DELETE FROM " + Translator.Quote(table) + where, tr.Parameters);
+                count = this.WithTriggers(table, TriggerActionType.Delete, () => this.Exec(cte + "DELETE FROM " + Translator.Quote(table) + where, tr.Parameters));
             }
             f.RowCount = count;
             this.Out.Done(this, f, 0xC4, count);

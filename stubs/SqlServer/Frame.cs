@@ -26,6 +26,8 @@ namespace Elvotor.Stubs.SqlServer
         public SqlError CaughtError;
         public int ErrorNumber;
         public object ReturnValue;
+        /// <summary>In a trigger: the temp tables standing for inserted and deleted.</summary>
+        public string Inserted, Deleted;
 
         public Variable Get(string name)
         {

@@ -289,6 +289,8 @@ namespace Elvotor.Stubs.SqlServer
         public string TableName(SchemaObjectName so)
         {
             string name = so.BaseIdentifier.Value;
+            if (so.SchemaIdentifier == null && this.frame.Inserted != null && name.Equals("inserted", StringComparison.OrdinalIgnoreCase)) return Quote(this.frame.Inserted);
+            if (so.SchemaIdentifier == null && this.frame.Deleted != null && name.Equals("deleted", StringComparison.OrdinalIgnoreCase)) return Quote(this.frame.Deleted);
             if (so.SchemaIdentifier != null && so.SchemaIdentifier.Value.Equals("sys", StringComparison.OrdinalIgnoreCase))
                 return this.engine.SystemView(name);
             if (so.SchemaIdentifier != null && so.SchemaIdentifier.Value.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase))
@@ -302,7 +304,7 @@ namespace Elvotor.Stubs.SqlServer
         {
             string s = this.TableName(nt.SchemaObject);
             if (nt.Alias != null) s += " AS " + Quote(nt.Alias.Value);
-            else if (s.StartsWith("(")) s += " AS " + Quote(nt.SchemaObject.BaseIdentifier.Value);
+            else if (s.StartsWith("(") || !s.Equals(Quote(nt.SchemaObject.BaseIdentifier.Value), StringComparison.OrdinalIgnoreCase)) s += " AS " + Quote(nt.SchemaObject.BaseIdentifier.Value);
             return s;
         }
 
