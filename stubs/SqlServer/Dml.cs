@@ -257,7 +257,10 @@ namespace Elvotor.Stubs.SqlServer
                 case "GETDATE": case "GETUTCDATE": case "SYSDATETIME": case "SYSUTCDATETIME": case "EOMONTH": case "DATEFROMPARTS":
                     return SqlType.Parse(fc.FunctionName.Value.ToUpperInvariant() == "EOMONTH" || fc.FunctionName.Value.ToUpperInvariant() == "DATEFROMPARTS" ? "date" : "datetime");
                 case "DATEADD":
-                    return (fc.Parameters.Count > 2 ? this.StaticType(fc.Parameters[2], f, spec) : null) ?? SqlType.Parse("datetime");
+                    {
+                        var t = fc.Parameters.Count > 2 ? this.StaticType(fc.Parameters[2], f, spec) : null;
+                        return t != null && t.IsDate ? t : SqlType.Parse("datetime");
+                    }
                 case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "LEN": case "CHARINDEX": case "PATINDEX":
                 case "DATALENGTH": case "OBJECT_ID": case "ISNUMERIC": case "ISDATE": case "SIGN": case "UNICODE": case "ASCII": case "ERROR_NUMBER":
                 case "ERROR_SEVERITY": case "ERROR_STATE": case "ERROR_LINE": case "DB_ID": case "XACT_STATE":
@@ -315,6 +318,9 @@ namespace Elvotor.Stubs.SqlServer
             {
                 case NamedTableReference nt:
                     tables.Add((nt.Alias?.Value ?? nt.SchemaObject.BaseIdentifier.Value, nt.SchemaObject.BaseIdentifier.Value));
+                    break;
+                case VariableTableReference vt:
+                    tables.Add((vt.Alias?.Value ?? vt.Variable.Name, vt.Variable.Name));
                     break;
                 case JoinTableReference jt:
                     CollectTables(jt.FirstTableReference, tables);
@@ -413,18 +419,30 @@ namespace Elvotor.Stubs.SqlServer
             var tr = new Translator(this, f);
             string cte = upd.WithCtesAndXmlNamespaces != null ? tr.Emit(upd.WithCtesAndXmlNamespaces) + " " : "";
             string targetName = spec.Target is NamedTableReference nt ? nt.SchemaObject.BaseIdentifier.Value : null;
-            string table;
-            TableMeta meta;
+            string table = null;
+            TableMeta meta = null;
             string rowidOf = null;
-            if (spec.FromClause != null && targetName != null)
+            string addToFrom = null;
+            if (spec.FromClause != null)
             {
-                // The target may be an alias of a table in FROM.
+                // The target is an alias of a table in FROM, or a table named there, or else joins it.
+                string key = targetName ?? (spec.Target as VariableTableReference)?.Variable.Name;
                 var tables = new List<(string alias, string table)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase));
-                table = match.table ?? targetName;
-                rowidOf = match.alias ?? targetName;
-                meta = this.MetaSafe(table);
+                var match = tables.FirstOrDefault(t => t.alias.Equals(key, StringComparison.OrdinalIgnoreCase));
+                if (match.alias == null) match = tables.FirstOrDefault(t => t.table.Equals(key, StringComparison.OrdinalIgnoreCase));
+                if (match.alias != null)
+                {
+                    rowidOf = match.alias;
+                    table = match.table.StartsWith("@") ? f.Get(match.table)?.TableName : match.table;
+                    meta = this.MetaSafe(table);
+                }
+                else
+                {
+                    table = this.TargetTable(spec.Target, f, out meta);
+                    rowidOf = table;
+                    addToFrom = Translator.Quote(table);
+                }
             }
             else table = this.TargetTable(spec.Target, f, out meta);
             var sets = new List<(string col, string expr)>();
@@ -456,7 +474,7 @@ namespace Elvotor.Stubs.SqlServer
             }
             else
             {
-                string from = tr.Emit(spec.FromClause);
+                string from = tr.Emit(spec.FromClause) + (addToFrom != null ? ", " + addToFrom : "");
                 string inner = "SELECT " + Translator.Quote(rowidOf) + ".rowid AS __rid" + string.Concat(sets.Select((s, i) => ", " + s.expr + " AS __v" + i)) + " " + from + where;
                 count = this.WithTriggers(table, TriggerActionType.Update, () => this.Exec(cte + "UPDATE " + Translator.Quote(table) + " AS __t SET " + string.Join(", ", sets.Select((s, i) => Translator.Quote(s.col) + " = __s.__v" + i))
                     + " FROM (" + inner + ") AS __s WHERE __t.rowid = __s.__rid", tr.Parameters));
@@ -473,14 +491,17 @@ namespace Elvotor.Stubs.SqlServer
             string targetName = spec.Target is NamedTableReference nt ? nt.SchemaObject.BaseIdentifier.Value : null;
             string where = spec.WhereClause != null ? " " + tr.Emit(spec.WhereClause) : "";
             int count;
-            if (spec.FromClause != null && targetName != null)
+            if (spec.FromClause != null)
             {
+                string key = targetName ?? (spec.Target as VariableTableReference)?.Variable.Name;
                 var tables = new List<(string alias, string table)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase));
-                string table = match.table ?? targetName;
-                string alias = match.alias ?? targetName;
-                string sql = cte + "DELETE FROM " + Translator.Quote(table) + " WHERE rowid IN (SELECT " + Translator.Quote(alias) + ".rowid " + tr.Emit(spec.FromClause) + where + ")";
+                var match = tables.FirstOrDefault(t => t.alias.Equals(key, StringComparison.OrdinalIgnoreCase));
+                if (match.alias == null) match = tables.FirstOrDefault(t => t.table.Equals(key, StringComparison.OrdinalIgnoreCase));
+                string table = match.table ?? this.TargetTable(spec.Target, f, out TableMeta _);
+                if (table.StartsWith("@")) table = f.Get(table)?.TableName;
+                string alias = match.alias ?? table;
+                string sql = cte + "DELETE FROM " + Translator.Quote(table) + " WHERE rowid IN (SELECT " + Translator.Quote(alias) + ".rowid " + tr.Emit(spec.FromClause) + (match.alias == null ? ", " + Translator.Quote(table) : "") + where + ")";
                 count = this.WithTriggers(table, TriggerActionType.Delete, () => this.Exec(sql, tr.Parameters));
             }
             else

@@ -307,23 +307,30 @@ namespace Elvotor.Stubs.SqlServer
 
         #region SQLite helpers
 
+        public static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1";
+        public string LastSql;
+
         public int Exec(string sql, List<SqliteParameter> ps = null)
         {
+            this.LastSql = sql;
             using (var cmd = this.Conn.CreateCommand())
             {
                 cmd.CommandText = sql;
                 if (ps != null) foreach (var p in ps) cmd.Parameters.Add(p);
-                return cmd.ExecuteNonQuery();
+                try { return cmd.ExecuteNonQuery(); }
+                catch (SqliteException ex) when (Trace) { Console.Error.WriteLine("sqlite: " + ex.Message + "\n  in: " + sql); throw; }
             }
         }
 
         public object Scalar(string sql, List<SqliteParameter> ps = null)
         {
+            this.LastSql = sql;
             using (var cmd = this.Conn.CreateCommand())
             {
                 cmd.CommandText = sql;
                 if (ps != null) foreach (var p in ps) cmd.Parameters.Add(p);
-                return cmd.ExecuteScalar();
+                try { return cmd.ExecuteScalar(); }
+                catch (SqliteException ex) when (Trace) { Console.Error.WriteLine("sqlite: " + ex.Message + "\n  in: " + sql); throw; }
             }
         }
 
@@ -333,11 +340,15 @@ namespace Elvotor.Stubs.SqlServer
         public List<ResultColumn> Query(string sql, List<SqliteParameter> ps, Dictionary<string, SqlType> hints, out List<object[]> rows)
         {
             rows = new List<object[]>();
+            this.LastSql = sql;
             using (var cmd = this.Conn.CreateCommand())
             {
                 cmd.CommandText = sql;
                 if (ps != null) foreach (var p in ps) cmd.Parameters.Add(p);
-                using (var r = cmd.ExecuteReader())
+                SqliteDataReader reader;
+                try { reader = cmd.ExecuteReader(); }
+                catch (SqliteException ex) when (Trace) { Console.Error.WriteLine("sqlite: " + ex.Message + "\n  in: " + sql); throw; }
+                using (var r = reader)
                 {
                     var cols = new List<ResultColumn>();
                     DataTable schema = null;

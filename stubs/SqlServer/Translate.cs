@@ -181,6 +181,8 @@ namespace Elvotor.Stubs.SqlServer
                     return this.Column(cr);
                 case QuerySpecification qs:
                     return this.Query(qs);
+                case QueryParenthesisExpression qp when qp.OrderByClause == null && qp.OffsetClause == null:
+                    return "SELECT * FROM (" + this.Emit(qp.QueryExpression) + ")";
                 case SelectScalarExpression sse:
                     {
                         string expr = this.Emit(sse.Expression);
@@ -378,8 +380,8 @@ namespace Elvotor.Stubs.SqlServer
             for (int i = 0; i < fc.Parameters.Count; i++)
             {
                 var p = fc.Parameters[i];
-                if (i == 0 && (DateParts.Contains(upper)) && p is ColumnReferenceExpression dp)
-                    args.Add("'" + dp.MultiPartIdentifier.Identifiers.Last().Value + "'");
+                if (i == 0 && DateParts.Contains(upper) && p.FirstTokenIndex == p.LastTokenIndex)
+                    args.Add("'" + Unquote(p.ScriptTokenStream[p.FirstTokenIndex].Text).Replace("'", "") + "'");
                 else
                     args.Add(this.Emit(p));
             }
