@@ -457,6 +457,12 @@ namespace Elvotor.Stubs.SqlServer
                         var parts = this.DatabaseNames().Select((n, i) => "SELECT '" + n.Replace("'", "''") + "' AS name, " + (i + 1) + " AS database_id, " + (i + 1) + " AS dbid, '2020-01-01 00:00:00.000' AS create_date, '2020-01-01 00:00:00.000' AS crdate, 0 AS is_broker_enabled, 0 AS state, 'ONLINE' AS state_desc, 150 AS compatibility_level, '" + this.FileOf(n).Replace("'", "''") + "' AS filename");
                         return "(" + string.Join(" UNION ALL ", parts) + ")";
                     }
+                case "master_files":
+                    {
+                        var parts = this.DatabaseNames().Select((n, i) => "SELECT " + (i + 1) + " AS database_id, 1 AS file_id, 0 AS type, 'ROWS' AS type_desc, '" + n.Replace("'", "''") + "' AS name, '" + Path.GetFullPath(this.FileOf(n)).Replace("'", "''") + "' AS physical_name, 0 AS state, 'ONLINE' AS state_desc UNION ALL SELECT "
+                            + (i + 1) + ", 2, 1, 'LOG', '" + n.Replace("'", "''") + "_log', '" + Path.GetFullPath(this.FileOf(n)).Replace("'", "''") + "-wal', 0, 'ONLINE'");
+                        return "(" + string.Join(" UNION ALL ", parts) + ")";
+                    }
                 case "database_files":
                     return "(SELECT 1 AS file_id, 0 AS type, '" + this.Database.Replace("'", "''") + "' AS name, '" + Path.GetFullPath(this.FileOf(this.Database)).Replace("'", "''") + "' AS physical_name UNION ALL SELECT 2, 1, '"
                         + this.Database.Replace("'", "''") + "_log', '" + Path.GetFullPath(this.FileOf(this.Database)).Replace("'", "''") + "-wal')";
