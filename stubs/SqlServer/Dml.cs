@@ -119,7 +119,7 @@ namespace Elvotor.Stubs.SqlServer
             switch (e)
             {
                 case null: return null;
-                case ColumnReferenceExpression cr: return this.ColumnType(cr, spec);
+                case ColumnReferenceExpression cr: return this.ColumnType(cr, spec, f);
                 case CastCall cc: return this.TypeOf(cc.DataType);
                 case ConvertCall cv: return this.TypeOf(cv.DataType);
                 case TryCastCall tc: return this.TypeOf(tc.DataType);
@@ -161,8 +161,7 @@ namespace Elvotor.Stubs.SqlServer
                     {
                         var a = this.StaticType(be.FirstExpression, f, spec);
                         var b = this.StaticType(be.SecondExpression, f, spec);
-                        if (a == null) return b != null && b.IsNumeric ? null : b;
-                        if (b == null) return a.IsNumeric ? null : a;
+                        if (a == null || b == null) return null;
                         if (a.IsString && b.IsString) return SqlType.Parse((a.IsUnicode || b.IsUnicode ? "nvarchar(" : "varchar(") + (a.IsMax || b.IsMax || a.Length + b.Length > 8000 ? "max" : (a.Length + b.Length).ToString()) + ")");
                         return Precedence(a) >= Precedence(b) ? Widen(a, b) : Widen(b, a);
                     }
@@ -289,7 +288,7 @@ namespace Elvotor.Stubs.SqlServer
         }
 
         /// <summary>The type of a column reference, looked up in the tables of the query's FROM clause.</summary>
-        private SqlType ColumnType(ColumnReferenceExpression cr, QuerySpecification spec)
+        private SqlType ColumnType(ColumnReferenceExpression cr, QuerySpecification spec, Frame f)
         {
             if (cr.ColumnType != Microsoft.SqlServer.TransactSql.ScriptDom.ColumnType.Regular || cr.MultiPartIdentifier == null) return null;
             var ids = cr.MultiPartIdentifier.Identifiers;
@@ -301,7 +300,8 @@ namespace Elvotor.Stubs.SqlServer
             foreach (var (alias, table) in tables)
             {
                 if (qualifier != null && !qualifier.Equals(alias, StringComparison.OrdinalIgnoreCase)) continue;
-                var cm = this.MetaSafe(table)?.Find(col);
+                string t = table.StartsWith("@") ? f?.Get(table)?.TableName : table;
+                var cm = this.MetaSafe(t)?.Find(col);
                 if (cm != null) return cm.Type;
             }
             return null;

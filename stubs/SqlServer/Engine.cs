@@ -399,7 +399,32 @@ namespace Elvotor.Stubs.SqlServer
                         for (int i = 0; i < cols.Count; i++) row[i] = Values.FromStorage(vals[i], cols[i].Type);
                         rows.Add(row);
                     }
+                    for (int i = 0; i < cols.Count; i++)
+                    {
+                        // A text longer than the declared length (expressions) widens the column.
+                        var t = cols[i].Type;
+                        if (!t.IsString || t.IsMax) continue;
+                        int max = 0;
+                        foreach (var row in rows) if (row[i] is string s && s.Length > max) max = s.Length;
+                        if (max > t.Length) cols[i].Type = SqlType.Parse(t.Name.StartsWith("n") ? "nvarchar(" + (max > 4000 ? "max" : "4000") + ")" : "varchar(" + (max > 4000 ? "max" : "4000") + ")");
+                    }
                     return cols;
+                }
+            }
+        }
+
+        /// <summary>The column names a query gives (it is prepared, not run).</summary>
+        public List<string> ColumnsOf(string sql, List<SqliteParameter> ps)
+        {
+            using (var cmd = this.Conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                foreach (var p in ps) cmd.Parameters.Add(new SqliteParameter(p.ParameterName, p.Value));
+                using (var r = cmd.ExecuteReader())
+                {
+                    var names = new List<string>();
+                    for (int i = 0; i < r.FieldCount; i++) names.Add(r.GetName(i));
+                    return names;
                 }
             }
         }

@@ -96,6 +96,7 @@ namespace Elvotor.Stubs.SqlServer
                 if (a[0] is long l) return l.ToString(fmt, CultureInfo.InvariantCulture);
                 return Values.ToDecimal(a[0]).ToString(fmt, CultureInfo.InvariantCulture);
             });
+            F(c, "t_xmltext", a => N(a[0]) ? null : T(a[0]).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;"));
             F(c, "t_quotename", a => N(a[0]) ? null : "[" + T(a[0]).Replace("]", "]]") + "]");
             F(c, "t_replace", a => N(a[0]) || N(a[1]) || N(a[2]) ? null : T(a[1]).Length == 0 ? T(a[0]) : Regex.Replace(T(a[0]), Regex.Escape(T(a[1])), T(a[2]).Replace("$", "$$"), RegexOptions.IgnoreCase));
             F(c, "t_upper", a => N(a[0]) ? null : T(a[0]).ToUpperInvariant());

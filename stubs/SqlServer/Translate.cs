@@ -172,6 +172,8 @@ namespace Elvotor.Stubs.SqlServer
                         if (variable?.TableName == null) throw new SqlError(1087, 15, "Must declare the table variable \"" + vt.Variable.Name + "\".") { AbortBatch = true };
                         return Quote(variable.TableName) + (vt.Alias != null ? " AS " + Quote(vt.Alias.Value) : "");
                     }
+                case PivotedTableReference pv:
+                    return this.Pivot(pv);
                 case SchemaObjectFunctionTableReference tvf:
                     {
                         string table = this.engine.MaterializeTableFunction(tvf, this.frame, this);
@@ -310,6 +312,31 @@ namespace Elvotor.Stubs.SqlServer
             return s;
         }
 
+        /// <summary>PIVOT: one aggregate of CASE per listed value, grouped by the other columns of the source.</summary>
+        private string Pivot(PivotedTableReference pv)
+        {
+            string source = this.Emit(pv.TableReference);
+            var columns = this.engine.ColumnsOf("SELECT * FROM " + source + " LIMIT 0", this.Parameters);
+            string pivot = pv.PivotColumn.MultiPartIdentifier.Identifiers.Last().Value;
+            var values = pv.ValueColumns.Select(v => v.MultiPartIdentifier.Identifiers.Last().Value).ToList();
+            var groups = columns.Where(c => !c.Equals(pivot, StringComparison.OrdinalIgnoreCase) && !values.Any(v => v.Equals(c, StringComparison.OrdinalIgnoreCase))).ToList();
+            string agg = pv.AggregateFunctionIdentifier.Identifiers.Last().Value;
+            var sb = new StringBuilder("(SELECT ");
+            sb.Append(string.Join(", ", groups.Select(Quote)));
+            foreach (var inCol in pv.InColumns)
+            {
+                string v = inCol.Value;
+                string literal = double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out _) ? v : "'" + v.Replace("'", "''") + "'";
+                if (sb.Length > 8) sb.Append(", ");
+                sb.Append(agg).Append("(CASE WHEN ").Append(Quote(pivot)).Append(" = ").Append(literal).Append(" THEN ").Append(Quote(values[0])).Append(" END) AS ").Append(Quote(v));
+            }
+            sb.Append(" FROM ").Append(source);
+            if (groups.Count > 0) sb.Append(" GROUP BY ").Append(string.Join(", ", groups.Select(Quote)));
+            sb.Append(')');
+            if (pv.Alias != null) sb.Append(" AS ").Append(Quote(pv.Alias.Value));
+            return sb.ToString();
+        }
+
         private string Column(ColumnReferenceExpression cr)
         {
             switch (cr.ColumnType)
@@ -331,6 +358,18 @@ namespace Elvotor.Stubs.SqlServer
 
         private string Query(QuerySpecification qs)
         {
+            if (qs.ForClause is XmlForClause xml && xml.Options.Any(o => o.OptionKind == XmlForClauseOptions.Path)
+                && qs.SelectElements.Count >= 1 && qs.SelectElements.All(e => e is SelectScalarExpression se && se.ColumnName == null))
+            {
+                // FOR XML PATH(''): the values of the rows joined into one text (XML-escaped).
+                string parts = string.Join(" || ", qs.SelectElements.Cast<SelectScalarExpression>().Select(e => "IFNULL(t_xmltext(" + this.Emit(e.Expression) + "), '')"));
+                string inner = "SELECT " + (qs.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + parts + " AS __x"
+                    + (qs.FromClause != null ? " " + this.Emit(qs.FromClause) : "") + (qs.WhereClause != null ? " " + this.Emit(qs.WhereClause) : "")
+                    + (qs.GroupByClause != null ? " " + this.Emit(qs.GroupByClause) : "") + (qs.HavingClause != null ? " " + this.Emit(qs.HavingClause) : "")
+                    + (qs.OrderByClause != null ? " " + this.Emit(qs.OrderByClause) : "")
+                    + (qs.TopRowFilter != null ? " LIMIT " + this.Emit(qs.TopRowFilter.Expression) : "");
+                return "SELECT group_concat(__x, '') FROM (" + inner + ")";
+            }
             var skip = new List<TSqlFragment>();
             if (qs.TopRowFilter != null) skip.Add(qs.TopRowFilter);
             if (qs.OffsetClause != null) skip.Add(qs.OffsetClause);

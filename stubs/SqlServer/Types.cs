@@ -268,6 +268,7 @@ namespace Elvotor.Stubs.SqlServer
         public static object FromStorage(object v, SqlType t)
         {
             if (IsNull(v)) return null;
+            if (t.IsString) return ToText(v);
             try
             {
                 return Coerce(v, t);
