@@ -259,7 +259,8 @@ namespace Elvotor.Stubs.SqlServer
                 case BooleanComparisonType.NotGreaterThan: op = "<="; break;
                 default: op = "="; break;
             }
-            return this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression);
+            // Text compares ignore case as under SQL Server's default collation (no effect on numbers).
+            return this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression) + " COLLATE NOCASE";
         }
 
         private static readonly Regex DateLiteral = new Regex(@"^\s*(\d{4}-\d{1,2}-\d{1,2}|\d{8}|\d{4}/\d{1,2}/\d{1,2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?)?\s*$");
