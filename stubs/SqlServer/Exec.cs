@@ -228,6 +228,14 @@ namespace Elvotor.Stubs.SqlServer
                     if ((pset.Options & SetOptions.FmtOnly) != 0) this.FmtOnly = pset.IsOn;
                     if ((pset.Options & SetOptions.NoBrowsetable) != 0) this.Browse = pset.IsOn;
                     return;
+                case WaitForStatement wf:
+                    if (wf.WaitForOption == WaitForOption.Delay && wf.Statement == null)
+                    {
+                        var d = Values.ToDateTime("1900-01-01 " + Values.ToText(this.Eval(wf.Parameter, f)));
+                        System.Threading.Thread.Sleep((int)Math.Min(600000, (d - new DateTime(1900, 1, 1)).TotalMilliseconds));
+                        return;
+                    }
+                    throw new SqlError(40000, 16, "WAITFOR of this kind is not supported by this server (no Service Broker).");
                 case SetIdentityInsertStatement _:
                 case SetTransactionIsolationLevelStatement _:
                 case SetCommandStatement _:
@@ -236,7 +244,6 @@ namespace Elvotor.Stubs.SqlServer
                 case SetTextSizeStatement _:
                 case SetErrorLevelStatement _:
                 case LabelStatement _:
-                case WaitForStatement _:
                 case AlterDatabaseStatement _:
                 case CheckpointStatement _:
                 case DbccStatement _:

@@ -110,7 +110,7 @@ namespace Elvotor.Stubs.SqlServer
             // ALL_HEADERS (TDS 7.2+): a total length including itself.
             if (this.Data.Length - this.Pos < 4) return;
             int total = BitConverter.ToInt32(this.Data, this.Pos);
-            if (total >= 4 && total <= this.Data.Length - this.Pos && total < 1000) this.Pos += total;
+            if (total >= 4 && total <= this.Data.Length - this.Pos) this.Pos += total;
         }
 
         /// <summary>Reads a TYPE_INFO as the client sends it with RPC parameters.</summary>
