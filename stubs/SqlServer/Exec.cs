@@ -305,8 +305,7 @@ namespace Elvotor.Stubs.SqlServer
                 case FetchCursorStatement fc: this.FetchCursor(fc, f); return;
                 case CloseCursorStatement _: return;
                 case DeallocateCursorStatement dac: this.cursors.Remove(dac.Cursor.Name.Value); return;
-                case MergeStatement _:
-                    throw new SqlError(40000, 16, "MERGE is not supported by this server.");
+                case MergeStatement ms: this.Merge(ms, f); return;
             }
             throw new SqlError(40000, 16, "The statement " + s.GetType().Name + " is not supported by this server.");
         }
