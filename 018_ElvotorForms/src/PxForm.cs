@@ -26,7 +26,16 @@ namespace Elvotor.Forms
     /// </summary>
     public static class PxForm
     {
-        public enum ShowStyle { Show, ShowDialog }
+        /// <summary>
+        /// Normal, OpenNewOrActive and NotInit show the form like Show, Dialog like ShowDialog;
+        /// DockInsideMdiChild and FillContainer show it maximized (inside the MDI parent when one
+        /// is given).
+        /// </summary>
+        public enum ShowStyle
+        {
+            Show, ShowDialog, DockInsideMdiChild, FillContainer,
+            Normal = Show, Dialog = ShowDialog, OpenNewOrActive = Show, NotInit = Show
+        }
 
         /// <summary>
         /// Only assemblies already loaded into the current AppDomain are searched, so a type in an
@@ -669,6 +678,21 @@ namespace Elvotor.Forms
             }
         }
 
+        public static void ShowForm(Type t)
+        {
+            ShowForm(t, null, null, ShowStyle.Show);
+        }
+
+        public static void ShowForm(Type t, Form mdiParent)
+        {
+            ShowForm(t, null, mdiParent, ShowStyle.Show);
+        }
+
+        public static void ShowForm(Type t, object[] args, Form mdiParent)
+        {
+            ShowForm(t, args, mdiParent, ShowStyle.Show);
+        }
+
         public static void ShowForm(Type t, Form mdiParent, ShowStyle showStyle)
         {
             ShowForm(t, null, mdiParent, showStyle);
@@ -698,13 +722,18 @@ namespace Elvotor.Forms
                 form = (Form)Activator.CreateInstance(t,args);
             }
 
-            if (showStyle.Equals(ShowStyle.Show))
+            if (showStyle.Equals(ShowStyle.Show) || showStyle.Equals(ShowStyle.DockInsideMdiChild) ||
+                showStyle.Equals(ShowStyle.FillContainer))
             {
                 if (mdiParent != null)
                 {
                     // MdiParent is only applied for modeless display. ShowDialog always opens the
                     // form as its own window.
                     form.MdiParent = mdiParent;
+                }
+                if (!showStyle.Equals(ShowStyle.Show))
+                {
+                    form.WindowState = FormWindowState.Maximized;
                 }
                 form.Show();
             }
@@ -767,7 +796,19 @@ namespace Elvotor.Forms
             public BarButtonItem Option_Equals;
             #endregion 
 
-            public enum FindOptions { StartsWith, Contains, Equals }
+            /// <summary>
+            /// The screens name the options in several ways: the Start.../Begin.../BehindOnly names
+            /// are StartsWith, the Contain/Somewhere/FlexibleFind/BehindAndAnywhere/Like2 names are
+            /// Contains. Like is an option of its own that the screens give their own pattern.
+            /// </summary>
+            public enum FindOptions
+            {
+                StartsWith, Contains, Equals, Like,
+                StartWith = StartsWith, Start = StartsWith, StartFrom = StartsWith, StartWithFind = StartsWith,
+                BeginWith = StartsWith, Begins = StartsWith, BeginsWith = StartsWith, BehindOnly = StartsWith,
+                Contain = Contains, Somewhere = Contains, FlexibleFind = Contains, BehindAndAnywhere = Contains,
+                Like2 = Contains
+            }
 
             /// <summary>
             /// Pressing one check button puts the others in GroupIndex 1 up, so only the chosen

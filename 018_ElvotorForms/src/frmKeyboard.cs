@@ -3,6 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Elvotor.Resource;
+using Elvotor.Util;
+using Elvotor.Controls;
 
 namespace Elvotor.Forms
 {
@@ -10,6 +13,9 @@ namespace Elvotor.Forms
     {
         #region Variable
 
+        /// <summary>
+        /// EN is first, so English is the default.
+        /// </summary>
         enum SelectLanguage
         {
             EN,
@@ -20,6 +26,9 @@ namespace Elvotor.Forms
         bool finishOnEnterKey;
 
         SelectLanguage sLanguage = SelectLanguage.TH;
+        /// <summary>
+        /// The first member, On, is this enum's default value.
+        /// </summary>
         enum Locked
         {
             On,

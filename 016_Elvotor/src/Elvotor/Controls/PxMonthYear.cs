@@ -611,5 +611,19 @@ namespace Elvotor.Controls
             Thai,
             English,
         }
+
+        /// <summary>
+        /// Preset ranges offered beside the calendar by the month-year range editor.
+        /// </summary>
+        public enum OptionData
+        {
+            LastMonth = 1,
+            Last3Months,
+            Last6Months,
+            Quater1,
+            Quater2,
+            Quater3,
+            Quater4
+        }
     }
 }

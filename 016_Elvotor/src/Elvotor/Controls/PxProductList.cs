@@ -12,14 +12,14 @@ namespace Elvotor.Controls
 
         #region ActionButton
 
-        private ProductListActionButton actionButton = new ProductListActionButton();
+        private ProductModelListActionButton actionButton = new ProductModelListActionButton();
 
         /// <summary>
         /// Content makes the designer write the sub-properties into the host's code instead of
         /// replacing the instance.
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public ProductListActionButton Button
+        public ProductModelListActionButton Button
         {
             get { return actionButton; }
 

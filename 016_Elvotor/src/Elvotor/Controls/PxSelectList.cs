@@ -14,7 +14,8 @@ namespace Elvotor.Controls
         public enum Languages
         {
             Thai,
-            English
+            English,
+            TH = Thai
         }
 
         public Languages Language

@@ -192,7 +192,7 @@ namespace Elvotor.Controls
             calendar.Dock = DockStyle.Left;
             // The language is read once, at construction. Changing it later does not rebuild the
             // preset labels.
-            calendar.Language = PxResource.Language;
+            calendar.Language = (PxCalendar.Languages)PxResource.Language;
 
             PopupContainerControl popup = new PopupContainerControl();
             popup.Height = calendar.Height;
@@ -208,7 +208,7 @@ namespace Elvotor.Controls
             var height = 19;
 
             // Any other language value leaves the preset column empty.
-            if (calendar.Language == Languages.Thai)
+            if (calendar.Language == PxCalendar.Languages.Thai)
             {
                 location.Y += height;
                 CreateAutoDateItems("เมื่อวานนี้", 1, location);
@@ -233,7 +233,7 @@ namespace Elvotor.Controls
                 location.Y += height;
                 CreateAutoDateItems("เดือนที่แล้ว", 11, location);
             }
-            else if (calendar.Language == Languages.English)
+            else if (calendar.Language == PxCalendar.Languages.English)
             {
                 location.Y += height;
                 CreateAutoDateItems("Yesterday", 1, location);

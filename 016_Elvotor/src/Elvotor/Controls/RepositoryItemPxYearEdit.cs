@@ -40,7 +40,7 @@ namespace Elvotor.Controls
             Image img = null;
             
             EditorRegistrationInfo.Default.Editors.Add(new EditorClassInfo(CustomYearEditName
-                , typeof(PxYearEdit), typeof(RepositoryItemImageComboBox)
+                , typeof(PxYearEdit), typeof(RepositoryItemPxYearEdit)
                 , typeof(ImageComboBoxEditViewInfo), new ImageComboBoxEditPainter(), true, img));
         }
 
