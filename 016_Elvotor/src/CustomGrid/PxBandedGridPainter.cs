@@ -60,7 +60,7 @@ namespace CustomGrid
             Point pt = new Point(r.X + 2, r.Y + (r.Height - newImage.Height)/2);
             Rectangle imgRect = new Rectangle(pt, newImage.Size);
             e.Graphics.DrawImage(newImage, imgRect);
-            Font rowFont = new Font("Tahama", 9.25f);
+            Font rowFont = new Font("Tahoma", 9.25f);
             if ((View as PxBandedGridView).NewItemRowMouseOvering)
                 rowFont = new Font(rowFont, FontStyle.Underline);
             // The text starts 4 px after the icon and is centred on the font height rather than

@@ -22,18 +22,18 @@ namespace CustomGrid
 
 
         /// <summary>
-        /// Only the parameterless constructor hooks MouseMove, so a view built through the
-        /// registrator with a grid gets no hover tracking.
+        /// Both constructors (the designer's and the registrator's, which passes the grid) hook
+        /// MouseMove for the hover tracking of the new-item row.
         /// </summary>
         public PxBandedGridView()
             : this(null)
         {
-            this.MouseMove += this.PxGridView_MouseMove;
         }
 
         public PxBandedGridView(DevExpress.XtraGrid.GridControl grid)
             : base(grid)
         {
+            this.MouseMove += this.PxGridView_MouseMove;
         }
 
         /// <summary>

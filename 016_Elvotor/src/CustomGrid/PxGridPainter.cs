@@ -54,7 +54,7 @@ namespace CustomGrid
             System.Drawing.Point pt = new System.Drawing.Point(r.X + 2, r.Y + (r.Height - newImage.Height)/2);
             System.Drawing.Rectangle imgRect = new System.Drawing.Rectangle(pt, newImage.Size);
             e.Graphics.DrawImage(newImage, imgRect);
-            Font rowFont = new Font("Tahama", 9.25f);
+            Font rowFont = new Font("Tahoma", 9.25f);
             if ((View as PxGridView).NewItemRowMouseOvering)
                 rowFont = new Font(rowFont, FontStyle.Underline);
             // Text goes 4 px right of the icon, centred on the font height.

@@ -21,18 +21,18 @@ namespace CustomGrid
 
 
         /// <summary>
-        /// Only this constructor hooks MouseMove; the registrator path that passes a grid gets no
-        /// hover tracking.
+        /// Both constructors (the designer's and the registrator's, which passes the grid) hook
+        /// MouseMove for the hover tracking of the new-item row.
         /// </summary>
         public PxGridView()
             : this(null)
         {
-            this.MouseMove += this.PxGridView_MouseMove;
         }
 
         public PxGridView(DevExpress.XtraGrid.GridControl grid)
             : base(grid)
         {
+            this.MouseMove += this.PxGridView_MouseMove;
         }
 
         /// <summary>

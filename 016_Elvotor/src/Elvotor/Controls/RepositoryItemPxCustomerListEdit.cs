@@ -137,7 +137,7 @@ namespace Elvotor.Controls
         private void BuildControl()
         {
             customerList.Dock = System.Windows.Forms.DockStyle.Fill;
-            customerList.Language = Elvotor.Resource.PxResource.Language;
+            customerList.Language = (PxCustomerList.Languages)Elvotor.Resource.PxResource.Language;
 
             PopupContainerControl pc = new PopupContainerControl();
             pc.Height = customerList.Height;

@@ -110,7 +110,7 @@ namespace Elvotor.Controls
         void BuildControl()
         {
             productModelList.Dock = System.Windows.Forms.DockStyle.Fill;
-            productModelList.Language = PxResource.Language;
+            productModelList.Language = (PxProductModelList.Languages)PxResource.Language;
 
             PopupContainerControl popupControl = new PopupContainerControl();
             // The popup takes the list's size at construction time; with PopupSizeable off it

@@ -107,7 +107,7 @@ namespace Elvotor.Controls
         private void BuildControl()
         {
             supplierList.Dock = DockStyle.Fill;
-            supplierList.Language = PxResource.Language;
+            supplierList.Language = (PxSupplierList.Languages)PxResource.Language;
 
             PopupContainerControl popupControl = new PopupContainerControl();
             popupControl.Height = supplierList.Height;

@@ -153,7 +153,7 @@ namespace Elvotor.Controls
         private void BuildControl()
         {
             textStartEnd.Dock = DockStyle.Fill;
-            textStartEnd.Language = PxResource.Language;
+            textStartEnd.Language = (PxTextStartEnd.Languages)PxResource.Language;
 
             PopupContainerControl popupControl = new PopupContainerControl();
             // The popup takes the model control's current size. With PopupSizeable false it cannot
