@@ -5,7 +5,9 @@
 // painter members are the overridable hooks with plain drawing, and view infos hold plain rectangles.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.ViewInfo;
@@ -396,6 +398,420 @@ namespace DevExpress.XtraGrid.Views.BandedGrid.Drawing
         public new BandedGridView View
         {
             get { return base.View as BandedGridView; }
+        }
+    }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>
+    /// Drawing surface handed to painters and custom-draw handlers.
+    /// </summary>
+    public partial class GraphicsCache
+    {
+        public GraphicsCache(Graphics graphics)
+        {
+            this.Graphics = graphics;
+        }
+
+        public Graphics Graphics { get; private set; }
+    }
+
+    /// <summary>
+    /// What a row indicator cell shows.
+    /// </summary>
+    public partial class IndicatorObjectInfoArgs
+    {
+        private readonly AppearanceObject appearance = new AppearanceObject();
+
+        public bool IsRowIndicator { get; set; }
+        public string DisplayText { get; set; }
+        public int ImageIndex { get; set; }
+        public Rectangle Bounds { get; set; }
+
+        public AppearanceObject Appearance
+        {
+            get { return this.appearance; }
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>
+    /// Views by name: the control registers view registrators (RegisterAvailableViewsCore, which
+    /// derived grids extend) and creates its views through them; a grid without a main view gets
+    /// the one CreateDefaultView makes.
+    /// </summary>
+    public partial class GridControl
+    {
+        private DevExpress.XtraGrid.Registrator.InfoCollection availableViews;
+        private bool creatingDefaultView;
+        private bool rowIndicatorHooked;
+        private bool unboundHooked;
+
+        public DevExpress.XtraGrid.Registrator.InfoCollection AvailableViews
+        {
+            get
+            {
+                if (availableViews == null)
+                {
+                    availableViews = new DevExpress.XtraGrid.Registrator.InfoCollection();
+                    RegisterAvailableViewsCore(availableViews);
+                }
+                return availableViews;
+            }
+        }
+
+        protected virtual void RegisterAvailableViewsCore(DevExpress.XtraGrid.Registrator.InfoCollection collection)
+        {
+            collection.Add(new DevExpress.XtraGrid.Registrator.GridInfoRegistrator());
+            collection.Add(new DevExpress.XtraGrid.Registrator.BandedGridInfoRegistrator());
+        }
+
+        /// <summary>
+        /// A new view of the registered name for this grid, or null when no registrator has it.
+        /// </summary>
+        public BaseView CreateView(string viewName)
+        {
+            DevExpress.XtraGrid.Registrator.BaseInfoRegistrator info = AvailableViews[viewName];
+            return info == null ? null : info.CreateView(this);
+        }
+
+        protected virtual BaseView CreateDefaultView()
+        {
+            return CreateView("GridView");
+        }
+
+        /// <summary>
+        /// Gives the grid its default view when none has been set.
+        /// </summary>
+        private void EnsureMainView()
+        {
+            if (mainView != null || creatingDefaultView)
+                return;
+            creatingDefaultView = true;
+            try
+            {
+                BaseView view = CreateDefaultView();
+                if (view != null && mainView == null)
+                    MainView = view;
+            }
+            finally
+            {
+                creatingDefaultView = false;
+            }
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            GridView view = mainView as GridView;
+            if (view != null)
+                view.RaiseMouseMove(e);
+        }
+
+        /// <summary>
+        /// Row headers show the text the view's CustomDrawRowIndicator handlers give them.
+        /// </summary>
+        internal void HookRowIndicator()
+        {
+            if (rowIndicatorHooked)
+                return;
+            rowIndicatorHooked = true;
+            this.RowPostPaint += delegate(object sender, DataGridViewRowPostPaintEventArgs e)
+            {
+                GridView view = mainView as GridView;
+                if (view == null || !this.RowHeadersVisible)
+                    return;
+                Rectangle bounds = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, this.RowHeadersWidth, e.RowBounds.Height);
+                RowIndicatorCustomDrawEventArgs args = new RowIndicatorCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.RowIndex, bounds, this.Font);
+                view.RaiseCustomDrawRowIndicator(args);
+                if (!args.Handled && !string.IsNullOrEmpty(args.Info.DisplayText))
+                {
+                    TextRenderer.DrawText(e.Graphics, args.Info.DisplayText, args.Appearance.Font, bounds,
+                        args.Info.Appearance.ForeColor.IsEmpty ? this.RowHeadersDefaultCellStyle.ForeColor : args.Info.Appearance.ForeColor,
+                        TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                }
+                if (view.IndicatorWidth > this.RowHeadersWidth)
+                    this.RowHeadersWidth = view.IndicatorWidth;
+            };
+        }
+
+        /// <summary>
+        /// Cells of columns the data source lacks (unbound columns) read and write their values
+        /// through the view.
+        /// </summary>
+        internal void HookUnboundColumns()
+        {
+            if (unboundHooked)
+                return;
+            unboundHooked = true;
+            this.VirtualMode = true;
+            this.CellValueNeeded += delegate(object sender, DataGridViewCellValueEventArgs e)
+            {
+                ColumnView view = mainView as ColumnView;
+                GridColumn column = e.ColumnIndex >= 0 ? this.Columns[e.ColumnIndex].Tag as GridColumn : null;
+                if (view != null && column != null)
+                    e.Value = view.GetRowCellValue(e.RowIndex, column);
+            };
+            this.CellValuePushed += delegate(object sender, DataGridViewCellValueEventArgs e)
+            {
+                ColumnView view = mainView as ColumnView;
+                GridColumn column = e.ColumnIndex >= 0 ? this.Columns[e.ColumnIndex].Tag as GridColumn : null;
+                if (view != null && column != null)
+                    view.SetRowCellValue(e.RowIndex, column, e.Value);
+            };
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
+
+    /// <summary>
+    /// Asks for (IsGetData) or hands on (IsSetData) the value of an unbound column in a row.
+    /// </summary>
+    public partial class CustomColumnDataEventArgs : EventArgs
+    {
+        public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object row, object value, bool isGetData)
+        {
+            this.Column = column;
+            this.ListSourceRowIndex = listSourceRowIndex;
+            this.Row = row;
+            this.Value = value;
+            this.IsGetData = isGetData;
+        }
+
+        public GridColumn Column { get; private set; }
+        public int ListSourceRowIndex { get; private set; }
+        public object Row { get; private set; }
+        public object Value { get; set; }
+        public bool IsGetData { get; private set; }
+
+        public bool IsSetData
+        {
+            get { return !this.IsGetData; }
+        }
+    }
+
+    public partial class BaseView
+    {
+        /// <summary>
+        /// The name the grid's registrators know this kind of view by.
+        /// </summary>
+        protected virtual string ViewName
+        {
+            get { return "BaseView"; }
+        }
+
+        protected void SetGridControl(GridControl grid)
+        {
+            this.GridControl = grid;
+        }
+    }
+
+    /// <summary>
+    /// Unbound columns: their values come from CustomUnboundColumnData handlers and are kept per
+    /// row object when no handler takes them.
+    /// </summary>
+    public partial class ColumnView
+    {
+        private CustomColumnDataEventHandler customUnboundColumnData;
+        private readonly Dictionary<object, Dictionary<string, object>> unboundValues = new Dictionary<object, Dictionary<string, object>>();
+
+        public event CustomColumnDataEventHandler CustomUnboundColumnData
+        {
+            add
+            {
+                customUnboundColumnData += value;
+                if (GridControl != null)
+                    GridControl.HookUnboundColumns();
+            }
+            remove { customUnboundColumnData -= value; }
+        }
+
+        internal object GetUnboundValue(int rowHandle, string fieldName)
+        {
+            object row = GetRow(rowHandle);
+            GridColumn column = Columns.ColumnByFieldName(fieldName);
+            if (row == null || column == null)
+                return null;
+            object value = null;
+            Dictionary<string, object> values;
+            if (unboundValues.TryGetValue(row, out values))
+                values.TryGetValue(fieldName, out value);
+            if (customUnboundColumnData != null)
+            {
+                CustomColumnDataEventArgs e = new CustomColumnDataEventArgs(column, GetDataSourceRowIndex(rowHandle), row, value, true);
+                customUnboundColumnData(this, e);
+                value = e.Value;
+            }
+            return value;
+        }
+
+        internal void SetUnboundValue(int rowHandle, string fieldName, object value)
+        {
+            object row = GetRow(rowHandle);
+            GridColumn column = Columns.ColumnByFieldName(fieldName);
+            if (row == null || column == null)
+                return;
+            Dictionary<string, object> values;
+            if (!unboundValues.TryGetValue(row, out values))
+            {
+                values = new Dictionary<string, object>();
+                unboundValues[row] = values;
+            }
+            values[fieldName] = value;
+            if (customUnboundColumnData != null)
+                customUnboundColumnData(this, new CustomColumnDataEventArgs(column, GetDataSourceRowIndex(rowHandle), row, value, false));
+            RaiseCellValueChanged(rowHandle, column, value);
+            if (GridControl != null)
+                GridControl.InvalidateRow(rowHandle);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
+
+    /// <summary>
+    /// Lets a handler set the text (or draw the content) of a row's indicator cell.
+    /// </summary>
+    public partial class RowIndicatorCustomDrawEventArgs : EventArgs
+    {
+        private readonly IndicatorObjectInfoArgs info = new IndicatorObjectInfoArgs();
+        private readonly AppearanceObject appearance = new AppearanceObject();
+
+        public RowIndicatorCustomDrawEventArgs(GraphicsCache cache, int rowHandle, Rectangle bounds, Font font)
+        {
+            this.Cache = cache;
+            this.RowHandle = rowHandle;
+            this.Bounds = bounds;
+            this.info.IsRowIndicator = true;
+            this.info.Bounds = bounds;
+            this.info.ImageIndex = -1;
+            this.appearance.Font = font;
+        }
+
+        public GraphicsCache Cache { get; private set; }
+        public int RowHandle { get; private set; }
+        public Rectangle Bounds { get; private set; }
+        public bool Handled { get; set; }
+
+        public Graphics Graphics
+        {
+            get { return this.Cache.Graphics; }
+        }
+
+        public IndicatorObjectInfoArgs Info
+        {
+            get { return this.info; }
+        }
+
+        public AppearanceObject Appearance
+        {
+            get { return this.appearance; }
+        }
+    }
+
+    public partial class GridViewAppearances
+    {
+        public AppearanceObject HorzLine { get { return Get("HorzLine"); } }
+        public AppearanceObject VertLine { get { return Get("VertLine"); } }
+    }
+
+    public partial class GridView
+    {
+        private RowIndicatorCustomDrawEventHandler customDrawRowIndicator;
+
+        public event MouseEventHandler MouseMove;
+
+        /// <summary>
+        /// Raised for each row's indicator cell when the grid paints it.
+        /// </summary>
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator
+        {
+            add
+            {
+                customDrawRowIndicator += value;
+                if (GridControl != null)
+                    GridControl.HookRowIndicator();
+            }
+            remove { customDrawRowIndicator -= value; }
+        }
+
+        protected override string ViewName
+        {
+            get { return "GridView"; }
+        }
+
+        /// <summary>
+        /// Text typed in a lookup editor that filters this (popup) view; null when none.
+        /// </summary>
+        public string ExtraFilterText { get; set; }
+
+        internal void RaiseMouseMove(MouseEventArgs e)
+        {
+            if (MouseMove != null)
+                MouseMove(this, e);
+        }
+
+        internal void RaiseCustomDrawRowIndicator(RowIndicatorCustomDrawEventArgs e)
+        {
+            if (customDrawRowIndicator != null)
+                customDrawRowIndicator(this, e);
+        }
+
+        public GridHitInfo CalcHitInfo(int x, int y)
+        {
+            return CalcHitInfo(new Point(x, y));
+        }
+
+        /// <summary>
+        /// The row and column under a point of the grid control.
+        /// </summary>
+        public GridHitInfo CalcHitInfo(Point pt)
+        {
+            GridHitInfo info = new GridHitInfo();
+            info.RowHandle = GridControl.InvalidRowHandle;
+            if (GridControl == null)
+                return info;
+            DataGridView.HitTestInfo hit = GridControl.HitTest(pt.X, pt.Y);
+            GridColumn column = hit.ColumnIndex >= 0 ? GridControl.Columns[hit.ColumnIndex].Tag as GridColumn : null;
+            switch (hit.Type)
+            {
+                case DataGridViewHitTestType.Cell:
+                    info.HitTest = GridHitTest.RowCell;
+                    info.RowHandle = hit.RowIndex;
+                    info.Column = column;
+                    break;
+                case DataGridViewHitTestType.RowHeader:
+                    info.HitTest = GridHitTest.RowIndicator;
+                    info.RowHandle = hit.RowIndex;
+                    break;
+                case DataGridViewHitTestType.ColumnHeader:
+                    info.HitTest = GridHitTest.Column;
+                    info.Column = column;
+                    break;
+                default:
+                    info.HitTest = GridHitTest.EmptyRow;
+                    break;
+            }
+            return info;
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public partial class BandedGridView
+    {
+        protected override string ViewName
+        {
+            get { return "BandedGridView"; }
         }
     }
 }

@@ -112,7 +112,7 @@ namespace DevExpress.XtraGrid
 
         public BaseView MainView
         {
-            get { return mainView; }
+            get { EnsureMainView(); return mainView; }
             set
             {
                 mainView = value;
@@ -685,7 +685,7 @@ namespace DevExpress.XtraGrid.Views.Base
             object row = GetRow(rowHandle);
             PropertyDescriptor property = GetProperty(fieldName);
             if (row == null || property == null)
-                return null;
+                return row == null ? null : GetUnboundValue(rowHandle, fieldName);
             return property.GetValue(row);
         }
 
@@ -717,7 +717,11 @@ namespace DevExpress.XtraGrid.Views.Base
             object row = GetRow(rowHandle);
             PropertyDescriptor property = GetProperty(fieldName);
             if (row == null || property == null)
+            {
+                if (row != null)
+                    SetUnboundValue(rowHandle, fieldName, value);
                 return;
+            }
             GridColumn column = columns[fieldName] ?? new GridColumn { FieldName = fieldName };
             if (CellValueChanging != null)
                 CellValueChanging(this, new CellValueChangedEventArgs(rowHandle, column, value));
