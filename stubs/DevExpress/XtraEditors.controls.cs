@@ -5,7 +5,11 @@
 // carry no drawing of their own (the stand-in editors are Windows Forms controls).
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Registrator
 {
@@ -191,5 +195,984 @@ namespace DevExpress.XtraEditors.ViewInfo
 
     public partial class ImageComboBoxEditViewInfo : PopupBaseEditViewInfo
     {
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum InplaceType
+    {
+        Standalone,
+        Grid,
+        Bars,
+        Layout
+    }
+
+    public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
+
+    /// <summary>
+    /// Asks for the value an editor takes when its popup closes with acceptance.
+    /// </summary>
+    public partial class QueryResultValueEventArgs : EventArgs
+    {
+        public QueryResultValueEventArgs(object value)
+        {
+            this.Value = value;
+        }
+
+        public object Value { get; set; }
+    }
+
+    public delegate void QueryDisplayTextEventHandler(object sender, QueryDisplayTextEventArgs e);
+
+    /// <summary>
+    /// Asks for the text an editor shows for its value.
+    /// </summary>
+    public partial class QueryDisplayTextEventArgs : EventArgs
+    {
+        public QueryDisplayTextEventArgs(object editValue, string displayText)
+        {
+            this.EditValue = editValue;
+            this.DisplayText = displayText;
+        }
+
+        public object EditValue { get; private set; }
+        public string DisplayText { get; set; }
+    }
+
+    public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
+
+    /// <summary>
+    /// Raised when a popup closes: Value is the value it would give, AcceptValue whether the
+    /// editor takes it.
+    /// </summary>
+    public partial class CloseUpEventArgs : EventArgs
+    {
+        public CloseUpEventArgs(object value, bool acceptValue, PopupCloseMode closeMode)
+        {
+            this.Value = value;
+            this.AcceptValue = acceptValue;
+            this.CloseMode = closeMode;
+        }
+
+        public object Value { get; set; }
+        public bool AcceptValue { get; set; }
+        public PopupCloseMode CloseMode { get; private set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Popup
+{
+    public enum BlobCloseButtonStyle
+    {
+        None,
+        Caption,
+        Glyph
+    }
+
+    /// <summary>
+    /// The window a popup editor opens under itself: borderless, owned by the editor's form,
+    /// closed again when it loses activation (unless the editor's settings keep it open).
+    /// </summary>
+    public partial class PopupBaseForm : Form, DevExpress.Utils.Win.IPopupControl
+    {
+        private readonly PopupBaseEdit ownerEdit;
+        protected BlobCloseButtonStyle fCloseButtonStyle = BlobCloseButtonStyle.Glyph;
+
+        public PopupBaseForm(PopupBaseEdit ownerEdit)
+        {
+            this.ownerEdit = ownerEdit;
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.Manual;
+            this.KeyPreview = true;
+            this.Size = new Size(250, 200);
+        }
+
+        public PopupBaseEdit OwnerEdit
+        {
+            get { return this.ownerEdit; }
+        }
+
+        public Control PopupWindow
+        {
+            get { return this; }
+        }
+
+        public BlobCloseButtonStyle CloseButtonStyle
+        {
+            get { return this.fCloseButtonStyle; }
+        }
+
+        protected override void OnDeactivate(EventArgs e)
+        {
+            base.OnDeactivate(e);
+            RepositoryItemPopupBase properties = ownerEdit == null ? null : ownerEdit.Properties;
+            if (this.Visible && properties != null && properties.CloseOnLostFocus)
+                ownerEdit.ClosePopupCore(false);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.Escape && ownerEdit != null)
+            {
+                ownerEdit.ClosePopupCore(false);
+                e.Handled = true;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Popup of a grid lookup editor: the editor's view on a grid bound to the lookup's data
+    /// source. Double-click or Enter on a row takes its value.
+    /// </summary>
+    public partial class PopupGridLookUpEditForm : PopupBaseForm
+    {
+        private readonly GridLookUpEdit owner;
+        private readonly DevExpress.XtraGrid.GridControl grid;
+
+        public PopupGridLookUpEditForm(GridLookUpEdit owner)
+            : base(owner)
+        {
+            this.owner = owner;
+            this.grid = owner.Properties.CreateGridControl();
+            this.grid.Dock = DockStyle.Fill;
+            this.grid.ReadOnly = true;
+            if (owner.Properties.View != null)
+                this.grid.MainView = owner.Properties.View;
+            this.grid.DataSource = owner.Properties.DataSource;
+            this.grid.CellDoubleClick += delegate(object sender, DataGridViewCellEventArgs e)
+            {
+                if (e.RowIndex >= 0)
+                    this.AcceptRow(e.RowIndex);
+            };
+            this.grid.KeyDown += delegate(object sender, KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Enter && this.grid.CurrentRow != null)
+                {
+                    this.AcceptRow(this.grid.CurrentRow.Index);
+                    e.Handled = true;
+                }
+            };
+            this.Controls.Add(this.grid);
+            Size size = owner.Properties.PopupFormSize;
+            this.Size = new Size(Math.Max(size.Width, owner.Width), size.Height > 0 ? size.Height : 200);
+        }
+
+        public DevExpress.XtraGrid.GridControl Grid
+        {
+            get { return this.grid; }
+        }
+
+        /// <summary>
+        /// Shows the lookup's data again (after the data source changed).
+        /// </summary>
+        public void RefreshData()
+        {
+            this.grid.DataSource = owner.Properties.DataSource;
+        }
+
+        private void AcceptRow(int rowHandle)
+        {
+            DevExpress.XtraGrid.Views.Base.ColumnView view = this.grid.MainView as DevExpress.XtraGrid.Views.Base.ColumnView;
+            if (view == null)
+                return;
+            view.FocusedRowHandle = rowHandle;
+            owner.SelectedRowValue = owner.Properties.GetKeyValue(view.GetRow(rowHandle));
+            owner.ClosePopupCore(true);
+        }
+    }
+}
+
+namespace DevExpress.Utils.Win
+{
+    /// <summary>
+    /// An editor that opens a popup window.
+    /// </summary>
+    public interface IPopupControl
+    {
+        Control PopupWindow { get; }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public partial class BaseEdit
+    {
+        /// <summary>
+        /// The name the editor is registered under; a registered name gives the editor the
+        /// repository item type registered with it.
+        /// </summary>
+        public virtual string EditorTypeName
+        {
+            get { return GetType().Name; }
+        }
+
+        public DevExpress.XtraEditors.Controls.InplaceType InplaceType
+        {
+            get { return DevExpress.XtraEditors.Controls.InplaceType.Standalone; }
+        }
+
+        /// <summary>
+        /// The repository item registered for EditorTypeName, or null.
+        /// </summary>
+        private RepositoryItem CreateRegisteredRepositoryItem()
+        {
+            return DevExpress.XtraEditors.Registrator.EditorRegistrationInfo.Default.CreateRepositoryItem(EditorTypeName);
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            Properties.RaiseValidating(this, e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            Properties.RaiseKeyDown(this, e);
+        }
+
+        protected virtual void OnLoaded()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Holds the control a PopupContainerEdit shows in its popup.
+    /// </summary>
+    public partial class PopupContainerControl : PanelControl
+    {
+        public PopupContainerControl()
+        {
+            this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        }
+
+        /// <summary>
+        /// The settings of the editor showing this container (null while none does).
+        /// </summary>
+        public RepositoryItemPopupContainerEdit PopupContainerProperties
+        {
+            get
+            {
+                PopupContainerEdit edit = OwnerEdit;
+                return edit == null ? null : edit.Properties;
+            }
+        }
+
+        public PopupContainerEdit OwnerEdit { get; internal set; }
+    }
+
+    public partial class PopupBaseEdit : DevExpress.Utils.Win.IPopupControl
+    {
+        private Form popupForm;
+
+        public event DevExpress.XtraEditors.Controls.CloseUpEventHandler CloseUp;
+
+        public Control PopupWindow
+        {
+            get { return popupForm; }
+        }
+
+        /// <summary>
+        /// The popup this editor opens; null for editors whose inner control drops down itself.
+        /// </summary>
+        protected virtual Form CreatePopupWindow()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// The value the popup gives when it closes with acceptance.
+        /// </summary>
+        protected virtual object GetPopupValue()
+        {
+            return EditValue;
+        }
+
+        /// <summary>
+        /// Opens the popup window under the editor (Popup is raised once it shows).
+        /// </summary>
+        protected bool ShowPopupWindow()
+        {
+            if (IsPopupOpen || !RaiseQueryPopUp())
+                return false;
+            if (popupForm == null || popupForm.IsDisposed)
+                popupForm = CreatePopupWindow();
+            if (popupForm == null)
+                return false;
+            Point location = this.IsHandleCreated ? this.PointToScreen(new Point(0, this.Height)) : Point.Empty;
+            popupForm.Location = location;
+            IsPopupOpen = true;
+            Form owner = this.FindForm();
+            if (owner != null && owner != popupForm && !owner.IsMdiChild)
+                popupForm.Show(owner);
+            else
+                popupForm.Show();
+            RaisePopup();
+            Properties.RaisePopup(this, EventArgs.Empty);
+            return true;
+        }
+
+        /// <summary>
+        /// Closes the popup; with accept the editor takes the popup's value (CloseUp handlers may
+        /// change or refuse it).
+        /// </summary>
+        public void ClosePopupCore(bool accept)
+        {
+            if (!IsPopupOpen)
+                return;
+            IsPopupOpen = false;
+            DevExpress.XtraEditors.Controls.CloseUpEventArgs e = new DevExpress.XtraEditors.Controls.CloseUpEventArgs(
+                accept ? GetPopupValue() : EditValue, accept,
+                accept ? DevExpress.XtraEditors.Controls.PopupCloseMode.Normal : DevExpress.XtraEditors.Controls.PopupCloseMode.Cancel);
+            if (CloseUp != null)
+                CloseUp(this, e);
+            Properties.RaiseCloseUp(this, e);
+            if (popupForm != null)
+                popupForm.Hide();
+            if (e.AcceptValue)
+            {
+                EditValue = e.Value;
+                IsModified = true;
+                UpdateInner(delegate { ShowEditValue(EditValue); });
+            }
+            RaiseClosed();
+        }
+    }
+
+    /// <summary>
+    /// An editor whose popup shows a PopupContainerControl; the value it takes comes from
+    /// QueryResultValue handlers and the text it shows from QueryDisplayText handlers.
+    /// </summary>
+    public partial class PopupContainerEdit : PopupBaseEdit
+    {
+        public event DevExpress.XtraEditors.Controls.QueryResultValueEventHandler QueryResultValue;
+        public event DevExpress.XtraEditors.Controls.QueryDisplayTextEventHandler QueryDisplayText;
+
+        public PopupContainerEdit()
+        {
+            this.ButtonClick += delegate(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+            {
+                if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Combo ||
+                    e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.DropDown)
+                {
+                    if (IsPopupOpen)
+                        ClosePopup();
+                    else
+                        ShowPopup();
+                }
+            };
+        }
+
+        public new RepositoryItemPopupContainerEdit Properties
+        {
+            get { return (RepositoryItemPopupContainerEdit)base.Properties; }
+        }
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemPopupContainerEdit();
+        }
+
+        public override void ShowPopup()
+        {
+            ShowPopupWindow();
+        }
+
+        public override void ClosePopup()
+        {
+            ClosePopupCore(true);
+        }
+
+        public void CancelPopup()
+        {
+            ClosePopupCore(false);
+        }
+
+        protected override Form CreatePopupWindow()
+        {
+            PopupContainerControl control = Properties.PopupControl;
+            if (control == null)
+                return null;
+            DevExpress.XtraEditors.Popup.PopupBaseForm form = new DevExpress.XtraEditors.Popup.PopupBaseForm(this);
+            form.ClientSize = control.Size;
+            control.OwnerEdit = this;
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            return form;
+        }
+
+        protected override object GetPopupValue()
+        {
+            DevExpress.XtraEditors.Controls.QueryResultValueEventArgs e = new DevExpress.XtraEditors.Controls.QueryResultValueEventArgs(EditValue);
+            if (QueryResultValue != null)
+                QueryResultValue(this, e);
+            Properties.RaiseQueryResultValue(this, e);
+            return e.Value;
+        }
+
+        protected override string FormatValue(object value)
+        {
+            DevExpress.XtraEditors.Controls.QueryDisplayTextEventArgs e = new DevExpress.XtraEditors.Controls.QueryDisplayTextEventArgs(value, base.FormatValue(value));
+            if (QueryDisplayText != null)
+                QueryDisplayText(this, e);
+            Properties.RaiseQueryDisplayText(this, e);
+            return e.DisplayText;
+        }
+
+        /// <summary>
+        /// Shows the text for the value again (after the popup control's content changed).
+        /// </summary>
+        public void RefreshEditValue()
+        {
+            UpdateInner(delegate { ShowEditValue(EditValue); });
+        }
+    }
+
+    /// <summary>
+    /// A date editor on a DateTimePicker; an empty value (null/DBNull) shows a blank box.
+    /// </summary>
+    public partial class DateEdit : PopupBaseEdit
+    {
+        public new RepositoryItemDateEdit Properties
+        {
+            get { return (RepositoryItemDateEdit)base.Properties; }
+        }
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemDateEdit();
+        }
+
+        protected DateTimePicker Picker
+        {
+            get { return InnerControl as DateTimePicker; }
+        }
+
+        protected override bool IsDrawnByInner(EditorButton button)
+        {
+            return button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown;
+        }
+
+        protected override Control CreateInnerControl()
+        {
+            DateTimePicker picker = new DateTimePicker();
+            picker.Format = DateTimePickerFormat.Custom;
+            picker.CustomFormat = " ";
+            picker.ValueChanged += delegate
+            {
+                if (!IsUpdatingInner)
+                {
+                    picker.CustomFormat = DateFormat;
+                    SetEditValue(picker.Value.Date, false);
+                }
+                this.OnTextChanged(EventArgs.Empty);
+            };
+            picker.DropDown += delegate
+            {
+                IsPopupOpen = true;
+                RaisePopup();
+                Properties.RaisePopup(this, EventArgs.Empty);
+            };
+            picker.CloseUp += delegate
+            {
+                IsPopupOpen = false;
+                RaiseClosed();
+            };
+            return picker;
+        }
+
+        private string DateFormat
+        {
+            get
+            {
+                string format = Properties.DisplayFormat.FormatString;
+                return string.IsNullOrEmpty(format) ? "d" == format ? "dd/MM/yyyy" : "dd/MM/yyyy" : (format.Length == 1 ? "dd/MM/yyyy" : format);
+            }
+        }
+
+        protected override void ShowEditValue(object value)
+        {
+            DateTimePicker picker = Picker;
+            if (picker == null)
+                return;
+            if (value is DateTime)
+            {
+                DateTime date = (DateTime)value;
+                if (date < picker.MinDate) date = picker.MinDate;
+                if (date > picker.MaxDate) date = picker.MaxDate;
+                picker.Value = date;
+                picker.CustomFormat = DateFormat;
+            }
+            else
+            {
+                picker.CustomFormat = " ";
+            }
+        }
+
+        /// <summary>
+        /// The value as a date; DateTime.MinValue when the editor is empty.
+        /// </summary>
+        public DateTime DateTime
+        {
+            get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; }
+            set { EditValue = value; }
+        }
+
+        public override string Text
+        {
+            get { return EditValue is DateTime ? ((DateTime)EditValue).ToString(DateFormat) : ""; }
+            set
+            {
+                DateTime date;
+                if (DateTime.TryParse(value, out date))
+                    EditValue = date;
+                else
+                    EditValue = null;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A combo box of ImageComboBoxItems: it shows their descriptions and its value is the chosen
+    /// item's Value.
+    /// </summary>
+    public partial class ImageComboBoxEdit : ComboBoxEdit
+    {
+        public new RepositoryItemImageComboBox Properties
+        {
+            get { return (RepositoryItemImageComboBox)base.Properties; }
+        }
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemImageComboBox();
+        }
+
+        protected override Control CreateInnerControl()
+        {
+            Control box = base.CreateInnerControl();
+            ((ComboBox)box).DropDownStyle = ComboBoxStyle.DropDownList;
+            return box;
+        }
+
+        protected override object ItemValue(object item)
+        {
+            ImageComboBoxItem imageItem = item as ImageComboBoxItem;
+            return imageItem == null ? item : imageItem.Value;
+        }
+    }
+
+    /// <summary>
+    /// A lookup whose popup is a grid (Properties.View) over Properties.DataSource; its value is
+    /// the ValueMember of the chosen row and it shows that row's DisplayMember.
+    /// </summary>
+    public partial class GridLookUpEdit : PopupBaseEdit
+    {
+        public GridLookUpEdit()
+        {
+            this.ButtonClick += delegate(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+            {
+                if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Combo ||
+                    e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.DropDown)
+                {
+                    if (IsPopupOpen)
+                        ClosePopupCore(false);
+                    else
+                        ShowPopup();
+                }
+            };
+        }
+
+        internal object SelectedRowValue { get; set; }
+
+        public new RepositoryItemGridLookUpEdit Properties
+        {
+            get { return (RepositoryItemGridLookUpEdit)base.Properties; }
+        }
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemGridLookUpEdit();
+        }
+
+        protected virtual DevExpress.XtraEditors.Popup.PopupBaseForm CreatePopupForm()
+        {
+            return new DevExpress.XtraEditors.Popup.PopupGridLookUpEditForm(this);
+        }
+
+        protected override Form CreatePopupWindow()
+        {
+            return CreatePopupForm();
+        }
+
+        public override void ShowPopup()
+        {
+            DevExpress.XtraEditors.Popup.PopupGridLookUpEditForm form = PopupWindow as DevExpress.XtraEditors.Popup.PopupGridLookUpEditForm;
+            if (form != null && !form.IsDisposed)
+                form.RefreshData();
+            SelectedRowValue = EditValue;
+            ShowPopupWindow();
+        }
+
+        public override void ClosePopup()
+        {
+            ClosePopupCore(false);
+        }
+
+        protected override object GetPopupValue()
+        {
+            return SelectedRowValue;
+        }
+
+        protected override string FormatValue(object value)
+        {
+            if (value == null || value == DBNull.Value)
+                return Properties.NullText ?? "";
+            object row = Properties.GetRowByKeyValue(value);
+            if (row == null)
+                return base.FormatValue(value);
+            return Convert.ToString(Properties.GetRowValue(row, Properties.DisplayMember));
+        }
+
+        /// <summary>
+        /// The data row (DataRowView for a table) of the editor's value, or null.
+        /// </summary>
+        public object GetSelectedDataRow()
+        {
+            return Properties.GetRowByKeyValue(EditValue);
+        }
+    }
+
+    /// <summary>
+    /// A combo of check boxes over Properties.Items; the value is the checked items' values joined
+    /// by the separator.
+    /// </summary>
+    public partial class CheckedComboBoxEdit : PopupBaseEdit
+    {
+        public new RepositoryItemCheckedComboBoxEdit Properties
+        {
+            get { return (RepositoryItemCheckedComboBoxEdit)base.Properties; }
+        }
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemCheckedComboBoxEdit();
+        }
+    }
+
+    /// <summary>
+    /// A text editor that remembers the texts entered in it.
+    /// </summary>
+    public partial class MRUEdit : TextEdit
+    {
+        public new RepositoryItemMRUEdit Properties
+        {
+            get { return (RepositoryItemMRUEdit)base.Properties; }
+        }
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemMRUEdit();
+        }
+    }
+
+    public partial class ProgressBarControl : BaseEdit
+    {
+        public new RepositoryItemProgressBar Properties
+        {
+            get { return (RepositoryItemProgressBar)base.Properties; }
+        }
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemProgressBar();
+        }
+
+        protected override Control CreateInnerControl()
+        {
+            ProgressBar bar = new ProgressBar();
+            bar.Minimum = Properties.Minimum;
+            bar.Maximum = Properties.Maximum;
+            return bar;
+        }
+
+        protected override void ShowEditValue(object value)
+        {
+            ProgressBar bar = InnerControl as ProgressBar;
+            if (bar == null)
+                return;
+            int position = value == null || value == DBNull.Value ? bar.Minimum : Convert.ToInt32(value);
+            bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, position));
+        }
+
+        public int Position
+        {
+            get { return EditValue == null || EditValue == DBNull.Value ? Properties.Minimum : Convert.ToInt32(EditValue); }
+            set { EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, value)); }
+        }
+
+        public void Increment(int value)
+        {
+            Position = Position + value;
+        }
+
+        public void PerformStep()
+        {
+            Position = Position + Properties.Step;
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItem
+    {
+        public event CancelEventHandler Validating;
+        public event KeyEventHandler KeyDown;
+
+        public virtual string EditorTypeName
+        {
+            get { return GetType().Name.StartsWith("RepositoryItem") ? GetType().Name.Substring("RepositoryItem".Length) : GetType().Name; }
+        }
+
+        /// <summary>
+        /// Copies the settings of another item.
+        /// </summary>
+        public virtual void Assign(RepositoryItem item)
+        {
+            if (item == null)
+                return;
+            this.ReadOnly = item.ReadOnly;
+            this.NullText = item.NullText;
+            this.AutoHeight = item.AutoHeight;
+            this.AllowFocused = item.AllowFocused;
+            this.DisplayFormat.FormatString = item.DisplayFormat.FormatString;
+            this.DisplayFormat.FormatType = item.DisplayFormat.FormatType;
+            this.EditFormat.FormatString = item.EditFormat.FormatString;
+            this.EditFormat.FormatType = item.EditFormat.FormatType;
+        }
+
+        protected virtual void OnLoaded()
+        {
+        }
+
+        internal void RaiseValidating(object sender, CancelEventArgs e)
+        {
+            if (Validating != null)
+                Validating(sender, e);
+        }
+
+        internal void RaiseKeyDown(object sender, KeyEventArgs e)
+        {
+            if (KeyDown != null)
+                KeyDown(sender, e);
+        }
+    }
+
+    public partial class RepositoryItemTextEdit
+    {
+        public bool ValidateOnEnterKey { get; set; }
+    }
+
+    public partial class RepositoryItemPopupBase
+    {
+        public RepositoryItemPopupBase(bool addComboButton)
+        {
+        }
+
+        public event EventHandler Popup;
+        public event DevExpress.XtraEditors.Controls.CloseUpEventHandler CloseUp;
+
+        public bool CloseOnLostFocus { get; set; } = true;
+        public bool CloseOnOuterMouseClick { get; set; } = true;
+        public bool ShowPopupCloseButton { get; set; } = true;
+        public bool PopupSizeable { get; set; } = true;
+
+        internal void RaisePopup(object sender, EventArgs e)
+        {
+            if (Popup != null)
+                Popup(sender, e);
+        }
+
+        internal void RaiseCloseUp(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e)
+        {
+            if (CloseUp != null)
+                CloseUp(sender, e);
+        }
+    }
+
+    public partial class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
+    {
+        private PopupContainerControl popupControl;
+
+        public event DevExpress.XtraEditors.Controls.QueryResultValueEventHandler QueryResultValue;
+        public event DevExpress.XtraEditors.Controls.QueryDisplayTextEventHandler QueryDisplayText;
+
+        public new PopupContainerEdit OwnerEdit
+        {
+            get { return base.OwnerEdit as PopupContainerEdit; }
+        }
+
+        public PopupContainerControl PopupControl
+        {
+            get { return this.popupControl; }
+            set { this.popupControl = value; }
+        }
+
+        internal void RaiseQueryResultValue(object sender, DevExpress.XtraEditors.Controls.QueryResultValueEventArgs e)
+        {
+            if (QueryResultValue != null)
+                QueryResultValue(sender, e);
+        }
+
+        internal void RaiseQueryDisplayText(object sender, DevExpress.XtraEditors.Controls.QueryDisplayTextEventArgs e)
+        {
+            if (QueryDisplayText != null)
+                QueryDisplayText(sender, e);
+        }
+    }
+
+    public partial class RepositoryItemDateEdit : RepositoryItemPopupBase
+    {
+        public DateTime MinValue { get; set; }
+        public DateTime MaxValue { get; set; }
+    }
+
+    /// <summary>
+    /// Settings of a grid lookup: its data, the value and display fields, and the grid view the
+    /// popup shows (made by CreateViewInstance on a grid made by CreateGrid).
+    /// </summary>
+    public partial class RepositoryItemGridLookUpEdit : RepositoryItemPopupBase
+    {
+        private DevExpress.XtraGrid.Views.Grid.GridView view;
+        private TextEditStyles textEditStyle;
+
+        public object DataSource { get; set; }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public bool AutoComplete { get; set; }
+
+        public new virtual TextEditStyles TextEditStyle
+        {
+            get { return this.textEditStyle; }
+            set { this.textEditStyle = value; base.TextEditStyle = value; }
+        }
+
+        public DevExpress.XtraGrid.Views.Grid.GridView View
+        {
+            get
+            {
+                if (this.view == null)
+                    this.view = CreateViewInstance();
+                return this.view;
+            }
+            set { this.view = value; }
+        }
+
+        protected virtual DevExpress.XtraGrid.Views.Grid.GridView CreateViewInstance()
+        {
+            return new DevExpress.XtraGrid.Views.Grid.GridView();
+        }
+
+        protected virtual DevExpress.XtraGrid.GridControl CreateGrid()
+        {
+            return new DevExpress.XtraGrid.GridControl();
+        }
+
+        internal DevExpress.XtraGrid.GridControl CreateGridControl()
+        {
+            return CreateGrid();
+        }
+
+        /// <summary>
+        /// The rows of DataSource (a DataTable gives its DataRowViews).
+        /// </summary>
+        private IList GetList()
+        {
+            object source = DataSource;
+            System.Data.DataTable table = source as System.Data.DataTable;
+            if (table != null)
+                return table.DefaultView;
+            IListSource listSource = source as IListSource;
+            if (listSource != null)
+                return listSource.GetList();
+            return source as IList;
+        }
+
+        internal object GetRowValue(object row, string member)
+        {
+            if (row == null || string.IsNullOrEmpty(member))
+                return row;
+            PropertyDescriptor property = TypeDescriptor.GetProperties(row).Find(member, true);
+            return property == null ? null : property.GetValue(row);
+        }
+
+        internal object GetKeyValue(object row)
+        {
+            return GetRowValue(row, ValueMember);
+        }
+
+        /// <summary>
+        /// The row whose ValueMember equals the value (numbers compare by value), or null.
+        /// </summary>
+        public object GetRowByKeyValue(object keyValue)
+        {
+            IList list = GetList();
+            if (list == null || keyValue == null || keyValue == DBNull.Value)
+                return null;
+            foreach (object row in list)
+            {
+                object value = GetKeyValue(row);
+                if (Equals(value, keyValue))
+                    return row;
+                if (value is IConvertible && keyValue is IConvertible && !(value is string) && !(keyValue is string))
+                {
+                    try
+                    {
+                        if (Convert.ToDecimal(value) == Convert.ToDecimal(keyValue))
+                            return row;
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }
+            return null;
+        }
+
+        public string GetDisplayText(object editValue)
+        {
+            object row = GetRowByKeyValue(editValue);
+            return row == null ? NullText : Convert.ToString(GetRowValue(row, DisplayMember));
+        }
+    }
+
+    public partial class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
+    {
+        private readonly CheckedListBoxItemCollection items = new CheckedListBoxItemCollection();
+
+        public CheckedListBoxItemCollection Items
+        {
+            get { return this.items; }
+        }
+
+        public string SelectAllItemCaption { get; set; }
+        public char SeparatorChar { get; set; } = ',';
+    }
+
+    public partial class RepositoryItemMRUEdit : RepositoryItemTextEdit
+    {
+    }
+
+    public partial class RepositoryItemProgressBar : RepositoryItem
+    {
+        public int Minimum { get; set; }
+        public int Maximum { get; set; } = 100;
+        public int Step { get; set; } = 10;
+        public bool ShowTitle { get; set; }
+        public bool PercentView { get; set; } = true;
     }
 }

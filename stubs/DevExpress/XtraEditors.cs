@@ -285,7 +285,7 @@ namespace DevExpress.XtraEditors
             {
                 if (properties == null)
                 {
-                    properties = CreateRepositoryItem();
+                    properties = CreateRegisteredRepositoryItem() ?? CreateRepositoryItem();
                     properties.SetOwnerEdit(this);
                 }
                 return properties;
