@@ -446,7 +446,6 @@ namespace DevExpress.XtraEditors
     {
         public PopupContainerControl()
         {
-            this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         }
 
         /// <summary>
@@ -1152,7 +1151,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
-        private readonly CheckedListBoxItemCollection items = new CheckedListBoxItemCollection();
+        private readonly CheckedListBoxItemCollection items = new CheckedListBoxItemCollection(new CheckedListBoxControl());
 
         public CheckedListBoxItemCollection Items
         {
