@@ -9,12 +9,8 @@ using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 
-using Elvotor.Application;
 using Elvotor.Data;
-using Elvotor.Data.DataSet;
 using Elvotor.Util;
-using Elvotor.Util.Misc;
-using Elvotor.Util.Misc.Threading;
 using Elvotor.Resource;
 
 namespace Elvotor.Controls
