@@ -254,7 +254,8 @@ namespace DevExpress.XtraBars
 
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
-            BarItemLink link = new BarItemLink(item);
+            BarItemLink link = item.CreateLink();
+            item.AddLink(link);
             link.BeginGroup = beginGroup;
             link.Links = this;
             links.Add(link);
@@ -313,7 +314,9 @@ namespace DevExpress.XtraBars
         None = 0,
         Caption = 1,
         Glyph = 2,
-        PaintStyle = 4
+        PaintStyle = 4,
+        Width = 8,
+        KeyTip = 16
     }
 
     /// <summary>

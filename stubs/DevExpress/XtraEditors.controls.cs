@@ -6,6 +6,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -200,6 +201,14 @@ namespace DevExpress.XtraEditors.ViewInfo
 
 namespace DevExpress.XtraEditors.Controls
 {
+    public partial class CheckedListBoxItem
+    {
+        public CheckedListBoxItem(object value, string description, CheckState checkState)
+            : this(value, description, checkState, true)
+        {
+        }
+    }
+
     public enum InplaceType
     {
         Standalone,
@@ -851,6 +860,22 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public partial class CheckedComboBoxEdit : PopupBaseEdit
     {
+        public CheckedComboBoxEdit()
+        {
+            Control created = InnerControl;
+            this.ButtonClick += delegate(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+            {
+                if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Combo ||
+                    e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.DropDown)
+                {
+                    if (IsPopupOpen)
+                        ClosePopupCore(true);
+                    else
+                        ShowPopup();
+                }
+            };
+        }
+
         public new RepositoryItemCheckedComboBoxEdit Properties
         {
             get { return (RepositoryItemCheckedComboBoxEdit)base.Properties; }
@@ -859,6 +884,76 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem()
         {
             return new RepositoryItemCheckedComboBoxEdit();
+        }
+
+        protected override Control CreateInnerControl()
+        {
+            TextBox box = new TextBox();
+            box.ReadOnly = true;
+            return box;
+        }
+
+        protected override void ShowEditValue(object value)
+        {
+            if (InnerControl != null)
+                InnerControl.Text = value == null || value == DBNull.Value ? "" : Convert.ToString(value);
+        }
+
+        public override void ShowPopup()
+        {
+            ShowPopupWindow();
+        }
+
+        public override void ClosePopup()
+        {
+            ClosePopupCore(true);
+        }
+
+        /// <summary>
+        /// A list of the items with their check boxes; checking one updates the item at once.
+        /// </summary>
+        protected override Form CreatePopupWindow()
+        {
+            DevExpress.XtraEditors.Popup.PopupBaseForm form = new DevExpress.XtraEditors.Popup.PopupBaseForm(this);
+            CheckedListBox list = new CheckedListBox();
+            list.Dock = DockStyle.Fill;
+            list.CheckOnClick = true;
+            form.Controls.Add(list);
+            form.Size = new Size(Math.Max(this.Width, 150), 160);
+            form.VisibleChanged += delegate
+            {
+                if (!form.Visible)
+                    return;
+                list.Items.Clear();
+                foreach (CheckedListBoxItem item in Properties.Items)
+                {
+                    list.Items.Add(item.Description ?? Convert.ToString(item.Value), item.CheckState == CheckState.Checked);
+                }
+            };
+            list.ItemCheck += delegate(object sender, System.Windows.Forms.ItemCheckEventArgs e)
+            {
+                Properties.Items[e.Index].CheckState = e.NewValue;
+            };
+            return form;
+        }
+
+        /// <summary>
+        /// The checked items' values joined by the separator and a space.
+        /// </summary>
+        protected override object GetPopupValue()
+        {
+            List<string> values = new List<string>();
+            foreach (CheckedListBoxItem item in Properties.Items)
+            {
+                if (item.CheckState == CheckState.Checked)
+                    values.Add(Convert.ToString(item.Value));
+            }
+            return string.Join(Properties.SeparatorChar + " ", values.ToArray());
+        }
+
+        public void RefreshEditValue()
+        {
+            EditValue = GetPopupValue();
         }
     }
 
@@ -1173,5 +1268,34 @@ namespace DevExpress.XtraEditors.Repository
         public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
         public bool PercentView { get; set; } = true;
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public enum DropDownArrowStyle
+    {
+        Default,
+        Show,
+        Hide,
+        SplitButton
+    }
+
+    /// <summary>
+    /// A button that opens its drop-down menu (a PopupMenu) under itself when clicked.
+    /// </summary>
+    public partial class DropDownButton : SimpleButton
+    {
+        public object DropDownControl { get; set; }
+        public DropDownArrowStyle DropDownArrowStyle { get; set; }
+        public object MenuManager { get; set; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            DevExpress.XtraBars.PopupMenu menu = DropDownControl as DevExpress.XtraBars.PopupMenu;
+            if (menu != null && this.IsHandleCreated)
+                menu.ShowPopup(this.PointToScreen(new Point(0, this.Height)));
+        }
     }
 }

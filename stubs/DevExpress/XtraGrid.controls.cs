@@ -815,3 +815,87 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         }
     }
 }
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+
+    /// <summary>
+    /// Raised before a changed row is left; Valid = false keeps the focus in the row.
+    /// </summary>
+    public partial class ValidateRowEventArgs : EventArgs
+    {
+        public ValidateRowEventArgs(int rowHandle, object row)
+        {
+            this.RowHandle = rowHandle;
+            this.Row = row;
+            this.Valid = true;
+        }
+
+        public int RowHandle { get; private set; }
+        public object Row { get; private set; }
+        public bool Valid { get; set; }
+        public string ErrorText { get; set; }
+    }
+
+    public partial class ColumnView
+    {
+        private ValidateRowEventHandler validateRow;
+
+        public event ValidateRowEventHandler ValidateRow
+        {
+            add
+            {
+                validateRow += value;
+                if (GridControl != null)
+                    GridControl.HookValidateRow();
+            }
+            remove { validateRow -= value; }
+        }
+
+        /// <summary>
+        /// Raises ValidateRow for a row; false when a handler found it not valid.
+        /// </summary>
+        internal bool RaiseValidateRow(int rowHandle, out string errorText)
+        {
+            errorText = null;
+            if (validateRow == null)
+                return true;
+            ValidateRowEventArgs e = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
+            validateRow(this, e);
+            errorText = e.ErrorText;
+            return e.Valid;
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    public partial class GridControl
+    {
+        private bool validateRowHooked;
+
+        internal void HookValidateRow()
+        {
+            if (validateRowHooked)
+                return;
+            validateRowHooked = true;
+            this.RowValidating += delegate(object sender, DataGridViewCellCancelEventArgs e)
+            {
+                ColumnView view = mainView as ColumnView;
+                if (view == null || e.RowIndex < 0 || !this.IsCurrentRowDirty)
+                    return;
+                string errorText;
+                if (!view.RaiseValidateRow(e.RowIndex, out errorText))
+                {
+                    e.Cancel = true;
+                    this.Rows[e.RowIndex].ErrorText = errorText;
+                }
+                else
+                {
+                    this.Rows[e.RowIndex].ErrorText = "";
+                }
+            };
+        }
+    }
+}
