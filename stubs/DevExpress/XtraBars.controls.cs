@@ -55,6 +55,12 @@ namespace DevExpress.XtraBars
     public partial class MenuAppearance
     {
         private readonly AppearanceObject menu = new AppearanceObject();
+        private readonly AppearanceObject menuCaption = new AppearanceObject();
+
+        public AppearanceObject MenuCaption
+        {
+            get { return this.menuCaption; }
+        }
 
         public AppearanceObject Menu
         {
@@ -573,6 +579,49 @@ namespace DevExpress.XtraEditors
             ButtonEdit buttonEdit = this as ButtonEdit;
             if (buttonEdit != null)
                 buttonEdit.ShowButtons();
+        }
+    }
+}
+
+namespace DevExpress.XtraBars
+{
+    public partial class PopupMenu
+    {
+        private readonly MenuAppearance menuAppearance = new MenuAppearance();
+
+        public MenuAppearance MenuAppearance
+        {
+            get { return menuAppearance; }
+        }
+
+        public bool ShowCaption { get; set; }
+        public string MenuCaption { get; set; }
+
+        /// <summary>
+        /// True while the menu is open.
+        /// </summary>
+        public bool Opened
+        {
+            get { return Visible; }
+        }
+    }
+
+    public partial class BarItems
+    {
+        /// <summary>
+        /// A new button item of the manager with the caption.
+        /// </summary>
+        public BarButtonItem CreateButton(string caption)
+        {
+            BarButtonItem item = new BarButtonItem();
+            item.Caption = caption;
+            Add(item);
+            return item;
+        }
+
+        public void Clear()
+        {
+            items.Clear();
         }
     }
 }

@@ -201,6 +201,14 @@ namespace DevExpress.XtraEditors.ViewInfo
 
 namespace DevExpress.XtraEditors.Controls
 {
+    public partial class EditorButton
+    {
+        public EditorButton(ButtonPredefines kind, string caption) : this(kind)
+        {
+            this.Caption = caption;
+        }
+    }
+
     public partial class CheckedListBoxItem
     {
         public CheckedListBoxItem(object value, string description, CheckState checkState)
@@ -1069,6 +1077,29 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemTextEdit
     {
         public bool ValidateOnEnterKey { get; set; }
+        public string NullValuePrompt { get; set; }
+        public bool NullValuePromptShowForEmptyValue { get; set; }
+    }
+
+    public partial class FormatInfo
+    {
+        public IFormatProvider Format { get; set; }
+    }
+
+    public partial class RepositoryItemCheckEdit
+    {
+        public bool AutoWidth { get; set; }
+    }
+
+    /// <summary>
+    /// Settings of a lookup over a list: the row whose ValueMember equals the value shows its
+    /// DisplayMember.
+    /// </summary>
+    public partial class RepositoryItemLookUpEdit : RepositoryItemPopupBase
+    {
+        public object DataSource { get; set; }
+        public string ValueMember { get; set; }
+        public string DisplayMember { get; set; }
     }
 
     public partial class RepositoryItemPopupBase
@@ -1284,8 +1315,26 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// A button that opens its drop-down menu (a PopupMenu) under itself when clicked.
     /// </summary>
+    public partial class LabelControl
+    {
+        private readonly ToolTip toolTip = new ToolTip();
+
+        public string ToolTip
+        {
+            get { return toolTip.GetToolTip(this); }
+            set { toolTip.SetToolTip(this, value); }
+        }
+    }
+
     public partial class DropDownButton : SimpleButton
     {
+        public void ShowDropDown()
+        {
+            DevExpress.XtraBars.PopupMenu menu = DropDownControl as DevExpress.XtraBars.PopupMenu;
+            if (menu != null && this.IsHandleCreated)
+                menu.ShowPopup(this.PointToScreen(new Point(0, this.Height)));
+        }
+
         public object DropDownControl { get; set; }
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
         public object MenuManager { get; set; }
@@ -1293,9 +1342,7 @@ namespace DevExpress.XtraEditors
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            DevExpress.XtraBars.PopupMenu menu = DropDownControl as DevExpress.XtraBars.PopupMenu;
-            if (menu != null && this.IsHandleCreated)
-                menu.ShowPopup(this.PointToScreen(new Point(0, this.Height)));
+            ShowDropDown();
         }
     }
 }

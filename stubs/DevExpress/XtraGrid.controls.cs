@@ -899,3 +899,233 @@ namespace DevExpress.XtraGrid
         }
     }
 }
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>
+    /// A summary (count, sum, ...) of a column shown in the grid's footer.
+    /// </summary>
+    public partial class GridSummaryItem
+    {
+        public GridSummaryItem()
+        {
+        }
+
+        public GridSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, string displayFormat)
+        {
+            this.SummaryType = summaryType;
+            this.FieldName = fieldName;
+            this.DisplayFormat = displayFormat;
+        }
+
+        public DevExpress.Data.SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+        public object Tag { get; set; }
+    }
+
+    public partial class GridColumnSummaryItem : GridSummaryItem
+    {
+        public GridColumnSummaryItem()
+        {
+        }
+
+        public GridColumnSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, string displayFormat)
+            : base(summaryType, fieldName, displayFormat)
+        {
+        }
+    }
+
+    public partial class GridColumnSummaryItemCollection : CollectionBase
+    {
+        public GridSummaryItem this[int index]
+        {
+            get { return (GridSummaryItem)List[index]; }
+        }
+
+        public int Add(GridSummaryItem item)
+        {
+            return List.Add(item);
+        }
+
+        public void AddRange(GridSummaryItem[] items)
+        {
+            foreach (GridSummaryItem item in items)
+            {
+                Add(item);
+            }
+        }
+    }
+
+    public partial class GridControl
+    {
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            GridView view = mainView as GridView;
+            if (view != null)
+                view.RaiseClick(e);
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            GridView view = mainView as GridView;
+            if (view != null)
+                view.RaiseDoubleClick(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            GridView view = mainView as GridView;
+            if (view != null)
+                view.RaiseKeyDown(e);
+            if (!e.Handled)
+                base.OnKeyDown(e);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            GridView view = mainView as GridView;
+            if (view != null)
+                view.RaiseKeyPress(e);
+            if (!e.Handled)
+                base.OnKeyPress(e);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public partial class OptionsColumnFilter
+    {
+        public OptionsColumnFilter()
+        {
+            this.AllowFilter = true;
+            this.AllowAutoFilter = true;
+        }
+
+        public bool AllowFilter { get; set; }
+        public bool AllowAutoFilter { get; set; }
+        public bool AllowFilterEditor { get; set; }
+        public bool AllowMRUFilterList { get; set; }
+        public bool AllowColumnMRUFilterList { get; set; }
+    }
+
+    public partial class OptionsColumn
+    {
+        public DefaultBoolean AllowMerge { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+    }
+
+    public partial class GridColumn
+    {
+        private readonly OptionsColumnFilter optionsFilter = new OptionsColumnFilter();
+        private readonly GridColumnSummaryItemCollection summary = new GridColumnSummaryItemCollection();
+
+        public OptionsColumnFilter OptionsFilter
+        {
+            get { return optionsFilter; }
+        }
+
+        public GridColumnSummaryItemCollection Summary
+        {
+            get { return summary; }
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridOptionsNavigation
+    {
+        public GridOptionsNavigation()
+        {
+            this.AutoMoveRowFocus = true;
+        }
+
+        public bool EnterMoveNextColumn { get; set; }
+        public bool AutoMoveRowFocus { get; set; }
+        public bool AutoFocusNewRow { get; set; }
+        public bool UseTabKey { get; set; }
+    }
+
+    public partial class GridView
+    {
+        private readonly GridOptionsNavigation optionsNavigation = new GridOptionsNavigation();
+
+        public event EventHandler Click;
+        public event EventHandler DoubleClick;
+        public event KeyEventHandler KeyDown;
+        public event KeyPressEventHandler KeyPress;
+
+        public GridOptionsNavigation OptionsNavigation
+        {
+            get { return optionsNavigation; }
+        }
+
+        public int ColumnPanelRowHeight { get; set; }
+
+        internal void RaiseClick(EventArgs e)
+        {
+            if (Click != null)
+                Click(this, e);
+        }
+
+        internal void RaiseDoubleClick(EventArgs e)
+        {
+            if (DoubleClick != null)
+                DoubleClick(this, e);
+        }
+
+        internal void RaiseKeyDown(KeyEventArgs e)
+        {
+            if (KeyDown != null)
+                KeyDown(this, e);
+        }
+
+        internal void RaiseKeyPress(KeyPressEventArgs e)
+        {
+            if (KeyPress != null)
+                KeyPress(this, e);
+        }
+
+        /// <summary>
+        /// Rows that fit in the grid at once (at least one).
+        /// </summary>
+        private int PageRowCount
+        {
+            get
+            {
+                if (GridControl == null)
+                    return 1;
+                return Math.Max(1, GridControl.DisplayedRowCount(false));
+            }
+        }
+
+        public void MoveNextPage()
+        {
+            MoveBy(PageRowCount);
+        }
+
+        public void MovePrevPage()
+        {
+            MoveBy(-PageRowCount);
+        }
+
+        /// <summary>
+        /// The first row from startRowHandle on whose column text begins with the text (ignoring
+        /// case); GridControl.InvalidRowHandle when none does.
+        /// </summary>
+        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text)
+        {
+            for (int i = Math.Max(0, startRowHandle); i < RowCount; i++)
+            {
+                string display = GetRowCellDisplayText(i, column);
+                if (display.StartsWith(text ?? "", StringComparison.CurrentCultureIgnoreCase))
+                    return i;
+            }
+            return GridControl.InvalidRowHandle;
+        }
+    }
+}

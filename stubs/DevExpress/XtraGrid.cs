@@ -1454,7 +1454,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFocus { get; set; }
         public bool AllowMove { get; set; }
         public bool AllowSize { get; set; }
-        public bool AllowGroup { get; set; }
+        public DefaultBoolean AllowGroup { get; set; }
         public DefaultBoolean AllowSort { get; set; }
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; }
