@@ -447,6 +447,12 @@ namespace DevExpress.XtraBars
             editor.EditValue = editValue;
             editor.EditValueChanged += delegate { this.EditValue = editor.EditValue; };
             BarEditItemLink editLink = link as BarEditItemLink;
+            if (editLink != null && editLink.Editor != null)
+            {
+                // The strip is being rebuilt: the link's earlier editor is no longer shown.
+                editors.Remove(editLink.Editor);
+                editLink.Editor.Dispose();
+            }
             editor.Enter += delegate
             {
                 if (Manager != null)

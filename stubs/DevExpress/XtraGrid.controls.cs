@@ -495,12 +495,27 @@ namespace DevExpress.XtraGrid
             {
                 BaseView view = CreateDefaultView();
                 if (view != null && mainView == null)
+                {
                     MainView = view;
+                    OnDataChanged();
+                }
             }
             finally
             {
                 creatingDefaultView = false;
             }
+        }
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            EnsureMainView();
+            base.OnDataSourceChanged(e);
+        }
+
+        protected override void OnCreateControl()
+        {
+            EnsureMainView();
+            base.OnCreateControl();
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
