@@ -157,6 +157,25 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void MonthYearPresetSelectsWholeMonths()
+        {
+            RepositoryItemPxMonthYearRangeEdit properties = new RepositoryItemPxMonthYearRangeEdit();
+            LabelControl quarter2 = properties.PopupControl.Controls.OfType<LabelControl>()
+                .First(l => ((int)PxMonthYear.OptionData.Quater2).Equals(l.Tag));
+            RaiseEvent(quarter2, "OnClick", EventArgs.Empty);
+
+            Assert.Equal(new DateTime(DateTime.Today.Year, 4, 1), properties.StartDate);
+            Assert.Equal(new DateTime(DateTime.Today.Year, 6, 30), properties.EndDate);
+
+            LabelControl lastMonth = properties.PopupControl.Controls.OfType<LabelControl>()
+                .First(l => ((int)PxMonthYear.OptionData.LastMonth).Equals(l.Tag));
+            RaiseEvent(lastMonth, "OnClick", EventArgs.Empty);
+            DateTime previous = DateTime.Today.AddMonths(-1);
+            Assert.Equal(new DateTime(previous.Year, previous.Month, 1), properties.StartDate);
+            Assert.Equal(properties.StartDate.AddMonths(1).AddDays(-1), properties.EndDate);
+        }
+
+        [Fact]
         public void DiscountEditNormalisesTheDiscountAndItsValueAppliesTermsInTurn()
         {
             PxDiscountEdit edit = new PxDiscountEdit();

@@ -495,6 +495,22 @@ namespace Elvotor.Controls
         }
 
         /// <summary>
+        /// Selects a whole range at once (the start must not be after the end) and shows the start
+        /// year, as the preset links of the month-year range editor need.
+        /// </summary>
+        public void SetMonthYearRange(int startYear, int startMonth, int endYear, int endMonth)
+        {
+            this.startYear = startYear;
+            this.startMonth = startMonth;
+            this.endYear = endYear;
+            this.endMonth = endMonth;
+
+            this.displayYear = startYear;
+            this.SetDisplayYear();
+            this.HilightSelectedRange();
+        }
+
+        /// <summary>
         /// This selects January to December of the year being viewed, not of the current selection.
         /// </summary>
         private void b_SelectAllMonthOfYear_Click(object sender, EventArgs e)

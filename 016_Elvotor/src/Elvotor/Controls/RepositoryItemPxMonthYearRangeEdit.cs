@@ -239,8 +239,40 @@ namespace Elvotor.Controls
 
             item.Location = location;
         }
+        /// <summary>
+        /// The "last" presets end with the month before this one; the quarters are those of this
+        /// year. In January, last month is December of the year before.
+        /// </summary>
         private void OptionItem_Click(object sender, EventArgs e)
         { 
+            PxMonthYear.OptionData option = (PxMonthYear.OptionData)(int)(sender as DevExpress.XtraEditors.LabelControl).Tag;
+            DateTime thisMonth = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            DateTime start, end;
+
+            switch (option)
+            {
+                case PxMonthYear.OptionData.Last3Months:
+                    start = thisMonth.AddMonths(-3);
+                    end = thisMonth.AddMonths(-1);
+                    break;
+                case PxMonthYear.OptionData.Last6Months:
+                    start = thisMonth.AddMonths(-6);
+                    end = thisMonth.AddMonths(-1);
+                    break;
+                case PxMonthYear.OptionData.Quater1:
+                case PxMonthYear.OptionData.Quater2:
+                case PxMonthYear.OptionData.Quater3:
+                case PxMonthYear.OptionData.Quater4:
+                    start = new DateTime(thisMonth.Year, (option - PxMonthYear.OptionData.Quater1) * 3 + 1, 1);
+                    end = start.AddMonths(2);
+                    break;
+                default:
+                    start = thisMonth.AddMonths(-1);
+                    end = start;
+                    break;
+            }
+
+            this.monthYearCalendar.SetMonthYearRange(start.Year, start.Month, end.Year, end.Month);
         }
         private void OptionItem_MouseHover(object sender, EventArgs e)
         {
