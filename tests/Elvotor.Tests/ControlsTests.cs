@@ -252,6 +252,36 @@ namespace Elvotor.Tests
             Assert.Equal(1, cleared);
         }
 
+        [Fact]
+        public void MenuBarBuildsTheFileMenuWhoseCloseClosesTheForm()
+        {
+            BarManager manager = new BarManager();
+            BarDockControl top = new BarDockControl();
+            top.Dock = DockStyle.Top;
+            top.Manager = manager;
+            form.Controls.Add(top);
+            manager.DockControls.Add(top);
+            manager.Form = form;
+            Bar mainMenu = new Bar();
+            Bar tools = new Bar();
+            manager.Bars.AddRange(new Bar[] { mainMenu, tools });
+            manager.MainMenu = mainMenu;
+
+            PxForm.MenuBar menu = new PxForm.MenuBar(manager, mainMenu, tools);
+            menu.CreateMenuFileEditViewAction();
+            BarButtonItem close = menu.CreateButtonClose();
+            menu.MenuFile.AddItem(close);
+            mainMenu.LinksPersistInfo.AddRange(new LinkPersistInfo[] { new LinkPersistInfo(menu.MenuFile), new LinkPersistInfo(menu.MenuEdit) });
+            form.Show();
+
+            Assert.IsType<MenuStrip>(mainMenu.Strip);
+            Assert.Equal("File", mainMenu.Strip.Items[0].Text);
+            Assert.Equal("%File", menu.MenuFile.Tag);
+
+            close.PerformClick();
+            Assert.True(form.IsDisposed || !form.Visible);
+        }
+
         /// <summary>
         /// Runs action on the first idle moment after a modal window of type T opened.
         /// </summary>
