@@ -197,7 +197,12 @@ namespace AMS.Profile
                 entryNode.SetAttribute("name", entry);
                 sectionNode.AppendChild(entryNode);
             }
-            entryNode.InnerText = Convert.ToString(value, CultureInfo.InvariantCulture);
+            string text = Convert.ToString(value, CultureInfo.InvariantCulture);
+            // An empty value is written as <entry name="E" />, so no line break of the indenting becomes its text.
+            if (text.Length == 0)
+                entryNode.IsEmpty = true;
+            else
+                entryNode.InnerText = text;
             Save(doc);
         }
 
