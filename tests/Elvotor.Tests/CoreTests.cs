@@ -57,6 +57,10 @@ namespace Elvotor.Tests
                 Field<Control>(form, "cbe_lc_Database").Text = "Elvotor";
                 Field<Control>(form, "te_lc_UserID").Text = "sa";
                 Field<Control>(form, "te_lc_Password").Text = "secret ";
+                Field<Control>(form, "cbe_ct_ServerName").Text = "hq";
+                Field<Control>(form, "cbe_ct_Database").Text = "Central";
+                Field<Control>(form, "te_ct_UserID").Text = "sync";
+                Field<Control>(form, "te_ct_Password").Text = "hq-pass";
                 Field<Button>(form, "sbOK").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
@@ -66,6 +70,48 @@ namespace Elvotor.Tests
             Assert.Equal("Elvotor", saved.Database);
             Assert.Equal("sa", saved.Login);
             Assert.Equal("secret", saved.Password);
+
+            System.Data.SqlClient.SqlConnectionStringBuilder central = new System.Data.SqlClient.SqlConnectionStringBuilder(PxDatabaseConnection.GetCentralDbConnectionString());
+            Assert.Equal("hq", central.DataSource);
+            Assert.Equal("Central", central.InitialCatalog);
+            Assert.Equal("hq-pass", central.Password);
+            Assert.DoesNotContain("hq-pass", File.ReadAllText(frmDbConnection.CentralDB_FilePath));
+        }
+
+        [Fact]
+        public void SavedConnectionPresetIsOfferedAndFillsTheDialog()
+        {
+            string caption = "preset-host..Shop" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string database = caption.Substring("preset-host..".Length);
+            using (frmDbConnection form = new frmDbConnection(PxDatabaseConnection.Storage.LocalProfile, Path.Combine(folder, "a.xml")))
+            {
+                form.Show();
+                Field<Control>(form, "cbe_lc_ServerName").Text = "preset-host";
+                Field<Control>(form, "cbe_lc_Database").Text = database;
+                Field<Control>(form, "te_lc_UserID").Text = "clerk";
+                MenuItem(form, "Save config as profile").PerformClick();
+            }
+
+            using (frmDbConnection form = new frmDbConnection(PxDatabaseConnection.Storage.LocalProfile, Path.Combine(folder, "b.xml")))
+            {
+                form.Show();
+                MenuItem(form, caption).PerformClick();
+                Assert.Equal("preset-host", Field<Control>(form, "cbe_lc_ServerName").Text);
+                Assert.Equal(database, Field<Control>(form, "cbe_lc_Database").Text);
+                Assert.Equal("clerk", Field<Control>(form, "te_lc_UserID").Text);
+                MenuItem(form, "Remove from config profile").PerformClick();
+                Assert.DoesNotContain(form.GetDbSaveConfigProfileSection(), s => s.EndsWith(caption));
+            }
+        }
+
+        [Fact]
+        public void SharedImageListsHoldTheKeysTheFormsRead()
+        {
+            PxCollection collection = new PxCollection();
+            Assert.Equal(new System.Drawing.Size(16, 16), collection.ImageCollection16.Images["Save"].Size);
+            Assert.Equal(new System.Drawing.Size(48, 48), collection.ImageCollection48.Images["Cheque"].Size);
+            Assert.NotNull(collection.ImageCollectionTreeListLevel.Images["6.png"]);
+            Assert.NotNull(collection.ImageRowIndicator);
         }
 
         [Fact]
@@ -113,6 +159,17 @@ namespace Elvotor.Tests
             string forged = Convert.ToBase64String(new byte[256]);
             Assert.False(keylock.IsValidUnlockCode("KL-0001", Elvotor.KinNumChar.Product.ElvotorEnterprise.ID, forged));
             Assert.Equal(0, keylock.GetConnectedKeylockTableInfo().Rows.Count);
+        }
+
+        private static DevExpress.XtraBars.BarItem MenuItem(frmDbConnection form, string caption)
+        {
+            DevExpress.XtraBars.PopupMenu menu = Field<DevExpress.XtraBars.PopupMenu>(form, "popupMenu");
+            foreach (DevExpress.XtraBars.BarItemLink link in menu.ItemLinks)
+            {
+                if (link.Caption == caption)
+                    return link.Item;
+            }
+            throw new InvalidOperationException("No menu item " + caption);
         }
 
         private static T Field<T>(object owner, string name) where T : class
