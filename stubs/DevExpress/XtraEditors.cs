@@ -58,7 +58,7 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// Applies an appearance's font and colours to a WinForms control when they are set.
     /// </summary>
-    internal static class AppearanceLink
+    internal static partial class AppearanceLink
     {
         public static AppearanceObject Create(Control control)
         {

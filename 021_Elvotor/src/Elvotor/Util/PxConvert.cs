@@ -40,7 +40,7 @@ namespace Elvotor.Util
                 return (char)value;
             string text = value as string;
             if (text != null)
-                return (int)decimal.Parse(text.Trim(), NumberStyles.Any, CultureInfo.CurrentCulture);
+                return Convert.ToInt32(decimal.Parse(text.Trim(), NumberStyles.Any, CultureInfo.CurrentCulture));
             return Convert.ToInt32(value);
         }
 
@@ -54,7 +54,7 @@ namespace Elvotor.Util
                 return (bool)value ? 1 : 0;
             string text = value as string;
             if (text != null)
-                return (long)decimal.Parse(text.Trim(), NumberStyles.Any, CultureInfo.CurrentCulture);
+                return Convert.ToInt64(decimal.Parse(text.Trim(), NumberStyles.Any, CultureInfo.CurrentCulture));
             return Convert.ToInt64(value);
         }
 
