@@ -153,6 +153,19 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void InMemoryProfileLoadsXmlWithoutDeclarationAndKeepsChanges()
+        {
+            PxXmlProfile profile = new PxXmlProfile();
+            profile.LoadFromString("<profile><section name=\"Receipt\"><entry name=\"Title\">TAX INV</entry></section></profile>");
+            profile.SetValue("Receipt", "TaxId", false);
+
+            Assert.Equal("TAX INV", profile.GetValue("Receipt", "Title", ""));
+            Assert.False(profile.GetValue("Receipt", "TaxId", true));
+            Assert.Equal(3, profile.GetValue("Receipt", "ItemFormat", 3));
+            Assert.StartsWith("<?xml", profile.OuterXml);
+        }
+
+        [Fact]
         public void KeylockRejectsAnUnlockCodeNotSignedByTheVendor()
         {
             Elvotor.KinNumChar.Keylock keylock = new Elvotor.KinNumChar.Keylock("key");

@@ -45,7 +45,7 @@ namespace Elvotor.Util
 			{
 				if(xDoc.FirstChild.NodeType!=XmlNodeType.XmlDeclaration)
 				{
-					xDoc.AppendChild(xDoc.CreateXmlDeclaration("1.0","utf-8",null));
+					xDoc.InsertBefore(xDoc.CreateXmlDeclaration("1.0","utf-8",null),xDoc.FirstChild);
 				}
 			}
 
