@@ -317,7 +317,7 @@ namespace Elvotor.Util
         /// </summary>
         public static void WaitForElvotorLicenseServiceStart()
         {
-            ServiceController[] services = ServiceController.GetServices();
+            ServiceController[] services = GetServices();
             foreach (ServiceController service in services)
             {
                 if (service.ServiceName != "Elvotor.License.Server")
@@ -362,7 +362,7 @@ namespace Elvotor.Util
         /// </summary>
         public static void WaitForSQLServerServiceStart()
         {
-            ServiceController[] services = ServiceController.GetServices();
+            ServiceController[] services = GetServices();
             foreach (ServiceController service in services)
             {
                 if (service.ServiceName.StartsWith("MSSQL$") == false)
@@ -407,7 +407,7 @@ namespace Elvotor.Util
         /// </summary>
         public static void WaitForWindowsServiceStart(string serviceName, bool showWaitForm)
         {
-            ServiceController[] services = ServiceController.GetServices();
+            ServiceController[] services = GetServices();
             foreach (ServiceController service in services)
             {
                 if (service.ServiceName.Equals(serviceName) == false)
@@ -451,7 +451,7 @@ namespace Elvotor.Util
         public static void StopLicenseService()
         {
             String serviceName = "Elvotor.License.Server";
-            ServiceController[] services = ServiceController.GetServices();
+            ServiceController[] services = GetServices();
             foreach (ServiceController service in services)
             {
                 if (serviceName.Equals(service.ServiceName))
@@ -471,6 +471,22 @@ namespace Elvotor.Util
             }
         }
 
+        /// <summary>
+        /// The machine's services; none where the platform has no service manager to list (Mono on
+        /// Linux), as on a machine where the service is not installed.
+        /// </summary>
+        private static ServiceController[] GetServices()
+        {
+            try
+            {
+                return ServiceController.GetServices();
+            }
+            catch (NotImplementedException)
+            {
+                return new ServiceController[0];
+            }
+        }
+
         public static void RestartLicenseService()
         {
             RestartLicenseService(ProcessWindowStyle.Hidden);
@@ -483,7 +499,7 @@ namespace Elvotor.Util
         public static void RestartLicenseService(ProcessWindowStyle processWindowStyle)
         {
             String serviceName = "Elvotor.License.Server";
-            ServiceController[] services = ServiceController.GetServices();
+            ServiceController[] services = GetServices();
             foreach (ServiceController service in services)
             {
                 if (serviceName.Equals(service.ServiceName))
