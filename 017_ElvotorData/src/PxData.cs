@@ -611,7 +611,9 @@ namespace Elvotor.Data
 
         public DataRow GetCurrentDataRow(BindingSource bs)
         {
-            if (bs.Current != null)
+            // Mono raises PositionChanged at position -1 while a list is bound, and its Current
+            // then throws instead of giving null.
+            if (bs.Position >= 0 && bs.Current != null)
             {
                 DataRowView row = (bs.Current as DataRowView);
                 return row.Row;

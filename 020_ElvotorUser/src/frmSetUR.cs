@@ -221,6 +221,7 @@ namespace Elvotor.User
         void LoadCheckListRightValue()
         {
             DataRow drUS = data.GetCurrentDataRow(bs_UR);
+            if (drUS == null) return;  // no row focused yet (Mono reports position -1 while binding)
             int value = PxConvert.ToInt32(drUS["RightValue"]);
 
             clbc_Action.BeginUpdate();
