@@ -44,17 +44,6 @@ namespace DevExpress.Utils
             toolTip.Show(toolTipText, hintOwner, hintOwner.PointToClient(location), toolTip.AutoPopDelay > 0 ? toolTip.AutoPopDelay : 5000);
         }
 
-        public void HideHint()
-        {
-            if (hintOwner != null)
-                toolTip.Hide(hintOwner);
-        }
-
-        public void SetToolTip(Control control, string text)
-        {
-            toolTip.SetToolTip(control, text);
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing)

@@ -102,13 +102,12 @@ namespace DevExpress.XtraBars
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; }
         public Point FloatLocation { get; set; }
-        public Size FloatSize { get; set; }
         public BarOptions OptionsBar { get { return optionsBar; } }
         public AppearanceObject Appearance { get { return appearance; } }
         public BarItemLinkCollection ItemLinks { get { return itemLinks; } }
         public LinksInfo LinksPersistInfo { get { return linksPersistInfo; } }
 
-        public bool IsMainMenu
+        internal bool IsMainMenu
         {
             get { return Manager != null && Manager.MainMenu == this; }
         }
@@ -532,11 +531,6 @@ namespace DevExpress.XtraBars
                 Item.EditValue = Editor.EditValue;
             if (Item.Manager != null && Item.Manager.ActiveEditItemLink == this)
                 Item.Manager.ActiveEditItemLink = null;
-        }
-
-        public void HideEditor()
-        {
-            CloseEditor();
         }
     }
 }

@@ -535,7 +535,7 @@ namespace DevExpress.XtraEditors
         /// Closes the popup; with accept the editor takes the popup's value (CloseUp handlers may
         /// change or refuse it).
         /// </summary>
-        public void ClosePopupCore(bool accept)
+        internal void ClosePopupCore(bool accept)
         {
             if (!IsPopupOpen)
                 return;
@@ -852,14 +852,6 @@ namespace DevExpress.XtraEditors
                 return base.FormatValue(value);
             return Convert.ToString(Properties.GetRowValue(row, Properties.DisplayMember));
         }
-
-        /// <summary>
-        /// The data row (DataRowView for a table) of the editor's value, or null.
-        /// </summary>
-        public object GetSelectedDataRow()
-        {
-            return Properties.GetRowByKeyValue(EditValue);
-        }
     }
 
     /// <summary>
@@ -958,11 +950,6 @@ namespace DevExpress.XtraEditors
             }
             return string.Join(Properties.SeparatorChar + " ", values.ToArray());
         }
-
-        public void RefreshEditValue()
-        {
-            EditValue = GetPopupValue();
-        }
     }
 
     /// <summary>
@@ -981,6 +968,9 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>
+    /// A progress bar whose EditValue is the position between Properties.Minimum and Maximum.
+    /// </summary>
     public partial class ProgressBarControl : BaseEdit
     {
         public new RepositoryItemProgressBar Properties
@@ -995,10 +985,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateInnerControl()
         {
-            ProgressBar bar = new ProgressBar();
-            bar.Minimum = Properties.Minimum;
-            bar.Maximum = Properties.Maximum;
-            return bar;
+            return new ProgressBar();
         }
 
         protected override void ShowEditValue(object value)
@@ -1006,24 +993,10 @@ namespace DevExpress.XtraEditors
             ProgressBar bar = InnerControl as ProgressBar;
             if (bar == null)
                 return;
+            bar.Minimum = Properties.Minimum;
+            bar.Maximum = Math.Max(Properties.Minimum, Properties.Maximum);
             int position = value == null || value == DBNull.Value ? bar.Minimum : Convert.ToInt32(value);
             bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, position));
-        }
-
-        public int Position
-        {
-            get { return EditValue == null || EditValue == DBNull.Value ? Properties.Minimum : Convert.ToInt32(EditValue); }
-            set { EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, value)); }
-        }
-
-        public void Increment(int value)
-        {
-            Position = Position + value;
-        }
-
-        public void PerformStep()
-        {
-            Position = Position + Properties.Step;
         }
     }
 }
@@ -1162,8 +1135,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
-        public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
     }
 
     /// <summary>
@@ -1267,12 +1238,6 @@ namespace DevExpress.XtraEditors.Repository
             }
             return null;
         }
-
-        public string GetDisplayText(object editValue)
-        {
-            object row = GetRowByKeyValue(editValue);
-            return row == null ? NullText : Convert.ToString(GetRowValue(row, DisplayMember));
-        }
     }
 
     public partial class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
@@ -1296,9 +1261,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
-        public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
     }
 }
 

@@ -63,7 +63,6 @@ namespace Elvotor.Controls
         #endregion
 
         public event DateEventHandler StartDateChanged;
-        public event DateEventHandler EndDateChanged;
 
         public PxCalendar()
         {
@@ -102,7 +101,6 @@ namespace Elvotor.Controls
                 if (this.endDate == value) return;
                 this.endDate = value;
                 this.OnDatesChanged();
-                this.OnEndDateChanged(new DateEventArgs(value));
             }
         }
 
@@ -176,8 +174,7 @@ namespace Elvotor.Controls
             set { this.selectedDateRangeText = value == null ? string.Empty : value; }
         }
 
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public bool IsEmpty
+        private bool IsEmpty
         {
             get { return this.startDate == DateTime.MinValue; }
         }
@@ -189,11 +186,6 @@ namespace Elvotor.Controls
         protected virtual void OnStartDateChanged(DateEventArgs e)
         {
             if (this.StartDateChanged != null) this.StartDateChanged(this, e);
-        }
-
-        protected virtual void OnEndDateChanged(DateEventArgs e)
-        {
-            if (this.EndDateChanged != null) this.EndDateChanged(this, e);
         }
 
         private void OnDatesChanged()

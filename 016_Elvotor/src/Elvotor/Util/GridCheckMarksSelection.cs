@@ -30,11 +30,6 @@ namespace Elvotor.Util
         }
 
         #region Properties
-        public GridView View
-        {
-            get { return this.view; }
-        }
-
         /// <summary>
         /// The check column; it is added visible, callers may hide or show it.
         /// </summary>
@@ -58,33 +53,11 @@ namespace Elvotor.Util
             return this.selection[index];
         }
 
-        public int GetSelectedIndex(object row)
-        {
-            return this.selection.IndexOf(row);
-        }
-
-        public bool IsRowSelected(int rowHandle)
-        {
-            object row = this.view.GetRow(rowHandle);
-            return row != null && this.GetSelectedIndex(row) != -1;
-        }
-
         public void SelectRow(int rowHandle, bool select)
         {
             object row = this.view.GetRow(rowHandle);
             if (row == null) return;
             this.SelectRow(row, select);
-            this.Invalidate();
-        }
-
-        public void SelectAll()
-        {
-            this.selection.Clear();
-            for (int i = 0; i < this.view.DataRowCount; i++)
-            {
-                object row = this.view.GetRow(i);
-                if (row != null) this.selection.Add(row);
-            }
             this.Invalidate();
         }
 
@@ -105,7 +78,7 @@ namespace Elvotor.Util
 
         private bool IsRowObjectSelected(object row)
         {
-            return this.GetSelectedIndex(row) != -1;
+            return this.selection.IndexOf(row) != -1;
         }
 
         private void Invalidate()
