@@ -466,16 +466,9 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// The settings of the editor showing this container (null while none does).
+        /// The settings of the editor this container is the popup of (null while it is none's).
         /// </summary>
-        public RepositoryItemPopupContainerEdit PopupContainerProperties
-        {
-            get
-            {
-                PopupContainerEdit edit = OwnerEdit;
-                return edit == null ? null : edit.Properties;
-            }
-        }
+        public RepositoryItemPopupContainerEdit PopupContainerProperties { get; internal set; }
 
         public PopupContainerEdit OwnerEdit { get; internal set; }
     }
@@ -1117,7 +1110,12 @@ namespace DevExpress.XtraEditors.Repository
         public PopupContainerControl PopupControl
         {
             get { return this.popupControl; }
-            set { this.popupControl = value; }
+            set
+            {
+                this.popupControl = value;
+                if (value != null)
+                    value.PopupContainerProperties = this;
+            }
         }
 
         internal void RaiseQueryResultValue(object sender, DevExpress.XtraEditors.Controls.QueryResultValueEventArgs e)
