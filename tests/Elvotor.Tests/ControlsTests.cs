@@ -176,6 +176,27 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void SupplierListEditShowsHowManySuppliersWerePicked()
+        {
+            PxSupplierListEdit edit = new PxSupplierListEdit();
+            form.Controls.Add(edit);
+            form.Show();
+            DataTable picked = new DataTable();
+            picked.Columns.Add("Id", typeof(int));
+            picked.Columns.Add("UseField", typeof(string));
+            picked.Rows.Add(10, "SP");
+            picked.Rows.Add(11, "SP");
+            picked.Rows.Add(12, "SP");
+
+            edit.ShowPopup();
+            edit.Properties.SupplierList.DataSource = picked;
+            edit.ClosePopup();
+
+            Assert.Equal("3 Items selected", edit.EditValue);
+            Assert.Equal("3 Items selected", edit.Text);
+        }
+
+        [Fact]
         public void DiscountEditNormalisesTheDiscountAndItsValueAppliesTermsInTurn()
         {
             PxDiscountEdit edit = new PxDiscountEdit();
