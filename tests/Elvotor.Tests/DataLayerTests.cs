@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Globalization;
+using System.Data.SqlClient;
 using System.Threading;
 using Elvotor.Data;
 using Xunit;
@@ -64,6 +65,177 @@ namespace Elvotor.Tests
             error.exception.Append("Index #0\nMessage: Invalid object name 'X'.\n");
 
             Assert.Equal("การบันทึกข้อมูลล้มเหลว\nIndex #0\nMessage: Invalid object name 'X'.", error.ErrorMessage);
+        }
+    }
+}
+
+namespace Elvotor.Tests
+{
+    using System.IO;
+    using Elvotor.App.Database.Connection;
+    using Elvotor.Garmenix.LicenseServer;
+    using Elvotor.Util;
+
+    /// <summary>
+    /// PxDb/PxData against the SQL Server stand-in, as the programs use them.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class DataLayerDbTests
+    {
+        private readonly SqlServerFixture server;
+
+        public DataLayerDbTests(SqlServerFixture server)
+        {
+            this.server = server;
+        }
+
+        private PxDb NewDb()
+        {
+            PxDb db = new PxDb(this.server.NewDatabase());
+            Assert.Null(db.ExecQuery(
+                "CREATE TABLE T_LU (Id int IDENTITY(1,1) NOT NULL PRIMARY KEY, LUName nvarchar(50) NOT NULL, Qty decimal(19,6) NULL, " +
+                "CreateDt datetime NULL DEFAULT GETDATE(), UpdateDt datetime NULL DEFAULT GETDATE())"));
+            return db;
+        }
+
+        [Fact]
+        public void Posted_rows_are_read_back_and_a_new_identity_reaches_the_row()
+        {
+            PxDb db = NewDb();
+            PxData data = new PxData(db);
+
+            DataTable table = data.GetDataTable("SELECT * FROM T_LU", "T_LU");
+            DataRow row = table.NewRow();
+            row["LUName"] = "O'Box";
+            row["Qty"] = 1.5m;
+            table.Rows.Add(row);
+            Assert.Null(data.PostDataRow(row));
+            Assert.True((int)row["Id"] > 0);
+
+            row.AcceptChanges();
+            row["Qty"] = 2.25m;
+            Assert.Null(data.PostDataRow(row));
+
+            DataTable read = data.GetDataTable("SELECT * FROM T_LU WHERE Id = " + row["Id"], "T_LU");
+            Assert.Single(read.Rows);
+            Assert.Equal("O'Box", read.Rows[0]["LUName"]);
+            Assert.Equal(2.25m, (decimal)read.Rows[0]["Qty"]);
+            Assert.False(read.Columns.Contains("UpdateDt"));
+        }
+
+        [Fact]
+        public void Insert_in_a_rolled_back_transaction_leaves_no_row()
+        {
+            PxDb db = NewDb();
+            PxData data = new PxData(db);
+
+            db.BeginTransaction();
+            Assert.Null(db.ExecQuery("INSERT T_LU(LUName) VALUES(" + PxSQL.ToValues("Box") + ")"));
+            Assert.Equal(1, (int)db.GetScalar("SELECT COUNT(*) FROM T_LU"));
+            db.RollbackTransaction();
+
+            Assert.Equal(0, (int)db.GetScalar("SELECT COUNT(*) FROM T_LU"));
+        }
+
+        [Fact]
+        public void Stored_procedure_rows_come_back_as_a_table()
+        {
+            PxDb db = NewDb();
+            Assert.Null(db.ExecQuery("CREATE PROCEDURE sp_T_LU_Add @Name nvarchar(50), @Qty decimal(19,6) AS " +
+                                     "BEGIN INSERT T_LU(LUName, Qty) VALUES(@Name, @Qty) SELECT Id, LUName, Qty FROM T_LU WHERE Id = SCOPE_IDENTITY() END"));
+
+            DataTable result = new PxData(db).GetDataTable("EXEC sp_T_LU_Add " + PxSQL.ToValues("Carton", 12m));
+
+            Assert.Single(result.Rows);
+            Assert.Equal("Carton", result.Rows[0]["LUName"]);
+            Assert.Equal(12m, (decimal)result.Rows[0]["Qty"]);
+        }
+
+        [Fact]
+        public void A_sql_error_reaches_the_caller_as_PxErrorMsg()
+        {
+            PxDb db = NewDb();
+            string sql = "UPDATE T_Missing SET LUName = 'x'";
+
+            PxErrorMsg error = db.ExecQuery(sql);
+
+            Assert.NotNull(error);
+            Assert.Equal(sql, error.sqlError);
+            Assert.Contains("T_Missing", error.ErrorMessage);
+        }
+
+        [Fact]
+        public void Table_variable_carries_the_rows_into_an_update_between_tables()
+        {
+            PxDb db = NewDb();
+            PxData data = new PxData(db);
+            Assert.Null(db.ExecQuery("INSERT T_LU(LUName, Qty) VALUES('A', 1) INSERT T_LU(LUName, Qty) VALUES('B', 2)"));
+
+            DataTable changed = data.GetDataTable("SELECT * FROM T_LU", "T_LU", true, true);
+            changed.Rows[1]["Qty"] = 20m;
+            string sql = db.Command.GetSQL_DECLARE_VariableTable(changed, "@Table", true, true) +
+                         " UPDATE T_LU SET " + db.Command.GetSQL_UPDATE_SET_BetweenTable("T_LU", "T") +
+                         " FROM T_LU L, @Table T WHERE" + db.Command.GetSQL_JoinWithPrimaryKey("T_LU", "L", "T");
+            Assert.Null(db.ExecQuery(sql));
+
+            Assert.Equal(20m, (decimal)db.GetScalar("SELECT Qty FROM T_LU WHERE LUName = 'B'"));
+            Assert.Equal(1m, (decimal)db.GetScalar("SELECT Qty FROM T_LU WHERE LUName = 'A'"));
+        }
+
+        [Fact]
+        public void The_saved_connection_profile_is_what_PxDb_connects_to()
+        {
+            SqlConnectionStringBuilder target = new SqlConnectionStringBuilder(this.server.NewDatabase());
+            string saved = PxFile.File.DatabaseConnection;
+            string path = Path.Combine(Path.GetTempPath(), "Elvotor.Data." + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                PxFile.File.DatabaseConnection = path;
+                PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
+                profile.Server = target.DataSource;
+                profile.Database = target.InitialCatalog;
+                profile.Login = target.UserID;
+                profile.Password = target.Password;
+                profile.SaveProfile();
+
+                PxDb db = new PxDb();
+
+                Assert.Equal(target.InitialCatalog, db.Connection.Database);
+                Assert.Equal(1, (int)db.GetScalar("SELECT 1"));
+            }
+            finally
+            {
+                PxFile.File.DatabaseConnection = saved;
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void A_database_without_a_licence_row_runs_as_an_unexpired_trial_until_one_is_written()
+        {
+            PxDb db = NewDb();
+            Assert.Null(db.ExecQuery(
+                "CREATE TABLE SYS_LCC (BH_Id int NOT NULL PRIMARY KEY, Broadcast datetime NULL, Vericode nvarchar(200) NULL, KeylockID nvarchar(50) NULL, " +
+                "EditionID int NULL, License nvarchar(max) NULL, Message nvarchar(200) NULL, Connected bit NULL) " +
+                "CREATE TABLE MAS_BH (Id int NOT NULL PRIMARY KEY, TFullName nvarchar(200) NULL, CreateDt datetime NULL DEFAULT GETDATE()) " +
+                "INSERT MAS_BH(Id, TFullName) VALUES(100, 'Shop')"));
+            try
+            {
+                PxTrialVersion.SetData(db);
+                Assert.True(PxTrialVersion.IsTrialVersion);
+                Assert.False(PxTrialVersion.IsExpired);
+
+                Assert.Null(db.ExecQuery("UPDATE MAS_BH SET CreateDt = DATEADD(dd, -" + (PxTrialVersion.TrialPeriodDays + 1) + ", GETDATE())"));
+                Assert.True(PxTrialVersion.IsExpired);
+
+                Assert.Null(db.ExecQuery("INSERT SYS_LCC(BH_Id, Broadcast, Connected) VALUES(100, GETDATE(), 'True')"));
+                PxTrialVersion.SetData(db);
+                Assert.False(PxTrialVersion.IsTrialVersion);
+            }
+            finally
+            {
+                PxTrialVersion.SetData(null);
+            }
         }
     }
 }
