@@ -1389,6 +1389,29 @@ CREATE TABLE SN_WAR
 GO
 
 -- ------------------------------------------------------------------------------------
+-- Cheques received (frmCheque, frmDocReceivePayment_Cheque); made here when the master
+-- schema has not made it.
+-- ------------------------------------------------------------------------------------
+IF OBJECT_ID('EAX_MAS_CQR') IS NULL
+CREATE TABLE EAX_MAS_CQR
+(
+    Id                  bigint          NOT NULL PRIMARY KEY,
+    BH_Id               int             NULL,
+    CT_Id               int             NULL,
+    CQ_No               nvarchar(20)    NULL,
+    CQDate              datetime        NULL,
+    BK_Id               int             NULL,
+    Branch              nvarchar(100)   NULL,
+    AC_Id               int             NULL,
+    Amount              decimal(19,6)   NOT NULL DEFAULT 0,
+    CQStatus            int             NOT NULL DEFAULT 0,
+    RevDate             datetime        NULL,
+    CreateDt            datetime        NULL DEFAULT GETDATE(),
+    UpdateDt            datetime        NULL DEFAULT GETDATE()
+)
+GO
+
+-- ------------------------------------------------------------------------------------
 -- Paid amounts. No client code writes DOC_AP_AP.PaidAmount / DOC_AR_AR.PaidAmount after a
 -- payment voucher (AP_PS) or receipt (AR_RE) is marked paid (DocStatus 1), yet the bills,
 -- payment pickers and outstanding checks read Net - PaidAmount. These procedures recompute

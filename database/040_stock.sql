@@ -88,15 +88,6 @@ CREATE TABLE STK_CRD
 )
 GO
 
--- Pairs touched by the synchroniser (004), queued again after it ran (BH_Id, WH_Id, MP_Id).
-CREATE TABLE SYC_RPC
-(
-    BH_Id               int             NOT NULL,
-    WH_Id               int             NOT NULL,
-    MP_Id               int             NOT NULL
-)
-GO
-
 -- ------------------------------------------------------------------------------------
 -- Balances
 -- ------------------------------------------------------------------------------------
@@ -173,7 +164,7 @@ BEGIN
     DECLARE @Raw TABLE(
         DocId bigint, DocType varchar(10), SrcDocType varchar(10), ItemId int, DocNo nvarchar(30),
         DocDate datetime, Qty decimal(19,6), BaseQty decimal(19,6), LineVal decimal(19,6),
-        Kind int, Side int)
+        Kind int, Side int, PosBH_Id int, PosTMCode varchar(10))
 
     -- Supplier documents
     INSERT  @Raw
@@ -186,7 +177,7 @@ BEGIN
                  WHEN I.DocType = 'AP_CP' THEN 3
                  WHEN I.GReturn = 1 THEN 6
                  ELSE 3 END,
-            0
+            0, NULL, NULL
     FROM    DOC_SX_I I, DOC_AP_AP H
     WHERE   I.WH_Id = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             I.DocType IN ('AP_HP','AP_HX','AP_CP','AP_GR') AND
@@ -199,7 +190,7 @@ BEGIN
             CASE WHEN I.DocId = @DocId AND I.DocType = @DocType THEN ISNULL(I.DocDate, H.DocDate) ELSE H.DocDate END,
             I.Qty, I.Qty * I.UMRatio, I.Val,
             CASE WHEN I.DocType = 'AR_SR' THEN 4 ELSE 2 END,
-            0
+            0, NULL, NULL
     FROM    DOC_SX_I I, DOC_AR_AR H
     WHERE   I.WH_Id = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             (I.DocType IN ('AR_HS','AR_HX') OR (I.DocType = 'AR_SR' AND I.GReturn = 1)) AND
@@ -218,7 +209,7 @@ BEGIN
                  WHEN I.DocType = 'ST_CJ' THEN 3
                  WHEN I.DocType = 'ST_SC' THEN 5
                  ELSE 2 END,
-            0
+            0, NULL, NULL
     FROM    DOC_SX_I I, DOC_ST_ST H
     WHERE   I.WH_Id = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             I.DocType IN ('ST_SC','ST_AJ','ST_CJ','ST_TO','ST_SW','ST_XI','ST_XO') AND
@@ -232,7 +223,7 @@ BEGIN
             CASE I.DocType WHEN 'ST_TO' THEN ISNULL(H.DocDate_TR, H.DocDate) ELSE H.DocDate END,
             I.Qty, I.Qty * I.UMRatio,
             CASE WHEN I.X_Trn_Val IS NOT NULL THEN -I.X_Trn_Val ELSE I.Qty * I.UMRatio * I.UnitPrice END,
-            1, 1
+            1, 1, NULL, NULL
     FROM    DOC_SX_I I, DOC_ST_ST H
     WHERE   ISNULL(I.WH_Id_TR, H.WH_Id_TR) = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             I.DocType IN ('ST_TO','ST_SW') AND
@@ -242,9 +233,9 @@ BEGIN
     -- Point of sale: sales lower the stock, refunds raise it
     INSERT  @Raw
     SELECT  NULL, CASE WHEN P.AbbType = 'R' THEN 'AR_PG' ELSE 'AR_PX' END, NULL, I.ItemNo, I.AbbNo,
-            I.AbbDate, I.Qty, I.Qty * ISNULL(I.UMRatio, 1), I.Val,
+            I.AbbDate, I.Qty, ABS(I.Qty) * ISNULL(I.UMRatio, 1), I.Val,
             CASE WHEN P.AbbType = 'R' THEN 4 ELSE 2 END,
-            0
+            0, I.BH_Id, I.TMCode
     FROM    POS_PI I, POS_PT P
     WHERE   I.WH_Id = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             ISNULL(I.ItemVoided, 0) = 0 AND
@@ -254,15 +245,16 @@ BEGIN
     DECLARE @Mv TABLE(
         RowNo int, DocId bigint, DocType varchar(10), SrcDocType varchar(10), ItemId int, DocNo nvarchar(30),
         DocDate datetime, Qty decimal(19,6), BaseQty decimal(19,6), LineVal decimal(19,6), Kind int, Side int,
+        PosBH_Id int, PosTMCode varchar(10),
         X_Trn_Qty decimal(19,6), X_Trn_UnitPrice decimal(19,6), X_Trn_Val decimal(19,6),
         X_Bal_Qty decimal(19,6), X_Bal_UnitPrice decimal(19,6), X_Bal_Val decimal(19,6))
 
     -- Date order; within a day receipts first, then issues, then counts.
-    INSERT  @Mv(RowNo, DocId, DocType, SrcDocType, ItemId, DocNo, DocDate, Qty, BaseQty, LineVal, Kind, Side)
+    INSERT  @Mv(RowNo, DocId, DocType, SrcDocType, ItemId, DocNo, DocDate, Qty, BaseQty, LineVal, Kind, Side, PosBH_Id, PosTMCode)
     SELECT  ROW_NUMBER() OVER(ORDER BY CAST(DocDate AS date),
                                        CASE Kind WHEN 5 THEN 3 WHEN 2 THEN 2 WHEN 6 THEN 2 ELSE 1 END,
                                        DocDate, DocType, DocId, ItemId),
-            DocId, DocType, SrcDocType, ItemId, DocNo, DocDate, Qty, BaseQty, LineVal, Kind, Side
+            DocId, DocType, SrcDocType, ItemId, DocNo, DocDate, Qty, BaseQty, LineVal, Kind, Side, PosBH_Id, PosTMCode
     FROM    @Raw
 
     DECLARE @i int = 1
@@ -361,6 +353,13 @@ BEGIN
                 X_Bal_Qty = M.X_Bal_Qty, X_Bal_UnitPrice = M.X_Bal_UnitPrice, X_Bal_Val = M.X_Bal_Val
         FROM    DOC_SX_I I, @Mv M
         WHERE   M.Side = 0 AND M.DocId = I.DocId AND M.SrcDocType = I.DocType AND M.ItemId = I.ItemId
+
+        -- Cost of each POS line per base unit (profit reports read it).
+        UPDATE  POS_PI
+        SET     X_Trn_UnitPrice = M.X_Trn_UnitPrice
+        FROM    POS_PI I, @Mv M
+        WHERE   M.PosBH_Id IS NOT NULL AND I.BH_Id = M.PosBH_Id AND I.TMCode = M.PosTMCode AND
+                I.AbbNo = M.DocNo AND I.AbbDate = CAST(M.DocDate AS date) AND I.ItemNo = M.ItemId
 
         IF  EXISTS(SELECT 1 FROM STK_BAL WHERE WH_Id = @WH_Id AND MP_Id = @MP_Id)
         BEGIN
