@@ -1573,3 +1573,121 @@ BEGIN
     RETURN  ISNULL(@Amount, 0) - @Left
 END
 GO
+
+-- Amount in Thai words for printed documents: baht, then satang or ถ้วน when none;
+-- 121.50 gives หนึ่งร้อยยี่สิบเอ็ดบาทห้าสิบสตางค์.
+CREATE FUNCTION sv_GetTextMoneyThai(@Amount decimal(19,2))
+RETURNS nvarchar(400)
+AS
+BEGIN
+    DECLARE @Result nvarchar(400) = N''
+    DECLARE @Neg bit = CASE WHEN @Amount < 0 THEN 1 ELSE 0 END
+    DECLARE @Abs decimal(19,2) = ABS(ISNULL(@Amount, 0))
+    DECLARE @Baht bigint = FLOOR(@Abs)
+    DECLARE @Satang int = CAST((@Abs - FLOOR(@Abs)) * 100 AS int)
+    DECLARE @Part int = 0
+    DECLARE @Text nvarchar(200)
+    DECLARE @s varchar(20)
+    DECLARE @L int
+    DECLARE @i int
+    DECLARE @d int
+    DECLARE @p int
+    DECLARE @g int
+    DECLARE @GroupHasDigit bit
+
+    WHILE   @Part < 2
+    BEGIN
+        SET @s = CAST(CASE @Part WHEN 0 THEN @Baht ELSE @Satang END AS varchar(20))
+        SET @L = LEN(@s)
+        SET @Text = N''
+        SET @GroupHasDigit = 0
+        SET @i = 1
+        WHILE @i <= @L
+        BEGIN
+            SET @d = CAST(SUBSTRING(@s, @i, 1) AS int)
+            SET @p = @L - @i
+            SET @g = @p % 6
+            IF  @g = 5 SET @GroupHasDigit = 0
+            IF  @d <> 0
+            BEGIN
+                SET @Text = @Text +
+                    CASE WHEN @g = 1 AND @d = 1 THEN N''
+                         WHEN @g = 1 AND @d = 2 THEN N'ยี่'
+                         WHEN @g = 0 AND @d = 1 AND @GroupHasDigit = 1 THEN N'เอ็ด'
+                         ELSE CASE @d WHEN 1 THEN N'หนึ่ง' WHEN 2 THEN N'สอง' WHEN 3 THEN N'สาม' WHEN 4 THEN N'สี่'
+                                      WHEN 5 THEN N'ห้า' WHEN 6 THEN N'หก' WHEN 7 THEN N'เจ็ด' WHEN 8 THEN N'แปด'
+                                      ELSE N'เก้า' END
+                    END +
+                    CASE @g WHEN 1 THEN N'สิบ' WHEN 2 THEN N'ร้อย' WHEN 3 THEN N'พัน' WHEN 4 THEN N'หมื่น' WHEN 5 THEN N'แสน' ELSE N'' END
+                SET @GroupHasDigit = 1
+            END
+            IF  @g = 0 AND @p > 0
+                SET @Text = @Text + N'ล้าน'
+            SET @i = @i + 1
+        END
+
+        IF  @Part = 0
+            SET @Result = CASE WHEN @Baht = 0 THEN CASE WHEN @Satang = 0 THEN N'ศูนย์บาท' ELSE N'' END ELSE @Text + N'บาท' END
+        ELSE
+            SET @Result = @Result + CASE WHEN @Satang = 0 THEN N'ถ้วน' ELSE @Text + N'สตางค์' END
+        SET @Part = @Part + 1
+    END
+
+    RETURN CASE WHEN @Neg = 1 THEN N'ลบ' ELSE N'' END + @Result
+END
+GO
+
+-- Whole number in English words (the caller adds 'baht and' / 'stang'); 1250 gives
+-- one thousand two hundred fifty.
+CREATE FUNCTION sv_GetTextMoneyEng(@Amount decimal(19,2))
+RETURNS varchar(400)
+AS
+BEGIN
+    DECLARE @N bigint = FLOOR(ABS(ISNULL(@Amount, 0)))
+    IF  @N = 0 RETURN 'zero'
+
+    DECLARE @Result varchar(400) = ''
+    DECLARE @Scale int = 0
+    DECLARE @Group int
+    DECLARE @h int
+    DECLARE @t int
+    DECLARE @Words varchar(100)
+
+    WHILE   @N > 0
+    BEGIN
+        SET @Group = @N % 1000
+        SET @N = @N / 1000
+        IF  @Group > 0
+        BEGIN
+            SET @h = @Group / 100
+            SET @t = @Group % 100
+            SET @Words = ''
+            IF  @h > 0
+                SET @Words = CASE @h WHEN 1 THEN 'one' WHEN 2 THEN 'two' WHEN 3 THEN 'three' WHEN 4 THEN 'four' WHEN 5 THEN 'five'
+                                     WHEN 6 THEN 'six' WHEN 7 THEN 'seven' WHEN 8 THEN 'eight' ELSE 'nine' END + ' hundred'
+            IF  @t > 0
+            BEGIN
+                IF  @Words <> '' SET @Words = @Words + ' '
+                IF  @t < 20
+                    SET @Words = @Words + CASE @t WHEN 1 THEN 'one' WHEN 2 THEN 'two' WHEN 3 THEN 'three' WHEN 4 THEN 'four'
+                        WHEN 5 THEN 'five' WHEN 6 THEN 'six' WHEN 7 THEN 'seven' WHEN 8 THEN 'eight' WHEN 9 THEN 'nine'
+                        WHEN 10 THEN 'ten' WHEN 11 THEN 'eleven' WHEN 12 THEN 'twelve' WHEN 13 THEN 'thirteen'
+                        WHEN 14 THEN 'fourteen' WHEN 15 THEN 'fifteen' WHEN 16 THEN 'sixteen' WHEN 17 THEN 'seventeen'
+                        WHEN 18 THEN 'eighteen' ELSE 'nineteen' END
+                ELSE
+                    SET @Words = @Words + CASE @t / 10 WHEN 2 THEN 'twenty' WHEN 3 THEN 'thirty' WHEN 4 THEN 'forty'
+                        WHEN 5 THEN 'fifty' WHEN 6 THEN 'sixty' WHEN 7 THEN 'seventy' WHEN 8 THEN 'eighty' ELSE 'ninety' END +
+                        CASE @t % 10 WHEN 0 THEN '' WHEN 1 THEN '-one' WHEN 2 THEN '-two' WHEN 3 THEN '-three'
+                        WHEN 4 THEN '-four' WHEN 5 THEN '-five' WHEN 6 THEN '-six' WHEN 7 THEN '-seven'
+                        WHEN 8 THEN '-eight' ELSE '-nine' END
+            END
+            SET @Words = @Words + CASE @Scale WHEN 1 THEN ' thousand' WHEN 2 THEN ' million' WHEN 3 THEN ' billion'
+                                              WHEN 4 THEN ' trillion' ELSE '' END
+            SET @Result = CASE WHEN @Result = '' THEN @Words ELSE @Words + ' ' + @Result END
+        END
+        SET @Scale = @Scale + 1
+    END
+
+    RETURN @Result
+END
+GO
