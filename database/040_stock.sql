@@ -46,9 +46,9 @@ CREATE TABLE STK_BAL
 (
     WH_Id               int             NOT NULL,
     MP_Id               int             NOT NULL,
-    Bal_Qty             decimal(19,6)   NOT NULL DEFAULT 0,
-    Bal_UnitPrice       decimal(19,6)   NOT NULL DEFAULT 0,
-    Bal_Val             decimal(19,6)   NOT NULL DEFAULT 0,
+    Bal_Qty             decimal(19,6)   NULL DEFAULT 0,
+    Bal_UnitPrice       decimal(19,6)   NULL DEFAULT 0,
+    Bal_Val             decimal(19,6)   NULL DEFAULT 0,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     PRIMARY KEY (WH_Id, MP_Id)
@@ -78,12 +78,12 @@ CREATE TABLE STK_CRD
     DocNo               nvarchar(30)    NULL,
     DocDate             datetime        NULL,
     Qty                 decimal(19,6)   NULL,
-    X_Trn_Qty           decimal(19,6)   NOT NULL DEFAULT 0,
-    X_Trn_UnitPrice     decimal(19,6)   NOT NULL DEFAULT 0,
-    X_Trn_Val           decimal(19,6)   NOT NULL DEFAULT 0,
-    X_Bal_Qty           decimal(19,6)   NOT NULL DEFAULT 0,
-    X_Bal_UnitPrice     decimal(19,6)   NOT NULL DEFAULT 0,
-    X_Bal_Val           decimal(19,6)   NOT NULL DEFAULT 0,
+    X_Trn_Qty           decimal(19,6)   NULL DEFAULT 0,
+    X_Trn_UnitPrice     decimal(19,6)   NULL DEFAULT 0,
+    X_Trn_Val           decimal(19,6)   NULL DEFAULT 0,
+    X_Bal_Qty           decimal(19,6)   NULL DEFAULT 0,
+    X_Bal_UnitPrice     decimal(19,6)   NULL DEFAULT 0,
+    X_Bal_Val           decimal(19,6)   NULL DEFAULT 0,
     PRIMARY KEY (WH_Id, MP_Id, X_RowNo)
 )
 GO
@@ -170,9 +170,9 @@ BEGIN
     INSERT  @Raw
     SELECT  I.DocId, I.DocType, I.DocType, I.ItemId, H.DocNo,
             CASE WHEN I.DocId = @DocId AND I.DocType = @DocType THEN ISNULL(I.DocDate, H.DocDate) ELSE H.DocDate END,
-            I.Qty, I.Qty * I.UMRatio,
-            CASE WHEN I.DocType = 'AP_GR' AND I.GReturn = 0 THEN -1 ELSE 1 END *
-            CASE WHEN I.Val <> 0 THEN I.Val ELSE I.Total END,
+            I.Qty, ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1),
+            CASE WHEN I.DocType = 'AP_GR' AND ISNULL(I.GReturn, 0) = 0 THEN -1 ELSE 1 END *
+            CASE WHEN ISNULL(I.Val, 0) <> 0 THEN I.Val ELSE ISNULL(I.Total, 0) END,
             CASE WHEN I.DocType IN ('AP_HP','AP_HX') THEN 1
                  WHEN I.DocType = 'AP_CP' THEN 3
                  WHEN I.GReturn = 1 THEN 6
@@ -181,31 +181,31 @@ BEGIN
     FROM    DOC_SX_I I, DOC_AP_AP H
     WHERE   I.WH_Id = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             I.DocType IN ('AP_HP','AP_HX','AP_CP','AP_GR') AND
-            H.Id = I.DocId AND H.DocType = I.DocType AND H.DocStatus <> -1 AND
-            (H.DocStatus <> 0 OR (I.DocId = @DocId AND I.DocType = @DocType))
+            H.Id = I.DocId AND H.DocType = I.DocType AND ISNULL(H.DocStatus, 0) <> -1 AND
+            (ISNULL(H.DocStatus, 0) <> 0 OR (I.DocId = @DocId AND I.DocType = @DocType))
 
     -- Customer documents (debit notes AR_DR change no stock)
     INSERT  @Raw
     SELECT  I.DocId, I.DocType, I.DocType, I.ItemId, H.DocNo,
             CASE WHEN I.DocId = @DocId AND I.DocType = @DocType THEN ISNULL(I.DocDate, H.DocDate) ELSE H.DocDate END,
-            I.Qty, I.Qty * I.UMRatio, I.Val,
+            I.Qty, ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1), I.Val,
             CASE WHEN I.DocType = 'AR_SR' THEN 4 ELSE 2 END,
             0, NULL, NULL
     FROM    DOC_SX_I I, DOC_AR_AR H
     WHERE   I.WH_Id = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             (I.DocType IN ('AR_HS','AR_HX') OR (I.DocType = 'AR_SR' AND I.GReturn = 1)) AND
-            H.Id = I.DocId AND H.DocType = I.DocType AND H.DocStatus <> -1 AND
-            (H.DocStatus <> 0 OR (I.DocId = @DocId AND I.DocType = @DocType))
+            H.Id = I.DocId AND H.DocType = I.DocType AND ISNULL(H.DocStatus, 0) <> -1 AND
+            (ISNULL(H.DocStatus, 0) <> 0 OR (I.DocId = @DocId AND I.DocType = @DocType))
 
     -- Stock documents, own warehouse
     INSERT  @Raw
     SELECT  I.DocId, I.DocType, I.DocType, I.ItemId, H.DocNo,
             CASE WHEN I.DocId = @DocId AND I.DocType = @DocType THEN ISNULL(I.DocDate, H.DocDate) ELSE H.DocDate END,
             I.Qty,
-            CASE WHEN I.DocType = 'ST_AJ' AND I.Qty <= 0 THEN -I.Qty * I.UMRatio ELSE I.Qty * I.UMRatio END,
-            CASE WHEN I.Val <> 0 THEN I.Val ELSE I.Total END,
+            CASE WHEN I.DocType = 'ST_AJ' AND ISNULL(I.Qty, 0) <= 0 THEN -ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1) ELSE ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1) END,
+            CASE WHEN ISNULL(I.Val, 0) <> 0 THEN I.Val ELSE ISNULL(I.Total, 0) END,
             CASE WHEN I.DocType = 'ST_XI' THEN 1
-                 WHEN I.DocType = 'ST_AJ' AND I.Qty > 0 THEN 1
+                 WHEN I.DocType = 'ST_AJ' AND ISNULL(I.Qty, 0) > 0 THEN 1
                  WHEN I.DocType = 'ST_CJ' THEN 3
                  WHEN I.DocType = 'ST_SC' THEN 5
                  ELSE 2 END,
@@ -213,27 +213,27 @@ BEGIN
     FROM    DOC_SX_I I, DOC_ST_ST H
     WHERE   I.WH_Id = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             I.DocType IN ('ST_SC','ST_AJ','ST_CJ','ST_TO','ST_SW','ST_XI','ST_XO') AND
-            H.Id = I.DocId AND H.DocType = I.DocType AND H.DocStatus <> -1 AND
-            (H.DocStatus <> 0 OR (I.DocId = @DocId AND I.DocType = @DocType))
+            H.Id = I.DocId AND H.DocType = I.DocType AND ISNULL(H.DocStatus, 0) <> -1 AND
+            (ISNULL(H.DocStatus, 0) <> 0 OR (I.DocId = @DocId AND I.DocType = @DocType))
 
     -- Receiving side of transfers: ST_TO once received (DocStatus_TR = 1, on DocDate_TR),
     -- ST_SW when applied. The value is what the sending side issued.
     INSERT  @Raw
     SELECT  I.DocId, CASE I.DocType WHEN 'ST_TO' THEN 'ST_TI' ELSE I.DocType END, I.DocType, I.ItemId, H.DocNo,
             CASE I.DocType WHEN 'ST_TO' THEN ISNULL(H.DocDate_TR, H.DocDate) ELSE H.DocDate END,
-            I.Qty, I.Qty * I.UMRatio,
-            CASE WHEN I.X_Trn_Val IS NOT NULL THEN -I.X_Trn_Val ELSE I.Qty * I.UMRatio * I.UnitPrice END,
+            I.Qty, ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1),
+            CASE WHEN I.X_Trn_Val IS NOT NULL THEN -I.X_Trn_Val ELSE ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1) * ISNULL(I.UnitPrice, 0) END,
             1, 1, NULL, NULL
     FROM    DOC_SX_I I, DOC_ST_ST H
     WHERE   ISNULL(I.WH_Id_TR, H.WH_Id_TR) = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             I.DocType IN ('ST_TO','ST_SW') AND
-            H.Id = I.DocId AND H.DocType = I.DocType AND H.DocStatus NOT IN (0, -1) AND
+            H.Id = I.DocId AND H.DocType = I.DocType AND ISNULL(H.DocStatus, 0) NOT IN (0, -1) AND
             (I.DocType = 'ST_SW' OR H.DocStatus_TR = 1)
 
     -- Point of sale: sales lower the stock, refunds raise it
     INSERT  @Raw
     SELECT  NULL, CASE WHEN P.AbbType = 'R' THEN 'AR_PG' ELSE 'AR_PX' END, NULL, I.ItemNo, I.AbbNo,
-            I.AbbDate, I.Qty, ABS(I.Qty) * ISNULL(I.UMRatio, 1), I.Val,
+            I.AbbDate, I.Qty, ABS(ISNULL(I.Qty, 0)) * ISNULL(I.UMRatio, 1), I.Val,
             CASE WHEN P.AbbType = 'R' THEN 4 ELSE 2 END,
             0, I.BH_Id, I.TMCode
     FROM    POS_PI I, POS_PT P
