@@ -55,11 +55,12 @@ CREATE TABLE STK_BAL
 )
 GO
 
--- Pending queue: pairs whose card must be run again (filled by INSERT STK_PPC SELECT WH_Id, MP_Id).
+-- Pending queue: pairs whose card must be run again (filled by INSERT STK_PPC SELECT WH_Id, MP_Id);
+-- lines without a warehouse or product are dropped when the queue is worked.
 CREATE TABLE STK_PPC
 (
-    WH_Id               int             NOT NULL,
-    MP_Id               int             NOT NULL
+    WH_Id               int             NULL,
+    MP_Id               int             NULL
 )
 GO
 
@@ -396,6 +397,8 @@ CREATE PROCEDURE sp_StockCardProcessPending
 AS
 BEGIN
     SET NOCOUNT ON
+    DELETE  STK_PPC WHERE WH_Id IS NULL OR MP_Id IS NULL
+
     DECLARE @WH_Id int
     DECLARE @MP_Id int
     DECLARE @Done int = 0
@@ -415,6 +418,8 @@ CREATE PROCEDURE sp_StockCardProcessAllPending
 AS
 BEGIN
     SET NOCOUNT ON
+    DELETE  STK_PPC WHERE WH_Id IS NULL OR MP_Id IS NULL
+
     DECLARE @WH_Id int
     DECLARE @MP_Id int
 
@@ -433,6 +438,8 @@ CREATE PROCEDURE sp_StockCardProcessPartialPending
 AS
 BEGIN
     SET NOCOUNT ON
+    DELETE  STK_PPC WHERE WH_Id IS NULL OR MP_Id IS NULL
+
     DECLARE @WH_Id int
     DECLARE @MP_Id int
 
