@@ -1494,6 +1494,119 @@ END
 GO
 
 -- ------------------------------------------------------------------------------------
+-- Used amounts of deposits and invoices. The deposit pickers and credit-note pickers list
+-- documents while Val - Val_Cut - GR_Amount (AP) or Val - Val_Cut - SR_Amount (AR) is above
+-- zero, but no client code writes these columns: a deposit's Val_Cut is the AE_Amount/AI_Amount
+-- deducted by the applied documents that name it (AE_DocId/AI_DocId), and GR_Amount/SR_Amount
+-- of a deposit or invoice is the value of the applied credit notes made against it
+-- (AP_GR.AP_DocId, AR_SR.AR_DocId). These triggers keep them in step whenever such a
+-- document is saved.
+-- ------------------------------------------------------------------------------------
+CREATE TRIGGER tr_DOC_AP_AP_UsedAmounts ON DOC_AP_AP AFTER INSERT, UPDATE
+AS
+BEGIN
+    SET NOCOUNT ON
+
+    DECLARE @AE TABLE(Id bigint)
+    INSERT  @AE SELECT AE_DocId FROM inserted WHERE AE_DocId IS NOT NULL
+    INSERT  @AE SELECT AE_DocId FROM deleted WHERE AE_DocId IS NOT NULL
+    INSERT  @AE SELECT AP_DocId FROM inserted WHERE DocType = 'AP_GR' AND AP_DocId IS NOT NULL
+    INSERT  @AE SELECT AP_DocId FROM deleted WHERE DocType = 'AP_GR' AND AP_DocId IS NOT NULL
+
+    UPDATE  DOC_AP_AE
+    SET     Val_Cut   = ISNULL((SELECT SUM(ISNULL(H.AE_Amount, 0)) FROM DOC_AP_AP H
+                                WHERE H.AE_DocId = DOC_AP_AE.Id AND ISNULL(H.DocStatus, 0) NOT IN (0, -1)), 0) +
+                        ISNULL((SELECT SUM(ISNULL(O.AE_Amount, 0)) FROM DOC_AP_OE O
+                                WHERE O.AE_DocId = DOC_AP_AE.Id AND ISNULL(O.DocStatus, 0) NOT IN (0, -1)), 0),
+            GR_Amount = ISNULL((SELECT SUM(ISNULL(G.Val, 0)) FROM DOC_AP_AP G
+                                WHERE G.DocType = 'AP_GR' AND G.AP_DocId = DOC_AP_AE.Id AND ISNULL(G.DocStatus, 0) NOT IN (0, -1)), 0)
+    WHERE   Id IN (SELECT Id FROM @AE)
+
+    DECLARE @HP TABLE(Id bigint)
+    INSERT  @HP SELECT AP_DocId FROM inserted WHERE DocType = 'AP_GR' AND AP_DocId IS NOT NULL
+    INSERT  @HP SELECT AP_DocId FROM deleted WHERE DocType = 'AP_GR' AND AP_DocId IS NOT NULL
+
+    IF  EXISTS(SELECT 1 FROM @HP)
+    BEGIN
+        UPDATE  DOC_AP_AP
+        SET     GR_Amount = ISNULL((SELECT SUM(ISNULL(G.Val, 0)) FROM DOC_AP_AP G
+                                    WHERE G.DocType = 'AP_GR' AND G.AP_DocId = DOC_AP_AP.Id AND ISNULL(G.DocStatus, 0) NOT IN (0, -1)), 0)
+        WHERE   Id IN (SELECT Id FROM @HP) AND DocType <> 'AP_GR'
+    END
+END
+GO
+
+CREATE TRIGGER tr_DOC_AP_OE_UsedAmounts ON DOC_AP_OE AFTER INSERT, UPDATE
+AS
+BEGIN
+    SET NOCOUNT ON
+
+    DECLARE @AE TABLE(Id bigint)
+    INSERT  @AE SELECT AE_DocId FROM inserted WHERE AE_DocId IS NOT NULL
+    INSERT  @AE SELECT AE_DocId FROM deleted WHERE AE_DocId IS NOT NULL
+
+    UPDATE  DOC_AP_AE
+    SET     Val_Cut   = ISNULL((SELECT SUM(ISNULL(H.AE_Amount, 0)) FROM DOC_AP_AP H
+                                WHERE H.AE_DocId = DOC_AP_AE.Id AND ISNULL(H.DocStatus, 0) NOT IN (0, -1)), 0) +
+                        ISNULL((SELECT SUM(ISNULL(O.AE_Amount, 0)) FROM DOC_AP_OE O
+                                WHERE O.AE_DocId = DOC_AP_AE.Id AND ISNULL(O.DocStatus, 0) NOT IN (0, -1)), 0)
+    WHERE   Id IN (SELECT Id FROM @AE)
+END
+GO
+
+CREATE TRIGGER tr_DOC_AR_AR_UsedAmounts ON DOC_AR_AR AFTER INSERT, UPDATE
+AS
+BEGIN
+    SET NOCOUNT ON
+
+    DECLARE @AI TABLE(Id bigint)
+    INSERT  @AI SELECT AI_DocId FROM inserted WHERE AI_DocId IS NOT NULL
+    INSERT  @AI SELECT AI_DocId FROM deleted WHERE AI_DocId IS NOT NULL
+    INSERT  @AI SELECT AR_DocId FROM inserted WHERE DocType = 'AR_SR' AND AR_DocId IS NOT NULL
+    INSERT  @AI SELECT AR_DocId FROM deleted WHERE DocType = 'AR_SR' AND AR_DocId IS NOT NULL
+
+    UPDATE  DOC_AR_AI
+    SET     Val_Cut   = ISNULL((SELECT SUM(ISNULL(H.AI_Amount, 0)) FROM DOC_AR_AR H
+                                WHERE H.AI_DocId = DOC_AR_AI.Id AND ISNULL(H.DocStatus, 0) NOT IN (0, -1)), 0) +
+                        ISNULL((SELECT SUM(ISNULL(O.AI_Amount, 0)) FROM DOC_AR_OI O
+                                WHERE O.AI_DocId = DOC_AR_AI.Id AND ISNULL(O.DocStatus, 0) NOT IN (0, -1)), 0),
+            SR_Amount = ISNULL((SELECT SUM(ISNULL(S.Val, 0)) FROM DOC_AR_AR S
+                                WHERE S.DocType = 'AR_SR' AND S.AR_DocId = DOC_AR_AI.Id AND ISNULL(S.DocStatus, 0) NOT IN (0, -1)), 0)
+    WHERE   Id IN (SELECT Id FROM @AI)
+
+    DECLARE @HS TABLE(Id bigint)
+    INSERT  @HS SELECT AR_DocId FROM inserted WHERE DocType = 'AR_SR' AND AR_DocId IS NOT NULL
+    INSERT  @HS SELECT AR_DocId FROM deleted WHERE DocType = 'AR_SR' AND AR_DocId IS NOT NULL
+
+    IF  EXISTS(SELECT 1 FROM @HS)
+    BEGIN
+        UPDATE  DOC_AR_AR
+        SET     SR_Amount = ISNULL((SELECT SUM(ISNULL(S.Val, 0)) FROM DOC_AR_AR S
+                                    WHERE S.DocType = 'AR_SR' AND S.AR_DocId = DOC_AR_AR.Id AND ISNULL(S.DocStatus, 0) NOT IN (0, -1)), 0)
+        WHERE   Id IN (SELECT Id FROM @HS) AND DocType <> 'AR_SR'
+    END
+END
+GO
+
+CREATE TRIGGER tr_DOC_AR_OI_UsedAmounts ON DOC_AR_OI AFTER INSERT, UPDATE
+AS
+BEGIN
+    SET NOCOUNT ON
+
+    DECLARE @AI TABLE(Id bigint)
+    INSERT  @AI SELECT AI_DocId FROM inserted WHERE AI_DocId IS NOT NULL
+    INSERT  @AI SELECT AI_DocId FROM deleted WHERE AI_DocId IS NOT NULL
+
+    UPDATE  DOC_AR_AI
+    SET     Val_Cut   = ISNULL((SELECT SUM(ISNULL(H.AI_Amount, 0)) FROM DOC_AR_AR H
+                                WHERE H.AI_DocId = DOC_AR_AI.Id AND ISNULL(H.DocStatus, 0) NOT IN (0, -1)), 0) +
+                        ISNULL((SELECT SUM(ISNULL(O.AI_Amount, 0)) FROM DOC_AR_OI O
+                                WHERE O.AI_DocId = DOC_AR_AI.Id AND ISNULL(O.DocStatus, 0) NOT IN (0, -1)), 0)
+    WHERE   Id IN (SELECT Id FROM @AI)
+END
+GO
+
+-- ------------------------------------------------------------------------------------
 -- Functions used in document printing and lists
 -- ------------------------------------------------------------------------------------
 
