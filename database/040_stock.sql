@@ -223,7 +223,7 @@ BEGIN
     SELECT  I.DocId, CASE I.DocType WHEN 'ST_TO' THEN 'ST_TI' ELSE I.DocType END, I.DocType, I.ItemId, H.DocNo,
             CASE I.DocType WHEN 'ST_TO' THEN ISNULL(H.DocDate_TR, H.DocDate) ELSE H.DocDate END,
             I.Qty, ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1),
-            CASE WHEN I.X_Trn_Val IS NOT NULL THEN -I.X_Trn_Val ELSE ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1) * ISNULL(I.UnitPrice, 0) END,
+            CASE WHEN I.X_Trn_Val IS NOT NULL THEN -I.X_Trn_Val ELSE ISNULL(I.Qty, 0) * ISNULL(I.UnitPrice, 0) END,
             1, 1, NULL, NULL
     FROM    DOC_SX_I I, DOC_ST_ST H
     WHERE   ISNULL(I.WH_Id_TR, H.WH_Id_TR) = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
