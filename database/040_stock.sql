@@ -13,7 +13,7 @@
 --   in at the line value    AP_HP, AP_HX, ST_XI, ST_AJ (Qty > 0), the receiving side of
 --                           ST_TO (shown as ST_TI, once DocStatus_TR = 1) and of ST_SW
 --   out at average cost     AR_HS, AR_HX, ST_XO, ST_TO, ST_SW (sending side),
---                           ST_AJ (Qty <= 0), POS sales (AR_PX)
+--                           ST_AJ (Qty <= 0), POS sales (AR_PX), treatment materials (CB)
 --   in at average cost      AR_SR lines marked GReturn, POS refunds (AR_PG)
 --   out at the line value   AP_GR lines marked GReturn
 --   value only              AP_CP (+Val), AP_GR without GReturn (-Val), ST_CJ (Val = signed Total)
@@ -230,6 +230,14 @@ BEGIN
             I.DocType IN ('ST_TO','ST_SW') AND
             H.Id = I.DocId AND H.DocType = I.DocType AND ISNULL(H.DocStatus, 0) NOT IN (0, -1) AND
             (I.DocType = 'ST_SW' OR H.DocStatus_TR = 1)
+
+    -- Raw materials used by treatments: lines of DocType 'CB' with their own date and status
+    INSERT  @Raw
+    SELECT  I.DocId, I.DocType, I.DocType, I.ItemId, I.DocNo, I.DocDate,
+            I.Qty, ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1), I.Val,
+            2, 0, NULL, NULL
+    FROM    DOC_SX_I I
+    WHERE   I.WH_Id = @WH_Id AND I.MP_Id = @MP_Id AND I.DocType = 'CB' AND ISNULL(I.DocStatus, 1) <> -1
 
     -- Point of sale: sales lower the stock, refunds raise it
     INSERT  @Raw
