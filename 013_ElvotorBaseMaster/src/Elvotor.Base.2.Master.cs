@@ -233,7 +233,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.Add) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
 
@@ -425,7 +425,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.Delete) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 
@@ -488,7 +488,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.Edit) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
 
@@ -548,7 +548,7 @@ namespace Elvotor.Base.Master
                     repositoryItemLookUpEdit.NullText = "";
                     repositoryItemLookUpEdit.ValueMember = "Id";
                     if (PxResource.Language == PxResource.Languages.Thai) repositoryItemLookUpEdit.DisplayMember = "TBHName";
-                    else if (PxResource.Language == PxResource.Languages.English) repositoryItemLookUpEdit.DisplayMember = "EBHName";
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) repositoryItemLookUpEdit.DisplayMember = "EBHName";
 
                     string where = "";
                     if (view == ActiveViews.Active)
@@ -613,7 +613,7 @@ namespace Elvotor.Base.Master
                         c.Visible = true;
                         c.Width = 300;
                     }
-                    else if (PxResource.Language == PxResource.Languages.English)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         c = r.View.Columns.Add();
                         c.FieldName = "EBHName";
@@ -692,7 +692,7 @@ namespace Elvotor.Base.Master
                 {
                     if (CanManageGroupList == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
 
@@ -735,7 +735,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.GroupSetting) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return null;
                     }
 
@@ -747,7 +747,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.GroupSetting) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 
@@ -769,7 +769,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.GroupSetting) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 
@@ -804,7 +804,7 @@ namespace Elvotor.Base.Master
                 {
                     if (new PxBaseMas.Company.Branch.UserRights().CurrentUserHasRight(PxBaseMas.Company.Branch.UserRights.ActionValue.GroupSetting) == false)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.Permission_Denied);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 
@@ -831,7 +831,7 @@ namespace Elvotor.Base.Master
                     repositoryItemLookUpEdit.NullText = "";
                     repositoryItemLookUpEdit.ValueMember = "Id";
                     if (PxResource.Language == PxResource.Languages.Thai) repositoryItemLookUpEdit.DisplayMember = "TFullName";
-                    else if (PxResource.Language == PxResource.Languages.English) repositoryItemLookUpEdit.DisplayMember = "EFullName";
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) repositoryItemLookUpEdit.DisplayMember = "EFullName";
 
                     // ForceInitialize must run before the columns are replaced, so the single
                     // display column set here is kept.

@@ -74,7 +74,7 @@ namespace Elvotor.Base.Master {
                         c.Visible = true;
                         c.Width = 300;
                         r.DisplayMember = c.FieldName;
-                    } else if (PxResource.Language == PxResource.Languages.English) {
+                    } else if (PxResource.Language == PxResource.Languages.EnglishUS) {
                         c = r.View.Columns.Add();
                         c.FieldName = "EFullName";
                         c.Visible = true;
@@ -629,7 +629,7 @@ namespace Elvotor.Base.Master {
                     bItem.Tag = row;
                     bItem.ItemClick += (sender, e) => {
                         if (!allowPosting) {
-                            PxUser.Alert(PxUser.AlertMessage.NotAuthorize);
+                            PxUser.Alert(PxUser.AlertMessage.NoPermission);
                             return;
                         }
 
@@ -662,7 +662,7 @@ namespace Elvotor.Base.Master {
                     bItem.Caption = PxResource.GetStringControls(bItem.Tag.ToString().Replace("%", ""));
                     bItem.ItemClick += (sender, e) => {
                         if (!allowSetting) {
-                            PxUser.Alert(PxUser.AlertMessage.NotAuthorize);
+                            PxUser.Alert(PxUser.AlertMessage.NoPermission);
                             return;
                         }
                         frmMasSetFlag f = new frmMasSetFlag(tableName);

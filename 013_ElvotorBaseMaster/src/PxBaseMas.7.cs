@@ -320,10 +320,10 @@ namespace Elvotor.Base.Master
                 {                                                           
                     if (new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.Import) == false)
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.YouDontHavePermissionToAccess);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return;
                     }
-                    DevExpress.XtraEditors.Controls.RadioGroupItem[] items = Elvotor.Util.PxImport.CreateRadioGroupItemImportFroms(new Elvotor.Util.PxFile.FileTypes[] { Elvotor.Util.PxFile.FileTypes.MSExcel });
+                    DevExpress.XtraEditors.Controls.RadioGroupItem[] items = Elvotor.Util.PxImport.CreateRadioGroupItemImportFroms(new Elvotor.Util.PxFile.FileTypes[] { Elvotor.Util.PxFile.FileTypes.Excel });
                     string cpation = Elvotor.Resource.PxResource.GetStringControls("ImportBarcode");
                     Elvotor.Util.frmImportFrom frm = new Elvotor.Util.frmImportFrom(cpation, items, 0);
                     frm.KeyPreview = true;
@@ -339,7 +339,7 @@ namespace Elvotor.Base.Master
                     {
                         DataTable dt = GetImportDataTable(true);
                         Elvotor.Util.PxFile.FileTypes fileType = (Elvotor.Util.PxFile.FileTypes)frm.SelectedValue;
-                        if (fileType == Elvotor.Util.PxFile.FileTypes.MSExcel)
+                        if (fileType == Elvotor.Util.PxFile.FileTypes.Excel)
                         {                            
                             string file = Elvotor.Util.PxFile.Directories.PersonalFolder + @"\Master Barcode.xls";
                             Elvotor.Util.PxExcel excel = Elvotor.Util.PxExport.CreateExcelFile(dt, file);
@@ -351,7 +351,7 @@ namespace Elvotor.Base.Master
                     {
                         DataTable dt = null;
                         Elvotor.Util.PxFile.FileTypes fileType = (Elvotor.Util.PxFile.FileTypes)frm.SelectedValue;
-                        if (fileType == Elvotor.Util.PxFile.FileTypes.MSExcel)
+                        if (fileType == Elvotor.Util.PxFile.FileTypes.Excel)
                         {
                             string file = Elvotor.Util.PxFile.OpenExcelFile(Elvotor.Util.PxFile.Directories.Desktop);
                             if (file == null)
@@ -367,7 +367,7 @@ namespace Elvotor.Base.Master
                             Elvotor.Data.PxDb db = new Elvotor.Data.PxDb();
                             Elvotor.Data.PxData data = new Elvotor.Data.PxData(db);
                             db.BeginTransaction();
-                            System.Data.DataTable dt_lu = data.GetDataTable("SELECT * FROM MAS_LU WHERE LUType = " + ((int)Elvotor.Resource.PxResource.LookupTable.UnitMeasure).ToString());
+                            System.Data.DataTable dt_lu = data.GetDataTable("SELECT * FROM MAS_LU WHERE LUType = " + ((int)PxBaseMas.LookupTypes.UnitMeasure).ToString());
 
                             int id = PxBaseMas.Product.Barcode.GetNewId(Elvotor.User.PxUser.CurrentUser.BH_Id);
                             int count = 1;
@@ -406,7 +406,7 @@ namespace Elvotor.Base.Master
                                     else
                                     {
                                         PxBaseMas.Product.UnitMeasure.AddWhenNotExists(db, row["UnitName"].ToString());
-                                        dt_lu = data.GetDataTable("SELECT * FROM MAS_LU WHERE LUType = " + ((int)Elvotor.Resource.PxResource.LookupTable.UnitMeasure).ToString());
+                                        dt_lu = data.GetDataTable("SELECT * FROM MAS_LU WHERE LUType = " + ((int)PxBaseMas.LookupTypes.UnitMeasure).ToString());
                                         utmeasurename = Elvotor.Data.PxSQL.ToValues(Elvotor.Util.PxConvert.ToString(row["UnitName"]));
                                         rows = dt_lu.Select("TLUName = " + utmeasurename + " OR ELUName = " + utmeasurename + " OR TFullName = " + utmeasurename + " OR EFullName = " + utmeasurename);
                                         if (rows.Length > 0)
@@ -563,7 +563,7 @@ namespace Elvotor.Base.Master
                 {
                     if (CanPrintBarcodeSticker == false)
                     {
-                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.YouDontHavePermissionToAccess);
+                        Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     Elvotor.Forms.PxForm.ShowForm(typeof(frmPrintBarcodeSticker), mdiParent);                    

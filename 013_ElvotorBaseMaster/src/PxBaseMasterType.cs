@@ -149,8 +149,8 @@ namespace Elvotor.Base.Master
                 {
                     // Group maintenance is refused in POS and front applications, even for users
                     // who hold the GroupSetting right.
-                    if (PxShare.IsPOSApplication || PxShare.IsFrontApplication) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return; }
-                    if (!CanManageGroupList) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return; }
+                    if (PxShare.IsPOSApplication || PxShare.IsFrontApplication) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
+                    if (!CanManageGroupList) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
                     // The lookup dialog is modal, so the call returns only after the user closes
                     // it.
                     frmSetLU formItems = new frmSetLU(PxBaseMas.LookupTypes.EmployeeGroups);
@@ -185,7 +185,7 @@ namespace Elvotor.Base.Master
                 // FUNCTION COMMENT {"Description":"??"}
                 public static DataRow Add()
                 {
-                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return null; }
+                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return null; }
                     // This passes the cached field, not the Table property, so the dialog works on
                     // whatever table was cached by the last read of Table.
                     frmSetLU_FullNames formItems = new frmSetLU_FullNames(PxBaseMas.LookupTypes.EmployeeGroups, table);
@@ -194,14 +194,14 @@ namespace Elvotor.Base.Master
                 // FUNCTION COMMENT {"Description":"??"}
                 public static bool Edit(DataRow row)
                 {
-                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return false; }
+                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return false; }
                     frmSetLU_FullNames formItems = new frmSetLU_FullNames(PxBaseMas.LookupTypes.EmployeeGroups, row.Table);
                     return formItems.Edit(row);
                 }
                 // FUNCTION COMMENT {"Description":"??"}
                 public static bool Delete(DataRow[] rows)
                 {
-                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return false; }
+                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return false; }
                     bool retVal = true;
                     foreach (DataRow row in rows)
                     {
@@ -220,7 +220,7 @@ namespace Elvotor.Base.Master
                 }
                 public static bool Remove(int[] groupIds)
                 {
-                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return false; }
+                    if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.GroupSetting)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return false; }
                     // The ids are sent as one comma-separated IN list. This deletes straight in
                     // the database and leaves any cached Table untouched until its modified time
                     // changes.
@@ -240,8 +240,8 @@ namespace Elvotor.Base.Master
                     repositoryItemLookUpEdit_Group.ValueMember = "Id";
                     // If the language is neither TH nor EN, DisplayMember keeps its default and
                     // the single column below is built from that default.
-                    if (PxResource.Language == PxResource.Languages.TH) { repositoryItemLookUpEdit_Group.DisplayMember = "TFullName"; }
-                    else if (PxResource.Language == PxResource.Languages.EN) { repositoryItemLookUpEdit_Group.DisplayMember = "EFullName"; }
+                    if (PxResource.Language == PxResource.Languages.Thai) { repositoryItemLookUpEdit_Group.DisplayMember = "TFullName"; }
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) { repositoryItemLookUpEdit_Group.DisplayMember = "EFullName"; }
                     // Columns are cleared after ForceInitialize, so the one display column added
                     // next is the only column shown.
                     repositoryItemLookUpEdit_Group.ForceInitialize();
@@ -293,7 +293,7 @@ namespace Elvotor.Base.Master
                     column = repositoryItemPxGridLookUpEdit.View.Columns.Add();
                     column.FieldName = "Id";
                     column.Visible = false;
-                    if (PxResource.Language == PxResource.Languages.TH)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         column = repositoryItemPxGridLookUpEdit.View.Columns.Add();
                         column.FieldName = "TFullName";
@@ -303,7 +303,7 @@ namespace Elvotor.Base.Master
                         column.Width = 300;
                         repositoryItemPxGridLookUpEdit.DisplayMember = column.FieldName;
                     }
-                    else if (PxResource.Language == PxResource.Languages.EN)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         column = repositoryItemPxGridLookUpEdit.View.Columns.Add();
                         column.FieldName = "EFullName";
@@ -373,7 +373,7 @@ namespace Elvotor.Base.Master
                 {
                     // Adding is refused in POS and front applications. Edit, Delete and Remove
                     // below have no such check.
-                    if (PxShare.IsPOSApplication || PxShare.IsFrontApplication) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return null; }
+                    if (PxShare.IsPOSApplication || PxShare.IsFrontApplication) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return null; }
                     // This passes the cached field, not the Table property, as Group.Add does.
                     frmSetLU_FullNames formItems = new frmSetLU_FullNames(PxBaseMas.LookupTypes.JobTitles, table);
                     return formItems.Add();
@@ -417,8 +417,8 @@ namespace Elvotor.Base.Master
                     repositoryItemLookUpEdit_Job.ShowHeader = false;
                     repositoryItemLookUpEdit_Job.NullText = "";
                     repositoryItemLookUpEdit_Job.ValueMember = "Id";
-                    if (PxResource.Language == PxResource.Languages.TH) { repositoryItemLookUpEdit_Job.DisplayMember = "TFullName"; }
-                    else if (PxResource.Language == PxResource.Languages.EN) { repositoryItemLookUpEdit_Job.DisplayMember = "EFullName"; }
+                    if (PxResource.Language == PxResource.Languages.Thai) { repositoryItemLookUpEdit_Job.DisplayMember = "TFullName"; }
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS) { repositoryItemLookUpEdit_Job.DisplayMember = "EFullName"; }
                     // Unlike the Group version, no columns are cleared or added here, so the
                     // editor shows whatever columns it builds from the data source.
                     repositoryItemLookUpEdit_Job.DataSource = Table;
@@ -445,7 +445,7 @@ namespace Elvotor.Base.Master
                     column = repositoryItemPxGridLookUpEdit.View.Columns.Add();
                     column.FieldName = "Id";
                     column.Visible = false;
-                    if (PxResource.Language == PxResource.Languages.TH)
+                    if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         column = repositoryItemPxGridLookUpEdit.View.Columns.Add();
                         column.FieldName = "TFullName";
@@ -453,7 +453,7 @@ namespace Elvotor.Base.Master
                         column.Width = 300;
                         repositoryItemPxGridLookUpEdit.DisplayMember = column.FieldName;
                     }
-                    else if (PxResource.Language == PxResource.Languages.EN)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         column = repositoryItemPxGridLookUpEdit.View.Columns.Add();
                         column.FieldName = "EFullName";
@@ -506,7 +506,7 @@ namespace Elvotor.Base.Master
             // FUNCTION COMMENT {"Description":"????????????? Login ????????????"}
             public static void ShowCompanyInfo()
             {
-                if (!CanReadCompanyInfo) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return; }
+                if (!CanReadCompanyInfo) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
                 // A single form instance is reused and rebuilt only after it has been disposed, so
                 // fields typed into an open, undisposed form are kept between calls.
                 if (FormCompanyInfo == null || FormCompanyInfo.IsDisposed) { FormCompanyInfo = new frmCompanyInfo(); }
@@ -677,7 +677,7 @@ namespace Elvotor.Base.Master
                 // FUNCTION COMMENT {"Description":"????????????? Login ???????????? ?????????? ???? View=null"}
                 public static void ShowBranchs(System.Windows.Forms.Form mdiParent)
                 {
-                    if (!CanReadBranchs) { PxUser.Alert(PxUser.AlertMessage.CannotUse); return; }
+                    if (!CanReadBranchs) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
                     // Only one branch list is kept. Later calls show the existing form and bring
                     // it to the front.
                     if (FormItems == null)

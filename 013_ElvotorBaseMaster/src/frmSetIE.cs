@@ -111,7 +111,7 @@ namespace Elvotor.Base.Master
             // Only one description column is shown, matching the UI language. A language other
             // than Thai or English hides both.
             gridColumn_IE_TIEName.Visible = (PxResource.Language == PxResource.Languages.Thai);
-            gridColumn_IE_EIEName.Visible = (PxResource.Language == PxResource.Languages.English);
+            gridColumn_IE_EIEName.Visible = (PxResource.Language == PxResource.Languages.EnglishUS);
 
             // Both columns get VisibleIndex 3 because at most one of them is visible at a time.
             if (gridColumn_IE_TIEName.Visible == true)
@@ -531,7 +531,7 @@ namespace Elvotor.Base.Master
             // checked separately against Edit.
             if (new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.GroupSetting) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.RightsNotEnough);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -550,7 +550,7 @@ namespace Elvotor.Base.Master
             {
                 column.FieldName = "TFullName";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 column.FieldName = "EFullName";
             }
@@ -572,7 +572,7 @@ namespace Elvotor.Base.Master
         {
             if (new BaseIE.UserRights().CurrentUserHasRight(BaseIE.UserRights.ActionValue.Edit) == false)
             {
-                PxUser.Alert(PxUser.AlertMessage.RightsNotEnough);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -633,9 +633,9 @@ namespace Elvotor.Base.Master
             string path;
             GridView view = viewIE;
             string fileName = this.Text;
-            var action = PxFile.GetOpenSaveAction(fileName, PxFile.OpenSaveIcons.Default);
+            var action = PxFile.GetOpenSaveAction(fileName, PxFile.OpenSaveIcons.Excel);
 
-            if (action == PxFile.OpenSaveActions.AutoSaveAndOpen)
+            if (action == PxFile.OpenSaveActions.Open)
             {
                 // The file name comes from the form caption with special characters removed, in
                 // the application folder. Each automatic export reuses that same name.
@@ -643,7 +643,7 @@ namespace Elvotor.Base.Master
                 view.ExportToXls(path, new DevExpress.XtraPrinting.XlsExportOptions());
                 System.Diagnostics.Process.Start(path);
             }
-            else if (action == PxFile.OpenSaveActions.OpenSaveWindow)
+            else if (action == PxFile.OpenSaveActions.Save)
             {
                 path = PxFile.SaveExcelFile(Environment.GetFolderPath(Environment.SpecialFolder.MyComputer), PxFile.RemoveSpecialCharOfFileName(fileName));
 
