@@ -18,6 +18,7 @@ CREATE TABLE ConfigDb (
     HQ_DnsIP            varchar(100)    NULL,
     AllowIgnoreShareDoc bit             NOT NULL DEFAULT 0,
     EJHostConfig        nvarchar(max)   NULL,
+    HasPromotionAccumQty bit            NOT NULL DEFAULT 0,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE()
 )
@@ -159,11 +160,11 @@ CREATE TABLE MAS_UR (
 GO
 
 -- ---------------------------------------------------------------- table types
-CREATE TYPE TableTypeWH_Id AS TABLE (WH_Id int NOT NULL PRIMARY KEY)
+CREATE TYPE TableTypeWH_Id AS TABLE (WH_Id int)
 GO
-CREATE TYPE TableTypeMP_Id AS TABLE (MP_Id int NOT NULL PRIMARY KEY)
+CREATE TYPE TableTypeMP_Id AS TABLE (MP_Id int)
 GO
-CREATE TYPE TableTypeBH_Id AS TABLE (BH_Id int NOT NULL PRIMARY KEY)
+CREATE TYPE TableTypeBH_Id AS TABLE (BH_Id int)
 GO
 
 -- ---------------------------------------------------------------- functions
