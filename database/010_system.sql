@@ -39,7 +39,7 @@ CREATE TABLE ConfigPolicy (
     NumSalePrice            int             NOT NULL DEFAULT 10,
     ContinueOnInvalidSN     bit             NOT NULL DEFAULT 0,
     POS_FunctionLockedMask  bigint          NULL DEFAULT 0,
-    CurrencyButtonIndex     nvarchar(max)   NULL,                   -- XML of the document currency buttons
+    CurrencyButtonIndex     xml             NULL,                   -- the document currency buttons
     CreateDt                datetime        NULL DEFAULT GETDATE(),
     UpdateDt                datetime        NULL DEFAULT GETDATE()
 )

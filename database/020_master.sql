@@ -907,8 +907,8 @@ GO
 -- Currencies (PxBaseMas.Currency): code, names, symbol, flag image, exchange rate.
 CREATE TABLE EAX_MAS_CU (
     Code        varchar(10)     NOT NULL PRIMARY KEY,
-    TName       nvarchar(100)   NULL,
-    EName       nvarchar(100)   NULL,
+    TCurName    nvarchar(100)   NULL,
+    ECurName    nvarchar(100)   NULL,
     TContinent  nvarchar(100)   NULL,
     EContinent  nvarchar(100)   NULL,
     Symbol      nvarchar(10)    NULL,

@@ -121,3 +121,20 @@ INSERT MAS_CD (Id, CDName, CDType, Description, Duration) VALUES (1, 'Member', 0
 INSERT MAS_CT_DT (Id, S_Date, E_Date)
 VALUES (1, CAST(CAST(YEAR(GETDATE()) AS varchar(4)) + '0101' AS datetime), CAST(CAST(YEAR(GETDATE()) AS varchar(4)) + '1231' AS datetime))
 GO
+
+-- ---------------------------------------------------------------- currencies
+-- The codes the document and POS currency buttons are laid out with (PxBaseMas.Currency).
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('THB', N'บาท', 'Thai Baht', N'เอเชีย', 'Asia', N'฿')
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('MYR', N'ริงกิต', 'Malaysian Ringgit', N'เอเชีย', 'Asia', 'RM')
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('PHP', N'เปโซ', 'Philippine Peso', N'เอเชีย', 'Asia', N'₱')
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('SGD', N'ดอลลาร์สิงคโปร์', 'Singapore Dollar', N'เอเชีย', 'Asia', 'S$')
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('BND', N'ดอลลาร์บรูไน', 'Brunei Dollar', N'เอเชีย', 'Asia', 'B$')
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('IDR', N'รูเปียห์', 'Indonesian Rupiah', N'เอเชีย', 'Asia', 'Rp')
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('MMK', N'จ๊าด', 'Myanmar Kyat', N'เอเชีย', 'Asia', 'K')
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('LAK', N'กีบ', 'Lao Kip', N'เอเชีย', 'Asia', N'₭')
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('KHR', N'เรียล', 'Cambodian Riel', N'เอเชีย', 'Asia', N'៛')
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('VND', N'ด่ง', 'Vietnamese Dong', N'เอเชีย', 'Asia', N'₫')
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('CNY', N'หยวน', 'Chinese Yuan', N'เอเชีย', 'Asia', N'¥')
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('USD', N'ดอลลาร์สหรัฐ', 'US Dollar', N'อเมริกาเหนือ', 'North America', '$')
+INSERT EAX_MAS_CU (Code, TCurName, ECurName, TContinent, EContinent, Symbol) VALUES ('EUR', N'ยูโร', 'Euro', N'ยุโรป', 'Europe', N'€')
+GO
