@@ -141,26 +141,24 @@ GO
 
 -- Sales targets per branch / per employee and day.
 CREATE TABLE MAS_TG_BH (
-    Id          int             NOT NULL,
-    BH_Id       int             NULL,
+    BH_Id       int             NOT NULL,
     ADate       datetime        NOT NULL,
     TGValue     decimal(18,2)   NULL,
     IsAdjust    bit             NOT NULL DEFAULT 0,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE(),
-    PRIMARY KEY (Id, ADate)
+    PRIMARY KEY (BH_Id, ADate)
 )
 GO
 
 CREATE TABLE MAS_TG_ST (
-    Id          int             NOT NULL,
-    ST_Id       int             NULL,
+    ST_Id       int             NOT NULL,
     ADate       datetime        NOT NULL,
     TGValue     decimal(18,2)   NULL,
     IsAdjust    bit             NOT NULL DEFAULT 0,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE(),
-    PRIMARY KEY (Id, ADate)
+    PRIMARY KEY (ST_Id, ADate)
 )
 GO
 
@@ -527,7 +525,7 @@ GO
 
 -- Customer contact persons.
 CREATE TABLE MAS_CT_CP (
-    Id          int             NOT NULL,
+    Id          int             NOT NULL PRIMARY KEY,
     CT_Id       int             NOT NULL,
     FullName    nvarchar(200)   NULL,
     Position    nvarchar(100)   NULL,
@@ -536,14 +534,13 @@ CREATE TABLE MAS_CT_CP (
     Email       varchar(100)    NULL,
     Remark      nvarchar(500)   NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
-    UpdateDt    datetime        NULL DEFAULT GETDATE(),
-    PRIMARY KEY (CT_Id, Id)
+    UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
 GO
 
 -- Customer branches (organisations).
 CREATE TABLE MAS_CT_BH (
-    Id              int             NOT NULL,
+    Id              int             NOT NULL PRIMARY KEY,
     CT_Id           int             NOT NULL,
     BranchNo        varchar(10)     NULL,
     TBHName         nvarchar(200)   NULL,
@@ -555,8 +552,7 @@ CREATE TABLE MAS_CT_BH (
     Phone           varchar(80)     NULL,
     Fax             varchar(80)     NULL,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
-    UpdateDt        datetime        NULL DEFAULT GETDATE(),
-    PRIMARY KEY (CT_Id, Id)
+    UpdateDt        datetime        NULL DEFAULT GETDATE()
 )
 GO
 
@@ -752,7 +748,7 @@ GO
 
 -- Supplier branches.
 CREATE TABLE MAS_SP_BH (
-    Id              int             NOT NULL,
+    Id              int             NOT NULL PRIMARY KEY,
     SP_Id           int             NOT NULL,
     BranchNo        varchar(10)     NULL,
     TBHName         nvarchar(200)   NULL,
@@ -764,8 +760,7 @@ CREATE TABLE MAS_SP_BH (
     Phone           varchar(80)     NULL,
     Fax             varchar(80)     NULL,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
-    UpdateDt        datetime        NULL DEFAULT GETDATE(),
-    PRIMARY KEY (SP_Id, Id)
+    UpdateDt        datetime        NULL DEFAULT GETDATE()
 )
 GO
 
@@ -1258,11 +1253,9 @@ BEGIN
         DELETE  MAS_MP_AP WHERE CT_Id IN (SELECT Id FROM @From) AND EXISTS (SELECT 1 FROM MAS_MP_AP T WHERE T.CT_Id = @IdTo AND T.BC_Id = MAS_MP_AP.BC_Id)
         UPDATE  MAS_MP_AP SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
 
-        -- Contact persons and branches get new ids under the target customer.
-        DECLARE @MaxCP int = ISNULL((SELECT MAX(Id) FROM MAS_CT_CP WHERE CT_Id = @IdTo), 0)
-        UPDATE  MAS_CT_CP SET Id = Id + @MaxCP + 100000, CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
-        DECLARE @MaxBH int = ISNULL((SELECT MAX(Id) FROM MAS_CT_BH WHERE CT_Id = @IdTo), 0)
-        UPDATE  MAS_CT_BH SET Id = Id + @MaxBH + 100000, CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
+        -- Contact persons and branches (ids are unique over all customers).
+        UPDATE  MAS_CT_CP SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
+        UPDATE  MAS_CT_BH SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
 
         -- Documents and receipts of the merged customers.
         UPDATE  DOC_AR_AR SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
