@@ -806,7 +806,7 @@ CREATE TABLE MAS_ST (
     Addr_Row2       nvarchar(200)   NULL,
     Addr_Province   nvarchar(100)   NULL,
     Addr_ZipCode    varchar(10)     NULL,
-    FunctionMask    int             NULL DEFAULT 0,
+    FunctionMask    bigint          NULL DEFAULT 0,
     Active          bit             NOT NULL DEFAULT 1,
     Remark          nvarchar(500)   NULL,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
@@ -1099,29 +1099,46 @@ BEGIN
 END
 GO
 
--- The POS functions that can be locked, with their bit in ConfigPolicy.POS_FunctionLockedMask
--- and MAS_ST_FG.PermissionMask (013 POSFunctionLock reads SELECT * FROM dt_POS_FuntionLock()).
+-- The POS functions that can be locked, one row per PxBaseMas.POSFunctionLock.Functions
+-- value: FunctionMask is its bit in ConfigPolicy.POS_FunctionLockedMask and
+-- MAS_ST_FG.PermissionMask; T/EDescription its caption (SELECT * FROM dt_POS_FuntionLock()).
 CREATE FUNCTION dt_POS_FuntionLock ()
-RETURNS @Result TABLE (Id int, KeyValue bigint, Name varchar(50), TName nvarchar(100), EName nvarchar(100))
+RETURNS @Result TABLE (FunctionMask bigint, Name varchar(50), TDescription nvarchar(100), EDescription nvarchar(100))
 AS
 BEGIN
-    INSERT @Result VALUES (1,  1,       'ChangeCashier',      N'เปลี่ยนพนักงานขาย',       'Change cashier')
-    INSERT @Result VALUES (2,  2,       'PastDateBill',       N'ขายย้อนหลัง',             'Past date bill')
-    INSERT @Result VALUES (3,  4,       'ManualDiscount',     N'ให้ส่วนลดเอง',            'Manual discount')
-    INSERT @Result VALUES (4,  8,       'StockBalance',       N'ดูสินค้าคงเหลือ',          'Stock balance')
-    INSERT @Result VALUES (5,  16,      'FullTaxInvoice',     N'ใบกำกับภาษีเต็มรูป',        'Full tax invoice')
-    INSERT @Result VALUES (6,  32,      'DocCreditNote',      N'ใบลดหนี้',                'Credit note')
-    INSERT @Result VALUES (7,  64,      'ItemList',           N'รายการสินค้า',             'Item list')
-    INSERT @Result VALUES (8,  128,     'ItemQty',            N'แก้ไขจำนวน',              'Item quantity')
-    INSERT @Result VALUES (9,  256,     'ItemPrice',          N'แก้ไขราคา',               'Item price')
-    INSERT @Result VALUES (10, 512,     'ItemVatable',        N'แก้ไขภาษี',               'Item vatable')
-    INSERT @Result VALUES (11, 1024,    'ItemPriceNo',        N'เปลี่ยนระดับราคา',          'Item price level')
-    INSERT @Result VALUES (12, 2048,    'ItemWH',             N'เปลี่ยนคลังสินค้า',          'Item warehouse')
-    INSERT @Result VALUES (13, 4096,    'OpenCashDawer',      N'เปิดลิ้นชัก',               'Open cash drawer')
-    INSERT @Result VALUES (14, 8192,    'CountMoneyInDrawer', N'นับเงินในลิ้นชัก',           'Count money in drawer')
-    INSERT @Result VALUES (15, 16384,   'SaleSummary',        N'สรุปยอดขาย',              'Sale summary')
-    INSERT @Result VALUES (16, 32768,   'DisplayAds',         N'แสดงโฆษณา',              'Display ads')
-    INSERT @Result VALUES (17, 65536,   'ShowCharage',        N'แสดงค่าธรรมเนียม',          'Show charge')
+    INSERT @Result VALUES (1, 'LogOnPOS', N'เข้าใช้งาน POS', 'Log on POS')
+    INSERT @Result VALUES (2, 'LogOnBackDate', N'เข้าใช้งานย้อนหลัง', 'Log on with a past date')
+    INSERT @Result VALUES (4, 'ItemShowList', N'แสดงรายการสินค้า', 'Show item list')
+    INSERT @Result VALUES (8, 'ItemChangeQty', N'แก้ไขจำนวน', 'Change item quantity')
+    INSERT @Result VALUES (16, 'ItemChangePrice', N'แก้ไขราคา', 'Change item price')
+    INSERT @Result VALUES (32, 'ItemDiscount', N'ส่วนลดรายการ', 'Item discount')
+    INSERT @Result VALUES (64, 'ItemChangeWarehouse', N'เปลี่ยนคลังสินค้า', 'Change item warehouse')
+    INSERT @Result VALUES (128, 'ItemChangePriceNo', N'เปลี่ยนระดับราคา', 'Change item price level')
+    INSERT @Result VALUES (256, 'ItemChangeVatable', N'เปลี่ยนการคิดภาษี', 'Change item vatable')
+    INSERT @Result VALUES (512, 'ItemVoid', N'ยกเลิกรายการ', 'Void item')
+    INSERT @Result VALUES (1024, 'TranDiscount', N'ส่วนลดท้ายบิล', 'Transaction discount')
+    INSERT @Result VALUES (2048, 'TranCharge', N'ค่าบริการ', 'Transaction charge')
+    INSERT @Result VALUES (4096, 'TranHold', N'พักบิล', 'Hold transaction')
+    INSERT @Result VALUES (8192, 'TranVoid', N'ยกเลิกบิล', 'Void transaction')
+    INSERT @Result VALUES (16384, 'TranCopy', N'พิมพ์สำเนาบิล', 'Copy transaction')
+    INSERT @Result VALUES (32768, 'TranRefund', N'คืนสินค้า', 'Refund')
+    INSERT @Result VALUES (65536, 'DrawerOpenNoSales', N'เปิดลิ้นชัก', 'Open drawer without sale')
+    INSERT @Result VALUES (131072, 'DrawerCashIn', N'นำเงินเข้าลิ้นชัก', 'Cash in')
+    INSERT @Result VALUES (262144, 'DrawerCashOut', N'นำเงินออกจากลิ้นชัก', 'Cash out')
+    INSERT @Result VALUES (524288, 'DrawerQueryMoney', N'ดูยอดเงินในลิ้นชัก', 'Query money in drawer')
+    INSERT @Result VALUES (1048576, 'GeneralQueryDailyAmountSold', N'ดูยอดขายประจำวัน', 'Query daily amount sold')
+    INSERT @Result VALUES (2097152, 'GeneralQueryStockBalance', N'ดูสินค้าคงเหลือ', 'Query stock balance')
+    INSERT @Result VALUES (4194304, 'GeneralEditPublicRelationText', N'แก้ไขข้อความประชาสัมพันธ์', 'Edit public relation text')
+    INSERT @Result VALUES (8388608, 'GeneralFullTaxInvoice', N'ใบกำกับภาษีเต็มรูป', 'Full tax invoice')
+    INSERT @Result VALUES (16777216, 'GeneralCreditNotes', N'ใบลดหนี้', 'Credit notes')
+    INSERT @Result VALUES (536870912, 'CustomerAddNew', N'เพิ่มลูกค้าใหม่', 'Add new customer')
+    INSERT @Result VALUES (1073741824, 'CustomerEditing', N'แก้ไขข้อมูลลูกค้า', 'Edit customer')
+    INSERT @Result VALUES (2147483648, 'CustomerDelete', N'ลบข้อมูลลูกค้า', 'Delete customer')
+    INSERT @Result VALUES (4294967296, 'CustomerMemberCardRenewal', N'ต่ออายุบัตรสมาชิก', 'Renew member card')
+    INSERT @Result VALUES (8589934592, 'TreatmentPF_Add', N'เพิ่มการใช้บริการ', 'Add treatment perform')
+    INSERT @Result VALUES (17179869184, 'TreatmentPF_Edit', N'แก้ไขการใช้บริการ', 'Edit treatment perform')
+    INSERT @Result VALUES (34359738368, 'TreatmentPF_Cancel', N'ยกเลิกการใช้บริการ', 'Cancel treatment perform')
+    INSERT @Result VALUES (68719476736, 'TreatmentPF_EditExpireDate', N'แก้ไขวันหมดอายุ', 'Edit treatment expiry date')
     RETURN
 END
 GO
