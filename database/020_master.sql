@@ -316,30 +316,27 @@ CREATE TABLE MAS_MP_RW (
 )
 GO
 
--- Reorder settings per warehouse.
+-- Supplier order codes of a barcode (product form, "order code" grid).
 CREATE TABLE MAS_MP_OD (
-    MP_Id       int             NOT NULL,
-    WH_Id       int             NOT NULL,
+    Id          int             NOT NULL PRIMARY KEY,
+    BC_Id       int             NOT NULL,
     SP_Id       int             NULL,
-    BC_Id       int             NULL,
-    MinQty      decimal(18,4)   NULL,
-    MaxQty      decimal(18,4)   NULL,
-    OrdQty      decimal(18,4)   NULL,
+    ODCode      varchar(50)     NULL,
+    Active      bit             NOT NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
-    UpdateDt    datetime        NULL DEFAULT GETDATE(),
-    PRIMARY KEY (MP_Id, WH_Id)
+    UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
 GO
 
--- Product price per customer (special prices).
+-- Suppliers of a barcode (PxBaseMas.Product...Supplier reads them by BC_Id).
 CREATE TABLE MAS_MP_AP (
-    MP_Id       int             NOT NULL,
     BC_Id       int             NOT NULL,
-    CT_Id       int             NOT NULL,
+    SP_Id       int             NOT NULL,
     Price       decimal(18,4)   NULL,
+    Remark      nvarchar(200)   NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE(),
-    PRIMARY KEY (BC_Id, CT_Id)
+    PRIMARY KEY (BC_Id, SP_Id)
 )
 GO
 
@@ -1267,8 +1264,6 @@ BEGIN
         UPDATE  MAS_MP_HS SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
         DELETE  MAS_MP_AR WHERE CT_Id IN (SELECT Id FROM @From) AND EXISTS (SELECT 1 FROM MAS_MP_AR T WHERE T.CT_Id = @IdTo AND T.BC_Id = MAS_MP_AR.BC_Id)
         UPDATE  MAS_MP_AR SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
-        DELETE  MAS_MP_AP WHERE CT_Id IN (SELECT Id FROM @From) AND EXISTS (SELECT 1 FROM MAS_MP_AP T WHERE T.CT_Id = @IdTo AND T.BC_Id = MAS_MP_AP.BC_Id)
-        UPDATE  MAS_MP_AP SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
 
         -- Contact persons and branches (ids are unique over all customers).
         UPDATE  MAS_CT_CP SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
