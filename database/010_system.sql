@@ -9,16 +9,16 @@
 -- database (003 frmDbConnection, 005 licence service, 004 synchronize).
 CREATE TABLE ConfigDb (
     Id                  int             NOT NULL DEFAULT 1 PRIMARY KEY,
-    BH_Id               int             NULL     DEFAULT 100,
+    BH_Id               int             NULL DEFAULT 100,
     DBVersion           decimal(9,2)    NULL,
     DBSignature         varchar(50)     NULL,
     CustomizeVersion    varchar(50)     NULL,
-    StopAllTriggers     bit             NULL     DEFAULT 0,
+    StopAllTriggers     bit             NULL DEFAULT 0,
     HQ_DnsName          varchar(100)    NULL,
     HQ_DnsIP            varchar(100)    NULL,
-    AllowIgnoreShareDoc bit             NULL     DEFAULT 0,
+    AllowIgnoreShareDoc bit             NULL DEFAULT 0,
     EJHostConfig        nvarchar(max)   NULL,
-    HasPromotionAccumQty bit            NULL     DEFAULT 0,
+    HasPromotionAccumQty bit            NULL DEFAULT 0,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE()
 )
@@ -29,15 +29,15 @@ CREATE TABLE ConfigPolicy (
     Id                      int             NOT NULL DEFAULT 1 PRIMARY KEY,
     Work_SDate              datetime        NULL,
     Work_EDate              datetime        NULL,
-    CalendarType            int             NULL     DEFAULT 1,     -- 1 Thai Buddhist, 2 Gregorian
+    CalendarType            int             NULL DEFAULT 1,     -- 1 Thai Buddhist, 2 Gregorian
     ActiveMPType            varchar(100)    NULL,                   -- "0,100,101,..." product types offered
-    Default_AG_Id           int             NULL     DEFAULT 0,     -- 0 weighted average, 1 FIFO
-    Option_TRConfirm        int             NULL     DEFAULT 0,     -- 0 keep, 1 today, 2 ask
-    Option_TRAllowBH2BH     bit             NULL     DEFAULT 0,
-    VatType                 int             NULL     DEFAULT 1,
-    VatRate                 decimal(9,2)    NULL     DEFAULT 7,
-    NumSalePrice            int             NULL     DEFAULT 10,
-    ContinueOnInvalidSN     bit             NULL     DEFAULT 0,
+    Default_AG_Id           int             NULL DEFAULT 0,     -- 0 weighted average, 1 FIFO
+    Option_TRConfirm        int             NULL DEFAULT 0,     -- 0 keep, 1 today, 2 ask
+    Option_TRAllowBH2BH     bit             NULL DEFAULT 0,
+    VatType                 int             NULL DEFAULT 1,
+    VatRate                 decimal(9,2)    NULL DEFAULT 7,
+    NumSalePrice            int             NULL DEFAULT 10,
+    ContinueOnInvalidSN     bit             NULL DEFAULT 0,
     POS_FunctionLockedMask  bigint          NULL DEFAULT 0,
     CurrencyButtonIndex     xml             NULL,                   -- the document currency buttons
     CreateDt                datetime        NULL DEFAULT GETDATE(),
@@ -72,7 +72,7 @@ CREATE TABLE SYS_SITE (
     Progress    int             NULL DEFAULT 0,
     [Start]     datetime        NULL,
     [Stop]      datetime        NULL,
-    Blocked     bit             NULL     DEFAULT 0
+    Blocked     bit             NULL DEFAULT 0
 )
 GO
 
@@ -96,7 +96,7 @@ GO
 
 -- Stock rows to re-process after a synchronisation (004 INSERT SYC_RPC VALUES(bh, wh, mp)).
 CREATE TABLE SYC_RPC (
-    BH_Id       int             NULL    ,
+    BH_Id       int             NULL,
     WH_Id       int             NULL,
     MP_Id       int             NULL
 )
@@ -113,7 +113,7 @@ GO
 -- Record merges done on the central database, replayed by the branches (004 MergeCustomerRecord).
 CREATE TABLE REC_MRG (
     Id          int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    ATable      varchar(50)     NULL    ,
+    ATable      varchar(50)     NULL,
     Id_From     varchar(800)    NULL,
     Id_To       varchar(50)     NULL,
     SQLParams   nvarchar(max)   NULL,

@@ -30,12 +30,12 @@ CREATE TABLE MAS_BH (
     Email               varchar(100)    NULL,
     Logo                varbinary(max)  NULL,
     GX_Id               int             NULL,
-    PriceNo             int             NULL     DEFAULT 1,
+    PriceNo             int             NULL DEFAULT 1,
     WH_Id_DF            int             NULL,
-    IsPool              bit             NULL     DEFAULT 0,
-    Active              bit             NULL     DEFAULT 1,
-    BHType              int             NULL     DEFAULT 0,
-    UseHOAddrOnInvoice  bit             NULL     DEFAULT 0,
+    IsPool              bit             NULL DEFAULT 0,
+    Active              bit             NULL DEFAULT 1,
+    BHType              int             NULL DEFAULT 0,
+    UseHOAddrOnInvoice  bit             NULL DEFAULT 0,
     OpeningDate         datetime        NULL,
     Remark              nvarchar(500)   NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
@@ -44,7 +44,7 @@ CREATE TABLE MAS_BH (
 GO
 
 CREATE TABLE MAS_BH_DM (
-    BH_Id       int             NULL    ,
+    BH_Id       int             NULL,
     DPNode      int             NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
@@ -63,13 +63,13 @@ GO
 
 CREATE TABLE MAS_WH (
     Id          int             NOT NULL PRIMARY KEY,
-    BH_Id       int             NULL    ,
+    BH_Id       int             NULL,
     WHCode      varchar(20)     NULL,
     TWHName     nvarchar(100)   NULL,
     EWHName     nvarchar(100)   NULL,
     AbbName     nvarchar(50)    NULL,
     FullName    nvarchar(200)   NULL,
-    Active      bit             NULL     DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -81,7 +81,7 @@ GO
 -- refund/void reasons, and the other PxBaseMas.LookupTypes.
 CREATE TABLE MAS_LU (
     Id          int             NOT NULL PRIMARY KEY,
-    LUType      int             NULL    ,
+    LUType      int             NULL,
     LUCode      varchar(20)     NULL,
     SubType     int             NULL,
     SystemId    int             NULL,
@@ -92,7 +92,7 @@ CREATE TABLE MAS_LU (
     ADecimal1   decimal(18,4)   NULL,
     AVarchar1   nvarchar(100)   NULL,
     RowOrder    int             NULL,
-    Active      bit             NULL     DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     Remark      nvarchar(500)   NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
@@ -121,8 +121,8 @@ CREATE TABLE MAS_IE (
     EIEName     nvarchar(200)   NULL,
     BCCode      varchar(50)     NULL,
     GX_Id       int             NULL,
-    Vatable     bit             NULL     DEFAULT 1,
-    Active      bit             NULL     DEFAULT 1,
+    Vatable     bit             NULL DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     Remark      nvarchar(500)   NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
@@ -144,7 +144,7 @@ CREATE TABLE MAS_TG_BH (
     BH_Id       int             NOT NULL,
     ADate       datetime        NOT NULL,
     TGValue     decimal(18,2)   NULL,
-    IsAdjust    bit             NULL     DEFAULT 0,
+    IsAdjust    bit             NULL DEFAULT 0,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE(),
     PRIMARY KEY (BH_Id, ADate)
@@ -155,7 +155,7 @@ CREATE TABLE MAS_TG_ST (
     ST_Id       int             NOT NULL,
     ADate       datetime        NOT NULL,
     TGValue     decimal(18,2)   NULL,
-    IsAdjust    bit             NULL     DEFAULT 0,
+    IsAdjust    bit             NULL DEFAULT 0,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE(),
     PRIMARY KEY (ST_Id, ADate)
@@ -170,7 +170,7 @@ CREATE TABLE MAS_MP (
     TMPName             nvarchar(200)   NULL,
     EMPName             nvarchar(200)   NULL,
     FullName            nvarchar(300)   NULL,
-    MPType              int             NULL     DEFAULT 0,
+    MPType              int             NULL DEFAULT 0,
     FXCode              varchar(50)     NULL,
     AG_Id               int             NULL DEFAULT 0,
     SP_Id               int             NULL,
@@ -180,11 +180,11 @@ CREATE TABLE MAS_MP (
     UM_Id_BU_UMRatio    decimal(18,4)   NULL,
     UM_Id_RW            int             NULL,
     UM_Id_RW_UMRatio    decimal(18,4)   NULL,
-    Vatable             bit             NULL     DEFAULT 1,
-    ControlSN           bit             NULL     DEFAULT 0,
-    AllowMinus          bit             NULL     DEFAULT 1,
-    Discontinue         bit             NULL     DEFAULT 0,
-    Active              bit             NULL     DEFAULT 1,
+    Vatable             bit             NULL DEFAULT 1,
+    ControlSN           bit             NULL DEFAULT 0,
+    AllowMinus          bit             NULL DEFAULT 1,
+    Discontinue         bit             NULL DEFAULT 0,
+    Active              bit             NULL DEFAULT 1,
     StandardCost        decimal(18,4)   NULL DEFAULT 0,
     LaunchDate          datetime        NULL,
     BC_Id_DF            int             NULL,
@@ -205,10 +205,10 @@ GO
 -- Barcodes: one product has one or more barcodes, each with its unit and prices 1..10.
 CREATE TABLE MAS_MP_BC (
     Id          int             NOT NULL PRIMARY KEY,
-    BCCode      varchar(50)     NULL    ,
-    MP_Id       int             NULL    ,
+    BCCode      varchar(50)     NULL,
+    MP_Id       int             NULL,
     UM_Id       int             NULL,
-    UMRatio     decimal(18,4)   NULL     DEFAULT 1,
+    UMRatio     decimal(18,4)   NULL DEFAULT 1,
     Price1      decimal(18,4)   NULL DEFAULT 0,
     Price2      decimal(18,4)   NULL DEFAULT 0,
     Price3      decimal(18,4)   NULL DEFAULT 0,
@@ -219,10 +219,10 @@ CREATE TABLE MAS_MP_BC (
     Price8      decimal(18,4)   NULL DEFAULT 0,
     Price9      decimal(18,4)   NULL DEFAULT 0,
     Price10     decimal(18,4)   NULL DEFAULT 0,
-    DPrice      bit             NULL     DEFAULT 0,
-    PriceOnSale bit             NULL     DEFAULT 0,
-    Buying      bit             NULL     DEFAULT 1,
-    Selling     bit             NULL     DEFAULT 1,
+    DPrice      bit             NULL DEFAULT 0,
+    PriceOnSale bit             NULL DEFAULT 0,
+    Buying      bit             NULL DEFAULT 1,
+    Selling     bit             NULL DEFAULT 1,
     Text1       nvarchar(200)   NULL,
     Text2       nvarchar(200)   NULL,
     Text3       nvarchar(200)   NULL,
@@ -275,7 +275,7 @@ CREATE TABLE MAS_MP_AT (
 GO
 
 CREATE TABLE MAS_MP_DM (
-    MP_Id       int             NULL    ,
+    MP_Id       int             NULL,
     DPNode      int             NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
@@ -319,10 +319,10 @@ GO
 -- Supplier order codes of a barcode (product form, "order code" grid).
 CREATE TABLE MAS_MP_OD (
     Id          int             NOT NULL PRIMARY KEY,
-    BC_Id       int             NULL    ,
+    BC_Id       int             NULL,
     SP_Id       int             NULL,
     ODCode      varchar(50)     NULL,
-    Active      bit             NULL     DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -417,8 +417,8 @@ CREATE TABLE MAS_FS_MD (
     UM_Id_SU            int             NULL,
     UM_Id_BU            int             NULL,
     UM_Id_BU_UMRatio    decimal(18,4)   NULL,
-    Vatable             bit             NULL     DEFAULT 1,
-    AllowMinus          bit             NULL     DEFAULT 1,
+    Vatable             bit             NULL DEFAULT 1,
+    AllowMinus          bit             NULL DEFAULT 1,
     StandardCost        decimal(18,4)   NULL DEFAULT 0,
     LaunchDate          datetime        NULL,
     Price1              decimal(18,4)   NULL DEFAULT 0,
@@ -431,7 +431,7 @@ CREATE TABLE MAS_FS_MD (
     Price8              decimal(18,4)   NULL DEFAULT 0,
     Price9              decimal(18,4)   NULL DEFAULT 0,
     Price10             decimal(18,4)   NULL DEFAULT 0,
-    Active              bit             NULL     DEFAULT 1,
+    Active              bit             NULL DEFAULT 1,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE()
 )
@@ -442,7 +442,7 @@ CREATE TABLE MAS_FS_CL (
     CLCode      varchar(20)     NULL,
     TCLName     nvarchar(100)   NULL,
     ECLName     nvarchar(100)   NULL,
-    Active      bit             NULL     DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -467,7 +467,7 @@ CREATE TABLE MAS_CT (
     TFullName           nvarchar(300)   NULL,
     EFullName           nvarchar(300)   NULL,
     FullName            nvarchar(300)   NULL,
-    ClientType          int             NULL     DEFAULT 0,
+    ClientType          int             NULL DEFAULT 0,
     Class_Id            int             NULL,
     PeopleId            varchar(20)     NULL,
     TaxId               varchar(20)     NULL,
@@ -488,7 +488,7 @@ CREATE TABLE MAS_CT (
     Addr_Tel            varchar(80)     NULL,
     Addr_Fax            varchar(80)     NULL,
     Addr_Mobile         varchar(80)     NULL,
-    Addr_Trouble        bit             NULL     DEFAULT 0,
+    Addr_Trouble        bit             NULL DEFAULT 0,
     Bill_To             nvarchar(300)   NULL,
     Bill_TaxId          varchar(20)     NULL,
     Bill_BranchNo       varchar(10)     NULL,
@@ -502,7 +502,7 @@ CREATE TABLE MAS_CT (
     CP_Id               int             NULL,
     BH_Id_ET            int             NULL,
     BH_Id_BL            int             NULL,
-    CTStatus            int             NULL     DEFAULT 1,
+    CTStatus            int             NULL DEFAULT 1,
     PriceNo             int             NULL,
     PaymentTerm         int             NULL,
     CreditTerm          int             NULL,
@@ -510,7 +510,7 @@ CREATE TABLE MAS_CT (
     FinancialAmt        decimal(18,2)   NULL,
     AlertMsg            nvarchar(500)   NULL,
     Memo                nvarchar(max)   NULL,
-    IsImport            bit             NULL     DEFAULT 0,
+    IsImport            bit             NULL DEFAULT 0,
     MemberFirstAbbData  nvarchar(200)   NULL,
     Web_UserName        varchar(100)    NULL,
     Web_Password        varchar(100)    NULL,
@@ -523,7 +523,7 @@ GO
 -- Customer contact persons.
 CREATE TABLE MAS_CT_CP (
     Id          int             NOT NULL PRIMARY KEY,
-    CT_Id       int             NULL    ,
+    CT_Id       int             NULL,
     FullName    nvarchar(200)   NULL,
     Position    nvarchar(100)   NULL,
     Phone       varchar(80)     NULL,
@@ -538,7 +538,7 @@ GO
 -- Customer branches (organisations).
 CREATE TABLE MAS_CT_BH (
     Id              int             NOT NULL PRIMARY KEY,
-    CT_Id           int             NULL    ,
+    CT_Id           int             NULL,
     BranchNo        varchar(10)     NULL,
     TBHName         nvarchar(200)   NULL,
     EBHName         nvarchar(200)   NULL,
@@ -635,7 +635,7 @@ CREATE TABLE MAS_CT_PR (
     Qty         decimal(18,4)   NULL DEFAULT 1,
     Point       decimal(18,2)   NULL,
     Discount    decimal(18,2)   NULL,
-    Active      bit             NULL     DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -646,16 +646,16 @@ GO
 CREATE TABLE MAS_CD (
     Id              int             NOT NULL PRIMARY KEY,
     CDName          nvarchar(100)   NULL,
-    CDType          int             NULL     DEFAULT 0,
+    CDType          int             NULL DEFAULT 0,
     CardNoPrefix    varchar(20)     NULL,
     Duration        int             NULL DEFAULT 12,
     ExpiredMethod   int             NULL DEFAULT 0,
     Applicant_SDate datetime        NULL,
     Applicant_EDate datetime        NULL,
     DiscountValue   varchar(50)     NULL,
-    EarnPoint       bit             NULL     DEFAULT 1,
+    EarnPoint       bit             NULL DEFAULT 1,
     Description     nvarchar(500)   NULL,
-    Active          bit             NULL     DEFAULT 1,
+    Active          bit             NULL DEFAULT 1,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
     UpdateDt        datetime        NULL DEFAULT GETDATE()
 )
@@ -665,7 +665,7 @@ GO
 -- handed to each branch.
 CREATE TABLE MAS_CD_PF (
     Id          int             NOT NULL PRIMARY KEY,
-    CD_Id       int             NULL    ,
+    CD_Id       int             NULL,
     Prefix      varchar(20)     NULL,
     RunDigit    int             NULL,
     S_Date      datetime        NULL,
@@ -689,8 +689,8 @@ GO
 -- Cards issued to customers.
 CREATE TABLE MAS_CT_CD (
     Id              int             NOT NULL PRIMARY KEY,
-    CT_Id           int             NULL    ,
-    CD_Id           int             NULL    ,
+    CT_Id           int             NULL,
+    CD_Id           int             NULL,
     CardNo          varchar(50)     NULL,
     DateIssue       datetime        NULL,
     DateExpire      datetime        NULL,
@@ -701,7 +701,7 @@ CREATE TABLE MAS_CT_CD (
     BH_Id_Update    int             NULL,
     ST_Id_Update    int             NULL,
     US_Id_Update    int             NULL,
-    Active          bit             NULL     DEFAULT 1,
+    Active          bit             NULL DEFAULT 1,
     Remark          nvarchar(500)   NULL,
     UpdateBy        int             NULL,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
@@ -719,7 +719,7 @@ CREATE TABLE MAS_SP (
     TFullName       nvarchar(300)   NULL,
     EFullName       nvarchar(300)   NULL,
     FullName        nvarchar(300)   NULL,
-    ClientType      int             NULL     DEFAULT 1,
+    ClientType      int             NULL DEFAULT 1,
     TaxId           varchar(20)     NULL,
     BranchNo        varchar(10)     NULL,
     ContactName     nvarchar(200)   NULL,
@@ -739,7 +739,7 @@ CREATE TABLE MAS_SP (
     CreditTerm      int             NULL,
     PaymentTerm     int             NULL,
     Discount        varchar(50)     NULL,
-    Active          bit             NULL     DEFAULT 1,
+    Active          bit             NULL DEFAULT 1,
     Remark          nvarchar(500)   NULL,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
     UpdateDt        datetime        NULL DEFAULT GETDATE()
@@ -749,7 +749,7 @@ GO
 -- Supplier branches.
 CREATE TABLE MAS_SP_BH (
     Id              int             NOT NULL PRIMARY KEY,
-    SP_Id           int             NULL    ,
+    SP_Id           int             NULL,
     BranchNo        varchar(10)     NULL,
     TBHName         nvarchar(200)   NULL,
     EBHName         nvarchar(200)   NULL,
@@ -775,7 +775,7 @@ CREATE TABLE MAS_SP_DP (
 GO
 
 CREATE TABLE MAS_SP_DM (
-    SP_Id       int             NULL    ,
+    SP_Id       int             NULL,
     DPNode      int             NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
@@ -807,7 +807,7 @@ CREATE TABLE MAS_ST (
     Addr_Province   nvarchar(100)   NULL,
     Addr_ZipCode    varchar(10)     NULL,
     FunctionMask    bigint          NULL DEFAULT 0,
-    Active          bit             NULL     DEFAULT 1,
+    Active          bit             NULL DEFAULT 1,
     Remark          nvarchar(500)   NULL,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
     UpdateDt        datetime        NULL DEFAULT GETDATE()
@@ -815,7 +815,7 @@ CREATE TABLE MAS_ST (
 GO
 
 CREATE TABLE MAS_ST_DM (
-    ST_Id       int             NULL    ,
+    ST_Id       int             NULL,
     DPNode      int             NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
@@ -879,7 +879,7 @@ CREATE TABLE EAX_MAS_BK (
     TFullName   nvarchar(200)   NULL,
     EFullName   nvarchar(200)   NULL,
     Image       varbinary(max)  NULL,
-    Active      bit             NULL     DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -893,7 +893,7 @@ CREATE TABLE EAX_MAS_AC (
     ACType      int             NULL,
     AbbName     nvarchar(100)   NULL,
     Branch      nvarchar(100)   NULL,
-    Active      bit             NULL     DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
