@@ -469,6 +469,7 @@ CREATE TABLE MAS_CT (
     FullName            nvarchar(300)   NULL,
     ClientType          int             NULL DEFAULT 0,
     Class_Id            int             NULL,
+    Foreigner           bit             NULL DEFAULT 0,
     PeopleId            varchar(20)     NULL,
     TaxId               varchar(20)     NULL,
     BranchNo            varchar(10)     NULL,
@@ -730,6 +731,7 @@ CREATE TABLE MAS_SP (
     Addr_Tel        varchar(80)     NULL,
     Addr_Fax        varchar(80)     NULL,
     Addr_Mobile     varchar(80)     NULL,
+    Addr_Email      varchar(100)    NULL,
     Phone           varchar(80)     NULL,
     Fax             varchar(80)     NULL,
     Mobile          varchar(80)     NULL,
@@ -768,6 +770,8 @@ GO
 CREATE TABLE MAS_SP_DP (
     DPNode      int             NOT NULL PRIMARY KEY,
     DPRoot      int             NULL,
+    DPParent    int             NULL,
+    DPLevel     int             NULL,
     DPName      nvarchar(200)   NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
