@@ -636,6 +636,7 @@ CREATE TABLE MAS_CT_PR (
     Qty         decimal(18,4)   NULL DEFAULT 1,
     Point       decimal(18,2)   NULL,
     Discount    decimal(18,2)   NULL,
+    Remark      nvarchar(200)   NULL,
     Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
