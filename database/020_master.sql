@@ -704,6 +704,7 @@ CREATE TABLE MAS_CT_CD (
     ST_Id_Update    int             NULL,
     US_Id_Update    int             NULL,
     Active          bit             NULL DEFAULT 1,
+    RefNo           varchar(50)     NULL,
     Remark          nvarchar(500)   NULL,
     UpdateBy        int             NULL,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
@@ -1182,8 +1183,9 @@ END
 GO
 
 -- Periodic upkeep run by the licence service and the back office (EXEC sp_UpdateData):
--- member cards past their expiry date stop being active, and the product default
--- barcode is repaired where it points to no barcode of the product.
+-- member cards past their expiry date stop being active (renewing a card makes it active
+-- again, frmSetCT_CD_MemberCard_Info.Renew), and the product default barcode is repaired
+-- where it points to no barcode of the product (as PxBaseMas.Product.UpdateDefaultBarcode).
 CREATE PROCEDURE sp_UpdateData
 AS
 BEGIN
