@@ -1020,9 +1020,13 @@ BEGIN
         SET @Parent = NULL
         SET @Level = NULL
         SELECT @Name = GXName, @Parent = ParentId, @Level = GXLevel FROM MAS_MP_GX WHERE Id = @Id
-        IF @Name IS NULL OR ISNULL(@Level, 0) = 0 BREAK
-        SET @Path = CASE WHEN @Path IS NULL THEN @Name ELSE @Name + '\' + @Path END
-        SET @Id = @Parent
+        IF @Name IS NULL OR ISNULL(@Level, 0) = 0
+            SET @Id = NULL
+        ELSE
+        BEGIN
+            SET @Path = CASE WHEN @Path IS NULL THEN @Name ELSE @Name + '\' + @Path END
+            SET @Id = @Parent
+        END
         SET @Guard = @Guard + 1
     END
     RETURN @Path
@@ -1045,9 +1049,13 @@ BEGIN
         SET @Name = NULL
         SET @Parent = NULL
         SELECT @Name = GXName, @Parent = ParentId FROM MAS_MP_GX WHERE Id = @Id
-        IF @Name IS NULL BREAK
-        SET @Path = CASE WHEN @Path IS NULL THEN @Name ELSE @Name + '\' + @Path END
-        SET @Id = @Parent
+        IF @Name IS NULL
+            SET @Id = NULL
+        ELSE
+        BEGIN
+            SET @Path = CASE WHEN @Path IS NULL THEN @Name ELSE @Name + '\' + @Path END
+            SET @Id = @Parent
+        END
         SET @Guard = @Guard + 1
     END
     RETURN @Path
