@@ -358,3 +358,164 @@ BEGIN
         RAISERROR('sp_Rep_Sales: unknown SummaryBy %s', 16, 1, @SummaryBy)
 END
 GO
+
+-- =============================================================================================
+-- Purchases: sp_Rep_Purchase @SDate, @EDate, @TableBH_Id, @TableXX_Id (suppliers), @TableU_MP,
+--   'SummaryBy=Date|Doc|Month|Quarter|Sku|Supplier_{Supplier|Date|Sku}'
+-- Applied DOC_AP_AP: AP_GR, AP_HP, AP_HX purchases, AP_CP returns (negative); lines in DOC_SX_I
+-- (GReturn lines are goods sent back, negative).
+-- =============================================================================================
+CREATE PROCEDURE sp_Rep_Purchase
+    @SDate          date,
+    @EDate          date,
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @TableXX_Id     TableTypeXX_Id READONLY,
+    @TableU_MP      TableTypeU_MP READONLY,
+    @Options        varchar(1000)
+AS
+BEGIN
+    SET NOCOUNT ON
+
+    DECLARE @SummaryBy varchar(100) = ISNULL(dbo.sv_GetOption(@Options, 'SummaryBy'), 'Date')
+    DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+    DECLARE @AllXX bit = CASE WHEN EXISTS (SELECT 1 FROM @TableXX_Id) THEN 0 ELSE 1 END
+    DECLARE @AllMP bit = CASE WHEN EXISTS (SELECT 1 FROM @TableU_MP) THEN 0 ELSE 1 END
+
+    DECLARE @MP TABLE (MP_Id int)
+    IF @AllMP = 0
+        INSERT @MP SELECT DISTINCT MP_Id FROM dbo.tv_TTU_MP2MP(@TableU_MP)
+
+    DECLARE @Sign TABLE (DocType varchar(10), Sign decimal(19,6), DocOrder int)
+    INSERT  @Sign VALUES ('AP_GR', 1, 1)
+    INSERT  @Sign VALUES ('AP_HP', 1, 2)
+    INSERT  @Sign VALUES ('AP_HX', 1, 3)
+    INSERT  @Sign VALUES ('AP_CP', -1, 4)
+
+    DECLARE @H TABLE
+    (
+        BH_Id int, WorkDate date, DocOrder int, DocType varchar(10), DocNo varchar(30), SP_Id int, IsReturn bit,
+        Qty decimal(19,6), QtyPurch decimal(19,6), Subtotal decimal(19,6), DiscountAmt decimal(19,6),
+        Total decimal(19,6), VatAmt decimal(19,6), Net decimal(19,6), Val decimal(19,6)
+    )
+    INSERT  @H
+    SELECT  H.BH_Id, CAST(H.DocDate AS date), S.DocOrder, H.DocType, H.DocNo, H.SP_Id,
+            CASE WHEN S.Sign < 0 THEN 1 ELSE 0 END,
+            S.Sign * H.Qty, CASE WHEN S.Sign < 0 THEN 0 ELSE H.Qty END,
+            S.Sign * H.Subtotal, S.Sign * H.DiscountAmt, S.Sign * H.Total, S.Sign * H.VatAmt,
+            S.Sign * H.Net, S.Sign * H.Val
+    FROM    DOC_AP_AP H, @Sign S
+    WHERE   H.DocType = S.DocType AND H.DocStatus = 1
+            AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
+            AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+
+    DECLARE @L TABLE
+    (
+        BH_Id int, WorkDate date, SP_Id int, MP_Id int, BC_Id int, UM_Id int, UMRatio decimal(19,6),
+        Price decimal(19,6), MPType int, Qty decimal(19,6), Total decimal(19,6), Discount decimal(19,6),
+        Net decimal(19,6), Val decimal(19,6)
+    )
+    IF @SummaryBy IN ('Sku', 'Supplier_Supplier', 'Supplier_Date', 'Supplier_Sku')
+    BEGIN
+        INSERT  @L
+        SELECT  H.BH_Id, CAST(H.DocDate AS date), H.SP_Id, I.MP_Id, I.BC_Id, I.UM_Id, ISNULL(I.UMRatio, 1),
+                I.UnitPrice, I.MPType,
+                S.Sign * (CASE WHEN I.GReturn = 1 THEN -1 ELSE 1 END) * I.Qty,
+                S.Sign * (CASE WHEN I.GReturn = 1 THEN -1 ELSE 1 END) * I.Total,
+                S.Sign * (CASE WHEN I.GReturn = 1 THEN -1 ELSE 1 END) * I.DiscountAmt,
+                S.Sign * (CASE WHEN I.GReturn = 1 THEN -1 ELSE 1 END) * I.Net,
+                S.Sign * (CASE WHEN I.GReturn = 1 THEN -1 ELSE 1 END) * I.Val
+        FROM    DOC_AP_AP H, @Sign S, DOC_SX_I I
+        WHERE   H.DocType = S.DocType AND H.DocStatus = 1
+                AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
+                AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+                AND I.DocId = H.Id AND I.DocType = H.DocType
+
+        IF @AllMP = 0
+            DELETE @L WHERE MP_Id NOT IN (SELECT MP_Id FROM @MP)
+    END
+
+    IF @AllXX = 0
+    BEGIN
+        DELETE @H WHERE ISNULL(SP_Id, -1) NOT IN (SELECT XX_Id FROM @TableXX_Id)
+        DELETE @L WHERE ISNULL(SP_Id, -1) NOT IN (SELECT XX_Id FROM @TableXX_Id)
+    END
+
+    IF @SummaryBy = 'Date'
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate,
+                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtyPurch),
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+        FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
+        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate
+        ORDER   BY H.BH_Id, H.WorkDate
+    ELSE IF @SummaryBy = 'Doc'
+        SELECT  H.BH_Id, H.WorkDate, H.DocOrder, H.DocType, ISNULL(DF.TDocDesc, H.DocType), ISNULL(DF.EDocDesc, H.DocType),
+                H.DocNo, H.SP_Id, H.Qty, H.Subtotal, H.DiscountAmt, H.Total, H.VatAmt, H.Net, H.Val,
+                BH.TBHName, BH.EBHName, SP.TSPName, SP.ESPName
+        FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
+                     LEFT OUTER JOIN MAS_SP SP ON SP.Id = H.SP_Id
+                     LEFT OUTER JOIN (SELECT DocType, MIN(TDocDesc) TDocDesc, MIN(EDocDesc) EDocDesc FROM DOC_DF
+                                      WHERE DPType = 2 GROUP BY DocType) DF ON DF.DocType = H.DocType
+        ORDER   BY H.BH_Id, H.WorkDate, H.DocOrder, H.DocNo
+    ELSE IF @SummaryBy = 'Month'
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, YEAR(H.WorkDate), MONTH(H.WorkDate),
+                dbo.sv_GetMonthName(MONTH(H.WorkDate), 'T'), dbo.sv_GetMonthName(MONTH(H.WorkDate), 'E'),
+                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtyPurch),
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+        FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
+        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, YEAR(H.WorkDate), MONTH(H.WorkDate)
+        ORDER   BY H.BH_Id, YEAR(H.WorkDate), MONTH(H.WorkDate)
+    ELSE IF @SummaryBy = 'Quarter'
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (MONTH(H.WorkDate) + 2) / 3,
+                N'ไตรมาส ' + CAST((MONTH(H.WorkDate) + 2) / 3 AS nvarchar(2)),
+                'Quarter ' + CAST((MONTH(H.WorkDate) + 2) / 3 AS varchar(2)),
+                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtyPurch),
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+        FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
+        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (MONTH(H.WorkDate) + 2) / 3
+        ORDER   BY H.BH_Id, (MONTH(H.WorkDate) + 2) / 3
+    ELSE IF @SummaryBy = 'Sku'
+        SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
+                MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
+                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+        FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
+                     LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
+                     LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = L.BC_Id
+                     LEFT OUTER JOIN MAS_LU UM ON UM.Id = L.UM_Id
+        GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
+                MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName
+        ORDER   BY L.BH_Id, MP.MPCode, L.UMRatio
+    ELSE IF @SummaryBy = 'Supplier_Supplier'
+        SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName,
+                SUM(L.Qty), SUM(L.Net), SUM(L.Val)
+        FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
+                     LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
+        GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName
+        ORDER   BY L.BH_Id, L.SP_Id
+    ELSE IF @SummaryBy = 'Supplier_Date'
+        SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName, L.WorkDate,
+                SUM(L.Qty), SUM(L.Net), SUM(L.Val)
+        FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
+                     LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
+        GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName, L.WorkDate
+        ORDER   BY L.BH_Id, L.SP_Id, L.WorkDate
+    ELSE IF @SummaryBy = 'Supplier_Sku'
+        SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName,
+                L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
+                MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
+                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+        FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
+                     LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
+                     LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
+                     LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = L.BC_Id
+                     LEFT OUTER JOIN MAS_LU UM ON UM.Id = L.UM_Id
+        GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName,
+                L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
+                MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName
+        ORDER   BY L.BH_Id, L.SP_Id, MP.MPCode, L.UMRatio
+    ELSE
+        RAISERROR('sp_Rep_Purchase: unknown SummaryBy %s', 16, 1, @SummaryBy)
+END
+GO
