@@ -519,3 +519,222 @@ BEGIN
         RAISERROR('sp_Rep_Purchase: unknown SummaryBy %s', 16, 1, @SummaryBy)
 END
 GO
+
+-- =============================================================================================
+-- Creditors / debtors
+-- Movement: per branch and supplier (customer) a brought-forward row (DocOrder 0, balance before
+-- @SDate), then the documents of the period in date order with the running balance:
+--   credit purchases / sales (DocOrder 1) raise it (X_Inc_Amount), cash ones are paid at once,
+--   credit notes (AP_CP / AR_SR, DocOrder 2) lower it (X_Dec_Amount), payments (AP_PS / AR_RE,
+--   DocOrder 3) lower it (X_Pay_Amount / X_Rev_Amount).
+-- Unpaid: applied credit documents not fully paid, with the billing document (AP_BR / AR_BI) and
+-- the date payment is due (the billing's due date, else the document's).
+-- =============================================================================================
+CREATE PROCEDURE sp_Rep_AP_Movement
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @TableU_SP      TableTypeU_SP READONLY,
+    @SDate          date,
+    @EDate          date
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+    DECLARE @AllSP bit = CASE WHEN EXISTS (SELECT 1 FROM @TableU_SP) THEN 0 ELSE 1 END
+    DECLARE @SP TABLE (SP_Id int)
+    IF @AllSP = 0 INSERT @SP SELECT DISTINCT SP_Id FROM dbo.tv_TTU_SP2SP(@TableU_SP)
+
+    DECLARE @E TABLE
+    (
+        BH_Id int, SP_Id int, DocOrder int, DocType varchar(10), DocNo varchar(250), DocDate date, IsCredit bit,
+        RdebtMethod int, Remark varchar(max), Net decimal(19,6), PaidAmount decimal(19,6), PayStatus varchar(100),
+        X_Trn_Amount decimal(19,6), X_Inc_Amount decimal(19,6), X_Dec_Amount decimal(19,6), X_Pay_Amount decimal(19,6)
+    )
+    INSERT  @E
+    SELECT  H.BH_Id, H.SP_Id, 1, H.DocType, H.DocNo, CAST(H.DocDate AS date), H.IsCredit, H.RdebtMethod, H.Remark,
+            H.Net, H.PaidAmount,
+            CASE WHEN H.IsCredit = 0 THEN 'Cash' WHEN H.PaidAmount >= H.Net THEN 'Paid'
+                 WHEN H.PaidAmount > 0 THEN 'Partial' ELSE 'Unpaid' END,
+            H.Net, H.Net, 0, CASE WHEN H.IsCredit = 0 THEN H.Net ELSE 0 END
+    FROM    DOC_AP_AP H
+    WHERE   H.DocType IN ('AP_GR', 'AP_HP', 'AP_HX') AND H.DocStatus = 1 AND H.DocDate < @EDateNext
+            AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+    INSERT  @E
+    SELECT  H.BH_Id, H.SP_Id, 2, H.DocType, H.DocNo, CAST(H.DocDate AS date), H.IsCredit, H.RdebtMethod, H.Remark,
+            H.Net, H.PaidAmount, NULL, H.Net, 0, H.Net, 0
+    FROM    DOC_AP_AP H
+    WHERE   H.DocType = 'AP_CP' AND H.DocStatus = 1 AND H.DocDate < @EDateNext
+            AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+    INSERT  @E
+    SELECT  P.BH_Id, P.SP_Id, 3, P.DocType, P.DocNo, CAST(P.DocDate AS date), 1, NULL, P.Remark,
+            SUM(I.AmountPaid), SUM(I.AmountPaid), NULL, SUM(I.AmountPaid), 0, 0, SUM(I.AmountPaid)
+    FROM    DOC_AP_PS P, DOC_AP_PS_I I
+    WHERE   I.DocId = P.Id AND P.DocStatus = 1 AND P.DocDate < @EDateNext
+            AND P.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+    GROUP   BY P.BH_Id, P.SP_Id, P.DocType, P.DocNo, CAST(P.DocDate AS date), P.Remark
+
+    IF @AllSP = 0 DELETE @E WHERE ISNULL(SP_Id, -1) NOT IN (SELECT SP_Id FROM @SP)
+
+    DECLARE @R TABLE
+    (
+        X_RowNo int, BH_Id int, SP_Id int, DocOrder int, DocType varchar(10), DocNo varchar(250), DocDate date,
+        IsCredit bit, RdebtMethod int, Remark varchar(max), Net decimal(19,6), PaidAmount decimal(19,6),
+        PayStatus varchar(100), X_Trn_Amount decimal(19,6), X_Inc_Amount decimal(19,6), X_Dec_Amount decimal(19,6),
+        X_Pay_Amount decimal(19,6), X_Balance decimal(19,6)
+    )
+    -- brought forward
+    INSERT  @R
+    SELECT  0, BH_Id, SP_Id, 0, NULL, 'B/F', DATEADD(day, -1, @SDate), NULL, NULL, NULL, NULL, NULL, NULL,
+            NULL, NULL, NULL, NULL,
+            SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Pay_Amount ELSE 0 END)
+    FROM    @E
+    GROUP   BY BH_Id, SP_Id
+    HAVING  SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Pay_Amount ELSE 0 END) <> 0
+            OR SUM(CASE WHEN DocDate >= @SDate THEN 1 ELSE 0 END) > 0
+
+    INSERT  @R
+    SELECT  ROW_NUMBER() OVER (PARTITION BY BH_Id, SP_Id ORDER BY DocDate, DocOrder, DocNo),
+            BH_Id, SP_Id, DocOrder, DocType, DocNo, DocDate, IsCredit, RdebtMethod, Remark, Net, PaidAmount,
+            PayStatus, X_Trn_Amount, X_Inc_Amount, X_Dec_Amount, X_Pay_Amount, 0
+    FROM    @E
+    WHERE   DocDate >= @SDate
+
+    UPDATE  @R
+    SET     X_Balance = (SELECT B.X_Balance FROM @R B WHERE B.X_RowNo = 0 AND B.BH_Id = R.BH_Id AND B.SP_Id = R.SP_Id)
+                      + (SELECT SUM(X.X_Inc_Amount - X.X_Dec_Amount - X.X_Pay_Amount) FROM @R X
+                         WHERE X.X_RowNo > 0 AND X.X_RowNo <= R.X_RowNo AND X.BH_Id = R.BH_Id AND X.SP_Id = R.SP_Id)
+    FROM    @R R
+    WHERE   R.X_RowNo > 0
+
+    SELECT  * FROM @R ORDER BY BH_Id, SP_Id, X_RowNo
+END
+GO
+
+CREATE PROCEDURE sp_Rep_AR_Movement
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @TableU_CT      TableTypeU_CT READONLY,
+    @SDate          date,
+    @EDate          date
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+    DECLARE @AllCT bit = CASE WHEN EXISTS (SELECT 1 FROM @TableU_CT) THEN 0 ELSE 1 END
+    DECLARE @CT TABLE (CT_Id int)
+    IF @AllCT = 0 INSERT @CT SELECT DISTINCT CT_Id FROM dbo.tv_TTU_CT2CT(@TableU_CT)
+
+    DECLARE @E TABLE
+    (
+        BH_Id int, CT_Id int, DocOrder int, DocType varchar(10), DocNo varchar(250), DocDate date, IsCredit bit,
+        RdebtMethod int, Remark varchar(max), Net decimal(19,6), PaidAmount decimal(19,6), RevStatus varchar(100),
+        X_Trn_Amount decimal(19,6), X_Inc_Amount decimal(19,6), X_Dec_Amount decimal(19,6), X_Rev_Amount decimal(19,6)
+    )
+    INSERT  @E
+    SELECT  H.BH_Id, H.CT_Id, 1, H.DocType, H.DocNo, CAST(H.DocDate AS date), H.IsCredit, H.RdebtMethod, H.Remark,
+            H.Net, H.PaidAmount,
+            CASE WHEN H.IsCredit = 0 THEN 'Cash' WHEN H.PaidAmount >= H.Net THEN 'Received'
+                 WHEN H.PaidAmount > 0 THEN 'Partial' ELSE 'Outstanding' END,
+            H.Net, H.Net, 0, CASE WHEN H.IsCredit = 0 THEN H.Net ELSE 0 END
+    FROM    DOC_AR_AR H
+    WHERE   H.DocType IN ('AR_HS', 'AR_HX', 'AR_DR') AND H.DocStatus = 1 AND H.DocDate < @EDateNext
+            AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+    INSERT  @E
+    SELECT  H.BH_Id, H.CT_Id, 2, H.DocType, H.DocNo, CAST(H.DocDate AS date), H.IsCredit, H.RdebtMethod, H.Remark,
+            H.Net, H.PaidAmount, NULL, H.Net, 0, H.Net, 0
+    FROM    DOC_AR_AR H
+    WHERE   H.DocType = 'AR_SR' AND H.DocStatus = 1 AND H.DocDate < @EDateNext
+            AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+    INSERT  @E
+    SELECT  P.BH_Id, P.CT_Id, 3, P.DocType, P.DocNo, CAST(P.DocDate AS date), 1, NULL, P.Remark,
+            SUM(I.AmountPaid), SUM(I.AmountPaid), NULL, SUM(I.AmountPaid), 0, 0, SUM(I.AmountPaid)
+    FROM    DOC_AR_RE P, DOC_AR_RE_I I
+    WHERE   I.DocId = P.Id AND P.DocStatus = 1 AND P.DocDate < @EDateNext
+            AND P.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+    GROUP   BY P.BH_Id, P.CT_Id, P.DocType, P.DocNo, CAST(P.DocDate AS date), P.Remark
+
+    IF @AllCT = 0 DELETE @E WHERE ISNULL(CT_Id, -1) NOT IN (SELECT CT_Id FROM @CT)
+
+    DECLARE @R TABLE
+    (
+        X_RowNo int, BH_Id int, CT_Id int, DocOrder int, DocType varchar(10), DocNo varchar(250), DocDate date,
+        IsCredit bit, RdebtMethod int, Remark varchar(max), Net decimal(19,6), PaidAmount decimal(19,6),
+        RevStatus varchar(100), X_Trn_Amount decimal(19,6), X_Inc_Amount decimal(19,6), X_Dec_Amount decimal(19,6),
+        X_Rev_Amount decimal(19,6), X_Balance decimal(19,6)
+    )
+    INSERT  @R
+    SELECT  0, BH_Id, CT_Id, 0, NULL, 'B/F', DATEADD(day, -1, @SDate), NULL, NULL, NULL, NULL, NULL, NULL,
+            NULL, NULL, NULL, NULL,
+            SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Rev_Amount ELSE 0 END)
+    FROM    @E
+    GROUP   BY BH_Id, CT_Id
+    HAVING  SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Rev_Amount ELSE 0 END) <> 0
+            OR SUM(CASE WHEN DocDate >= @SDate THEN 1 ELSE 0 END) > 0
+
+    INSERT  @R
+    SELECT  ROW_NUMBER() OVER (PARTITION BY BH_Id, CT_Id ORDER BY DocDate, DocOrder, DocNo),
+            BH_Id, CT_Id, DocOrder, DocType, DocNo, DocDate, IsCredit, RdebtMethod, Remark, Net, PaidAmount,
+            RevStatus, X_Trn_Amount, X_Inc_Amount, X_Dec_Amount, X_Rev_Amount, 0
+    FROM    @E
+    WHERE   DocDate >= @SDate
+
+    UPDATE  @R
+    SET     X_Balance = (SELECT B.X_Balance FROM @R B WHERE B.X_RowNo = 0 AND B.BH_Id = R.BH_Id AND B.CT_Id = R.CT_Id)
+                      + (SELECT SUM(X.X_Inc_Amount - X.X_Dec_Amount - X.X_Rev_Amount) FROM @R X
+                         WHERE X.X_RowNo > 0 AND X.X_RowNo <= R.X_RowNo AND X.BH_Id = R.BH_Id AND X.CT_Id = R.CT_Id)
+    FROM    @R R
+    WHERE   R.X_RowNo > 0
+
+    SELECT  * FROM @R ORDER BY BH_Id, CT_Id, X_RowNo
+END
+GO
+
+CREATE PROCEDURE sp_Rep_AP_UnpaidDoc
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @TableU_SP      TableTypeU_SP READONLY
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @AllSP bit = CASE WHEN EXISTS (SELECT 1 FROM @TableU_SP) THEN 0 ELSE 1 END
+    DECLARE @SP TABLE (SP_Id int)
+    IF @AllSP = 0 INSERT @SP SELECT DISTINCT SP_Id FROM dbo.tv_TTU_SP2SP(@TableU_SP)
+
+    SELECT  H.Id DocId, H.DocNo, CAST(H.DocDate AS date) DocDate, H.DocType, H.DPCode, H.BH_Id, H.SP_Id, H.ST_Id,
+            CAST(H.DueDate AS date) DueDate, H.DocStatus, H.IsCredit, H.Remark, H.VatType, H.VatRate, H.Total,
+            H.VatAmt, H.Net, H.PaidAmount, H.Net - H.PaidAmount UnpaidAmount,
+            B.DocNo BR_DocNo, CAST(ISNULL(B.DueDate, H.DueDate) AS date) PayDate
+    FROM    DOC_AP_AP H
+            LEFT OUTER JOIN (SELECT BI.AP_DocId, MAX(BR.Id) BR_Id FROM DOC_AP_BR BR, DOC_AP_BR_I BI
+                             WHERE BI.DocId = BR.Id AND BR.DocStatus <> -1 GROUP BY BI.AP_DocId) X ON X.AP_DocId = H.Id
+            LEFT OUTER JOIN DOC_AP_BR B ON B.Id = X.BR_Id
+    WHERE   H.DocType IN ('AP_GR', 'AP_HP', 'AP_HX') AND H.DocStatus = 1 AND H.IsCredit = 1
+            AND H.Net - H.PaidAmount > 0.005
+            AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+            AND (@AllSP = 1 OR H.SP_Id IN (SELECT SP_Id FROM @SP))
+    ORDER   BY H.BH_Id, H.SP_Id, ISNULL(B.DueDate, H.DueDate), H.DocNo
+END
+GO
+
+CREATE PROCEDURE sp_Rep_AR_UnpaidDoc
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @TableU_CT      TableTypeU_CT READONLY
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @AllCT bit = CASE WHEN EXISTS (SELECT 1 FROM @TableU_CT) THEN 0 ELSE 1 END
+    DECLARE @CT TABLE (CT_Id int)
+    IF @AllCT = 0 INSERT @CT SELECT DISTINCT CT_Id FROM dbo.tv_TTU_CT2CT(@TableU_CT)
+
+    SELECT  H.Id DocId, H.DocNo, CAST(H.DocDate AS date) DocDate, H.DocType, H.DPCode, H.BH_Id, H.CT_Id, H.ST_Id,
+            CAST(H.DueDate AS date) DueDate, H.DocStatus, H.IsCredit, H.Remark, H.VatType, H.VatRate, H.Total,
+            H.VatAmt, H.Net, H.PaidAmount, H.Net - H.PaidAmount UnpaidAmount,
+            B.DocNo BI_DocNo, CAST(ISNULL(B.DueDate, H.DueDate) AS date) RevDate
+    FROM    DOC_AR_AR H
+            LEFT OUTER JOIN (SELECT BI.AR_DocId, MAX(BL.Id) BI_Id FROM DOC_AR_BI BL, DOC_AR_BI_I BI
+                             WHERE BI.DocId = BL.Id AND BL.DocStatus <> -1 GROUP BY BI.AR_DocId) X ON X.AR_DocId = H.Id
+            LEFT OUTER JOIN DOC_AR_BI B ON B.Id = X.BI_Id
+    WHERE   H.DocType IN ('AR_HS', 'AR_HX', 'AR_DR') AND H.DocStatus = 1 AND H.IsCredit = 1
+            AND H.Net - H.PaidAmount > 0.005
+            AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+            AND (@AllCT = 1 OR H.CT_Id IN (SELECT CT_Id FROM @CT))
+    ORDER   BY H.BH_Id, H.CT_Id, ISNULL(B.DueDate, H.DueDate), H.DocNo
+END
+GO
