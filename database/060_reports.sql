@@ -738,3 +738,201 @@ BEGIN
     ORDER   BY H.BH_Id, H.CT_Id, ISNULL(B.DueDate, H.DueDate), H.DocNo
 END
 GO
+
+-- =============================================================================================
+-- Point of sale summaries (014 frmPrintReport roll-paper reports, 009 frmRepFin_PointOfSaleReport,
+-- frmRepSales_POSTransactionReport). @Type picks the third column: 'TM' TMCode, 'CS' CashierId,
+-- 'ST' ST_Id (salesperson), 'SF' ShiftNo. Bills with AbbStatus 'N' only.
+-- =============================================================================================
+
+-- Bill totals per branch, day and @Type; ValReturn is the (negative) Val of refund bills.
+-- @WithReturn 'False' leaves refund bills out.
+CREATE PROCEDURE sp_Rep_POS_Sales
+    @SDate          date,
+    @EDate          date,
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @Type           varchar(2),
+    @WithReturn     bit
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @P TABLE
+    (
+        BH_Id int, AbbDate date, TMCode varchar(3), CashierId int, ST_Id int, ShiftNo int, AbbType char(1),
+        Qty decimal(19,6), QtySale decimal(19,6), Summary decimal(19,6), ItemDiscount decimal(19,6),
+        Subtotal decimal(19,6), Subtotal_Norm decimal(19,6), DiscountAmt decimal(19,6), DiscountAmt_Vat decimal(19,6),
+        Total decimal(19,6), Total_Vat decimal(19,6), VatAmt decimal(19,6), Net decimal(19,6), Val decimal(19,6),
+        RoundAmt decimal(19,6), ChargeAmt decimal(19,6)
+    )
+    INSERT  @P
+    SELECT  BH_Id, AbbDate, TMCode, CashierId, ST_Id, ShiftNo, AbbType,
+            ISNULL(Qty, 0), ISNULL(QtySale, 0), ISNULL(Summary, 0), ISNULL(ItemDiscount, 0), ISNULL(Subtotal, 0),
+            ISNULL(Subtotal_Norm, 0), ISNULL(DiscountAmt, 0), ISNULL(DiscountAmt_Vat, 0), ISNULL(Total, 0),
+            ISNULL(Total_Vat, 0), ISNULL(VatAmt, 0), ISNULL(Net, 0), ISNULL(Val, 0), ISNULL(RoundAmt, 0),
+            ISNULL(ChargeAmt, 0)
+    FROM    POS_PT
+    WHERE   AbbStatus = 'N' AND AbbDate BETWEEN @SDate AND @EDate
+            AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+            AND (ISNULL(@WithReturn, 1) = 1 OR AbbType <> 'R')
+
+    IF @Type = 'TM'
+        SELECT  BH_Id, AbbDate, TMCode, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
+                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
+                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        FROM    @P GROUP BY BH_Id, AbbDate, TMCode ORDER BY BH_Id, AbbDate, TMCode
+    ELSE IF @Type = 'CS'
+        SELECT  BH_Id, AbbDate, CashierId, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
+                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
+                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        FROM    @P GROUP BY BH_Id, AbbDate, CashierId ORDER BY BH_Id, AbbDate, CashierId
+    ELSE IF @Type = 'ST'
+        SELECT  BH_Id, AbbDate, ST_Id, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
+                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
+                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        FROM    @P GROUP BY BH_Id, AbbDate, ST_Id ORDER BY BH_Id, AbbDate, ST_Id
+    ELSE IF @Type = 'SF'
+        SELECT  BH_Id, AbbDate, ShiftNo, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
+                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
+                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        FROM    @P GROUP BY BH_Id, AbbDate, ShiftNo ORDER BY BH_Id, AbbDate, ShiftNo
+    ELSE
+        SELECT  BH_Id, AbbDate, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
+                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
+                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        FROM    @P GROUP BY BH_Id, AbbDate ORDER BY BH_Id, AbbDate
+END
+GO
+
+-- Name of a pay type (MAS_PM.PayType / POS_PY.PayType, 013 PaymentType).
+CREATE FUNCTION sv_GetPayTypeName (@PayType varchar(1))
+RETURNS varchar(40)
+AS
+BEGIN
+    RETURN CASE @PayType
+        WHEN 'C' THEN 'Cash' WHEN 'Q' THEN 'Cheque' WHEN 'D' THEN 'Credit Card' WHEN 'V' THEN 'Cash Voucher'
+        WHEN 'P' THEN 'Prepaid Card' WHEN 'W' THEN 'Welfare Card' WHEN 'A' THEN 'Account Transfer'
+        WHEN 'T' THEN 'Withholding Tax' WHEN 'F' THEN 'Fee' WHEN 'J' THEN 'Adjustment' ELSE @PayType END
+END
+GO
+
+-- Payments per branch, day, @Type and pay type. @Type 'PY' lists every payment line of the
+-- bills instead (key BH_Id, AbbDate, TMCode, AbbNo, ItemNo).
+CREATE PROCEDURE sp_Rep_POS_Payment
+    @SDate          date,
+    @EDate          date,
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @Type           varchar(2)
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @P TABLE
+    (
+        BH_Id int, AbbDate date, TMCode varchar(3), AbbNo varchar(6), ItemNo int, CashierId int, ST_Id int,
+        ShiftNo int, PayType varchar(1), Cash_Tender decimal(19,6), PayAmount decimal(19,6),
+        CurFrom varchar(3), CurAmount decimal(19,6), CreditCard_CR_Id int, CreditCard_CR_No varchar(30),
+        PrepaidCard_CardNo varchar(30)
+    )
+    INSERT  @P
+    SELECT  PY.BH_Id, PY.AbbDate, PY.TMCode, PY.AbbNo, PY.ItemNo, PT.CashierId, PT.ST_Id, PT.ShiftNo, PY.PayType,
+            ISNULL(PY.Cash_Tender, 0), ISNULL(PY.PayAmount, 0), PY.CurFrom, PY.CurAmount, PY.CreditCard_CR_Id,
+            PY.CreditCard_CR_No, PY.PrepaidCard_CardNo
+    FROM    POS_PY PY, POS_PT PT
+    WHERE   PT.BH_Id = PY.BH_Id AND PT.TMCode = PY.TMCode AND PT.AbbNo = PY.AbbNo AND PT.AbbDate = PY.AbbDate
+            AND PT.AbbStatus = 'N' AND PT.AbbDate BETWEEN @SDate AND @EDate
+            AND PT.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+
+    IF @Type = 'PY'
+        SELECT  P.BH_Id, P.AbbDate, P.TMCode, P.AbbNo, P.ItemNo, P.PayType, dbo.sv_GetPayTypeName(P.PayType) TypeDescription,
+                P.Cash_Tender, P.PayAmount, P.CurFrom, P.CurAmount, P.CreditCard_CR_Id, LU.TLUName CreditCard_Name,
+                P.CreditCard_CR_No, P.PrepaidCard_CardNo
+        FROM    @P P LEFT OUTER JOIN MAS_LU LU ON LU.Id = P.CreditCard_CR_Id
+        ORDER   BY P.BH_Id, P.AbbDate, P.TMCode, P.AbbNo, P.ItemNo
+    ELSE IF @Type = 'TM'
+        SELECT  BH_Id, AbbDate, TMCode, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        FROM    @P GROUP BY BH_Id, AbbDate, TMCode, PayType ORDER BY BH_Id, AbbDate, TMCode, PayType
+    ELSE IF @Type = 'CS'
+        SELECT  BH_Id, AbbDate, CashierId, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        FROM    @P GROUP BY BH_Id, AbbDate, CashierId, PayType ORDER BY BH_Id, AbbDate, CashierId, PayType
+    ELSE IF @Type = 'ST'
+        SELECT  BH_Id, AbbDate, ST_Id, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        FROM    @P GROUP BY BH_Id, AbbDate, ST_Id, PayType ORDER BY BH_Id, AbbDate, ST_Id, PayType
+    ELSE IF @Type = 'SF'
+        SELECT  BH_Id, AbbDate, ShiftNo, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        FROM    @P GROUP BY BH_Id, AbbDate, ShiftNo, PayType ORDER BY BH_Id, AbbDate, ShiftNo, PayType
+    ELSE
+        SELECT  BH_Id, AbbDate, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        FROM    @P GROUP BY BH_Id, AbbDate, PayType ORDER BY BH_Id, AbbDate, PayType
+END
+GO
+
+-- Card payments (PayType 'D') per branch, day, @Type and card type (MAS_LU).
+CREATE PROCEDURE sp_Rep_POS_Payment_CR
+    @SDate          date,
+    @EDate          date,
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @Type           varchar(2)
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @P TABLE
+    (
+        BH_Id int, AbbDate date, TMCode varchar(3), CashierId int, ST_Id int, ShiftNo int,
+        CreditCard_CR_Id int, CreditCard_Name varchar(100), PayAmount decimal(19,6)
+    )
+    INSERT  @P
+    SELECT  PY.BH_Id, PY.AbbDate, PY.TMCode, PT.CashierId, PT.ST_Id, PT.ShiftNo, PY.CreditCard_CR_Id,
+            ISNULL(LU.TLUName, LU.ELUName), ISNULL(PY.PayAmount, 0)
+    FROM    POS_PY PY LEFT OUTER JOIN MAS_LU LU ON LU.Id = PY.CreditCard_CR_Id, POS_PT PT
+    WHERE   PT.BH_Id = PY.BH_Id AND PT.TMCode = PY.TMCode AND PT.AbbNo = PY.AbbNo AND PT.AbbDate = PY.AbbDate
+            AND PT.AbbStatus = 'N' AND PT.AbbDate BETWEEN @SDate AND @EDate AND PY.PayType = 'D'
+            AND PT.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+
+    IF @Type = 'TM'
+        SELECT  BH_Id, AbbDate, TMCode, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        FROM    @P GROUP BY BH_Id, AbbDate, TMCode, CreditCard_CR_Id, CreditCard_Name
+    ELSE IF @Type = 'CS'
+        SELECT  BH_Id, AbbDate, CashierId, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        FROM    @P GROUP BY BH_Id, AbbDate, CashierId, CreditCard_CR_Id, CreditCard_Name
+    ELSE IF @Type = 'ST'
+        SELECT  BH_Id, AbbDate, ST_Id, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        FROM    @P GROUP BY BH_Id, AbbDate, ST_Id, CreditCard_CR_Id, CreditCard_Name
+    ELSE IF @Type = 'SF'
+        SELECT  BH_Id, AbbDate, ShiftNo, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        FROM    @P GROUP BY BH_Id, AbbDate, ShiftNo, CreditCard_CR_Id, CreditCard_Name
+    ELSE
+        SELECT  BH_Id, AbbDate, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        FROM    @P GROUP BY BH_Id, AbbDate, CreditCard_CR_Id, CreditCard_Name
+END
+GO
+
+-- Drawer actions (POS_AC: Nosale, CashIn, CashOut) per branch, day, @Type and action.
+CREATE PROCEDURE sp_Rep_POS_Action
+    @SDate          date,
+    @EDate          date,
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @Type           varchar(2)
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @P TABLE
+    (
+        BH_Id int, WorkDate date, TMCode varchar(3), CashierId int, ST_Id int, ShiftNo int, Action varchar(10),
+        Qty decimal(19,6), Val decimal(19,6)
+    )
+    INSERT  @P
+    SELECT  BH_Id, WorkDate, TMCode, CashierId, ST_Id, ShiftNo, Action, ISNULL(Qty, 0), ISNULL(Val, 0)
+    FROM    POS_AC
+    WHERE   WorkDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+
+    IF @Type = 'TM'
+        SELECT BH_Id, WorkDate, TMCode, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, TMCode, Action
+    ELSE IF @Type = 'CS'
+        SELECT BH_Id, WorkDate, CashierId, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, CashierId, Action
+    ELSE IF @Type = 'ST'
+        SELECT BH_Id, WorkDate, ST_Id, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, ST_Id, Action
+    ELSE IF @Type = 'SF'
+        SELECT BH_Id, WorkDate, ShiftNo, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, ShiftNo, Action
+    ELSE
+        SELECT BH_Id, WorkDate, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, Action
+END
+GO
