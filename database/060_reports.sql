@@ -936,3 +936,298 @@ BEGIN
         SELECT BH_Id, WorkDate, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, Action
 END
 GO
+
+-- =============================================================================================
+-- VAT: sp_Rep_Vat @SDate, @EDate, @TableBH_Id, 'InputVat' | 'OutputVat'
+-- Input: applied and voided purchase documents (AP_GR, AP_HP, AP_HX, AP_CP negative) and
+-- expenses (AP_OE), by the supplier's bill number and date when given.
+-- Output: POS abbreviated tax invoices per terminal and day ('POS-ABB', bills not turned into a
+-- full tax invoice), POS full tax invoices ('POS-IV', IV_DocNo), POS refunds ('POS-CN'), and
+-- sales documents (AR_HS, AR_HX, AR_DR, AR_SR negative, AR_AI deposits).
+-- ValVat is the value the VAT was taken on (VatAmt * 100 / VatRate), NonVat the rest of Val.
+-- =============================================================================================
+CREATE PROCEDURE sp_Rep_Vat
+    @SDate          date,
+    @EDate          date,
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @VatType        varchar(20)
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+
+    IF @VatType = 'InputVat'
+    BEGIN
+        DECLARE @I TABLE
+        (
+            BH_Id int, VatRate decimal(19,6), DocDate date, DocNo varchar(40), DocType varchar(5), DocDesc varchar(100),
+            SP_TaxId varchar(20), SP_BranchNo varchar(20), SP_Id int, Sign decimal(19,6), Val decimal(19,6),
+            VatAmt decimal(19,6), IsVoided bit
+        )
+        INSERT  @I
+        SELECT  H.BH_Id, H.VatRate, CAST(ISNULL(H.BillDate, H.DocDate) AS date), ISNULL(H.BillNo, H.DocNo), H.DocType,
+                DF.DocDesc, H.SP_TaxId, H.SP_BranchNo, H.SP_Id,
+                CASE WHEN H.DocType = 'AP_CP' THEN -1 ELSE 1 END, H.Val, H.VatAmt,
+                CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
+        FROM    DOC_AP_AP H
+                LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
+                    ON DF.DocType = H.DocType
+        WHERE   H.DocType IN ('AP_GR', 'AP_HP', 'AP_HX', 'AP_CP') AND H.DocStatus IN (1, -1)
+                AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
+                AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+        INSERT  @I
+        SELECT  H.BH_Id, H.VatRate, CAST(ISNULL(H.BillDate, H.DocDate) AS date), ISNULL(H.BillNo, H.DocNo), 'AP_OE',
+                DF.DocDesc, H.SP_TaxId, H.SP_BranchNo, H.SP_Id, 1, H.Val, H.VatAmt,
+                CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
+        FROM    DOC_AP_OE H
+                LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
+                    ON DF.DocType = 'AP_OE'
+        WHERE   H.DocStatus IN (1, -1) AND H.VatAmt <> 0
+                AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
+                AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+
+        SELECT  BH_Id, VatRate, DocDate, DocNo, DocType, DocDesc, SP_TaxId, SP_BranchNo, SP_Id,
+                CAST(Sign * (Val - CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE 0 END) AS decimal(15,2)) NonVat,
+                CAST(Sign * (CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE 0 END) AS decimal(15,2)) ValVat,
+                CAST(Sign * VatAmt AS decimal(15,2)) VatAmt,
+                IsVoided
+        FROM    @I
+        ORDER   BY BH_Id, VatRate, DocDate, DocNo
+        RETURN
+    END
+
+    DECLARE @O TABLE
+    (
+        BH_Id int, VatRate decimal(19,6), DocDate date, DocNo varchar(40), DocType varchar(10), DocDesc varchar(100),
+        CT_TaxId varchar(20), CT_BranchNo varchar(20), Val decimal(19,6), VatAmt decimal(19,6), IsVoided bit
+    )
+    -- abbreviated tax invoices: one line per terminal and day, first to last bill number
+    INSERT  @O
+    SELECT  BH_Id, VatRate, AbbDate, TMCode + '-' + MIN(AbbNo) + '-' + MAX(AbbNo), 'POS-ABB',
+            N'ใบกำกับภาษีอย่างย่อ (POS)', NULL, NULL, SUM(ISNULL(Val, 0)), SUM(ISNULL(VatAmt, 0)), 0
+    FROM    POS_PT
+    WHERE   AbbStatus = 'N' AND AbbType = 'S' AND IV_DocNo IS NULL
+            AND AbbDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+    GROUP   BY BH_Id, VatRate, AbbDate, TMCode
+    -- full tax invoices made from bills
+    INSERT  @O
+    SELECT  BH_Id, VatRate, AbbDate, IV_DocNo, 'POS-IV', N'ใบกำกับภาษีเต็มรูป (POS)', CT_TaxId, CT_BranchNo,
+            ISNULL(Val, 0), ISNULL(VatAmt, 0), CASE WHEN AbbStatus = 'V' THEN 1 ELSE 0 END
+    FROM    POS_PT
+    WHERE   AbbStatus IN ('N', 'V') AND AbbType = 'S' AND IV_DocNo IS NOT NULL
+            AND AbbDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+    -- refunds (stored negative)
+    INSERT  @O
+    SELECT  BH_Id, VatRate, AbbDate, ISNULL(CN_DocNo, TMCode + AbbNo), 'POS-CN', N'ใบลดหนี้ (POS)', CT_TaxId, CT_BranchNo,
+            ISNULL(Val, 0), ISNULL(VatAmt, 0), CASE WHEN AbbStatus = 'V' THEN 1 ELSE 0 END
+    FROM    POS_PT
+    WHERE   AbbStatus IN ('N', 'V') AND AbbType = 'R'
+            AND AbbDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+    -- sales documents
+    INSERT  @O
+    SELECT  H.BH_Id, H.VatRate, CAST(H.DocDate AS date), H.DocNo, H.DocType, DF.DocDesc, H.CT_TaxId, H.CT_BranchNo,
+            CASE WHEN H.DocType = 'AR_SR' THEN -1 ELSE 1 END * H.Val,
+            CASE WHEN H.DocType = 'AR_SR' THEN -1 ELSE 1 END * H.VatAmt,
+            CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
+    FROM    DOC_AR_AR H
+            LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
+                ON DF.DocType = H.DocType
+    WHERE   H.DocType IN ('AR_HS', 'AR_HX', 'AR_DR', 'AR_SR') AND H.DocStatus IN (1, -1)
+            AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
+            AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+    INSERT  @O
+    SELECT  H.BH_Id, H.VatRate, CAST(H.DocDate AS date), H.DocNo, 'AR_AI', DF.DocDesc, H.CT_TaxId, H.CT_BranchNo,
+            H.Val, H.VatAmt, CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
+    FROM    DOC_AR_AI H
+            LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
+                ON DF.DocType = 'AR_AI'
+    WHERE   H.DocStatus IN (1, -1)
+            AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
+            AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+
+    SELECT  BH_Id, VatRate, DocDate, DocNo, DocType, DocDesc, CT_TaxId, CT_BranchNo,
+            CAST(Val - CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE 0 END AS decimal(15,2)) NonVat,
+            CAST(CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE 0 END AS decimal(15,2)) ValVat,
+            CAST(VatAmt AS decimal(15,2)) VatAmt,
+            IsVoided
+    FROM    @O
+    ORDER   BY BH_Id, VatRate, DocDate, DocNo
+END
+GO
+
+-- =============================================================================================
+-- Profit and loss: sp_Rep_ProfitNLoss[_BOM] @SDate, @EDate, @TableBH_Id, @TableU_MP,
+--   'SummaryBy=Doc' one row per bill / sales document, 'SummaryBy=Sku' one row per sold line.
+-- Cost of a line: base quantity * the cost the stock processing gave it (X_Trn_UnitPrice), else
+-- the product's StandardCost; goods only (MPType < 100). Sets count through their parts. The
+-- _BOM variant costs bill-of-material products (MPType 104) by their raw materials; the plain
+-- one by the product's own StandardCost.
+-- =============================================================================================
+CREATE PROCEDURE sp_Rep_ProfitNLoss_Calc
+    @SDate          date,
+    @EDate          date,
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @TableU_MP      TableTypeU_MP READONLY,
+    @Options        varchar(1000),
+    @BOM            bit
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @SummaryBy varchar(100) = ISNULL(dbo.sv_GetOption(@Options, 'SummaryBy'), 'Doc')
+    DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+    DECLARE @AllMP bit = CASE WHEN EXISTS (SELECT 1 FROM @TableU_MP) THEN 0 ELSE 1 END
+    DECLARE @MP TABLE (MP_Id int)
+    IF @AllMP = 0 INSERT @MP SELECT DISTINCT MP_Id FROM dbo.tv_TTU_MP2MP(@TableU_MP)
+
+    -- every line of the period; Show = listed in the Sku summary, Cost = cost it carries
+    DECLARE @L TABLE
+    (
+        BH_Id int, WorkDate date, DocOrder int, DocType varchar(10), DocNo varchar(30), CT_Id int,
+        LineNo int, ParentNo int, ParentType int, Show bit,
+        MP_Id int, BC_Id int, UM_Id int, UMRatio decimal(19,6), Price decimal(19,6), MPType int,
+        Qty decimal(19,6), Total decimal(19,6), Discount decimal(19,6), Net decimal(19,6), Val decimal(19,6),
+        UnitCost decimal(19,6), Cost decimal(19,6)
+    )
+    INSERT  @L
+    SELECT  PT.BH_Id, PT.AbbDate, CASE WHEN PT.AbbType = 'R' THEN 2 ELSE 1 END,
+            CASE WHEN PT.AbbType = 'R' THEN 'POS_CN' ELSE 'POS_RE' END, PT.TMCode + PT.AbbNo, PT.CT_Id,
+            PI.ItemNo, PI.ItemNo_PS, P.MPType, 0,
+            PI.MP_Id, PI.BC_Id, PI.UM_Id, ISNULL(PI.UMRatio, 1), ISNULL(PI.Price, 0), PI.MPType,
+            ISNULL(PI.Qty, 0), ISNULL(PI.Total, 0), ISNULL(PI.DiscountAmt, 0), ISNULL(PI.Net, 0), ISNULL(PI.Val, 0),
+            ISNULL(PI.X_Trn_UnitPrice, ISNULL(MP.StandardCost, 0)), 0
+    FROM    POS_PT PT, POS_PI PI
+            LEFT OUTER JOIN MAS_MP MP ON MP.Id = PI.MP_Id
+            LEFT OUTER JOIN POS_PI P ON P.BH_Id = PI.BH_Id AND P.TMCode = PI.TMCode AND P.AbbNo = PI.AbbNo
+                                    AND P.AbbDate = PI.AbbDate AND P.ItemNo = PI.ItemNo_PS
+    WHERE   PT.AbbStatus = 'N' AND PT.AbbDate BETWEEN @SDate AND @EDate
+            AND PT.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+            AND PI.BH_Id = PT.BH_Id AND PI.TMCode = PT.TMCode AND PI.AbbNo = PT.AbbNo AND PI.AbbDate = PT.AbbDate
+            AND PI.ItemVoided = 0
+
+    INSERT  @L
+    SELECT  H.BH_Id, CAST(H.DocDate AS date),
+            CASE H.DocType WHEN 'AR_HX' THEN 3 WHEN 'AR_HS' THEN 4 WHEN 'AR_DR' THEN 5 ELSE 6 END,
+            H.DocType, H.DocNo, H.CT_Id,
+            I.ItemId, I.ItemId_PS, P.MPType, 0,
+            I.MP_Id, I.BC_Id, I.UM_Id, ISNULL(I.UMRatio, 1), I.UnitPrice, I.MPType,
+            S.Sign * I.Qty, S.Sign * I.Total, S.Sign * I.DiscountAmt, S.Sign * I.Net, S.Sign * I.Val,
+            ISNULL(I.X_Trn_UnitPrice, ISNULL(MP.StandardCost, 0)), 0
+    FROM    DOC_AR_AR H,
+            (SELECT CAST(1 AS decimal(19,6)) Sign, 'AR_HS' DocType UNION ALL SELECT 1, 'AR_HX'
+             UNION ALL SELECT 1, 'AR_DR' UNION ALL SELECT -1, 'AR_SR') S,
+            DOC_SX_I I
+            LEFT OUTER JOIN MAS_MP MP ON MP.Id = I.MP_Id
+            LEFT OUTER JOIN DOC_SX_I P ON P.DocId = I.DocId AND P.DocType = I.DocType AND P.ItemId = I.ItemId_PS
+    WHERE   H.DocType = S.DocType AND H.DocStatus = 1
+            AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
+            AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+            AND I.DocId = H.Id AND I.DocType = H.DocType
+
+    -- cost carried by each line
+    UPDATE  @L SET Cost = Qty * UMRatio * UnitCost
+    WHERE   MPType < 100 AND (ParentType IS NULL OR ParentType <> 104 OR @BOM = 1)
+    IF @BOM = 0
+        UPDATE @L SET Cost = Qty * UMRatio * UnitCost WHERE MPType = 104
+
+    -- lines listed per product: what was sold (set parts rather than the set; a BOM product
+    -- rather than its materials) with the cost of its materials added to a BOM product
+    UPDATE  @L SET Show = 1
+    WHERE   (ParentNo IS NULL AND ISNULL(MPType, 0) NOT IN (102, 103))
+            OR (ParentNo IS NOT NULL AND ParentType IN (102, 103))
+            OR (ParentNo IS NULL AND MPType IN (102, 103)
+                AND NOT EXISTS (SELECT 1 FROM @L X WHERE X.DocType = [@L].DocType AND X.DocNo = [@L].DocNo
+                                AND X.BH_Id = [@L].BH_Id AND X.WorkDate = [@L].WorkDate AND X.ParentNo = [@L].LineNo))
+    IF @BOM = 1
+        UPDATE  @L
+        SET     Cost = ISNULL((SELECT SUM(X.Cost) FROM @L X
+                               WHERE X.DocType = B.DocType AND X.DocNo = B.DocNo AND X.BH_Id = B.BH_Id
+                                     AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LineNo), 0)
+        FROM    @L B
+        WHERE   B.MPType = 104 AND B.ParentNo IS NULL
+
+    IF @SummaryBy = 'Sku'
+    BEGIN
+        SELECT  L.BH_Id, L.DocOrder, L.DocType,
+                ISNULL(DF.TDocDesc, CASE L.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE L.DocType END),
+                ISNULL(DF.EDocDesc, CASE L.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE L.DocType END),
+                L.DocNo, L.CT_Id, L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType, MP.MPCode, BC.BCCode,
+                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val), SUM(L.Cost), SUM(L.Val - L.Cost)
+        FROM    @L L LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
+                     LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = L.BC_Id
+                     LEFT OUTER JOIN (SELECT DocType, MIN(TDocDesc) TDocDesc, MIN(EDocDesc) EDocDesc FROM DOC_DF
+                                      WHERE DPType = 2 GROUP BY DocType) DF ON DF.DocType = L.DocType
+        WHERE   L.Show = 1 AND (@AllMP = 1 OR L.MP_Id IN (SELECT MP_Id FROM @MP))
+        GROUP   BY L.BH_Id, L.DocOrder, L.DocType, DF.TDocDesc, DF.EDocDesc, L.DocNo, L.CT_Id, L.MP_Id, L.BC_Id, L.UM_Id,
+                L.UMRatio, L.Price, L.MPType, MP.MPCode, BC.BCCode
+        ORDER   BY L.BH_Id, L.DocOrder, L.DocNo, MP.MPCode
+        RETURN
+    END
+
+    -- per document: header values, cost of its lines
+    DECLARE @C TABLE (BH_Id int, WorkDate date, DocType varchar(10), DocNo varchar(30), Cost decimal(19,6))
+    INSERT  @C SELECT BH_Id, WorkDate, DocType, DocNo, SUM(Cost) FROM @L GROUP BY BH_Id, WorkDate, DocType, DocNo
+
+    DECLARE @H TABLE
+    (
+        BH_Id int, WorkDate date, DocOrder int, DocType varchar(10), DocNo varchar(30), CT_Id int,
+        Qty decimal(19,6), Subtotal decimal(19,6), DiscountAmt decimal(19,6), Total decimal(19,6),
+        VatAmt decimal(19,6), Net decimal(19,6), Val decimal(19,6)
+    )
+    INSERT  @H
+    SELECT  BH_Id, AbbDate, CASE WHEN AbbType = 'R' THEN 2 ELSE 1 END,
+            CASE WHEN AbbType = 'R' THEN 'POS_CN' ELSE 'POS_RE' END, TMCode + AbbNo, CT_Id,
+            ISNULL(Qty, 0), ISNULL(Subtotal, 0), ISNULL(DiscountAmt, 0), ISNULL(Total, 0), ISNULL(VatAmt, 0),
+            ISNULL(Net, 0), ISNULL(Val, 0)
+    FROM    POS_PT
+    WHERE   AbbStatus = 'N' AND AbbDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+    INSERT  @H
+    SELECT  H.BH_Id, CAST(H.DocDate AS date),
+            CASE H.DocType WHEN 'AR_HX' THEN 3 WHEN 'AR_HS' THEN 4 WHEN 'AR_DR' THEN 5 ELSE 6 END,
+            H.DocType, H.DocNo, H.CT_Id,
+            S.Sign * H.Qty, S.Sign * H.Subtotal, S.Sign * H.DiscountAmt, S.Sign * H.Total, S.Sign * H.VatAmt,
+            S.Sign * H.Net, S.Sign * H.Val
+    FROM    DOC_AR_AR H,
+            (SELECT CAST(1 AS decimal(19,6)) Sign, 'AR_HS' DocType UNION ALL SELECT 1, 'AR_HX'
+             UNION ALL SELECT 1, 'AR_DR' UNION ALL SELECT -1, 'AR_SR') S
+    WHERE   H.DocType = S.DocType AND H.DocStatus = 1
+            AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
+            AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+
+    SELECT  H.BH_Id, H.WorkDate, H.DocOrder, H.DocType,
+            ISNULL(DF.TDocDesc, CASE H.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE H.DocType END),
+            ISNULL(DF.EDocDesc, CASE H.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE H.DocType END),
+            H.DocNo, H.CT_Id, H.Qty, H.Subtotal, H.DiscountAmt, H.Total, H.VatAmt, H.Net, H.Val,
+            ISNULL(C.Cost, 0), H.Val - ISNULL(C.Cost, 0)
+    FROM    @H H
+            LEFT OUTER JOIN @C C ON C.BH_Id = H.BH_Id AND C.WorkDate = H.WorkDate AND C.DocType = H.DocType AND C.DocNo = H.DocNo
+            LEFT OUTER JOIN (SELECT DocType, MIN(TDocDesc) TDocDesc, MIN(EDocDesc) EDocDesc FROM DOC_DF
+                             WHERE DPType = 2 GROUP BY DocType) DF ON DF.DocType = H.DocType
+    ORDER   BY H.BH_Id, H.WorkDate, H.DocOrder, H.DocNo
+END
+GO
+
+CREATE PROCEDURE sp_Rep_ProfitNLoss
+    @SDate          date,
+    @EDate          date,
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @TableU_MP      TableTypeU_MP READONLY,
+    @Options        varchar(1000)
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC sp_Rep_ProfitNLoss_Calc @SDate, @EDate, @TableBH_Id, @TableU_MP, @Options, 0
+END
+GO
+
+CREATE PROCEDURE sp_Rep_ProfitNLoss_BOM
+    @SDate          date,
+    @EDate          date,
+    @TableBH_Id     TableTypeBH_Id READONLY,
+    @TableU_MP      TableTypeU_MP READONLY,
+    @Options        varchar(1000)
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC sp_Rep_ProfitNLoss_Calc @SDate, @EDate, @TableBH_Id, @TableU_MP, @Options, 1
+END
+GO
