@@ -1132,11 +1132,12 @@ BEGIN
     -- lines listed per product: what was sold (set parts rather than the set; a BOM product
     -- rather than its materials) with the cost of its materials added to a BOM product
     UPDATE  @L SET Show = 1
-    WHERE   (ParentNo IS NULL AND ISNULL(MPType, 0) NOT IN (102, 103))
-            OR (ParentNo IS NOT NULL AND ParentType IN (102, 103))
-            OR (ParentNo IS NULL AND MPType IN (102, 103)
-                AND NOT EXISTS (SELECT 1 FROM @L X WHERE X.DocType = [@L].DocType AND X.DocNo = [@L].DocNo
-                                AND X.BH_Id = [@L].BH_Id AND X.WorkDate = [@L].WorkDate AND X.ParentNo = [@L].LineNo))
+    FROM    @L B
+    WHERE   (B.ParentNo IS NULL AND ISNULL(B.MPType, 0) NOT IN (102, 103))
+            OR (B.ParentNo IS NOT NULL AND B.ParentType IN (102, 103))
+            OR (B.ParentNo IS NULL AND B.MPType IN (102, 103)
+                AND NOT EXISTS (SELECT 1 FROM @L X WHERE X.DocType = B.DocType AND X.DocNo = B.DocNo
+                                AND X.BH_Id = B.BH_Id AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LineNo))
     IF @BOM = 1
         UPDATE  @L
         SET     Cost = ISNULL((SELECT SUM(X.Cost) FROM @L X
