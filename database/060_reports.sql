@@ -2,9 +2,11 @@
 -- 060_reports.sql : report procedures (009 Elvotor.Garmenix.Report, 014 frmPrintReport).
 -- Each returns, in order, the columns the report's INSERT ... EXEC table declares.
 -- Sales come from POS bills (POS_PT/POS_PI, AbbStatus 'N'; refunds AbbType 'R' are stored
--- negative) and applied sales documents (DOC_AR_AR DocStatus 1: AR_HS, AR_HX, AR_DR sales,
--- AR_SR returns, lines in DOC_SX_I). Purchases come from applied DOC_AP_AP (AP_GR, AP_HP,
--- AP_HX purchases, AP_CP returns). Returns are counted negative.
+-- negative) and applied sales documents (DOC_AR_AR DocStatus not 0/-1: AR_HS, AR_HX sales, AR_DR
+-- debit notes, AR_SR returns / credit notes, lines in DOC_SX_I). Purchases come from applied
+-- DOC_AP_AP (AP_HP, AP_HX purchases, AP_CP debit notes, AP_GR returns / credit notes).
+-- Returns and credit notes count negative; debit and credit notes move quantity only on lines
+-- of goods sent back (GReturn), as the stock engine (040) counts them.
 -- =============================================================================================
 
 -- Value of 'Name=' in an option text such as 'SummaryBy=Sku,ShowPS_Parent=True'.
@@ -95,13 +97,14 @@ BEGIN
             CASE H.DocType WHEN 'AR_HX' THEN 3 WHEN 'AR_HS' THEN 4 WHEN 'AR_DR' THEN 5 ELSE 6 END,
             H.DocType, H.DocNo, H.CT_Id, H.ST_Id,
             CASE WHEN H.DocType = 'AR_SR' THEN 1 ELSE 0 END,
-            S.Sign * H.Qty, CASE WHEN H.DocType = 'AR_SR' THEN 0 ELSE H.Qty END,
+            CASE WHEN H.DocType = 'AR_DR' THEN 0 ELSE S.Sign * H.Qty END,
+            CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') THEN H.Qty ELSE 0 END,
             S.Sign * H.Subtotal, S.Sign * H.DiscountAmt, S.Sign * H.Total, S.Sign * H.VatAmt,
             S.Sign * H.Net, S.Sign * H.Val
     FROM    DOC_AR_AR H,
             (SELECT CAST(1 AS decimal(19,6)) Sign, 'AR_HS' DocType UNION ALL SELECT 1, 'AR_HX'
              UNION ALL SELECT 1, 'AR_DR' UNION ALL SELECT -1, 'AR_SR') S
-    WHERE   H.DocType = S.DocType AND H.DocStatus = 1
+    WHERE   H.DocType = S.DocType AND H.DocStatus NOT IN (0, -1)
             AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
@@ -139,13 +142,14 @@ BEGIN
         SELECT  H.BH_Id, CAST(H.DocDate AS date), H.CT_Id, H.ST_Id, I.WH_Id, MP.SP_Id,
                 CASE WHEN H.DocType = 'AR_SR' THEN 1 ELSE 0 END,
                 I.MP_Id, I.BC_Id, I.UM_Id, ISNULL(I.UMRatio, 1), I.UnitPrice, I.MPType,
-                S.Sign * I.Qty, S.Sign * I.Qty * I.UnitPrice, S.Sign * I.Total, S.Sign * I.DiscountAmt,
+                CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE 0 END,
+                S.Sign * I.Qty * I.UnitPrice, S.Sign * I.Total, S.Sign * I.DiscountAmt,
                 S.Sign * I.Net, S.Sign * I.Val
         FROM    DOC_AR_AR H,
                 (SELECT CAST(1 AS decimal(19,6)) Sign, 'AR_HS' DocType UNION ALL SELECT 1, 'AR_HX'
                  UNION ALL SELECT 1, 'AR_DR' UNION ALL SELECT -1, 'AR_SR') S,
                 DOC_SX_I I LEFT OUTER JOIN MAS_MP MP ON MP.Id = I.MP_Id
-        WHERE   H.DocType = S.DocType AND H.DocStatus = 1
+        WHERE   H.DocType = S.DocType AND H.DocStatus NOT IN (0, -1)
                 AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
                 AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
                 AND I.DocId = H.Id AND I.DocType = H.DocType
@@ -362,8 +366,9 @@ GO
 -- =============================================================================================
 -- Purchases: sp_Rep_Purchase @SDate, @EDate, @TableBH_Id, @TableXX_Id (suppliers), @TableU_MP,
 --   'SummaryBy=Date|Doc|Month|Quarter|Sku|Supplier_{Supplier|Date|Sku}'
--- Applied DOC_AP_AP: AP_GR, AP_HP, AP_HX purchases, AP_CP returns (negative); lines in DOC_SX_I
--- (GReturn lines are goods sent back, negative).
+-- Applied DOC_AP_AP: AP_HP, AP_HX purchases, AP_CP supplier debit notes, AP_GR goods returns /
+-- supplier credit notes (negative); lines in DOC_SX_I. Debit and credit notes change value only:
+-- their quantity counts only on lines of goods sent back (GReturn).
 -- =============================================================================================
 CREATE PROCEDURE sp_Rep_Purchase
     @SDate          date,
@@ -386,10 +391,10 @@ BEGIN
         INSERT @MP SELECT DISTINCT MP_Id FROM dbo.tv_TTU_MP2MP(@TableU_MP)
 
     DECLARE @Sign TABLE (DocType varchar(10), Sign decimal(19,6), DocOrder int)
-    INSERT  @Sign VALUES ('AP_GR', 1, 1)
-    INSERT  @Sign VALUES ('AP_HP', 1, 2)
-    INSERT  @Sign VALUES ('AP_HX', 1, 3)
-    INSERT  @Sign VALUES ('AP_CP', -1, 4)
+    INSERT  @Sign VALUES ('AP_HP', 1, 1)
+    INSERT  @Sign VALUES ('AP_HX', 1, 2)
+    INSERT  @Sign VALUES ('AP_CP', 1, 3)
+    INSERT  @Sign VALUES ('AP_GR', -1, 4)
 
     DECLARE @H TABLE
     (
@@ -400,11 +405,12 @@ BEGIN
     INSERT  @H
     SELECT  H.BH_Id, CAST(H.DocDate AS date), S.DocOrder, H.DocType, H.DocNo, H.SP_Id,
             CASE WHEN S.Sign < 0 THEN 1 ELSE 0 END,
-            S.Sign * H.Qty, CASE WHEN S.Sign < 0 THEN 0 ELSE H.Qty END,
+            CASE WHEN H.DocType = 'AP_CP' THEN 0 ELSE S.Sign * H.Qty END,
+            CASE WHEN H.DocType IN ('AP_HP', 'AP_HX') THEN H.Qty ELSE 0 END,
             S.Sign * H.Subtotal, S.Sign * H.DiscountAmt, S.Sign * H.Total, S.Sign * H.VatAmt,
             S.Sign * H.Net, S.Sign * H.Val
     FROM    DOC_AP_AP H, @Sign S
-    WHERE   H.DocType = S.DocType AND H.DocStatus = 1
+    WHERE   H.DocType = S.DocType AND H.DocStatus NOT IN (0, -1)
             AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
@@ -419,13 +425,10 @@ BEGIN
         INSERT  @L
         SELECT  H.BH_Id, CAST(H.DocDate AS date), H.SP_Id, I.MP_Id, I.BC_Id, I.UM_Id, ISNULL(I.UMRatio, 1),
                 I.UnitPrice, I.MPType,
-                S.Sign * (CASE WHEN I.GReturn = 1 THEN -1 ELSE 1 END) * I.Qty,
-                S.Sign * (CASE WHEN I.GReturn = 1 THEN -1 ELSE 1 END) * I.Total,
-                S.Sign * (CASE WHEN I.GReturn = 1 THEN -1 ELSE 1 END) * I.DiscountAmt,
-                S.Sign * (CASE WHEN I.GReturn = 1 THEN -1 ELSE 1 END) * I.Net,
-                S.Sign * (CASE WHEN I.GReturn = 1 THEN -1 ELSE 1 END) * I.Val
+                CASE WHEN H.DocType IN ('AP_HP', 'AP_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE 0 END,
+                S.Sign * I.Total, S.Sign * I.DiscountAmt, S.Sign * I.Net, S.Sign * I.Val
         FROM    DOC_AP_AP H, @Sign S, DOC_SX_I I
-        WHERE   H.DocType = S.DocType AND H.DocStatus = 1
+        WHERE   H.DocType = S.DocType AND H.DocStatus NOT IN (0, -1)
                 AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
                 AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
                 AND I.DocId = H.Id AND I.DocType = H.DocType
@@ -524,8 +527,8 @@ GO
 -- Creditors / debtors
 -- Movement: per branch and supplier (customer) a brought-forward row (DocOrder 0, balance before
 -- @SDate), then the documents of the period in date order with the running balance:
---   credit purchases / sales (DocOrder 1) raise it (X_Inc_Amount), cash ones are paid at once,
---   credit notes (AP_CP / AR_SR, DocOrder 2) lower it (X_Dec_Amount), payments (AP_PS / AR_RE,
+--   credit purchases / sales and debit notes (DocOrder 1) raise it (X_Inc_Amount), cash ones are
+--   paid at once, credit notes (AP_GR / AR_SR, DocOrder 2) lower it (X_Dec_Amount), payments (AP_PS / AR_RE,
 --   DocOrder 3) lower it (X_Pay_Amount / X_Rev_Amount).
 -- Unpaid: applied credit documents not fully paid, with the billing document (AP_BR / AR_BI) and
 -- the date payment is due (the billing's due date, else the document's).
@@ -556,19 +559,19 @@ BEGIN
                  WHEN H.PaidAmount > 0 THEN 'Partial' ELSE 'Unpaid' END,
             H.Net, H.Net, 0, CASE WHEN H.IsCredit = 0 THEN H.Net ELSE 0 END
     FROM    DOC_AP_AP H
-    WHERE   H.DocType IN ('AP_GR', 'AP_HP', 'AP_HX') AND H.DocStatus = 1 AND H.DocDate < @EDateNext
+    WHERE   H.DocType IN ('AP_HP', 'AP_HX', 'AP_CP') AND H.DocStatus NOT IN (0, -1) AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     INSERT  @E
     SELECT  H.BH_Id, H.SP_Id, 2, H.DocType, H.DocNo, CAST(H.DocDate AS date), H.IsCredit, H.RdebtMethod, H.Remark,
             H.Net, H.PaidAmount, NULL, H.Net, 0, H.Net, 0
     FROM    DOC_AP_AP H
-    WHERE   H.DocType = 'AP_CP' AND H.DocStatus = 1 AND H.DocDate < @EDateNext
+    WHERE   H.DocType = 'AP_GR' AND H.DocStatus NOT IN (0, -1) AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     INSERT  @E
     SELECT  P.BH_Id, P.SP_Id, 3, P.DocType, P.DocNo, CAST(P.DocDate AS date), 1, NULL, P.Remark,
             SUM(I.AmountPaid), SUM(I.AmountPaid), NULL, SUM(I.AmountPaid), 0, 0, SUM(I.AmountPaid)
     FROM    DOC_AP_PS P, DOC_AP_PS_I I
-    WHERE   I.DocId = P.Id AND P.DocStatus = 1 AND P.DocDate < @EDateNext
+    WHERE   I.DocId = P.Id AND P.DocStatus NOT IN (0, -1) AND P.DocDate < @EDateNext
             AND P.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     GROUP   BY P.BH_Id, P.SP_Id, P.DocType, P.DocNo, CAST(P.DocDate AS date), P.Remark
 
@@ -635,19 +638,19 @@ BEGIN
                  WHEN H.PaidAmount > 0 THEN 'Partial' ELSE 'Outstanding' END,
             H.Net, H.Net, 0, CASE WHEN H.IsCredit = 0 THEN H.Net ELSE 0 END
     FROM    DOC_AR_AR H
-    WHERE   H.DocType IN ('AR_HS', 'AR_HX', 'AR_DR') AND H.DocStatus = 1 AND H.DocDate < @EDateNext
+    WHERE   H.DocType IN ('AR_HS', 'AR_HX', 'AR_DR') AND H.DocStatus NOT IN (0, -1) AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     INSERT  @E
     SELECT  H.BH_Id, H.CT_Id, 2, H.DocType, H.DocNo, CAST(H.DocDate AS date), H.IsCredit, H.RdebtMethod, H.Remark,
             H.Net, H.PaidAmount, NULL, H.Net, 0, H.Net, 0
     FROM    DOC_AR_AR H
-    WHERE   H.DocType = 'AR_SR' AND H.DocStatus = 1 AND H.DocDate < @EDateNext
+    WHERE   H.DocType = 'AR_SR' AND H.DocStatus NOT IN (0, -1) AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     INSERT  @E
     SELECT  P.BH_Id, P.CT_Id, 3, P.DocType, P.DocNo, CAST(P.DocDate AS date), 1, NULL, P.Remark,
             SUM(I.AmountPaid), SUM(I.AmountPaid), NULL, SUM(I.AmountPaid), 0, 0, SUM(I.AmountPaid)
     FROM    DOC_AR_RE P, DOC_AR_RE_I I
-    WHERE   I.DocId = P.Id AND P.DocStatus = 1 AND P.DocDate < @EDateNext
+    WHERE   I.DocId = P.Id AND P.DocStatus NOT IN (0, -1) AND P.DocDate < @EDateNext
             AND P.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     GROUP   BY P.BH_Id, P.CT_Id, P.DocType, P.DocNo, CAST(P.DocDate AS date), P.Remark
 
@@ -705,7 +708,7 @@ BEGIN
             LEFT OUTER JOIN (SELECT BI.AP_DocId, MAX(BR.Id) BR_Id FROM DOC_AP_BR BR, DOC_AP_BR_I BI
                              WHERE BI.DocId = BR.Id AND BR.DocStatus <> -1 GROUP BY BI.AP_DocId) X ON X.AP_DocId = H.Id
             LEFT OUTER JOIN DOC_AP_BR B ON B.Id = X.BR_Id
-    WHERE   H.DocType IN ('AP_GR', 'AP_HP', 'AP_HX') AND H.DocStatus = 1 AND H.IsCredit = 1
+    WHERE   H.DocType IN ('AP_HP', 'AP_HX', 'AP_CP') AND H.DocStatus NOT IN (0, -1) AND H.IsCredit = 1
             AND H.Net - H.PaidAmount > 0.005
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
             AND (@AllSP = 1 OR H.SP_Id IN (SELECT SP_Id FROM @SP))
@@ -731,7 +734,7 @@ BEGIN
             LEFT OUTER JOIN (SELECT BI.AR_DocId, MAX(BL.Id) BI_Id FROM DOC_AR_BI BL, DOC_AR_BI_I BI
                              WHERE BI.DocId = BL.Id AND BL.DocStatus <> -1 GROUP BY BI.AR_DocId) X ON X.AR_DocId = H.Id
             LEFT OUTER JOIN DOC_AR_BI B ON B.Id = X.BI_Id
-    WHERE   H.DocType IN ('AR_HS', 'AR_HX', 'AR_DR') AND H.DocStatus = 1 AND H.IsCredit = 1
+    WHERE   H.DocType IN ('AR_HS', 'AR_HX', 'AR_DR') AND H.DocStatus NOT IN (0, -1) AND H.IsCredit = 1
             AND H.Net - H.PaidAmount > 0.005
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
             AND (@AllCT = 1 OR H.CT_Id IN (SELECT CT_Id FROM @CT))
@@ -939,7 +942,7 @@ GO
 
 -- =============================================================================================
 -- VAT: sp_Rep_Vat @SDate, @EDate, @TableBH_Id, 'InputVat' | 'OutputVat'
--- Input: applied and voided purchase documents (AP_GR, AP_HP, AP_HX, AP_CP negative) and
+-- Input: applied and voided purchase documents (AP_HP, AP_HX, AP_CP, AP_GR negative) and
 -- expenses (AP_OE), by the supplier's bill number and date when given.
 -- Output: POS abbreviated tax invoices per terminal and day ('POS-ABB', bills not turned into a
 -- full tax invoice), POS full tax invoices ('POS-IV', IV_DocNo), POS refunds ('POS-CN'), and
@@ -967,12 +970,12 @@ BEGIN
         INSERT  @I
         SELECT  H.BH_Id, H.VatRate, CAST(ISNULL(H.BillDate, H.DocDate) AS date), ISNULL(H.BillNo, H.DocNo), H.DocType,
                 DF.DocDesc, H.SP_TaxId, H.SP_BranchNo, H.SP_Id,
-                CASE WHEN H.DocType = 'AP_CP' THEN -1 ELSE 1 END, H.Val, H.VatAmt,
+                CASE WHEN H.DocType = 'AP_GR' THEN -1 ELSE 1 END, H.Val, H.VatAmt,
                 CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
         FROM    DOC_AP_AP H
                 LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
                     ON DF.DocType = H.DocType
-        WHERE   H.DocType IN ('AP_GR', 'AP_HP', 'AP_HX', 'AP_CP') AND H.DocStatus IN (1, -1)
+        WHERE   H.DocType IN ('AP_HP', 'AP_HX', 'AP_CP', 'AP_GR') AND H.DocStatus <> 0
                 AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
                 AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
         INSERT  @I
@@ -982,7 +985,7 @@ BEGIN
         FROM    DOC_AP_OE H
                 LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
                     ON DF.DocType = 'AP_OE'
-        WHERE   H.DocStatus IN (1, -1) AND H.VatAmt <> 0
+        WHERE   H.DocStatus <> 0 AND H.VatAmt <> 0
                 AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
                 AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
@@ -1032,7 +1035,7 @@ BEGIN
     FROM    DOC_AR_AR H
             LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
                 ON DF.DocType = H.DocType
-    WHERE   H.DocType IN ('AR_HS', 'AR_HX', 'AR_DR', 'AR_SR') AND H.DocStatus IN (1, -1)
+    WHERE   H.DocType IN ('AR_HS', 'AR_HX', 'AR_DR', 'AR_SR') AND H.DocStatus <> 0
             AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     INSERT  @O
@@ -1041,7 +1044,7 @@ BEGIN
     FROM    DOC_AR_AI H
             LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
                 ON DF.DocType = 'AR_AI'
-    WHERE   H.DocStatus IN (1, -1)
+    WHERE   H.DocStatus <> 0
             AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
@@ -1110,7 +1113,8 @@ BEGIN
             H.DocType, H.DocNo, H.CT_Id,
             I.ItemId, I.ItemId_PS, P.MPType, 0,
             I.MP_Id, I.BC_Id, I.UM_Id, ISNULL(I.UMRatio, 1), I.UnitPrice, I.MPType,
-            S.Sign * I.Qty, S.Sign * I.Total, S.Sign * I.DiscountAmt, S.Sign * I.Net, S.Sign * I.Val,
+            CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE 0 END,
+            S.Sign * I.Total, S.Sign * I.DiscountAmt, S.Sign * I.Net, S.Sign * I.Val,
             ISNULL(I.X_Trn_UnitPrice, ISNULL(MP.StandardCost, 0)), 0
     FROM    DOC_AR_AR H,
             (SELECT CAST(1 AS decimal(19,6)) Sign, 'AR_HS' DocType UNION ALL SELECT 1, 'AR_HX'
@@ -1118,7 +1122,7 @@ BEGIN
             DOC_SX_I I
             LEFT OUTER JOIN MAS_MP MP ON MP.Id = I.MP_Id
             LEFT OUTER JOIN DOC_SX_I P ON P.DocId = I.DocId AND P.DocType = I.DocType AND P.ItemId = I.ItemId_PS
-    WHERE   H.DocType = S.DocType AND H.DocStatus = 1
+    WHERE   H.DocType = S.DocType AND H.DocStatus NOT IN (0, -1)
             AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
             AND I.DocId = H.Id AND I.DocType = H.DocType
@@ -1190,7 +1194,7 @@ BEGIN
     FROM    DOC_AR_AR H,
             (SELECT CAST(1 AS decimal(19,6)) Sign, 'AR_HS' DocType UNION ALL SELECT 1, 'AR_HX'
              UNION ALL SELECT 1, 'AR_DR' UNION ALL SELECT -1, 'AR_SR') S
-    WHERE   H.DocType = S.DocType AND H.DocStatus = 1
+    WHERE   H.DocType = S.DocType AND H.DocStatus NOT IN (0, -1)
             AND H.DocDate >= @SDate AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
