@@ -974,6 +974,33 @@ BEGIN
 END
 GO
 
+-- Products of a picked product/group list: picked products and every product of a picked group
+-- or one of its sub-groups.
+CREATE FUNCTION tv_TTU_MP2MP (@TableU_MP TableTypeU_MP READONLY)
+RETURNS @Result TABLE (MP_Id int)
+AS
+BEGIN
+    DECLARE @G TABLE (GX_Id int)
+    INSERT  @G SELECT DISTINCT GX_Id FROM @TableU_MP WHERE UseField = 'GX'
+    DECLARE @Added int = 1
+    DECLARE @Level int = 0
+    WHILE @Added > 0 AND @Level < 50
+    BEGIN
+        INSERT  @G
+        SELECT  DISTINCT GX.Id FROM MAS_MP_GX GX, @G G
+        WHERE   GX.ParentId = G.GX_Id AND NOT EXISTS (SELECT 1 FROM @G X WHERE X.GX_Id = GX.Id)
+        SET @Added = @@ROWCOUNT
+        SET @Level = @Level + 1
+    END
+
+    INSERT  @Result
+    SELECT  MP_Id FROM @TableU_MP WHERE UseField IN ('MP', 'BC') AND MP_Id IS NOT NULL
+    UNION
+    SELECT  GM.MP_Id FROM MAS_MP_GM GM, @G G WHERE GM.GX_Id = G.GX_Id
+    RETURN
+END
+GO
+
 -- The same for the per-connection work table U_MP (rows of CallId = @CallId).
 CREATE FUNCTION tv_U_MP2DP (@CallId int, @WithParent varchar(5))
 RETURNS @Result TABLE (GX_Id int)
@@ -1573,7 +1600,7 @@ BEGIN
         SET @Earned = FLOOR(@Amount / @PerAmount) * @Point
 
     DECLARE @BirthMonth int
-    SELECT  @BirthMonth = ISNULL(BirthMonth, MONTH(BirthDate)) FROM MAS_CT WHERE Id = @CT_Id
+    SELECT  @BirthMonth = MONTH(BirthDate) FROM MAS_CT WHERE Id = @CT_Id
 
     DECLARE @Multiply decimal(19,6)
     SELECT  @Multiply = MAX(Multiply)
