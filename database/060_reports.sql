@@ -1236,3 +1236,197 @@ BEGIN
     EXEC sp_Rep_ProfitNLoss_Calc @SDate, @EDate, @TableBH_Id, @TableU_MP, @Options, 1
 END
 GO
+
+-- =============================================================================================
+-- Stock (read from the stock cards STK_CRD that the stock engine of 040 keeps; pending pairs of
+-- the products asked for are processed first)
+-- =============================================================================================
+
+-- Stock card: per warehouse and product a brought-forward row (DocType NULL, X_RowNo 0, the
+-- balance before @SDate) and the card rows of the period with their documents' lines.
+-- @BH_Id given: the branch's warehouses, short form
+--   DocId, DocType, ItemId, DocNo, DocDate, DocStatus, ItemNo, MP_Id, UM_Id, UMRatio, WH_Id,
+--   UnitPrice, Qty, Val, X_RowNo, X_Trn_Qty, X_Bal_Qty
+-- @BH_Id NULL: the warehouses of @TableWH_Id, full form
+--   DocId, DocType, ItemId, DocNo, DocDate, DocStatus, ItemNo, MP_Id, Ref_DocId, Ref_DocType,
+--   Ref_ItemId, GReturn, UM_Id, UMRatio, WH_Id, UnitPrice, Qty, Val, X_RowNo, X_Trn_Qty,
+--   X_Trn_UnitPrice, X_Trn_Val, X_Bal_Qty, X_Bal_UnitPrice, X_Bal_Val
+CREATE PROCEDURE sp_Rep_StockCard
+    @SDate          date,
+    @EDate          date,
+    @BH_Id          int,
+    @TableWH_Id     TableTypeWH_Id READONLY,
+    @TableU_MP      TableTypeU_MP READONLY
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+
+    DECLARE @WH TABLE (WH_Id int)
+    IF @BH_Id IS NOT NULL
+        INSERT @WH SELECT Id FROM MAS_WH WHERE BH_Id = @BH_Id
+    ELSE
+        INSERT @WH SELECT DISTINCT WH_Id FROM @TableWH_Id
+
+    DECLARE @TableMP_Id TableTypeMP_Id
+    IF EXISTS (SELECT 1 FROM @TableU_MP)
+        INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM dbo.tv_TTU_MP2MP(@TableU_MP)
+    ELSE
+        INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM STK_CRD WHERE WH_Id IN (SELECT WH_Id FROM @WH)
+    EXEC sp_StockCardProcessPartialPending @TableMP_Id
+
+    DECLARE @R TABLE
+    (
+        DocId bigint, DocType varchar(10), ItemId int, DocNo varchar(30), DocDate date, DocStatus int, ItemNo int,
+        MP_Id int, Ref_DocId bigint, Ref_DocType varchar(20), Ref_ItemId int, GReturn bit, UM_Id int,
+        UMRatio decimal(19,6), WH_Id int, UnitPrice decimal(19,6), Qty decimal(19,6), Val decimal(19,6),
+        X_RowNo int, X_Trn_Qty decimal(19,6), X_Trn_UnitPrice decimal(19,6), X_Trn_Val decimal(19,6),
+        X_Bal_Qty decimal(19,6), X_Bal_UnitPrice decimal(19,6), X_Bal_Val decimal(19,6)
+    )
+    -- brought forward
+    INSERT  @R (DocDate, MP_Id, WH_Id, X_RowNo, X_Trn_Qty, X_Trn_UnitPrice, X_Trn_Val, X_Bal_Qty, X_Bal_UnitPrice, X_Bal_Val)
+    SELECT  DATEADD(day, -1, @SDate), C.MP_Id, C.WH_Id, 0,
+            SUM(C.X_Trn_Qty),
+            CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE 0 END,
+            SUM(C.X_Trn_Val), SUM(C.X_Trn_Qty),
+            CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE 0 END,
+            SUM(C.X_Trn_Val)
+    FROM    STK_CRD C
+    WHERE   C.WH_Id IN (SELECT WH_Id FROM @WH) AND C.MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
+            AND C.DocDate < @SDate
+    GROUP   BY C.WH_Id, C.MP_Id
+
+    -- card rows of the period, with their document lines
+    INSERT  @R
+    SELECT  C.DocId, C.DocType, C.ItemId, C.DocNo, CAST(C.DocDate AS date),
+            CASE WHEN C.DocId IS NULL THEN 1 ELSE I.DocStatus END,
+            ISNULL(I.ItemNo, P.ItemNo), C.MP_Id, I.Ref_DocId, I.Ref_DocType, I.Ref_ItemId, ISNULL(I.GReturn, 0),
+            ISNULL(I.UM_Id, P.UM_Id), ISNULL(I.UMRatio, P.UMRatio), C.WH_Id,
+            ISNULL(I.UnitPrice, P.Price), ISNULL(I.Qty, P.Qty), ISNULL(I.Val, P.Val),
+            C.X_RowNo, C.X_Trn_Qty, C.X_Trn_UnitPrice, C.X_Trn_Val, C.X_Bal_Qty, C.X_Bal_UnitPrice, C.X_Bal_Val
+    FROM    STK_CRD C
+            LEFT OUTER JOIN DOC_SX_I I ON I.DocId = C.DocId AND I.DocType = C.SrcDocType AND I.ItemId = C.ItemId
+            LEFT OUTER JOIN MAS_WH W ON W.Id = C.WH_Id
+            LEFT OUTER JOIN POS_PI P ON C.DocId IS NULL AND P.BH_Id = W.BH_Id AND P.AbbNo = C.DocNo
+                                        AND P.AbbDate = CAST(C.DocDate AS date) AND P.ItemNo = C.ItemId
+                                        AND P.WH_Id = C.WH_Id AND P.MP_Id = C.MP_Id
+    WHERE   C.WH_Id IN (SELECT WH_Id FROM @WH) AND C.MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
+            AND C.DocDate >= @SDate AND C.DocDate < @EDateNext
+
+    IF @BH_Id IS NOT NULL
+        SELECT  DocId, DocType, ItemId, DocNo, DocDate, DocStatus, ItemNo, MP_Id, UM_Id, UMRatio, WH_Id,
+                UnitPrice, Qty, Val, X_RowNo, X_Trn_Qty, X_Bal_Qty
+        FROM    @R ORDER BY MP_Id, WH_Id, X_RowNo
+    ELSE
+        SELECT  DocId, DocType, ItemId, DocNo, DocDate, DocStatus, ItemNo, MP_Id, Ref_DocId, Ref_DocType,
+                Ref_ItemId, GReturn, UM_Id, UMRatio, WH_Id, UnitPrice, Qty, Val, X_RowNo, X_Trn_Qty,
+                X_Trn_UnitPrice, X_Trn_Val, X_Bal_Qty, X_Bal_UnitPrice, X_Bal_Val
+        FROM    @R ORDER BY WH_Id, MP_Id, X_RowNo
+END
+GO
+
+-- Stock movement per warehouse and product: brought forward, in (receipts, transfers in, ...),
+-- out (transfers and issues out), sold (sales, POS, sales returns), adjusted (adjustments,
+-- counts, cost adjustments) and balance, quantities in base units and values at cost. Out and
+-- sold are negative, so BL = BF + IN + OU + SL + AJ. UnitCost is the balance's average cost.
+CREATE PROCEDURE sp_StockMoving
+    @SDate          date,
+    @EDate          date,
+    @TableWH_Id     TableTypeWH_Id READONLY,
+    @TableU_MP      TableTypeU_MP READONLY
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+
+    DECLARE @TableMP_Id TableTypeMP_Id
+    IF EXISTS (SELECT 1 FROM @TableU_MP)
+        INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM dbo.tv_TTU_MP2MP(@TableU_MP)
+    ELSE
+        INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM STK_CRD WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+    EXEC sp_StockCardProcessPartialPending @TableMP_Id
+
+    DECLARE @C TABLE (WH_Id int, MP_Id int, Kind varchar(2), Qty decimal(19,6), Val decimal(19,6))
+    INSERT  @C
+    SELECT  WH_Id, MP_Id,
+            CASE WHEN DocDate < @SDate THEN 'BF'
+                 WHEN LEFT(DocType, 3) = 'AR_' THEN 'SL'
+                 WHEN DocType IN ('ST_AJ', 'ST_SC', 'ST_CJ', 'AU_CJ') THEN 'AJ'
+                 WHEN X_Trn_Qty < 0 OR (X_Trn_Qty = 0 AND X_Trn_Val < 0) THEN 'OU'
+                 ELSE 'IN' END,
+            X_Trn_Qty, X_Trn_Val
+    FROM    STK_CRD
+    WHERE   WH_Id IN (SELECT WH_Id FROM @TableWH_Id) AND MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
+            AND DocDate < @EDateNext
+
+    SELECT  WH_Id, MP_Id,
+            SUM(CASE WHEN Kind = 'BF' THEN Qty ELSE 0 END) Qty_BF,
+            SUM(CASE WHEN Kind = 'IN' THEN Qty ELSE 0 END) Qty_IN,
+            SUM(CASE WHEN Kind = 'OU' THEN Qty ELSE 0 END) Qty_OU,
+            SUM(CASE WHEN Kind = 'SL' THEN Qty ELSE 0 END) Qty_SL,
+            SUM(CASE WHEN Kind = 'AJ' THEN Qty ELSE 0 END) Qty_AJ,
+            SUM(CASE WHEN Kind = 'BF' THEN Val ELSE 0 END) Val_BF,
+            SUM(CASE WHEN Kind = 'IN' THEN Val ELSE 0 END) Val_IN,
+            SUM(CASE WHEN Kind = 'OU' THEN Val ELSE 0 END) Val_OU,
+            SUM(CASE WHEN Kind = 'SL' THEN Val ELSE 0 END) Val_SL,
+            SUM(CASE WHEN Kind = 'AJ' THEN Val ELSE 0 END) Val_AJ,
+            SUM(Qty) Qty_BL,
+            SUM(Val) Val_BL,
+            CASE WHEN SUM(Qty) <> 0 THEN SUM(Val) / SUM(Qty) ELSE 0 END UnitCost
+    FROM    @C
+    GROUP   BY WH_Id, MP_Id
+    ORDER   BY WH_Id, MP_Id
+END
+GO
+
+-- Products to reorder in the given warehouses: the reorder settings (MAS_MP_OD: MinQty is the
+-- reorder point, MaxQty the level to fill up to, OrdQty the order multiple, in base units) of
+-- the products whose stock plus what is still on order (applied purchase orders, Qty - Qty_Rev)
+-- has fallen to the reorder point. OrdQty is the suggested order in the order barcode's unit.
+CREATE PROCEDURE sp_Rep_ReorderPoint
+    @TableWH_Id     TableTypeWH_Id READONLY
+AS
+BEGIN
+    SET NOCOUNT ON
+
+    DECLARE @TableMP_Id TableTypeMP_Id
+    INSERT  @TableMP_Id SELECT DISTINCT MP_Id FROM MAS_MP_OD WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+    EXEC sp_StockCardProcessPartialPending @TableMP_Id
+
+    DECLARE @R TABLE
+    (
+        MP_Id int, WH_Id int, SP_Id int, BC_Id int, UM_Id int, UMRatio decimal(19,6), MinQty decimal(19,6),
+        MaxQty decimal(19,6), Multiple decimal(19,6), In_Stock decimal(19,6), On_Ordered decimal(19,6)
+    )
+    INSERT  @R
+    SELECT  OD.MP_Id, OD.WH_Id, ISNULL(OD.SP_Id, MP.SP_Id), ISNULL(OD.BC_Id, MP.BC_Id_DF), BC.UM_Id,
+            ISNULL(NULLIF(BC.UMRatio, 0), 1), ISNULL(OD.MinQty, 0), ISNULL(OD.MaxQty, 0), ISNULL(OD.OrdQty, 0),
+            ISNULL(B.Bal_Qty, 0),
+            ISNULL((SELECT SUM((I.Qty - ISNULL(I.Qty_Rev, 0)) * ISNULL(I.UMRatio, 1))
+                    FROM DOC_AP_PO_I I, DOC_AP_PO H
+                    WHERE H.Id = I.DocId AND H.DocStatus NOT IN (0, -1) AND I.MP_Id = OD.MP_Id AND I.WH_Id = OD.WH_Id
+                          AND I.Qty > ISNULL(I.Qty_Rev, 0)), 0)
+    FROM    MAS_MP_OD OD
+            LEFT OUTER JOIN MAS_MP MP ON MP.Id = OD.MP_Id
+            LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = ISNULL(OD.BC_Id, MP.BC_Id_DF)
+            LEFT OUTER JOIN STK_BAL B ON B.WH_Id = OD.WH_Id AND B.MP_Id = OD.MP_Id
+    WHERE   OD.WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+
+    DELETE  @R WHERE In_Stock + On_Ordered > MinQty
+
+    SELECT  R.MP_Id, R.WH_Id, R.UM_Id, R.UMRatio, R.MinQty, R.MaxQty, R.MinQty ROPQty, R.UM_Id UM_Id_Ord,
+            CASE WHEN R.Multiple > 0
+                 THEN CEILING((R.MaxQty - R.In_Stock - R.On_Ordered) / R.Multiple) * R.Multiple / R.UMRatio
+                 ELSE CEILING((R.MaxQty - R.In_Stock - R.On_Ordered) / R.UMRatio) END OrdQty,
+            R.In_Stock, R.On_Ordered, R.In_Stock + R.On_Ordered BalQty,
+            MP.MPCode, MP.TMPName, MP.EMPName, MP.MPType, MP.Vatable, R.SP_Id, SP.TSPName, SP.ESPName,
+            UM.TLUName, UM.ELUName, R.BC_Id, BC.BCCode, BC.Price1
+    FROM    @R R
+            LEFT OUTER JOIN MAS_MP MP ON MP.Id = R.MP_Id
+            LEFT OUTER JOIN MAS_SP SP ON SP.Id = R.SP_Id
+            LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = R.BC_Id
+            LEFT OUTER JOIN MAS_LU UM ON UM.Id = R.UM_Id
+    WHERE   R.MaxQty - R.In_Stock - R.On_Ordered > 0
+    ORDER   BY R.WH_Id, MP.MPCode
+END
+GO
