@@ -1086,7 +1086,7 @@ BEGIN
     DECLARE @L TABLE
     (
         BH_Id int, WorkDate date, DocOrder int, DocType varchar(10), DocNo varchar(30), CT_Id int,
-        LineNo int, ParentNo int, ParentType int, Show bit,
+        LnNo int, ParentNo int, ParentType int, Show bit,
         MP_Id int, BC_Id int, UM_Id int, UMRatio decimal(19,6), Price decimal(19,6), MPType int,
         Qty decimal(19,6), Total decimal(19,6), Discount decimal(19,6), Net decimal(19,6), Val decimal(19,6),
         UnitCost decimal(19,6), Cost decimal(19,6)
@@ -1141,12 +1141,12 @@ BEGIN
             OR (B.ParentNo IS NOT NULL AND B.ParentType IN (102, 103))
             OR (B.ParentNo IS NULL AND B.MPType IN (102, 103)
                 AND NOT EXISTS (SELECT 1 FROM @L X WHERE X.DocType = B.DocType AND X.DocNo = B.DocNo
-                                AND X.BH_Id = B.BH_Id AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LineNo))
+                                AND X.BH_Id = B.BH_Id AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LnNo))
     IF @BOM = 1
         UPDATE  @L
         SET     Cost = ISNULL((SELECT SUM(X.Cost) FROM @L X
                                WHERE X.DocType = B.DocType AND X.DocNo = B.DocNo AND X.BH_Id = B.BH_Id
-                                     AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LineNo), 0)
+                                     AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LnNo), 0)
         FROM    @L B
         WHERE   B.MPType = 104 AND B.ParentNo IS NULL
 
