@@ -1365,6 +1365,7 @@ BEGIN
     DECLARE @LineQty decimal(19,6)
     DECLARE @LinePrice decimal(19,6)
     DECLARE @Take decimal(19,6)
+    DECLARE @Ben TABLE (RowNo int, ItemNo int, Qty decimal(19,6), Price decimal(19,6))
 
     WHILE @i <= @n
     BEGIN
@@ -1420,7 +1421,6 @@ BEGIN
                 WHERE   NewPX IS NULL AND BC_Id IN (SELECT BC_Id FROM @OfferBC WHERE PX_Id = @PX_Id AND RType = 0)
 
                 -- the benefit goes to the cheapest benefit pieces first
-                DECLARE @Ben TABLE (RowNo int, ItemNo int, Qty decimal(19,6), Price decimal(19,6))
                 DELETE  @Ben
                 INSERT  @Ben
                 SELECT  ROW_NUMBER() OVER (ORDER BY Price, ItemNo), ItemNo, Qty, Price
