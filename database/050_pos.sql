@@ -1044,6 +1044,27 @@ BEGIN
 END
 GO
 
+-- Payment lines of the given bills with the names of pay type and card type (012 receipt
+-- printing, data source Payments).
+CREATE FUNCTION udf_POS_PY (@TablePOS_PT TableTypePOS_PT READONLY)
+RETURNS TABLE
+AS
+RETURN
+(
+    SELECT  PY.*,
+            CASE PY.PayType
+                WHEN 'C' THEN 'Cash' WHEN 'Q' THEN 'Cheque' WHEN 'D' THEN 'Credit Card' WHEN 'V' THEN 'Cash Voucher'
+                WHEN 'P' THEN 'Prepaid Card' WHEN 'W' THEN 'Welfare Card' WHEN 'A' THEN 'Account Transfer'
+                WHEN 'T' THEN 'Withholding Tax' WHEN 'F' THEN 'Fee' WHEN 'J' THEN 'Adjustment' ELSE PY.PayType END TypeDescription,
+            LU.TLUName CreditCard_Name
+    FROM    POS_PY PY
+            LEFT OUTER JOIN MAS_LU LU ON LU.Id = PY.CreditCard_CR_Id
+    WHERE   EXISTS (SELECT 1 FROM @TablePOS_PT T
+                    WHERE T.BH_Id = PY.BH_Id AND T.TMCode = PY.TMCode AND T.AbbNo = PY.AbbNo AND T.AbbDate = PY.AbbDate)
+            AND ISNULL(PY.PayAmount, 0) <> 0
+)
+GO
+
 -- Customers of a picked customer list: picked customers and customers of picked groups.
 CREATE FUNCTION tv_TTU_CT2CT (@TableU_CT TableTypeU_CT READONLY)
 RETURNS TABLE
