@@ -100,7 +100,6 @@ CREATE FUNCTION tv_StockBalance(@Date date, @TableWH_Id TableTypeWH_Id READONLY,
 RETURNS TABLE
 AS
 RETURN
-(
     SELECT  B.WH_Id, B.MP_Id, B.Bal_Qty, B.Bal_UnitPrice, B.Bal_Val
     FROM    STK_BAL B
     WHERE   @Date IS NULL AND
@@ -115,11 +114,10 @@ RETURN
             SUM(C.X_Trn_Val) Bal_Val
     FROM    STK_CRD C
     WHERE   @Date IS NOT NULL AND
-            C.DocDate < DATEADD(day, 1, @Date) AND
+            CAST(C.DocDate AS date) <= @Date AND
             C.WH_Id IN (SELECT WH_Id FROM @TableWH_Id) AND
             C.MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
     GROUP   BY C.WH_Id, C.MP_Id
-)
 GO
 
 -- Balance at the end of @Date (all dates when NULL) leaving out the movements of one document,
@@ -128,18 +126,16 @@ CREATE FUNCTION tv_StockBalanceEx(@Date date, @TableWH_Id TableTypeWH_Id READONL
 RETURNS TABLE
 AS
 RETURN
-(
     SELECT  C.WH_Id, C.MP_Id,
             SUM(C.X_Trn_Qty) Bal_Qty,
             CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE 0 END Bal_UnitPrice,
             SUM(C.X_Trn_Val) Bal_Val
     FROM    STK_CRD C
-    WHERE   (@Date IS NULL OR C.DocDate < DATEADD(day, 1, @Date)) AND
+    WHERE   (@Date IS NULL OR CAST(C.DocDate AS date) <= @Date) AND
             NOT (ISNULL(C.DocId, 0) = ISNULL(@DocId, -1) AND C.SrcDocType = @DocType) AND
             C.WH_Id IN (SELECT WH_Id FROM @TableWH_Id) AND
             C.MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
     GROUP   BY C.WH_Id, C.MP_Id
-)
 GO
 
 -- ------------------------------------------------------------------------------------
@@ -357,14 +353,14 @@ BEGIN
                 NOT EXISTS(SELECT 1 FROM @Mv M WHERE M.Side = 0 AND M.DocId = DOC_SX_I.DocId AND
                                                      M.SrcDocType = DOC_SX_I.DocType AND M.ItemId = DOC_SX_I.ItemId)
 
-        UPDATE  DOC_SX_I
+        UPDATE  I
         SET     X_Trn_Qty = M.X_Trn_Qty, X_Trn_UnitPrice = M.X_Trn_UnitPrice, X_Trn_Val = M.X_Trn_Val,
                 X_Bal_Qty = M.X_Bal_Qty, X_Bal_UnitPrice = M.X_Bal_UnitPrice, X_Bal_Val = M.X_Bal_Val
         FROM    DOC_SX_I I, @Mv M
         WHERE   M.Side = 0 AND M.DocId = I.DocId AND M.SrcDocType = I.DocType AND M.ItemId = I.ItemId
 
         -- Cost of each POS line per base unit (profit reports read it).
-        UPDATE  POS_PI
+        UPDATE  I
         SET     X_Trn_UnitPrice = M.X_Trn_UnitPrice
         FROM    POS_PI I, @Mv M
         WHERE   M.PosBH_Id IS NOT NULL AND I.BH_Id = M.PosBH_Id AND I.TMCode = M.PosTMCode AND
@@ -505,7 +501,7 @@ BEGIN
 
     IF  LEFT(@DocType, 3) = 'ST_'
     BEGIN
-        UPDATE  DOC_SX_I
+        UPDATE  I
         SET     DocNo = H.DocNo, DocDate = H.DocDate, DocStatus = H.DocStatus,
                 DocType_TR = H.DocType_TR, WH_Id_TR = ISNULL(H.WH_Id_TR, I.WH_Id_TR)
         FROM    DOC_SX_I I, DOC_ST_ST H
@@ -513,14 +509,14 @@ BEGIN
     END
     ELSE IF LEFT(@DocType, 3) = 'AP_'
     BEGIN
-        UPDATE  DOC_SX_I
+        UPDATE  I
         SET     DocNo = H.DocNo, DocDate = H.DocDate, DocStatus = H.DocStatus
         FROM    DOC_SX_I I, DOC_AP_AP H
         WHERE   I.DocId = @DocId AND I.DocType = @DocType AND H.Id = I.DocId AND H.DocType = I.DocType
     END
     ELSE IF LEFT(@DocType, 3) = 'AR_'
     BEGIN
-        UPDATE  DOC_SX_I
+        UPDATE  I
         SET     DocNo = H.DocNo, DocDate = H.DocDate, DocStatus = H.DocStatus
         FROM    DOC_SX_I I, DOC_AR_AR H
         WHERE   I.DocId = @DocId AND I.DocType = @DocType AND H.Id = I.DocId AND H.DocType = I.DocType
