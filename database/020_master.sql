@@ -1084,7 +1084,7 @@ CREATE FUNCTION tv_GetMonth (@SDate datetime, @EDate datetime, @CalendarType int
 RETURNS @Result TABLE (AMonthNo int, AYear int, ADate datetime, TMonthName nvarchar(50), EMonthName nvarchar(50))
 AS
 BEGIN
-    DECLARE @D datetime = DATEADD(day, 1 - DAY(@SDate), CAST(CONVERT(varchar(10), @SDate, 112) AS datetime))
+    DECLARE @D datetime = DATEADD(day, 1 - DATEPART(day, @SDate), CAST(CONVERT(varchar(10), @SDate, 112) AS datetime))
     DECLARE @M int
     DECLARE @Y int
     DECLARE @T nvarchar(50)
@@ -1092,8 +1092,8 @@ BEGIN
 
     WHILE @D <= @EDate
     BEGIN
-        SET @M = MONTH(@D)
-        SET @Y = YEAR(@D)
+        SET @M = DATEPART(month, @D)
+        SET @Y = DATEPART(year, @D)
         SET @T = CASE @M WHEN 1 THEN N'มกราคม' WHEN 2 THEN N'กุมภาพันธ์' WHEN 3 THEN N'มีนาคม' WHEN 4 THEN N'เมษายน'
                          WHEN 5 THEN N'พฤษภาคม' WHEN 6 THEN N'มิถุนายน' WHEN 7 THEN N'กรกฎาคม' WHEN 8 THEN N'สิงหาคม'
                          WHEN 9 THEN N'กันยายน' WHEN 10 THEN N'ตุลาคม' WHEN 11 THEN N'พฤศจิกายน' ELSE N'ธันวาคม' END

@@ -119,7 +119,7 @@ INSERT MAS_CD (Id, CDName, CDType, Description, Duration) VALUES (1, 'Member', 0
 
 -- Purchase-and-point period: the current calendar year.
 INSERT MAS_CT_DT (Id, S_Date, E_Date)
-VALUES (1, CAST(CAST(YEAR(GETDATE()) AS varchar(4)) + '0101' AS datetime), CAST(CAST(YEAR(GETDATE()) AS varchar(4)) + '1231' AS datetime))
+VALUES (1, CAST(CONVERT(varchar(4), GETDATE(), 112) + '0101' AS datetime), CAST(CONVERT(varchar(4), GETDATE(), 112) + '1231' AS datetime))
 GO
 
 -- ---------------------------------------------------------------- currencies
