@@ -336,7 +336,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.Add))
             {
-                PxUser.Alert(PxUser.AlertMessage.YouDoesnHaveRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else if ((this.Doc.IsEdit || this.Doc.AllowModify) && !this.Doc.AlertNoItems())
             {
@@ -397,7 +397,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.YouDoesnHaveRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else if (!this.Doc.IsEdit && this.Doc.AllowModify)
             {
@@ -432,7 +432,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.Delete))
             {
-                PxUser.Alert(PxUser.AlertMessage.YouDoesnHaveRight);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else if (this.Doc.IsEdit || this.Doc.AllowModify)
             {
@@ -484,7 +484,7 @@ namespace Elvotor.Garmenix.Document
                 {
                     text = "ยอดเงินไม่ถูกต้อง! เนื่องจากมูลค่าในใบลดหนี้สูงกว่ามูลตามใบรับสินค้าที่อ้างถึง";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     text = "Invalid total value! Because the value of this Debit Note is greater than the value of referencing Receipt.";
                 }

@@ -41,7 +41,7 @@ namespace Elvotor.Garmenix.Document
                 fDocList.Caption = "เลือกรายการ";
                 fDocList.Description = "เลือกรายการที่เหลืออยู่จากใบสั่งซื้อสินค้าที่อ้างถึง เพื่อนำไปสร้างรายการในใบรับสินค้า จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.English)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select items";
                 fDocList.Description = "Select the availble items that you want to create in the Items Received, and then click OK";
@@ -271,7 +271,7 @@ namespace Elvotor.Garmenix.Document
             // is alerted even when the document could not be modified anyway.
             if (!new PxBaseDocAP_HP.UserRights().CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.Approve))
             {
-                PxUser.Alert(PxUser.AlertMessage.OperationIsNotAllowed);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -349,7 +349,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_HP.UserRights().CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.Export))
             {
-                PxUser.Alert(PxUser.AlertMessage.OperationIsNotAllowed);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
@@ -358,7 +358,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAP_HP.UserRights().CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.Export))
             {
-                PxUser.Alert(PxUser.AlertMessage.OperationIsNotAllowed);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }

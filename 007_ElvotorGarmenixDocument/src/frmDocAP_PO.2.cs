@@ -183,7 +183,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void CopyAndEdit() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CopyAndEdit)) { PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CopyAndEdit)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
             // An action is allowed only while the document is being edited or still allows
             // modification. The same guard appears in Delete, CreateFromRequest and
@@ -234,7 +234,7 @@ namespace Elvotor.Garmenix.Document {
         private void Edit() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
             if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.Edit)) {
-                PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); 
+                PxUser.Alert(PxUser.AlertMessage.NoPermission); 
                 return; 
             }
 
@@ -261,7 +261,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void Delete() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.Delete)) { PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.Delete)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
             if (!Doc.IsEdit && !Doc.AllowModify) { return; }
             // If updating the status changed the document, the order is saved instead of deleted.
@@ -308,7 +308,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void CreateFromRequest() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CreateFromRequests)) { PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CreateFromRequests)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
             if (!Doc.IsEdit && !Doc.AllowModify) { return; }
 
@@ -319,7 +319,7 @@ namespace Elvotor.Garmenix.Document {
             if (Resource.PxResource.Language == Resource.PxResource.Languages.Thai) {
                 fDocList.Caption = "เลือกใบเสนอซื้อ";
                 fDocList.Description = "คุณสามารถสร้างรายการในใบสั่งซื้อ จากรายการที่ได้บันทึกไว้ในใบเสนอซื้อ โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
-            } else if (Resource.PxResource.Language == Resource.PxResource.Languages.English) {
+            } else if (Resource.PxResource.Language == Resource.PxResource.Languages.EnglishUS) {
                 fDocList.Caption = "Select a Purchase Request";
                 fDocList.Description = "You can create your Purchase Order Items on the information entered in a Purchase Request. Select the document from which you want to create the items in a Purchase Order, and then click OK";
             }
@@ -332,7 +332,7 @@ namespace Elvotor.Garmenix.Document {
                 string msg = "";
                 if (Elvotor.Resource.PxResource.Language == Resource.PxResource.Languages.Thai) {
                     msg = "ไม่มีรายการใบเสนอซื้อซื้อค้างสั่ง";
-                } else if (Resource.PxResource.Language == Resource.PxResource.Languages.English) {
+                } else if (Resource.PxResource.Language == Resource.PxResource.Languages.EnglishUS) {
                     msg = "No available Purchase Request that are pending receive";
                 }
                 MessageBox.Show(msg, Util.PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -417,7 +417,7 @@ namespace Elvotor.Garmenix.Document {
 
         private void CreateReceiveItem() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CreateReceiveItem)) { PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CreateReceiveItem)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
             if (!Doc.IsEdit && !Doc.AllowModify) { return; }
             if (Doc.AlertNoItems()) { return; }
@@ -457,11 +457,11 @@ namespace Elvotor.Garmenix.Document {
         }
         private void ExportToExcel() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.ViewAndPrint)) { PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.ViewAndPrint)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
         }
         private void ExportToPdf() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.ViewAndPrint)) { PxUser.Alert(PxUser.AlertMessage.YouHaveNoRights); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.ViewAndPrint)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
         }
         #endregion
 

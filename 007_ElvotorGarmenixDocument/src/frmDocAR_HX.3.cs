@@ -30,7 +30,7 @@ namespace Elvotor.Garmenix.Document
             // gets the policy alert even on a locked document.
             if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.Commit))
             {
-                PxUser.Alert(PxUser.AlertMessage.InvalidUserPolicy);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -157,7 +157,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.Void))
             {
-                PxUser.Alert(PxUser.AlertMessage.InvalidUserPolicy);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -250,21 +250,21 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.CreateFromOrder))
             {
-                PxUser.Alert(PxUser.AlertMessage.InvalidUserPolicy);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!(Doc.IsEdit || Doc.AllowModify)) return;
 
             // -- Form Doc List
             fDocList = new frmDocList();
-            if (PxResource.Language == PxResource.Languages.TH)
+            if (PxResource.Language == PxResource.Languages.Thai)
             {
                 fDocList.Caption = "เลือกใบสั่งขาย";
                 fDocList.Description =
                     @"คุณสามารถสร้างรายการในใบสั่งขาย จากรายการที่ได้บันทึกไว้ในใบสั่งขาย " +
                     @"โดยเลือกเอกสารที่ต้องการ จากนั้นคลิกปุ่มตกลง";
             }
-            else if (PxResource.Language == PxResource.Languages.EN)
+            else if (PxResource.Language == PxResource.Languages.EnglishUS)
             {
                 fDocList.Caption = "Select a Quotation";
                 fDocList.Description =
@@ -286,11 +286,11 @@ namespace Elvotor.Garmenix.Document
                 // For a language other than TH or EN, msg stays empty and an empty message box is
                 // shown.
                 string msg = "";
-                if (PxResource.Language == PxResource.Languages.TH)
+                if (PxResource.Language == PxResource.Languages.Thai)
                 {
                     msg = "ไม่มีรายการใบสั่งขายคงค้างสำหรับลูกค้ารายนี้";
                 }
-                else if (PxResource.Language == PxResource.Languages.EN)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     msg = "No available Sale Order that are pending invoice for this Customer";
                 }
@@ -393,7 +393,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.ReceivePayment))
             {
-                PxUser.Alert(PxUser.AlertMessage.InvalidUserPolicy);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             // Unlike Apply and Void, payment requires AllowModify; edit mode alone is not enough.
@@ -503,7 +503,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.ExportExcelPDF))
             {
-                PxUser.Alert(PxUser.AlertMessage.InvalidUserPolicy);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
@@ -512,7 +512,7 @@ namespace Elvotor.Garmenix.Document
         {
             if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.ExportExcelPDF))
             {
-                PxUser.Alert(PxUser.AlertMessage.InvalidUserPolicy);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
