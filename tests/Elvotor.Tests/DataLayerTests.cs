@@ -165,21 +165,24 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void Table_variable_carries_the_rows_into_an_update_between_tables()
+        public void Table_variable_copies_rows_once_and_keeps_their_update_time()
         {
             PxDb db = NewDb();
             PxData data = new PxData(db);
-            Assert.Null(db.ExecQuery("INSERT T_LU(LUName, Qty) VALUES('A', 1) INSERT T_LU(LUName, Qty) VALUES('B', 2)"));
+            Assert.Null(db.ExecQuery("INSERT T_LU(LUName, Qty) VALUES('A', 1) INSERT T_LU(LUName, Qty) VALUES('B', 2.5) " +
+                                     "UPDATE T_LU SET UpdateDt = " + PxSQL.ToDateTime(new DateTime(2024, 1, 2, 3, 4, 5, 670)) + " WHERE LUName = 'B' " +
+                                     "CREATE TABLE T_CP (Id int NOT NULL PRIMARY KEY, LUName nvarchar(50) NOT NULL, Qty decimal(19,6) NULL, CreateDt datetime NULL, UpdateDt datetime NULL)"));
 
-            DataTable changed = data.GetDataTable("SELECT * FROM T_LU", "T_LU", true, true);
-            changed.Rows[1]["Qty"] = 20m;
-            string sql = db.Command.GetSQL_DECLARE_VariableTable(changed, "@Table", true, true) +
-                         " UPDATE T_LU SET " + db.Command.GetSQL_UPDATE_SET_BetweenTable("T_LU", "T") +
-                         " FROM T_LU L, @Table T WHERE" + db.Command.GetSQL_JoinWithPrimaryKey("T_LU", "L", "T");
+            // As the synchronizer sends rows from one database to the other.
+            DataTable rows = data.GetDataTable("SELECT * FROM T_LU", "T_LU", true, true);
+            string sql = db.Command.GetSQL_DECLARE_VariableTable(rows, "@Table", true, true) +
+                         " INSERT T_CP SELECT * FROM @Table T WHERE NOT EXISTS(SELECT 1 FROM T_CP MAS WHERE" + db.Command.GetSQL_JoinWithPrimaryKey("T_CP", "MAS", "T") + ")";
+            Assert.Null(db.ExecQuery(sql));
             Assert.Null(db.ExecQuery(sql));
 
-            Assert.Equal(20m, (decimal)db.GetScalar("SELECT Qty FROM T_LU WHERE LUName = 'B'"));
-            Assert.Equal(1m, (decimal)db.GetScalar("SELECT Qty FROM T_LU WHERE LUName = 'A'"));
+            Assert.Equal(2, (int)db.GetScalar("SELECT COUNT(*) FROM T_CP"));
+            Assert.Equal(2.5m, (decimal)db.GetScalar("SELECT Qty FROM T_CP WHERE LUName = 'B'"));
+            Assert.Equal(new DateTime(2024, 1, 2, 3, 4, 5, 670), ((DateTime)db.GetScalar("SELECT UpdateDt FROM T_CP WHERE LUName = 'B'")));
         }
 
         [Fact]
@@ -214,20 +217,16 @@ namespace Elvotor.Tests
         public void A_database_without_a_licence_row_runs_as_an_unexpired_trial_until_one_is_written()
         {
             PxDb db = NewDb();
-            Assert.Null(db.ExecQuery(
-                "CREATE TABLE SYS_LCC (BH_Id int NOT NULL PRIMARY KEY, Broadcast datetime NULL, Vericode nvarchar(200) NULL, KeylockID nvarchar(50) NULL, " +
-                "EditionID int NULL, License nvarchar(max) NULL, Message nvarchar(200) NULL, Connected bit NULL) " +
-                "CREATE TABLE MAS_BH (Id int NOT NULL PRIMARY KEY, TFullName nvarchar(200) NULL, CreateDt datetime NULL DEFAULT GETDATE()) " +
-                "INSERT MAS_BH(Id, TFullName) VALUES(100, 'Shop')"));
             try
             {
                 PxTrialVersion.SetData(db);
                 Assert.True(PxTrialVersion.IsTrialVersion);
                 Assert.False(PxTrialVersion.IsExpired);
 
-                Assert.Null(db.ExecQuery("UPDATE MAS_BH SET CreateDt = DATEADD(dd, -" + (PxTrialVersion.TrialPeriodDays + 1) + ", GETDATE())"));
+                Assert.Null(db.ExecQuery("UPDATE MAS_BH SET CreateDt = " + PxSQL.ToDateTime(DateTime.Now.AddDays(-(PxTrialVersion.TrialPeriodDays + 1))) + " WHERE Id = 100"));
                 Assert.True(PxTrialVersion.IsExpired);
 
+                // Only a test's own call writes a licence row (DESIGN section 4).
                 Assert.Null(db.ExecQuery("INSERT SYS_LCC(BH_Id, Broadcast, Connected) VALUES(100, GETDATE(), 'True')"));
                 PxTrialVersion.SetData(db);
                 Assert.False(PxTrialVersion.IsTrialVersion);
@@ -236,6 +235,34 @@ namespace Elvotor.Tests
             {
                 PxTrialVersion.SetData(null);
             }
+        }
+
+        private class ModuleRight : Elvotor.User.PxUser.BaseUserRight
+        {
+            public ModuleRight(int moduleId)
+            {
+                this.ModuleId = moduleId;
+            }
+        }
+
+        [Fact]
+        public void Users_are_seeded_and_a_users_right_is_its_own_row_else_what_all_its_groups_allow()
+        {
+            PxDb db = NewDb();
+            Elvotor.User.PxUser.SetData(new PxData(db));
+            Elvotor.User.PxUser.LoadData();
+
+            Assert.True(Elvotor.User.PxUser.VerifyUser("Admin", "elvotor"));
+            Assert.False(Elvotor.User.PxUser.VerifyUser("Admin", "admin"));
+
+            // Admin (4) belongs to Administrators (2); put it in Sales (8) too.
+            Assert.Null(db.ExecQuery("INSERT MAS_UG(Group_Id, US_Id) VALUES(8, 4) " +
+                                     "INSERT MAS_UR(Id, US_Id, RightValue) VALUES(9001, 2, 7) " +
+                                     "INSERT MAS_UR(Id, US_Id, RightValue) VALUES(9001, 8, 3)"));
+            Assert.Equal(7 & 3, new ModuleRight(9001).GetUserRightValue(4));
+
+            Assert.Null(db.ExecQuery("INSERT MAS_UR(Id, US_Id, RightValue) VALUES(9001, 4, 4)"));
+            Assert.Equal(4, new ModuleRight(9001).GetUserRightValue(4));
         }
     }
 }
