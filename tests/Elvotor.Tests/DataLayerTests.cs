@@ -264,5 +264,48 @@ namespace Elvotor.Tests
             Assert.Null(db.ExecQuery("INSERT MAS_UR(Id, US_Id, RightValue) VALUES(9001, 4, 4)"));
             Assert.Equal(4, new ModuleRight(9001).GetUserRightValue(4));
         }
+
+        [Fact]
+        public void The_config_row_tells_a_central_database_from_a_branch_and_the_customer_variant()
+        {
+            PxDb db = NewDb();
+            PxConfigDb.SetData(new PxData(db));
+            PxConfigDb.LoadData();
+            Assert.Equal(PxType.DbType.ConnectToServer, PxConfigDb.DbType);
+
+            Assert.Null(db.ExecQuery("UPDATE ConfigDb SET BH_Id = 101, CustomizeVersion = 'Nature'"));
+            PxConfigDb.LoadData();
+            Assert.Equal(PxType.DbType.LocalDb, PxConfigDb.DbType);
+            Assert.True(PxConfigDb.IsCustom_Dradato);
+            Assert.False(PxConfigDb.IsCustom_Ixrenex);
+        }
+
+        [Fact]
+        public void A_current_licence_row_sets_the_edition_and_the_licensed_features()
+        {
+            DataTable lcc = new PxData(NewDb()).GetDataTable(PxDataAlertor.GetSelectSQL_SYS_LCC(100));
+            DataRow row = lcc.NewRow();
+            row["BH_Id"] = 100;
+            row["Broadcast"] = DateTime.Now.AddMinutes(-2);
+            row["Connected"] = true;
+            row["EditionID"] = Elvotor.KinNumChar.Product.ElvotorStandard.ID;
+            row["License"] = "HasPromotion=True;NumberOfPOS=3;HasBOM=False";
+            try
+            {
+                PxLicenseInfo info = new PxLicenseInfo(row);
+
+                Assert.Equal(PxLicenseInfo.Editions.Standard, info.Edition);
+                Assert.True(PxLicenseInfo.ProductEdition.IsExpressStandard);
+                Assert.False(PxLicenseInfo.ProductEdition.IsEnterprise);
+                Assert.True(PxLicenseInfo.Features.HasPromotion);
+                Assert.False(PxLicenseInfo.Features.HasBOM);
+                Assert.Equal(3, PxLicenseInfo.Features.NumberOfPOS);
+            }
+            finally
+            {
+                PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.None);
+                PxLicenseInfo.Features.Set(string.Empty);
+            }
+        }
     }
 }
