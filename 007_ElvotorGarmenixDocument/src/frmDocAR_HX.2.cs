@@ -291,7 +291,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAR_HX.UserRights UR = new PxBaseDocAR_HX.UserRights();
             if (!UR.CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.CopyAndEdit))
             {
-                PxUser.Alert();
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -354,7 +354,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAR_HX.UserRights UR = new PxBaseDocAR_HX.UserRights();
             if (!UR.CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert();
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 
@@ -382,7 +382,7 @@ namespace Elvotor.Garmenix.Document
             PxBaseDocAR_HX.UserRights UR = new PxBaseDocAR_HX.UserRights();
             if (!UR.CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.Delete))
             {
-                PxUser.Alert();
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
 

@@ -233,7 +233,7 @@ namespace Elvotor.Base.Document
                     UserRights rights = new UserRights();
                     if (!rights.CurrentUserHasRight(UserRights.ActionValue.Add))
                     {
-                        PxUser.Alert();
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return null;
                     }
 
@@ -268,7 +268,7 @@ namespace Elvotor.Base.Document
                     UserRights rights = new UserRights();
                     if (!rights.CurrentUserHasRight(UserRights.ActionValue.Read))
                     {
-                        PxUser.Alert();
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
 
@@ -294,7 +294,7 @@ namespace Elvotor.Base.Document
                     UserRights rights = new UserRights();
                     if (!rights.CurrentUserHasRight(UserRights.ActionValue.Read))
                     {
-                        PxUser.Alert();
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
 
@@ -333,7 +333,7 @@ namespace Elvotor.Base.Document
                     UserRights rights = new UserRights();
                     if (!rights.CurrentUserHasRight(UserRights.ActionValue.Add))
                     {
-                        PxUser.Alert();
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return false;
                     }
 
