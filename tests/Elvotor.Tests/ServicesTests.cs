@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using Elvotor.App.WebUpdate;
+using Ionic.Zip;
+using WebUpdateServer;
+using Xunit;
+
+namespace Elvotor.Tests
+{
+    /// <summary>
+    /// The service's log is written to the working folder, which the tests change: no other test runs
+    /// beside them.
+    /// </summary>
+    [CollectionDefinition("Working folder", DisableParallelization = true)]
+    public class WorkingFolderCollection
+    {
+    }
+
+    /// <summary>
+    /// The jobs of 005 (licence service) and 006 (web update).
+    /// </summary>
+    [Collection("Working folder")]
+    public class ServicesTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "Elvotor.ServicesTests." + Guid.NewGuid().ToString("N"));
+        private readonly string savedDirectory = Environment.CurrentDirectory;
+
+        public ServicesTests()
+        {
+            Directory.CreateDirectory(folder);
+            Environment.CurrentDirectory = folder;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = savedDirectory;
+            Directory.Delete(folder, true);
+        }
+
+        private static Type LicenseServiceProgram
+        {
+            get { return typeof(Elvotor.App.LicenseService.PxDb).Assembly.GetType("Elvotor.App.LicenseService.Program", true); }
+        }
+
+        private static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(owner, args);
+        }
+
+        [Fact]
+        public void LicenceServiceWithNoKeylockLogsTheReasonAndBroadcastsNothing()
+        {
+            object service = Activator.CreateInstance(LicenseServiceProgram, true);
+            Call(service, "OnStart", new object[] { new string[0] });
+            Call(service, "OnStop");
+            ((System.Timers.Timer)LicenseServiceProgram.GetField("timer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(service)).Stop();
+
+            string log = File.ReadAllText(Path.Combine(folder, "Elvotor.License.Log.txt"));
+            Assert.Contains("*ERROR* No Keylock attatch to this machine!!!", log);
+            Assert.DoesNotContain("\t", log);
+            DataTable keylocks = (DataTable)LicenseServiceProgram.GetField("tableKL", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(service);
+            Assert.Equal(0, keylocks.Rows.Count);
+        }
+
+        [Fact]
+        public void LicenceServiceRefusesAKeylockWithoutDatabaseBeforeAnyBroadcast()
+        {
+            object service = Activator.CreateInstance(LicenseServiceProgram, true);
+            DataTable keylocks = new DataTable();
+            foreach (string column in new[] { "ID", "Drive", "DBConnectionString", "ProductEditionCode", "ProductUnlockCode", "License", "Message", "Company" })
+            {
+                keylocks.Columns.Add(column, typeof(string));
+            }
+            keylocks.Columns.Add("Connected", typeof(bool));
+            DataRow removed = keylocks.Rows.Add("K-1", "E:", "", "STD", "", "", "", "", false);
+
+            Assert.Equal("DB Connection has not been set.", Call(service, "BroadcastMessage", removed));
+            Assert.False(File.Exists(Path.Combine(folder, "Elvotor.License.Log.txt")));
+        }
+
+        [Fact]
+        public void WebUpdateReadsTheVersionRowFromTheUpdateServer()
+        {
+            string site = Path.Combine(folder, "site");
+            Directory.CreateDirectory(Path.Combine(site, "Main"));
+            File.WriteAllText(Path.Combine(site, "Main", "Version.txt"),
+                "Elvotor;1.2.0.0;2026-11-30 (08:15);packages/;Elvotor.Update.zip\r\nDevExpress;12.2.5.0;2026-11-01 (10:00);http://other.example/dx/;DevExpress.zip\r\n");
+
+            using (UpdateServer server = new UpdateServer(FreePort(), site))
+            {
+                server.Start();
+                List<string> info = update.getUpdateInfo(server.Url + "Main", "Version.txt", folder + "\\", 0);
+                Assert.Equal("2026-11-30 (08:15)", info[2]);
+                Assert.Equal(server.Url + "Main/packages/", info[3]);
+                Assert.Equal("Elvotor.Update.zip", info[4]);
+
+                Assert.Equal("12.2.5.0", update.getUpdateInfo(server.Url + "Main", "Version.txt", folder, 1)[1]);
+                Assert.Null(update.getUpdateInfo(server.Url + "Main", "Version.txt", folder, 2));
+                Assert.Null(update.getUpdateInfo(server.Url + "Missing", "Version.txt", folder, 0));
+            }
+        }
+
+        [Fact]
+        public void WebUpdateUnpacksThePackageOverTheApplicationFolder()
+        {
+            string application = Path.Combine(folder, "app");
+            Directory.CreateDirectory(application);
+            File.WriteAllText(Path.Combine(application, "Elvotor.dll"), "old");
+            string package = Path.Combine(folder, "Elvotor.Update.zip");
+            using (ZipFile zip = new ZipFile())
+            {
+                zip.AddEntry("Elvotor.dll", "new");
+                zip.AddEntry("Config/ReleaseNote.txt", "notes");
+                zip.Save(package);
+            }
+
+            update.unpackRestart(new[] { package }, application, "Elvotor.App.WebUpdate.NotRunning", "/bin/true", "/B updated");
+
+            Assert.Equal("new", File.ReadAllText(Path.Combine(application, "Elvotor.dll")));
+            Assert.Equal("notes", File.ReadAllText(Path.Combine(application, "Config", "ReleaseNote.txt")));
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+}
