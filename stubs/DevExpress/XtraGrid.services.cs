@@ -1,0 +1,174 @@
+// Stand-in for DevExpress XtraGrid (see DevExpress.csproj): what the DB synchronize program (004)
+// uses: the cell custom-draw event (the handler's font and colours are applied to the cell as the
+// stand-in grid formats it), the view's MouseUp (a right press focuses the row under it first, as
+// the grid does), and the customization and menu options (plain settings).
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
+    public partial class RowCellCustomDrawEventArgs : EventArgs
+    {
+        private readonly AppearanceObject appearance = new AppearanceObject();
+
+        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object cellValue, Font font)
+        {
+            this.RowHandle = rowHandle;
+            this.Column = column;
+            this.CellValue = cellValue;
+            this.appearance.Font = font;
+        }
+
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object CellValue { get; private set; }
+
+        public AppearanceObject Appearance
+        {
+            get { return this.appearance; }
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    public partial class GridControl
+    {
+        private bool customDrawCellHooked;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            GridView view = mainView as GridView;
+            if (view != null && e.Button == MouseButtons.Right)
+            {
+                HitTestInfo hit = this.HitTest(e.X, e.Y);
+                if (hit.RowIndex >= 0)
+                    view.FocusedRowHandle = hit.RowIndex;
+            }
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            GridView view = mainView as GridView;
+            if (view != null)
+                view.RaiseMouseUp(e);
+        }
+
+        /// <summary>
+        /// Each cell the grid formats goes through the main view's CustomDrawCell handlers.
+        /// </summary>
+        internal void HookCustomDrawCell()
+        {
+            if (customDrawCellHooked)
+                return;
+            customDrawCellHooked = true;
+            this.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
+            {
+                GridView view = mainView as GridView;
+                if (view == null || e.RowIndex < 0 || e.ColumnIndex < 0)
+                    return;
+                Font font = e.CellStyle.Font ?? this.Font;
+                RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(e.RowIndex, this.Columns[e.ColumnIndex].Tag as GridColumn, e.Value, font);
+                view.RaiseCustomDrawCell(args);
+                if (args.Appearance.Font != font)
+                    e.CellStyle.Font = args.Appearance.Font;
+                if (!args.Appearance.ForeColor.IsEmpty)
+                    e.CellStyle.ForeColor = args.Appearance.ForeColor;
+                if (!args.Appearance.BackColor.IsEmpty)
+                    e.CellStyle.BackColor = args.Appearance.BackColor;
+            };
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridView
+    {
+        private RowCellCustomDrawEventHandler customDrawCell;
+        private readonly GridOptionsCustomization optionsCustomization = new GridOptionsCustomization();
+        private readonly GridOptionsMenu optionsMenu = new GridOptionsMenu();
+
+        public event MouseEventHandler MouseUp;
+
+        public GridOptionsCustomization OptionsCustomization
+        {
+            get { return optionsCustomization; }
+        }
+
+        public GridOptionsMenu OptionsMenu
+        {
+            get { return optionsMenu; }
+        }
+
+        internal void RaiseMouseUp(MouseEventArgs e)
+        {
+            if (MouseUp != null)
+                MouseUp(this, e);
+        }
+
+        /// <summary>
+        /// Raised for each cell when the grid formats it for painting.
+        /// </summary>
+        public event RowCellCustomDrawEventHandler CustomDrawCell
+        {
+            add
+            {
+                customDrawCell += value;
+                if (GridControl != null)
+                    GridControl.HookCustomDrawCell();
+                if (GridControl != null)
+                    GridControl.Invalidate();
+            }
+            remove { customDrawCell -= value; }
+        }
+
+        internal void RaiseCustomDrawCell(RowCellCustomDrawEventArgs e)
+        {
+            if (customDrawCell != null)
+                customDrawCell(this, e);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridOptionsCustomization
+    {
+        public GridOptionsCustomization()
+        {
+            AllowColumnMoving = true;
+            AllowFilter = true;
+            AllowGroup = true;
+            AllowQuickHideColumns = true;
+            AllowSort = true;
+        }
+
+        public bool AllowColumnMoving { get; set; }
+        public bool AllowFilter { get; set; }
+        public bool AllowGroup { get; set; }
+        public bool AllowQuickHideColumns { get; set; }
+        public bool AllowSort { get; set; }
+    }
+
+    public partial class GridOptionsMenu
+    {
+        public GridOptionsMenu()
+        {
+            EnableColumnMenu = true;
+            EnableFooterMenu = true;
+        }
+
+        public bool EnableColumnMenu { get; set; }
+        public bool EnableFooterMenu { get; set; }
+    }
+}
