@@ -244,11 +244,11 @@ namespace Elvotor.App.LicenseService
             {
                 string path = System.IO.Path.Combine(AppProfilePath, @"Elvotor.Client.Profile.xml");
                 Xml profile = new Xml(path);
-                bh_id = profile.GetValue("LogOn", "LogOnBH_Id", -1);
+                bh_id = profile.GetValue("LogOn", "LastLogOnBH_Id", -1);
                 if (bh_id == -1)
                 {
                     bh_id = 100; // CentralDB !!
-                    profile.SetValue("LogOn", "LogOnBH_Id", bh_id);
+                    profile.SetValue("LogOn", "LastLogOnBH_Id", bh_id);
                 }
                 return bh_id;
             }
