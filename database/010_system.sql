@@ -301,7 +301,7 @@ END
 GO
 
 -- Next numeric code of a master table: the highest all-digit code (up to 9 digits) plus one,
--- keeping its width (at least 5 digits), e.g. 00041 -> 00042; 00001 when there is none.
+-- keeping its width, e.g. 00041 -> 00042, 001 -> 002; 00001 when there is none.
 -- Called as EXEC sp_GetNewCode 'MAS_MP','MPCode', @code OUTPUT.
 CREATE PROCEDURE sp_GetNewCode
     @TableName  varchar(50),
@@ -339,7 +339,7 @@ BEGIN
     SELECT @Width = MAX(LEN(Code)) FROM @Codes
 
     IF @Max IS NULL SET @Max = 0
-    IF @Width IS NULL OR @Width < 5 SET @Width = 5
+    IF @Width IS NULL SET @Width = 5
 
     SET @Code = CAST(@Max + 1 AS varchar(20))
     IF LEN(@Code) < @Width
