@@ -654,7 +654,7 @@ CREATE TABLE MAS_CD (
     ExpiredMethod   int             NULL DEFAULT 0,
     Applicant_SDate datetime        NULL,
     Applicant_EDate datetime        NULL,
-    DiscountValue   varchar(50)     NULL,
+    DiscountValue   decimal(9,2)    NULL,
     EarnPoint       bit             NULL DEFAULT 1,
     Description     nvarchar(500)   NULL,
     Active          bit             NULL DEFAULT 1,
