@@ -309,6 +309,18 @@ namespace Elvotor.Stubs.SqlServer
             try { return this.Meta(table); } catch (SqliteException) { return null; }
         }
 
+        /// <summary>
+        /// The FROM table an UPDATE/DELETE target names: by alias, else the one instance of that
+        /// table (UPDATE T ... FROM T L binds T to L); (null, null) when FROM does not hold it.
+        /// </summary>
+        private static (string alias, string table) FindTarget(List<(string alias, string table)> tables, string targetName)
+        {
+            var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase));
+            if (match.table != null) return match;
+            var same = tables.Where(t => t.table.Equals(targetName, StringComparison.OrdinalIgnoreCase)).ToList();
+            return same.Count == 1 ? same[0] : (null, null);
+        }
+
         private static void CollectTables(TableReference tref, List<(string, string)> tables)
         {
             switch (tref)
@@ -416,14 +428,16 @@ namespace Elvotor.Stubs.SqlServer
             string table;
             TableMeta meta;
             string rowidOf = null;
+            bool targetInFrom = true;
             if (spec.FromClause != null && targetName != null)
             {
                 // The target may be an alias of a table in FROM.
                 var tables = new List<(string alias, string table)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase));
+                var match = FindTarget(tables, targetName);
                 table = match.table ?? targetName;
                 rowidOf = match.alias ?? targetName;
+                targetInFrom = match.table != null;
                 meta = this.MetaSafe(table);
             }
             else table = this.TargetTable(spec.Target, f, out meta);
@@ -457,6 +471,8 @@ namespace Elvotor.Stubs.SqlServer
             else
             {
                 string from = tr.Emit(spec.FromClause);
+                // UPDATE T ... FROM X WHERE T.k = X.k: the target joins the FROM tables.
+                if (!targetInFrom) from += ", " + Translator.Quote(table);
                 string inner = "SELECT " + Translator.Quote(rowidOf) + ".rowid AS __rid" + string.Concat(sets.Select((s, i) => ", " + s.expr + " AS __v" + i)) + " " + from + where;
                 count = this.WithTriggers(table, TriggerActionType.Update, () => this.Exec(cte + "UPDATE " + Translator.Quote(table) + " AS __t SET " + string.Join(", ", sets.Select((s, i) => Translator.Quote(s.col) + " = __s.__v" + i))
                     + " FROM (" + inner + ") AS __s WHERE __t.rowid = __s.__rid", tr.Parameters));
@@ -477,7 +493,7 @@ namespace Elvotor.Stubs.SqlServer
             {
                 var tables = new List<(string alias, string table)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase));
+                var match = FindTarget(tables, targetName);
                 string table = match.table ?? targetName;
                 string alias = match.alias ?? targetName;
                 string sql = cte + "DELETE FROM " + Translator.Quote(table) + " WHERE rowid IN (SELECT " + Translator.Quote(alias) + ".rowid " + tr.Emit(spec.FromClause) + where + ")";

@@ -165,7 +165,7 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void Table_variable_copies_rows_once_and_keeps_their_update_time()
+        public void Table_variable_copies_rows_once_with_their_update_time_and_carries_later_changes()
         {
             PxDb db = NewDb();
             PxData data = new PxData(db);
@@ -183,6 +183,15 @@ namespace Elvotor.Tests
             Assert.Equal(2, (int)db.GetScalar("SELECT COUNT(*) FROM T_CP"));
             Assert.Equal(2.5m, (decimal)db.GetScalar("SELECT Qty FROM T_CP WHERE LUName = 'B'"));
             Assert.Equal(new DateTime(2024, 1, 2, 3, 4, 5, 670), ((DateTime)db.GetScalar("SELECT UpdateDt FROM T_CP WHERE LUName = 'B'")));
+
+            // A later change is carried over by the newer UpdateDt.
+            Assert.Null(db.ExecQuery("UPDATE T_LU SET Qty = 9, UpdateDt = GETDATE() WHERE LUName = 'B'"));
+            rows = data.GetDataTable("SELECT * FROM T_LU", "T_LU", true, true);
+            Assert.Null(db.ExecQuery(db.Command.GetSQL_DECLARE_VariableTable(rows, "@Table", true, true) +
+                " UPDATE T_CP SET " + db.Command.GetSQL_UPDATE_SET_BetweenTable("T_CP", "T") + " FROM T_CP MAS, @Table T " +
+                " WHERE" + db.Command.GetSQL_JoinWithPrimaryKey("T_CP", "MAS", "T") + " AND T.UpdateDt > MAS.UpdateDt "));
+            Assert.Equal(9m, (decimal)db.GetScalar("SELECT Qty FROM T_CP WHERE LUName = 'B'"));
+            Assert.Equal(1m, (decimal)db.GetScalar("SELECT Qty FROM T_CP WHERE LUName = 'A'"));
         }
 
         [Fact]
