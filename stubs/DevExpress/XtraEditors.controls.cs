@@ -1001,6 +1001,8 @@ namespace DevExpress.XtraEditors.Repository
         public event CancelEventHandler Validating;
         public event KeyEventHandler KeyDown;
 
+        public DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
+
         public virtual string EditorTypeName
         {
             get { return GetType().Name.StartsWith("RepositoryItem") ? GetType().Name.Substring("RepositoryItem".Length) : GetType().Name; }
