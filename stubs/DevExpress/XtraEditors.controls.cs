@@ -217,6 +217,15 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
+    public enum PopupBorderStyles
+    {
+        Default,
+        Simple,
+        Flat,
+        Style3D,
+        NoBorder
+    }
+
     public enum InplaceType
     {
         Standalone,
@@ -1135,6 +1144,27 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
+        private readonly RepositoryItemTimeEdit calendarTimeProperties = new RepositoryItemTimeEdit();
+        private readonly RepositoryItemTimeEdit vistaTimeProperties = new RepositoryItemTimeEdit();
+
+        /// <summary>
+        /// Settings of the time editor in the date popup (kept; the popup shows no time editor).
+        /// </summary>
+        public RepositoryItemTimeEdit CalendarTimeProperties
+        {
+            get { return calendarTimeProperties; }
+        }
+
+        public RepositoryItemTimeEdit VistaTimeProperties
+        {
+            get { return vistaTimeProperties; }
+        }
+    }
+
+    public partial class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    {
+        public PopupBorderStyles PopupBorderStyle { get; set; }
+        public DevExpress.Utils.KeyShortcut CloseUpKey { get; set; }
     }
 
     /// <summary>
