@@ -128,7 +128,14 @@ namespace Elvotor.Tests
             Assert.Equal(lookUp.Properties.NewItemText, addNew.Text);
             RaiseEvent(addNew, "OnClick", EventArgs.Empty);
             Assert.Equal(1, added);
-            lookUp.ClosePopup();
+
+            // Enter on a row of the popup grid takes that row's value.
+            DevExpress.XtraGrid.GridControl grid = ((DevExpress.XtraEditors.Popup.PopupGridLookUpEditForm)popup).Grid;
+            grid.CurrentCell = grid.Rows[2].Cells[0];
+            RaiseEvent(grid, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            Assert.Equal(3, lookUp.EditValue);
+            Assert.Equal("Cherry", lookUp.Text);
+            Assert.False(lookUp.IsPopupOpen);
 
             RaiseEvent(lookUp, "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Assert.Equal(DBNull.Value, lookUp.EditValue);
