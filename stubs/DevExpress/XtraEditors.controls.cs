@@ -486,6 +486,23 @@ namespace DevExpress.XtraEditors
     {
         private Form popupForm;
 
+        /// <summary>
+        /// The drop-down button the item makes and the one a designer adds again show once.
+        /// </summary>
+        protected override bool IsDrawnByInner(EditorButton button)
+        {
+            if (button.Kind != ButtonPredefines.Combo && button.Kind != ButtonPredefines.DropDown)
+                return false;
+            foreach (EditorButton earlier in Properties.Buttons)
+            {
+                if (earlier == button)
+                    return false;
+                if (earlier.Kind == button.Kind)
+                    return true;
+            }
+            return false;
+        }
+
         public event DevExpress.XtraEditors.Controls.CloseUpEventHandler CloseUp;
 
         public Control PopupWindow
