@@ -157,6 +157,25 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void MonthYearPresetSelectsWholeMonths()
+        {
+            RepositoryItemPxMonthYearRangeEdit properties = new RepositoryItemPxMonthYearRangeEdit();
+            LabelControl quarter2 = properties.PopupControl.Controls.OfType<LabelControl>()
+                .First(l => ((int)PxMonthYear.OptionData.Quater2).Equals(l.Tag));
+            RaiseEvent(quarter2, "OnClick", EventArgs.Empty);
+
+            Assert.Equal(new DateTime(DateTime.Today.Year, 4, 1), properties.StartDate);
+            Assert.Equal(new DateTime(DateTime.Today.Year, 6, 30), properties.EndDate);
+
+            LabelControl lastMonth = properties.PopupControl.Controls.OfType<LabelControl>()
+                .First(l => ((int)PxMonthYear.OptionData.LastMonth).Equals(l.Tag));
+            RaiseEvent(lastMonth, "OnClick", EventArgs.Empty);
+            DateTime previous = DateTime.Today.AddMonths(-1);
+            Assert.Equal(new DateTime(previous.Year, previous.Month, 1), properties.StartDate);
+            Assert.Equal(properties.StartDate.AddMonths(1).AddDays(-1), properties.EndDate);
+        }
+
+        [Fact]
         public void DiscountEditNormalisesTheDiscountAndItsValueAppliesTermsInTurn()
         {
             PxDiscountEdit edit = new PxDiscountEdit();
@@ -231,6 +250,36 @@ namespace Elvotor.Tests
             text.EditValue = "abc";
             text.EditValue = "";
             Assert.Equal(1, cleared);
+        }
+
+        [Fact]
+        public void MenuBarBuildsTheFileMenuWhoseCloseClosesTheForm()
+        {
+            BarManager manager = new BarManager();
+            BarDockControl top = new BarDockControl();
+            top.Dock = DockStyle.Top;
+            top.Manager = manager;
+            form.Controls.Add(top);
+            manager.DockControls.Add(top);
+            manager.Form = form;
+            Bar mainMenu = new Bar();
+            Bar tools = new Bar();
+            manager.Bars.AddRange(new Bar[] { mainMenu, tools });
+            manager.MainMenu = mainMenu;
+
+            PxForm.MenuBar menu = new PxForm.MenuBar(manager, mainMenu, tools);
+            menu.CreateMenuFileEditViewAction();
+            BarButtonItem close = menu.CreateButtonClose();
+            menu.MenuFile.AddItem(close);
+            mainMenu.LinksPersistInfo.AddRange(new LinkPersistInfo[] { new LinkPersistInfo(menu.MenuFile), new LinkPersistInfo(menu.MenuEdit) });
+            form.Show();
+
+            Assert.IsType<MenuStrip>(mainMenu.Strip);
+            Assert.Equal("File", mainMenu.Strip.Items[0].Text);
+            Assert.Equal("%File", menu.MenuFile.Tag);
+
+            close.PerformClick();
+            Assert.True(form.IsDisposed || !form.Visible);
         }
 
         /// <summary>
