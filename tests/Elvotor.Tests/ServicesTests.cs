@@ -135,3 +135,49 @@ namespace Elvotor.Tests
         }
     }
 }
+
+namespace Elvotor.Tests
+{
+    /// <summary>
+    /// The licence service's keylock check against a shop database: it writes no licence row for a
+    /// keylock that is not activated or whose unlock code is not the vendor's.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ServicesDbTests
+    {
+        private readonly SqlServerFixture server;
+
+        public ServicesDbTests(SqlServerFixture server)
+        {
+            this.server = server;
+        }
+
+        [Fact]
+        public void LicenceServiceWritesNoLicenceRowWithoutAValidUnlockCode()
+        {
+            string connectionString = this.server.NewDatabase();
+            Type type = typeof(Elvotor.App.LicenseService.PxDb).Assembly.GetType("Elvotor.App.LicenseService.Program", true);
+            object service = Activator.CreateInstance(type, true);
+            type.GetField("keylock", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(service, new Elvotor.KinNumChar.Keylock("test-key"));
+            MethodInfo check = type.GetMethod("BroadcastMessage", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(DataRow) }, null);
+
+            DataTable keylocks = new DataTable();
+            foreach (string column in new[] { "ID", "Drive", "DBConnectionString", "ProductEditionCode", "ProductUnlockCode", "License", "Message", "Company" })
+            {
+                keylocks.Columns.Add(column, typeof(string));
+            }
+            keylocks.Columns.Add("Connected", typeof(bool));
+            DataRow row = keylocks.Rows.Add("K-1", "E:", connectionString, "", "", "", "", "", false);
+
+            Assert.Equal("Keylock is not activate.", check.Invoke(service, new object[] { row }));
+            Assert.NotEqual("", row["Company"]);
+
+            row["ProductEditionCode"] = Elvotor.KinNumChar.Product.ElvotorStandard.Code;
+            row["ProductUnlockCode"] = Convert.ToBase64String(new byte[256]);
+            Assert.Equal("Invalid Unlock code of Product Edition.", check.Invoke(service, new object[] { row }));
+
+            Elvotor.App.LicenseService.PxDb db = new Elvotor.App.LicenseService.PxDb(connectionString);
+            Assert.Equal(0, Convert.ToInt32(db.GetScalar("SELECT COUNT(*) FROM SYS_LCC")));
+        }
+    }
+}
