@@ -380,6 +380,8 @@ namespace Elvotor.Stubs.SqlServer
                 var p = fc.Parameters[i];
                 if (i == 0 && (DateParts.Contains(upper)) && p is ColumnReferenceExpression dp)
                     args.Add("'" + dp.MultiPartIdentifier.Identifiers.Last().Value + "'");
+                else if (i == 0 && DateParts.Contains(upper) && p is IdentifierLiteral il)
+                    args.Add("'" + il.Value + "'");  // the parser gives DATEADD(dd, ...)'s datepart as an identifier literal
                 else
                     args.Add(this.Emit(p));
             }
