@@ -217,6 +217,15 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
+    public enum PopupBorderStyles
+    {
+        Default,
+        Simple,
+        Flat,
+        Style3D,
+        NoBorder
+    }
+
     public enum InplaceType
     {
         Standalone,
@@ -466,16 +475,9 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// The settings of the editor showing this container (null while none does).
+        /// The settings of the editor this container is the popup of (null while it is none's).
         /// </summary>
-        public RepositoryItemPopupContainerEdit PopupContainerProperties
-        {
-            get
-            {
-                PopupContainerEdit edit = OwnerEdit;
-                return edit == null ? null : edit.Properties;
-            }
-        }
+        public RepositoryItemPopupContainerEdit PopupContainerProperties { get; internal set; }
 
         public PopupContainerEdit OwnerEdit { get; internal set; }
     }
@@ -535,7 +537,7 @@ namespace DevExpress.XtraEditors
         /// Closes the popup; with accept the editor takes the popup's value (CloseUp handlers may
         /// change or refuse it).
         /// </summary>
-        public void ClosePopupCore(bool accept)
+        internal void ClosePopupCore(bool accept)
         {
             if (!IsPopupOpen)
                 return;
@@ -852,14 +854,6 @@ namespace DevExpress.XtraEditors
                 return base.FormatValue(value);
             return Convert.ToString(Properties.GetRowValue(row, Properties.DisplayMember));
         }
-
-        /// <summary>
-        /// The data row (DataRowView for a table) of the editor's value, or null.
-        /// </summary>
-        public object GetSelectedDataRow()
-        {
-            return Properties.GetRowByKeyValue(EditValue);
-        }
     }
 
     /// <summary>
@@ -958,11 +952,6 @@ namespace DevExpress.XtraEditors
             }
             return string.Join(Properties.SeparatorChar + " ", values.ToArray());
         }
-
-        public void RefreshEditValue()
-        {
-            EditValue = GetPopupValue();
-        }
     }
 
     /// <summary>
@@ -981,6 +970,9 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>
+    /// A progress bar whose EditValue is the position between Properties.Minimum and Maximum.
+    /// </summary>
     public partial class ProgressBarControl : BaseEdit
     {
         public new RepositoryItemProgressBar Properties
@@ -995,10 +987,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateInnerControl()
         {
-            ProgressBar bar = new ProgressBar();
-            bar.Minimum = Properties.Minimum;
-            bar.Maximum = Properties.Maximum;
-            return bar;
+            return new ProgressBar();
         }
 
         protected override void ShowEditValue(object value)
@@ -1006,24 +995,10 @@ namespace DevExpress.XtraEditors
             ProgressBar bar = InnerControl as ProgressBar;
             if (bar == null)
                 return;
+            bar.Minimum = Properties.Minimum;
+            bar.Maximum = Math.Max(Properties.Minimum, Properties.Maximum);
             int position = value == null || value == DBNull.Value ? bar.Minimum : Convert.ToInt32(value);
             bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, position));
-        }
-
-        public int Position
-        {
-            get { return EditValue == null || EditValue == DBNull.Value ? Properties.Minimum : Convert.ToInt32(EditValue); }
-            set { EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, value)); }
-        }
-
-        public void Increment(int value)
-        {
-            Position = Position + value;
-        }
-
-        public void PerformStep()
-        {
-            Position = Position + Properties.Step;
         }
     }
 }
@@ -1034,6 +1009,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public event CancelEventHandler Validating;
         public event KeyEventHandler KeyDown;
+
+        public DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
 
         public virtual string EditorTypeName
         {
@@ -1144,7 +1121,12 @@ namespace DevExpress.XtraEditors.Repository
         public PopupContainerControl PopupControl
         {
             get { return this.popupControl; }
-            set { this.popupControl = value; }
+            set
+            {
+                this.popupControl = value;
+                if (value != null)
+                    value.PopupContainerProperties = this;
+            }
         }
 
         internal void RaiseQueryResultValue(object sender, DevExpress.XtraEditors.Controls.QueryResultValueEventArgs e)
@@ -1162,8 +1144,27 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
-        public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
+        private readonly RepositoryItemTimeEdit calendarTimeProperties = new RepositoryItemTimeEdit();
+        private readonly RepositoryItemTimeEdit vistaTimeProperties = new RepositoryItemTimeEdit();
+
+        /// <summary>
+        /// Settings of the time editor in the date popup (kept; the popup shows no time editor).
+        /// </summary>
+        public RepositoryItemTimeEdit CalendarTimeProperties
+        {
+            get { return calendarTimeProperties; }
+        }
+
+        public RepositoryItemTimeEdit VistaTimeProperties
+        {
+            get { return vistaTimeProperties; }
+        }
+    }
+
+    public partial class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    {
+        public PopupBorderStyles PopupBorderStyle { get; set; }
+        public DevExpress.Utils.KeyShortcut CloseUpKey { get; set; }
     }
 
     /// <summary>
@@ -1267,12 +1268,6 @@ namespace DevExpress.XtraEditors.Repository
             }
             return null;
         }
-
-        public string GetDisplayText(object editValue)
-        {
-            object row = GetRowByKeyValue(editValue);
-            return row == null ? NullText : Convert.ToString(GetRowValue(row, DisplayMember));
-        }
     }
 
     public partial class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
@@ -1296,9 +1291,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
-        public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
     }
 }
 
