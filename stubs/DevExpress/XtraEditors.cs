@@ -58,7 +58,7 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// Applies an appearance's font and colours to a WinForms control when they are set.
     /// </summary>
-    internal static class AppearanceLink
+    internal static partial class AppearanceLink
     {
         public static AppearanceObject Create(Control control)
         {
@@ -304,7 +304,7 @@ namespace DevExpress.XtraEditors
             {
                 if (properties == null)
                 {
-                    properties = CreateRepositoryItem();
+                    properties = CreateRegisteredRepositoryItem() ?? CreateRepositoryItem();
                     properties.SetOwnerEdit(this);
                 }
                 return properties;

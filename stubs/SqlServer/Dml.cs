@@ -312,6 +312,18 @@ namespace Elvotor.Stubs.SqlServer
             try { return this.Meta(table); } catch (SqliteException) { return null; }
         }
 
+        /// <summary>
+        /// The FROM table an UPDATE/DELETE target names: by alias, else the one instance of that
+        /// table (UPDATE T ... FROM T L binds T to L); (null, null) when FROM does not hold it.
+        /// </summary>
+        private static (string alias, string table) FindTarget(List<(string alias, string table)> tables, string targetName)
+        {
+            var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase));
+            if (match.table != null) return match;
+            var same = tables.Where(t => t.table.Equals(targetName, StringComparison.OrdinalIgnoreCase)).ToList();
+            return same.Count == 1 ? same[0] : (null, null);
+        }
+
         private static void CollectTables(TableReference tref, List<(string, string)> tables)
         {
             switch (tref)
@@ -429,8 +441,7 @@ namespace Elvotor.Stubs.SqlServer
                 string key = targetName ?? (spec.Target as VariableTableReference)?.Variable.Name;
                 var tables = new List<(string alias, string table)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = tables.FirstOrDefault(t => t.alias.Equals(key, StringComparison.OrdinalIgnoreCase));
-                if (match.alias == null) match = tables.FirstOrDefault(t => t.table.Equals(key, StringComparison.OrdinalIgnoreCase));
+                var match = FindTarget(tables, key);
                 if (match.alias != null)
                 {
                     rowidOf = match.alias;
@@ -496,8 +507,7 @@ namespace Elvotor.Stubs.SqlServer
                 string key = targetName ?? (spec.Target as VariableTableReference)?.Variable.Name;
                 var tables = new List<(string alias, string table)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = tables.FirstOrDefault(t => t.alias.Equals(key, StringComparison.OrdinalIgnoreCase));
-                if (match.alias == null) match = tables.FirstOrDefault(t => t.table.Equals(key, StringComparison.OrdinalIgnoreCase));
+                var match = FindTarget(tables, key);
                 string table = match.table ?? this.TargetTable(spec.Target, f, out TableMeta _);
                 if (table.StartsWith("@")) table = f.Get(table)?.TableName;
                 string alias = match.alias ?? table;
