@@ -479,30 +479,32 @@ namespace Elvotor.Stubs.SqlServer
             {
                 case "databases":
                     {
-                        var parts = this.DatabaseNames().Select((n, i) => "SELECT '" + n.Replace("'", "''") + "' AS name, " + (i + 1) + " AS database_id, " + (i + 1) + " AS dbid, '2020-01-01 00:00:00.000' AS create_date, '2020-01-01 00:00:00.000' AS crdate, 0 AS is_broker_enabled, 0 AS state, 'ONLINE' AS state_desc, 150 AS compatibility_level, '" + this.FileOf(n).Replace("'", "''") + "' AS filename");
-                        return "(" + string.Join(" UNION ALL ", parts) + ")";
+                        var parts = this.DatabaseNames().Select((n, i) => "SELECT '" + n.Replace("'", "''") + "', " + (i + 1) + ", " + (i + 1) + ", '2020-01-01 00:00:00.000', '2020-01-01 00:00:00.000', 0, 0, 'ONLINE', 150, '" + this.FileOf(n).Replace("'", "''") + "'");
+                        return this.SystemTable("sys.databases", "name nvarchar(128), database_id int, dbid smallint, create_date datetime, crdate datetime, is_broker_enabled bit, state tinyint, state_desc nvarchar(60), compatibility_level tinyint, filename nvarchar(260)", string.Join(" UNION ALL ", parts));
                     }
                 case "master_files":
                     {
-                        var parts = this.DatabaseNames().Select((n, i) => "SELECT " + (i + 1) + " AS database_id, 1 AS file_id, 0 AS type, 'ROWS' AS type_desc, '" + n.Replace("'", "''") + "' AS name, '" + Path.GetFullPath(this.FileOf(n)).Replace("'", "''") + "' AS physical_name, 0 AS state, 'ONLINE' AS state_desc UNION ALL SELECT "
+                        var parts = this.DatabaseNames().Select((n, i) => "SELECT " + (i + 1) + ", 1, 0, 'ROWS', '" + n.Replace("'", "''") + "', '" + Path.GetFullPath(this.FileOf(n)).Replace("'", "''") + "', 0, 'ONLINE' UNION ALL SELECT "
                             + (i + 1) + ", 2, 1, 'LOG', '" + n.Replace("'", "''") + "_log', '" + Path.GetFullPath(this.FileOf(n)).Replace("'", "''") + "-wal', 0, 'ONLINE'");
-                        return "(" + string.Join(" UNION ALL ", parts) + ")";
+                        return this.SystemTable("sys.master_files", "database_id int, file_id int, type tinyint, type_desc nvarchar(60), name nvarchar(128), physical_name nvarchar(260), state tinyint, state_desc nvarchar(60)", string.Join(" UNION ALL ", parts));
                     }
                 case "database_files":
-                    return "(SELECT 1 AS file_id, 0 AS type, '" + this.Database.Replace("'", "''") + "' AS name, '" + Path.GetFullPath(this.FileOf(this.Database)).Replace("'", "''") + "' AS physical_name UNION ALL SELECT 2, 1, '"
-                        + this.Database.Replace("'", "''") + "_log', '" + Path.GetFullPath(this.FileOf(this.Database)).Replace("'", "''") + "-wal')";
+                    return this.SystemTable("sys.database_files", "file_id int, type tinyint, name nvarchar(128), physical_name nvarchar(260)",
+                        "SELECT 1, 0, '" + this.Database.Replace("'", "''") + "', '" + Path.GetFullPath(this.FileOf(this.Database)).Replace("'", "''") + "' UNION ALL SELECT 2, 1, '"
+                        + this.Database.Replace("'", "''") + "_log', '" + Path.GetFullPath(this.FileOf(this.Database)).Replace("'", "''") + "-wal'");
                 case "objects":
                 case "tables":
                 case "views":
                 case "procedures":
+                case "sysobjects":
                     {
                         string filter = name.ToLowerInvariant() == "tables" ? " WHERE type = 'U'" : name.ToLowerInvariant() == "views" ? " WHERE type = 'V'" : name.ToLowerInvariant() == "procedures" ? " WHERE type = 'P'" : "";
-                        return "(SELECT * FROM (SELECT name, t_object_id(name) AS object_id, t_object_id(name) AS id, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS type, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS xtype, 1 AS schema_id FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT LIKE 'sqlite%' "
-                            + "UNION ALL SELECT name, t_object_id(name), t_object_id(name), type, type, 1 FROM __objects WHERE type <> 'V')" + filter + ")";
+                        return this.SystemTable("sys." + name.ToLowerInvariant(), "name nvarchar(128), object_id int, id int, type char(2), xtype char(2), schema_id int", "SELECT * FROM (SELECT name, t_object_id(name), t_object_id(name), CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS type, CASE type WHEN 'table' THEN 'U' ELSE 'V' END, 1 FROM main.sqlite_master WHERE type IN ('table','view') AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT LIKE 'sqlite%' "
+                            + "UNION ALL SELECT name, t_object_id(name), t_object_id(name), type, type, 1 FROM main.__objects WHERE type <> 'V')" + filter);
                     }
                 case "columns":
                 case "syscolumns":
-                    return "(SELECT t_object_id(tbl) AS object_id, t_object_id(tbl) AS id, col AS name, ord AS column_id, isidentity AS is_identity, nullable AS is_nullable, type AS type_name FROM __columns)";
+                    return this.SystemTable("sys." + name.ToLowerInvariant(), "object_id int, id int, name nvarchar(128), column_id int, is_identity bit, is_nullable bit, type_name nvarchar(128)", "SELECT t_object_id(tbl), t_object_id(tbl), col, ord, isidentity, nullable, type FROM main.__columns");
                 case "information_schema.tables":
                     return "(SELECT '" + this.Database.Replace("'", "''") + "' AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'table' THEN 'BASE TABLE' ELSE 'VIEW' END AS TABLE_TYPE FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT LIKE 'sqlite%')";
                 case "information_schema.columns":
@@ -511,6 +513,22 @@ namespace Elvotor.Stubs.SqlServer
                     return "(SELECT name AS ROUTINE_NAME, CASE type WHEN 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END AS ROUTINE_TYPE, definition AS ROUTINE_DEFINITION FROM __objects WHERE type IN ('P','FN','TF','IF'))";
             }
             throw new SqlError(208, 16, "Invalid object name 'sys." + name + "'.");
+        }
+
+        /// <summary>A system view as a temp table filled now, so that its columns carry their types.</summary>
+        private string SystemTable(string table, string columns, string select)
+        {
+            var tm = new TableMeta { Name = table };
+            foreach (var c in columns.Split(','))
+            {
+                var parts = c.Trim().Split(new[] { ' ' }, 2);
+                tm.Columns.Add(new ColumnMeta { Name = parts[0], Type = SqlType.Parse(parts[1]) });
+            }
+            this.Exec("DROP TABLE IF EXISTS temp." + Translator.Quote(table));
+            this.Exec("CREATE TEMP TABLE " + Translator.Quote(table) + " (" + string.Join(", ", tm.Columns.Select(c => Translator.Quote(c.Name) + " " + c.Type.ToString().ToUpperInvariant().Replace("(MAX)", "") + (c.Type.IsString ? " COLLATE NOCASE" : ""))) + ")");
+            if (select.Length > 0) this.Exec("INSERT INTO temp." + Translator.Quote(table) + " " + select);
+            this.tempMeta[table] = tm;
+            return "temp." + Translator.Quote(table);
         }
 
         public object GlobalVariable(string name, Frame f)

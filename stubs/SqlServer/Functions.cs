@@ -97,6 +97,13 @@ namespace Elvotor.Stubs.SqlServer
                 return Values.ToDecimal(a[0]).ToString(fmt, CultureInfo.InvariantCulture);
             });
             F(c, "t_xmltext", a => N(a[0]) ? null : T(a[0]).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;"));
+            F(c, "t_parsename", a =>
+            {
+                if (N(a[0]) || N(a[1])) return null;
+                var parts = Regex.Matches(T(a[0]), @"\[[^\]]*\]|[^.]+|(?<=\.)(?=\.|$)").Cast<Match>().Select(m => m.Value.Trim('[', ']')).ToList();
+                int k = (int)Values.ToLong(a[1]);
+                return k < 1 || k > parts.Count || parts.Count > 4 ? null : parts[parts.Count - k];
+            });
             F(c, "t_quotename", a => N(a[0]) ? null : "[" + T(a[0]).Replace("]", "]]") + "]");
             F(c, "t_replace", a => N(a[0]) || N(a[1]) || N(a[2]) ? null : T(a[1]).Length == 0 ? T(a[0]) : Regex.Replace(T(a[0]), Regex.Escape(T(a[1])), T(a[2]).Replace("$", "$$"), RegexOptions.IgnoreCase));
             F(c, "t_upper", a => N(a[0]) ? null : T(a[0]).ToUpperInvariant());

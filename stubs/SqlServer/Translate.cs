@@ -314,7 +314,7 @@ namespace Elvotor.Stubs.SqlServer
         {
             string s = this.TableName(nt.SchemaObject);
             if (nt.Alias != null) s += " AS " + Quote(nt.Alias.Value);
-            else if (s.StartsWith("(") || !s.Equals(Quote(nt.SchemaObject.BaseIdentifier.Value), StringComparison.OrdinalIgnoreCase)) s += " AS " + Quote(nt.SchemaObject.BaseIdentifier.Value);
+            else if (s.StartsWith("(") || s.StartsWith("temp.") || !s.Equals(Quote(nt.SchemaObject.BaseIdentifier.Value), StringComparison.OrdinalIgnoreCase)) s += " AS " + Quote(nt.SchemaObject.BaseIdentifier.Value);
             return s;
         }
 
@@ -414,7 +414,7 @@ namespace Elvotor.Stubs.SqlServer
             { "SIGN", "t_sign" }, { "LOG", "t_log" }, { "EXP", "t_exp" }, { "PI", "t_pi" }, { "OBJECT_ID", "t_object_id" }, { "IDENT_CURRENT", "t_ident_current" },
             { "SERVERPROPERTY", "t_serverproperty" }, { "DATABASEPROPERTYEX", "t_serverproperty" }, { "REPLACE", "t_replace" }, { "UPPER", "t_upper" },
             { "LOWER", "t_lower" }, { "COL_LENGTH", "t_col_length" }, { "LTRIM", "t_ltrim" }, { "RTRIM", "t_rtrim" }, { "TRIM", "t_trim" },
-            { "TYPE_ID", "t_object_id" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
+            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
         };
 
         private string Function(FunctionCall fc)
@@ -438,7 +438,7 @@ namespace Elvotor.Stubs.SqlServer
             {
                 case "SCOPE_IDENTITY": return this.Param(this.frame.ScopeIdentity);
                 case "DB_NAME": return args.Count == 0 ? this.Param(this.engine.Database) : "NULL";
-                case "DB_ID": return "1";
+                case "DB_ID": return args.Count == 0 ? this.Param((long)(this.engine.DatabaseNames().FindIndex(n => n.Equals(this.engine.Database, StringComparison.OrdinalIgnoreCase)) + 1)) : "NULL";
                 case "USER_NAME":
                 case "SUSER_SNAME":
                 case "SUSER_NAME":
