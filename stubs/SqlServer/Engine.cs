@@ -420,7 +420,10 @@ namespace Elvotor.Stubs.SqlServer
             {
                 cmd.CommandText = sql;
                 foreach (var p in ps) cmd.Parameters.Add(new SqliteParameter(p.ParameterName, p.Value));
-                using (var r = cmd.ExecuteReader())
+                SqliteDataReader reader;
+                try { reader = cmd.ExecuteReader(); }
+                catch (SqliteException ex) when (Trace) { Console.Error.WriteLine("sqlite: " + ex.Message + "\n  in: " + sql); throw; }
+                using (var r = reader)
                 {
                     var names = new List<string>();
                     for (int i = 0; i < r.FieldCount; i++) names.Add(r.GetName(i));
@@ -513,6 +516,18 @@ namespace Elvotor.Stubs.SqlServer
                     return "(SELECT name AS ROUTINE_NAME, CASE type WHEN 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END AS ROUTINE_TYPE, definition AS ROUTINE_DEFINITION FROM __objects WHERE type IN ('P','FN','TF','IF'))";
             }
             throw new SqlError(208, 16, "Invalid object name 'sys." + name + "'.");
+        }
+
+        /// <summary>Rows in a new temp table dropped with the frame (values of XML nodes).</summary>
+        public string TempRows(string[] columns, List<object[]> rows, Frame f)
+        {
+            string table = "#rows_" + (++this.tempCounter);
+            var tm = new TableMeta { Name = table };
+            foreach (var c in columns) tm.Columns.Add(new ColumnMeta { Name = c, Type = SqlType.Parse("nvarchar(max)") });
+            this.CreateTableFromMeta(tm, true, f);
+            this.InsertRows(table, columns.ToList(), rows);
+            f.TempTables.Add(table);
+            return table;
         }
 
         /// <summary>A system view as a temp table filled now, so that its columns carry their types.</summary>

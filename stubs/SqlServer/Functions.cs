@@ -96,6 +96,13 @@ namespace Elvotor.Stubs.SqlServer
                 if (a[0] is long l) return l.ToString(fmt, CultureInfo.InvariantCulture);
                 return Values.ToDecimal(a[0]).ToString(fmt, CultureInfo.InvariantCulture);
             });
+            F(c, "t_xmlvalue", a =>
+            {
+                if (N(a[0])) return null;
+                string v = XmlValue(T(a[0]), T(a[1]));
+                return v == null ? null : Values.Coerce(v, SqlType.Parse(T(a[2]) ?? "nvarchar(max)"));
+            });
+            F(c, "t_xmlexist", a => N(a[0]) ? null : (object)(XmlValue(T(a[0]), T(a[1])) != null ? 1L : 0L));
             F(c, "t_xmltext", a => N(a[0]) ? null : T(a[0]).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;"));
             F(c, "t_parsename", a =>
             {
@@ -206,6 +213,47 @@ namespace Elvotor.Stubs.SqlServer
                 try { return e.CallFunction(T(a[0]), a.Skip(1).Select(x => N(x) ? null : x).ToArray()); }
                 catch (SqlError err) { throw new SqliteException(err.Message, 1) { }; }
             }, false);
+        }
+
+        private static System.Xml.Linq.XElement[] Elements(string xml)
+        {
+            if (string.IsNullOrEmpty(xml)) return new System.Xml.Linq.XElement[0];
+            try { return System.Xml.Linq.XElement.Parse("<__root>" + xml + "</__root>").Elements().ToArray(); }
+            catch (System.Xml.XmlException) { throw new SqlError(9400, 16, "XML parsing: the document is not well formed."); }
+        }
+
+        /// <summary>The elements a simple path (/a/b, //b, a) selects in an XML fragment, as text.</summary>
+        public static System.Collections.Generic.List<string> XmlNodes(string xml, string path)
+        {
+            var current = Elements(xml).AsEnumerable();
+            path = (path ?? "").Trim();
+            bool deep = path.StartsWith("//");
+            var steps = path.Trim('/').Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < steps.Length; i++)
+            {
+                string step = steps[i];
+                var here = current;
+                if (i == 0)
+                    current = deep ? here.SelectMany(e => e.DescendantsAndSelf()) : here;
+                else
+                    current = here.SelectMany(e => e.Elements());
+                if (step != "*") current = current.Where(e => e.Name.LocalName == step);
+            }
+            return current.Select(e => e.ToString(System.Xml.Linq.SaveOptions.DisableFormatting)).ToList();
+        }
+
+        /// <summary>The text an XQuery such as '@attr', '(@attr)[1]', 'name[1]' or '.' gives on an element.</summary>
+        private static string XmlValue(string xml, string query)
+        {
+            var el = Elements(xml).FirstOrDefault();
+            if (el == null) return null;
+            string q = (query ?? ".").Trim();
+            q = Regex.Replace(q, @"^\((.*)\)\[1\]$", "$1");
+            q = Regex.Replace(q, @"\[1\]$", "").Trim();
+            if (q == "." || q == "") return el.Value;
+            if (q.StartsWith("@")) return el.Attribute(q.Substring(1))?.Value;
+            var child = el.Elements().FirstOrDefault(e => e.Name.LocalName == q.Trim('/'));
+            return child?.Value;
         }
 
         public static object Add(object a, object b)

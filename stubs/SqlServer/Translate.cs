@@ -174,6 +174,16 @@ namespace Elvotor.Stubs.SqlServer
                     }
                 case PivotedTableReference pv:
                     return this.Pivot(pv);
+                case VariableMethodCallTableReference vm when vm.MethodName.Value.Equals("nodes", StringComparison.OrdinalIgnoreCase):
+                    {
+                        // @xml.nodes('/path') T(C): the matching elements, one row each, as XML text.
+                        string xmlText = Values.ToText(this.frame.Get(vm.Variable.Name)?.Value);
+                        string path = vm.Parameters.Count > 0 ? Values.ToText(this.engine.Eval(vm.Parameters[0], this.frame)) : "";
+                        string col = vm.Columns.Count > 0 ? vm.Columns[0].Value : "C";
+                        var rows = Functions.XmlNodes(xmlText, path).Select(x => new object[] { x }).ToList();
+                        string table = this.engine.TempRows(new[] { col }, rows, this.frame);
+                        return Quote(table) + (vm.Alias != null ? " AS " + Quote(vm.Alias.Value) : "");
+                    }
                 case SchemaObjectFunctionTableReference tvf:
                     {
                         string table = this.engine.MaterializeTableFunction(tvf, this.frame, this);
@@ -362,8 +372,43 @@ namespace Elvotor.Stubs.SqlServer
             return Quote(ids[ids.Count - 2].Value) + "." + Quote(ids[ids.Count - 1].Value);
         }
 
+        /// <summary>Leaves out the "FOR XML" words before a FOR clause (the parser keeps them outside it).</summary>
+        private void SkipForKeyword(QuerySpecification qs)
+        {
+            if (qs.ForClause == null) return;
+            var tokens = qs.ScriptTokenStream;
+            var marked = new List<int>();
+            for (int i = qs.ForClause.FirstTokenIndex - 1; i > qs.FirstTokenIndex; i--)
+            {
+                var t = tokens[i];
+                if (t.TokenType == TSqlTokenType.WhiteSpace || t.TokenType == TSqlTokenType.SingleLineComment || t.TokenType == TSqlTokenType.MultilineComment || t.Text.Equals("XML", StringComparison.OrdinalIgnoreCase))
+                {
+                    marked.Add(i);
+                    continue;
+                }
+                if (t.TokenType == TSqlTokenType.For)
+                {
+                    marked.Add(i);
+                    foreach (var m in marked) this.skipTokens.Add(m);
+                }
+                break;
+            }
+        }
+
         private string Query(QuerySpecification qs)
         {
+            this.SkipForKeyword(qs);
+            if (qs.ForClause is XmlForClause auto && auto.Options.Any(o => o.OptionKind == XmlForClauseOptions.Auto) && qs.FromClause?.TableReferences.Count == 1)
+            {
+                // FOR XML AUTO over one table: an element named by the table's alias per row, the
+                // columns as attributes (NULLs left out).
+                var tref = qs.FromClause.TableReferences[0] as TableReferenceWithAlias;
+                string element = tref?.Alias?.Value ?? (tref as NamedTableReference)?.SchemaObject.BaseIdentifier.Value ?? "row";
+                string inner = this.EmitTokens(qs, new List<TSqlFragment> { qs.ForClause });
+                var names = this.engine.ColumnsOf("SELECT * FROM (" + inner + ") LIMIT 0", this.Parameters);
+                string attrs = string.Join(" || ", names.Select(n => "IFNULL(' " + n.Replace("'", "''") + "=\"' || t_xmltext(" + Quote(n) + ") || '\"', '')"));
+                return "SELECT group_concat('<" + element.Replace("'", "''") + "' || " + attrs + " || '/>', '') FROM (" + inner + ")";
+            }
             if (qs.ForClause is XmlForClause xml && xml.Options.Any(o => o.OptionKind == XmlForClauseOptions.Path)
                 && qs.SelectElements.Count >= 1 && qs.SelectElements.All(e => e is SelectScalarExpression se && se.ColumnName == null))
             {
@@ -430,6 +475,15 @@ namespace Elvotor.Stubs.SqlServer
                 else
                     args.Add(this.Emit(p));
             }
+            if (fc.CallTarget is MultiPartIdentifierCallTarget xt && (upper == "VALUE" || upper == "EXIST" || upper == "QUERY"))
+            {
+                // Column.value('@attr', 'type') on an XML node.
+                var ids = xt.MultiPartIdentifier.Identifiers;
+                string node = ids.Count == 1 ? Quote(ids[0].Value) : Quote(ids[ids.Count - 2].Value) + "." + Quote(ids[ids.Count - 1].Value);
+                return "t_xml" + upper.ToLowerInvariant() + "(" + node + ", " + string.Join(", ", args) + ")";
+            }
+            if (fc.CallTarget is ExpressionCallTarget ect && (upper == "VALUE" || upper == "EXIST" || upper == "QUERY"))
+                return "t_xml" + upper.ToLowerInvariant() + "(" + this.Emit(ect.Expression) + ", " + string.Join(", ", args) + ")";
             if (fc.CallTarget != null || this.engine.IsUserFunction(name))
             {
                 return "t_udf(" + string.Join(", ", new[] { "'" + name.Replace("'", "''") + "'" }.Concat(args)) + ")";
