@@ -294,7 +294,11 @@ namespace Elvotor.Stubs.SqlServer
             var ids = cr.MultiPartIdentifier.Identifiers;
             string col = ids[ids.Count - 1].Value;
             string qualifier = ids.Count > 1 ? ids[ids.Count - 2].Value : null;
-            if (spec?.FromClause == null) return null;
+            if (spec?.FromClause == null)
+            {
+                // In UPDATE/DELETE conditions a column is of the target table.
+                return this.dmlTable == null ? null : this.MetaSafe(this.dmlTable)?.Find(col)?.Type;
+            }
             var tables = new List<(string alias, string table)>();
             foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
             foreach (var (alias, table) in tables)
@@ -425,7 +429,17 @@ namespace Elvotor.Stubs.SqlServer
             return tr.Emit(v);
         }
 
+        private string dmlTable;
+
         private void Update(UpdateStatement upd, Frame f)
+        {
+            string saved = this.dmlTable;
+            this.dmlTable = (upd.UpdateSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value;
+            try { this.UpdateBody(upd, f); }
+            finally { this.dmlTable = saved; }
+        }
+
+        private void UpdateBody(UpdateStatement upd, Frame f)
         {
             var spec = upd.UpdateSpecification;
             var tr = new Translator(this, f);
@@ -495,6 +509,14 @@ namespace Elvotor.Stubs.SqlServer
         }
 
         private void Delete(DeleteStatement del, Frame f)
+        {
+            string saved = this.dmlTable;
+            this.dmlTable = (del.DeleteSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value;
+            try { this.DeleteBody(del, f); }
+            finally { this.dmlTable = saved; }
+        }
+
+        private void DeleteBody(DeleteStatement del, Frame f)
         {
             var spec = del.DeleteSpecification;
             var tr = new Translator(this, f);

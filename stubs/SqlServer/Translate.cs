@@ -278,17 +278,35 @@ namespace Elvotor.Stubs.SqlServer
             return this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression) + " COLLATE NOCASE";
         }
 
-        private static readonly Regex DateLiteral = new Regex(@"^\s*(\d{4}-\d{1,2}-\d{1,2}|\d{8}|\d{4}/\d{1,2}/\d{1,2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?)?\s*$");
+        private static readonly Regex DateLiteral = new Regex(@"^\s*(\d{4}-\d{1,2}-\d{1,2}|\d{8}|\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?)?\s*$");
+        private static readonly Regex WrittenDate = new Regex(@"^\s*(\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2}|\d{4}-\d{1,2}-\d{1,2}[ T]\d)");
 
+        /// <summary>
+        /// One side of a comparison. A text literal meets the other side's type as SQL Server converts
+        /// it: a date literal against a date is compared as a stored date, 'True'/'False' against a
+        /// bit as 1/0. Dates written with dots or slashes are taken as dates unless the other side is text.
+        /// </summary>
         private string Operand(ScalarExpression e, ScalarExpression other)
         {
-            if (e is StringLiteral s && DateLiteral.IsMatch(s.Value) && !(other is StringLiteral))
+            if (e is StringLiteral s && !(other is StringLiteral))
             {
-                var t = this.engine.StaticType(other, this.frame);
-                if (t != null && t.IsDate) return this.Param(Values.ToDateTime(s.Value));
+                bool date = DateLiteral.IsMatch(s.Value);
+                bool flag = s.Value.Equals("True", StringComparison.OrdinalIgnoreCase) || s.Value.Equals("False", StringComparison.OrdinalIgnoreCase);
+                if (date || flag)
+                {
+                    var t = this.engine.StaticType(other, this.frame, this.Spec);
+                    if (date && (t != null ? t.IsDate : WrittenDate.IsMatch(s.Value)))
+                    {
+                        try { return this.Param(Values.ToDateTime(s.Value)); } catch (SqlError) { }
+                    }
+                    if (flag && (t == null || t.Name == "bit")) return s.Value.Equals("True", StringComparison.OrdinalIgnoreCase) ? "1" : "0";
+                }
             }
             return this.Emit(e);
         }
+
+        /// <summary>The query whose clauses are being written (for the types of its columns).</summary>
+        public QuerySpecification Spec;
 
         public static string DataTypeText(DataTypeReference dt)
         {
@@ -396,6 +414,14 @@ namespace Elvotor.Stubs.SqlServer
         }
 
         private string Query(QuerySpecification qs)
+        {
+            var outer = this.Spec;
+            this.Spec = qs;
+            try { return this.QueryBody(qs); }
+            finally { this.Spec = outer; }
+        }
+
+        private string QueryBody(QuerySpecification qs)
         {
             this.SkipForKeyword(qs);
             if (qs.ForClause is XmlForClause auto && auto.Options.Any(o => o.OptionKind == XmlForClauseOptions.Auto) && qs.FromClause?.TableReferences.Count == 1)

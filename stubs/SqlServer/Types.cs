@@ -88,6 +88,7 @@ namespace Elvotor.Stubs.SqlServer
             "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyyMMdd", "yyyyMMdd HH:mm:ss",
             "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss", "yyyy/MM/dd", "yyyy/MM/dd HH:mm:ss", "MM/dd/yyyy", "MM/dd/yyyy HH:mm:ss",
             "M/d/yyyy", "M/d/yyyy H:mm:ss", "M/d/yyyy h:mm:ss tt", "dd/MM/yyyy", "HH:mm:ss", "HH:mm:ss.FFFFFFF", "HH:mm",
+            "yyyy.MM.dd HH:mm:ss.FFFFFFF", "yyyy.MM.dd HH:mm:ss", "yyyy.MM.dd HH:mm", "yyyy.MM.dd", "yyyy/MM/dd HH:mm:ss.FFFFFFF", "yyyyMMdd HH:mm:ss.FFFFFFF",
         };
 
         public static bool IsNull(object v) { return v == null || v is DBNull; }
