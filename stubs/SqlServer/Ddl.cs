@@ -76,7 +76,7 @@ namespace Elvotor.Stubs.SqlServer
                     sb.Append("INTEGER PRIMARY KEY AUTOINCREMENT");
                     continue;
                 }
-                sb.Append(c.Type.ToString().ToUpperInvariant().Replace("(MAX)", ""));
+                sb.Append(StorageType(c.Type));
                 if (c.Type.IsString || c.Type.Name == "uniqueidentifier") sb.Append(" COLLATE NOCASE");
                 if (!c.Nullable) sb.Append(" NOT NULL");
                 if (defaults != null && defaults.TryGetValue(c.Name, out string d)) sb.Append(" DEFAULT (").Append(d).Append(')');
@@ -113,6 +113,16 @@ namespace Elvotor.Stubs.SqlServer
             this.SchemaChanged();
         }
 
+        /// <summary>
+        /// The declared type of a column in SQLite: the SQL Server type, with REAL before exact
+        /// numerics so that SQLite keeps 2.0 as a real (else 5 / 2 would divide as integers).
+        /// </summary>
+        public static string StorageType(SqlType t)
+        {
+            string text = t.ToString().ToUpperInvariant().Replace("(MAX)", "");
+            return t.Name == "decimal" || t.Name == "money" || t.Name == "smallmoney" ? "REAL " + text : text;
+        }
+
         private static string LiteralOf(object v)
         {
             switch (v)
@@ -135,7 +145,7 @@ namespace Elvotor.Stubs.SqlServer
             {
                 var type = this.TypeOf(cd.DataType) ?? SqlType.Parse("nvarchar(max)");
                 bool nullable = !cd.Constraints.OfType<NullableConstraintDefinition>().Any(n => !n.Nullable);
-                string sql = "ALTER TABLE " + Translator.Quote(table) + " ADD COLUMN " + Translator.Quote(cd.ColumnIdentifier.Value) + " " + type.ToString().ToUpperInvariant().Replace("(MAX)", "");
+                string sql = "ALTER TABLE " + Translator.Quote(table) + " ADD COLUMN " + Translator.Quote(cd.ColumnIdentifier.Value) + " " + StorageType(type);
                 if (type.IsString) sql += " COLLATE NOCASE";
                 if (cd.DefaultConstraint != null) sql += " DEFAULT (" + tr.Emit(cd.DefaultConstraint.Expression) + ")";
                 if (!nullable && cd.DefaultConstraint != null) sql += " NOT NULL";

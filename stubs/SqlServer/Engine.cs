@@ -248,6 +248,7 @@ namespace Elvotor.Stubs.SqlServer
 
         private static SqlType SafeType(string type)
         {
+            if (type.StartsWith("REAL ", StringComparison.OrdinalIgnoreCase)) type = type.Substring(5);
             try
             {
                 var t = SqlType.Parse(type);

@@ -221,7 +221,7 @@ namespace Elvotor.Stubs.SqlServer
                 case int i: return (long)i;
                 case short s: return (long)s;
                 case byte by: return (long)by;
-                case decimal m: return m == Math.Truncate(m) && Math.Abs(m) < long.MaxValue ? (object)(long)m : (double)m;
+                case decimal m: return (double)m;
                 case float f: return (double)f;
                 case DateTime d: return d.ToString(DateFormat, CultureInfo.InvariantCulture);
                 case Guid g: return g.ToString().ToUpperInvariant();
