@@ -58,6 +58,11 @@ namespace Elvotor.Stubs.SqlServer
             }
             catch (System.IO.IOException) { }
             catch (ObjectDisposedException) { }
+            catch (Exception ex)
+            {
+                // A fault in one session ends that session only, never the server.
+                Console.Error.WriteLine("session " + this.spid + " ended: " + ex);
+            }
             finally
             {
                 this.engine?.Dispose();
