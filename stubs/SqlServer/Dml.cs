@@ -355,7 +355,13 @@ namespace Elvotor.Stubs.SqlServer
         private string TargetTable(TableReference target, Frame f, out TableMeta meta)
         {
             string name;
-            if (target is NamedTableReference nt) name = nt.SchemaObject.BaseIdentifier.Value;
+            if (target is NamedTableReference nt)
+            {
+                name = nt.SchemaObject.BaseIdentifier.Value;
+                string db = nt.SchemaObject.DatabaseIdentifier?.Value;
+                if (db != null && !name.StartsWith("#") && !db.Equals(this.Database, StringComparison.OrdinalIgnoreCase) && !db.Equals("tempdb", StringComparison.OrdinalIgnoreCase))
+                    name = this.Attach(db) + "\u0001" + name;
+            }
             else if (target is VariableTableReference vt)
             {
                 var v = f.Get(vt.Variable.Name);

@@ -157,6 +157,7 @@ namespace Elvotor.Stubs.SqlServer
                 if (n.Equals(db, StringComparison.OrdinalIgnoreCase)) this.Database = n;
             }
             this.TranCount = 0;
+            this.attached.Clear();
             this.tempMeta.Clear();
             this.metaCache.Clear();
             this.objectTypes = null;
@@ -204,9 +205,24 @@ namespace Elvotor.Stubs.SqlServer
             SchemaVersions.AddOrUpdate(this.Database, 1, (k, v) => v + 1);
         }
 
+        private readonly HashSet<string> attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>Another database of this server, attached to the session's connection under its name.</summary>
+        public string Attach(string db)
+        {
+            if (this.attached.Contains(db)) return db;
+            if (!this.DatabaseExists(db)) throw new SqlError(911, 16, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
+            if (this.TranCount > 0) throw new SqlError(40000, 16, "Database '" + db + "' is first used inside a transaction; this server opens another database only outside one.");
+            this.Exec("ATTACH DATABASE @f AS " + Translator.Quote(db), new List<SqliteParameter> { new SqliteParameter("@f", this.FileOf(db)) });
+            this.attached.Add(db);
+            return db;
+        }
+
         public TableMeta Meta(string table)
         {
             if (table == null) return null;
+            int dot = table.IndexOf('\u0001');
+            if (dot > 0) return this.AttachedMeta(table.Substring(0, dot), table.Substring(dot + 1));
             if (this.tempMeta.TryGetValue(table, out TableMeta tm)) return tm;
             this.CheckSchemaVersion();
             if (this.metaCache.TryGetValue(table, out tm)) return tm;
@@ -243,6 +259,25 @@ namespace Elvotor.Stubs.SqlServer
                 }
             }
             this.metaCache[table] = tm;
+            return tm;
+        }
+
+        private TableMeta AttachedMeta(string db, string table)
+        {
+            TableMeta tm = null;
+            using (var cmd = this.Conn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT col, type, isidentity, nullable, pk FROM " + Translator.Quote(db) + ".__columns WHERE tbl = @t ORDER BY ord";
+                cmd.Parameters.AddWithValue("@t", table);
+                using (var r = cmd.ExecuteReader())
+                {
+                    while (r.Read())
+                    {
+                        if (tm == null) tm = new TableMeta { Name = table };
+                        tm.Columns.Add(new ColumnMeta { Name = r.GetString(0), Type = SqlType.Parse(r.GetString(1)), Identity = r.GetInt64(2) != 0, Nullable = r.GetInt64(3) != 0, Key = r.GetInt64(4) != 0 });
+                    }
+                }
+            }
             return tm;
         }
 

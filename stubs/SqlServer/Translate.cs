@@ -74,6 +74,8 @@ namespace Elvotor.Stubs.SqlServer
 
         public static string Quote(string identifier)
         {
+            int dot = identifier.IndexOf('\u0001');
+            if (dot > 0) return Quote(identifier.Substring(0, dot)) + "." + Quote(identifier.Substring(dot + 1));
             return "\"" + identifier.Replace("\"", "\"\"") + "\"";
         }
 
@@ -329,12 +331,18 @@ namespace Elvotor.Stubs.SqlServer
             string name = so.BaseIdentifier.Value;
             if (so.SchemaIdentifier == null && this.frame.Inserted != null && name.Equals("inserted", StringComparison.OrdinalIgnoreCase)) return Quote(this.frame.Inserted);
             if (so.SchemaIdentifier == null && this.frame.Deleted != null && name.Equals("deleted", StringComparison.OrdinalIgnoreCase)) return Quote(this.frame.Deleted);
-            if (so.SchemaIdentifier != null && so.SchemaIdentifier.Value.Equals("sys", StringComparison.OrdinalIgnoreCase))
+            string schema = so.SchemaIdentifier?.Value;
+            if (schema != null && schema.Equals("sys", StringComparison.OrdinalIgnoreCase))
                 return this.engine.SystemView(name);
-            if (so.SchemaIdentifier != null && so.SchemaIdentifier.Value.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase))
+            if (schema != null && schema.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase))
                 return this.engine.SystemView("INFORMATION_SCHEMA." + name);
-            if (name.StartsWith("sys", StringComparison.OrdinalIgnoreCase) && so.SchemaIdentifier == null && (name.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)))
+            if ((schema == null || schema.Equals("dbo", StringComparison.OrdinalIgnoreCase))
+                && (name.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase) || name.Equals("syscolumns", StringComparison.OrdinalIgnoreCase)))
                 return this.engine.SystemView(name.Substring(3));
+            // Another database of this server (also through a linked server name): attached.
+            string db = so.DatabaseIdentifier?.Value;
+            if (db != null && !name.StartsWith("#") && !db.Equals(this.engine.Database, StringComparison.OrdinalIgnoreCase) && !db.Equals("tempdb", StringComparison.OrdinalIgnoreCase))
+                return Quote(this.engine.Attach(db)) + "." + Quote(name);
             return Quote(name);
         }
 
