@@ -334,6 +334,7 @@ namespace Elvotor.Stubs.SqlServer
             using (var reader = new StringReader(text))
             {
                 var script = parser.Parse(reader, out errors) as TSqlScript;
+                if (ParseCache.Count > 5000) ParseCache.Clear();
                 if (errors.Count == 0 && text.Length < 200000) ParseCache[text] = script;
                 return script;
             }
