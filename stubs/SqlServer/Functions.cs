@@ -103,6 +103,7 @@ namespace Elvotor.Stubs.SqlServer
                 return v == null ? null : Values.Coerce(v, SqlType.Parse(T(a[2]) ?? "nvarchar(max)"));
             });
             F(c, "t_xmlexist", a => N(a[0]) ? null : (object)(XmlValue(T(a[0]), T(a[1])) != null ? 1L : 0L));
+            F(c, "t_like", a => N(a[0]) || N(a[1]) ? null : (object)(Like(T(a[0]), T(a[1]), N(a[2]) ? null : T(a[2])) ? 1L : 0L));
             F(c, "t_xmltext", a => N(a[0]) ? null : T(a[0]).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;"));
             F(c, "t_parsename", a =>
             {
@@ -254,6 +255,55 @@ namespace Elvotor.Stubs.SqlServer
             if (q.StartsWith("@")) return el.Attribute(q.Substring(1))?.Value;
             var child = el.Elements().FirstOrDefault(e => e.Name.LocalName == q.Trim('/'));
             return child?.Value;
+        }
+
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, Regex> LikeCache = new System.Collections.Concurrent.ConcurrentDictionary<string, Regex>();
+
+        /// <summary>T-SQL LIKE: % _ [set] [^set] [a-z], an optional escape character, case ignored.</summary>
+        public static bool Like(string text, string pattern, string escape)
+        {
+            var rx = LikeCache.GetOrAdd(pattern + "\u0001" + escape, _ =>
+            {
+                var sb = new StringBuilder("^");
+                char esc = string.IsNullOrEmpty(escape) ? '\0' : escape[0];
+                for (int i = 0; i < pattern.Length; i++)
+                {
+                    char ch = pattern[i];
+                    if (ch == esc && i + 1 < pattern.Length) { sb.Append(Regex.Escape(pattern[++i].ToString())); continue; }
+                    if (ch == '%') { sb.Append(".*"); continue; }
+                    if (ch == '_') { sb.Append('.'); continue; }
+                    if (ch == '[')
+                    {
+                        int close = pattern.IndexOf(']', i + 1);
+                        if (close > i + 1)
+                        {
+                            string set = pattern.Substring(i + 1, close - i - 1);
+                            var cls = new StringBuilder("[");
+                            int k = 0;
+                            if (set[0] == '^') { cls.Append('^'); k = 1; }
+                            for (; k < set.Length; k++)
+                            {
+                                if (k + 2 < set.Length && set[k + 1] == '-')
+                                {
+                                    char lo = set[k], hi = set[k + 2];
+                                    if (char.IsLetter(lo) && char.IsLetter(hi)) { lo = char.ToLowerInvariant(lo); hi = char.ToLowerInvariant(hi); }
+                                    if (lo > hi) { var t = lo; lo = hi; hi = t; }
+                                    cls.Append(Regex.Escape(lo.ToString())).Append('-').Append(Regex.Escape(hi.ToString()));
+                                    k += 2;
+                                }
+                                else cls.Append(set[k] == ']' || set[k] == '\\' || set[k] == '-' || set[k] == '^' ? "\\" + set[k] : set[k].ToString());
+                            }
+                            sb.Append(cls).Append(']');
+                            i = close;
+                            continue;
+                        }
+                    }
+                    sb.Append(Regex.Escape(ch.ToString()));
+                }
+                sb.Append('$');
+                return new Regex(sb.ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
+            });
+            return rx.IsMatch(text);
         }
 
         public static object Add(object a, object b)

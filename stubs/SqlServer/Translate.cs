@@ -249,6 +249,12 @@ namespace Elvotor.Stubs.SqlServer
                     // begins) after EXISTS, so EmitTokens leaves that keyword out and it is written here,
                     // also where the predicate is the whole condition of an IF.
                     return "EXISTS (" + this.Emit(ep.Subquery.QueryExpression) + ")";
+                case LikePredicate lp when !(lp.SecondExpression is StringLiteral pl && !pl.Value.Contains('[')):
+                    {
+                        // A pattern with [sets] (or one only known when run) is matched as T-SQL does.
+                        string call = "t_like(" + this.Emit(lp.FirstExpression) + ", " + this.Emit(lp.SecondExpression) + ", " + (lp.EscapeExpression != null ? this.Emit(lp.EscapeExpression) : "NULL") + ")";
+                        return lp.NotDefined ? "NOT " + call : call;
+                    }
                 case LikePredicate lp:
                     {
                         string s = this.Emit(lp.FirstExpression) + (lp.NotDefined ? " NOT LIKE " : " LIKE ") + this.Emit(lp.SecondExpression);
