@@ -273,6 +273,22 @@ namespace Elvotor.Stubs.SqlServer
                         foreach (var suffix in new[] { "", "-wal", "-shm" }) System.IO.File.Delete(file + suffix);
                     }
                     return;
+                case BackupDatabaseStatement bd:
+                    {
+                        // A copy of the database file (SQLite VACUUM INTO) at the path asked for.
+                        string db = bd.DatabaseName.Identifier?.Value ?? Values.ToText(this.Eval(bd.DatabaseName.ValueExpression, f));
+                        var device = bd.Devices.FirstOrDefault(d => d.PhysicalDevice != null);
+                        if (device == null) throw new SqlError(3201, 16, "Cannot open backup device. Only backups to a file are supported by this server.");
+                        string path = (Values.ToText(this.Eval(device.PhysicalDevice, f)) ?? "").Replace('\\', '/');
+                        if (this.TranCount > 0) throw new SqlError(3021, 16, "Cannot perform a backup or restore operation within a transaction.");
+                        string dir = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path));
+                        if (!string.IsNullOrEmpty(dir)) System.IO.Directory.CreateDirectory(dir);
+                        if (System.IO.File.Exists(path)) System.IO.File.Delete(path);
+                        string schema = db.Equals(this.Database, StringComparison.OrdinalIgnoreCase) ? "main" : Translator.Quote(this.Attach(db));
+                        this.Exec("VACUUM " + schema + " INTO @p", new List<SqliteParameter> { new SqliteParameter("@p", path) });
+                        this.Out.Info("BACKUP DATABASE successfully processed.", f);
+                        return;
+                    }
                 case CreateTableStatement ct: this.CreateTable(ct, f); return;
                 case AlterTableAddTableElementStatement at: this.AlterTableAdd(at, f); return;
                 case AlterTableStatement _: return;
