@@ -819,7 +819,7 @@ CREATE TRIGGER tr_POS_PT_Status ON POS_PT AFTER INSERT, UPDATE
 AS
 BEGIN
     SET NOCOUNT ON
-    UPDATE  POS_PI
+    UPDATE  PI
     SET     AbbType = I.AbbType, AbbStatus = I.AbbStatus
     FROM    POS_PI PI, inserted I
     WHERE   PI.BH_Id = I.BH_Id AND PI.TMCode = I.TMCode AND PI.AbbNo = I.AbbNo AND PI.AbbDate = I.AbbDate
@@ -1108,7 +1108,7 @@ AS
 BEGIN
     SET NOCOUNT ON
 
-    UPDATE  POS_PI
+    UPDATE  PI
     SET     AbbType = PT.AbbType, AbbStatus = PT.AbbStatus
     FROM    POS_PI PI, POS_PT PT
     WHERE   PT.BH_Id = @BH_Id AND PT.TMCode = @TMCode AND PT.AbbNo = @AbbNo AND PT.AbbDate = @AbbDate
@@ -1621,13 +1621,13 @@ BEGIN
         SET @Earned = FLOOR(@Amount / @PerAmount) * @Point
 
     DECLARE @BirthMonth int
-    SELECT  @BirthMonth = MONTH(BirthDate) FROM MAS_CT WHERE Id = @CT_Id
+    SELECT  @BirthMonth = DATEPART(month, BirthDate) FROM MAS_CT WHERE Id = @CT_Id
 
     DECLARE @Multiply decimal(19,6)
     SELECT  @Multiply = MAX(Multiply)
     FROM    PX_PNT_MX
     WHERE   PX_Id = @PX_Id
-            AND (   (ConditionType = 1 AND @BirthMonth = MONTH(@ADate))
+            AND (   (ConditionType = 1 AND @BirthMonth = DATEPART(month, @ADate))
                  OR (ConditionType = 2 AND @BillNet >= ISNULL(Decimal1, 0)))
     IF @Multiply IS NULL OR @Multiply <= 0 SET @Multiply = 1
 

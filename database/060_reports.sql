@@ -207,24 +207,24 @@ BEGIN
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.AHour
         ORDER   BY H.BH_Id, H.AHour
     ELSE IF @SummaryBy = 'Month'
-        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, YEAR(H.WorkDate), MONTH(H.WorkDate),
-                dbo.sv_GetMonthName(MONTH(H.WorkDate), 'T'), dbo.sv_GetMonthName(MONTH(H.WorkDate), 'E'),
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate),
+                dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'T'), dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'E'),
                 SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
                 SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
-        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, YEAR(H.WorkDate), MONTH(H.WorkDate)
-        ORDER   BY H.BH_Id, YEAR(H.WorkDate), MONTH(H.WorkDate)
+        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
+        ORDER   BY H.BH_Id, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
     ELSE IF @SummaryBy = 'Quarter'
-        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (MONTH(H.WorkDate) + 2) / 3,
-                N'ไตรมาส ' + CAST((MONTH(H.WorkDate) + 2) / 3 AS nvarchar(2)),
-                'Quarter ' + CAST((MONTH(H.WorkDate) + 2) / 3 AS varchar(2)),
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3,
+                N'ไตรมาส ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS nvarchar(2)),
+                'Quarter ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS varchar(2)),
                 SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
                 SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
-        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (MONTH(H.WorkDate) + 2) / 3
-        ORDER   BY H.BH_Id, (MONTH(H.WorkDate) + 2) / 3
+        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3
+        ORDER   BY H.BH_Id, (DATEPART(month, H.WorkDate) + 2) / 3
     ELSE IF @SummaryBy = 'Sku'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
@@ -461,24 +461,24 @@ BEGIN
                                       WHERE DPType = 2 GROUP BY DocType) DF ON DF.DocType = H.DocType
         ORDER   BY H.BH_Id, H.WorkDate, H.DocOrder, H.DocNo
     ELSE IF @SummaryBy = 'Month'
-        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, YEAR(H.WorkDate), MONTH(H.WorkDate),
-                dbo.sv_GetMonthName(MONTH(H.WorkDate), 'T'), dbo.sv_GetMonthName(MONTH(H.WorkDate), 'E'),
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate),
+                dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'T'), dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'E'),
                 SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
                 SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtyPurch),
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
-        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, YEAR(H.WorkDate), MONTH(H.WorkDate)
-        ORDER   BY H.BH_Id, YEAR(H.WorkDate), MONTH(H.WorkDate)
+        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
+        ORDER   BY H.BH_Id, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
     ELSE IF @SummaryBy = 'Quarter'
-        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (MONTH(H.WorkDate) + 2) / 3,
-                N'ไตรมาส ' + CAST((MONTH(H.WorkDate) + 2) / 3 AS nvarchar(2)),
-                'Quarter ' + CAST((MONTH(H.WorkDate) + 2) / 3 AS varchar(2)),
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3,
+                N'ไตรมาส ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS nvarchar(2)),
+                'Quarter ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS varchar(2)),
                 SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
                 SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtyPurch),
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
-        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (MONTH(H.WorkDate) + 2) / 3
-        ORDER   BY H.BH_Id, (MONTH(H.WorkDate) + 2) / 3
+        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3
+        ORDER   BY H.BH_Id, (DATEPART(month, H.WorkDate) + 2) / 3
     ELSE IF @SummaryBy = 'Sku'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
@@ -601,7 +601,7 @@ BEGIN
     FROM    @E
     WHERE   DocDate >= @SDate
 
-    UPDATE  @R
+    UPDATE  R
     SET     X_Balance = (SELECT B.X_Balance FROM @R B WHERE B.X_RowNo = 0 AND B.BH_Id = R.BH_Id AND B.SP_Id = R.SP_Id)
                       + (SELECT SUM(X.X_Inc_Amount - X.X_Dec_Amount - X.X_Pay_Amount) FROM @R X
                          WHERE X.X_RowNo > 0 AND X.X_RowNo <= R.X_RowNo AND X.BH_Id = R.BH_Id AND X.SP_Id = R.SP_Id)
@@ -679,7 +679,7 @@ BEGIN
     FROM    @E
     WHERE   DocDate >= @SDate
 
-    UPDATE  @R
+    UPDATE  R
     SET     X_Balance = (SELECT B.X_Balance FROM @R B WHERE B.X_RowNo = 0 AND B.BH_Id = R.BH_Id AND B.CT_Id = R.CT_Id)
                       + (SELECT SUM(X.X_Inc_Amount - X.X_Dec_Amount - X.X_Rev_Amount) FROM @R X
                          WHERE X.X_RowNo > 0 AND X.X_RowNo <= R.X_RowNo AND X.BH_Id = R.BH_Id AND X.CT_Id = R.CT_Id)
@@ -1135,7 +1135,7 @@ BEGIN
 
     -- lines listed per product: what was sold (set parts rather than the set; a BOM product
     -- rather than its materials) with the cost of its materials added to a BOM product
-    UPDATE  @L SET Show = 1
+    UPDATE  B SET Show = 1
     FROM    @L B
     WHERE   (B.ParentNo IS NULL AND ISNULL(B.MPType, 0) NOT IN (102, 103))
             OR (B.ParentNo IS NOT NULL AND B.ParentType IN (102, 103))
@@ -1143,7 +1143,7 @@ BEGIN
                 AND NOT EXISTS (SELECT 1 FROM @L X WHERE X.DocType = B.DocType AND X.DocNo = B.DocNo
                                 AND X.BH_Id = B.BH_Id AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LnNo))
     IF @BOM = 1
-        UPDATE  @L
+        UPDATE  B
         SET     Cost = ISNULL((SELECT SUM(X.Cost) FROM @L X
                                WHERE X.DocType = B.DocType AND X.DocNo = B.DocNo AND X.BH_Id = B.BH_Id
                                      AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LnNo), 0)
