@@ -1154,7 +1154,7 @@ BEGIN
     WHERE   ItemNo_PS IN (SELECT ItemNo_PS FROM @Parts GROUP BY ItemNo_PS HAVING SUM(Weight) = 0)
 
     DECLARE @Sum TABLE (ItemNo_PS int, Weight decimal(19,6))
-    INSERT  @Sum SELECT ItemNo_PS, SUM(Weight) FROM @Parts GROUP BY ItemNo_PS
+    INSERT  @Sum SELECT ItemNo_PS, SUM(Weight) Weight FROM @Parts GROUP BY ItemNo_PS
 
     DECLARE @LastNo int
     SELECT  @LastNo = ISNULL(MAX(ItemNo), 0) FROM POS_PI

@@ -182,16 +182,16 @@ BEGIN
 
     IF @SummaryBy = 'Date'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate,
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate
         ORDER   BY H.BH_Id, H.WorkDate
     ELSE IF @SummaryBy = 'Doc'
         SELECT  H.BH_Id, H.WorkDate, H.DocOrder, H.DocType,
-                ISNULL(DF.TDocDesc, CASE H.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE H.DocType END),
-                ISNULL(DF.EDocDesc, CASE H.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE H.DocType END),
+                ISNULL(DF.TDocDesc, CASE H.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE H.DocType END) TDocDesc,
+                ISNULL(DF.EDocDesc, CASE H.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE H.DocType END) EDocDesc,
                 H.DocNo, H.CT_Id, H.Qty, H.Subtotal, H.DiscountAmt, H.Total, H.VatAmt, H.Net, H.Val,
                 BH.TBHName, BH.EBHName, CT.TCTName, CT.ECTName
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
@@ -201,34 +201,34 @@ BEGIN
         ORDER   BY H.BH_Id, H.WorkDate, H.DocOrder, H.DocNo
     ELSE IF @SummaryBy = 'Hour'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.AHour,
-                SUM(H.Qty), SUM(H.QtySale), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt),
-                SUM(H.Net), SUM(H.Val), SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END)
+                SUM(H.Qty) Qty, SUM(H.QtySale) QtySale, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt,
+                SUM(H.Net) Net, SUM(H.Val) Val, SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.AHour
         ORDER   BY H.BH_Id, H.AHour
     ELSE IF @SummaryBy = 'Month'
-        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate),
-                dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'T'), dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'E'),
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate) AYear, DATEPART(month, H.WorkDate) AMonth,
+                dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'T') TMonth, dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'E') EMonth,
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
         ORDER   BY H.BH_Id, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
     ELSE IF @SummaryBy = 'Quarter'
-        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3,
-                N'ไตรมาส ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS nvarchar(2)),
-                'Quarter ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS varchar(2)),
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3 AQuarter,
+                N'ไตรมาส ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS nvarchar(2)) TQuarter,
+                'Quarter ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS varchar(2)) EQuarter,
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3
         ORDER   BY H.BH_Id, (DATEPART(month, H.WorkDate) + 2) / 3
     ELSE IF @SummaryBy = 'Sku'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
                      LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = L.BC_Id
@@ -238,16 +238,16 @@ BEGIN
         ORDER   BY L.BH_Id, MP.MPCode, L.UMRatio
     ELSE IF @SummaryBy = 'Warehouse_Warehouse'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName,
-                SUM(L.Qty), SUM(L.Subtotal), SUM(L.Subtotal - L.Total), SUM(L.Total), SUM(L.Net), SUM(L.Val),
-                SUM(CASE WHEN L.IsReturn = 1 THEN L.Val ELSE 0 END), SUM(CASE WHEN L.IsReturn = 1 OR L.Price = 0 THEN 0 ELSE L.Qty END)
+                SUM(L.Qty) Qty, SUM(L.Subtotal) Subtotal, SUM(L.Subtotal - L.Total) DiscountAmt, SUM(L.Total) Total, SUM(L.Net) Net, SUM(L.Val) Val,
+                SUM(CASE WHEN L.IsReturn = 1 THEN L.Val ELSE 0 END) ValReturn, SUM(CASE WHEN L.IsReturn = 1 OR L.Price = 0 THEN 0 ELSE L.Qty END) QtySale
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_WH WH ON WH.Id = L.WH_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName
         ORDER   BY L.BH_Id, L.WH_Id
     ELSE IF @SummaryBy = 'Warehouse_Date'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName, L.WorkDate,
-                SUM(L.Qty), SUM(L.Subtotal), SUM(L.Subtotal - L.Total), SUM(L.Total), SUM(L.Net), SUM(L.Val),
-                SUM(CASE WHEN L.IsReturn = 1 THEN L.Val ELSE 0 END), SUM(CASE WHEN L.IsReturn = 1 OR L.Price = 0 THEN 0 ELSE L.Qty END)
+                SUM(L.Qty) Qty, SUM(L.Subtotal) Subtotal, SUM(L.Subtotal - L.Total) DiscountAmt, SUM(L.Total) Total, SUM(L.Net) Net, SUM(L.Val) Val,
+                SUM(CASE WHEN L.IsReturn = 1 THEN L.Val ELSE 0 END) ValReturn, SUM(CASE WHEN L.IsReturn = 1 OR L.Price = 0 THEN 0 ELSE L.Qty END) QtySale
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_WH WH ON WH.Id = L.WH_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName, L.WorkDate
@@ -256,7 +256,7 @@ BEGIN
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName,
                 L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_WH WH ON WH.Id = L.WH_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
@@ -268,18 +268,18 @@ BEGIN
         ORDER   BY L.BH_Id, L.WH_Id, MP.MPCode, L.UMRatio
     ELSE IF @SummaryBy = 'Employee_Employee'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.ST_Id, ST.TSTName, ST.ESTName,
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
                      LEFT OUTER JOIN MAS_ST ST ON ST.Id = H.ST_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.ST_Id, ST.TSTName, ST.ESTName
         ORDER   BY H.BH_Id, H.ST_Id
     ELSE IF @SummaryBy = 'Employee_Date'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.ST_Id, ST.TSTName, ST.ESTName, H.WorkDate,
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
                      LEFT OUTER JOIN MAS_ST ST ON ST.Id = H.ST_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.ST_Id, ST.TSTName, ST.ESTName, H.WorkDate
@@ -288,7 +288,7 @@ BEGIN
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.ST_Id, ST.TSTName, ST.ESTName,
                 L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_ST ST ON ST.Id = L.ST_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
@@ -300,14 +300,14 @@ BEGIN
         ORDER   BY L.BH_Id, L.ST_Id, MP.MPCode, L.UMRatio
     ELSE IF @SummaryBy = 'Supplier_Supplier'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName,
-                SUM(L.Qty), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName
         ORDER   BY L.BH_Id, L.SP_Id
     ELSE IF @SummaryBy = 'Supplier_Date'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName, L.WorkDate,
-                SUM(L.Qty), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName, L.WorkDate
@@ -316,7 +316,7 @@ BEGIN
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName,
                 L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
@@ -328,18 +328,18 @@ BEGIN
         ORDER   BY L.BH_Id, L.SP_Id, MP.MPCode, L.UMRatio
     ELSE IF @SummaryBy = 'Customer_Customer'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.CT_Id, CT.TCTName, CT.ECTName,
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
                      LEFT OUTER JOIN MAS_CT CT ON CT.Id = H.CT_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.CT_Id, CT.TCTName, CT.ECTName
         ORDER   BY H.BH_Id, H.CT_Id
     ELSE IF @SummaryBy = 'Customer_Date'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.CT_Id, CT.TCTName, CT.ECTName, H.WorkDate,
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
                      LEFT OUTER JOIN MAS_CT CT ON CT.Id = H.CT_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.CT_Id, CT.TCTName, CT.ECTName, H.WorkDate
@@ -348,7 +348,7 @@ BEGIN
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.CT_Id, CT.TCTName, CT.ECTName,
                 L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_CT CT ON CT.Id = L.CT_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
@@ -445,14 +445,14 @@ BEGIN
 
     IF @SummaryBy = 'Date'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate,
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtyPurch),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtyPurch) QtyPurch,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate
         ORDER   BY H.BH_Id, H.WorkDate
     ELSE IF @SummaryBy = 'Doc'
-        SELECT  H.BH_Id, H.WorkDate, H.DocOrder, H.DocType, ISNULL(DF.TDocDesc, H.DocType), ISNULL(DF.EDocDesc, H.DocType),
+        SELECT  H.BH_Id, H.WorkDate, H.DocOrder, H.DocType, ISNULL(DF.TDocDesc, H.DocType) TDocDesc, ISNULL(DF.EDocDesc, H.DocType) EDocDesc,
                 H.DocNo, H.SP_Id, H.Qty, H.Subtotal, H.DiscountAmt, H.Total, H.VatAmt, H.Net, H.Val,
                 BH.TBHName, BH.EBHName, SP.TSPName, SP.ESPName
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
@@ -461,28 +461,28 @@ BEGIN
                                       WHERE DPType = 2 GROUP BY DocType) DF ON DF.DocType = H.DocType
         ORDER   BY H.BH_Id, H.WorkDate, H.DocOrder, H.DocNo
     ELSE IF @SummaryBy = 'Month'
-        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate),
-                dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'T'), dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'E'),
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtyPurch),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate) AYear, DATEPART(month, H.WorkDate) AMonth,
+                dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'T') TMonth, dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'E') EMonth,
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtyPurch) QtyPurch,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
         ORDER   BY H.BH_Id, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
     ELSE IF @SummaryBy = 'Quarter'
-        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3,
-                N'ไตรมาส ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS nvarchar(2)),
-                'Quarter ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS varchar(2)),
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtyPurch),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3 AQuarter,
+                N'ไตรมาส ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS nvarchar(2)) TQuarter,
+                'Quarter ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS varchar(2)) EQuarter,
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtyPurch) QtyPurch,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3
         ORDER   BY H.BH_Id, (DATEPART(month, H.WorkDate) + 2) / 3
     ELSE IF @SummaryBy = 'Sku'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
                      LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = L.BC_Id
@@ -492,14 +492,14 @@ BEGIN
         ORDER   BY L.BH_Id, MP.MPCode, L.UMRatio
     ELSE IF @SummaryBy = 'Supplier_Supplier'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName,
-                SUM(L.Qty), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName
         ORDER   BY L.BH_Id, L.SP_Id
     ELSE IF @SummaryBy = 'Supplier_Date'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName, L.WorkDate,
-                SUM(L.Qty), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName, L.WorkDate
@@ -508,7 +508,7 @@ BEGIN
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName,
                 L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
@@ -569,7 +569,7 @@ BEGIN
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     INSERT  @E
     SELECT  P.BH_Id, P.SP_Id, 3, P.DocType, P.DocNo, CAST(P.DocDate AS date), 1, NULL, P.Remark,
-            SUM(I.AmountPaid), SUM(I.AmountPaid), NULL, SUM(I.AmountPaid), 0, 0, SUM(I.AmountPaid)
+            SUM(I.AmountPaid) AmountPaid, SUM(I.AmountPaid) AmountPaid, NULL, SUM(I.AmountPaid) AmountPaid, 0, 0, SUM(I.AmountPaid) AmountPaid
     FROM    DOC_AP_PS P, DOC_AP_PS_I I
     WHERE   I.DocId = P.Id AND P.DocStatus NOT IN (0, -1) AND P.DocDate < @EDateNext
             AND P.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
@@ -648,7 +648,7 @@ BEGIN
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     INSERT  @E
     SELECT  P.BH_Id, P.CT_Id, 3, P.DocType, P.DocNo, CAST(P.DocDate AS date), 1, NULL, P.Remark,
-            SUM(I.AmountPaid), SUM(I.AmountPaid), NULL, SUM(I.AmountPaid), 0, 0, SUM(I.AmountPaid)
+            SUM(I.AmountPaid) AmountPaid, SUM(I.AmountPaid) AmountPaid, NULL, SUM(I.AmountPaid) AmountPaid, 0, 0, SUM(I.AmountPaid) AmountPaid
     FROM    DOC_AR_RE P, DOC_AR_RE_I I
     WHERE   I.DocId = P.Id AND P.DocStatus NOT IN (0, -1) AND P.DocDate < @EDateNext
             AND P.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
@@ -779,29 +779,29 @@ BEGIN
             AND (ISNULL(@WithReturn, 1) = 1 OR AbbType <> 'R')
 
     IF @Type = 'TM'
-        SELECT  BH_Id, AbbDate, TMCode, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
-                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
-                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        SELECT  BH_Id, AbbDate, TMCode, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
+                SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate, TMCode ORDER BY BH_Id, AbbDate, TMCode
     ELSE IF @Type = 'CS'
-        SELECT  BH_Id, AbbDate, CashierId, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
-                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
-                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        SELECT  BH_Id, AbbDate, CashierId, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
+                SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate, CashierId ORDER BY BH_Id, AbbDate, CashierId
     ELSE IF @Type = 'ST'
-        SELECT  BH_Id, AbbDate, ST_Id, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
-                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
-                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        SELECT  BH_Id, AbbDate, ST_Id, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
+                SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate, ST_Id ORDER BY BH_Id, AbbDate, ST_Id
     ELSE IF @Type = 'SF'
-        SELECT  BH_Id, AbbDate, ShiftNo, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
-                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
-                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        SELECT  BH_Id, AbbDate, ShiftNo, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
+                SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate, ShiftNo ORDER BY BH_Id, AbbDate, ShiftNo
     ELSE
-        SELECT  BH_Id, AbbDate, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
-                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
-                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        SELECT  BH_Id, AbbDate, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
+                SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate ORDER BY BH_Id, AbbDate
 END
 GO
@@ -851,19 +851,19 @@ BEGIN
         FROM    @P P LEFT OUTER JOIN MAS_LU LU ON LU.Id = P.CreditCard_CR_Id
         ORDER   BY P.BH_Id, P.AbbDate, P.TMCode, P.AbbNo, P.ItemNo
     ELSE IF @Type = 'TM'
-        SELECT  BH_Id, AbbDate, TMCode, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, TMCode, PayType, dbo.sv_GetPayTypeName(PayType) TypeDescription, SUM(Cash_Tender) Cash_Tender, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, TMCode, PayType ORDER BY BH_Id, AbbDate, TMCode, PayType
     ELSE IF @Type = 'CS'
-        SELECT  BH_Id, AbbDate, CashierId, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, CashierId, PayType, dbo.sv_GetPayTypeName(PayType) TypeDescription, SUM(Cash_Tender) Cash_Tender, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, CashierId, PayType ORDER BY BH_Id, AbbDate, CashierId, PayType
     ELSE IF @Type = 'ST'
-        SELECT  BH_Id, AbbDate, ST_Id, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, ST_Id, PayType, dbo.sv_GetPayTypeName(PayType) TypeDescription, SUM(Cash_Tender) Cash_Tender, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, ST_Id, PayType ORDER BY BH_Id, AbbDate, ST_Id, PayType
     ELSE IF @Type = 'SF'
-        SELECT  BH_Id, AbbDate, ShiftNo, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, ShiftNo, PayType, dbo.sv_GetPayTypeName(PayType) TypeDescription, SUM(Cash_Tender) Cash_Tender, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, ShiftNo, PayType ORDER BY BH_Id, AbbDate, ShiftNo, PayType
     ELSE
-        SELECT  BH_Id, AbbDate, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, PayType, dbo.sv_GetPayTypeName(PayType) TypeDescription, SUM(Cash_Tender) Cash_Tender, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, PayType ORDER BY BH_Id, AbbDate, PayType
 END
 GO
@@ -891,19 +891,19 @@ BEGIN
             AND PT.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
     IF @Type = 'TM'
-        SELECT  BH_Id, AbbDate, TMCode, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, TMCode, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, TMCode, CreditCard_CR_Id, CreditCard_Name
     ELSE IF @Type = 'CS'
-        SELECT  BH_Id, AbbDate, CashierId, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, CashierId, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, CashierId, CreditCard_CR_Id, CreditCard_Name
     ELSE IF @Type = 'ST'
-        SELECT  BH_Id, AbbDate, ST_Id, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, ST_Id, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, ST_Id, CreditCard_CR_Id, CreditCard_Name
     ELSE IF @Type = 'SF'
-        SELECT  BH_Id, AbbDate, ShiftNo, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, ShiftNo, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, ShiftNo, CreditCard_CR_Id, CreditCard_Name
     ELSE
-        SELECT  BH_Id, AbbDate, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, CreditCard_CR_Id, CreditCard_Name
 END
 GO
@@ -928,15 +928,15 @@ BEGIN
     WHERE   WorkDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
     IF @Type = 'TM'
-        SELECT BH_Id, WorkDate, TMCode, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, TMCode, Action
+        SELECT BH_Id, WorkDate, TMCode, Action, SUM(Qty) Qty, SUM(Val) Val FROM @P GROUP BY BH_Id, WorkDate, TMCode, Action
     ELSE IF @Type = 'CS'
-        SELECT BH_Id, WorkDate, CashierId, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, CashierId, Action
+        SELECT BH_Id, WorkDate, CashierId, Action, SUM(Qty) Qty, SUM(Val) Val FROM @P GROUP BY BH_Id, WorkDate, CashierId, Action
     ELSE IF @Type = 'ST'
-        SELECT BH_Id, WorkDate, ST_Id, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, ST_Id, Action
+        SELECT BH_Id, WorkDate, ST_Id, Action, SUM(Qty) Qty, SUM(Val) Val FROM @P GROUP BY BH_Id, WorkDate, ST_Id, Action
     ELSE IF @Type = 'SF'
-        SELECT BH_Id, WorkDate, ShiftNo, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, ShiftNo, Action
+        SELECT BH_Id, WorkDate, ShiftNo, Action, SUM(Qty) Qty, SUM(Val) Val FROM @P GROUP BY BH_Id, WorkDate, ShiftNo, Action
     ELSE
-        SELECT BH_Id, WorkDate, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, Action
+        SELECT BH_Id, WorkDate, Action, SUM(Qty) Qty, SUM(Val) Val FROM @P GROUP BY BH_Id, WorkDate, Action
 END
 GO
 
@@ -1144,7 +1144,7 @@ BEGIN
                                 AND X.BH_Id = B.BH_Id AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LnNo))
     IF @BOM = 1
         UPDATE  B
-        SET     Cost = ISNULL((SELECT SUM(X.Cost) FROM @L X
+        SET     Cost = ISNULL((SELECT SUM(X.Cost) Cost FROM @L X
                                WHERE X.DocType = B.DocType AND X.DocNo = B.DocNo AND X.BH_Id = B.BH_Id
                                      AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LnNo), 0)
         FROM    @L B
@@ -1153,10 +1153,10 @@ BEGIN
     IF @SummaryBy = 'Sku'
     BEGIN
         SELECT  L.BH_Id, L.DocOrder, L.DocType,
-                ISNULL(DF.TDocDesc, CASE L.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE L.DocType END),
-                ISNULL(DF.EDocDesc, CASE L.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE L.DocType END),
+                ISNULL(DF.TDocDesc, CASE L.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE L.DocType END) TDocDesc,
+                ISNULL(DF.EDocDesc, CASE L.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE L.DocType END) EDocDesc,
                 L.DocNo, L.CT_Id, L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType, MP.MPCode, BC.BCCode,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val), SUM(L.Cost), SUM(L.Val - L.Cost)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val, SUM(L.Cost) Cost, SUM(L.Val - L.Cost) ProfitNLoss
         FROM    @L L LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
                      LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = L.BC_Id
                      LEFT OUTER JOIN (SELECT DocType, MIN(TDocDesc) TDocDesc, MIN(EDocDesc) EDocDesc FROM DOC_DF
@@ -1170,7 +1170,7 @@ BEGIN
 
     -- per document: header values, cost of its lines
     DECLARE @C TABLE (BH_Id int, WorkDate date, DocType varchar(10), DocNo varchar(30), Cost decimal(19,6))
-    INSERT  @C SELECT BH_Id, WorkDate, DocType, DocNo, SUM(Cost) FROM @L GROUP BY BH_Id, WorkDate, DocType, DocNo
+    INSERT  @C SELECT BH_Id, WorkDate, DocType, DocNo, SUM(Cost) Cost FROM @L GROUP BY BH_Id, WorkDate, DocType, DocNo
 
     DECLARE @H TABLE
     (
@@ -1199,10 +1199,10 @@ BEGIN
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
     SELECT  H.BH_Id, H.WorkDate, H.DocOrder, H.DocType,
-            ISNULL(DF.TDocDesc, CASE H.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE H.DocType END),
-            ISNULL(DF.EDocDesc, CASE H.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE H.DocType END),
+            ISNULL(DF.TDocDesc, CASE H.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE H.DocType END) TDocDesc,
+            ISNULL(DF.EDocDesc, CASE H.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE H.DocType END) EDocDesc,
             H.DocNo, H.CT_Id, H.Qty, H.Subtotal, H.DiscountAmt, H.Total, H.VatAmt, H.Net, H.Val,
-            ISNULL(C.Cost, 0), H.Val - ISNULL(C.Cost, 0)
+            ISNULL(C.Cost, 0) Cost, H.Val - ISNULL(C.Cost, 0) ProfitNLoss
     FROM    @H H
             LEFT OUTER JOIN @C C ON C.BH_Id = H.BH_Id AND C.WorkDate = H.WorkDate AND C.DocType = H.DocType AND C.DocNo = H.DocNo
             LEFT OUTER JOIN (SELECT DocType, MIN(TDocDesc) TDocDesc, MIN(EDocDesc) EDocDesc FROM DOC_DF
@@ -1286,11 +1286,11 @@ BEGIN
     -- brought forward
     INSERT  @R (DocDate, MP_Id, WH_Id, X_RowNo, X_Trn_Qty, X_Trn_UnitPrice, X_Trn_Val, X_Bal_Qty, X_Bal_UnitPrice, X_Bal_Val)
     SELECT  DATEADD(day, -1, @SDate), C.MP_Id, C.WH_Id, 0,
-            SUM(C.X_Trn_Qty),
+            SUM(C.X_Trn_Qty) X_Trn_Qty,
             CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE 0 END,
-            SUM(C.X_Trn_Val), SUM(C.X_Trn_Qty),
+            SUM(C.X_Trn_Val) X_Trn_Val, SUM(C.X_Trn_Qty) X_Trn_Qty,
             CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE 0 END,
-            SUM(C.X_Trn_Val)
+            SUM(C.X_Trn_Val) X_Trn_Val
     FROM    STK_CRD C
     WHERE   C.WH_Id IN (SELECT WH_Id FROM @WH) AND C.MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
             AND C.DocDate < @SDate
