@@ -869,11 +869,11 @@ GO
 -- branches from its promotion (ParentId) and its schedule from the promotion when
 -- UseParentSchedule is set. @PXType NULL means every type; @MB_CD_Id NULL/0 is a normal customer.
 CREATE FUNCTION tv_PX_Active (@PXType varchar(2), @BH_Id int, @ADate date, @ATime time, @MB_CD_Id int)
-RETURNS TABLE
+RETURNS @Result TABLE (PX_Id int)
 AS
-RETURN
-(
-    SELECT  O.Id PX_Id
+BEGIN
+    INSERT  @Result
+    SELECT  O.Id
     FROM    PX_PROMO O LEFT OUTER JOIN PX_PROMO P ON P.Id = O.ParentId
     WHERE   O.PXType IS NOT NULL
             AND (@PXType IS NULL OR O.PXType = @PXType)
@@ -889,7 +889,8 @@ RETURN
                     & POWER(2, DATEPART(dw, @ADate) - 1)) > 0
             AND (   ISNULL(O.ActiveAll, 1) = 1
                     OR ',' + REPLACE(ISNULL(O.ActiveFor, ''), ' ', '') + ',' LIKE '%,' + CAST(CASE WHEN ISNULL(@MB_CD_Id, 0) = 0 THEN -1 ELSE @MB_CD_Id END AS varchar(20)) + ',%')
-)
+    RETURN
+END
 GO
 
 -- Groups of a product tree in tree order. @rootId is the tree's root (MAS_MP_GX.RootId of its
@@ -1047,11 +1048,26 @@ GO
 -- Payment lines of the given bills with the names of pay type and card type (012 receipt
 -- printing, data source Payments).
 CREATE FUNCTION udf_POS_PY (@TablePOS_PT TableTypePOS_PT READONLY)
-RETURNS TABLE
-AS
-RETURN
+RETURNS @Result TABLE
 (
-    SELECT  PY.*,
+    BH_Id int, TMCode varchar(3), AbbNo varchar(6), AbbDate date, ItemNo int, PayType char(1),
+    PayAmount decimal(19,6), Cash_Tender decimal(19,6), CurFrom varchar(3), CurTo varchar(3), ExRate decimal(19,6),
+    CurAmount decimal(19,6), PrepaidCard_CardNo varchar(30), CreditCard_CR_Id int, CreditCard_CR_No varchar(30),
+    CreditCard_CR_Hn varchar(100), CreditCard_ApprovalText varchar(100), CreditCard_ApprovalCode varchar(20),
+    CreditCard_InvoiceNumber varchar(20), CreditCard_TerminalID varchar(20), CreditCard_MerchantNumber varchar(30),
+    CreditCard_CardIssuerName varchar(50), CreditCard_CardNumber varchar(30), CreditCard_CardExpiry varchar(10),
+    CreditCard_BatchNumber varchar(20), CreditCard_TransactionDate varchar(10), CreditCard_TransactionTime varchar(10),
+    CreditCard_ReferenceNumber varchar(30), TypeDescription varchar(40), CreditCard_Name varchar(100)
+)
+AS
+BEGIN
+    INSERT  @Result
+    SELECT  PY.BH_Id, PY.TMCode, PY.AbbNo, PY.AbbDate, PY.ItemNo, PY.PayType, PY.PayAmount, PY.Cash_Tender, PY.CurFrom,
+            PY.CurTo, PY.ExRate, PY.CurAmount, PY.PrepaidCard_CardNo, PY.CreditCard_CR_Id, PY.CreditCard_CR_No,
+            PY.CreditCard_CR_Hn, PY.CreditCard_ApprovalText, PY.CreditCard_ApprovalCode, PY.CreditCard_InvoiceNumber,
+            PY.CreditCard_TerminalID, PY.CreditCard_MerchantNumber, PY.CreditCard_CardIssuerName, PY.CreditCard_CardNumber,
+            PY.CreditCard_CardExpiry, PY.CreditCard_BatchNumber, PY.CreditCard_TransactionDate, PY.CreditCard_TransactionTime,
+            PY.CreditCard_ReferenceNumber,
             CASE PY.PayType
                 WHEN 'C' THEN 'Cash' WHEN 'Q' THEN 'Cheque' WHEN 'D' THEN 'Credit Card' WHEN 'V' THEN 'Cash Voucher'
                 WHEN 'P' THEN 'Prepaid Card' WHEN 'W' THEN 'Welfare Card' WHEN 'A' THEN 'Account Transfer'
@@ -1062,31 +1078,34 @@ RETURN
     WHERE   EXISTS (SELECT 1 FROM @TablePOS_PT T
                     WHERE T.BH_Id = PY.BH_Id AND T.TMCode = PY.TMCode AND T.AbbNo = PY.AbbNo AND T.AbbDate = PY.AbbDate)
             AND ISNULL(PY.PayAmount, 0) <> 0
-)
+    RETURN
+END
 GO
 
 -- Customers of a picked customer list: picked customers and customers of picked groups.
 CREATE FUNCTION tv_TTU_CT2CT (@TableU_CT TableTypeU_CT READONLY)
-RETURNS TABLE
+RETURNS @Result TABLE (CT_Id int)
 AS
-RETURN
-(
+BEGIN
+    INSERT  @Result
     SELECT  CT_Id FROM @TableU_CT WHERE UseField = 'CT'
     UNION
     SELECT  CT.Id FROM MAS_CT CT, @TableU_CT U WHERE U.UseField = 'GX' AND CT.GX_Id = U.GX_Id
-)
+    RETURN
+END
 GO
 
 -- Suppliers of a picked supplier list.
 CREATE FUNCTION tv_TTU_SP2SP (@TableU_SP TableTypeU_SP READONLY)
-RETURNS TABLE
+RETURNS @Result TABLE (SP_Id int)
 AS
-RETURN
-(
+BEGIN
+    INSERT  @Result
     SELECT  SP_Id FROM @TableU_SP WHERE UseField = 'SP'
     UNION
     SELECT  SP.Id FROM MAS_SP SP, @TableU_SP U WHERE U.UseField = 'GX' AND SP.GX_Id = U.GX_Id
-)
+    RETURN
+END
 GO
 
 -- =============================================================================================
