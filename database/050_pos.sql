@@ -1430,7 +1430,7 @@ BEGIN
                         NewDisc = CASE @DType
                                     WHEN 'R' THEN Qty * Price * @DVal / 100
                                     WHEN 'B' THEN Qty * @DVal
-                                    WHEN 'P' THEN CASE WHEN Price > @DVal THEN Qty * (Price - @DVal) ELSE 0 END
+                                    WHEN 'P' THEN CASE WHEN Price > @DVal THEN Qty * (Price - @DVal) ELSE CAST(0 AS decimal(19,6)) END
                                     ELSE 0 END,
                         NewDiscStr = CASE @DType WHEN 'R' THEN dbo.FormatCurrency(@DVal, 2, 0) + '%' ELSE NULL END
                 WHERE   NewPX IS NULL AND BC_Id IN (SELECT BC_Id FROM @OfferBC WHERE PX_Id = @PX_Id AND RType = 0)
@@ -1480,7 +1480,7 @@ BEGIN
                                         WHEN @FlagS = 'F' THEN @Take * @LinePrice
                                         WHEN @DType = 'R' THEN @Take * @LinePrice * @DVal / 100
                                         WHEN @DType = 'B' THEN @Take * @DVal
-                                        WHEN @DType = 'P' THEN CASE WHEN @LinePrice > @DVal THEN @Take * (@LinePrice - @DVal) ELSE 0 END
+                                        WHEN @DType = 'P' THEN CASE WHEN @LinePrice > @DVal THEN @Take * (@LinePrice - @DVal) ELSE CAST(0 AS decimal(19,6)) END
                                         ELSE 0 END,
                             NewDiscStr = NULL
                     WHERE   ItemNo = @ItemNo

@@ -98,7 +98,7 @@ BEGIN
             H.DocType, H.DocNo, H.CT_Id, H.ST_Id,
             CASE WHEN H.DocType = 'AR_SR' THEN 1 ELSE 0 END,
             CASE WHEN H.DocType = 'AR_DR' THEN 0 ELSE S.Sign * H.Qty END,
-            CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') THEN H.Qty ELSE 0 END,
+            CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') THEN H.Qty ELSE CAST(0 AS decimal(19,6)) END,
             S.Sign * H.Subtotal, S.Sign * H.DiscountAmt, S.Sign * H.Total, S.Sign * H.VatAmt,
             S.Sign * H.Net, S.Sign * H.Val
     FROM    DOC_AR_AR H,
@@ -142,7 +142,7 @@ BEGIN
         SELECT  H.BH_Id, CAST(H.DocDate AS date), H.CT_Id, H.ST_Id, I.WH_Id, MP.SP_Id,
                 CASE WHEN H.DocType = 'AR_SR' THEN 1 ELSE 0 END,
                 I.MP_Id, I.BC_Id, I.UM_Id, ISNULL(I.UMRatio, 1), I.UnitPrice, I.MPType,
-                CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE 0 END,
+                CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE CAST(0 AS decimal(19,6)) END,
                 S.Sign * I.Qty * I.UnitPrice, S.Sign * I.Total, S.Sign * I.DiscountAmt,
                 S.Sign * I.Net, S.Sign * I.Val
         FROM    DOC_AR_AR H,
@@ -183,7 +183,7 @@ BEGIN
     IF @SummaryBy = 'Date'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate,
                 SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate
@@ -210,7 +210,7 @@ BEGIN
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate) AYear, DATEPART(month, H.WorkDate) AMonth,
                 dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'T') TMonth, dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'E') EMonth,
                 SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
@@ -220,7 +220,7 @@ BEGIN
                 N'ไตรมาส ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS nvarchar(2)) TQuarter,
                 'Quarter ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS varchar(2)) EQuarter,
                 SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3
@@ -239,7 +239,7 @@ BEGIN
     ELSE IF @SummaryBy = 'Warehouse_Warehouse'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName,
                 SUM(L.Qty) Qty, SUM(L.Subtotal) Subtotal, SUM(L.Subtotal - L.Total) DiscountAmt, SUM(L.Total) Total, SUM(L.Net) Net, SUM(L.Val) Val,
-                SUM(CASE WHEN L.IsReturn = 1 THEN L.Val ELSE 0 END) ValReturn, SUM(CASE WHEN L.IsReturn = 1 OR L.Price = 0 THEN 0 ELSE L.Qty END) QtySale
+                SUM(CASE WHEN L.IsReturn = 1 THEN L.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(CASE WHEN L.IsReturn = 1 OR L.Price = 0 THEN CAST(0 AS decimal(19,6)) ELSE L.Qty END) QtySale
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_WH WH ON WH.Id = L.WH_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName
@@ -247,7 +247,7 @@ BEGIN
     ELSE IF @SummaryBy = 'Warehouse_Date'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName, L.WorkDate,
                 SUM(L.Qty) Qty, SUM(L.Subtotal) Subtotal, SUM(L.Subtotal - L.Total) DiscountAmt, SUM(L.Total) Total, SUM(L.Net) Net, SUM(L.Val) Val,
-                SUM(CASE WHEN L.IsReturn = 1 THEN L.Val ELSE 0 END) ValReturn, SUM(CASE WHEN L.IsReturn = 1 OR L.Price = 0 THEN 0 ELSE L.Qty END) QtySale
+                SUM(CASE WHEN L.IsReturn = 1 THEN L.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(CASE WHEN L.IsReturn = 1 OR L.Price = 0 THEN CAST(0 AS decimal(19,6)) ELSE L.Qty END) QtySale
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_WH WH ON WH.Id = L.WH_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName, L.WorkDate
@@ -269,7 +269,7 @@ BEGIN
     ELSE IF @SummaryBy = 'Employee_Employee'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.ST_Id, ST.TSTName, ST.ESTName,
                 SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
                      LEFT OUTER JOIN MAS_ST ST ON ST.Id = H.ST_Id
@@ -278,7 +278,7 @@ BEGIN
     ELSE IF @SummaryBy = 'Employee_Date'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.ST_Id, ST.TSTName, ST.ESTName, H.WorkDate,
                 SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
                      LEFT OUTER JOIN MAS_ST ST ON ST.Id = H.ST_Id
@@ -329,7 +329,7 @@ BEGIN
     ELSE IF @SummaryBy = 'Customer_Customer'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.CT_Id, CT.TCTName, CT.ECTName,
                 SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
                      LEFT OUTER JOIN MAS_CT CT ON CT.Id = H.CT_Id
@@ -338,7 +338,7 @@ BEGIN
     ELSE IF @SummaryBy = 'Customer_Date'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.CT_Id, CT.TCTName, CT.ECTName, H.WorkDate,
                 SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
                      LEFT OUTER JOIN MAS_CT CT ON CT.Id = H.CT_Id
@@ -406,7 +406,7 @@ BEGIN
     SELECT  H.BH_Id, CAST(H.DocDate AS date), S.DocOrder, H.DocType, H.DocNo, H.SP_Id,
             CASE WHEN S.Sign < 0 THEN 1 ELSE 0 END,
             CASE WHEN H.DocType = 'AP_CP' THEN 0 ELSE S.Sign * H.Qty END,
-            CASE WHEN H.DocType IN ('AP_HP', 'AP_HX') THEN H.Qty ELSE 0 END,
+            CASE WHEN H.DocType IN ('AP_HP', 'AP_HX') THEN H.Qty ELSE CAST(0 AS decimal(19,6)) END,
             S.Sign * H.Subtotal, S.Sign * H.DiscountAmt, S.Sign * H.Total, S.Sign * H.VatAmt,
             S.Sign * H.Net, S.Sign * H.Val
     FROM    DOC_AP_AP H, @Sign S
@@ -425,7 +425,7 @@ BEGIN
         INSERT  @L
         SELECT  H.BH_Id, CAST(H.DocDate AS date), H.SP_Id, I.MP_Id, I.BC_Id, I.UM_Id, ISNULL(I.UMRatio, 1),
                 I.UnitPrice, I.MPType,
-                CASE WHEN H.DocType IN ('AP_HP', 'AP_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE 0 END,
+                CASE WHEN H.DocType IN ('AP_HP', 'AP_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE CAST(0 AS decimal(19,6)) END,
                 S.Sign * I.Total, S.Sign * I.DiscountAmt, S.Sign * I.Net, S.Sign * I.Val
         FROM    DOC_AP_AP H, @Sign S, DOC_SX_I I
         WHERE   H.DocType = S.DocType AND H.DocStatus NOT IN (0, -1)
@@ -446,7 +446,7 @@ BEGIN
     IF @SummaryBy = 'Date'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate,
                 SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtyPurch) QtyPurch,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtyPurch) QtyPurch,
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate
@@ -464,7 +464,7 @@ BEGIN
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate) AYear, DATEPART(month, H.WorkDate) AMonth,
                 dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'T') TMonth, dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'E') EMonth,
                 SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtyPurch) QtyPurch,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtyPurch) QtyPurch,
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
@@ -474,7 +474,7 @@ BEGIN
                 N'ไตรมาส ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS nvarchar(2)) TQuarter,
                 'Quarter ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS varchar(2)) EQuarter,
                 SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END) ValReturn, SUM(H.QtyPurch) QtyPurch,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtyPurch) QtyPurch,
                 SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3
@@ -557,7 +557,7 @@ BEGIN
             H.Net, H.PaidAmount,
             CASE WHEN H.IsCredit = 0 THEN 'Cash' WHEN H.PaidAmount >= H.Net THEN 'Paid'
                  WHEN H.PaidAmount > 0 THEN 'Partial' ELSE 'Unpaid' END,
-            H.Net, H.Net, 0, CASE WHEN H.IsCredit = 0 THEN H.Net ELSE 0 END
+            H.Net, H.Net, 0, CASE WHEN H.IsCredit = 0 THEN H.Net ELSE CAST(0 AS decimal(19,6)) END
     FROM    DOC_AP_AP H
     WHERE   H.DocType IN ('AP_HP', 'AP_HX', 'AP_CP') AND H.DocStatus NOT IN (0, -1) AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
@@ -588,10 +588,10 @@ BEGIN
     INSERT  @R
     SELECT  0, BH_Id, SP_Id, 0, NULL, 'B/F', DATEADD(day, -1, @SDate), NULL, NULL, NULL, NULL, NULL, NULL,
             NULL, NULL, NULL, NULL,
-            SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Pay_Amount ELSE 0 END)
+            SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Pay_Amount ELSE CAST(0 AS decimal(19,6)) END)
     FROM    @E
     GROUP   BY BH_Id, SP_Id
-    HAVING  SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Pay_Amount ELSE 0 END) <> 0
+    HAVING  SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Pay_Amount ELSE CAST(0 AS decimal(19,6)) END) <> 0
             OR SUM(CASE WHEN DocDate >= @SDate THEN 1 ELSE 0 END) > 0
 
     INSERT  @R
@@ -636,7 +636,7 @@ BEGIN
             H.Net, H.PaidAmount,
             CASE WHEN H.IsCredit = 0 THEN 'Cash' WHEN H.PaidAmount >= H.Net THEN 'Received'
                  WHEN H.PaidAmount > 0 THEN 'Partial' ELSE 'Outstanding' END,
-            H.Net, H.Net, 0, CASE WHEN H.IsCredit = 0 THEN H.Net ELSE 0 END
+            H.Net, H.Net, 0, CASE WHEN H.IsCredit = 0 THEN H.Net ELSE CAST(0 AS decimal(19,6)) END
     FROM    DOC_AR_AR H
     WHERE   H.DocType IN ('AR_HS', 'AR_HX', 'AR_DR') AND H.DocStatus NOT IN (0, -1) AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
@@ -666,10 +666,10 @@ BEGIN
     INSERT  @R
     SELECT  0, BH_Id, CT_Id, 0, NULL, 'B/F', DATEADD(day, -1, @SDate), NULL, NULL, NULL, NULL, NULL, NULL,
             NULL, NULL, NULL, NULL,
-            SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Rev_Amount ELSE 0 END)
+            SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Rev_Amount ELSE CAST(0 AS decimal(19,6)) END)
     FROM    @E
     GROUP   BY BH_Id, CT_Id
-    HAVING  SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Rev_Amount ELSE 0 END) <> 0
+    HAVING  SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Rev_Amount ELSE CAST(0 AS decimal(19,6)) END) <> 0
             OR SUM(CASE WHEN DocDate >= @SDate THEN 1 ELSE 0 END) > 0
 
     INSERT  @R
@@ -781,27 +781,27 @@ BEGIN
     IF @Type = 'TM'
         SELECT  BH_Id, AbbDate, TMCode, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
                 SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
-                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END) ValReturn
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate, TMCode ORDER BY BH_Id, AbbDate, TMCode
     ELSE IF @Type = 'CS'
         SELECT  BH_Id, AbbDate, CashierId, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
                 SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
-                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END) ValReturn
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate, CashierId ORDER BY BH_Id, AbbDate, CashierId
     ELSE IF @Type = 'ST'
         SELECT  BH_Id, AbbDate, ST_Id, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
                 SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
-                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END) ValReturn
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate, ST_Id ORDER BY BH_Id, AbbDate, ST_Id
     ELSE IF @Type = 'SF'
         SELECT  BH_Id, AbbDate, ShiftNo, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
                 SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
-                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END) ValReturn
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate, ShiftNo ORDER BY BH_Id, AbbDate, ShiftNo
     ELSE
         SELECT  BH_Id, AbbDate, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
                 SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
-                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END) ValReturn
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate ORDER BY BH_Id, AbbDate
 END
 GO
@@ -990,8 +990,8 @@ BEGIN
                 AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
         SELECT  BH_Id, VatRate, DocDate, DocNo, DocType, DocDesc, SP_TaxId, SP_BranchNo, SP_Id,
-                CAST(Sign * (Val - CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE 0 END) AS decimal(15,2)) NonVat,
-                CAST(Sign * (CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE 0 END) AS decimal(15,2)) ValVat,
+                CAST(Sign * (Val - CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE CAST(0 AS decimal(19,6)) END) AS decimal(15,2)) NonVat,
+                CAST(Sign * (CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE CAST(0 AS decimal(19,6)) END) AS decimal(15,2)) ValVat,
                 CAST(Sign * VatAmt AS decimal(15,2)) VatAmt,
                 IsVoided
         FROM    @I
@@ -1049,8 +1049,8 @@ BEGIN
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
     SELECT  BH_Id, VatRate, DocDate, DocNo, DocType, DocDesc, CT_TaxId, CT_BranchNo,
-            CAST(Val - CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE 0 END AS decimal(15,2)) NonVat,
-            CAST(CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE 0 END AS decimal(15,2)) ValVat,
+            CAST(Val - CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE CAST(0 AS decimal(19,6)) END AS decimal(15,2)) NonVat,
+            CAST(CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE CAST(0 AS decimal(19,6)) END AS decimal(15,2)) ValVat,
             CAST(VatAmt AS decimal(15,2)) VatAmt,
             IsVoided
     FROM    @O
@@ -1113,7 +1113,7 @@ BEGIN
             H.DocType, H.DocNo, H.CT_Id,
             I.ItemId, I.ItemId_PS, P.MPType, 0,
             I.MP_Id, I.BC_Id, I.UM_Id, ISNULL(I.UMRatio, 1), I.UnitPrice, I.MPType,
-            CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE 0 END,
+            CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE CAST(0 AS decimal(19,6)) END,
             S.Sign * I.Total, S.Sign * I.DiscountAmt, S.Sign * I.Net, S.Sign * I.Val,
             ISNULL(I.X_Trn_UnitPrice, ISNULL(MP.StandardCost, 0)), 0
     FROM    DOC_AR_AR H,
@@ -1287,9 +1287,9 @@ BEGIN
     INSERT  @R (DocDate, MP_Id, WH_Id, X_RowNo, X_Trn_Qty, X_Trn_UnitPrice, X_Trn_Val, X_Bal_Qty, X_Bal_UnitPrice, X_Bal_Val)
     SELECT  DATEADD(day, -1, @SDate), C.MP_Id, C.WH_Id, 0,
             SUM(C.X_Trn_Qty) X_Trn_Qty,
-            CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE 0 END,
+            CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE CAST(0 AS decimal(19,6)) END,
             SUM(C.X_Trn_Val) X_Trn_Val, SUM(C.X_Trn_Qty) X_Trn_Qty,
-            CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE 0 END,
+            CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE CAST(0 AS decimal(19,6)) END,
             SUM(C.X_Trn_Val) X_Trn_Val
     FROM    STK_CRD C
     WHERE   C.WH_Id IN (SELECT WH_Id FROM @WH) AND C.MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
@@ -1360,19 +1360,19 @@ BEGIN
             AND DocDate < @EDateNext
 
     SELECT  WH_Id, MP_Id,
-            SUM(CASE WHEN Kind = 'BF' THEN Qty ELSE 0 END) Qty_BF,
-            SUM(CASE WHEN Kind = 'IN' THEN Qty ELSE 0 END) Qty_IN,
-            SUM(CASE WHEN Kind = 'OU' THEN Qty ELSE 0 END) Qty_OU,
-            SUM(CASE WHEN Kind = 'SL' THEN Qty ELSE 0 END) Qty_SL,
-            SUM(CASE WHEN Kind = 'AJ' THEN Qty ELSE 0 END) Qty_AJ,
-            SUM(CASE WHEN Kind = 'BF' THEN Val ELSE 0 END) Val_BF,
-            SUM(CASE WHEN Kind = 'IN' THEN Val ELSE 0 END) Val_IN,
-            SUM(CASE WHEN Kind = 'OU' THEN Val ELSE 0 END) Val_OU,
-            SUM(CASE WHEN Kind = 'SL' THEN Val ELSE 0 END) Val_SL,
-            SUM(CASE WHEN Kind = 'AJ' THEN Val ELSE 0 END) Val_AJ,
+            SUM(CASE WHEN Kind = 'BF' THEN Qty ELSE CAST(0 AS decimal(19,6)) END) Qty_BF,
+            SUM(CASE WHEN Kind = 'IN' THEN Qty ELSE CAST(0 AS decimal(19,6)) END) Qty_IN,
+            SUM(CASE WHEN Kind = 'OU' THEN Qty ELSE CAST(0 AS decimal(19,6)) END) Qty_OU,
+            SUM(CASE WHEN Kind = 'SL' THEN Qty ELSE CAST(0 AS decimal(19,6)) END) Qty_SL,
+            SUM(CASE WHEN Kind = 'AJ' THEN Qty ELSE CAST(0 AS decimal(19,6)) END) Qty_AJ,
+            SUM(CASE WHEN Kind = 'BF' THEN Val ELSE CAST(0 AS decimal(19,6)) END) Val_BF,
+            SUM(CASE WHEN Kind = 'IN' THEN Val ELSE CAST(0 AS decimal(19,6)) END) Val_IN,
+            SUM(CASE WHEN Kind = 'OU' THEN Val ELSE CAST(0 AS decimal(19,6)) END) Val_OU,
+            SUM(CASE WHEN Kind = 'SL' THEN Val ELSE CAST(0 AS decimal(19,6)) END) Val_SL,
+            SUM(CASE WHEN Kind = 'AJ' THEN Val ELSE CAST(0 AS decimal(19,6)) END) Val_AJ,
             SUM(Qty) Qty_BL,
             SUM(Val) Val_BL,
-            CASE WHEN SUM(Qty) <> 0 THEN SUM(Val) / SUM(Qty) ELSE 0 END UnitCost
+            CASE WHEN SUM(Qty) <> 0 THEN SUM(Val) / SUM(Qty) ELSE CAST(0 AS decimal(19,6)) END UnitCost
     FROM    @C
     GROUP   BY WH_Id, MP_Id
     ORDER   BY WH_Id, MP_Id
