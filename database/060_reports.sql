@@ -601,14 +601,16 @@ BEGIN
     FROM    @E
     WHERE   DocDate >= @SDate
 
-    UPDATE  R
-    SET     X_Balance = (SELECT B.X_Balance FROM @R B WHERE B.X_RowNo = 0 AND B.BH_Id = R.BH_Id AND B.SP_Id = R.SP_Id)
+    -- running balance: brought forward plus the period's rows up to this one
+    SELECT  R.X_RowNo, R.BH_Id, R.SP_Id, R.DocOrder, R.DocType, R.DocNo, R.DocDate, R.IsCredit, R.RdebtMethod,
+            R.Remark, R.Net, R.PaidAmount, R.PayStatus, R.X_Trn_Amount, R.X_Inc_Amount, R.X_Dec_Amount, R.X_Pay_Amount,
+            CASE WHEN R.X_RowNo = 0 THEN R.X_Balance
+                 ELSE (SELECT B.X_Balance FROM @R B WHERE B.X_RowNo = 0 AND B.BH_Id = R.BH_Id AND B.SP_Id = R.SP_Id)
                       + (SELECT SUM(X.X_Inc_Amount - X.X_Dec_Amount - X.X_Pay_Amount) FROM @R X
                          WHERE X.X_RowNo > 0 AND X.X_RowNo <= R.X_RowNo AND X.BH_Id = R.BH_Id AND X.SP_Id = R.SP_Id)
+                 END X_Balance
     FROM    @R R
-    WHERE   R.X_RowNo > 0
-
-    SELECT  * FROM @R ORDER BY BH_Id, SP_Id, X_RowNo
+    ORDER   BY R.BH_Id, R.SP_Id, R.X_RowNo
 END
 GO
 
@@ -679,14 +681,16 @@ BEGIN
     FROM    @E
     WHERE   DocDate >= @SDate
 
-    UPDATE  R
-    SET     X_Balance = (SELECT B.X_Balance FROM @R B WHERE B.X_RowNo = 0 AND B.BH_Id = R.BH_Id AND B.CT_Id = R.CT_Id)
+    -- running balance: brought forward plus the period's rows up to this one
+    SELECT  R.X_RowNo, R.BH_Id, R.CT_Id, R.DocOrder, R.DocType, R.DocNo, R.DocDate, R.IsCredit, R.RdebtMethod,
+            R.Remark, R.Net, R.PaidAmount, R.RevStatus, R.X_Trn_Amount, R.X_Inc_Amount, R.X_Dec_Amount, R.X_Rev_Amount,
+            CASE WHEN R.X_RowNo = 0 THEN R.X_Balance
+                 ELSE (SELECT B.X_Balance FROM @R B WHERE B.X_RowNo = 0 AND B.BH_Id = R.BH_Id AND B.CT_Id = R.CT_Id)
                       + (SELECT SUM(X.X_Inc_Amount - X.X_Dec_Amount - X.X_Rev_Amount) FROM @R X
                          WHERE X.X_RowNo > 0 AND X.X_RowNo <= R.X_RowNo AND X.BH_Id = R.BH_Id AND X.CT_Id = R.CT_Id)
+                 END X_Balance
     FROM    @R R
-    WHERE   R.X_RowNo > 0
-
-    SELECT  * FROM @R ORDER BY BH_Id, CT_Id, X_RowNo
+    ORDER   BY R.BH_Id, R.CT_Id, R.X_RowNo
 END
 GO
 
@@ -1135,20 +1139,24 @@ BEGIN
 
     -- lines listed per product: what was sold (set parts rather than the set; a BOM product
     -- rather than its materials) with the cost of its materials added to a BOM product
-    UPDATE  B SET Show = 1
-    FROM    @L B
-    WHERE   (B.ParentNo IS NULL AND ISNULL(B.MPType, 0) NOT IN (102, 103))
-            OR (B.ParentNo IS NOT NULL AND B.ParentType IN (102, 103))
-            OR (B.ParentNo IS NULL AND B.MPType IN (102, 103)
-                AND NOT EXISTS (SELECT 1 FROM @L X WHERE X.DocType = B.DocType AND X.DocNo = B.DocNo
-                                AND X.BH_Id = B.BH_Id AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LnNo))
+    -- parts per line they came from, with their cost
+    DECLARE @Kids TABLE (KDocType varchar(10), KDocNo varchar(30), KBH_Id int, KDate date, KParent int, KCost decimal(19,6))
+    INSERT  @Kids
+    SELECT  DocType, DocNo, BH_Id, WorkDate, ParentNo, SUM(Cost)
+    FROM    @L WHERE ParentNo IS NOT NULL
+    GROUP   BY DocType, DocNo, BH_Id, WorkDate, ParentNo
+
+    UPDATE  @L SET Show = 1
+    WHERE   (ParentNo IS NULL AND ISNULL(MPType, 0) NOT IN (102, 103))
+            OR (ParentNo IS NOT NULL AND ParentType IN (102, 103))
+            OR (ParentNo IS NULL AND MPType IN (102, 103)
+                AND NOT EXISTS (SELECT 1 FROM @Kids K WHERE K.KDocType = DocType AND K.KDocNo = DocNo
+                                AND K.KBH_Id = BH_Id AND K.KDate = WorkDate AND K.KParent = LnNo))
     IF @BOM = 1
-        UPDATE  B
-        SET     Cost = ISNULL((SELECT SUM(X.Cost) Cost FROM @L X
-                               WHERE X.DocType = B.DocType AND X.DocNo = B.DocNo AND X.BH_Id = B.BH_Id
-                                     AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LnNo), 0)
-        FROM    @L B
-        WHERE   B.MPType = 104 AND B.ParentNo IS NULL
+        UPDATE  @L
+        SET     Cost = ISNULL((SELECT K.KCost FROM @Kids K WHERE K.KDocType = DocType AND K.KDocNo = DocNo
+                               AND K.KBH_Id = BH_Id AND K.KDate = WorkDate AND K.KParent = LnNo), 0)
+        WHERE   MPType = 104 AND ParentNo IS NULL
 
     IF @SummaryBy = 'Sku'
     BEGIN
