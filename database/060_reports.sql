@@ -542,6 +542,7 @@ AS
 BEGIN
     SET NOCOUNT ON
     DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+    DECLARE @BFDate date = DATEADD(day, -1, @SDate)
     DECLARE @AllSP bit = CASE WHEN EXISTS (SELECT 1 FROM @TableU_SP) THEN 0 ELSE 1 END
     DECLARE @SP TABLE (SP_Id int)
     IF @AllSP = 0 INSERT @SP SELECT DISTINCT SP_Id FROM dbo.tv_TTU_SP2SP(@TableU_SP)
@@ -586,7 +587,7 @@ BEGIN
     )
     -- brought forward
     INSERT  @R
-    SELECT  0, BH_Id, SP_Id, 0, NULL, 'B/F', DATEADD(day, -1, @SDate), NULL, NULL, NULL, NULL, NULL, NULL,
+    SELECT  0, BH_Id, SP_Id, 0, NULL, 'B/F', @BFDate, NULL, NULL, NULL, NULL, NULL, NULL,
             NULL, NULL, NULL, NULL,
             SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Pay_Amount ELSE CAST(0 AS decimal(19,6)) END)
     FROM    @E
@@ -623,6 +624,7 @@ AS
 BEGIN
     SET NOCOUNT ON
     DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+    DECLARE @BFDate date = DATEADD(day, -1, @SDate)
     DECLARE @AllCT bit = CASE WHEN EXISTS (SELECT 1 FROM @TableU_CT) THEN 0 ELSE 1 END
     DECLARE @CT TABLE (CT_Id int)
     IF @AllCT = 0 INSERT @CT SELECT DISTINCT CT_Id FROM dbo.tv_TTU_CT2CT(@TableU_CT)
@@ -666,7 +668,7 @@ BEGIN
         X_Rev_Amount decimal(19,6), X_Balance decimal(19,6)
     )
     INSERT  @R
-    SELECT  0, BH_Id, CT_Id, 0, NULL, 'B/F', DATEADD(day, -1, @SDate), NULL, NULL, NULL, NULL, NULL, NULL,
+    SELECT  0, BH_Id, CT_Id, 0, NULL, 'B/F', @BFDate, NULL, NULL, NULL, NULL, NULL, NULL,
             NULL, NULL, NULL, NULL,
             SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Rev_Amount ELSE CAST(0 AS decimal(19,6)) END)
     FROM    @E
@@ -951,7 +953,8 @@ GO
 -- Output: POS abbreviated tax invoices per terminal and day ('POS-ABB', bills not turned into a
 -- full tax invoice), POS full tax invoices ('POS-IV', IV_DocNo), POS refunds ('POS-CN'), and
 -- sales documents (AR_HS, AR_HX, AR_DR, AR_SR negative, AR_AI deposits).
--- ValVat is the value the VAT was taken on (VatAmt * 100 / VatRate), NonVat the rest of Val.
+-- NonVat is the value of the lines without VAT (all of Val when there is no VAT), ValVat the rest
+-- of Val.
 -- =============================================================================================
 CREATE PROCEDURE sp_Rep_Vat
     @SDate          date,
@@ -969,13 +972,15 @@ BEGIN
         (
             BH_Id int, VatRate decimal(19,6), DocDate date, DocNo varchar(40), DocType varchar(5), DocDesc varchar(100),
             SP_TaxId varchar(20), SP_BranchNo varchar(20), SP_Id int, Sign decimal(19,6), Val decimal(19,6),
-            VatAmt decimal(19,6), IsVoided bit
+            NonVat decimal(19,6), VatAmt decimal(19,6), IsVoided bit
         )
         INSERT  @I
         SELECT  H.BH_Id, H.VatRate, CAST(ISNULL(H.BillDate, H.DocDate) AS date), ISNULL(H.BillNo, H.DocNo), H.DocType,
                 DF.DocDesc, H.SP_TaxId, H.SP_BranchNo, H.SP_Id,
-                CASE WHEN H.DocType = 'AP_GR' THEN -1 ELSE 1 END, H.Val, H.VatAmt,
-                CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
+                CASE WHEN H.DocType = 'AP_GR' THEN -1 ELSE 1 END, H.Val,
+                CASE WHEN H.VatAmt = 0 THEN H.Val
+                     ELSE ISNULL((SELECT SUM(I.Val) FROM DOC_SX_I I WHERE I.DocId = H.Id AND I.DocType = H.DocType AND I.Vatable = 0), 0) END,
+                H.VatAmt, CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
         FROM    DOC_AP_AP H
                 LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
                     ON DF.DocType = H.DocType
@@ -984,8 +989,9 @@ BEGIN
                 AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
         INSERT  @I
         SELECT  H.BH_Id, H.VatRate, CAST(ISNULL(H.BillDate, H.DocDate) AS date), ISNULL(H.BillNo, H.DocNo), 'AP_OE',
-                DF.DocDesc, H.SP_TaxId, H.SP_BranchNo, H.SP_Id, 1, H.Val, H.VatAmt,
-                CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
+                DF.DocDesc, H.SP_TaxId, H.SP_BranchNo, H.SP_Id, 1, H.Val,
+                ISNULL((SELECT SUM(I.Val) FROM DOC_AP_OE_I I WHERE I.DocId = H.Id AND I.Vatable = 0), 0),
+                H.VatAmt, CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
         FROM    DOC_AP_OE H
                 LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
                     ON DF.DocType = 'AP_OE'
@@ -994,8 +1000,8 @@ BEGIN
                 AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
         SELECT  BH_Id, VatRate, DocDate, DocNo, DocType, DocDesc, SP_TaxId, SP_BranchNo, SP_Id,
-                CAST(Sign * (Val - CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE CAST(0 AS decimal(19,6)) END) AS decimal(15,2)) NonVat,
-                CAST(Sign * (CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE CAST(0 AS decimal(19,6)) END) AS decimal(15,2)) ValVat,
+                CAST(Sign * NonVat AS decimal(15,2)) NonVat,
+                CAST(Sign * (Val - NonVat) AS decimal(15,2)) ValVat,
                 CAST(Sign * VatAmt AS decimal(15,2)) VatAmt,
                 IsVoided
         FROM    @I
@@ -1003,37 +1009,56 @@ BEGIN
         RETURN
     END
 
+    -- POS bills with the value of their lines without VAT
+    DECLARE @B TABLE
+    (
+        BH_Id int, VatRate decimal(19,6), AbbDate date, TMCode varchar(3), AbbNo varchar(6), AbbType char(1),
+        AbbStatus char(1), IV_DocNo varchar(20), CN_DocNo varchar(20), CT_TaxId varchar(20), CT_BranchNo varchar(20),
+        Val decimal(19,6), VatAmt decimal(19,6), NonVat decimal(19,6)
+    )
+    INSERT  @B
+    SELECT  PT.BH_Id, PT.VatRate, PT.AbbDate, PT.TMCode, PT.AbbNo, PT.AbbType, PT.AbbStatus, PT.IV_DocNo, PT.CN_DocNo,
+            PT.CT_TaxId, PT.CT_BranchNo, ISNULL(PT.Val, 0), ISNULL(PT.VatAmt, 0),
+            CASE WHEN ISNULL(PT.VatAmt, 0) = 0 THEN ISNULL(PT.Val, 0)
+                 ELSE ISNULL((SELECT SUM(PI.Val) FROM POS_PI PI
+                              WHERE PI.BH_Id = PT.BH_Id AND PI.TMCode = PT.TMCode AND PI.AbbNo = PT.AbbNo AND PI.AbbDate = PT.AbbDate
+                                    AND PI.ItemVoided = 0 AND PI.ItemNo_PS IS NULL AND PI.Vatable = 0), 0) END
+    FROM    POS_PT PT
+    WHERE   PT.AbbStatus IN ('N', 'V') AND PT.AbbDate BETWEEN @SDate AND @EDate
+            AND PT.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+
     DECLARE @O TABLE
     (
         BH_Id int, VatRate decimal(19,6), DocDate date, DocNo varchar(40), DocType varchar(10), DocDesc varchar(100),
-        CT_TaxId varchar(20), CT_BranchNo varchar(20), Val decimal(19,6), VatAmt decimal(19,6), IsVoided bit
+        CT_TaxId varchar(20), CT_BranchNo varchar(20), Val decimal(19,6), NonVat decimal(19,6), VatAmt decimal(19,6),
+        IsVoided bit
     )
     -- abbreviated tax invoices: one line per terminal and day, first to last bill number
     INSERT  @O
     SELECT  BH_Id, VatRate, AbbDate, TMCode + '-' + MIN(AbbNo) + '-' + MAX(AbbNo), 'POS-ABB',
-            N'ใบกำกับภาษีอย่างย่อ (POS)', NULL, NULL, SUM(ISNULL(Val, 0)), SUM(ISNULL(VatAmt, 0)), 0
-    FROM    POS_PT
+            N'ใบกำกับภาษีอย่างย่อ (POS)', NULL, NULL, SUM(Val), SUM(NonVat), SUM(VatAmt), 0
+    FROM    @B
     WHERE   AbbStatus = 'N' AND AbbType = 'S' AND IV_DocNo IS NULL
-            AND AbbDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     GROUP   BY BH_Id, VatRate, AbbDate, TMCode
     -- full tax invoices made from bills
     INSERT  @O
     SELECT  BH_Id, VatRate, AbbDate, IV_DocNo, 'POS-IV', N'ใบกำกับภาษีเต็มรูป (POS)', CT_TaxId, CT_BranchNo,
-            ISNULL(Val, 0), ISNULL(VatAmt, 0), CASE WHEN AbbStatus = 'V' THEN 1 ELSE 0 END
-    FROM    POS_PT
-    WHERE   AbbStatus IN ('N', 'V') AND AbbType = 'S' AND IV_DocNo IS NOT NULL
-            AND AbbDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+            Val, NonVat, VatAmt, CASE WHEN AbbStatus = 'V' THEN 1 ELSE 0 END
+    FROM    @B
+    WHERE   AbbType = 'S' AND IV_DocNo IS NOT NULL
     -- refunds (stored negative)
     INSERT  @O
     SELECT  BH_Id, VatRate, AbbDate, ISNULL(CN_DocNo, TMCode + AbbNo), 'POS-CN', N'ใบลดหนี้ (POS)', CT_TaxId, CT_BranchNo,
-            ISNULL(Val, 0), ISNULL(VatAmt, 0), CASE WHEN AbbStatus = 'V' THEN 1 ELSE 0 END
-    FROM    POS_PT
-    WHERE   AbbStatus IN ('N', 'V') AND AbbType = 'R'
-            AND AbbDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+            Val, NonVat, VatAmt, CASE WHEN AbbStatus = 'V' THEN 1 ELSE 0 END
+    FROM    @B
+    WHERE   AbbType = 'R'
     -- sales documents
     INSERT  @O
     SELECT  H.BH_Id, H.VatRate, CAST(H.DocDate AS date), H.DocNo, H.DocType, DF.DocDesc, H.CT_TaxId, H.CT_BranchNo,
             CASE WHEN H.DocType = 'AR_SR' THEN -1 ELSE 1 END * H.Val,
+            CASE WHEN H.DocType = 'AR_SR' THEN -1 ELSE 1 END *
+            CASE WHEN H.VatAmt = 0 THEN H.Val
+                 ELSE ISNULL((SELECT SUM(I.Val) FROM DOC_SX_I I WHERE I.DocId = H.Id AND I.DocType = H.DocType AND I.Vatable = 0), 0) END,
             CASE WHEN H.DocType = 'AR_SR' THEN -1 ELSE 1 END * H.VatAmt,
             CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
     FROM    DOC_AR_AR H
@@ -1044,7 +1069,8 @@ BEGIN
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     INSERT  @O
     SELECT  H.BH_Id, H.VatRate, CAST(H.DocDate AS date), H.DocNo, 'AR_AI', DF.DocDesc, H.CT_TaxId, H.CT_BranchNo,
-            H.Val, H.VatAmt, CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
+            H.Val, CASE WHEN H.VatAmt = 0 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END, H.VatAmt,
+            CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
     FROM    DOC_AR_AI H
             LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
                 ON DF.DocType = 'AR_AI'
@@ -1053,8 +1079,8 @@ BEGIN
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
     SELECT  BH_Id, VatRate, DocDate, DocNo, DocType, DocDesc, CT_TaxId, CT_BranchNo,
-            CAST(Val - CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE CAST(0 AS decimal(19,6)) END AS decimal(15,2)) NonVat,
-            CAST(CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE CAST(0 AS decimal(19,6)) END AS decimal(15,2)) ValVat,
+            CAST(NonVat AS decimal(15,2)) NonVat,
+            CAST(Val - NonVat AS decimal(15,2)) ValVat,
             CAST(VatAmt AS decimal(15,2)) VatAmt,
             IsVoided
     FROM    @O
@@ -1269,6 +1295,7 @@ AS
 BEGIN
     SET NOCOUNT ON
     DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+    DECLARE @BFDate date = DATEADD(day, -1, @SDate)
 
     DECLARE @WH TABLE (WH_Id int)
     IF @BH_Id IS NOT NULL
@@ -1293,7 +1320,7 @@ BEGIN
     )
     -- brought forward
     INSERT  @R (DocDate, MP_Id, WH_Id, X_RowNo, X_Trn_Qty, X_Trn_UnitPrice, X_Trn_Val, X_Bal_Qty, X_Bal_UnitPrice, X_Bal_Val)
-    SELECT  DATEADD(day, -1, @SDate), C.MP_Id, C.WH_Id, 0,
+    SELECT  @BFDate, C.MP_Id, C.WH_Id, 0,
             SUM(C.X_Trn_Qty) X_Trn_Qty,
             CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE CAST(0 AS decimal(19,6)) END,
             SUM(C.X_Trn_Val) X_Trn_Val, SUM(C.X_Trn_Qty) X_Trn_Qty,
