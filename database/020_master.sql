@@ -30,12 +30,12 @@ CREATE TABLE MAS_BH (
     Email               varchar(100)    NULL,
     Logo                varbinary(max)  NULL,
     GX_Id               int             NULL,
-    PriceNo             int             NOT NULL DEFAULT 1,
+    PriceNo             int             NULL DEFAULT 1,
     WH_Id_DF            int             NULL,
-    IsPool              bit             NOT NULL DEFAULT 0,
-    Active              bit             NOT NULL DEFAULT 1,
-    BHType              int             NOT NULL DEFAULT 0,
-    UseHOAddrOnInvoice  bit             NOT NULL DEFAULT 0,
+    IsPool              bit             NULL DEFAULT 0,
+    Active              bit             NULL DEFAULT 1,
+    BHType              int             NULL DEFAULT 0,
+    UseHOAddrOnInvoice  bit             NULL DEFAULT 0,
     OpeningDate         datetime        NULL,
     Remark              nvarchar(500)   NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
@@ -44,8 +44,8 @@ CREATE TABLE MAS_BH (
 GO
 
 CREATE TABLE MAS_BH_DM (
-    BH_Id       int             NOT NULL,
-    DPNode      varchar(50)     NULL,
+    BH_Id       int             NULL,
+    DPNode      int             NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -63,13 +63,13 @@ GO
 
 CREATE TABLE MAS_WH (
     Id          int             NOT NULL PRIMARY KEY,
-    BH_Id       int             NOT NULL,
+    BH_Id       int             NULL,
     WHCode      varchar(20)     NULL,
     TWHName     nvarchar(100)   NULL,
     EWHName     nvarchar(100)   NULL,
     AbbName     nvarchar(50)    NULL,
     FullName    nvarchar(200)   NULL,
-    Active      bit             NOT NULL DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -81,7 +81,7 @@ GO
 -- refund/void reasons, and the other PxBaseMas.LookupTypes.
 CREATE TABLE MAS_LU (
     Id          int             NOT NULL PRIMARY KEY,
-    LUType      int             NOT NULL,
+    LUType      int             NULL,
     LUCode      varchar(20)     NULL,
     SubType     int             NULL,
     SystemId    int             NULL,
@@ -92,7 +92,7 @@ CREATE TABLE MAS_LU (
     ADecimal1   decimal(18,4)   NULL,
     AVarchar1   nvarchar(100)   NULL,
     RowOrder    int             NULL,
-    Active      bit             NOT NULL DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     Remark      nvarchar(500)   NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
@@ -121,8 +121,8 @@ CREATE TABLE MAS_IE (
     EIEName     nvarchar(200)   NULL,
     BCCode      varchar(50)     NULL,
     GX_Id       int             NULL,
-    Vatable     bit             NOT NULL DEFAULT 1,
-    Active      bit             NOT NULL DEFAULT 1,
+    Vatable     bit             NULL DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     Remark      nvarchar(500)   NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
@@ -144,7 +144,7 @@ CREATE TABLE MAS_TG_BH (
     BH_Id       int             NOT NULL,
     ADate       datetime        NOT NULL,
     TGValue     decimal(18,2)   NULL,
-    IsAdjust    bit             NOT NULL DEFAULT 0,
+    IsAdjust    bit             NULL DEFAULT 0,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE(),
     PRIMARY KEY (BH_Id, ADate)
@@ -155,7 +155,7 @@ CREATE TABLE MAS_TG_ST (
     ST_Id       int             NOT NULL,
     ADate       datetime        NOT NULL,
     TGValue     decimal(18,2)   NULL,
-    IsAdjust    bit             NOT NULL DEFAULT 0,
+    IsAdjust    bit             NULL DEFAULT 0,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE(),
     PRIMARY KEY (ST_Id, ADate)
@@ -170,7 +170,7 @@ CREATE TABLE MAS_MP (
     TMPName             nvarchar(200)   NULL,
     EMPName             nvarchar(200)   NULL,
     FullName            nvarchar(300)   NULL,
-    MPType              int             NOT NULL DEFAULT 0,
+    MPType              int             NULL DEFAULT 0,
     FXCode              varchar(50)     NULL,
     AG_Id               int             NULL DEFAULT 0,
     SP_Id               int             NULL,
@@ -180,11 +180,11 @@ CREATE TABLE MAS_MP (
     UM_Id_BU_UMRatio    decimal(18,4)   NULL,
     UM_Id_RW            int             NULL,
     UM_Id_RW_UMRatio    decimal(18,4)   NULL,
-    Vatable             bit             NOT NULL DEFAULT 1,
-    ControlSN           bit             NOT NULL DEFAULT 0,
-    AllowMinus          bit             NOT NULL DEFAULT 1,
-    Discontinue         bit             NOT NULL DEFAULT 0,
-    Active              bit             NOT NULL DEFAULT 1,
+    Vatable             bit             NULL DEFAULT 1,
+    ControlSN           bit             NULL DEFAULT 0,
+    AllowMinus          bit             NULL DEFAULT 1,
+    Discontinue         bit             NULL DEFAULT 0,
+    Active              bit             NULL DEFAULT 1,
     StandardCost        decimal(18,4)   NULL DEFAULT 0,
     LaunchDate          datetime        NULL,
     BC_Id_DF            int             NULL,
@@ -205,10 +205,10 @@ GO
 -- Barcodes: one product has one or more barcodes, each with its unit and prices 1..10.
 CREATE TABLE MAS_MP_BC (
     Id          int             NOT NULL PRIMARY KEY,
-    BCCode      varchar(50)     NOT NULL,
-    MP_Id       int             NOT NULL,
+    BCCode      varchar(50)     NULL,
+    MP_Id       int             NULL,
     UM_Id       int             NULL,
-    UMRatio     decimal(18,4)   NOT NULL DEFAULT 1,
+    UMRatio     decimal(18,4)   NULL DEFAULT 1,
     Price1      decimal(18,4)   NULL DEFAULT 0,
     Price2      decimal(18,4)   NULL DEFAULT 0,
     Price3      decimal(18,4)   NULL DEFAULT 0,
@@ -219,10 +219,10 @@ CREATE TABLE MAS_MP_BC (
     Price8      decimal(18,4)   NULL DEFAULT 0,
     Price9      decimal(18,4)   NULL DEFAULT 0,
     Price10     decimal(18,4)   NULL DEFAULT 0,
-    DPrice      bit             NOT NULL DEFAULT 0,
-    PriceOnSale bit             NOT NULL DEFAULT 0,
-    Buying      bit             NOT NULL DEFAULT 1,
-    Selling     bit             NOT NULL DEFAULT 1,
+    DPrice      bit             NULL DEFAULT 0,
+    PriceOnSale bit             NULL DEFAULT 0,
+    Buying      bit             NULL DEFAULT 1,
+    Selling     bit             NULL DEFAULT 1,
     Text1       nvarchar(200)   NULL,
     Text2       nvarchar(200)   NULL,
     Text3       nvarchar(200)   NULL,
@@ -275,8 +275,8 @@ CREATE TABLE MAS_MP_AT (
 GO
 
 CREATE TABLE MAS_MP_DM (
-    MP_Id       int             NOT NULL,
-    DPNode      varchar(50)     NULL,
+    MP_Id       int             NULL,
+    DPNode      int             NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -316,30 +316,27 @@ CREATE TABLE MAS_MP_RW (
 )
 GO
 
--- Reorder settings per warehouse.
+-- Supplier order codes of a barcode (product form, "order code" grid).
 CREATE TABLE MAS_MP_OD (
-    MP_Id       int             NOT NULL,
-    WH_Id       int             NOT NULL,
-    SP_Id       int             NULL,
+    Id          int             NOT NULL PRIMARY KEY,
     BC_Id       int             NULL,
-    MinQty      decimal(18,4)   NULL,
-    MaxQty      decimal(18,4)   NULL,
-    OrdQty      decimal(18,4)   NULL,
+    SP_Id       int             NULL,
+    ODCode      varchar(50)     NULL,
+    Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
-    UpdateDt    datetime        NULL DEFAULT GETDATE(),
-    PRIMARY KEY (MP_Id, WH_Id)
+    UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
 GO
 
--- Product price per customer (special prices).
+-- Suppliers of a barcode (PxBaseMas.Product...Supplier reads them by BC_Id).
 CREATE TABLE MAS_MP_AP (
-    MP_Id       int             NOT NULL,
     BC_Id       int             NOT NULL,
-    CT_Id       int             NOT NULL,
+    SP_Id       int             NOT NULL,
     Price       decimal(18,4)   NULL,
+    Remark      nvarchar(200)   NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE(),
-    PRIMARY KEY (BC_Id, CT_Id)
+    PRIMARY KEY (BC_Id, SP_Id)
 )
 GO
 
@@ -420,8 +417,8 @@ CREATE TABLE MAS_FS_MD (
     UM_Id_SU            int             NULL,
     UM_Id_BU            int             NULL,
     UM_Id_BU_UMRatio    decimal(18,4)   NULL,
-    Vatable             bit             NOT NULL DEFAULT 1,
-    AllowMinus          bit             NOT NULL DEFAULT 1,
+    Vatable             bit             NULL DEFAULT 1,
+    AllowMinus          bit             NULL DEFAULT 1,
     StandardCost        decimal(18,4)   NULL DEFAULT 0,
     LaunchDate          datetime        NULL,
     Price1              decimal(18,4)   NULL DEFAULT 0,
@@ -434,7 +431,7 @@ CREATE TABLE MAS_FS_MD (
     Price8              decimal(18,4)   NULL DEFAULT 0,
     Price9              decimal(18,4)   NULL DEFAULT 0,
     Price10             decimal(18,4)   NULL DEFAULT 0,
-    Active              bit             NOT NULL DEFAULT 1,
+    Active              bit             NULL DEFAULT 1,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE()
 )
@@ -445,7 +442,7 @@ CREATE TABLE MAS_FS_CL (
     CLCode      varchar(20)     NULL,
     TCLName     nvarchar(100)   NULL,
     ECLName     nvarchar(100)   NULL,
-    Active      bit             NOT NULL DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -470,12 +467,13 @@ CREATE TABLE MAS_CT (
     TFullName           nvarchar(300)   NULL,
     EFullName           nvarchar(300)   NULL,
     FullName            nvarchar(300)   NULL,
-    ClientType          int             NOT NULL DEFAULT 0,
+    ClientType          int             NULL DEFAULT 0,
     Class_Id            int             NULL,
+    Foreigner           bit             NULL DEFAULT 0,
     PeopleId            varchar(20)     NULL,
     TaxId               varchar(20)     NULL,
     BranchNo            varchar(10)     NULL,
-    Sex                 int             NULL,
+    Sex                 char(1)         NULL,
     BirthDate           datetime        NULL,
     Age                 int             NULL,
     RegisDate           datetime        NULL,
@@ -491,7 +489,7 @@ CREATE TABLE MAS_CT (
     Addr_Tel            varchar(80)     NULL,
     Addr_Fax            varchar(80)     NULL,
     Addr_Mobile         varchar(80)     NULL,
-    Addr_Trouble        bit             NOT NULL DEFAULT 0,
+    Addr_Trouble        bit             NULL DEFAULT 0,
     Bill_To             nvarchar(300)   NULL,
     Bill_TaxId          varchar(20)     NULL,
     Bill_BranchNo       varchar(10)     NULL,
@@ -505,15 +503,15 @@ CREATE TABLE MAS_CT (
     CP_Id               int             NULL,
     BH_Id_ET            int             NULL,
     BH_Id_BL            int             NULL,
-    CTStatus            int             NOT NULL DEFAULT 1,
+    CTStatus            int             NULL DEFAULT 1,
     PriceNo             int             NULL,
     PaymentTerm         int             NULL,
     CreditTerm          int             NULL,
-    Discount            varchar(50)     NULL,
+    Discount            decimal(9,2)    NULL,
     FinancialAmt        decimal(18,2)   NULL,
     AlertMsg            nvarchar(500)   NULL,
     Memo                nvarchar(max)   NULL,
-    IsImport            bit             NOT NULL DEFAULT 0,
+    IsImport            bit             NULL DEFAULT 0,
     MemberFirstAbbData  nvarchar(200)   NULL,
     Web_UserName        varchar(100)    NULL,
     Web_Password        varchar(100)    NULL,
@@ -526,7 +524,7 @@ GO
 -- Customer contact persons.
 CREATE TABLE MAS_CT_CP (
     Id          int             NOT NULL PRIMARY KEY,
-    CT_Id       int             NOT NULL,
+    CT_Id       int             NULL,
     FullName    nvarchar(200)   NULL,
     Position    nvarchar(100)   NULL,
     Phone       varchar(80)     NULL,
@@ -541,7 +539,7 @@ GO
 -- Customer branches (organisations).
 CREATE TABLE MAS_CT_BH (
     Id              int             NOT NULL PRIMARY KEY,
-    CT_Id           int             NOT NULL,
+    CT_Id           int             NULL,
     BranchNo        varchar(10)     NULL,
     TBHName         nvarchar(200)   NULL,
     EBHName         nvarchar(200)   NULL,
@@ -638,7 +636,8 @@ CREATE TABLE MAS_CT_PR (
     Qty         decimal(18,4)   NULL DEFAULT 1,
     Point       decimal(18,2)   NULL,
     Discount    decimal(18,2)   NULL,
-    Active      bit             NOT NULL DEFAULT 1,
+    Remark      nvarchar(200)   NULL,
+    Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -649,48 +648,51 @@ GO
 CREATE TABLE MAS_CD (
     Id              int             NOT NULL PRIMARY KEY,
     CDName          nvarchar(100)   NULL,
-    CDType          int             NOT NULL DEFAULT 0,
+    CDType          int             NULL DEFAULT 0,
     CardNoPrefix    varchar(20)     NULL,
     Duration        int             NULL DEFAULT 12,
     ExpiredMethod   int             NULL DEFAULT 0,
     Applicant_SDate datetime        NULL,
     Applicant_EDate datetime        NULL,
-    DiscountValue   varchar(50)     NULL,
-    EarnPoint       bit             NOT NULL DEFAULT 1,
+    DiscountValue   decimal(9,2)    NULL,
+    EarnPoint       bit             NULL DEFAULT 1,
     Description     nvarchar(500)   NULL,
-    Active          bit             NOT NULL DEFAULT 1,
+    Active          bit             NULL DEFAULT 1,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
     UpdateDt        datetime        NULL DEFAULT GETDATE()
 )
 GO
 
--- Card number prefixes of a card type and their running numbers.
+-- Card number prefixes of a card type (with their period) and the card-number ranges
+-- handed to each branch.
 CREATE TABLE MAS_CD_PF (
     Id          int             NOT NULL PRIMARY KEY,
-    CD_Id       int             NOT NULL,
+    CD_Id       int             NULL,
     Prefix      varchar(20)     NULL,
     RunDigit    int             NULL,
     S_Date      datetime        NULL,
+    E_Date      datetime        NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
 GO
 
 CREATE TABLE MAS_CD_NO (
-    PF_Id       int             NOT NULL,
-    BH_Id       int             NOT NULL DEFAULT 100,
-    LastNo      int             NULL DEFAULT 0,
+    Id          int             NOT NULL PRIMARY KEY,
+    PF_Id       int             NULL,
+    BH_Id       int             NULL,
+    S_CardNo    varchar(20)     NULL,
+    E_CardNo    varchar(20)     NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
-    UpdateDt    datetime        NULL DEFAULT GETDATE(),
-    PRIMARY KEY (PF_Id, BH_Id)
+    UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
 GO
 
 -- Cards issued to customers.
 CREATE TABLE MAS_CT_CD (
     Id              int             NOT NULL PRIMARY KEY,
-    CT_Id           int             NOT NULL,
-    CD_Id           int             NOT NULL,
+    CT_Id           int             NULL,
+    CD_Id           int             NULL,
     CardNo          varchar(50)     NULL,
     DateIssue       datetime        NULL,
     DateExpire      datetime        NULL,
@@ -701,7 +703,8 @@ CREATE TABLE MAS_CT_CD (
     BH_Id_Update    int             NULL,
     ST_Id_Update    int             NULL,
     US_Id_Update    int             NULL,
-    Active          bit             NOT NULL DEFAULT 1,
+    Active          bit             NULL DEFAULT 1,
+    RefNo           varchar(50)     NULL,
     Remark          nvarchar(500)   NULL,
     UpdateBy        int             NULL,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
@@ -719,7 +722,7 @@ CREATE TABLE MAS_SP (
     TFullName       nvarchar(300)   NULL,
     EFullName       nvarchar(300)   NULL,
     FullName        nvarchar(300)   NULL,
-    ClientType      int             NOT NULL DEFAULT 1,
+    ClientType      int             NULL DEFAULT 1,
     TaxId           varchar(20)     NULL,
     BranchNo        varchar(10)     NULL,
     ContactName     nvarchar(200)   NULL,
@@ -730,6 +733,7 @@ CREATE TABLE MAS_SP (
     Addr_Tel        varchar(80)     NULL,
     Addr_Fax        varchar(80)     NULL,
     Addr_Mobile     varchar(80)     NULL,
+    Addr_Email      varchar(100)    NULL,
     Phone           varchar(80)     NULL,
     Fax             varchar(80)     NULL,
     Mobile          varchar(80)     NULL,
@@ -738,8 +742,8 @@ CREATE TABLE MAS_SP (
     FG_Id           int             NULL,
     CreditTerm      int             NULL,
     PaymentTerm     int             NULL,
-    Discount        varchar(50)     NULL,
-    Active          bit             NOT NULL DEFAULT 1,
+    Discount        decimal(9,2)    NULL,
+    Active          bit             NULL DEFAULT 1,
     Remark          nvarchar(500)   NULL,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
     UpdateDt        datetime        NULL DEFAULT GETDATE()
@@ -749,7 +753,7 @@ GO
 -- Supplier branches.
 CREATE TABLE MAS_SP_BH (
     Id              int             NOT NULL PRIMARY KEY,
-    SP_Id           int             NOT NULL,
+    SP_Id           int             NULL,
     BranchNo        varchar(10)     NULL,
     TBHName         nvarchar(200)   NULL,
     EBHName         nvarchar(200)   NULL,
@@ -766,8 +770,10 @@ GO
 
 -- Departments (tree nodes) and the suppliers / employees in them.
 CREATE TABLE MAS_SP_DP (
-    DPNode      varchar(50)     NOT NULL PRIMARY KEY,
-    DPRoot      varchar(50)     NULL,
+    DPNode      int             NOT NULL PRIMARY KEY,
+    DPRoot      int             NULL,
+    DPParent    int             NULL,
+    DPLevel     int             NULL,
     DPName      nvarchar(200)   NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
@@ -775,8 +781,8 @@ CREATE TABLE MAS_SP_DP (
 GO
 
 CREATE TABLE MAS_SP_DM (
-    SP_Id       int             NOT NULL,
-    DPNode      varchar(50)     NULL,
+    SP_Id       int             NULL,
+    DPNode      int             NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -798,7 +804,7 @@ CREATE TABLE MAS_ST (
     Phone           varchar(80)     NULL,
     Mobile          varchar(80)     NULL,
     Email           varchar(100)    NULL,
-    Sex             int             NULL,
+    Sex             char(1)         NULL,
     BirthDate       datetime        NULL,
     HireDate        datetime        NULL,
     ReleaseDate     datetime        NULL,
@@ -806,8 +812,8 @@ CREATE TABLE MAS_ST (
     Addr_Row2       nvarchar(200)   NULL,
     Addr_Province   nvarchar(100)   NULL,
     Addr_ZipCode    varchar(10)     NULL,
-    FunctionMask    int             NULL DEFAULT 0,
-    Active          bit             NOT NULL DEFAULT 1,
+    FunctionMask    bigint          NULL DEFAULT 0,
+    Active          bit             NULL DEFAULT 1,
     Remark          nvarchar(500)   NULL,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
     UpdateDt        datetime        NULL DEFAULT GETDATE()
@@ -815,8 +821,8 @@ CREATE TABLE MAS_ST (
 GO
 
 CREATE TABLE MAS_ST_DM (
-    ST_Id       int             NOT NULL,
-    DPNode      varchar(50)     NULL,
+    ST_Id       int             NULL,
+    DPNode      int             NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -879,7 +885,7 @@ CREATE TABLE EAX_MAS_BK (
     TFullName   nvarchar(200)   NULL,
     EFullName   nvarchar(200)   NULL,
     Image       varbinary(max)  NULL,
-    Active      bit             NOT NULL DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -893,7 +899,7 @@ CREATE TABLE EAX_MAS_AC (
     ACType      int             NULL,
     AbbName     nvarchar(100)   NULL,
     Branch      nvarchar(100)   NULL,
-    Active      bit             NOT NULL DEFAULT 1,
+    Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()
 )
@@ -1014,9 +1020,13 @@ BEGIN
         SET @Parent = NULL
         SET @Level = NULL
         SELECT @Name = GXName, @Parent = ParentId, @Level = GXLevel FROM MAS_MP_GX WHERE Id = @Id
-        IF @Name IS NULL OR ISNULL(@Level, 0) = 0 BREAK
-        SET @Path = CASE WHEN @Path IS NULL THEN @Name ELSE @Name + '\' + @Path END
-        SET @Id = @Parent
+        IF @Name IS NULL OR ISNULL(@Level, 0) = 0
+            SET @Id = NULL
+        ELSE
+        BEGIN
+            SET @Path = CASE WHEN @Path IS NULL THEN @Name ELSE @Name + '\' + @Path END
+            SET @Id = @Parent
+        END
         SET @Guard = @Guard + 1
     END
     RETURN @Path
@@ -1039,9 +1049,13 @@ BEGIN
         SET @Name = NULL
         SET @Parent = NULL
         SELECT @Name = GXName, @Parent = ParentId FROM MAS_MP_GX WHERE Id = @Id
-        IF @Name IS NULL BREAK
-        SET @Path = CASE WHEN @Path IS NULL THEN @Name ELSE @Name + '\' + @Path END
-        SET @Id = @Parent
+        IF @Name IS NULL
+            SET @Id = NULL
+        ELSE
+        BEGIN
+            SET @Path = CASE WHEN @Path IS NULL THEN @Name ELSE @Name + '\' + @Path END
+            SET @Id = @Parent
+        END
         SET @Guard = @Guard + 1
     END
     RETURN @Path
@@ -1070,7 +1084,7 @@ CREATE FUNCTION tv_GetMonth (@SDate datetime, @EDate datetime, @CalendarType int
 RETURNS @Result TABLE (AMonthNo int, AYear int, ADate datetime, TMonthName nvarchar(50), EMonthName nvarchar(50))
 AS
 BEGIN
-    DECLARE @D datetime = DATEADD(day, 1 - DAY(@SDate), CAST(CONVERT(varchar(10), @SDate, 112) AS datetime))
+    DECLARE @D datetime = DATEADD(day, 1 - DATEPART(day, @SDate), CAST(CONVERT(varchar(10), @SDate, 112) AS datetime))
     DECLARE @M int
     DECLARE @Y int
     DECLARE @T nvarchar(50)
@@ -1078,8 +1092,8 @@ BEGIN
 
     WHILE @D <= @EDate
     BEGIN
-        SET @M = MONTH(@D)
-        SET @Y = YEAR(@D)
+        SET @M = DATEPART(month, @D)
+        SET @Y = DATEPART(year, @D)
         SET @T = CASE @M WHEN 1 THEN N'มกราคม' WHEN 2 THEN N'กุมภาพันธ์' WHEN 3 THEN N'มีนาคม' WHEN 4 THEN N'เมษายน'
                          WHEN 5 THEN N'พฤษภาคม' WHEN 6 THEN N'มิถุนายน' WHEN 7 THEN N'กรกฎาคม' WHEN 8 THEN N'สิงหาคม'
                          WHEN 9 THEN N'กันยายน' WHEN 10 THEN N'ตุลาคม' WHEN 11 THEN N'พฤศจิกายน' ELSE N'ธันวาคม' END
@@ -1099,29 +1113,46 @@ BEGIN
 END
 GO
 
--- The POS functions that can be locked, with their bit in ConfigPolicy.POS_FunctionLockedMask
--- and MAS_ST_FG.PermissionMask (013 POSFunctionLock reads SELECT * FROM dt_POS_FuntionLock()).
+-- The POS functions that can be locked, one row per PxBaseMas.POSFunctionLock.Functions
+-- value: FunctionMask is its bit in ConfigPolicy.POS_FunctionLockedMask and
+-- MAS_ST_FG.PermissionMask; T/EDescription its caption (SELECT * FROM dt_POS_FuntionLock()).
 CREATE FUNCTION dt_POS_FuntionLock ()
-RETURNS @Result TABLE (Id int, KeyValue bigint, Name varchar(50), TName nvarchar(100), EName nvarchar(100))
+RETURNS @Result TABLE (FunctionMask bigint, Name varchar(50), TDescription nvarchar(100), EDescription nvarchar(100))
 AS
 BEGIN
-    INSERT @Result VALUES (1,  1,       'ChangeCashier',      N'เปลี่ยนพนักงานขาย',       'Change cashier')
-    INSERT @Result VALUES (2,  2,       'PastDateBill',       N'ขายย้อนหลัง',             'Past date bill')
-    INSERT @Result VALUES (3,  4,       'ManualDiscount',     N'ให้ส่วนลดเอง',            'Manual discount')
-    INSERT @Result VALUES (4,  8,       'StockBalance',       N'ดูสินค้าคงเหลือ',          'Stock balance')
-    INSERT @Result VALUES (5,  16,      'FullTaxInvoice',     N'ใบกำกับภาษีเต็มรูป',        'Full tax invoice')
-    INSERT @Result VALUES (6,  32,      'DocCreditNote',      N'ใบลดหนี้',                'Credit note')
-    INSERT @Result VALUES (7,  64,      'ItemList',           N'รายการสินค้า',             'Item list')
-    INSERT @Result VALUES (8,  128,     'ItemQty',            N'แก้ไขจำนวน',              'Item quantity')
-    INSERT @Result VALUES (9,  256,     'ItemPrice',          N'แก้ไขราคา',               'Item price')
-    INSERT @Result VALUES (10, 512,     'ItemVatable',        N'แก้ไขภาษี',               'Item vatable')
-    INSERT @Result VALUES (11, 1024,    'ItemPriceNo',        N'เปลี่ยนระดับราคา',          'Item price level')
-    INSERT @Result VALUES (12, 2048,    'ItemWH',             N'เปลี่ยนคลังสินค้า',          'Item warehouse')
-    INSERT @Result VALUES (13, 4096,    'OpenCashDawer',      N'เปิดลิ้นชัก',               'Open cash drawer')
-    INSERT @Result VALUES (14, 8192,    'CountMoneyInDrawer', N'นับเงินในลิ้นชัก',           'Count money in drawer')
-    INSERT @Result VALUES (15, 16384,   'SaleSummary',        N'สรุปยอดขาย',              'Sale summary')
-    INSERT @Result VALUES (16, 32768,   'DisplayAds',         N'แสดงโฆษณา',              'Display ads')
-    INSERT @Result VALUES (17, 65536,   'ShowCharage',        N'แสดงค่าธรรมเนียม',          'Show charge')
+    INSERT @Result VALUES (1, 'LogOnPOS', N'เข้าใช้งาน POS', 'Log on POS')
+    INSERT @Result VALUES (2, 'LogOnBackDate', N'เข้าใช้งานย้อนหลัง', 'Log on with a past date')
+    INSERT @Result VALUES (4, 'ItemShowList', N'แสดงรายการสินค้า', 'Show item list')
+    INSERT @Result VALUES (8, 'ItemChangeQty', N'แก้ไขจำนวน', 'Change item quantity')
+    INSERT @Result VALUES (16, 'ItemChangePrice', N'แก้ไขราคา', 'Change item price')
+    INSERT @Result VALUES (32, 'ItemDiscount', N'ส่วนลดรายการ', 'Item discount')
+    INSERT @Result VALUES (64, 'ItemChangeWarehouse', N'เปลี่ยนคลังสินค้า', 'Change item warehouse')
+    INSERT @Result VALUES (128, 'ItemChangePriceNo', N'เปลี่ยนระดับราคา', 'Change item price level')
+    INSERT @Result VALUES (256, 'ItemChangeVatable', N'เปลี่ยนการคิดภาษี', 'Change item vatable')
+    INSERT @Result VALUES (512, 'ItemVoid', N'ยกเลิกรายการ', 'Void item')
+    INSERT @Result VALUES (1024, 'TranDiscount', N'ส่วนลดท้ายบิล', 'Transaction discount')
+    INSERT @Result VALUES (2048, 'TranCharge', N'ค่าบริการ', 'Transaction charge')
+    INSERT @Result VALUES (4096, 'TranHold', N'พักบิล', 'Hold transaction')
+    INSERT @Result VALUES (8192, 'TranVoid', N'ยกเลิกบิล', 'Void transaction')
+    INSERT @Result VALUES (16384, 'TranCopy', N'พิมพ์สำเนาบิล', 'Copy transaction')
+    INSERT @Result VALUES (32768, 'TranRefund', N'คืนสินค้า', 'Refund')
+    INSERT @Result VALUES (65536, 'DrawerOpenNoSales', N'เปิดลิ้นชัก', 'Open drawer without sale')
+    INSERT @Result VALUES (131072, 'DrawerCashIn', N'นำเงินเข้าลิ้นชัก', 'Cash in')
+    INSERT @Result VALUES (262144, 'DrawerCashOut', N'นำเงินออกจากลิ้นชัก', 'Cash out')
+    INSERT @Result VALUES (524288, 'DrawerQueryMoney', N'ดูยอดเงินในลิ้นชัก', 'Query money in drawer')
+    INSERT @Result VALUES (1048576, 'GeneralQueryDailyAmountSold', N'ดูยอดขายประจำวัน', 'Query daily amount sold')
+    INSERT @Result VALUES (2097152, 'GeneralQueryStockBalance', N'ดูสินค้าคงเหลือ', 'Query stock balance')
+    INSERT @Result VALUES (4194304, 'GeneralEditPublicRelationText', N'แก้ไขข้อความประชาสัมพันธ์', 'Edit public relation text')
+    INSERT @Result VALUES (8388608, 'GeneralFullTaxInvoice', N'ใบกำกับภาษีเต็มรูป', 'Full tax invoice')
+    INSERT @Result VALUES (16777216, 'GeneralCreditNotes', N'ใบลดหนี้', 'Credit notes')
+    INSERT @Result VALUES (536870912, 'CustomerAddNew', N'เพิ่มลูกค้าใหม่', 'Add new customer')
+    INSERT @Result VALUES (1073741824, 'CustomerEditing', N'แก้ไขข้อมูลลูกค้า', 'Edit customer')
+    INSERT @Result VALUES (2147483648, 'CustomerDelete', N'ลบข้อมูลลูกค้า', 'Delete customer')
+    INSERT @Result VALUES (4294967296, 'CustomerMemberCardRenewal', N'ต่ออายุบัตรสมาชิก', 'Renew member card')
+    INSERT @Result VALUES (8589934592, 'TreatmentPF_Add', N'เพิ่มการใช้บริการ', 'Add treatment perform')
+    INSERT @Result VALUES (17179869184, 'TreatmentPF_Edit', N'แก้ไขการใช้บริการ', 'Edit treatment perform')
+    INSERT @Result VALUES (34359738368, 'TreatmentPF_Cancel', N'ยกเลิกการใช้บริการ', 'Cancel treatment perform')
+    INSERT @Result VALUES (68719476736, 'TreatmentPF_EditExpireDate', N'แก้ไขวันหมดอายุ', 'Edit treatment expiry date')
     RETURN
 END
 GO
@@ -1160,8 +1191,9 @@ END
 GO
 
 -- Periodic upkeep run by the licence service and the back office (EXEC sp_UpdateData):
--- member cards past their expiry date stop being active, and the product default
--- barcode is repaired where it points to no barcode of the product.
+-- member cards past their expiry date stop being active (renewing a card makes it active
+-- again, frmSetCT_CD_MemberCard_Info.Renew), and the product default barcode is repaired
+-- where it points to no barcode of the product (as PxBaseMas.Product.UpdateDefaultBarcode).
 CREATE PROCEDURE sp_UpdateData
 AS
 BEGIN
@@ -1250,8 +1282,6 @@ BEGIN
         UPDATE  MAS_MP_HS SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
         DELETE  MAS_MP_AR WHERE CT_Id IN (SELECT Id FROM @From) AND EXISTS (SELECT 1 FROM MAS_MP_AR T WHERE T.CT_Id = @IdTo AND T.BC_Id = MAS_MP_AR.BC_Id)
         UPDATE  MAS_MP_AR SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
-        DELETE  MAS_MP_AP WHERE CT_Id IN (SELECT Id FROM @From) AND EXISTS (SELECT 1 FROM MAS_MP_AP T WHERE T.CT_Id = @IdTo AND T.BC_Id = MAS_MP_AP.BC_Id)
-        UPDATE  MAS_MP_AP SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
 
         -- Contact persons and branches (ids are unique over all customers).
         UPDATE  MAS_CT_CP SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)

@@ -13,7 +13,7 @@
 --   in at the line value    AP_HP, AP_HX, ST_XI, ST_AJ (Qty > 0), the receiving side of
 --                           ST_TO (shown as ST_TI, once DocStatus_TR = 1) and of ST_SW
 --   out at average cost     AR_HS, AR_HX, ST_XO, ST_TO, ST_SW (sending side),
---                           ST_AJ (Qty <= 0), POS sales (AR_PX)
+--                           ST_AJ (Qty <= 0), POS sales (AR_PX), treatment materials (CB)
 --   in at average cost      AR_SR lines marked GReturn, POS refunds (AR_PG)
 --   out at the line value   AP_GR lines marked GReturn
 --   value only              AP_CP (+Val), AP_GR without GReturn (-Val), ST_CJ (Val = signed Total)
@@ -46,20 +46,21 @@ CREATE TABLE STK_BAL
 (
     WH_Id               int             NOT NULL,
     MP_Id               int             NOT NULL,
-    Bal_Qty             decimal(19,6)   NOT NULL DEFAULT 0,
-    Bal_UnitPrice       decimal(19,6)   NOT NULL DEFAULT 0,
-    Bal_Val             decimal(19,6)   NOT NULL DEFAULT 0,
+    Bal_Qty             decimal(19,6)   NULL DEFAULT 0,
+    Bal_UnitPrice       decimal(19,6)   NULL DEFAULT 0,
+    Bal_Val             decimal(19,6)   NULL DEFAULT 0,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     PRIMARY KEY (WH_Id, MP_Id)
 )
 GO
 
--- Pending queue: pairs whose card must be run again (filled by INSERT STK_PPC SELECT WH_Id, MP_Id).
+-- Pending queue: pairs whose card must be run again (filled by INSERT STK_PPC SELECT WH_Id, MP_Id);
+-- lines without a warehouse or product are dropped when the queue is worked.
 CREATE TABLE STK_PPC
 (
-    WH_Id               int             NOT NULL,
-    MP_Id               int             NOT NULL
+    WH_Id               int             NULL,
+    MP_Id               int             NULL
 )
 GO
 
@@ -78,12 +79,12 @@ CREATE TABLE STK_CRD
     DocNo               nvarchar(30)    NULL,
     DocDate             datetime        NULL,
     Qty                 decimal(19,6)   NULL,
-    X_Trn_Qty           decimal(19,6)   NOT NULL DEFAULT 0,
-    X_Trn_UnitPrice     decimal(19,6)   NOT NULL DEFAULT 0,
-    X_Trn_Val           decimal(19,6)   NOT NULL DEFAULT 0,
-    X_Bal_Qty           decimal(19,6)   NOT NULL DEFAULT 0,
-    X_Bal_UnitPrice     decimal(19,6)   NOT NULL DEFAULT 0,
-    X_Bal_Val           decimal(19,6)   NOT NULL DEFAULT 0,
+    X_Trn_Qty           decimal(19,6)   NULL DEFAULT 0,
+    X_Trn_UnitPrice     decimal(19,6)   NULL DEFAULT 0,
+    X_Trn_Val           decimal(19,6)   NULL DEFAULT 0,
+    X_Bal_Qty           decimal(19,6)   NULL DEFAULT 0,
+    X_Bal_UnitPrice     decimal(19,6)   NULL DEFAULT 0,
+    X_Bal_Val           decimal(19,6)   NULL DEFAULT 0,
     PRIMARY KEY (WH_Id, MP_Id, X_RowNo)
 )
 GO
@@ -99,7 +100,6 @@ CREATE FUNCTION tv_StockBalance(@Date date, @TableWH_Id TableTypeWH_Id READONLY,
 RETURNS TABLE
 AS
 RETURN
-(
     SELECT  B.WH_Id, B.MP_Id, B.Bal_Qty, B.Bal_UnitPrice, B.Bal_Val
     FROM    STK_BAL B
     WHERE   @Date IS NULL AND
@@ -114,11 +114,10 @@ RETURN
             SUM(C.X_Trn_Val) Bal_Val
     FROM    STK_CRD C
     WHERE   @Date IS NOT NULL AND
-            C.DocDate < DATEADD(day, 1, @Date) AND
+            CAST(C.DocDate AS date) <= @Date AND
             C.WH_Id IN (SELECT WH_Id FROM @TableWH_Id) AND
             C.MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
     GROUP   BY C.WH_Id, C.MP_Id
-)
 GO
 
 -- Balance at the end of @Date (all dates when NULL) leaving out the movements of one document,
@@ -127,18 +126,16 @@ CREATE FUNCTION tv_StockBalanceEx(@Date date, @TableWH_Id TableTypeWH_Id READONL
 RETURNS TABLE
 AS
 RETURN
-(
     SELECT  C.WH_Id, C.MP_Id,
             SUM(C.X_Trn_Qty) Bal_Qty,
             CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE 0 END Bal_UnitPrice,
             SUM(C.X_Trn_Val) Bal_Val
     FROM    STK_CRD C
-    WHERE   (@Date IS NULL OR C.DocDate < DATEADD(day, 1, @Date)) AND
+    WHERE   (@Date IS NULL OR CAST(C.DocDate AS date) <= @Date) AND
             NOT (ISNULL(C.DocId, 0) = ISNULL(@DocId, -1) AND C.SrcDocType = @DocType) AND
             C.WH_Id IN (SELECT WH_Id FROM @TableWH_Id) AND
             C.MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
     GROUP   BY C.WH_Id, C.MP_Id
-)
 GO
 
 -- ------------------------------------------------------------------------------------
@@ -170,9 +167,9 @@ BEGIN
     INSERT  @Raw
     SELECT  I.DocId, I.DocType, I.DocType, I.ItemId, H.DocNo,
             CASE WHEN I.DocId = @DocId AND I.DocType = @DocType THEN ISNULL(I.DocDate, H.DocDate) ELSE H.DocDate END,
-            I.Qty, I.Qty * I.UMRatio,
-            CASE WHEN I.DocType = 'AP_GR' AND I.GReturn = 0 THEN -1 ELSE 1 END *
-            CASE WHEN I.Val <> 0 THEN I.Val ELSE I.Total END,
+            I.Qty, ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1),
+            CASE WHEN I.DocType = 'AP_GR' AND ISNULL(I.GReturn, 0) = 0 THEN -1 ELSE 1 END *
+            CASE WHEN ISNULL(I.Val, 0) <> 0 THEN I.Val ELSE ISNULL(I.Total, 0) END,
             CASE WHEN I.DocType IN ('AP_HP','AP_HX') THEN 1
                  WHEN I.DocType = 'AP_CP' THEN 3
                  WHEN I.GReturn = 1 THEN 6
@@ -181,31 +178,31 @@ BEGIN
     FROM    DOC_SX_I I, DOC_AP_AP H
     WHERE   I.WH_Id = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             I.DocType IN ('AP_HP','AP_HX','AP_CP','AP_GR') AND
-            H.Id = I.DocId AND H.DocType = I.DocType AND H.DocStatus <> -1 AND
-            (H.DocStatus <> 0 OR (I.DocId = @DocId AND I.DocType = @DocType))
+            H.Id = I.DocId AND H.DocType = I.DocType AND ISNULL(H.DocStatus, 0) <> -1 AND
+            (ISNULL(H.DocStatus, 0) <> 0 OR (I.DocId = @DocId AND I.DocType = @DocType))
 
     -- Customer documents (debit notes AR_DR change no stock)
     INSERT  @Raw
     SELECT  I.DocId, I.DocType, I.DocType, I.ItemId, H.DocNo,
             CASE WHEN I.DocId = @DocId AND I.DocType = @DocType THEN ISNULL(I.DocDate, H.DocDate) ELSE H.DocDate END,
-            I.Qty, I.Qty * I.UMRatio, I.Val,
+            I.Qty, ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1), I.Val,
             CASE WHEN I.DocType = 'AR_SR' THEN 4 ELSE 2 END,
             0, NULL, NULL
     FROM    DOC_SX_I I, DOC_AR_AR H
     WHERE   I.WH_Id = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             (I.DocType IN ('AR_HS','AR_HX') OR (I.DocType = 'AR_SR' AND I.GReturn = 1)) AND
-            H.Id = I.DocId AND H.DocType = I.DocType AND H.DocStatus <> -1 AND
-            (H.DocStatus <> 0 OR (I.DocId = @DocId AND I.DocType = @DocType))
+            H.Id = I.DocId AND H.DocType = I.DocType AND ISNULL(H.DocStatus, 0) <> -1 AND
+            (ISNULL(H.DocStatus, 0) <> 0 OR (I.DocId = @DocId AND I.DocType = @DocType))
 
     -- Stock documents, own warehouse
     INSERT  @Raw
     SELECT  I.DocId, I.DocType, I.DocType, I.ItemId, H.DocNo,
             CASE WHEN I.DocId = @DocId AND I.DocType = @DocType THEN ISNULL(I.DocDate, H.DocDate) ELSE H.DocDate END,
             I.Qty,
-            CASE WHEN I.DocType = 'ST_AJ' AND I.Qty <= 0 THEN -I.Qty * I.UMRatio ELSE I.Qty * I.UMRatio END,
-            CASE WHEN I.Val <> 0 THEN I.Val ELSE I.Total END,
+            CASE WHEN I.DocType = 'ST_AJ' AND ISNULL(I.Qty, 0) <= 0 THEN -ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1) ELSE ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1) END,
+            CASE WHEN ISNULL(I.Val, 0) <> 0 THEN I.Val ELSE ISNULL(I.Total, 0) END,
             CASE WHEN I.DocType = 'ST_XI' THEN 1
-                 WHEN I.DocType = 'ST_AJ' AND I.Qty > 0 THEN 1
+                 WHEN I.DocType = 'ST_AJ' AND ISNULL(I.Qty, 0) > 0 THEN 1
                  WHEN I.DocType = 'ST_CJ' THEN 3
                  WHEN I.DocType = 'ST_SC' THEN 5
                  ELSE 2 END,
@@ -213,27 +210,35 @@ BEGIN
     FROM    DOC_SX_I I, DOC_ST_ST H
     WHERE   I.WH_Id = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             I.DocType IN ('ST_SC','ST_AJ','ST_CJ','ST_TO','ST_SW','ST_XI','ST_XO') AND
-            H.Id = I.DocId AND H.DocType = I.DocType AND H.DocStatus <> -1 AND
-            (H.DocStatus <> 0 OR (I.DocId = @DocId AND I.DocType = @DocType))
+            H.Id = I.DocId AND H.DocType = I.DocType AND ISNULL(H.DocStatus, 0) <> -1 AND
+            (ISNULL(H.DocStatus, 0) <> 0 OR (I.DocId = @DocId AND I.DocType = @DocType))
 
     -- Receiving side of transfers: ST_TO once received (DocStatus_TR = 1, on DocDate_TR),
     -- ST_SW when applied. The value is what the sending side issued.
     INSERT  @Raw
     SELECT  I.DocId, CASE I.DocType WHEN 'ST_TO' THEN 'ST_TI' ELSE I.DocType END, I.DocType, I.ItemId, H.DocNo,
             CASE I.DocType WHEN 'ST_TO' THEN ISNULL(H.DocDate_TR, H.DocDate) ELSE H.DocDate END,
-            I.Qty, I.Qty * I.UMRatio,
-            CASE WHEN I.X_Trn_Val IS NOT NULL THEN -I.X_Trn_Val ELSE I.Qty * I.UMRatio * I.UnitPrice END,
+            I.Qty, ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1),
+            CASE WHEN I.X_Trn_Val IS NOT NULL THEN -I.X_Trn_Val ELSE ISNULL(I.Qty, 0) * ISNULL(I.UnitPrice, 0) END,
             1, 1, NULL, NULL
     FROM    DOC_SX_I I, DOC_ST_ST H
     WHERE   ISNULL(I.WH_Id_TR, H.WH_Id_TR) = @WH_Id AND I.MP_Id = @MP_Id AND ISNULL(I.MPType, 0) < 100 AND
             I.DocType IN ('ST_TO','ST_SW') AND
-            H.Id = I.DocId AND H.DocType = I.DocType AND H.DocStatus NOT IN (0, -1) AND
+            H.Id = I.DocId AND H.DocType = I.DocType AND ISNULL(H.DocStatus, 0) NOT IN (0, -1) AND
             (I.DocType = 'ST_SW' OR H.DocStatus_TR = 1)
+
+    -- Raw materials used by treatments: lines of DocType 'CB' with their own date and status
+    INSERT  @Raw
+    SELECT  I.DocId, I.DocType, I.DocType, I.ItemId, I.DocNo, I.DocDate,
+            I.Qty, ISNULL(I.Qty, 0) * ISNULL(I.UMRatio, 1), I.Val,
+            2, 0, NULL, NULL
+    FROM    DOC_SX_I I
+    WHERE   I.WH_Id = @WH_Id AND I.MP_Id = @MP_Id AND I.DocType = 'CB' AND ISNULL(I.DocStatus, 1) <> -1
 
     -- Point of sale: sales lower the stock, refunds raise it
     INSERT  @Raw
     SELECT  NULL, CASE WHEN P.AbbType = 'R' THEN 'AR_PG' ELSE 'AR_PX' END, NULL, I.ItemNo, I.AbbNo,
-            I.AbbDate, I.Qty, ABS(I.Qty) * ISNULL(I.UMRatio, 1), I.Val,
+            I.AbbDate, I.Qty, ABS(ISNULL(I.Qty, 0)) * ISNULL(I.UMRatio, 1), I.Val,
             CASE WHEN P.AbbType = 'R' THEN 4 ELSE 2 END,
             0, I.BH_Id, I.TMCode
     FROM    POS_PI I, POS_PT P
@@ -348,14 +353,14 @@ BEGIN
                 NOT EXISTS(SELECT 1 FROM @Mv M WHERE M.Side = 0 AND M.DocId = DOC_SX_I.DocId AND
                                                      M.SrcDocType = DOC_SX_I.DocType AND M.ItemId = DOC_SX_I.ItemId)
 
-        UPDATE  DOC_SX_I
+        UPDATE  I
         SET     X_Trn_Qty = M.X_Trn_Qty, X_Trn_UnitPrice = M.X_Trn_UnitPrice, X_Trn_Val = M.X_Trn_Val,
                 X_Bal_Qty = M.X_Bal_Qty, X_Bal_UnitPrice = M.X_Bal_UnitPrice, X_Bal_Val = M.X_Bal_Val
         FROM    DOC_SX_I I, @Mv M
         WHERE   M.Side = 0 AND M.DocId = I.DocId AND M.SrcDocType = I.DocType AND M.ItemId = I.ItemId
 
         -- Cost of each POS line per base unit (profit reports read it).
-        UPDATE  POS_PI
+        UPDATE  I
         SET     X_Trn_UnitPrice = M.X_Trn_UnitPrice
         FROM    POS_PI I, @Mv M
         WHERE   M.PosBH_Id IS NOT NULL AND I.BH_Id = M.PosBH_Id AND I.TMCode = M.PosTMCode AND
@@ -396,6 +401,8 @@ CREATE PROCEDURE sp_StockCardProcessPending
 AS
 BEGIN
     SET NOCOUNT ON
+    DELETE  STK_PPC WHERE WH_Id IS NULL OR MP_Id IS NULL
+
     DECLARE @WH_Id int
     DECLARE @MP_Id int
     DECLARE @Done int = 0
@@ -415,6 +422,8 @@ CREATE PROCEDURE sp_StockCardProcessAllPending
 AS
 BEGIN
     SET NOCOUNT ON
+    DELETE  STK_PPC WHERE WH_Id IS NULL OR MP_Id IS NULL
+
     DECLARE @WH_Id int
     DECLARE @MP_Id int
 
@@ -433,6 +442,8 @@ CREATE PROCEDURE sp_StockCardProcessPartialPending
 AS
 BEGIN
     SET NOCOUNT ON
+    DELETE  STK_PPC WHERE WH_Id IS NULL OR MP_Id IS NULL
+
     DECLARE @WH_Id int
     DECLARE @MP_Id int
 
@@ -490,7 +501,7 @@ BEGIN
 
     IF  LEFT(@DocType, 3) = 'ST_'
     BEGIN
-        UPDATE  DOC_SX_I
+        UPDATE  I
         SET     DocNo = H.DocNo, DocDate = H.DocDate, DocStatus = H.DocStatus,
                 DocType_TR = H.DocType_TR, WH_Id_TR = ISNULL(H.WH_Id_TR, I.WH_Id_TR)
         FROM    DOC_SX_I I, DOC_ST_ST H
@@ -498,14 +509,14 @@ BEGIN
     END
     ELSE IF LEFT(@DocType, 3) = 'AP_'
     BEGIN
-        UPDATE  DOC_SX_I
+        UPDATE  I
         SET     DocNo = H.DocNo, DocDate = H.DocDate, DocStatus = H.DocStatus
         FROM    DOC_SX_I I, DOC_AP_AP H
         WHERE   I.DocId = @DocId AND I.DocType = @DocType AND H.Id = I.DocId AND H.DocType = I.DocType
     END
     ELSE IF LEFT(@DocType, 3) = 'AR_'
     BEGIN
-        UPDATE  DOC_SX_I
+        UPDATE  I
         SET     DocNo = H.DocNo, DocDate = H.DocDate, DocStatus = H.DocStatus
         FROM    DOC_SX_I I, DOC_AR_AR H
         WHERE   I.DocId = @DocId AND I.DocType = @DocType AND H.Id = I.DocId AND H.DocType = I.DocType

@@ -45,7 +45,7 @@ namespace Elvotor.Garmenix.Document
                 {
                     message = "ยอดเงินไม่ถูกต้อง! เนื่องจากมูลค่าในใบลดหนี้สูงกว่ามูลตามใบกำกับที่อ้างถึง";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     message = "Invalid total value! Because the value of this Credit Notes is greater than the value of referencing Receipt.";
                 }
@@ -64,7 +64,7 @@ namespace Elvotor.Garmenix.Document
             if (!rights.CurrentUserHasRight(
                 PxBaseDocAR_SR.UserRights.ActionValue.Apply))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoAccessPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!CompleteTotal())
@@ -162,7 +162,7 @@ namespace Elvotor.Garmenix.Document
             if (!new PxBaseDocAR_SR.UserRights().CurrentUserHasRight(
                  PxBaseDocAR_SR.UserRights.ActionValue.Void))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoAccessPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit && !Doc.AllowModify)
@@ -210,7 +210,7 @@ namespace Elvotor.Garmenix.Document
             if (!new PxBaseDocAR_SR.UserRights().CurrentUserHasRight(
                  PxBaseDocAR_SR.UserRights.ActionValue.Print))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoAccessPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
@@ -219,7 +219,7 @@ namespace Elvotor.Garmenix.Document
             if (!new PxBaseDocAR_SR.UserRights().CurrentUserHasRight(
                  PxBaseDocAR_SR.UserRights.ActionValue.Print))
             {
-                PxUser.Alert(PxUser.AlertMessage.NoAccessPermission);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }

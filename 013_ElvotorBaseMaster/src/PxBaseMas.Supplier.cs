@@ -39,7 +39,7 @@ namespace Elvotor.Base.Master
                 PxBaseMas.Supplier.UserRights userRight = new PxBaseMas.Supplier.UserRights();
                 if (!userRight.CurrentUserHasRight(PxBaseMas.Supplier.UserRights.ActionValue.Import))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NotAuthorizedToUse);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 /* End User Right */
@@ -386,7 +386,7 @@ namespace Elvotor.Base.Master
                 PxBaseMas.Supplier.UserRights userRight = new PxBaseMas.Supplier.UserRights();
                 if (!userRight.CurrentUserHasRight(PxBaseMas.Supplier.UserRights.ActionValue.Delete))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NotAuthorizedToUse);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return false;
                 }
                 /* End User Right */
@@ -434,7 +434,7 @@ namespace Elvotor.Base.Master
                 PxBaseMas.Supplier.UserRights userRight = new PxBaseMas.Supplier.UserRights();
                 if (!userRight.CurrentUserHasRight(PxBaseMas.Supplier.UserRights.ActionValue.Edit))
                 {
-                    PxUser.Alert(PxUser.AlertMessage.NotAuthorizedToUse);
+                    PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
                 }
                 /* End User Right */
@@ -543,7 +543,7 @@ namespace Elvotor.Base.Master
                 {
                     ctl.DisplayMember = "TSPName";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     ctl.DisplayMember = "ESPName";
                 }
@@ -619,13 +619,13 @@ namespace Elvotor.Base.Master
 				dc = r.View.Columns.Add();
                 dc.FieldName = "ESPName";
 				dc.Tag = "%SPName";
-                dc.Visible = PxResource.Language == PxResource.Languages.English;
+                dc.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
 				dc.Width = 183;
 
 				dc = r.View.Columns.Add();
                 dc.FieldName = "EFullName";
 				dc.Tag = "%FullName";
-                dc.Visible = PxResource.Language == PxResource.Languages.English;
+                dc.Visible = PxResource.Language == PxResource.Languages.EnglishUS;
 				dc.Width = 150;
 
 				dc = r.View.Columns.Add();
@@ -657,7 +657,7 @@ namespace Elvotor.Base.Master
                 {
                     r.DisplayMember = "TSPName";
                 }
-                else if (PxResource.Language == PxResource.Languages.English)
+                else if (PxResource.Language == PxResource.Languages.EnglishUS)
                 {
                     r.DisplayMember = "ESPName";
                 }
@@ -710,7 +710,7 @@ namespace Elvotor.Base.Master
                     {
                         col.FieldName = "TFullName";
                     }
-                    else if (PxResource.Language == PxResource.Languages.English)
+                    else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         col.FieldName = "EFullName";
                     }
@@ -744,7 +744,7 @@ namespace Elvotor.Base.Master
                     /* User Right */
                     if (!CanManageGroupList)
                     {
-                        PxUser.Alert(PxUser.AlertMessage.NotAuthorizedToUse);
+                        PxUser.Alert(PxUser.AlertMessage.NoPermission);
                         return;
                     }
                     /* End User Right */

@@ -73,6 +73,11 @@ namespace Elvotor.Data
             return GetDataTable(sqlCmd, tableName, tableName != "", false);
         }
 
+        public DataTable GetDataTable(string sqlCmd, string tableName, bool fillSchema)
+        {
+            return GetDataTable(sqlCmd, tableName, fillSchema, false);
+        }
+
         public DataTable GetDataTable(string sqlCmd, string tableName, bool fillSchema, bool with_CreateDt_UpdateDt)
         {
             System.Text.StringBuilder sbErrors = new System.Text.StringBuilder();
@@ -398,13 +403,15 @@ namespace Elvotor.Data
                     }
                 }
 
-                errMsg = db.ExecQuery(sql);
+                // SCOPE_IDENTITY() read in a later batch is always NULL (another scope): the new Id is
+                // read as @@IDENTITY on the same connection, which stays open for it.
+                errMsg = db.ExecQuery(sql, !hasAutoIdValue, null);
 
                 if (errMsg == null)
                 {
                     if (hasAutoIdValue == true)
                     {
-                        DataTable dtID = GetDataTable("SELECT SCOPE_IDENTITY() AS Id ", tableName, false, false);
+                        DataTable dtID = GetDataTable("SELECT @@IDENTITY AS Id ", tableName, false, false);
                         autoIdColumn.ReadOnly = false;
                         row[autoIdColumn.ColumnName] = dtID.Rows[0]["Id"];
                         autoIdColumn.ReadOnly = true;
@@ -604,7 +611,9 @@ namespace Elvotor.Data
 
         public DataRow GetCurrentDataRow(BindingSource bs)
         {
-            if (bs.Current != null)
+            // Mono raises PositionChanged at position -1 while a list is bound, and its Current
+            // then throws instead of giving null.
+            if (bs.Position >= 0 && bs.Current != null)
             {
                 DataRowView row = (bs.Current as DataRowView);
                 return row.Row;
