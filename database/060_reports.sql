@@ -1414,10 +1414,28 @@ BEGIN
 END
 GO
 
--- Products to reorder in the given warehouses: the reorder settings (MAS_MP_OD: MinQty is the
--- reorder point, MaxQty the level to fill up to, OrdQty the order multiple, in base units) of
--- the products whose stock plus what is still on order (applied purchase orders, Qty - Qty_Rev)
--- has fallen to the reorder point. OrdQty is the suggested order in the order barcode's unit.
+-- Reorder settings per warehouse and product, in base units: reorder when stock plus what is on
+-- order falls to ROPQty, filling up to MaxQty (MinQty is the least to keep); BC_Id is the barcode
+-- ordered. The setting screen (015 PxBaseStock.ReorderPoint, frmReorderPoint) is not in the code;
+-- sp_Rep_ReorderPoint reads them.
+IF OBJECT_ID('STK_ROP') IS NULL
+CREATE TABLE STK_ROP
+(
+    WH_Id               int             NOT NULL,
+    MP_Id               int             NOT NULL,
+    BC_Id               int             NULL,
+    MinQty              decimal(19,6)   NULL DEFAULT 0,
+    MaxQty              decimal(19,6)   NULL DEFAULT 0,
+    ROPQty              decimal(19,6)   NULL DEFAULT 0,
+    CreateDt            datetime        NULL DEFAULT GETDATE(),
+    UpdateDt            datetime        NULL DEFAULT GETDATE(),
+    CONSTRAINT PK_STK_ROP PRIMARY KEY (WH_Id, MP_Id)
+)
+GO
+
+-- Products to reorder in the given warehouses (STK_ROP): those whose stock plus what is still on
+-- order (applied purchase orders, Qty - Qty_Rev) has fallen to the reorder point. OrdQty is what
+-- fills them up to MaxQty, in the unit of the barcode ordered.
 CREATE PROCEDURE sp_Rep_ReorderPoint
     @TableWH_Id     TableTypeWH_Id READONLY
 AS
@@ -1425,43 +1443,40 @@ BEGIN
     SET NOCOUNT ON
 
     DECLARE @TableMP_Id TableTypeMP_Id
-    INSERT  @TableMP_Id SELECT DISTINCT MP_Id FROM MAS_MP_OD WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+    INSERT  @TableMP_Id SELECT DISTINCT MP_Id FROM STK_ROP WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
     EXEC sp_StockCardProcessPartialPending @TableMP_Id
 
     DECLARE @R TABLE
     (
         MP_Id int, WH_Id int, SP_Id int, BC_Id int, UM_Id int, UMRatio decimal(19,6), MinQty decimal(19,6),
-        MaxQty decimal(19,6), Multiple decimal(19,6), In_Stock decimal(19,6), On_Ordered decimal(19,6)
+        MaxQty decimal(19,6), ROPQty decimal(19,6), In_Stock decimal(19,6), On_Ordered decimal(19,6)
     )
     INSERT  @R
-    SELECT  OD.MP_Id, OD.WH_Id, ISNULL(OD.SP_Id, MP.SP_Id), ISNULL(OD.BC_Id, MP.BC_Id_DF), BC.UM_Id,
-            ISNULL(NULLIF(BC.UMRatio, 0), 1), ISNULL(OD.MinQty, 0), ISNULL(OD.MaxQty, 0), ISNULL(OD.OrdQty, 0),
+    SELECT  R.MP_Id, R.WH_Id, MP.SP_Id, ISNULL(R.BC_Id, MP.BC_Id_DF), BC.UM_Id,
+            ISNULL(NULLIF(BC.UMRatio, 0), 1), ISNULL(R.MinQty, 0), ISNULL(R.MaxQty, 0), ISNULL(R.ROPQty, 0),
             ISNULL(B.Bal_Qty, 0),
             ISNULL((SELECT SUM((I.Qty - ISNULL(I.Qty_Rev, 0)) * ISNULL(I.UMRatio, 1))
                     FROM DOC_AP_PO_I I, DOC_AP_PO H
-                    WHERE H.Id = I.DocId AND H.DocStatus NOT IN (0, -1) AND I.MP_Id = OD.MP_Id AND I.WH_Id = OD.WH_Id
+                    WHERE H.Id = I.DocId AND H.DocStatus NOT IN (0, -1) AND I.MP_Id = R.MP_Id AND I.WH_Id = R.WH_Id
                           AND I.Qty > ISNULL(I.Qty_Rev, 0)), 0)
-    FROM    MAS_MP_OD OD
-            LEFT OUTER JOIN MAS_MP MP ON MP.Id = OD.MP_Id
-            LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = ISNULL(OD.BC_Id, MP.BC_Id_DF)
-            LEFT OUTER JOIN STK_BAL B ON B.WH_Id = OD.WH_Id AND B.MP_Id = OD.MP_Id
-    WHERE   OD.WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+    FROM    STK_ROP R
+            LEFT OUTER JOIN MAS_MP MP ON MP.Id = R.MP_Id
+            LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = ISNULL(R.BC_Id, MP.BC_Id_DF)
+            LEFT OUTER JOIN STK_BAL B ON B.WH_Id = R.WH_Id AND B.MP_Id = R.MP_Id
+    WHERE   R.WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
 
-    DELETE  @R WHERE In_Stock + On_Ordered > MinQty
+    DELETE  @R WHERE In_Stock + On_Ordered > ROPQty OR MaxQty - In_Stock - On_Ordered <= 0
 
-    SELECT  R.MP_Id, R.WH_Id, R.UM_Id, R.UMRatio, R.MinQty, R.MaxQty, R.MinQty ROPQty, R.UM_Id UM_Id_Ord,
-            CASE WHEN R.Multiple > 0
-                 THEN CEILING((R.MaxQty - R.In_Stock - R.On_Ordered) / R.Multiple) * R.Multiple / R.UMRatio
-                 ELSE CEILING((R.MaxQty - R.In_Stock - R.On_Ordered) / R.UMRatio) END OrdQty,
+    SELECT  R.MP_Id, R.WH_Id, R.UM_Id, R.UMRatio, R.MinQty, R.MaxQty, R.ROPQty, R.UM_Id UM_Id_Ord,
+            CEILING((R.MaxQty - R.In_Stock - R.On_Ordered) / R.UMRatio) OrdQty,
             R.In_Stock, R.On_Ordered, R.In_Stock + R.On_Ordered BalQty,
             MP.MPCode, MP.TMPName, MP.EMPName, MP.MPType, MP.Vatable, R.SP_Id, SP.TSPName, SP.ESPName,
-            UM.TLUName, UM.ELUName, R.BC_Id, BC.BCCode, BC.Price1
+            UM.TLUName, UM.ELUName, R.BC_Id, BC.BCCode, BC.Price1 ListPrice
     FROM    @R R
             LEFT OUTER JOIN MAS_MP MP ON MP.Id = R.MP_Id
             LEFT OUTER JOIN MAS_SP SP ON SP.Id = R.SP_Id
             LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = R.BC_Id
             LEFT OUTER JOIN MAS_LU UM ON UM.Id = R.UM_Id
-    WHERE   R.MaxQty - R.In_Stock - R.On_Ordered > 0
     ORDER   BY R.WH_Id, MP.MPCode
 END
 GO
