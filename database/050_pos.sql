@@ -814,6 +814,8 @@ GO
 -- Bill status on the lines: reports and the stock side read POS_PI.AbbType/AbbStatus, while the
 -- POS writes them on POS_PT only (PostTran ends with "UPDATE POS_PT SET TimeStamp = TimeStamp"
 -- so that this runs once the lines are in; VoidTran/CancelTran change POS_PT only).
+-- The days to close: the back office's day end (frmDayEnd) lists the POS_DE rows of Status 0,
+-- one per branch and day that has bills; nothing in the program makes them.
 -- =============================================================================================
 CREATE TRIGGER tr_POS_PT_Status ON POS_PT AFTER INSERT, UPDATE
 AS
@@ -823,6 +825,11 @@ BEGIN
     SET     AbbType = I.AbbType, AbbStatus = I.AbbStatus
     FROM    POS_PI PI, inserted I
     WHERE   PI.BH_Id = I.BH_Id AND PI.TMCode = I.TMCode AND PI.AbbNo = I.AbbNo AND PI.AbbDate = I.AbbDate
+
+    INSERT  POS_DE (BH_Id, WorkDate, Status)
+    SELECT  DISTINCT I.BH_Id, I.AbbDate, 0
+    FROM    inserted I
+    WHERE   NOT EXISTS (SELECT 1 FROM POS_DE D WHERE D.BH_Id = I.BH_Id AND D.WorkDate = I.AbbDate)
 END
 GO
 
