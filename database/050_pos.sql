@@ -902,14 +902,15 @@ GO
 
 -- Groups of a product tree in tree order. @rootId is the tree's root (MAS_MP_GX.RootId of its
 -- groups); @WithRoot 'T' also lists the root itself. RowNo follows the tree (parents before
--- children, siblings by name).
+-- children, siblings by name); nPath is the names from the root down, e.g. '/Default/Drinks/Cola/'
+-- (014 frmPrintReport shows it without the root's part).
 CREATE FUNCTION tv_GetDP (@rootId int, @WithRoot varchar(5))
-RETURNS @Result TABLE (RowNo int, GX_Id int, ParentId int, GXName varchar(100), GXLevel int)
+RETURNS @Result TABLE (RowNo int, GX_Id int, ParentId int, GXName varchar(100), GXLevel int, nPath varchar(4000))
 AS
 BEGIN
-    DECLARE @Tree TABLE (GX_Id int, ParentId int, GXName varchar(100), GXLevel int, SortPath varchar(4000))
+    DECLARE @Tree TABLE (GX_Id int, ParentId int, GXName varchar(100), GXLevel int, SortPath varchar(4000), nPath varchar(4000))
     INSERT  @Tree
-    SELECT  Id, ParentId, GXName, ISNULL(GXLevel, 0), ''
+    SELECT  Id, ParentId, GXName, ISNULL(GXLevel, 0), '', '/' + ISNULL(GXName, '') + '/'
     FROM    MAS_MP_GX WHERE Id = @rootId
 
     DECLARE @Level int = 0
@@ -918,7 +919,8 @@ BEGIN
     BEGIN
         INSERT  @Tree
         SELECT  GX.Id, GX.ParentId, GX.GXName, ISNULL(GX.GXLevel, T.GXLevel + 1),
-                T.SortPath + '/' + LEFT(ISNULL(GX.GXName, '') + REPLICATE(' ', 40), 40) + RIGHT('0000000000' + CAST(GX.Id AS varchar(10)), 10)
+                T.SortPath + '/' + LEFT(ISNULL(GX.GXName, '') + REPLICATE(' ', 40), 40) + RIGHT('0000000000' + CAST(GX.Id AS varchar(10)), 10),
+                T.nPath + ISNULL(GX.GXName, '') + '/'
         FROM    MAS_MP_GX GX, @Tree T
         WHERE   GX.ParentId = T.GX_Id AND GX.Id <> T.GX_Id
                 AND NOT EXISTS (SELECT 1 FROM @Tree X WHERE X.GX_Id = GX.Id)
@@ -927,7 +929,7 @@ BEGIN
     END
 
     INSERT  @Result
-    SELECT  ROW_NUMBER() OVER (ORDER BY SortPath), GX_Id, ParentId, GXName, GXLevel
+    SELECT  ROW_NUMBER() OVER (ORDER BY SortPath), GX_Id, ParentId, GXName, GXLevel, nPath
     FROM    @Tree
     WHERE   @WithRoot IN ('T', 'True') OR GX_Id <> @rootId
     RETURN
