@@ -617,12 +617,11 @@ GO
 -- ---------------------------------------------------------------------------------------------
 -- Customer label printing (009 frmCustomer_PrintLabel)
 -- ---------------------------------------------------------------------------------------------
+-- Two columns only: the label screen inserts with VALUES(name, list) and no column list.
 CREATE TABLE REC_LB_CT
 (
     ListName            varchar(100)    NOT NULL,
     CT_Id_List          varchar(max)    NULL,
-    CreateDt            datetime        NULL DEFAULT GETDATE(),
-    UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_REC_LB_CT PRIMARY KEY (ListName)
 )
 GO
