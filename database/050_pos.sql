@@ -30,10 +30,10 @@ CREATE TABLE POS_PT
     ST_Id               int             NULL,
     CT_Id               int             NULL,
     CTStatus            int             NULL,
-    CT_Company          varchar(200)    NULL,
-    CT_Addr_Row1        varchar(200)    NULL,
-    CT_Addr_Row2        varchar(200)    NULL,
-    CT_Addr_Province    varchar(100)    NULL,
+    CT_Company          nvarchar(200)    NULL,
+    CT_Addr_Row1        nvarchar(200)    NULL,
+    CT_Addr_Row2        nvarchar(200)    NULL,
+    CT_Addr_Province    nvarchar(100)    NULL,
     CT_Addr_ZipCode     varchar(10)     NULL,
     CT_TaxId            varchar(20)     NULL,
     CT_BranchNo         varchar(20)     NULL,
@@ -47,7 +47,7 @@ CREATE TABLE POS_PT
     ItemDiscount        decimal(19,6)   NULL DEFAULT 0,
     Subtotal            decimal(19,6)   NULL DEFAULT 0,
     Subtotal_Norm       decimal(19,6)   NULL DEFAULT 0,
-    DiscountStr         varchar(50)     NULL,
+    DiscountStr         nvarchar(50)     NULL,
     DiscountAmt         decimal(19,6)   NULL DEFAULT 0,
     DiscountAmt_Vat     decimal(19,6)   NULL DEFAULT 0,
     Total               decimal(19,6)   NULL DEFAULT 0,
@@ -63,9 +63,9 @@ CREATE TABLE POS_PT
     Point_Total         decimal(19,6)   NULL DEFAULT 0,
     ActualPoint         decimal(19,6)   NULL DEFAULT 0,
     UsePoint            decimal(19,6)   NULL DEFAULT 0,
-    RefNo               varchar(50)     NULL,
-    PassportNo          varchar(50)     NULL,
-    Remark              varchar(500)    NULL,
+    RefNo               nvarchar(50)     NULL,
+    PassportNo          nvarchar(50)     NULL,
+    Remark              nvarchar(500)    NULL,
     IV_DocNo            varchar(20)     NULL,
     CN_DocNo            varchar(20)     NULL,
     CN_IV_DocNo         varchar(20)     NULL,
@@ -101,7 +101,7 @@ CREATE TABLE POS_PI
     UM_Id               int             NULL,
     UMRatio             decimal(19,6)   NULL DEFAULT 1,
     Qty                 decimal(19,6)   NULL DEFAULT 0,
-    DiscountStr         varchar(50)     NULL,
+    DiscountStr         nvarchar(50)     NULL,
     DiscountAmt         decimal(19,6)   NULL DEFAULT 0,
     Total               decimal(19,6)   NULL DEFAULT 0,
     Net                 decimal(19,6)   NULL DEFAULT 0,
@@ -141,13 +141,13 @@ CREATE TABLE POS_PY
     PrepaidCard_CardNo          varchar(30)     NULL,
     CreditCard_CR_Id            int             NULL,     -- MAS_LU card type
     CreditCard_CR_No            varchar(30)     NULL,
-    CreditCard_CR_Hn            varchar(100)    NULL,
-    CreditCard_ApprovalText     varchar(100)    NULL,
+    CreditCard_CR_Hn            nvarchar(100)    NULL,
+    CreditCard_ApprovalText     nvarchar(100)    NULL,
     CreditCard_ApprovalCode     varchar(20)     NULL,
     CreditCard_InvoiceNumber    varchar(20)     NULL,
     CreditCard_TerminalID       varchar(20)     NULL,
     CreditCard_MerchantNumber   varchar(30)     NULL,
-    CreditCard_CardIssuerName   varchar(50)     NULL,
+    CreditCard_CardIssuerName   nvarchar(50)     NULL,
     CreditCard_CardNumber       varchar(30)     NULL,
     CreditCard_CardExpiry       varchar(10)     NULL,
     CreditCard_BatchNumber      varchar(20)     NULL,
@@ -186,7 +186,7 @@ CREATE TABLE POS_PT_EX
     AbbNo               varchar(6)      NOT NULL,
     AbbDate             date            NOT NULL,
     CT_Id               int             NULL,
-    PxTypeAQ_QtyUsed    varchar(max)    NULL,
+    PxTypeAQ_QtyUsed    nvarchar(max)    NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_POS_PT_EX PRIMARY KEY (BH_Id, TMCode, AbbNo, AbbDate)
@@ -217,26 +217,26 @@ CREATE TABLE POS_TM
 (
     BH_Id                       int             NOT NULL,
     TMCode                      varchar(3)      NOT NULL,
-    TMNumber                    varchar(50)     NULL,
+    TMNumber                    nvarchar(50)     NULL,
     DocNextNo                   varchar(6)      NULL DEFAULT '000001',
     WH_Id                       int             NULL,
     LogStatus                   bit             NULL DEFAULT 0,
     MaxMoney                    decimal(19,6)   NULL DEFAULT 0,
     TouchPanelThemeId           int             NULL,
-    LineDisplayLine1            varchar(100)    NULL,
-    LineDisplayLine2            varchar(100)    NULL,
-    ScreenScrollingText         varchar(1000)   NULL,
+    LineDisplayLine1            nvarchar(100)    NULL,
+    LineDisplayLine2            nvarchar(100)    NULL,
+    ScreenScrollingText         nvarchar(1000)   NULL,
     PosPrinterType              int             NULL DEFAULT 0,
     PosPrinterInstalled         bit             NULL DEFAULT 0,
-    PosPrinterName              varchar(100)    NULL,
+    PosPrinterName              nvarchar(100)    NULL,
     PosPrinterLanguage          int             NULL DEFAULT 0,
     PosPrinterCharSet           int             NULL DEFAULT 0,
     PosPrinterIsUnicode         bit             NULL DEFAULT 0,
     CashDrawerInstalled         bit             NULL DEFAULT 0,
-    CashDrawerName              varchar(100)    NULL,
+    CashDrawerName              nvarchar(100)    NULL,
     CashDrawerSerialPortName    varchar(20)     NULL,
     LineDisplayInstalled        bit             NULL DEFAULT 0,
-    LineDisplayName             varchar(100)    NULL,
+    LineDisplayName             nvarchar(100)    NULL,
     LineDisplaySerialPortName   varchar(20)     NULL,
     CreateDt                    datetime        NULL DEFAULT GETDATE(),
     UpdateDt                    datetime        NULL DEFAULT GETDATE(),
@@ -248,7 +248,7 @@ CREATE TABLE POS_EDC
 (
     BH_Id               int             NOT NULL,
     TMCode              varchar(3)      NOT NULL,
-    EDCName             varchar(50)     NOT NULL,
+    EDCName             nvarchar(50)     NOT NULL,
     PortName            varchar(20)     NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
@@ -327,7 +327,7 @@ GO
 CREATE TABLE POS_TCH_TH
 (
     Id                  int             NOT NULL,
-    Name                varchar(100)    NULL,
+    Name                nvarchar(100)    NULL,
     RowCnt              int             NULL DEFAULT 5,
     ColCnt              int             NULL DEFAULT 5,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
@@ -341,7 +341,7 @@ CREATE TABLE POS_TCH_PG
     Id                  int             NOT NULL,
     TH_Id               int             NOT NULL,
     PageIndex           int             NULL,
-    Text                varchar(100)    NULL,
+    Text                nvarchar(100)    NULL,
     Image               varbinary(max)  NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
@@ -354,10 +354,10 @@ CREATE TABLE POS_TCH_BT
     PG_Id               int             NOT NULL,
     ARow                int             NOT NULL,
     ACol                int             NOT NULL,
-    Text                varchar(100)    NULL,
+    Text                nvarchar(100)    NULL,
     Image               varbinary(max)  NULL,
     Color               int             NULL,
-    SkinName            varchar(50)     NULL,
+    SkinName            nvarchar(50)     NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_POS_TCH_BT PRIMARY KEY (PG_Id, ARow, ACol)
@@ -389,9 +389,9 @@ CREATE TABLE PX_PROMO
     Id                  int             NOT NULL,
     ParentId            int             NULL,
     PXCode              varchar(20)     NULL,
-    PXName              varchar(100)    NULL,
+    PXName              nvarchar(100)    NULL,
     PXType              varchar(2)      NULL,
-    Description         varchar(500)    NULL,
+    Description         nvarchar(500)    NULL,
     BHLimit             bit             NULL DEFAULT 0,
     DateLimit           bit             NULL DEFAULT 0,
     S_Date              date            NULL,
@@ -402,7 +402,7 @@ CREATE TABLE PX_PROMO
     Forday              int             NULL DEFAULT 127,     -- bit per weekday, bit 0 = DATEPART(dw) 1
     UseParentSchedule   bit             NULL DEFAULT 1,
     ActiveAll           bit             NULL DEFAULT 1,       -- for every customer
-    ActiveFor           varchar(500)    NULL,                 -- else member card type ids, -1 = normal customer
+    ActiveFor           nvarchar(500)    NULL,                 -- else member card type ids, -1 = normal customer
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_PX_PROMO PRIMARY KEY (Id)
@@ -441,7 +441,7 @@ CREATE TABLE PX_STD_MP
     GX_Id               int             NOT NULL DEFAULT -1,
     BC_Id               int             NOT NULL DEFAULT -1,
     UseField            varchar(2)      NULL,
-    DiscountStr         varchar(50)     NULL,                 -- WX: discount of the item
+    DiscountStr         nvarchar(50)     NULL,                 -- WX: discount of the item
     Qty                 decimal(19,6)   NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
@@ -473,8 +473,8 @@ CREATE TABLE PX_FPRINT
     PX_Id               int             NOT NULL,
     ItemNo              int             NOT NULL,
     ItemType            int             NULL,
-    Text                varchar(500)    NULL,
-    Barcode             varchar(100)    NULL,
+    Text                nvarchar(500)    NULL,
+    Barcode             nvarchar(100)    NULL,
     Picture             varbinary(max)  NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
@@ -620,17 +620,17 @@ GO
 -- Two columns only: the label screen inserts with VALUES(name, list) and no column list.
 CREATE TABLE REC_LB_CT
 (
-    ListName            varchar(100)    NOT NULL,
-    CT_Id_List          varchar(max)    NULL,
+    ListName            nvarchar(100)    NOT NULL,
+    CT_Id_List          nvarchar(max)    NULL,
     CONSTRAINT PK_REC_LB_CT PRIMARY KEY (ListName)
 )
 GO
 
 CREATE TABLE REC_LB_FX
 (
-    FormName            varchar(100)    NOT NULL,
+    FormName            nvarchar(100)    NOT NULL,
     FormType            int             NULL DEFAULT 0,
-    FormData            varchar(max)    NULL,
+    FormData            nvarchar(max)    NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_REC_LB_FX PRIMARY KEY (FormName)
@@ -699,7 +699,7 @@ IF OBJECT_ID('MAS_CT_EX') IS NULL
 CREATE TABLE MAS_CT_EX
 (
     CT_Id               int             NOT NULL,
-    PxTypeAQ_QtyData    varchar(max)    NULL,
+    PxTypeAQ_QtyData    nvarchar(max)    NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_MAS_CT_EX PRIMARY KEY (CT_Id)
@@ -714,7 +714,7 @@ CREATE TABLE SN_POS_I
     AbbNo               varchar(6)      NOT NULL,
     AbbDate             date            NOT NULL,
     ItemNo              int             NOT NULL,
-    SNCode              varchar(50)     NOT NULL,
+    SNCode              nvarchar(50)     NOT NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_SN_POS_I PRIMARY KEY (BH_Id, TMCode, AbbNo, AbbDate, ItemNo, SNCode)
