@@ -1122,8 +1122,9 @@ GO
 
 -- Breaks product-set lines (MPType 102 fixed set, 103 non-fixed set) into their parts
 -- (MAS_MP_PS) as extra POS_PI lines: ItemAu = 1, ItemNo_PS = ItemRf = the set line. The set
--- line's Total/Net/Val are shared out over the parts by their value in the set (PS.DiscountPrice,
--- else the part's price), so stock and sales by product see the parts. Parts made earlier for the
+-- line's Total/Net/Val are shared out over the parts by their value in the set (as 013's
+-- ProductSet values them: a fixed set at the parts' prices, a non-fixed set at PS.DiscountPrice),
+-- so stock and sales by product see the parts. Parts made earlier for the
 -- bill are replaced, so a recalculated bill can run it again. Also copies the bill's
 -- AbbType/AbbStatus onto its lines.
 CREATE PROCEDURE sp_POS_BreakUpSetItems
@@ -1167,7 +1168,7 @@ BEGIN
             BC.UM_Id, ISNULL(BC.UMRatio, 1),
             PI.Qty * ISNULL(PI.UMRatio, 1) * ISNULL(PS.Qty, 1),
             ISNULL(BC.Price1, 0),
-            ISNULL(PS.Qty, 1) * ISNULL(PS.DiscountPrice, ISNULL(BC.Price1, 0))
+            ISNULL(PS.Qty, 1) * CASE WHEN PI.MPType = 102 THEN ISNULL(BC.Price1, 0) ELSE ISNULL(PS.DiscountPrice, 0) END
     FROM    POS_PI PI, MAS_MP_PS PS, MAS_MP_BC BC, MAS_MP MP
     WHERE   PI.BH_Id = @BH_Id AND PI.TMCode = @TMCode AND PI.AbbNo = @AbbNo AND PI.AbbDate = @AbbDate
             AND PI.ItemNo_PS IS NULL AND PI.MPType IN (102, 103) AND PI.ItemVoided = 0
