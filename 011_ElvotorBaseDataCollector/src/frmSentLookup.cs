@@ -4,7 +4,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Elvotor.Util;
-using Elvotor.Util.PxRegistry;
 
 namespace Elvotor.Base.DataCollector
 {

@@ -28,8 +28,6 @@ namespace Elvotor.Base.Master
             static bool controlPressed;
             static KeyEventHandler cs;
             static KeyEventHandler ct;
-            static ClientTypes defaultClientType;
-            static string profileSection;
             #endregion
             
             // Declaration property ----------------------------
@@ -72,7 +70,6 @@ namespace Elvotor.Base.Master
                 return ct_id == DefaultCustomerId;
             }
 
-            private static Form formItems = null;
             public static Type TypeOfFormItem { get; set; }
             public static Type TypeOfFormItems { get; set; }
 

@@ -17,7 +17,6 @@ namespace Elvotor.Base.Master {
     using Elvotor.Resource;
     using Elvotor.Util;
     using Elvotor.User;
-    using Elvotor.Forms.Master;
 
     public partial class PxBaseMas {
         public partial class Employee {

@@ -15,7 +15,6 @@ using DevExpress.XtraGrid;
 using Elvotor.Data;
 using Elvotor.Util;
 using Elvotor.User;
-using Elvotor.Form;
 using Elvotor.Forms;
 using Elvotor.Garmenix.LicenseServer;
 

@@ -27,8 +27,6 @@ namespace Elvotor.Base.Master
     {
         public partial class Product
         {
-            private static bool controlPressed = false;
-
             /// <summary>
             /// One stored key handler per field pair, probably kept so the same delegate can be
             /// removed again later. Only the declarations appear here.

@@ -20,8 +20,6 @@ namespace Elvotor.Base.Master
 
     public partial class PxBaseMas
     {
-        private static Random random = new Random();
-
         public static DataSet dsLookupTable = new DataSet();
         public static Hashtable checkSumLookupTable = new Hashtable();
 

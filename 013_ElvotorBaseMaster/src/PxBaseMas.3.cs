@@ -10,11 +10,9 @@ using System.Resources;
 using Elvotor.Data;
 using Elvotor.Forms;
 using Elvotor.Resource;
-using Elvotor.Reports;
 using Elvotor.User;
 using Elvotor.Util;
 using Elvotor.Controls;
-using Elvotor.Printing;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

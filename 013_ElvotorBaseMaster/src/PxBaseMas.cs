@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using Elvotor.Util;
 using Elvotor.Data;
 using Elvotor.User;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 
 namespace Elvotor.Base.Master

@@ -8,7 +8,7 @@ namespace Elvotor.Base.Master
 {
     public partial class PxBaseMas
     {
-        public class RepositoryItem
+        public partial class RepositoryItem
         {
 
             private static PxCollection collection = new PxCollection();

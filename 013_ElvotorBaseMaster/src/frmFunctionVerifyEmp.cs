@@ -9,8 +9,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Elvotor.Resource;
 using Elvotor.Util;
-using PxBaseMas;
-using Db = PxBaseMas.Db;
+using static Elvotor.Base.Master.PxBaseMas;
 
 #endregion
 

@@ -16,16 +16,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 
 using Elvotor.Data;
-using Elvotor.Data.Criteria;
 using Elvotor.Util;
 using CustomGrid;
 using Elvotor.Controls;
 using Elvotor.Forms;
-using Elvotor.Data.Criteria.WhereObj;
-using Elvotor.Controls.Filters;
 using Elvotor.Resource;
-using Elvotor.Report;
-using Elvotor.BarCode;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 

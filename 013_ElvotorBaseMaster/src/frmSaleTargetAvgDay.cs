@@ -8,7 +8,7 @@ using System.Data;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using Elvotor.Controls;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Data;
 
 namespace Elvotor.Base.Master

@@ -3,8 +3,8 @@ namespace Elvotor.Base.Master
     using DevExpress.Utils;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid.Views.Grid;
-    using PxBaseMas;
-    using PxBaseMas.Customer;
+    using static Elvotor.Base.Master.PxBaseMas;
+    using static Elvotor.Base.Master.PxBaseMas.Customer;
     using Elvotor.Forms;
     using System;
     using System.ComponentModel;

@@ -9,12 +9,12 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Elvotor.Garmenix.LicenseServer;
-using Elvotor.Base.Master.CustomGrid;
-using Elvotor.Forms.PxForm;
+using CustomGrid;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;
-using PxBaseMas;
+using static Elvotor.Base.Master.PxBaseMas;
 
 namespace Elvotor.Base.Master
 {

@@ -13,8 +13,8 @@ using CustomGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Elvotor.Util;
 using Elvotor.User;
-using PxBaseMas;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Base.Master.PxBaseMas;
+using static Elvotor.Forms.PxForm;
 
 
 

@@ -20,7 +20,7 @@ using Elvotor.Util;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Data;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Controls;
 
 

@@ -20,7 +20,6 @@ using Elvotor.Util;
 using Elvotor.Data;
 
 
-using PxBaseMas = Elvotor.BusinessRules.Master.PxBaseMas;
 
 namespace Elvotor.Base.Master
 {

@@ -21,7 +21,7 @@ using Elvotor.Resource;
 using Elvotor.Controls;
 using Elvotor.Data;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.App.LicenseServer;
 
 namespace Elvotor.Base.Master {
