@@ -1,0 +1,316 @@
+// Stand-in for DevExpress grid events the master-data screens handle (a stand-in written from the project's
+// callers): row/cell style and display text go through the grid's cell formatting, row and cell clicks through
+// its cell clicks, and a row that fails ValidateRow raises InvalidRowException.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ExceptionMode
+    {
+        DisplayError,
+        ThrowException,
+        NoAction,
+        Ignore
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
+    public partial class InvalidRowExceptionEventArgs : EventArgs
+    {
+        public InvalidRowExceptionEventArgs(int rowHandle, object row, string errorText)
+        {
+            RowHandle = rowHandle;
+            Row = row;
+            ErrorText = errorText;
+            WindowCaption = "Error";
+            ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError;
+        }
+
+        public int RowHandle { get; private set; }
+        public object Row { get; private set; }
+        public string ErrorText { get; set; }
+        public string WindowCaption { get; set; }
+        public Exception Exception { get; set; }
+        public DevExpress.XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; }
+    }
+
+    public partial class RowCellStyleEventArgs : EventArgs
+    {
+        private readonly AppearanceObject appearance = new AppearanceObject();
+
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, GridRowCellState state, Font font)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            State = state;
+            appearance.Font = font;
+            appearance.Options.UseFont = false;
+        }
+
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public GridRowCellState State { get; private set; }
+        public object CellValue { get; internal set; }
+        public AppearanceObject Appearance { get { return appearance; } }
+    }
+
+    public partial class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(int listSourceRowIndex, GridColumn column, object value, string displayText)
+        {
+            ListSourceRowIndex = listSourceRowIndex;
+            Column = column;
+            Value = value;
+            DisplayText = displayText;
+        }
+
+        public int ListSourceRowIndex { get; private set; }
+        public int GroupRowHandle { get { return 0; } }
+        public bool IsForGroupRow { get { return false; } }
+        public GridColumn Column { get; private set; }
+        public object Value { get; private set; }
+        public string DisplayText { get; set; }
+    }
+
+    public partial class ColumnView
+    {
+        public event InvalidRowExceptionEventHandler InvalidRowException;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+
+        /// <summary>Raised when ValidateRow found a row not valid; true when the row must stay focused.</summary>
+        internal bool RaiseInvalidRowException(int rowHandle, string errorText)
+        {
+            InvalidRowExceptionEventArgs e = new InvalidRowExceptionEventArgs(rowHandle, GetRow(rowHandle), errorText);
+            if (InvalidRowException != null)
+                InvalidRowException(this, e);
+            if (e.ExceptionMode == DevExpress.XtraEditors.Controls.ExceptionMode.Ignore)
+                return false;
+            if (e.ExceptionMode == DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError && !string.IsNullOrEmpty(e.ErrorText))
+                MessageBox.Show(e.ErrorText, e.WindowCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else if (e.ExceptionMode == DevExpress.XtraEditors.Controls.ExceptionMode.ThrowException)
+                throw e.Exception ?? new Exception(e.ErrorText);
+            return true;
+        }
+
+        internal string RaiseCustomColumnDisplayText(int rowHandle, GridColumn column, object value, string text)
+        {
+            if (CustomColumnDisplayText == null || column == null)
+                return text;
+            CustomColumnDisplayTextEventArgs e = new CustomColumnDisplayTextEventArgs(GetDataSourceRowIndex(rowHandle), column, value, text);
+            CustomColumnDisplayText(this, e);
+            return e.DisplayText;
+        }
+
+        public void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options)
+        {
+            if (GridControl != null)
+                GridControl.ExportToXlsx(filePath);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
+
+    public partial class RowStyleEventArgs : EventArgs
+    {
+        private readonly AppearanceObject appearance = new AppearanceObject();
+
+        public RowStyleEventArgs(int rowHandle, GridRowCellState state, Font font)
+        {
+            RowHandle = rowHandle;
+            State = state;
+            appearance.Font = font;
+            appearance.Options.UseFont = false;
+        }
+
+        public int RowHandle { get; private set; }
+        public GridRowCellState State { get; private set; }
+        public AppearanceObject Appearance { get { return appearance; } }
+        public bool HighPriority { get; set; }
+    }
+
+    public partial class RowClickEventArgs : MouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle)
+            : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; private set; }
+        public bool Handled { get; set; }
+    }
+
+    public partial class RowCellClickEventArgs : MouseEventArgs
+    {
+        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column, object cellValue)
+            : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            CellValue = cellValue;
+        }
+
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object CellValue { get; private set; }
+        public bool Handled { get; set; }
+    }
+
+    public partial class GridView
+    {
+        public event RowStyleEventHandler RowStyle;
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event RowClickEventHandler RowClick;
+        public event RowCellClickEventHandler RowCellClick;
+
+        internal bool HasStyleHandlers
+        {
+            get { return RowStyle != null || RowCellStyle != null; }
+        }
+
+        internal void RaiseRowStyle(RowStyleEventArgs e)
+        {
+            if (RowStyle != null)
+                RowStyle(this, e);
+        }
+
+        internal void RaiseRowCellStyle(RowCellStyleEventArgs e)
+        {
+            if (RowCellStyle != null)
+                RowCellStyle(this, e);
+        }
+
+        internal bool RaiseRowClick(RowClickEventArgs e)
+        {
+            if (RowClick != null)
+                RowClick(this, e);
+            return e.Handled;
+        }
+
+        internal void RaiseRowCellClick(RowCellClickEventArgs e)
+        {
+            if (RowCellClick != null)
+                RowCellClick(this, e);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    public partial class GridControl
+    {
+        /// <summary>Row and cell styles and display texts of the main view's handlers applied as each cell is formatted.</summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            ColumnView columnView = mainView as ColumnView;
+            if (columnView == null || e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            GridColumn column = this.Columns[e.ColumnIndex].Tag as GridColumn;
+            string text = Convert.ToString(e.Value);
+            string shown = columnView.RaiseCustomColumnDisplayText(e.RowIndex, column, e.Value, text);
+            if (shown != text)
+            {
+                e.Value = shown;
+                e.FormattingApplied = true;
+            }
+            GridView view = mainView as GridView;
+            if (view == null || !view.HasStyleHandlers)
+                return;
+            Font font = e.CellStyle.Font ?? this.Font;
+            GridRowCellState state = this.Rows[e.RowIndex].Selected ? GridRowCellState.Selected : GridRowCellState.Default;
+            RowStyleEventArgs rowArgs = new RowStyleEventArgs(e.RowIndex, state, font);
+            view.RaiseRowStyle(rowArgs);
+            RowCellStyleEventArgs cellArgs = new RowCellStyleEventArgs(e.RowIndex, column, state, rowArgs.Appearance.Font);
+            cellArgs.CellValue = e.Value;
+            if (!rowArgs.Appearance.BackColor.IsEmpty)
+                cellArgs.Appearance.BackColor = rowArgs.Appearance.BackColor;
+            if (!rowArgs.Appearance.ForeColor.IsEmpty)
+                cellArgs.Appearance.ForeColor = rowArgs.Appearance.ForeColor;
+            view.RaiseRowCellStyle(cellArgs);
+            if (cellArgs.Appearance.Font != font)
+                e.CellStyle.Font = cellArgs.Appearance.Font;
+            if (!cellArgs.Appearance.ForeColor.IsEmpty)
+                e.CellStyle.ForeColor = cellArgs.Appearance.ForeColor;
+            if (!cellArgs.Appearance.BackColor.IsEmpty)
+                e.CellStyle.BackColor = cellArgs.Appearance.BackColor;
+        }
+
+        protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseClick(e);
+            GridView view = mainView as GridView;
+            if (view == null || e.RowIndex < 0)
+                return;
+            MouseEventArgs me = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+            if (e.ColumnIndex >= 0)
+            {
+                GridColumn column = this.Columns[e.ColumnIndex].Tag as GridColumn;
+                view.RaiseRowCellClick(new RowCellClickEventArgs(me, e.RowIndex, column, view.GetRowCellValue(e.RowIndex, column)));
+            }
+            view.RaiseRowClick(new RowClickEventArgs(me, e.RowIndex));
+        }
+
+        protected override void OnCellMouseDoubleClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseDoubleClick(e);
+            GridView view = mainView as GridView;
+            if (view == null || e.RowIndex < 0)
+                return;
+            view.RaiseRowClick(new RowClickEventArgs(new MouseEventArgs(e.Button, 2, e.X, e.Y, e.Delta), e.RowIndex));
+        }
+
+        protected override void OnRowValidating(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnRowValidating(e);
+            ColumnView view = mainView as ColumnView;
+            if (e.Cancel && view != null && e.RowIndex >= 0)
+                e.Cancel = view.RaiseInvalidRowException(e.RowIndex, this.Rows[e.RowIndex].ErrorText);
+        }
+    }
+}
+
+namespace DevExpress.XtraPrinting
+{
+    public partial class XlsExportOptions
+    {
+        public XlsExportOptions()
+        {
+        }
+
+        public bool ShowGridLines { get; set; }
+        public string SheetName { get; set; }
+    }
+
+    public partial class XlsxExportOptions
+    {
+        public bool ShowGridLines { get; set; }
+        public string SheetName { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Printing
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
+{
+    internal static class NamespaceHolder { }
+}
