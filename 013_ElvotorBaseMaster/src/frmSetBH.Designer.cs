@@ -27,8 +27,8 @@ namespace Elvotor.Base.Master
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.gridBH = new Elvotor.Base.Master.CustomGrid.PxGridControl();
-            this.viewBH = new Elvotor.Base.Master.CustomGrid.PxGridView();
+            this.gridBH = new global::CustomGrid.PxGridControl();
+            this.viewBH = new global::CustomGrid.PxGridView();
             this.gridColumn_BH_Id = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_BH_BHType = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn_BH_Active = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -449,8 +449,8 @@ namespace Elvotor.Base.Master
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;
         private DevExpress.XtraBars.BarDockControl barDockControlRight;
         private DevExpress.XtraBars.Bar currentView;
-        private Elvotor.Base.Master.CustomGrid.PxGridControl gridBH;
-        private Elvotor.Base.Master.CustomGrid.PxGridView viewBH;
+        private global::CustomGrid.PxGridControl gridBH;
+        private global::CustomGrid.PxGridView viewBH;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_BH_Id;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_BH_BHCode;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn_BH_TBHName;

@@ -610,7 +610,7 @@ namespace DevExpress.XtraBars
     /// <summary>
     /// An item that opens a sub-menu of links; Popup fires as the sub-menu opens.
     /// </summary>
-    public partial class BarSubItem : BarItem
+    public partial class BarSubItem : BarLinkContainerItem
     {
         private readonly BarItemLinkCollection itemLinks = new BarItemLinkCollection();
         private readonly LinksInfo linksPersistInfo;
@@ -673,7 +673,7 @@ namespace DevExpress.XtraBars
     /// <summary>
     /// A context menu made of item links; shown through a ContextMenuStrip rebuilt as it opens.
     /// </summary>
-    public partial class PopupMenu : Component
+    public partial class PopupMenu : PopupMenuBase
     {
         private readonly BarItemLinkCollection itemLinks = new BarItemLinkCollection();
         private readonly LinksInfo linksPersistInfo;

@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemImageEdit : RepositoryItemPopupBase
     {
-        public PictureSizeMode SizeMode { get; set; }
+        public DevExpress.XtraEditors.Controls.PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; }
         public Size PopupFormSize { get; set; }
         public bool ShowIcon { get; set; }

@@ -280,7 +280,7 @@ namespace DevExpress.XtraLayout
 
         public AppearanceObject AppearanceGroup { get { return appearanceGroup; } }
         public bool GroupBordersVisible { get; set; }
-        public bool EnableIndentsWithoutBorders { get; set; }
+        public DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool AllowCustomizeChildren { get; set; }
         public bool ExpandButtonVisible { get; set; }
         public bool ExpandOnDoubleClick { get; set; }

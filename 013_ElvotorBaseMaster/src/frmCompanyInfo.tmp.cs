@@ -1,0 +1,1 @@
+namespace Elvotor.Base.Master { public partial class frmCompanyInfo : DevExpress.XtraEditors.XtraForm { } }
