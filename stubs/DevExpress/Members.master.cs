@@ -373,7 +373,11 @@ namespace DevExpress.XtraEditors.Controls
 
     public partial class ImageComboBoxItem
     {
-        public ImageComboBoxItem(object value, int imageIndex) : this(Convert.ToString(value), value, imageIndex)
+        public ImageComboBoxItem(bool value, int imageIndex) : this(Convert.ToString(value), value, imageIndex)
+        {
+        }
+
+        public ImageComboBoxItem(int value, int imageIndex) : this(Convert.ToString(value), value, imageIndex)
         {
         }
     }
@@ -823,7 +827,14 @@ namespace DevExpress.XtraVerticalGrid
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public TreeButtonStyle TreeButtonStyle { get; set; }
         public ScrollVisibility ScrollVisibility { get; set; }
-        public Control ActiveEditor { get { return null; } }
+
+        private DevExpress.XtraEditors.TextEdit activeEditor;
+
+        /// <summary>The editor of the focused row's value.</summary>
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor
+        {
+            get { return activeEditor ?? (activeEditor = new DevExpress.XtraEditors.TextEdit()); }
+        }
 
         public DevExpress.XtraVerticalGrid.Rows.BaseRow FocusedRow
         {
@@ -934,5 +945,115 @@ namespace DevExpress.XtraTreeList.Columns
     {
         public SortOrder SortOrder { get; set; }
         public DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public partial class BaseEdit
+    {
+        /// <summary>Closes the drop-down of an editor that has one.</summary>
+        public void ClosePopup()
+        {
+            PopupBaseEdit popup = this as PopupBaseEdit;
+            if (popup != null)
+                popup.ClosePopup();
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItem
+    {
+        public bool IsDesignMode
+        {
+            get { return Site != null && Site.DesignMode; }
+        }
+    }
+
+    public partial class RepositoryItemPopupBase
+    {
+        public KeyShortcut CloseUpKey { get; set; }
+    }
+
+    public partial class RepositoryItemMRUEdit
+    {
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+    }
+}
+
+namespace DevExpress.XtraTab
+{
+    public partial class XtraTabControl
+    {
+        private readonly AppearanceObject tabAppearance = new AppearanceObject();
+
+        public new AppearanceObject Appearance
+        {
+            get { return tabAppearance; }
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public partial class GridColumn
+    {
+        /// <summary>The column's footer summary (the first of Summary, made when there is none).</summary>
+        public DevExpress.XtraGrid.GridColumnSummaryItem SummaryItem
+        {
+            get
+            {
+                DevExpress.XtraGrid.GridColumnSummaryItem item = Summary.Count > 0 ? Summary[0] as DevExpress.XtraGrid.GridColumnSummaryItem : null;
+                if (item == null)
+                {
+                    item = new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.None, FieldName, null);
+                    Summary.Add(item);
+                }
+                item.Column = this;
+                return item;
+            }
+        }
+    }
+
+}
+
+namespace DevExpress.XtraGrid
+{
+    public partial class GridColumnSummaryItem
+    {
+        internal GridColumn Column { get; set; }
+
+        /// <summary>The summary of the column over the view's rows.</summary>
+        public object SummaryValue
+        {
+            get
+            {
+                if (Column == null || Column.View == null)
+                    return null;
+                List<decimal> values = new List<decimal>();
+                int count = 0;
+                for (int i = 0; i < Column.View.RowCount; i++)
+                {
+                    object v = Column.View.GetRowCellValue(i, Column.FieldName ?? FieldName);
+                    if (v == null || v == DBNull.Value)
+                        continue;
+                    count++;
+                    decimal d;
+                    if (decimal.TryParse(Convert.ToString(v), out d))
+                        values.Add(d);
+                }
+                switch (SummaryType)
+                {
+                    case DevExpress.Data.SummaryItemType.Sum: return values.Sum();
+                    case DevExpress.Data.SummaryItemType.Count: return count;
+                    case DevExpress.Data.SummaryItemType.Min: return values.Count == 0 ? (object)null : values.Min();
+                    case DevExpress.Data.SummaryItemType.Max: return values.Count == 0 ? (object)null : values.Max();
+                    case DevExpress.Data.SummaryItemType.Average: return values.Count == 0 ? (object)null : values.Average();
+                    default: return null;
+                }
+            }
+        }
     }
 }
