@@ -280,7 +280,7 @@ namespace Elvotor.Base.Master {
             }
 
             public static int GetNewId(PxDb db, int currentBH_Id) {
-                return GetNewId(db, TableName, currentBH_Id);
+                return PxBaseMas.GetNewId(db, TableName, currentBH_Id);
             }
 
             public static Image GetImage(int st_id, int pxNo) {

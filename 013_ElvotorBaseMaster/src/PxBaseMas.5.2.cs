@@ -33,7 +33,10 @@ namespace Elvotor.Base.Master
                 BOM,                //Bill of material
                 TreatmentSingle,    //Prepaid
                 TreatmentCourse,    //Prepaid
-                Unknown = -1
+                Unknown = -1,
+                // Other names callers use for the same types.
+                WeighScale = WeightScale,
+                CoursePackage = TreatmentCourse
             }
         }
 

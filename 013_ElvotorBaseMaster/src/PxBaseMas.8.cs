@@ -6,6 +6,7 @@
     using System.Data;
     using Elvotor.Data;
     using Elvotor.Util;
+    using Elvotor.Resource;
     using Elvotor.Controls;
     using Elvotor.User;
     using Elvotor.Forms;

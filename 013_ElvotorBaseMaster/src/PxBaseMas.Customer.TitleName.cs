@@ -52,7 +52,7 @@ namespace Elvotor.Base.Master
                 private static void AutoAddPersonalData() {
                     // Four consecutive Ids starting at the one GetNewId returns are used, so they
                     // are taken as free only if GetNewId leaves room after it.
-                    int Id = GetNewId("MAS_LU", PxUser.CurrentUser.BH_Id);
+                    int Id = PxBaseMas.GetNewId("MAS_LU", PxUser.CurrentUser.BH_Id);
                     string command = @"   DECLARE @Id int SET @Id = " + Id + @"
                             INSERT	MAS_LU(Id,TFullName,EFullName,LUType,SubType) 
                             SELECT	@Id+0,'คุณ','Khun ',"+ 4004 +","+ 0 +@" UNION ALL
@@ -86,7 +86,7 @@ namespace Elvotor.Base.Master
                     }
                 }
                 private static void AutoAddOrganizationData() {
-                    int Id = GetNewId("MAS_LU", PxUser.CurrentUser.BH_Id);
+                    int Id = PxBaseMas.GetNewId("MAS_LU", PxUser.CurrentUser.BH_Id);
                     // Three organization titles are seeded with an empty English name, so the
                     // English menu shows blank captions for them.
                     string command = @"   DECLARE @Id int SET @Id = " + Id + @"

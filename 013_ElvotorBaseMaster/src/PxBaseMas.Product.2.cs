@@ -39,7 +39,10 @@ namespace Elvotor.Base.Master
                 /// </summary>
                 public enum UMTypes
                 {
-                    UnitCounts = 0, Lengths = 1, VolumnWeights = 2, Areas = 3, Times = 4, Others = 5
+                    UnitCounts = 0, Lengths = 1, VolumnWeights = 2, Areas = 3, Times = 4, Others = 5,
+                    // Other names callers use for the same types.
+                    CountableUnit = UnitCounts, LengthMeasurement = Lengths, VolumnWeightMeasurement = VolumnWeights,
+                    AreaMeasurement = Areas, TimeMeasurement = Times, Other = Others
                 }
 
                 private static UMTypes defaultUMType = UMTypes.UnitCounts;

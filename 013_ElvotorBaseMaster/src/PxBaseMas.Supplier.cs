@@ -749,7 +749,7 @@ namespace Elvotor.Base.Master
                     }
                     /* End User Right */
 
-                    PxBaseMas.frmSetLU f1 = new PxBaseMas.frmSetLU(PxBaseMas.LookupTypes.SupplierGroups);
+                    frmSetLU f1 = new frmSetLU(PxBaseMas.LookupTypes.SupplierGroups);
                     f1.ShowDialog();
                 }
 

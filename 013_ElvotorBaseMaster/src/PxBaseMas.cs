@@ -386,7 +386,7 @@ namespace Elvotor.Base.Master
 
                       INSERT MAS_CT(Id,CTCode,TCTName,ECTName,TFullName,EFullName,Phone,Mobile,RegisDate,BH_Id_ET,BH_Id_BL,CTStatus,UpdateBy)    
                       VALUES(@CT_Id,@CTCode,@CTName,@CTName,@CTName,@CTName,@Phone,@Mobile,@RegisDate,@BH_Id,@BH_Id,'" + 
-                                (int)EnumCTStatus.Active + "',@BH_Id)     "
+                                (int)Customer.CTStatus.New + "',@BH_Id)     "
                     ;
 
                 if (!string.IsNullOrEmpty(columnVal["CardNo"].ToString()))

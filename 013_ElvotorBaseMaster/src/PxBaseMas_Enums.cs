@@ -161,7 +161,13 @@ namespace Elvotor.Base.Master
 
         #region NameType
 
-        public enum NameTypes { AbbName, FullName }
+        public enum NameTypes { AbbName, FullName, MiddleName }
+
+        /// <summary>
+        /// SubType of a unit-of-measure lookup row (MAS_LU, LUType 5003): the same numbers as
+        /// Product.UnitMeasure.UMTypes, which the unit editor stores in SubType.
+        /// </summary>
+        public enum EnumMasterSubType { UnitPcs = 0, UnitLength = 1, UnitWeight = 2, UnitArea = 3, UnitTime = 4 }
 
         #endregion
 

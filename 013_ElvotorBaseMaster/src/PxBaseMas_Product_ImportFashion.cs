@@ -336,20 +336,20 @@ namespace Elvotor.Base.Master
 
                             string sqlCommand = @"
                             IF  EXISTS(SELECT 1 FROM MAS_LU WHERE LUCode = " + PxSQL.ToValues(row["BrandCode"]) + " AND LUType = "
-                            + (int)PxBaseLU.LUTypes.Fashion_Brand + @")
+                            + (int)PxBaseMas.LookupTypes.ProductBrand + @")
                             BEGIN
                                 UPDATE  MAS_LU  SET         
 		                                TFullName		    =	" + PxSQL.ToValues(row["ThaiBrandName"]) + @",
 		                                EFullName		    =	" + PxSQL.ToValues(row["EngBrandName"]) + @"  
 
                                 WHERE   LUCode = " + PxSQL.ToValues(row["BrandCode"]) + " AND LUType = "
-                                + (int)PxBaseLU.LUTypes.Fashion_Brand + @"
+                                + (int)PxBaseMas.LookupTypes.ProductBrand + @"
 
                             END ELSE    BEGIN
 
                                 INSERT  MAS_LU(Id,LUType,LUCode,TFullName,EFullName)
                                 VALUES  (" + NewId++ + "," + PxSQL.ToValues(
-                                (int)PxBaseLU.LUTypes.Fashion_Brand, row["BrandCode"]
+                                (int)PxBaseMas.LookupTypes.ProductBrand, row["BrandCode"]
                                 , row["ThaiBrandName"], row["EngBrandName"])
                                 + @")
                            END ";

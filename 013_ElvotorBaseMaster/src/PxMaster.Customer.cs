@@ -471,7 +471,7 @@ namespace Elvotor.Base.Master
             /// </summary>
             public static int GetNewId(int currentBH_Id)
             {
-                return GetNewId(TableName, currentBH_Id);
+                return PxBaseMas.GetNewId(TableName, currentBH_Id);
             }
 
             /// <summary>

@@ -1,3 +1,6 @@
+using Elvotor.Resource;
+using Elvotor.Util;
+
 namespace Elvotor.Base.Master
 {
     partial class frmConfigPolicy

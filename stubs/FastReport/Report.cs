@@ -127,6 +127,8 @@ namespace FastReport
     {
         public Image Image { get; set; }
         public string DataColumn { get; set; }
+        public bool CanGrow { get; set; }
+        public PictureBoxSizeMode SizeMode { get; set; }
     }
 
     public partial class BandColumns
