@@ -953,3 +953,15 @@ namespace DevExpress.XtraTreeList.Handler
 {
     internal static class NamespaceHolder { }
 }
+
+namespace DevExpress.XtraTreeList
+{
+    public partial class TreeList
+    {
+        /// <summary>Every node, parents before their children.</summary>
+        public IEnumerable<TreeListNode> EnumerateAll()
+        {
+            return EnumerateNodes(Nodes);
+        }
+    }
+}
