@@ -484,7 +484,7 @@ namespace Elvotor.Base.Master
                             @"
 
                             DECLARE @BH_Id_BL int = (SELECT ISNULL(MAX(Id)," + PxBaseMas.Company.HeadOffice.Id + @") FROM MAS_BH WHERE BHCode = " + PxSQL.ToValues(row["BranchCode_Customer"]) + @")
-                            DECLARE @GX_Id int = (SELECT TOP 1 Id FROM MAS_LU WHERE LUType=" + (int)PxBaseMas.Customer.LUTypes.GroupType + @") 
+                            DECLARE @GX_Id int = (SELECT TOP 1 Id FROM MAS_LU WHERE LUType=" + (int)PxBaseMas.LookupTypes.CustomerGroups + @") 
            
                             IF  EXISTS(SELECT 1 FROM MAS_CT WHERE TFullName = " + PxSQL.ToValues(row["ThaiCustomerFullName"]) + @")
                             BEGIN

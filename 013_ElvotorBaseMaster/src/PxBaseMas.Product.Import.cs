@@ -113,7 +113,7 @@ namespace Elvotor.Base.Master
                         // by earlier rows.
                         DataTable dtGX = data.GetDataTable("SELECT * FROM MAS_MP_GX WHERE RootId = 10000", "MAS_MP_GX"); //--- Set Empty for GX table ---
                         DataTable dtGM = data.GetDataTable("SELECT * FROM MAS_MP_GM WHERE GX_Id IN (SELECT Id FROM MAS_MP_GX WHERE RootId = 10000)", "MAS_MP_GM"); //--- Set Empty for GM table ---
-                        DataTable dtSP = Supplier.GetDataTable(Supplier.ActiveViews.All);
+                        DataTable dtSP = PxBaseMas.Supplier.GetDataTable(PxBaseMas.Supplier.ActiveViews.All);
                         // Rows.Find on line 137 needs this primary key; without it Find throws
                         // instead of returning null.
                         dtSP.PrimaryKey = new DataColumn[] { dtSP.Columns["SPCode"] };

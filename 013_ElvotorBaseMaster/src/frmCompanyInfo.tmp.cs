@@ -1,1 +1,0 @@
-namespace Elvotor.Base.Master { public partial class frmCompanyInfo : DevExpress.XtraEditors.XtraForm { } }
