@@ -288,15 +288,6 @@ namespace DevExpress.XtraEditors.Controls
         Grayed
     }
 
-    public enum PopupBorderStyles
-    {
-        Default,
-        NoBorder,
-        Simple,
-        Flat,
-        Style3D
-    }
-
     public enum PictureStoreMode
     {
         Default,
@@ -452,28 +443,6 @@ namespace DevExpress.XtraEditors.Repository
             if (Columns.Count == 0 && !string.IsNullOrEmpty(DisplayMember))
                 Columns.Add(new LookUpColumnInfo(DisplayMember));
         }
-    }
-
-    public partial class RepositoryItemDateEdit
-    {
-        public RepositoryItemDateEdit CalendarTimeProperties
-        {
-            get
-            {
-                if (calendarTimeProperties == null)
-                    calendarTimeProperties = new RepositoryItemDateEdit();
-                return calendarTimeProperties;
-            }
-        }
-
-        public RepositoryItemDateEdit VistaTimeProperties
-        {
-            get { return CalendarTimeProperties; }
-        }
-
-        public PopupBorderStyles PopupBorderStyle { get; set; }
-
-        private RepositoryItemDateEdit calendarTimeProperties;
     }
 
     public partial class RepositoryItemCheckEdit
