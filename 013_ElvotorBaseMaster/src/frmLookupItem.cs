@@ -37,6 +37,7 @@ namespace Elvotor.Base.Master
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.ClientSize = new Size(380, 60 + fields.Length * 30);
+            this.KeyPreview = true;
             int top = 12;
             foreach (string field in fields)
             {
@@ -66,9 +67,9 @@ namespace Elvotor.Base.Master
         }
 
         /// <summary>The row shown: a new one while adding.</summary>
-        public DataRow Row { get; private set; }
+        public DataRow Row { get; protected set; }
 
-        public bool HasChanged { get; private set; }
+        public bool HasChanged { get; protected set; }
 
         public DataRow Add()
         {
@@ -105,19 +106,42 @@ namespace Elvotor.Base.Master
         private bool Show(DataRow row)
         {
             this.Row = row;
-            foreach (KeyValuePair<string, TextEdit> pair in editors)
-                pair.Value.EditValue = table.Columns.Contains(pair.Key) ? PxConvert.ToString(row[pair.Key]) : string.Empty;
+            FillEditors(row);
             if (this.ShowDialog() != DialogResult.OK)
                 return false;
-            foreach (KeyValuePair<string, TextEdit> pair in editors)
-            {
-                if (!table.Columns.Contains(pair.Key))
-                    continue;
-                string text = PxConvert.ToString(pair.Value.EditValue).Trim();
-                row[pair.Key] = text.Length == 0 ? (object)DBNull.Value : ToColumnValue(table.Columns[pair.Key], text);
-            }
+            ReadEditors(row);
             HasChanged = true;
             return true;
+        }
+
+        /// <summary>Shows the row's values in the text boxes.</summary>
+        protected void FillEditors(DataRow row)
+        {
+            foreach (KeyValuePair<string, TextEdit> pair in editors)
+                pair.Value.EditValue = row.Table.Columns.Contains(pair.Key) ? PxConvert.ToString(row[pair.Key]) : string.Empty;
+        }
+
+        /// <summary>Writes the text boxes into the row (an empty box gives DBNull).</summary>
+        protected void ReadEditors(DataRow row)
+        {
+            foreach (KeyValuePair<string, TextEdit> pair in editors)
+            {
+                if (!row.Table.Columns.Contains(pair.Key))
+                    continue;
+                string text = GetText(pair.Key);
+                row[pair.Key] = text.Length == 0 ? (object)DBNull.Value : ToColumnValue(row.Table.Columns[pair.Key], text);
+            }
+        }
+
+        /// <summary>The trimmed text of a field's box.</summary>
+        protected string GetText(string field)
+        {
+            return PxConvert.ToString(editors[field].EditValue).Trim();
+        }
+
+        protected void SetText(string field, string text)
+        {
+            editors[field].EditValue = text;
         }
 
         private static object ToColumnValue(DataColumn column, string text)
@@ -134,7 +158,7 @@ namespace Elvotor.Base.Master
             }
         }
 
-        private static bool Save(DataRow row)
+        protected static bool Save(DataRow row)
         {
             PxErrorMsg error = PxBaseMas.Data.PostDataRow(row);
             if (error != null)
@@ -149,13 +173,20 @@ namespace Elvotor.Base.Master
         /// <summary>The first field must be filled in.</summary>
         private void sbOK_Click(object sender, EventArgs e)
         {
-            if (fields.Length > 0 && PxConvert.ToString(editors[fields[0]].EditValue).Trim().Length == 0)
+            if (fields.Length > 0 && GetText(fields[0]).Length == 0)
             {
                 MessageBox.Show(PxResource.GetStringMessages("NotEmpty"), PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 editors[fields[0]].Focus();
                 return;
             }
-            this.DialogResult = DialogResult.OK;
+            if (Accept())
+                this.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>Work of the OK button in forms that save themselves; false keeps the form open.</summary>
+        protected virtual bool Accept()
+        {
+            return true;
         }
     }
 }
