@@ -465,11 +465,6 @@ namespace DevExpress.XtraEditors.Repository
         public int DropDownRows { get; set; }
     }
 
-    public partial class RepositoryItemMRUEdit
-    {
-        public event ButtonPressedEventHandler ButtonClick;
-    }
-
     public partial class RepositoryItemImageEdit
     {
         public PictureStoreMode PictureStoreMode { get; set; }
@@ -946,10 +941,6 @@ namespace DevExpress.XtraEditors.Repository
         public KeyShortcut CloseUpKey { get; set; }
     }
 
-    public partial class RepositoryItemMRUEdit
-    {
-        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
-    }
 }
 
 namespace DevExpress.XtraTab
@@ -1024,5 +1015,58 @@ namespace DevExpress.XtraGrid
                 }
             }
         }
+    }
+}
+
+namespace DevExpress.XtraBars
+{
+    /// <summary>The links of an item, as the read-only collection the callers cast them to.</summary>
+    public partial class BarItemLinkReadOnlyCollection : IEnumerable
+    {
+        private readonly BarItemLink[] links;
+
+        public BarItemLinkReadOnlyCollection(BarItemLink[] links)
+        {
+            this.links = links ?? new BarItemLink[0];
+        }
+
+        public int Count { get { return links.Length; } }
+        public BarItemLink this[int index] { get { return links[index]; } }
+
+        public IEnumerator GetEnumerator()
+        {
+            return links.GetEnumerator();
+        }
+
+        public static explicit operator BarItemLinkReadOnlyCollection(BarItemLink[] links)
+        {
+            return new BarItemLinkReadOnlyCollection(links);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public partial class GridBandOptions
+    {
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowPress { get; set; } = true;
+        public bool ShowCaption { get; set; } = true;
+        public bool AllowHotTrack { get; set; } = true;
+        public bool FixedWidth { get; set; }
+    }
+
+    public partial class GridBand
+    {
+        public GridBandOptions OptionsBand { get; } = new GridBandOptions();
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridOptionsView
+    {
+        public bool AutoCalcPreviewLineCount { get; set; }
     }
 }

@@ -1300,7 +1300,7 @@ namespace DevExpress.XtraEditors.Repository
         public char SeparatorChar { get; set; } = ',';
     }
 
-    public partial class RepositoryItemMRUEdit : RepositoryItemTextEdit
+    public partial class RepositoryItemMRUEdit : RepositoryItemComboBox
     {
     }
 
