@@ -122,8 +122,8 @@ namespace Elvotor.Base.DataCollector
         }
         private void sbSend_Click(object sender, EventArgs e)
         {
-            // The port number is the last character of the port name, e.g. "COM3" gives 3.
-            cp.Port = Convert.ToInt32(PxString.Right(icbe_SerialPort.EditValue.ToString(), 1));
+            // The port number is the number the port name ends with, e.g. "COM3" gives 3 and "COM10" 10.
+            cp.Port = Convert.ToInt32(System.Text.RegularExpressions.Regex.Match(icbe_SerialPort.EditValue.ToString(), @"\d+$").Value);
             cp.BaudRate = Convert.ToInt32(icbe_BaudRate.EditValue);
             cp.Timeout = 15;
             int senVia = Convert.ToInt32(icbe_SendVia.EditValue);

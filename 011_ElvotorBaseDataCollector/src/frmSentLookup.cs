@@ -65,8 +65,8 @@ namespace Elvotor.Base.DataCollector
         {
             if (this.icbe_SerialPort.EditValue == null) return;
 
-            // Only the last character of the port name becomes the port number, so "COM3" gives 3.
-            this.cp.Port = Convert.ToInt32( PxString.Right(this.icbe_SerialPort.EditValue.ToString(), 1));
+            // The port number is the number the port name ends with, so "COM3" gives 3 and "COM10" 10.
+            this.cp.Port = Convert.ToInt32(System.Text.RegularExpressions.Regex.Match(this.icbe_SerialPort.EditValue.ToString(), @"\d+$").Value);
             this.cp.BaudRate = Convert.ToInt32(this.icbe_BaudRate.EditValue);
             this.cp.Timeout = 15;
             // 0 is RS232 or IrDA and 1 is Cradle-IR, matching the designer's item values.
