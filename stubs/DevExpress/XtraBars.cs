@@ -254,7 +254,8 @@ namespace DevExpress.XtraBars
 
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
-            BarItemLink link = new BarItemLink(item);
+            BarItemLink link = item.CreateLink();
+            item.AddLink(link);
             link.BeginGroup = beginGroup;
             link.Links = this;
             links.Add(link);
@@ -313,7 +314,9 @@ namespace DevExpress.XtraBars
         None = 0,
         Caption = 1,
         Glyph = 2,
-        PaintStyle = 4
+        PaintStyle = 4,
+        Width = 8,
+        KeyTip = 16
     }
 
     /// <summary>
@@ -607,7 +610,7 @@ namespace DevExpress.XtraBars
     /// <summary>
     /// An item that opens a sub-menu of links; Popup fires as the sub-menu opens.
     /// </summary>
-    public partial class BarSubItem : BarItem
+    public partial class BarSubItem : BarLinkContainerItem
     {
         private readonly BarItemLinkCollection itemLinks = new BarItemLinkCollection();
         private readonly LinksInfo linksPersistInfo;
@@ -670,7 +673,7 @@ namespace DevExpress.XtraBars
     /// <summary>
     /// A context menu made of item links; shown through a ContextMenuStrip rebuilt as it opens.
     /// </summary>
-    public partial class PopupMenu : Component
+    public partial class PopupMenu : PopupMenuBase
     {
         private readonly BarItemLinkCollection itemLinks = new BarItemLinkCollection();
         private readonly LinksInfo linksPersistInfo;
