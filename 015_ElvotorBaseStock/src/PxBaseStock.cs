@@ -345,7 +345,7 @@ namespace Elvotor.Base.Stock
 @"  sp_StockCardProcessAllPending
                     SELECT * FROM STK_BAL WHERE WH_Id NOT IN (SELECT Id FROM MAS_WH WHERE BH_Id = " + PxUser.CurrentUser.BH_Id + ")");
 
-            string sTableDeclare = "DECLARE @STK_BAL TABLE(WH_Id int, MP_Id int, Bal_Qty int, Bal_UnitPrice int, Bal_Val int)\n";
+            string sTableDeclare = "DECLARE @STK_BAL TABLE(WH_Id int, MP_Id int, Bal_Qty decimal(19,6), Bal_UnitPrice decimal(19,6), Bal_Val decimal(19,6))\n";
             string sTableInsert = @"INSERT  @STK_BAL(WH_Id,MP_Id,Bal_Qty,Bal_UnitPrice,Bal_Val)  ";
 
             string sTempString = string.Empty;

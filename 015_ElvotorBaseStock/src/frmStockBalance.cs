@@ -264,7 +264,7 @@ namespace Elvotor.Base.Stock
 
         void viewMP_MasterRowGetRelationDisplayCaption(object sender, DevExpress.XtraGrid.Views.Grid.MasterRowGetRelationNameEventArgs e)
         {
-            int rowHandle = viewMP.FocusedRowHandle;
+            int rowHandle = e.RowHandle;
             e.RelationName = viewMP.GetRowCellValue(rowHandle, "MPCode").ToString();
         }
 

@@ -235,7 +235,7 @@ namespace Elvotor.Base.Stock
             View.SetRowCellValue(row, "MP_Id", source["MP_Id"]);
             View.SetRowCellValue(row, "MPCode", source["MPCode"]);
             View.SetRowCellValue(row, "Description", source["TMPName"]);
-            View.SetRowCellValue(row, "Completed", false);
+            View.SetRowCellValue(row, "Progress", 0);
             View.UpdateCurrentRow();
         }
         #endregion
