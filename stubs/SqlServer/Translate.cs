@@ -94,7 +94,7 @@ namespace Elvotor.Stubs.SqlServer
             foreach (var child in Children(node))
             {
                 if (this.skipTokens.Contains(child.FirstTokenIndex)) continue;
-                for (; t < child.FirstTokenIndex; t++) if (!this.skipTokens.Contains(t)) this.Token(sb, tokens[t]);
+                for (; t < child.FirstTokenIndex; t++) if (!this.skipTokens.Contains(t) && !(tokens[t].TokenType == TSqlTokenType.Exists && tokens[child.FirstTokenIndex].TokenType == TSqlTokenType.LeftParenthesis)) this.Token(sb, tokens[t]);
                 if (skip == null || !skip.Contains(child)) sb.Append(' ').Append(this.Emit(child)).Append(' ');
                 t = child.LastTokenIndex + 1;
             }
@@ -228,6 +228,11 @@ namespace Elvotor.Stubs.SqlServer
                     return "";
                 case OptimizerHint _:
                     return "";
+                case ExistsPredicate ep:
+                    // Written from the subquery: the parser starts the predicate (and an expression it
+                    // begins) after EXISTS, so EmitTokens leaves that keyword out and it is written here,
+                    // also where the predicate is the whole condition of an IF.
+                    return "EXISTS (" + this.Emit(ep.Subquery.QueryExpression) + ")";
                 case LikePredicate lp:
                     {
                         string s = this.Emit(lp.FirstExpression) + (lp.NotDefined ? " NOT LIKE " : " LIKE ") + this.Emit(lp.SecondExpression);
