@@ -217,6 +217,15 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
+    public enum PopupBorderStyles
+    {
+        Default,
+        Simple,
+        Flat,
+        Style3D,
+        NoBorder
+    }
+
     public enum InplaceType
     {
         Standalone,
@@ -476,6 +485,23 @@ namespace DevExpress.XtraEditors
     public partial class PopupBaseEdit : DevExpress.Utils.Win.IPopupControl
     {
         private Form popupForm;
+
+        /// <summary>
+        /// The drop-down button the item makes and the one a designer adds again show once.
+        /// </summary>
+        protected override bool IsDrawnByInner(EditorButton button)
+        {
+            if (button.Kind != ButtonPredefines.Combo && button.Kind != ButtonPredefines.DropDown)
+                return false;
+            foreach (EditorButton earlier in Properties.Buttons)
+            {
+                if (earlier == button)
+                    return false;
+                if (earlier.Kind == button.Kind)
+                    return true;
+            }
+            return false;
+        }
 
         public event DevExpress.XtraEditors.Controls.CloseUpEventHandler CloseUp;
 
@@ -1001,6 +1027,8 @@ namespace DevExpress.XtraEditors.Repository
         public event CancelEventHandler Validating;
         public event KeyEventHandler KeyDown;
 
+        public DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
+
         public virtual string EditorTypeName
         {
             get { return GetType().Name.StartsWith("RepositoryItem") ? GetType().Name.Substring("RepositoryItem".Length) : GetType().Name; }
@@ -1133,6 +1161,27 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
+        private readonly RepositoryItemTimeEdit calendarTimeProperties = new RepositoryItemTimeEdit();
+        private readonly RepositoryItemTimeEdit vistaTimeProperties = new RepositoryItemTimeEdit();
+
+        /// <summary>
+        /// Settings of the time editor in the date popup (kept; the popup shows no time editor).
+        /// </summary>
+        public RepositoryItemTimeEdit CalendarTimeProperties
+        {
+            get { return calendarTimeProperties; }
+        }
+
+        public RepositoryItemTimeEdit VistaTimeProperties
+        {
+            get { return vistaTimeProperties; }
+        }
+    }
+
+    public partial class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    {
+        public PopupBorderStyles PopupBorderStyle { get; set; }
+        public DevExpress.Utils.KeyShortcut CloseUpKey { get; set; }
     }
 
     /// <summary>
