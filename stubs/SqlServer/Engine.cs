@@ -307,23 +307,30 @@ namespace Elvotor.Stubs.SqlServer
 
         #region SQLite helpers
 
+        public static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1";
+        public string LastSql;
+
         public int Exec(string sql, List<SqliteParameter> ps = null)
         {
+            this.LastSql = sql;
             using (var cmd = this.Conn.CreateCommand())
             {
                 cmd.CommandText = sql;
                 if (ps != null) foreach (var p in ps) cmd.Parameters.Add(p);
-                return cmd.ExecuteNonQuery();
+                try { return cmd.ExecuteNonQuery(); }
+                catch (SqliteException ex) when (Trace) { Console.Error.WriteLine("sqlite: " + ex.Message + "\n  in: " + sql); throw; }
             }
         }
 
         public object Scalar(string sql, List<SqliteParameter> ps = null)
         {
+            this.LastSql = sql;
             using (var cmd = this.Conn.CreateCommand())
             {
                 cmd.CommandText = sql;
                 if (ps != null) foreach (var p in ps) cmd.Parameters.Add(p);
-                return cmd.ExecuteScalar();
+                try { return cmd.ExecuteScalar(); }
+                catch (SqliteException ex) when (Trace) { Console.Error.WriteLine("sqlite: " + ex.Message + "\n  in: " + sql); throw; }
             }
         }
 
@@ -333,11 +340,15 @@ namespace Elvotor.Stubs.SqlServer
         public List<ResultColumn> Query(string sql, List<SqliteParameter> ps, Dictionary<string, SqlType> hints, out List<object[]> rows)
         {
             rows = new List<object[]>();
+            this.LastSql = sql;
             using (var cmd = this.Conn.CreateCommand())
             {
                 cmd.CommandText = sql;
                 if (ps != null) foreach (var p in ps) cmd.Parameters.Add(p);
-                using (var r = cmd.ExecuteReader())
+                SqliteDataReader reader;
+                try { reader = cmd.ExecuteReader(); }
+                catch (SqliteException ex) when (Trace) { Console.Error.WriteLine("sqlite: " + ex.Message + "\n  in: " + sql); throw; }
+                using (var r = reader)
                 {
                     var cols = new List<ResultColumn>();
                     DataTable schema = null;
@@ -388,7 +399,32 @@ namespace Elvotor.Stubs.SqlServer
                         for (int i = 0; i < cols.Count; i++) row[i] = Values.FromStorage(vals[i], cols[i].Type);
                         rows.Add(row);
                     }
+                    for (int i = 0; i < cols.Count; i++)
+                    {
+                        // A text longer than the declared length (expressions) widens the column.
+                        var t = cols[i].Type;
+                        if (!t.IsString || t.IsMax) continue;
+                        int max = 0;
+                        foreach (var row in rows) if (row[i] is string s && s.Length > max) max = s.Length;
+                        if (max > t.Length) cols[i].Type = SqlType.Parse(t.Name.StartsWith("n") ? "nvarchar(" + (max > 4000 ? "max" : "4000") + ")" : "varchar(" + (max > 4000 ? "max" : "4000") + ")");
+                    }
                     return cols;
+                }
+            }
+        }
+
+        /// <summary>The column names a query gives (it is prepared, not run).</summary>
+        public List<string> ColumnsOf(string sql, List<SqliteParameter> ps)
+        {
+            using (var cmd = this.Conn.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                foreach (var p in ps) cmd.Parameters.Add(new SqliteParameter(p.ParameterName, p.Value));
+                using (var r = cmd.ExecuteReader())
+                {
+                    var names = new List<string>();
+                    for (int i = 0; i < r.FieldCount; i++) names.Add(r.GetName(i));
+                    return names;
                 }
             }
         }
@@ -444,6 +480,12 @@ namespace Elvotor.Stubs.SqlServer
                 case "databases":
                     {
                         var parts = this.DatabaseNames().Select((n, i) => "SELECT '" + n.Replace("'", "''") + "' AS name, " + (i + 1) + " AS database_id, " + (i + 1) + " AS dbid, '2020-01-01 00:00:00.000' AS create_date, '2020-01-01 00:00:00.000' AS crdate, 0 AS is_broker_enabled, 0 AS state, 'ONLINE' AS state_desc, 150 AS compatibility_level, '" + this.FileOf(n).Replace("'", "''") + "' AS filename");
+                        return "(" + string.Join(" UNION ALL ", parts) + ")";
+                    }
+                case "master_files":
+                    {
+                        var parts = this.DatabaseNames().Select((n, i) => "SELECT " + (i + 1) + " AS database_id, 1 AS file_id, 0 AS type, 'ROWS' AS type_desc, '" + n.Replace("'", "''") + "' AS name, '" + Path.GetFullPath(this.FileOf(n)).Replace("'", "''") + "' AS physical_name, 0 AS state, 'ONLINE' AS state_desc UNION ALL SELECT "
+                            + (i + 1) + ", 2, 1, 'LOG', '" + n.Replace("'", "''") + "_log', '" + Path.GetFullPath(this.FileOf(n)).Replace("'", "''") + "-wal', 0, 'ONLINE'");
                         return "(" + string.Join(" UNION ALL ", parts) + ")";
                     }
                 case "database_files":
