@@ -98,7 +98,7 @@ BEGIN
             H.DocType, H.DocNo, H.CT_Id, H.ST_Id,
             CASE WHEN H.DocType = 'AR_SR' THEN 1 ELSE 0 END,
             CASE WHEN H.DocType = 'AR_DR' THEN 0 ELSE S.Sign * H.Qty END,
-            CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') THEN H.Qty ELSE 0 END,
+            CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') THEN H.Qty ELSE CAST(0 AS decimal(19,6)) END,
             S.Sign * H.Subtotal, S.Sign * H.DiscountAmt, S.Sign * H.Total, S.Sign * H.VatAmt,
             S.Sign * H.Net, S.Sign * H.Val
     FROM    DOC_AR_AR H,
@@ -142,7 +142,7 @@ BEGIN
         SELECT  H.BH_Id, CAST(H.DocDate AS date), H.CT_Id, H.ST_Id, I.WH_Id, MP.SP_Id,
                 CASE WHEN H.DocType = 'AR_SR' THEN 1 ELSE 0 END,
                 I.MP_Id, I.BC_Id, I.UM_Id, ISNULL(I.UMRatio, 1), I.UnitPrice, I.MPType,
-                CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE 0 END,
+                CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE CAST(0 AS decimal(19,6)) END,
                 S.Sign * I.Qty * I.UnitPrice, S.Sign * I.Total, S.Sign * I.DiscountAmt,
                 S.Sign * I.Net, S.Sign * I.Val
         FROM    DOC_AR_AR H,
@@ -182,16 +182,16 @@ BEGIN
 
     IF @SummaryBy = 'Date'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate,
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate
         ORDER   BY H.BH_Id, H.WorkDate
     ELSE IF @SummaryBy = 'Doc'
         SELECT  H.BH_Id, H.WorkDate, H.DocOrder, H.DocType,
-                ISNULL(DF.TDocDesc, CASE H.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE H.DocType END),
-                ISNULL(DF.EDocDesc, CASE H.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE H.DocType END),
+                ISNULL(DF.TDocDesc, CASE H.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE H.DocType END) TDocDesc,
+                ISNULL(DF.EDocDesc, CASE H.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE H.DocType END) EDocDesc,
                 H.DocNo, H.CT_Id, H.Qty, H.Subtotal, H.DiscountAmt, H.Total, H.VatAmt, H.Net, H.Val,
                 BH.TBHName, BH.EBHName, CT.TCTName, CT.ECTName
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
@@ -201,34 +201,34 @@ BEGIN
         ORDER   BY H.BH_Id, H.WorkDate, H.DocOrder, H.DocNo
     ELSE IF @SummaryBy = 'Hour'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.AHour,
-                SUM(H.Qty), SUM(H.QtySale), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt),
-                SUM(H.Net), SUM(H.Val), SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END)
+                SUM(H.Qty) Qty, SUM(H.QtySale) QtySale, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt,
+                SUM(H.Net) Net, SUM(H.Val) Val, SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.AHour
         ORDER   BY H.BH_Id, H.AHour
     ELSE IF @SummaryBy = 'Month'
-        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, YEAR(H.WorkDate), MONTH(H.WorkDate),
-                dbo.sv_GetMonthName(MONTH(H.WorkDate), 'T'), dbo.sv_GetMonthName(MONTH(H.WorkDate), 'E'),
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate) AYear, DATEPART(month, H.WorkDate) AMonth,
+                dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'T') TMonth, dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'E') EMonth,
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
-        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, YEAR(H.WorkDate), MONTH(H.WorkDate)
-        ORDER   BY H.BH_Id, YEAR(H.WorkDate), MONTH(H.WorkDate)
+        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
+        ORDER   BY H.BH_Id, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
     ELSE IF @SummaryBy = 'Quarter'
-        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (MONTH(H.WorkDate) + 2) / 3,
-                N'ไตรมาส ' + CAST((MONTH(H.WorkDate) + 2) / 3 AS nvarchar(2)),
-                'Quarter ' + CAST((MONTH(H.WorkDate) + 2) / 3 AS varchar(2)),
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3 AQuarter,
+                N'ไตรมาส ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS nvarchar(2)) TQuarter,
+                'Quarter ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS varchar(2)) EQuarter,
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
-        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (MONTH(H.WorkDate) + 2) / 3
-        ORDER   BY H.BH_Id, (MONTH(H.WorkDate) + 2) / 3
+        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3
+        ORDER   BY H.BH_Id, (DATEPART(month, H.WorkDate) + 2) / 3
     ELSE IF @SummaryBy = 'Sku'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
                      LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = L.BC_Id
@@ -238,16 +238,16 @@ BEGIN
         ORDER   BY L.BH_Id, MP.MPCode, L.UMRatio
     ELSE IF @SummaryBy = 'Warehouse_Warehouse'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName,
-                SUM(L.Qty), SUM(L.Subtotal), SUM(L.Subtotal - L.Total), SUM(L.Total), SUM(L.Net), SUM(L.Val),
-                SUM(CASE WHEN L.IsReturn = 1 THEN L.Val ELSE 0 END), SUM(CASE WHEN L.IsReturn = 1 OR L.Price = 0 THEN 0 ELSE L.Qty END)
+                SUM(L.Qty) Qty, SUM(L.Subtotal) Subtotal, SUM(L.Subtotal - L.Total) DiscountAmt, SUM(L.Total) Total, SUM(L.Net) Net, SUM(L.Val) Val,
+                SUM(CASE WHEN L.IsReturn = 1 THEN L.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(CASE WHEN L.IsReturn = 1 OR L.Price = 0 THEN CAST(0 AS decimal(19,6)) ELSE L.Qty END) QtySale
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_WH WH ON WH.Id = L.WH_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName
         ORDER   BY L.BH_Id, L.WH_Id
     ELSE IF @SummaryBy = 'Warehouse_Date'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName, L.WorkDate,
-                SUM(L.Qty), SUM(L.Subtotal), SUM(L.Subtotal - L.Total), SUM(L.Total), SUM(L.Net), SUM(L.Val),
-                SUM(CASE WHEN L.IsReturn = 1 THEN L.Val ELSE 0 END), SUM(CASE WHEN L.IsReturn = 1 OR L.Price = 0 THEN 0 ELSE L.Qty END)
+                SUM(L.Qty) Qty, SUM(L.Subtotal) Subtotal, SUM(L.Subtotal - L.Total) DiscountAmt, SUM(L.Total) Total, SUM(L.Net) Net, SUM(L.Val) Val,
+                SUM(CASE WHEN L.IsReturn = 1 THEN L.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(CASE WHEN L.IsReturn = 1 OR L.Price = 0 THEN CAST(0 AS decimal(19,6)) ELSE L.Qty END) QtySale
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_WH WH ON WH.Id = L.WH_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName, L.WorkDate
@@ -256,7 +256,7 @@ BEGIN
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.WH_Id, WH.TWHName, WH.EWHName,
                 L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_WH WH ON WH.Id = L.WH_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
@@ -268,18 +268,18 @@ BEGIN
         ORDER   BY L.BH_Id, L.WH_Id, MP.MPCode, L.UMRatio
     ELSE IF @SummaryBy = 'Employee_Employee'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.ST_Id, ST.TSTName, ST.ESTName,
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
                      LEFT OUTER JOIN MAS_ST ST ON ST.Id = H.ST_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.ST_Id, ST.TSTName, ST.ESTName
         ORDER   BY H.BH_Id, H.ST_Id
     ELSE IF @SummaryBy = 'Employee_Date'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.ST_Id, ST.TSTName, ST.ESTName, H.WorkDate,
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
                      LEFT OUTER JOIN MAS_ST ST ON ST.Id = H.ST_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.ST_Id, ST.TSTName, ST.ESTName, H.WorkDate
@@ -288,7 +288,7 @@ BEGIN
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.ST_Id, ST.TSTName, ST.ESTName,
                 L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_ST ST ON ST.Id = L.ST_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
@@ -300,14 +300,14 @@ BEGIN
         ORDER   BY L.BH_Id, L.ST_Id, MP.MPCode, L.UMRatio
     ELSE IF @SummaryBy = 'Supplier_Supplier'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName,
-                SUM(L.Qty), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName
         ORDER   BY L.BH_Id, L.SP_Id
     ELSE IF @SummaryBy = 'Supplier_Date'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName, L.WorkDate,
-                SUM(L.Qty), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName, L.WorkDate
@@ -316,7 +316,7 @@ BEGIN
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName,
                 L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
@@ -328,18 +328,18 @@ BEGIN
         ORDER   BY L.BH_Id, L.SP_Id, MP.MPCode, L.UMRatio
     ELSE IF @SummaryBy = 'Customer_Customer'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.CT_Id, CT.TCTName, CT.ECTName,
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
                      LEFT OUTER JOIN MAS_CT CT ON CT.Id = H.CT_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.CT_Id, CT.TCTName, CT.ECTName
         ORDER   BY H.BH_Id, H.CT_Id
     ELSE IF @SummaryBy = 'Customer_Date'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.CT_Id, CT.TCTName, CT.ECTName, H.WorkDate,
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtySale),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtySale) QtySale,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
                      LEFT OUTER JOIN MAS_CT CT ON CT.Id = H.CT_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.CT_Id, CT.TCTName, CT.ECTName, H.WorkDate
@@ -348,7 +348,7 @@ BEGIN
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.CT_Id, CT.TCTName, CT.ECTName,
                 L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_CT CT ON CT.Id = L.CT_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
@@ -406,7 +406,7 @@ BEGIN
     SELECT  H.BH_Id, CAST(H.DocDate AS date), S.DocOrder, H.DocType, H.DocNo, H.SP_Id,
             CASE WHEN S.Sign < 0 THEN 1 ELSE 0 END,
             CASE WHEN H.DocType = 'AP_CP' THEN 0 ELSE S.Sign * H.Qty END,
-            CASE WHEN H.DocType IN ('AP_HP', 'AP_HX') THEN H.Qty ELSE 0 END,
+            CASE WHEN H.DocType IN ('AP_HP', 'AP_HX') THEN H.Qty ELSE CAST(0 AS decimal(19,6)) END,
             S.Sign * H.Subtotal, S.Sign * H.DiscountAmt, S.Sign * H.Total, S.Sign * H.VatAmt,
             S.Sign * H.Net, S.Sign * H.Val
     FROM    DOC_AP_AP H, @Sign S
@@ -425,7 +425,7 @@ BEGIN
         INSERT  @L
         SELECT  H.BH_Id, CAST(H.DocDate AS date), H.SP_Id, I.MP_Id, I.BC_Id, I.UM_Id, ISNULL(I.UMRatio, 1),
                 I.UnitPrice, I.MPType,
-                CASE WHEN H.DocType IN ('AP_HP', 'AP_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE 0 END,
+                CASE WHEN H.DocType IN ('AP_HP', 'AP_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE CAST(0 AS decimal(19,6)) END,
                 S.Sign * I.Total, S.Sign * I.DiscountAmt, S.Sign * I.Net, S.Sign * I.Val
         FROM    DOC_AP_AP H, @Sign S, DOC_SX_I I
         WHERE   H.DocType = S.DocType AND H.DocStatus NOT IN (0, -1)
@@ -445,14 +445,14 @@ BEGIN
 
     IF @SummaryBy = 'Date'
         SELECT  H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate,
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtyPurch),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtyPurch) QtyPurch,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
         GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, H.WorkDate
         ORDER   BY H.BH_Id, H.WorkDate
     ELSE IF @SummaryBy = 'Doc'
-        SELECT  H.BH_Id, H.WorkDate, H.DocOrder, H.DocType, ISNULL(DF.TDocDesc, H.DocType), ISNULL(DF.EDocDesc, H.DocType),
+        SELECT  H.BH_Id, H.WorkDate, H.DocOrder, H.DocType, ISNULL(DF.TDocDesc, H.DocType) TDocDesc, ISNULL(DF.EDocDesc, H.DocType) EDocDesc,
                 H.DocNo, H.SP_Id, H.Qty, H.Subtotal, H.DiscountAmt, H.Total, H.VatAmt, H.Net, H.Val,
                 BH.TBHName, BH.EBHName, SP.TSPName, SP.ESPName
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
@@ -461,28 +461,28 @@ BEGIN
                                       WHERE DPType = 2 GROUP BY DocType) DF ON DF.DocType = H.DocType
         ORDER   BY H.BH_Id, H.WorkDate, H.DocOrder, H.DocNo
     ELSE IF @SummaryBy = 'Month'
-        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, YEAR(H.WorkDate), MONTH(H.WorkDate),
-                dbo.sv_GetMonthName(MONTH(H.WorkDate), 'T'), dbo.sv_GetMonthName(MONTH(H.WorkDate), 'E'),
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtyPurch),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate) AYear, DATEPART(month, H.WorkDate) AMonth,
+                dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'T') TMonth, dbo.sv_GetMonthName(DATEPART(month, H.WorkDate), 'E') EMonth,
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtyPurch) QtyPurch,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
-        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, YEAR(H.WorkDate), MONTH(H.WorkDate)
-        ORDER   BY H.BH_Id, YEAR(H.WorkDate), MONTH(H.WorkDate)
+        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
+        ORDER   BY H.BH_Id, DATEPART(year, H.WorkDate), DATEPART(month, H.WorkDate)
     ELSE IF @SummaryBy = 'Quarter'
-        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (MONTH(H.WorkDate) + 2) / 3,
-                N'ไตรมาส ' + CAST((MONTH(H.WorkDate) + 2) / 3 AS nvarchar(2)),
-                'Quarter ' + CAST((MONTH(H.WorkDate) + 2) / 3 AS varchar(2)),
-                SUM(H.Qty), SUM(H.Subtotal), SUM(H.DiscountAmt), SUM(H.Total), SUM(H.VatAmt), SUM(H.Net), SUM(H.Val),
-                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE 0 END), SUM(H.QtyPurch),
-                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END), SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END)
+        SELECT  H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3 AQuarter,
+                N'ไตรมาส ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS nvarchar(2)) TQuarter,
+                'Quarter ' + CAST((DATEPART(month, H.WorkDate) + 2) / 3 AS varchar(2)) EQuarter,
+                SUM(H.Qty) Qty, SUM(H.Subtotal) Subtotal, SUM(H.DiscountAmt) DiscountAmt, SUM(H.Total) Total, SUM(H.VatAmt) VatAmt, SUM(H.Net) Net, SUM(H.Val) Val,
+                SUM(CASE WHEN H.IsReturn = 1 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn, SUM(H.QtyPurch) QtyPurch,
+                SUM(CASE WHEN H.IsReturn = 1 THEN 0 ELSE 1 END) TransSales, SUM(CASE WHEN H.IsReturn = 1 THEN 1 ELSE 0 END) TransReturn
         FROM    @H H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id
-        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (MONTH(H.WorkDate) + 2) / 3
-        ORDER   BY H.BH_Id, (MONTH(H.WorkDate) + 2) / 3
+        GROUP   BY H.BH_Id, BH.TBHName, BH.EBHName, (DATEPART(month, H.WorkDate) + 2) / 3
+        ORDER   BY H.BH_Id, (DATEPART(month, H.WorkDate) + 2) / 3
     ELSE IF @SummaryBy = 'Sku'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
                      LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = L.BC_Id
@@ -492,14 +492,14 @@ BEGIN
         ORDER   BY L.BH_Id, MP.MPCode, L.UMRatio
     ELSE IF @SummaryBy = 'Supplier_Supplier'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName,
-                SUM(L.Qty), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName
         ORDER   BY L.BH_Id, L.SP_Id
     ELSE IF @SummaryBy = 'Supplier_Date'
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName, L.WorkDate,
-                SUM(L.Qty), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
         GROUP   BY L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName, L.WorkDate
@@ -508,7 +508,7 @@ BEGIN
         SELECT  L.BH_Id, BH.TBHName, BH.EBHName, L.SP_Id, SP.TSPName, SP.ESPName,
                 L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
         FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
                      LEFT OUTER JOIN MAS_SP SP ON SP.Id = L.SP_Id
                      LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
@@ -542,6 +542,7 @@ AS
 BEGIN
     SET NOCOUNT ON
     DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+    DECLARE @BFDate date = DATEADD(day, -1, @SDate)
     DECLARE @AllSP bit = CASE WHEN EXISTS (SELECT 1 FROM @TableU_SP) THEN 0 ELSE 1 END
     DECLARE @SP TABLE (SP_Id int)
     IF @AllSP = 0 INSERT @SP SELECT DISTINCT SP_Id FROM dbo.tv_TTU_SP2SP(@TableU_SP)
@@ -557,7 +558,7 @@ BEGIN
             H.Net, H.PaidAmount,
             CASE WHEN H.IsCredit = 0 THEN 'Cash' WHEN H.PaidAmount >= H.Net THEN 'Paid'
                  WHEN H.PaidAmount > 0 THEN 'Partial' ELSE 'Unpaid' END,
-            H.Net, H.Net, 0, CASE WHEN H.IsCredit = 0 THEN H.Net ELSE 0 END
+            H.Net, H.Net, 0, CASE WHEN H.IsCredit = 0 THEN H.Net ELSE CAST(0 AS decimal(19,6)) END
     FROM    DOC_AP_AP H
     WHERE   H.DocType IN ('AP_HP', 'AP_HX', 'AP_CP') AND H.DocStatus NOT IN (0, -1) AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
@@ -569,7 +570,7 @@ BEGIN
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     INSERT  @E
     SELECT  P.BH_Id, P.SP_Id, 3, P.DocType, P.DocNo, CAST(P.DocDate AS date), 1, NULL, P.Remark,
-            SUM(I.AmountPaid), SUM(I.AmountPaid), NULL, SUM(I.AmountPaid), 0, 0, SUM(I.AmountPaid)
+            SUM(I.AmountPaid) AmountPaid, SUM(I.AmountPaid) AmountPaid, NULL, SUM(I.AmountPaid) AmountPaid, 0, 0, SUM(I.AmountPaid) AmountPaid
     FROM    DOC_AP_PS P, DOC_AP_PS_I I
     WHERE   I.DocId = P.Id AND P.DocStatus NOT IN (0, -1) AND P.DocDate < @EDateNext
             AND P.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
@@ -586,12 +587,12 @@ BEGIN
     )
     -- brought forward
     INSERT  @R
-    SELECT  0, BH_Id, SP_Id, 0, NULL, 'B/F', DATEADD(day, -1, @SDate), NULL, NULL, NULL, NULL, NULL, NULL,
+    SELECT  0, BH_Id, SP_Id, 0, NULL, 'B/F', @BFDate, NULL, NULL, NULL, NULL, NULL, NULL,
             NULL, NULL, NULL, NULL,
-            SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Pay_Amount ELSE 0 END)
+            SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Pay_Amount ELSE CAST(0 AS decimal(19,6)) END)
     FROM    @E
     GROUP   BY BH_Id, SP_Id
-    HAVING  SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Pay_Amount ELSE 0 END) <> 0
+    HAVING  SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Pay_Amount ELSE CAST(0 AS decimal(19,6)) END) <> 0
             OR SUM(CASE WHEN DocDate >= @SDate THEN 1 ELSE 0 END) > 0
 
     INSERT  @R
@@ -601,14 +602,16 @@ BEGIN
     FROM    @E
     WHERE   DocDate >= @SDate
 
-    UPDATE  @R
-    SET     X_Balance = (SELECT B.X_Balance FROM @R B WHERE B.X_RowNo = 0 AND B.BH_Id = R.BH_Id AND B.SP_Id = R.SP_Id)
+    -- running balance: brought forward plus the period's rows up to this one
+    SELECT  R.X_RowNo, R.BH_Id, R.SP_Id, R.DocOrder, R.DocType, R.DocNo, R.DocDate, R.IsCredit, R.RdebtMethod,
+            R.Remark, R.Net, R.PaidAmount, R.PayStatus, R.X_Trn_Amount, R.X_Inc_Amount, R.X_Dec_Amount, R.X_Pay_Amount,
+            CASE WHEN R.X_RowNo = 0 THEN R.X_Balance
+                 ELSE (SELECT B.X_Balance FROM @R B WHERE B.X_RowNo = 0 AND B.BH_Id = R.BH_Id AND B.SP_Id = R.SP_Id)
                       + (SELECT SUM(X.X_Inc_Amount - X.X_Dec_Amount - X.X_Pay_Amount) FROM @R X
                          WHERE X.X_RowNo > 0 AND X.X_RowNo <= R.X_RowNo AND X.BH_Id = R.BH_Id AND X.SP_Id = R.SP_Id)
+                 END X_Balance
     FROM    @R R
-    WHERE   R.X_RowNo > 0
-
-    SELECT  * FROM @R ORDER BY BH_Id, SP_Id, X_RowNo
+    ORDER   BY R.BH_Id, R.SP_Id, R.X_RowNo
 END
 GO
 
@@ -621,6 +624,7 @@ AS
 BEGIN
     SET NOCOUNT ON
     DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+    DECLARE @BFDate date = DATEADD(day, -1, @SDate)
     DECLARE @AllCT bit = CASE WHEN EXISTS (SELECT 1 FROM @TableU_CT) THEN 0 ELSE 1 END
     DECLARE @CT TABLE (CT_Id int)
     IF @AllCT = 0 INSERT @CT SELECT DISTINCT CT_Id FROM dbo.tv_TTU_CT2CT(@TableU_CT)
@@ -636,7 +640,7 @@ BEGIN
             H.Net, H.PaidAmount,
             CASE WHEN H.IsCredit = 0 THEN 'Cash' WHEN H.PaidAmount >= H.Net THEN 'Received'
                  WHEN H.PaidAmount > 0 THEN 'Partial' ELSE 'Outstanding' END,
-            H.Net, H.Net, 0, CASE WHEN H.IsCredit = 0 THEN H.Net ELSE 0 END
+            H.Net, H.Net, 0, CASE WHEN H.IsCredit = 0 THEN H.Net ELSE CAST(0 AS decimal(19,6)) END
     FROM    DOC_AR_AR H
     WHERE   H.DocType IN ('AR_HS', 'AR_HX', 'AR_DR') AND H.DocStatus NOT IN (0, -1) AND H.DocDate < @EDateNext
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
@@ -648,7 +652,7 @@ BEGIN
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     INSERT  @E
     SELECT  P.BH_Id, P.CT_Id, 3, P.DocType, P.DocNo, CAST(P.DocDate AS date), 1, NULL, P.Remark,
-            SUM(I.AmountPaid), SUM(I.AmountPaid), NULL, SUM(I.AmountPaid), 0, 0, SUM(I.AmountPaid)
+            SUM(I.AmountPaid) AmountPaid, SUM(I.AmountPaid) AmountPaid, NULL, SUM(I.AmountPaid) AmountPaid, 0, 0, SUM(I.AmountPaid) AmountPaid
     FROM    DOC_AR_RE P, DOC_AR_RE_I I
     WHERE   I.DocId = P.Id AND P.DocStatus NOT IN (0, -1) AND P.DocDate < @EDateNext
             AND P.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
@@ -664,12 +668,12 @@ BEGIN
         X_Rev_Amount decimal(19,6), X_Balance decimal(19,6)
     )
     INSERT  @R
-    SELECT  0, BH_Id, CT_Id, 0, NULL, 'B/F', DATEADD(day, -1, @SDate), NULL, NULL, NULL, NULL, NULL, NULL,
+    SELECT  0, BH_Id, CT_Id, 0, NULL, 'B/F', @BFDate, NULL, NULL, NULL, NULL, NULL, NULL,
             NULL, NULL, NULL, NULL,
-            SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Rev_Amount ELSE 0 END)
+            SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Rev_Amount ELSE CAST(0 AS decimal(19,6)) END)
     FROM    @E
     GROUP   BY BH_Id, CT_Id
-    HAVING  SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Rev_Amount ELSE 0 END) <> 0
+    HAVING  SUM(CASE WHEN DocDate < @SDate THEN X_Inc_Amount - X_Dec_Amount - X_Rev_Amount ELSE CAST(0 AS decimal(19,6)) END) <> 0
             OR SUM(CASE WHEN DocDate >= @SDate THEN 1 ELSE 0 END) > 0
 
     INSERT  @R
@@ -679,14 +683,16 @@ BEGIN
     FROM    @E
     WHERE   DocDate >= @SDate
 
-    UPDATE  @R
-    SET     X_Balance = (SELECT B.X_Balance FROM @R B WHERE B.X_RowNo = 0 AND B.BH_Id = R.BH_Id AND B.CT_Id = R.CT_Id)
+    -- running balance: brought forward plus the period's rows up to this one
+    SELECT  R.X_RowNo, R.BH_Id, R.CT_Id, R.DocOrder, R.DocType, R.DocNo, R.DocDate, R.IsCredit, R.RdebtMethod,
+            R.Remark, R.Net, R.PaidAmount, R.RevStatus, R.X_Trn_Amount, R.X_Inc_Amount, R.X_Dec_Amount, R.X_Rev_Amount,
+            CASE WHEN R.X_RowNo = 0 THEN R.X_Balance
+                 ELSE (SELECT B.X_Balance FROM @R B WHERE B.X_RowNo = 0 AND B.BH_Id = R.BH_Id AND B.CT_Id = R.CT_Id)
                       + (SELECT SUM(X.X_Inc_Amount - X.X_Dec_Amount - X.X_Rev_Amount) FROM @R X
                          WHERE X.X_RowNo > 0 AND X.X_RowNo <= R.X_RowNo AND X.BH_Id = R.BH_Id AND X.CT_Id = R.CT_Id)
+                 END X_Balance
     FROM    @R R
-    WHERE   R.X_RowNo > 0
-
-    SELECT  * FROM @R ORDER BY BH_Id, CT_Id, X_RowNo
+    ORDER   BY R.BH_Id, R.CT_Id, R.X_RowNo
 END
 GO
 
@@ -779,29 +785,29 @@ BEGIN
             AND (ISNULL(@WithReturn, 1) = 1 OR AbbType <> 'R')
 
     IF @Type = 'TM'
-        SELECT  BH_Id, AbbDate, TMCode, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
-                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
-                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        SELECT  BH_Id, AbbDate, TMCode, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
+                SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate, TMCode ORDER BY BH_Id, AbbDate, TMCode
     ELSE IF @Type = 'CS'
-        SELECT  BH_Id, AbbDate, CashierId, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
-                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
-                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        SELECT  BH_Id, AbbDate, CashierId, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
+                SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate, CashierId ORDER BY BH_Id, AbbDate, CashierId
     ELSE IF @Type = 'ST'
-        SELECT  BH_Id, AbbDate, ST_Id, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
-                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
-                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        SELECT  BH_Id, AbbDate, ST_Id, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
+                SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate, ST_Id ORDER BY BH_Id, AbbDate, ST_Id
     ELSE IF @Type = 'SF'
-        SELECT  BH_Id, AbbDate, ShiftNo, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
-                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
-                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        SELECT  BH_Id, AbbDate, ShiftNo, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
+                SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate, ShiftNo ORDER BY BH_Id, AbbDate, ShiftNo
     ELSE
-        SELECT  BH_Id, AbbDate, SUM(Qty), SUM(QtySale), SUM(Summary), SUM(ItemDiscount), SUM(Subtotal),
-                SUM(Subtotal_Norm), SUM(DiscountAmt), SUM(DiscountAmt_Vat), SUM(Total), SUM(Total_Vat), SUM(VatAmt),
-                SUM(Net), SUM(Val), SUM(RoundAmt), SUM(ChargeAmt), SUM(CASE WHEN AbbType = 'R' THEN Val ELSE 0 END)
+        SELECT  BH_Id, AbbDate, SUM(Qty) Qty, SUM(QtySale) QtySale, SUM(Summary) Summary, SUM(ItemDiscount) ItemDiscount, SUM(Subtotal) Subtotal,
+                SUM(Subtotal_Norm) Subtotal_Norm, SUM(DiscountAmt) DiscountAmt, SUM(DiscountAmt_Vat) DiscountAmt_Vat, SUM(Total) Total, SUM(Total_Vat) Total_Vat, SUM(VatAmt) VatAmt,
+                SUM(Net) Net, SUM(Val) Val, SUM(RoundAmt) RoundAmt, SUM(ChargeAmt) ChargeAmt, SUM(CASE WHEN AbbType = 'R' THEN Val ELSE CAST(0 AS decimal(19,6)) END) ValReturn
         FROM    @P GROUP BY BH_Id, AbbDate ORDER BY BH_Id, AbbDate
 END
 GO
@@ -851,19 +857,19 @@ BEGIN
         FROM    @P P LEFT OUTER JOIN MAS_LU LU ON LU.Id = P.CreditCard_CR_Id
         ORDER   BY P.BH_Id, P.AbbDate, P.TMCode, P.AbbNo, P.ItemNo
     ELSE IF @Type = 'TM'
-        SELECT  BH_Id, AbbDate, TMCode, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, TMCode, PayType, dbo.sv_GetPayTypeName(PayType) TypeDescription, SUM(Cash_Tender) Cash_Tender, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, TMCode, PayType ORDER BY BH_Id, AbbDate, TMCode, PayType
     ELSE IF @Type = 'CS'
-        SELECT  BH_Id, AbbDate, CashierId, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, CashierId, PayType, dbo.sv_GetPayTypeName(PayType) TypeDescription, SUM(Cash_Tender) Cash_Tender, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, CashierId, PayType ORDER BY BH_Id, AbbDate, CashierId, PayType
     ELSE IF @Type = 'ST'
-        SELECT  BH_Id, AbbDate, ST_Id, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, ST_Id, PayType, dbo.sv_GetPayTypeName(PayType) TypeDescription, SUM(Cash_Tender) Cash_Tender, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, ST_Id, PayType ORDER BY BH_Id, AbbDate, ST_Id, PayType
     ELSE IF @Type = 'SF'
-        SELECT  BH_Id, AbbDate, ShiftNo, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, ShiftNo, PayType, dbo.sv_GetPayTypeName(PayType) TypeDescription, SUM(Cash_Tender) Cash_Tender, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, ShiftNo, PayType ORDER BY BH_Id, AbbDate, ShiftNo, PayType
     ELSE
-        SELECT  BH_Id, AbbDate, PayType, dbo.sv_GetPayTypeName(PayType), SUM(Cash_Tender), SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, PayType, dbo.sv_GetPayTypeName(PayType) TypeDescription, SUM(Cash_Tender) Cash_Tender, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, PayType ORDER BY BH_Id, AbbDate, PayType
 END
 GO
@@ -891,19 +897,19 @@ BEGIN
             AND PT.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
     IF @Type = 'TM'
-        SELECT  BH_Id, AbbDate, TMCode, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, TMCode, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, TMCode, CreditCard_CR_Id, CreditCard_Name
     ELSE IF @Type = 'CS'
-        SELECT  BH_Id, AbbDate, CashierId, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, CashierId, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, CashierId, CreditCard_CR_Id, CreditCard_Name
     ELSE IF @Type = 'ST'
-        SELECT  BH_Id, AbbDate, ST_Id, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, ST_Id, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, ST_Id, CreditCard_CR_Id, CreditCard_Name
     ELSE IF @Type = 'SF'
-        SELECT  BH_Id, AbbDate, ShiftNo, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, ShiftNo, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, ShiftNo, CreditCard_CR_Id, CreditCard_Name
     ELSE
-        SELECT  BH_Id, AbbDate, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount)
+        SELECT  BH_Id, AbbDate, CreditCard_CR_Id, CreditCard_Name, SUM(PayAmount) PayAmount
         FROM    @P GROUP BY BH_Id, AbbDate, CreditCard_CR_Id, CreditCard_Name
 END
 GO
@@ -928,15 +934,15 @@ BEGIN
     WHERE   WorkDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
     IF @Type = 'TM'
-        SELECT BH_Id, WorkDate, TMCode, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, TMCode, Action
+        SELECT BH_Id, WorkDate, TMCode, Action, SUM(Qty) Qty, SUM(Val) Val FROM @P GROUP BY BH_Id, WorkDate, TMCode, Action
     ELSE IF @Type = 'CS'
-        SELECT BH_Id, WorkDate, CashierId, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, CashierId, Action
+        SELECT BH_Id, WorkDate, CashierId, Action, SUM(Qty) Qty, SUM(Val) Val FROM @P GROUP BY BH_Id, WorkDate, CashierId, Action
     ELSE IF @Type = 'ST'
-        SELECT BH_Id, WorkDate, ST_Id, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, ST_Id, Action
+        SELECT BH_Id, WorkDate, ST_Id, Action, SUM(Qty) Qty, SUM(Val) Val FROM @P GROUP BY BH_Id, WorkDate, ST_Id, Action
     ELSE IF @Type = 'SF'
-        SELECT BH_Id, WorkDate, ShiftNo, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, ShiftNo, Action
+        SELECT BH_Id, WorkDate, ShiftNo, Action, SUM(Qty) Qty, SUM(Val) Val FROM @P GROUP BY BH_Id, WorkDate, ShiftNo, Action
     ELSE
-        SELECT BH_Id, WorkDate, Action, SUM(Qty), SUM(Val) FROM @P GROUP BY BH_Id, WorkDate, Action
+        SELECT BH_Id, WorkDate, Action, SUM(Qty) Qty, SUM(Val) Val FROM @P GROUP BY BH_Id, WorkDate, Action
 END
 GO
 
@@ -947,7 +953,8 @@ GO
 -- Output: POS abbreviated tax invoices per terminal and day ('POS-ABB', bills not turned into a
 -- full tax invoice), POS full tax invoices ('POS-IV', IV_DocNo), POS refunds ('POS-CN'), and
 -- sales documents (AR_HS, AR_HX, AR_DR, AR_SR negative, AR_AI deposits).
--- ValVat is the value the VAT was taken on (VatAmt * 100 / VatRate), NonVat the rest of Val.
+-- NonVat is the value of the lines without VAT (all of Val when there is no VAT), ValVat the rest
+-- of Val.
 -- =============================================================================================
 CREATE PROCEDURE sp_Rep_Vat
     @SDate          date,
@@ -965,13 +972,15 @@ BEGIN
         (
             BH_Id int, VatRate decimal(19,6), DocDate date, DocNo varchar(40), DocType varchar(5), DocDesc varchar(100),
             SP_TaxId varchar(20), SP_BranchNo varchar(20), SP_Id int, Sign decimal(19,6), Val decimal(19,6),
-            VatAmt decimal(19,6), IsVoided bit
+            NonVat decimal(19,6), VatAmt decimal(19,6), IsVoided bit
         )
         INSERT  @I
         SELECT  H.BH_Id, H.VatRate, CAST(ISNULL(H.BillDate, H.DocDate) AS date), ISNULL(H.BillNo, H.DocNo), H.DocType,
                 DF.DocDesc, H.SP_TaxId, H.SP_BranchNo, H.SP_Id,
-                CASE WHEN H.DocType = 'AP_GR' THEN -1 ELSE 1 END, H.Val, H.VatAmt,
-                CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
+                CASE WHEN H.DocType = 'AP_GR' THEN -1 ELSE 1 END, H.Val,
+                CASE WHEN H.VatAmt = 0 THEN H.Val
+                     ELSE ISNULL((SELECT SUM(I.Val) FROM DOC_SX_I I WHERE I.DocId = H.Id AND I.DocType = H.DocType AND I.Vatable = 0), 0) END,
+                H.VatAmt, CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
         FROM    DOC_AP_AP H
                 LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
                     ON DF.DocType = H.DocType
@@ -980,8 +989,9 @@ BEGIN
                 AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
         INSERT  @I
         SELECT  H.BH_Id, H.VatRate, CAST(ISNULL(H.BillDate, H.DocDate) AS date), ISNULL(H.BillNo, H.DocNo), 'AP_OE',
-                DF.DocDesc, H.SP_TaxId, H.SP_BranchNo, H.SP_Id, 1, H.Val, H.VatAmt,
-                CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
+                DF.DocDesc, H.SP_TaxId, H.SP_BranchNo, H.SP_Id, 1, H.Val,
+                ISNULL((SELECT SUM(I.Val) FROM DOC_AP_OE_I I WHERE I.DocId = H.Id AND I.Vatable = 0), 0),
+                H.VatAmt, CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
         FROM    DOC_AP_OE H
                 LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
                     ON DF.DocType = 'AP_OE'
@@ -990,8 +1000,8 @@ BEGIN
                 AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
         SELECT  BH_Id, VatRate, DocDate, DocNo, DocType, DocDesc, SP_TaxId, SP_BranchNo, SP_Id,
-                CAST(Sign * (Val - CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE 0 END) AS decimal(15,2)) NonVat,
-                CAST(Sign * (CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE 0 END) AS decimal(15,2)) ValVat,
+                CAST(Sign * NonVat AS decimal(15,2)) NonVat,
+                CAST(Sign * (Val - NonVat) AS decimal(15,2)) ValVat,
                 CAST(Sign * VatAmt AS decimal(15,2)) VatAmt,
                 IsVoided
         FROM    @I
@@ -999,37 +1009,56 @@ BEGIN
         RETURN
     END
 
+    -- POS bills with the value of their lines without VAT
+    DECLARE @B TABLE
+    (
+        BH_Id int, VatRate decimal(19,6), AbbDate date, TMCode varchar(3), AbbNo varchar(6), AbbType char(1),
+        AbbStatus char(1), IV_DocNo varchar(20), CN_DocNo varchar(20), CT_TaxId varchar(20), CT_BranchNo varchar(20),
+        Val decimal(19,6), VatAmt decimal(19,6), NonVat decimal(19,6)
+    )
+    INSERT  @B
+    SELECT  PT.BH_Id, PT.VatRate, PT.AbbDate, PT.TMCode, PT.AbbNo, PT.AbbType, PT.AbbStatus, PT.IV_DocNo, PT.CN_DocNo,
+            PT.CT_TaxId, PT.CT_BranchNo, ISNULL(PT.Val, 0), ISNULL(PT.VatAmt, 0),
+            CASE WHEN ISNULL(PT.VatAmt, 0) = 0 THEN ISNULL(PT.Val, 0)
+                 ELSE ISNULL((SELECT SUM(PI.Val) FROM POS_PI PI
+                              WHERE PI.BH_Id = PT.BH_Id AND PI.TMCode = PT.TMCode AND PI.AbbNo = PT.AbbNo AND PI.AbbDate = PT.AbbDate
+                                    AND PI.ItemVoided = 0 AND PI.ItemNo_PS IS NULL AND PI.Vatable = 0), 0) END
+    FROM    POS_PT PT
+    WHERE   PT.AbbStatus IN ('N', 'V') AND PT.AbbDate BETWEEN @SDate AND @EDate
+            AND PT.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+
     DECLARE @O TABLE
     (
         BH_Id int, VatRate decimal(19,6), DocDate date, DocNo varchar(40), DocType varchar(10), DocDesc varchar(100),
-        CT_TaxId varchar(20), CT_BranchNo varchar(20), Val decimal(19,6), VatAmt decimal(19,6), IsVoided bit
+        CT_TaxId varchar(20), CT_BranchNo varchar(20), Val decimal(19,6), NonVat decimal(19,6), VatAmt decimal(19,6),
+        IsVoided bit
     )
     -- abbreviated tax invoices: one line per terminal and day, first to last bill number
     INSERT  @O
     SELECT  BH_Id, VatRate, AbbDate, TMCode + '-' + MIN(AbbNo) + '-' + MAX(AbbNo), 'POS-ABB',
-            N'ใบกำกับภาษีอย่างย่อ (POS)', NULL, NULL, SUM(ISNULL(Val, 0)), SUM(ISNULL(VatAmt, 0)), 0
-    FROM    POS_PT
+            N'ใบกำกับภาษีอย่างย่อ (POS)', NULL, NULL, SUM(Val), SUM(NonVat), SUM(VatAmt), 0
+    FROM    @B
     WHERE   AbbStatus = 'N' AND AbbType = 'S' AND IV_DocNo IS NULL
-            AND AbbDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     GROUP   BY BH_Id, VatRate, AbbDate, TMCode
     -- full tax invoices made from bills
     INSERT  @O
     SELECT  BH_Id, VatRate, AbbDate, IV_DocNo, 'POS-IV', N'ใบกำกับภาษีเต็มรูป (POS)', CT_TaxId, CT_BranchNo,
-            ISNULL(Val, 0), ISNULL(VatAmt, 0), CASE WHEN AbbStatus = 'V' THEN 1 ELSE 0 END
-    FROM    POS_PT
-    WHERE   AbbStatus IN ('N', 'V') AND AbbType = 'S' AND IV_DocNo IS NOT NULL
-            AND AbbDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+            Val, NonVat, VatAmt, CASE WHEN AbbStatus = 'V' THEN 1 ELSE 0 END
+    FROM    @B
+    WHERE   AbbType = 'S' AND IV_DocNo IS NOT NULL
     -- refunds (stored negative)
     INSERT  @O
     SELECT  BH_Id, VatRate, AbbDate, ISNULL(CN_DocNo, TMCode + AbbNo), 'POS-CN', N'ใบลดหนี้ (POS)', CT_TaxId, CT_BranchNo,
-            ISNULL(Val, 0), ISNULL(VatAmt, 0), CASE WHEN AbbStatus = 'V' THEN 1 ELSE 0 END
-    FROM    POS_PT
-    WHERE   AbbStatus IN ('N', 'V') AND AbbType = 'R'
-            AND AbbDate BETWEEN @SDate AND @EDate AND BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+            Val, NonVat, VatAmt, CASE WHEN AbbStatus = 'V' THEN 1 ELSE 0 END
+    FROM    @B
+    WHERE   AbbType = 'R'
     -- sales documents
     INSERT  @O
     SELECT  H.BH_Id, H.VatRate, CAST(H.DocDate AS date), H.DocNo, H.DocType, DF.DocDesc, H.CT_TaxId, H.CT_BranchNo,
             CASE WHEN H.DocType = 'AR_SR' THEN -1 ELSE 1 END * H.Val,
+            CASE WHEN H.DocType = 'AR_SR' THEN -1 ELSE 1 END *
+            CASE WHEN H.VatAmt = 0 THEN H.Val
+                 ELSE ISNULL((SELECT SUM(I.Val) FROM DOC_SX_I I WHERE I.DocId = H.Id AND I.DocType = H.DocType AND I.Vatable = 0), 0) END,
             CASE WHEN H.DocType = 'AR_SR' THEN -1 ELSE 1 END * H.VatAmt,
             CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
     FROM    DOC_AR_AR H
@@ -1040,7 +1069,8 @@ BEGIN
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
     INSERT  @O
     SELECT  H.BH_Id, H.VatRate, CAST(H.DocDate AS date), H.DocNo, 'AR_AI', DF.DocDesc, H.CT_TaxId, H.CT_BranchNo,
-            H.Val, H.VatAmt, CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
+            H.Val, CASE WHEN H.VatAmt = 0 THEN H.Val ELSE CAST(0 AS decimal(19,6)) END, H.VatAmt,
+            CASE WHEN H.DocStatus = -1 THEN 1 ELSE 0 END
     FROM    DOC_AR_AI H
             LEFT OUTER JOIN (SELECT DocType, MIN(DocDesc) DocDesc FROM DOC_DF WHERE DPType = 2 GROUP BY DocType) DF
                 ON DF.DocType = 'AR_AI'
@@ -1049,8 +1079,8 @@ BEGIN
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
     SELECT  BH_Id, VatRate, DocDate, DocNo, DocType, DocDesc, CT_TaxId, CT_BranchNo,
-            CAST(Val - CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE 0 END AS decimal(15,2)) NonVat,
-            CAST(CASE WHEN VatRate <> 0 THEN VatAmt * 100 / VatRate ELSE 0 END AS decimal(15,2)) ValVat,
+            CAST(NonVat AS decimal(15,2)) NonVat,
+            CAST(Val - NonVat AS decimal(15,2)) ValVat,
             CAST(VatAmt AS decimal(15,2)) VatAmt,
             IsVoided
     FROM    @O
@@ -1113,7 +1143,7 @@ BEGIN
             H.DocType, H.DocNo, H.CT_Id,
             I.ItemId, I.ItemId_PS, P.MPType, 0,
             I.MP_Id, I.BC_Id, I.UM_Id, ISNULL(I.UMRatio, 1), I.UnitPrice, I.MPType,
-            CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE 0 END,
+            CASE WHEN H.DocType IN ('AR_HS', 'AR_HX') OR I.GReturn = 1 THEN S.Sign * I.Qty ELSE CAST(0 AS decimal(19,6)) END,
             S.Sign * I.Total, S.Sign * I.DiscountAmt, S.Sign * I.Net, S.Sign * I.Val,
             ISNULL(I.X_Trn_UnitPrice, ISNULL(MP.StandardCost, 0)), 0
     FROM    DOC_AR_AR H,
@@ -1135,28 +1165,32 @@ BEGIN
 
     -- lines listed per product: what was sold (set parts rather than the set; a BOM product
     -- rather than its materials) with the cost of its materials added to a BOM product
+    -- parts per line they came from, with their cost
+    DECLARE @Kids TABLE (KDocType varchar(10), KDocNo varchar(30), KBH_Id int, KDate date, KParent int, KCost decimal(19,6))
+    INSERT  @Kids
+    SELECT  DocType, DocNo, BH_Id, WorkDate, ParentNo, SUM(Cost)
+    FROM    @L WHERE ParentNo IS NOT NULL
+    GROUP   BY DocType, DocNo, BH_Id, WorkDate, ParentNo
+
     UPDATE  @L SET Show = 1
-    FROM    @L B
-    WHERE   (B.ParentNo IS NULL AND ISNULL(B.MPType, 0) NOT IN (102, 103))
-            OR (B.ParentNo IS NOT NULL AND B.ParentType IN (102, 103))
-            OR (B.ParentNo IS NULL AND B.MPType IN (102, 103)
-                AND NOT EXISTS (SELECT 1 FROM @L X WHERE X.DocType = B.DocType AND X.DocNo = B.DocNo
-                                AND X.BH_Id = B.BH_Id AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LnNo))
+    WHERE   (ParentNo IS NULL AND ISNULL(MPType, 0) NOT IN (102, 103))
+            OR (ParentNo IS NOT NULL AND ParentType IN (102, 103))
+            OR (ParentNo IS NULL AND MPType IN (102, 103)
+                AND NOT EXISTS (SELECT 1 FROM @Kids K WHERE K.KDocType = DocType AND K.KDocNo = DocNo
+                                AND K.KBH_Id = BH_Id AND K.KDate = WorkDate AND K.KParent = LnNo))
     IF @BOM = 1
         UPDATE  @L
-        SET     Cost = ISNULL((SELECT SUM(X.Cost) FROM @L X
-                               WHERE X.DocType = B.DocType AND X.DocNo = B.DocNo AND X.BH_Id = B.BH_Id
-                                     AND X.WorkDate = B.WorkDate AND X.ParentNo = B.LnNo), 0)
-        FROM    @L B
-        WHERE   B.MPType = 104 AND B.ParentNo IS NULL
+        SET     Cost = ISNULL((SELECT K.KCost FROM @Kids K WHERE K.KDocType = DocType AND K.KDocNo = DocNo
+                               AND K.KBH_Id = BH_Id AND K.KDate = WorkDate AND K.KParent = LnNo), 0)
+        WHERE   MPType = 104 AND ParentNo IS NULL
 
     IF @SummaryBy = 'Sku'
     BEGIN
         SELECT  L.BH_Id, L.DocOrder, L.DocType,
-                ISNULL(DF.TDocDesc, CASE L.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE L.DocType END),
-                ISNULL(DF.EDocDesc, CASE L.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE L.DocType END),
+                ISNULL(DF.TDocDesc, CASE L.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE L.DocType END) TDocDesc,
+                ISNULL(DF.EDocDesc, CASE L.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE L.DocType END) EDocDesc,
                 L.DocNo, L.CT_Id, L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType, MP.MPCode, BC.BCCode,
-                SUM(L.Qty), SUM(L.Total), SUM(L.Discount), SUM(L.Net), SUM(L.Val), SUM(L.Cost), SUM(L.Val - L.Cost)
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val, SUM(L.Cost) Cost, SUM(L.Val - L.Cost) ProfitNLoss
         FROM    @L L LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
                      LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = L.BC_Id
                      LEFT OUTER JOIN (SELECT DocType, MIN(TDocDesc) TDocDesc, MIN(EDocDesc) EDocDesc FROM DOC_DF
@@ -1170,7 +1204,7 @@ BEGIN
 
     -- per document: header values, cost of its lines
     DECLARE @C TABLE (BH_Id int, WorkDate date, DocType varchar(10), DocNo varchar(30), Cost decimal(19,6))
-    INSERT  @C SELECT BH_Id, WorkDate, DocType, DocNo, SUM(Cost) FROM @L GROUP BY BH_Id, WorkDate, DocType, DocNo
+    INSERT  @C SELECT BH_Id, WorkDate, DocType, DocNo, SUM(Cost) Cost FROM @L GROUP BY BH_Id, WorkDate, DocType, DocNo
 
     DECLARE @H TABLE
     (
@@ -1199,10 +1233,10 @@ BEGIN
             AND H.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
     SELECT  H.BH_Id, H.WorkDate, H.DocOrder, H.DocType,
-            ISNULL(DF.TDocDesc, CASE H.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE H.DocType END),
-            ISNULL(DF.EDocDesc, CASE H.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE H.DocType END),
+            ISNULL(DF.TDocDesc, CASE H.DocType WHEN 'POS_RE' THEN N'ขายหน้าร้าน' WHEN 'POS_CN' THEN N'รับคืนหน้าร้าน' ELSE H.DocType END) TDocDesc,
+            ISNULL(DF.EDocDesc, CASE H.DocType WHEN 'POS_RE' THEN 'POS Sale' WHEN 'POS_CN' THEN 'POS Refund' ELSE H.DocType END) EDocDesc,
             H.DocNo, H.CT_Id, H.Qty, H.Subtotal, H.DiscountAmt, H.Total, H.VatAmt, H.Net, H.Val,
-            ISNULL(C.Cost, 0), H.Val - ISNULL(C.Cost, 0)
+            ISNULL(C.Cost, 0) Cost, H.Val - ISNULL(C.Cost, 0) ProfitNLoss
     FROM    @H H
             LEFT OUTER JOIN @C C ON C.BH_Id = H.BH_Id AND C.WorkDate = H.WorkDate AND C.DocType = H.DocType AND C.DocNo = H.DocNo
             LEFT OUTER JOIN (SELECT DocType, MIN(TDocDesc) TDocDesc, MIN(EDocDesc) EDocDesc FROM DOC_DF
@@ -1261,6 +1295,7 @@ AS
 BEGIN
     SET NOCOUNT ON
     DECLARE @EDateNext date = DATEADD(day, 1, @EDate)
+    DECLARE @BFDate date = DATEADD(day, -1, @SDate)
 
     DECLARE @WH TABLE (WH_Id int)
     IF @BH_Id IS NOT NULL
@@ -1285,12 +1320,12 @@ BEGIN
     )
     -- brought forward
     INSERT  @R (DocDate, MP_Id, WH_Id, X_RowNo, X_Trn_Qty, X_Trn_UnitPrice, X_Trn_Val, X_Bal_Qty, X_Bal_UnitPrice, X_Bal_Val)
-    SELECT  DATEADD(day, -1, @SDate), C.MP_Id, C.WH_Id, 0,
-            SUM(C.X_Trn_Qty),
-            CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE 0 END,
-            SUM(C.X_Trn_Val), SUM(C.X_Trn_Qty),
-            CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE 0 END,
-            SUM(C.X_Trn_Val)
+    SELECT  @BFDate, C.MP_Id, C.WH_Id, 0,
+            SUM(C.X_Trn_Qty) X_Trn_Qty,
+            CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE CAST(0 AS decimal(19,6)) END,
+            SUM(C.X_Trn_Val) X_Trn_Val, SUM(C.X_Trn_Qty) X_Trn_Qty,
+            CASE WHEN SUM(C.X_Trn_Qty) <> 0 THEN SUM(C.X_Trn_Val) / SUM(C.X_Trn_Qty) ELSE CAST(0 AS decimal(19,6)) END,
+            SUM(C.X_Trn_Val) X_Trn_Val
     FROM    STK_CRD C
     WHERE   C.WH_Id IN (SELECT WH_Id FROM @WH) AND C.MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
             AND C.DocDate < @SDate
@@ -1360,29 +1395,47 @@ BEGIN
             AND DocDate < @EDateNext
 
     SELECT  WH_Id, MP_Id,
-            SUM(CASE WHEN Kind = 'BF' THEN Qty ELSE 0 END) Qty_BF,
-            SUM(CASE WHEN Kind = 'IN' THEN Qty ELSE 0 END) Qty_IN,
-            SUM(CASE WHEN Kind = 'OU' THEN Qty ELSE 0 END) Qty_OU,
-            SUM(CASE WHEN Kind = 'SL' THEN Qty ELSE 0 END) Qty_SL,
-            SUM(CASE WHEN Kind = 'AJ' THEN Qty ELSE 0 END) Qty_AJ,
-            SUM(CASE WHEN Kind = 'BF' THEN Val ELSE 0 END) Val_BF,
-            SUM(CASE WHEN Kind = 'IN' THEN Val ELSE 0 END) Val_IN,
-            SUM(CASE WHEN Kind = 'OU' THEN Val ELSE 0 END) Val_OU,
-            SUM(CASE WHEN Kind = 'SL' THEN Val ELSE 0 END) Val_SL,
-            SUM(CASE WHEN Kind = 'AJ' THEN Val ELSE 0 END) Val_AJ,
+            SUM(CASE WHEN Kind = 'BF' THEN Qty ELSE CAST(0 AS decimal(19,6)) END) Qty_BF,
+            SUM(CASE WHEN Kind = 'IN' THEN Qty ELSE CAST(0 AS decimal(19,6)) END) Qty_IN,
+            SUM(CASE WHEN Kind = 'OU' THEN Qty ELSE CAST(0 AS decimal(19,6)) END) Qty_OU,
+            SUM(CASE WHEN Kind = 'SL' THEN Qty ELSE CAST(0 AS decimal(19,6)) END) Qty_SL,
+            SUM(CASE WHEN Kind = 'AJ' THEN Qty ELSE CAST(0 AS decimal(19,6)) END) Qty_AJ,
+            SUM(CASE WHEN Kind = 'BF' THEN Val ELSE CAST(0 AS decimal(19,6)) END) Val_BF,
+            SUM(CASE WHEN Kind = 'IN' THEN Val ELSE CAST(0 AS decimal(19,6)) END) Val_IN,
+            SUM(CASE WHEN Kind = 'OU' THEN Val ELSE CAST(0 AS decimal(19,6)) END) Val_OU,
+            SUM(CASE WHEN Kind = 'SL' THEN Val ELSE CAST(0 AS decimal(19,6)) END) Val_SL,
+            SUM(CASE WHEN Kind = 'AJ' THEN Val ELSE CAST(0 AS decimal(19,6)) END) Val_AJ,
             SUM(Qty) Qty_BL,
             SUM(Val) Val_BL,
-            CASE WHEN SUM(Qty) <> 0 THEN SUM(Val) / SUM(Qty) ELSE 0 END UnitCost
+            CASE WHEN SUM(Qty) <> 0 THEN SUM(Val) / SUM(Qty) ELSE CAST(0 AS decimal(19,6)) END UnitCost
     FROM    @C
     GROUP   BY WH_Id, MP_Id
     ORDER   BY WH_Id, MP_Id
 END
 GO
 
--- Products to reorder in the given warehouses: the reorder settings (MAS_MP_OD: MinQty is the
--- reorder point, MaxQty the level to fill up to, OrdQty the order multiple, in base units) of
--- the products whose stock plus what is still on order (applied purchase orders, Qty - Qty_Rev)
--- has fallen to the reorder point. OrdQty is the suggested order in the order barcode's unit.
+-- Reorder settings per warehouse and product, in base units: reorder when stock plus what is on
+-- order falls to ROPQty, filling up to MaxQty (MinQty is the least to keep); BC_Id is the barcode
+-- ordered. The setting screen (015 PxBaseStock.ReorderPoint, frmReorderPoint) is not in the code;
+-- sp_Rep_ReorderPoint reads them.
+IF OBJECT_ID('STK_ROP') IS NULL
+CREATE TABLE STK_ROP
+(
+    WH_Id               int             NOT NULL,
+    MP_Id               int             NOT NULL,
+    BC_Id               int             NULL,
+    MinQty              decimal(19,6)   NULL DEFAULT 0,
+    MaxQty              decimal(19,6)   NULL DEFAULT 0,
+    ROPQty              decimal(19,6)   NULL DEFAULT 0,
+    CreateDt            datetime        NULL DEFAULT GETDATE(),
+    UpdateDt            datetime        NULL DEFAULT GETDATE(),
+    CONSTRAINT PK_STK_ROP PRIMARY KEY (WH_Id, MP_Id)
+)
+GO
+
+-- Products to reorder in the given warehouses (STK_ROP): those whose stock plus what is still on
+-- order (applied purchase orders, Qty - Qty_Rev) has fallen to the reorder point. OrdQty is what
+-- fills them up to MaxQty, in the unit of the barcode ordered.
 CREATE PROCEDURE sp_Rep_ReorderPoint
     @TableWH_Id     TableTypeWH_Id READONLY
 AS
@@ -1390,43 +1443,40 @@ BEGIN
     SET NOCOUNT ON
 
     DECLARE @TableMP_Id TableTypeMP_Id
-    INSERT  @TableMP_Id SELECT DISTINCT MP_Id FROM MAS_MP_OD WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+    INSERT  @TableMP_Id SELECT DISTINCT MP_Id FROM STK_ROP WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
     EXEC sp_StockCardProcessPartialPending @TableMP_Id
 
     DECLARE @R TABLE
     (
         MP_Id int, WH_Id int, SP_Id int, BC_Id int, UM_Id int, UMRatio decimal(19,6), MinQty decimal(19,6),
-        MaxQty decimal(19,6), Multiple decimal(19,6), In_Stock decimal(19,6), On_Ordered decimal(19,6)
+        MaxQty decimal(19,6), ROPQty decimal(19,6), In_Stock decimal(19,6), On_Ordered decimal(19,6)
     )
     INSERT  @R
-    SELECT  OD.MP_Id, OD.WH_Id, ISNULL(OD.SP_Id, MP.SP_Id), ISNULL(OD.BC_Id, MP.BC_Id_DF), BC.UM_Id,
-            ISNULL(NULLIF(BC.UMRatio, 0), 1), ISNULL(OD.MinQty, 0), ISNULL(OD.MaxQty, 0), ISNULL(OD.OrdQty, 0),
+    SELECT  R.MP_Id, R.WH_Id, MP.SP_Id, ISNULL(R.BC_Id, MP.BC_Id_DF), BC.UM_Id,
+            ISNULL(NULLIF(BC.UMRatio, 0), 1), ISNULL(R.MinQty, 0), ISNULL(R.MaxQty, 0), ISNULL(R.ROPQty, 0),
             ISNULL(B.Bal_Qty, 0),
             ISNULL((SELECT SUM((I.Qty - ISNULL(I.Qty_Rev, 0)) * ISNULL(I.UMRatio, 1))
                     FROM DOC_AP_PO_I I, DOC_AP_PO H
-                    WHERE H.Id = I.DocId AND H.DocStatus NOT IN (0, -1) AND I.MP_Id = OD.MP_Id AND I.WH_Id = OD.WH_Id
+                    WHERE H.Id = I.DocId AND H.DocStatus NOT IN (0, -1) AND I.MP_Id = R.MP_Id AND I.WH_Id = R.WH_Id
                           AND I.Qty > ISNULL(I.Qty_Rev, 0)), 0)
-    FROM    MAS_MP_OD OD
-            LEFT OUTER JOIN MAS_MP MP ON MP.Id = OD.MP_Id
-            LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = ISNULL(OD.BC_Id, MP.BC_Id_DF)
-            LEFT OUTER JOIN STK_BAL B ON B.WH_Id = OD.WH_Id AND B.MP_Id = OD.MP_Id
-    WHERE   OD.WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+    FROM    STK_ROP R
+            LEFT OUTER JOIN MAS_MP MP ON MP.Id = R.MP_Id
+            LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = ISNULL(R.BC_Id, MP.BC_Id_DF)
+            LEFT OUTER JOIN STK_BAL B ON B.WH_Id = R.WH_Id AND B.MP_Id = R.MP_Id
+    WHERE   R.WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
 
-    DELETE  @R WHERE In_Stock + On_Ordered > MinQty
+    DELETE  @R WHERE In_Stock + On_Ordered > ROPQty OR MaxQty - In_Stock - On_Ordered <= 0
 
-    SELECT  R.MP_Id, R.WH_Id, R.UM_Id, R.UMRatio, R.MinQty, R.MaxQty, R.MinQty ROPQty, R.UM_Id UM_Id_Ord,
-            CASE WHEN R.Multiple > 0
-                 THEN CEILING((R.MaxQty - R.In_Stock - R.On_Ordered) / R.Multiple) * R.Multiple / R.UMRatio
-                 ELSE CEILING((R.MaxQty - R.In_Stock - R.On_Ordered) / R.UMRatio) END OrdQty,
+    SELECT  R.MP_Id, R.WH_Id, R.UM_Id, R.UMRatio, R.MinQty, R.MaxQty, R.ROPQty, R.UM_Id UM_Id_Ord,
+            CEILING((R.MaxQty - R.In_Stock - R.On_Ordered) / R.UMRatio) OrdQty,
             R.In_Stock, R.On_Ordered, R.In_Stock + R.On_Ordered BalQty,
             MP.MPCode, MP.TMPName, MP.EMPName, MP.MPType, MP.Vatable, R.SP_Id, SP.TSPName, SP.ESPName,
-            UM.TLUName, UM.ELUName, R.BC_Id, BC.BCCode, BC.Price1
+            UM.TLUName, UM.ELUName, R.BC_Id, BC.BCCode, BC.Price1 ListPrice
     FROM    @R R
             LEFT OUTER JOIN MAS_MP MP ON MP.Id = R.MP_Id
             LEFT OUTER JOIN MAS_SP SP ON SP.Id = R.SP_Id
             LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = R.BC_Id
             LEFT OUTER JOIN MAS_LU UM ON UM.Id = R.UM_Id
-    WHERE   R.MaxQty - R.In_Stock - R.On_Ordered > 0
     ORDER   BY R.WH_Id, MP.MPCode
 END
 GO
