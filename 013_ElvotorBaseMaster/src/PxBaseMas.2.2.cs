@@ -220,12 +220,11 @@ namespace Elvotor.Base.Master
                 DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox riic = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
                 ListViewItem item;
 
-                // A trailing comma is added so each test can match "n," and a code is not matched
-                // inside a longer one. The list is still checked only by substring, so a code is
-                // also matched when it is the end of another code, such as "1," inside "11,".
-                String activeMPType = Elvotor.Data.PxConfigPolicy.ActiveMPType + ",";
+                // Commas are added on both sides so each test can match ",n," and a code is not
+                // matched inside a longer one ("0," is the end of "100,").
+                String activeMPType = "," + Elvotor.Data.PxConfigPolicy.ActiveMPType + ",";
 
-                if (activeMPType.Contains(((int)MPTypes.General).ToString() + ","))
+                if (activeMPType.Contains("," + ((int)MPTypes.General).ToString() + ","))
                 {
                     item = new ListViewItem(Elvotor.Resource.PxResource.GetStringControls("GeneralItem"), images.IndexOf(images["GeneralItem"]));
                     item.Tag = (int)MPTypes.General;

@@ -145,7 +145,7 @@ namespace Elvotor.Base.Master
                 VALUES	(" + headOfficeBHId + @",'HO','สำนักงานใหญ่','บริษัท ... จำกัด','Head Office','Company Name')
         
                 INSERT	MAS_WH(Id,BH_Id,WHCode,TWHName,EWHName)
-                VALUES	(" + PxBaseMas.Company.Warehouse.GetNewId(_db, headOfficeBHId) + "," + headOfficeBHId + @",'HO-01','Main Warehouse','คลังสินค้าหลัก')
+                VALUES	(" + PxBaseMas.Company.Warehouse.GetNewId(_db, headOfficeBHId) + "," + headOfficeBHId + @",'HO-01','คลังสินค้าหลัก','Main Warehouse')
             END 
 
             -- PX_PROMO for MemberPointSetting --

@@ -60,8 +60,8 @@ namespace Elvotor.Base.Master
                 item4.Description = Elvotor.Resource.PxResource.GetStringControls("NonFixedSetItem");
 
                 DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryImageComboBox = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-                string activeMPType = Elvotor.Data.PxConfigPolicy.ActiveMPType + ",";
-                if (activeMPType.Contains(0.ToString() + ","))
+                string activeMPType = "," + Elvotor.Data.PxConfigPolicy.ActiveMPType + ",";
+                if (activeMPType.Contains("," + 0.ToString() + ","))
                     repositoryImageComboBox.Items.Add(item0);
                 if (activeMPType.Contains(100.ToString() + ","))
                     repositoryImageComboBox.Items.Add(item1);

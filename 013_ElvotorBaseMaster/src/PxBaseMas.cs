@@ -151,7 +151,7 @@ namespace Elvotor.Base.Master
                 BEGIN
 	                SELECT @id = ISNULL(MAX(Id),0)+@i FROM " + tableName + " WHERE  LEFT(CAST(Id AS VARCHAR(9)),3) = '" + bh_id.ToString() + @"' AND Id > 100000000 
 	
-	                IF NOT EXISTS(SELECT 1 FROM REC_UID WHERE @id = Unused_Id)
+	                IF NOT EXISTS(SELECT 1 FROM REC_UID WHERE @id + 1 = Unused_Id)
 	                BEGIN
 		                SELECT @id Id
 		                RETURN

@@ -369,13 +369,12 @@ namespace Elvotor.Base.Master
                 UNION ALL
              SELECT   Id, BHCode, TBHName, -1, 1 FROM MAS_BH WHERE GX_Id NOT IN (SELECT Id FROM MAS_LU WHERE LUType=" + 1002 + @" ) OR GX_Id IS NULL
                 UNION ALL  
-             SELECT   Id, NULL BHCode, " + prefix + "FullName BHName, NULL ParentId, 0 Level FROM MAS_LU WHERE LUType=" + 1002 + @" 
+             SELECT   -Id, NULL BHCode, " + prefix + "FullName BHName, NULL ParentId, 0 Level FROM MAS_LU WHERE LUType=" + 1002 + @" 
                 UNION ALL
-             SELECT   Id, BHCode, " + prefix + "BHName, GX_Id, 1 FROM MAS_BH WHERE GX_Id IN (SELECT Id FROM MAS_LU WHERE LUType=" + 1002 + @" ) ";
+             SELECT   Id, BHCode, " + prefix + "BHName, -GX_Id, 1 FROM MAS_BH WHERE GX_Id IN (SELECT Id FROM MAS_LU WHERE LUType=" + 1002 + @" ) ";
              dtBH = PxBaseMas.Data.GetDataTable(query, "MAS_BH");
-             // Group ids from MAS_LU and branch ids from MAS_BH share this key column. A group id
-             // equal to a branch id makes setting the key throw. GetBHName relies on this key for
-             // Rows.Find.
+             // Group ids from MAS_LU (negated, as are the branches' parent ids) and branch ids from
+             // MAS_BH share this key column. GetBHName relies on this key for Rows.Find.
              dtBH.PrimaryKey = new DataColumn[] { dtBH.Columns["Id"] };
             treeList.DataSource = dtBH;
             treeList.RefreshDataSource();
