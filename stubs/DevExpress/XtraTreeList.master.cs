@@ -824,7 +824,7 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeListOptionsColumn OptionsColumn { get; private set; }
         public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
         public Type ColumnType { get; set; }
-        public FormatInfo Format { get; set; }
+        public DevExpress.XtraEditors.Repository.FormatInfo Format { get; set; }
         public int ImageIndex { get; set; }
         public object Tag { get; set; }
         public TreeList TreeList { get { return Owner; } }
