@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Repository;
 using Elvotor.Util;
 using Elvotor.Data;
 using Elvotor.Resource;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Base.Master;
 using CustomGrid;
 

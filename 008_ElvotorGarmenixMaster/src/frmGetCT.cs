@@ -14,8 +14,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using Elvotor.Util;
 using Elvotor.Data;
-using Elvotor.Base.Master.PxBaseMas;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Base.Master.PxBaseMas;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Resource;
 
 using CustomGrid;

@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using Elvotor.Data;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Resource;
 using Elvotor.Util;
 using RepositoryItem = Elvotor.Base.Master.PxBaseMas.RepositoryItem;

@@ -19,7 +19,7 @@ namespace Elvotor.Garmenix.Master {
     using Elvotor.Base.Master;
     using Elvotor.Data;
     using Elvotor.Forms;
-    using Elvotor.Forms.PxForm;
+    using static Elvotor.Forms.PxForm;
     using Elvotor.Resource;
     using Elvotor.Util;
     using System;

@@ -19,7 +19,7 @@ namespace Elvotor.Garmenix.Master
     using Elvotor.Base.Master;
     using Elvotor.Base.FingerPrint;
     using Elvotor.Forms;
-    using Elvotor.Forms.PxForm;
+    using static Elvotor.Forms.PxForm;
     using Elvotor.Resource;
     using Elvotor.User;
     using Elvotor.Util;

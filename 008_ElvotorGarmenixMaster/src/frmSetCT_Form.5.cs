@@ -18,7 +18,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTab;
 using Elvotor.Base.Master;
-using Elvotor.CustomGrid;
+using CustomGrid;
 using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.Forms;

@@ -13,7 +13,7 @@ using DevExpress.XtraTab;
 using Elvotor.Base.Master;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;

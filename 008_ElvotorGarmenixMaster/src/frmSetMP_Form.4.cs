@@ -23,7 +23,6 @@ using Elvotor.Resource;
 using Elvotor.Controls;
 using Elvotor.Util;
 using Elvotor.Data;
-using Elvotor.Data.Fast;
 
 namespace Elvotor.Garmenix.Master
 {

@@ -18,12 +18,11 @@ using DevExpress.XtraBars;
 using CustomGrid;
 using Elvotor.Data;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 
 using Elvotor.Controls;
 using Elvotor.Base.Master;
-using Elvotor.Util.PxIni;
 
 
 namespace Elvotor.Garmenix.Master {

@@ -6,7 +6,7 @@ namespace Elvotor.Garmenix.Master
     using Elvotor.Base.Stock;
     using Elvotor.Controls;
     using Elvotor.Data;
-    using Elvotor.Form;
+    using Elvotor.Forms;
     using Elvotor.Resource;
     using Elvotor.User;
     using Elvotor.Util;
@@ -27,7 +27,7 @@ namespace Elvotor.Garmenix.Master
     using System.Drawing;
     using System.Windows.Forms;
     using CustomGrid;
-    using PxMas.Product;
+    using PxMas = Elvotor.Base.Master.PxBaseMas;
 
     public partial class frmSetMP_Form : XtraForm
     {

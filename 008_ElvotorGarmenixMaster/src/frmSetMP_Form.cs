@@ -22,7 +22,7 @@ using Elvotor.Base.Stock;
 using Elvotor.Base.Master;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 
 namespace Elvotor.Garmenix.Master

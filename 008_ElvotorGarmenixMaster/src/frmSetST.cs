@@ -21,7 +21,7 @@ using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Controls;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Base.Master;
 using Elvotor.Base.FingerPrint;
 

@@ -3,7 +3,6 @@ using Elvotor.Resource;
 using Elvotor.Controls;
 using System.Data;
 
-using Elvotor.XForm;
 using Elvotor.User;
 using Elvotor.Data;
 using Elvotor.Util;

@@ -6,7 +6,7 @@ using Elvotor.Data;
 using Elvotor.Util;
 using Elvotor.Resource;
 using System.Windows.Forms;
-using Elvotor.Form;
+using Elvotor.Forms;
 using FastReport;
 
 namespace Elvotor.Base.Document

@@ -19,7 +19,6 @@ using FastReport.Preview;
 using Elvotor.Resource;
 using Elvotor.Data;
 using Elvotor.Util;
-using Elvotor.Util.TextAlignment;
 
 using Elvotor.Garmenix.LicenseServer;
 using Elvotor.User;
@@ -875,6 +874,16 @@ namespace Elvotor.Base.Document
                 /// The Barcode serial number.
                 /// </summary>
                 public String SNSerialNumber;
+
+                /// <summary>
+                /// How the serial-number dialog was closed.
+                /// </summary>
+                public System.Windows.Forms.DialogResult DialogResult;
+
+                public OpenItemsSNEventArgs(System.Windows.Forms.DialogResult dialogResult)
+                {
+                    DialogResult = dialogResult;
+                }
 
                 /// <summary>
                 /// Initialises a new OpenItemsSNEventArgs instance.

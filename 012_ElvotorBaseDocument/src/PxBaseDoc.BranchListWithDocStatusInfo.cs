@@ -22,12 +22,10 @@ using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
-using Elvotor.Runtime;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Util;
-using Elvotor.Auth;
 using Elvotor.Controls;
 
 using Elvotor.Base.Master;

@@ -20,9 +20,8 @@ using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
-using Elvotor.Runtime;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Util;
 using DevExpress.XtraGrid.Views.Grid;
@@ -455,19 +454,6 @@ namespace Elvotor.Base.Document
                     }
 
                     OnOpenItemsSNEventHandler(new OpenItemsSNEventArgs(f.DialogResult));
-                }
-            }
-
-            public
-                delegate void OpenItemsSNEventHandler(object sender, OpenItemsSNEventArgs e);
-
-            public class OpenItemsSNEventArgs
-            {
-                public System.Windows.Forms.DialogResult DialogResult;
-
-                public OpenItemsSNEventArgs(System.Windows.Forms.DialogResult dialogResult)
-                {
-                    DialogResult = dialogResult;
                 }
             }
         }

@@ -8,7 +8,7 @@ using System.IO;
 
 using Elvotor.Util;
 using Elvotor.Resource;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Data;
 using Elvotor.User;
 using Elvotor.Controls;

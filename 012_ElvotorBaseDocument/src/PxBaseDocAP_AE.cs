@@ -12,7 +12,7 @@ using Elvotor.Controls;
 using Elvotor.Util;
 using PW = Elvotor;
 using Elvotor.Base.Master;
-using Elvotor.Form;
+using Elvotor.Forms;
 
 namespace Elvotor.Base.Document
 {

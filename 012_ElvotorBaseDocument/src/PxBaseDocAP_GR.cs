@@ -15,7 +15,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using Elvotor.Util;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Controls;
 using Elvotor.Resource;
 

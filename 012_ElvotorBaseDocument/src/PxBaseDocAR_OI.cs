@@ -22,7 +22,7 @@ namespace Elvotor.Base.Document
 	using Elvotor.Resource;
     using Elvotor.User;
     using Elvotor.Util;
-	using Elvotor.Form;
+	using Elvotor.Forms;
     public class PxBaseDocAR_OI : PxBaseDocAR
     {
         /// <summary>

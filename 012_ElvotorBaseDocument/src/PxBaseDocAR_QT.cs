@@ -11,7 +11,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors.Repository;
 using Elvotor.Base.Master;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;

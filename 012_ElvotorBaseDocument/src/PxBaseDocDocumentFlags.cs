@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
 using Elvotor.User;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Data;
 using Elvotor.Util;
 using DevExpress.XtraGrid.Columns;

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
 using Elvotor.User;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Data;
 using Elvotor.Util;
@@ -20,7 +20,7 @@ namespace Elvotor.Base.Document
         /// <summary>
         /// สำหรับอ้างอิงช่องรับชำระในเอกสารใบแจ้งหนี้,ใบส่งสินค้า,ใบรับสินค้า,ใบส่งคืนสินค้า
         /// </summary>
-        public class DocReceivePaymentItems
+        public partial class DocReceivePaymentItems
         {
             /// <summary>
             /// Database id of the document whose received payments are listed; it is only read by

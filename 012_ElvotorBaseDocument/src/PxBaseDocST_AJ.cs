@@ -6,7 +6,6 @@ using System.Reflection;
 
 using Elvotor.Util;
 using Elvotor.User;
-using Elvotor.IData;
 using Elvotor.Resource;
 using Elvotor.Base.Master;
 using Elvotor.Data;

@@ -7,7 +7,7 @@ using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Controls;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Data;
 using System.Drawing;
 using DevExpress.XtraEditors.Controls;

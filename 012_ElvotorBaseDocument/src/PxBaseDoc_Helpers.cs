@@ -373,12 +373,6 @@ namespace Elvotor.Base.Document
 
         public partial class DocReceivePaymentItems
         {
-            long docId;
-            DocParams docParam;
-
-            public DevExpress.XtraGrid.GridControl Grid;
-            public DevExpress.XtraGrid.Views.Grid.GridView View;
-
             /// <summary>
             /// Builds a multi-line caption for a payment row. Card payments ('D') and cheques ('Q')
             /// show details from master data, 'J' shows the remark and 'T' shows a withholding-tax

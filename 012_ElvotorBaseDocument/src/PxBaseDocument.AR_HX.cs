@@ -23,7 +23,7 @@ using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Data;
 using Elvotor.User;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Base.Master;
 
 namespace Elvotor.Base.Document

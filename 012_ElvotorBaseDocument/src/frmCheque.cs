@@ -12,7 +12,7 @@ using Elvotor.User;
 using Elvotor.Data;
 using Elvotor.Base.Master;
 using Elvotor.Resource;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 
 namespace Elvotor.Base.Document
 {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Elvotor.Base.Document;
 using System.Data;
 using Elvotor.Base.Master;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 #endregion

@@ -19,7 +19,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Util;
 using AMS.Profile;

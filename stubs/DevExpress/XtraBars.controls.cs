@@ -146,7 +146,7 @@ namespace DevExpress.XtraBars
         {
             if (Manager == null)
                 return;
-            Control host = Manager.GetDockHost(DockStyle);
+            Control host = StandaloneBarDockControl != null ? StandaloneBarDockControl : Manager.GetDockHost(DockStyle);
             if (host == null)
                 return;
             if (strip == null || strip.IsDisposed)
@@ -268,7 +268,7 @@ namespace DevExpress.XtraBars
                 : System.Windows.Forms.DockStyle.Top;
             foreach (BarDockControl dock in DockControls)
             {
-                if (dock.Dock == wanted)
+                if (dock.Dock == wanted && !(dock is StandaloneBarDockControl))
                     return dock;
             }
             return Form;

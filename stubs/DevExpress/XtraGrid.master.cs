@@ -23,7 +23,6 @@ namespace DevExpress.XtraEditors.Controls
 namespace DevExpress.XtraGrid.Views.Base
 {
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
-    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
     public partial class InvalidRowExceptionEventArgs : EventArgs
@@ -43,26 +42,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string WindowCaption { get; set; }
         public Exception Exception { get; set; }
         public DevExpress.XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; }
-    }
-
-    public partial class RowCellStyleEventArgs : EventArgs
-    {
-        private readonly AppearanceObject appearance = new AppearanceObject();
-
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, GridRowCellState state, Font font)
-        {
-            RowHandle = rowHandle;
-            Column = column;
-            State = state;
-            appearance.Font = font;
-            appearance.Options.UseFont = false;
-        }
-
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
-        public GridRowCellState State { get; private set; }
-        public object CellValue { get; internal set; }
-        public AppearanceObject Appearance { get { return appearance; } }
     }
 
     public partial class CustomColumnDisplayTextEventArgs : EventArgs
@@ -122,6 +101,28 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+
+    public partial class RowCellStyleEventArgs : EventArgs
+    {
+        private readonly AppearanceObject appearance = new AppearanceObject();
+
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, GridRowCellState state, Font font)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            State = state;
+            appearance.Font = font;
+            appearance.Options.UseFont = false;
+        }
+
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public GridRowCellState State { get; private set; }
+        public object CellValue { get; internal set; }
+        public AppearanceObject Appearance { get { return appearance; } }
+    }
+
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
@@ -225,6 +226,9 @@ namespace DevExpress.XtraGrid
             GridColumn column = this.Columns[e.ColumnIndex].Tag as GridColumn;
             string text = Convert.ToString(e.Value);
             string shown = columnView.RaiseCustomColumnDisplayText(e.RowIndex, column, e.Value, text);
+            DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit link = column == null ? null : column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit;
+            if (link != null)
+                shown = link.RaiseCustomDisplayText(link, e.Value, shown);
             if (shown != text)
             {
                 e.Value = shown;

@@ -1,0 +1,152 @@
+// Stand-in for DevExpress bar pieces the document engine (012) and the Garmenix master screens (008) use
+// (a stand-in written from the project's callers): a dock control placed anywhere on a form that holds the
+// bars pointed at it, a check item that toggles on a click, and the alert popup (a small window near the form).
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraBars
+{
+    /// <summary>A dock control placed by the form itself; the bars whose StandaloneBarDockControl
+    /// points at it are shown in it.</summary>
+    public partial class StandaloneBarDockControl : BarDockControl
+    {
+        public bool AutoSize { get; set; }
+    }
+
+    public partial class Bar
+    {
+        public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
+    }
+
+    /// <summary>A menu item with a check mark; a click toggles Checked, then raises ItemClick.</summary>
+    public partial class BarCheckItem : BarItem
+    {
+        private bool isChecked;
+
+        public BarCheckItem()
+        {
+        }
+
+        public BarCheckItem(BarManager manager, bool check)
+        {
+            Register(manager, null);
+            this.isChecked = check;
+        }
+
+        public event ItemClickEventHandler CheckedChanged;
+
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                if (isChecked == value)
+                    return;
+                isChecked = value;
+                if (CheckedChanged != null)
+                    CheckedChanged(this, new ItemClickEventArgs(this, null));
+            }
+        }
+
+        protected internal override void OnClick(BarItemLink link)
+        {
+            if (Enabled)
+                Checked = !Checked;
+            base.OnClick(link);
+        }
+
+        protected internal override ToolStripItem CreateMenuItem(BarItemLink link)
+        {
+            ToolStripMenuItem menuItem = (ToolStripMenuItem)base.CreateMenuItem(link);
+            menuItem.Checked = isChecked;
+            CheckedChanged += delegate { menuItem.Checked = isChecked; };
+            return menuItem;
+        }
+    }
+}
+
+namespace DevExpress.XtraBars.Alerter
+{
+    public enum AlertFormLocation { TopLeft, TopRight, BottomLeft, BottomRight }
+
+    public delegate void AlertFormEventHandler(object sender, AlertFormEventArgs e);
+
+    public partial class AlertFormEventArgs : EventArgs
+    {
+        public AlertFormEventArgs(Form alertForm, Point location)
+        {
+            AlertForm = alertForm;
+            Location = location;
+        }
+
+        public Form AlertForm { get; private set; }
+        public Point Location { get; set; }
+    }
+
+    /// <summary>Shows a short message in a small window without a frame near the owner form.</summary>
+    public partial class AlertControl : Component
+    {
+        public AlertFormLocation FormLocation { get; set; }
+        public event AlertFormEventHandler BeforeFormShow;
+
+        public void Show(Form owner, string caption, string text, string hotTrackedText)
+        {
+            Form alert = new Form();
+            alert.Text = caption;
+            alert.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            alert.StartPosition = FormStartPosition.Manual;
+            alert.ShowInTaskbar = false;
+            alert.Size = new Size(250, 120);
+            Label label = new Label();
+            label.Dock = DockStyle.Fill;
+            label.Text = text;
+            alert.Controls.Add(label);
+            Point location = owner == null ? Point.Empty : owner.Location;
+            AlertFormEventArgs e = new AlertFormEventArgs(alert, location);
+            if (BeforeFormShow != null)
+                BeforeFormShow(this, e);
+            alert.Location = e.Location;
+            if (owner != null)
+                alert.Show(owner);
+            else
+                alert.Show();
+        }
+    }
+}
+
+namespace DevExpress.XtraTreeList
+{
+    public delegate void BeforeFocusNodeEventHandler(object sender, BeforeFocusNodeEventArgs e);
+
+    public partial class BeforeFocusNodeEventArgs : CancelEventArgs
+    {
+        public BeforeFocusNodeEventArgs(DevExpress.XtraTreeList.Nodes.TreeListNode oldNode, DevExpress.XtraTreeList.Nodes.TreeListNode node)
+        {
+            OldNode = oldNode;
+            Node = node;
+            CanFocus = true;
+        }
+
+        public DevExpress.XtraTreeList.Nodes.TreeListNode OldNode { get; private set; }
+        public DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; private set; }
+        public bool CanFocus { get; set; }
+    }
+
+    public partial class TreeList
+    {
+        /// <summary>Raised before another node takes the focus; CanFocus = false keeps the old one.</summary>
+        public event BeforeFocusNodeEventHandler BeforeFocusNode;
+
+        protected override void OnBeforeSelect(TreeViewCancelEventArgs e)
+        {
+            base.OnBeforeSelect(e);
+            if (BeforeFocusNode == null || e.Cancel)
+                return;
+            BeforeFocusNodeEventArgs args = new BeforeFocusNodeEventArgs(FocusedNode, e.Node == null ? null : e.Node.Tag as DevExpress.XtraTreeList.Nodes.TreeListNode);
+            BeforeFocusNode(this, args);
+            e.Cancel = !args.CanFocus;
+        }
+    }
+}

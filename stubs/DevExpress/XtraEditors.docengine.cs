@@ -1,0 +1,139 @@
+// Stand-in for DevExpress editor pieces the document engine (012) and the Garmenix master screens (008) use
+// (a stand-in written from the project's callers): hyperlink cells of the grid (OpenLink on a click, display
+// text through CustomDisplayText), the colour editor, and namespaces those files import.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
+    public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
+
+    public partial class OpenLinkEventArgs : EventArgs
+    {
+        public OpenLinkEventArgs(object editValue)
+        {
+            EditValue = editValue;
+        }
+
+        public object EditValue { get; set; }
+        public bool Handled { get; set; }
+    }
+
+    public partial class CustomDisplayTextEventArgs : EventArgs
+    {
+        public CustomDisplayTextEventArgs(object value, string displayText)
+        {
+            Value = value;
+            DisplayText = displayText;
+        }
+
+        public object Value { get; private set; }
+        public string DisplayText { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>A grid cell shown as a link; a click on it raises OpenLink.</summary>
+    public partial class RepositoryItemHyperLinkEdit : RepositoryItemTextEdit
+    {
+        public event OpenLinkEventHandler OpenLink;
+        public event CustomDisplayTextEventHandler CustomDisplayText;
+
+        public string Caption { get; set; }
+        public bool SingleClick { get; set; }
+
+        internal void RaiseOpenLink(object sender, object value)
+        {
+            if (OpenLink != null)
+                OpenLink(sender, new OpenLinkEventArgs(value));
+        }
+
+        internal string RaiseCustomDisplayText(object sender, object value, string text)
+        {
+            if (CustomDisplayText == null)
+                return text;
+            CustomDisplayTextEventArgs e = new CustomDisplayTextEventArgs(value, text);
+            CustomDisplayText(sender, e);
+            return e.DisplayText;
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A colour editor: a text box holding the colour (a Color, or its ARGB value when the
+    /// properties store colours as integers); its button opens the colour dialog.</summary>
+    public partial class ColorEdit : PopupBaseEdit
+    {
+        public new RepositoryItemColorEdit Properties
+        {
+            get { return (RepositoryItemColorEdit)base.Properties; }
+        }
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemColorEdit();
+        }
+
+        public Color Color
+        {
+            get
+            {
+                object v = EditValue;
+                if (v is Color)
+                    return (Color)v;
+                if (v is int)
+                    return Color.FromArgb((int)v);
+                return Color.Empty;
+            }
+            set { EditValue = Properties.StoreColorAsInteger ? (object)value.ToArgb() : value; }
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            using (ColorDialog dialog = new ColorDialog())
+            {
+                dialog.Color = Color;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    Color = dialog.Color;
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraDataLayout
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace DevExpress.XtraLayout.Helpers
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace DevExpress.Utils.Controls
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace DevExpress.XtraPrintingLinks
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace DevExpress.XtraReports.UI
+{
+    internal static class NamespaceHolder { }
+}

@@ -1,0 +1,154 @@
+// Stand-in for DevExpress grid pieces the document engine (012) and the Garmenix master screens (008) use
+// (a stand-in written from the project's callers): a click on a hyperlink cell raises its OpenLink; card views
+// (shown as the grid's rows) and the custom-draw events their handlers take.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    public partial class GridControl
+    {
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellClick(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            GridColumn column = this.Columns[e.ColumnIndex].Tag as GridColumn;
+            RepositoryItemHyperLinkEdit link = column == null ? null : column.ColumnEdit as RepositoryItemHyperLinkEdit;
+            if (link != null)
+                link.RaiseOpenLink(link, this.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            DevExpress.XtraGrid.Views.Grid.GridView view = mainView as DevExpress.XtraGrid.Views.Grid.GridView;
+            if (view != null && view.OptionsView.ShowFooter)
+                view.RaiseCustomDrawFooterCells();
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Card
+{
+    public delegate void CardCaptionCustomDrawEventHandler(object sender, CardCaptionCustomDrawEventArgs e);
+
+    public partial class CardCaptionCustomDrawEventArgs : EventArgs
+    {
+        public CardCaptionCustomDrawEventArgs(int rowHandle, string cardCaption)
+        {
+            RowHandle = rowHandle;
+            CardCaption = cardCaption;
+        }
+
+        public int RowHandle { get; private set; }
+        public string CardCaption { get; set; }
+        public bool Handled { get; set; }
+    }
+
+    /// <summary>Cards of the bound rows; here each card is a row of the grid, its caption asked of
+    /// CustomDrawCardCaption.</summary>
+    public partial class CardView : ColumnView
+    {
+        public CardView()
+        {
+        }
+
+        public CardView(GridControl grid) : this()
+        {
+            this.GridControl = grid;
+        }
+
+        public event CardCaptionCustomDrawEventHandler CustomDrawCardCaption;
+
+        public string CardCaptionFormat { get; set; }
+        public int CardWidth { get; set; }
+        public int MaximumCardColumns { get; set; }
+        public int MaximumCardRows { get; set; }
+
+        /// <summary>The caption of a card as the handlers of CustomDrawCardCaption give it.</summary>
+        public string GetCardCaption(int rowHandle)
+        {
+            CardCaptionCustomDrawEventArgs e = new CardCaptionCustomDrawEventArgs(rowHandle, CardCaptionFormat);
+            if (CustomDrawCardCaption != null)
+                CustomDrawCardCaption(this, e);
+            return e.CardCaption;
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public partial class GridGroupRowInfo
+    {
+        public GridColumn Column { get; set; }
+        public object EditValue { get; set; }
+        public string GroupValueText { get; set; }
+        public string GroupText { get; set; }
+        public int RowHandle { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
+    public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
+
+    public partial class RowObjectCustomDrawEventArgs : EventArgs
+    {
+        public RowObjectCustomDrawEventArgs(int rowHandle, object info)
+        {
+            RowHandle = rowHandle;
+            Info = info;
+        }
+
+        public int RowHandle { get; private set; }
+        public object Info { get; private set; }
+        public bool Handled { get; set; }
+    }
+
+    public partial class GridFooterCellInfoArgs
+    {
+        public GridFooterCellInfoArgs(GridColumn column)
+        {
+            Column = column;
+        }
+
+        public GridColumn Column { get; private set; }
+    }
+
+    public partial class FooterCellCustomDrawEventArgs : EventArgs
+    {
+        public FooterCellCustomDrawEventArgs(GridFooterCellInfoArgs info)
+        {
+            Info = info;
+        }
+
+        public GridFooterCellInfoArgs Info { get; private set; }
+        public bool Handled { get; set; }
+    }
+
+    public partial class GridView
+    {
+        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
+        public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
+
+        /// <summary>Asks the footer handlers to draw each visible column's footer cell (as the grid
+        /// paints its footer).</summary>
+        internal void RaiseCustomDrawFooterCells()
+        {
+            if (CustomDrawFooterCell == null)
+                return;
+            foreach (GridColumn column in Columns)
+            {
+                if (column.Visible)
+                    CustomDrawFooterCell(this, new FooterCellCustomDrawEventArgs(new GridFooterCellInfoArgs(column)));
+            }
+        }
+    }
+}
