@@ -137,3 +137,28 @@ namespace DevExpress.XtraReports.UI
 {
     internal static class NamespaceHolder { }
 }
+
+namespace DevExpress.XtraGrid.Localization
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace DevExpress.XtraGrid.Menu
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace DevExpress.XtraGrid.Views.Card.ViewInfo
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace DevExpress.XtraTreeList.Menu
+{
+    internal static class NamespaceHolder { }
+}
+
+namespace DevExpress.XtraTreeList.Localization
+{
+    internal static class NamespaceHolder { }
+}

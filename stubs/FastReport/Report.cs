@@ -272,6 +272,11 @@ namespace FastReport
 
         public void Show()
         {
+            if (Preview != null)
+            {
+                ShowInPreview();
+                return;
+            }
             ShowData(Name ?? "Report");
         }
 
@@ -288,6 +293,7 @@ namespace FastReport
         public void Print()
         {
             WriteData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "report-print.txt"));
+            FastReport.Utils.Config.ReportSettings.OnReportPrinted(this);
         }
 
         public void Export(object export, string fileName)
@@ -480,8 +486,6 @@ namespace FastReport.Barcode
     }
 }
 
-namespace FastReport.Data { internal static class NamespaceHolder { } }
 namespace FastReport.Dialog { internal static class NamespaceHolder { } }
 namespace FastReport.Table { internal static class NamespaceHolder { } }
 namespace FastReport.Export.OoXML { internal static class NamespaceHolder { } }
-namespace FastReport.Preview { internal static class NamespaceHolder { } }
