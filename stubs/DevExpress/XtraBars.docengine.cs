@@ -136,6 +136,14 @@ namespace DevExpress.XtraTreeList
 
     public partial class TreeList
     {
+        /// <summary>Adds a node holding the values and the tag given.</summary>
+        public DevExpress.XtraTreeList.Nodes.TreeListNode AppendNode(object nodeData, DevExpress.XtraTreeList.Nodes.TreeListNode parentNode, object tag)
+        {
+            DevExpress.XtraTreeList.Nodes.TreeListNode node = AppendNode(nodeData, parentNode);
+            node.Tag = tag;
+            return node;
+        }
+
         /// <summary>Raised before another node takes the focus; CanFocus = false keeps the old one.</summary>
         public event BeforeFocusNodeEventHandler BeforeFocusNode;
 
