@@ -1383,6 +1383,7 @@ CREATE TABLE SN_WAR
     Provider            int             NULL DEFAULT 0,
     StartDate           datetime        NULL,
     WarrantyTerm        int             NULL DEFAULT 0,
+    Description         nvarchar(100)   NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE()
 )

@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
 using DevExpress.XtraVerticalGrid;
-using Elvotor.Garmenix.Master.Properties;
 using static Elvotor.Base.Master.PxBaseMas;
 using static Elvotor.Base.Master.PxBaseMas.Company;
 using static Elvotor.Base.Master.PxBaseMas.Customer;

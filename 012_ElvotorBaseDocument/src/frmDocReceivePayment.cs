@@ -170,7 +170,7 @@ namespace Elvotor.Base.Document
         // InitCashButton
         private void InitCashButton()
         {
-            DataTable dt = PxBaseMas.Currency.GetDataTableCurrencyButton(PxBaseMas.Currency.CurrencyButtonTypes.Cash);
+            DataTable dt = PxBaseMas.Currency.GetDataTableCurrencyButton(PxBaseMas.Currency.CurrencyButtonTypes.DOC);
 
             // Buttons sb_Cash1 to sb_Cash12 are found by name among the form's direct controls.
             // The loop index is also the slot looked up with Rows.Find, so the currency button
@@ -204,7 +204,7 @@ namespace Elvotor.Base.Document
         // Menu Setting Click 
         private void cashButtonSetting_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            frmCurrency_CashButtonSetting form = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.Cash);
+            frmCurrency_CashButtonSetting form = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.DOC);
             form.Show();
         }
 
@@ -375,7 +375,7 @@ namespace Elvotor.Base.Document
                 // The slot number comes from the button name, so "sb_Cash7" saves as slot 7.
                 // Renaming a button breaks the saved slot mapping.
                 int n = PxConvert.ToInt32(btn.Name.Replace("sb_Cash", ""));
-                PxBaseMas.Currency.SaveCurrencyButton(PxBaseMas.Currency.CurrencyButtonTypes.Cash, n, row["Code"].ToString());
+                PxBaseMas.Currency.SaveCurrencyButton(PxBaseMas.Currency.CurrencyButtonTypes.DOC, n, row["Code"].ToString());
             }
         }
 

@@ -42,7 +42,7 @@ namespace Elvotor.Base.Document {
             PxAppearanceLanguage.ChangeControlText(this);
             sbSetting.Text = PxResource.SetText_TH_EN("รายการสกุลเงิน", "Currency Items");
         }
-        private frmCurrency_CashButtonSetting setting = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.Cash);
+        private frmCurrency_CashButtonSetting setting = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.DOC);
         private List<SimpleButton> cashBtns = new List<SimpleButton>();
 
         public frmDocReceivePayment_CurrencyButtonIndex() {
@@ -62,7 +62,7 @@ namespace Elvotor.Base.Document {
         }
 
         private void InitCashButton() {
-            DataTable dtb = PxBaseMas.Currency.GetDataTableCurrencyButton(PxBaseMas.Currency.CurrencyButtonTypes.Cash);
+            DataTable dtb = PxBaseMas.Currency.GetDataTableCurrencyButton(PxBaseMas.Currency.CurrencyButtonTypes.DOC);
             for (int i = 1; i <= 12; i++) {
                 // This relies on the buttons being direct children of the form and named sb_Cash1
                 // to sb_Cash12. The slot number doubles as the save index.
@@ -173,7 +173,7 @@ namespace Elvotor.Base.Document {
             // The setting window is shown modeless and is recreated once it has been closed and
             // disposed.
             if (setting == null || setting.IsDisposed) {
-                setting = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.Cash);
+                setting = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.DOC);
             }
             setting.Show();
         }
@@ -188,12 +188,12 @@ namespace Elvotor.Base.Document {
                         // not rewritten.
                         if (row.RowState == DataRowState.Modified) {
                             PxBaseMas.Currency.SaveCurrencyButton(
-                                PxBaseMas.Currency.CurrencyButtonTypes.Cash, i, row["Code"].ToString());
+                                PxBaseMas.Currency.CurrencyButtonTypes.DOC, i, row["Code"].ToString());
                         }
                     }
                     else {
                         PxBaseMas.Currency.SaveCurrencyButton(
-                            PxBaseMas.Currency.CurrencyButtonTypes.Cash, i, string.Empty);
+                            PxBaseMas.Currency.CurrencyButtonTypes.DOC, i, string.Empty);
                     }
                 }
             }

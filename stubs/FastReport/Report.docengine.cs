@@ -275,3 +275,8 @@ namespace FastReport.Utils
         public static ReportSettings ReportSettings { get { return reportSettings; } }
     }
 }
+
+namespace FastReport.Design
+{
+    internal static class NamespaceHolder { }
+}
