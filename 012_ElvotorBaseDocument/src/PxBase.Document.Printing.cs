@@ -79,11 +79,11 @@ namespace Elvotor.Base.Document
                 {
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxAEDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                    WHEN " + (int)PxAEDocStatus.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
-                                    WHEN " + (int)PxAEDocStatus.PartiallyRedeem + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AE_PartiallyRedeem", lang))) + @"
-                                    WHEN " + (int)PxAEDocStatus.Redeemed + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AE_Redeemed", lang))) + @"
-                                    WHEN " + (int)PxAEDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_AE.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_AE.DocState.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_AE.DocState.PartiallyRedeem + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AE_PartiallyRedeem", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_AE.DocState.Redeemed + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AE_Redeemed", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_AE.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                             END ";
 
                     qryMaster = @"
@@ -159,12 +159,12 @@ namespace Elvotor.Base.Document
                 {
                     docStatusText = @"
                                 CASE DocStatus 
-                                        WHEN " + (int)PxOEDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                        WHEN " + (int)PxOEDocStatus.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
-                                        WHEN " + (int)PxOEDocStatus.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
-                                        WHEN " + (int)PxOEDocStatus.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
-                                        WHEN " + (int)PxOEDocStatus.Overdue + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Overdue", lang))) + @"
-                                        WHEN " + (int)PxOEDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_OE.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_OE.DocState.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_OE.DocState.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_OE.DocState.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_OE.DocState.Overdue + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Overdue", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_OE.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                                 END";
 
                     qryMaster = @"
@@ -244,10 +244,10 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                                 CASE DocStatus 
-                                        WHEN " + (int)PxAPPRDocStatus.Approved + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Approved", lang))) + @"
-                                        WHEN " + (int)PxAPPRDocStatus.Rejected + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Rejected", lang))) + @"
-                                        WHEN " + (int)PxAPPRDocStatus.PartiallyOrder + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyOrder", lang))) + @"
-                                        WHEN " + (int)PxAPPRDocStatus.Ordered + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Ordered", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_PR.DocState.Approved + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Approved", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_PR.DocState.Rejected + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Rejected", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_PR.DocState.PartiallyOrder + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyOrder", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_PR.DocState.Ordered + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Ordered", lang))) + @"
                                 END ";
 
                     qryMaster = @"
@@ -358,9 +358,9 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                                 CASE DocStatus 
-                                        WHEN " + (int)PxAPPODocStatus.NotReceived + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotReceived", lang))) + @"
-                                        WHEN " + (int)PxAPPODocStatus.PartiallyReceived + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyReceived", lang))) + @"
-                                        WHEN " + (int)PxAPPODocStatus.FullyReceived + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Received", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_PO.DocState.NotReceived + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotReceived", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_PO.DocState.PartiallyReceived + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyReceived", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_PO.DocState.Received + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Received", lang))) + @"
                                 END ";
 
                     qryMaster = @"
@@ -464,12 +464,12 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxInvoiceDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                    WHEN " + (int)PxInvoiceDocStatus.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
-                                    WHEN " + (int)PxInvoiceDocStatus.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
-                                    WHEN " + (int)PxInvoiceDocStatus.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
-                                    WHEN " + (int)PxInvoiceDocStatus.Overdue + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Overdue", lang))) + @"
-                                    WHEN " + (int)PxInvoiceDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Void", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_HP.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_HP.DocState.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_HP.DocState.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_HP.DocState.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_HP.DocState.Overdue + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Overdue", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_HP.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Void", lang))) + @"
                             END ";
 
                     qryMaster = @"
@@ -587,11 +587,11 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxGRDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                    WHEN " + (int)PxGRDocStatus.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
-                                    WHEN " + (int)PxGRDocStatus.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
-                                    WHEN " + (int)PxGRDocStatus.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
-                                    WHEN " + (int)PxGRDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Void", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_GR.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_GR.DocState.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_GR.DocState.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_GR.DocState.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_GR.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Void", lang))) + @"
                             END";
 
                     qryMaster = @"
@@ -707,11 +707,11 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxCPDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                    WHEN " + (int)PxCPDocStatus.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
-                                    WHEN " + (int)PxCPDocStatus.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
-                                    WHEN " + (int)PxCPDocStatus.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
-                                    WHEN " + (int)PxCPDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Void", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_CP.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_CP.DocState.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_CP.DocState.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_CP.DocState.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAP_CP.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Void", lang))) + @"
                             END ";
 
                     qryMaster = @"
@@ -825,8 +825,8 @@ namespace Elvotor.Base.Document
                     // Account Payable - Billing
                     docStatusText = @"
                                 CASE DocStatus 
-                                        WHEN " + (int)PxBRDocStatus.Issued + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("IssuedDoc", lang))) + @"
-                                        WHEN " + (int)PxBRDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_BR.DocState.Issued + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("IssuedDoc", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_BR.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                                 END ";
 
                     qryMaster = @"
@@ -895,9 +895,9 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                                 CASE DocStatus 
-                                        WHEN " + (int)PxPSDocStatus.Prepare + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Prepare", lang))) + @"
-                                        WHEN " + (int)PxPSDocStatus.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paided", lang))) + @"
-                                        WHEN " + (int)PxPSDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_PS.DocState.Prepare + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Prepare", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_PS.DocState.Paided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paided", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAP_PS.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                                 END";
 
                     qryMaster = @"
@@ -925,7 +925,7 @@ namespace Elvotor.Base.Document
                     // Items
                     qryMaster = @"
                     SELECT  I.DocId, I.AmountPaid, AP.DocType AP_DocType, AP.DocNo, AP.DocDate, AP.BillNo,
-                            (SELECT DocNo FROM DOC_AP_BR BR, DOC_AP_BR_I BR_I WHERE BR.Id = BR_I.DocId AND BR_I.AP_DocId = I.AP_DocId AND BR.DocStatus <> " + (int)PxBRDocStatus.Void + @") BR_DocNo,
+                            (SELECT DocNo FROM DOC_AP_BR BR, DOC_AP_BR_I BR_I WHERE BR.Id = BR_I.DocId AND BR_I.AP_DocId = I.AP_DocId AND BR.DocStatus <> " + (int)PxBaseDocAP_PS.DocState.Voided + @") BR_DocNo,
                             CASE AP.DocType WHEN 'AP_GR' THEN -AP.Net ELSE AP.Net END Net, 
                             AP.PaidAmount,   
                             CASE AP.DocType WHEN 'AP_GR' THEN -(AP.Net-abs(AP.PaidAmount)) ELSE (AP.Net-AP.PaidAmount) END UnpaidAmount
@@ -960,11 +960,11 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxAEDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                    WHEN " + (int)PxAEDocStatus.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
-                                    WHEN " + (int)PxAEDocStatus.PartiallyRedeem + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AE_PartiallyRedeem", lang))) + @"
-                                    WHEN " + (int)PxAEDocStatus.Redeemed + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AE_Redeemed", lang))) + @"
-                                    WHEN " + (int)PxAEDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_AI.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_AI.DocState.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_AI.DocState.PartiallyRedeem + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AE_PartiallyRedeem", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_AI.DocState.Redeemed + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AE_Redeemed", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_AI.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                             END";
 
                     qryMaster = @"
@@ -1042,12 +1042,12 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                                 CASE DocStatus 
-                                        WHEN " + (int)PxOIDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                        WHEN " + (int)PxOIDocStatus.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
-                                        WHEN " + (int)PxOIDocStatus.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
-                                        WHEN " + (int)PxOIDocStatus.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
-                                        WHEN " + (int)PxOIDocStatus.Overdue + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Overdue", lang))) + @"
-                                        WHEN " + (int)PxOIDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAR_OI.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAR_OI.DocState.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAR_OI.DocState.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAR_OI.DocState.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAR_OI.DocState.Overdue + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Overdue", lang))) + @"
+                                        WHEN " + (int)PxBaseDocAR_OI.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                                 END ";
 
                     qryMaster = @"
@@ -1127,10 +1127,10 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxQTDocStatus.Approved + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Approved", lang))) + @"
-                                    WHEN " + (int)PxQTDocStatus.Rejected + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Rejected", lang))) + @"
-                                    WHEN " + (int)PxQTDocStatus.PartiallyOrder + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyOrder", lang))) + @"
-                                    WHEN " + (int)PxQTDocStatus.Ordered + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Ordered", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_QT.DocState.Approved + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Approved", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_QT.DocState.Rejected + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Rejected", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_QT.DocState.PartiallyOrder + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyOrder", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_QT.DocState.Ordered + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Ordered", lang))) + @"
                             END";
 
                     qryMaster = @"
@@ -1144,9 +1144,9 @@ namespace Elvotor.Base.Document
                             " + docStatusVoidedImage + @" DocStatusVoidedImage,
 
                                     CASE QTStatus 
-                                            WHEN " + (int)PxQTStatus.Decision + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("QTState_Decision", lang))) + @"
-                                            WHEN " + (int)PxQTStatus.Ordered + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("QTState_Ordered", lang))) + @"
-                                            WHEN " + (int)PxQTStatus.Rejected + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("QTState_Rejected", lang))) + @"
+                                            WHEN " + (int)PxBaseDocAR_QT.DocState.Open + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("QTState_Decision", lang))) + @"
+                                            WHEN " + (int)PxBaseDocAR_QT.DocState.Ordered + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("QTState_Ordered", lang))) + @"
+                                            WHEN " + (int)PxBaseDocAR_QT.DocState.Rejected + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("QTState_Rejected", lang))) + @"
                                     END QTStatusText,   
 
                                     H.Id,
@@ -1276,9 +1276,9 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                         CASE DocStatus 
-                                WHEN " + (int)PxSODocStatus.Uninvoiced + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("SO_Uninvoiced", lang))) + @"
-                                WHEN " + (int)PxSODocStatus.PartiallyInvoiced + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("SO_PartiallyInvoiced", lang))) + @"
-                                WHEN " + (int)PxSODocStatus.Invoiced + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("SO_Invoiced", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_SO.DocState.Uninvoiced + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("SO_Uninvoiced", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_SO.DocState.PartiallyInvoiced + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("SO_PartiallyInvoiced", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_SO.DocState.Invoiced + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("SO_Invoiced", lang))) + @"
                         END";
 
                     qryMaster = @"
@@ -1421,12 +1421,12 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                         CASE DocStatus 
-                                WHEN " + (int)PxARHSDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                WHEN " + (int)PxARHSDocStatus.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
-                                WHEN " + (int)PxARHSDocStatus.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
-                                WHEN " + (int)PxARHSDocStatus.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
-                                WHEN " + (int)PxARHSDocStatus.Overdue + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Overdue", lang))) + @"
-                                WHEN " + (int)PxARHSDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Void", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_HS.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_HS.DocState.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_HS.DocState.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_HS.DocState.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_HS.DocState.Overdue + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Overdue", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_HS.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Void", lang))) + @"
                         END ";
 
                     qryMaster = @"
@@ -1587,11 +1587,11 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                         CASE DocStatus 
-                                WHEN " + (int)PxARRDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                WHEN " + (int)PxARRDocStatus.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
-                                WHEN " + (int)PxARRDocStatus.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
-                                WHEN " + (int)PxARRDocStatus.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
-                                WHEN " + (int)PxARRDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Void", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_SR.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_SR.DocState.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_SR.DocState.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_SR.DocState.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_SR.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Void", lang))) + @"
                         END";
 
                     qryMaster = @"
@@ -1705,11 +1705,11 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                         CASE DocStatus 
-                                WHEN " + (int)PxARRDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                WHEN " + (int)PxARRDocStatus.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
-                                WHEN " + (int)PxARRDocStatus.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
-                                WHEN " + (int)PxARRDocStatus.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
-                                WHEN " + (int)PxARRDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Void", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_DR.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_DR.DocState.NotPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("NotPaid", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_DR.DocState.PartiallyPaid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("PartiallyPaid", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_DR.DocState.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paid", lang))) + @"
+                                WHEN " + (int)PxBaseDocAR_DR.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Void", lang))) + @"
                         END";
 
                     qryMaster = @"
@@ -1821,8 +1821,8 @@ namespace Elvotor.Base.Document
                     // Account Receivable - Billing - Invoice
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxBRDocStatus.Issued + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("IssuedDoc", lang))) + @"
-                                    WHEN " + (int)PxBRDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_BI.DocState.Issued + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("IssuedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_BI.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                             END";
 
                     qryMaster = @"
@@ -1891,9 +1891,9 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxREDocStatus.Prepare + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Prepare", lang))) + @"
-                                    WHEN " + (int)PxREDocStatus.Paid + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paided", lang))) + @"
-                                    WHEN " + (int)PxREDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_RE.DocState.Prepare + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Prepare", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_RE.DocState.Paided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Paided", lang))) + @"
+                                    WHEN " + (int)PxBaseDocAR_RE.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                             END";
 
                     qryMaster = @"
@@ -1933,7 +1933,7 @@ namespace Elvotor.Base.Document
                     // Items
                     qryMaster = @"
                 SELECT  I.DocId, I.AmountPaid, AR.DocType AR_DocType, AR.DocNo, AR.DocDate,  
-                        (SELECT DocNo FROM DOC_AR_BI BI, DOC_AR_BI_I BI_I WHERE BI.Id = BI_I.DocId AND BI_I.AR_DocId = I.AR_DocId AND BI.DocStatus <> " + (int)PxBRDocStatus.Void + @") BI_DocNo,
+                        (SELECT DocNo FROM DOC_AR_BI BI, DOC_AR_BI_I BI_I WHERE BI.Id = BI_I.DocId AND BI_I.AR_DocId = I.AR_DocId AND BI.DocStatus <> " + (int)PxBaseDocAR_RE.DocState.Voided + @") BI_DocNo,
                         CASE AR.DocType WHEN 'AR_SR' THEN -AR.Net ELSE AR.Net END Net, 
                         AR.PaidAmount,   
                         CASE AR.DocType WHEN 'AR_SR' THEN -(AR.Net-abs(AR.PaidAmount)) ELSE (AR.Net-AR.PaidAmount) END UnpaidAmount
@@ -1968,9 +1968,9 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxSCDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                    WHEN " + (int)PxSCDocStatus.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
-                                    WHEN " + (int)PxSCDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_SC.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_SC.DocState.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_SC.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                             END";
 
                     qryMaster = @"
@@ -2064,9 +2064,9 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxCJDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                    WHEN " + (int)PxCJDocStatus.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
-                                    WHEN " + (int)PxCJDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_CJ.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_CJ.DocState.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_CJ.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                             END ";
 
                     qryMaster = @"
@@ -2144,9 +2144,9 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxAJDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                    WHEN " + (int)PxAJDocStatus.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
-                                    WHEN " + (int)PxAJDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_AJ.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_AJ.DocState.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_AJ.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                             END";
 
                     qryMaster = @"
@@ -2229,9 +2229,9 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxRODocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                    WHEN " + (int)PxRODocStatus.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
-                                    WHEN " + (int)PxRODocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_RO.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_RO.DocState.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_RO.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                             END ";
 
                     qryMaster = @"
@@ -2308,9 +2308,9 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus_TR 
-                                    WHEN " + (int)PxTRDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                    WHEN " + (int)PxTRDocStatus.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
-                                    WHEN " + (int)PxTRDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_TI.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_TI.DocState.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_TI.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                             END";
 
                     qryMaster = @"
@@ -2394,9 +2394,9 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxTODocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                    WHEN " + (int)PxTODocStatus.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
-                                    WHEN " + (int)PxTODocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_TO.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_TO.DocState.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_TO.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                             END ";
 
                     qryMaster = @"
@@ -2480,9 +2480,9 @@ namespace Elvotor.Base.Document
 
                     docStatusText = @"
                             CASE DocStatus 
-                                    WHEN " + (int)PxSWDocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
-                                    WHEN " + (int)PxSWDocStatus.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
-                                    WHEN " + (int)PxSWDocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_SW.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_SW.DocState.Applied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("AppliedDoc", lang))) + @"
+                                    WHEN " + (int)PxBaseDocST_SW.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided", lang))) + @"
                             END ";
 
                     qryMaster = @"

@@ -62,7 +62,7 @@ namespace Elvotor.Base.Document
             {
                 hRow["VatType"] = value;
                 // A No_Vat type forces the rate to zero so the totals cannot pick up a stale rate.
-                if (value == (int)PxBaseMas.VatTypes.No_Vat)
+                if (value == (int)PxBaseMas.VatTypes.NonVat)
                 {
                     VatRate = 0;
                 }
@@ -72,7 +72,7 @@ namespace Elvotor.Base.Document
         public decimal VatAmt     { get { return PxConvert.ToDecimal(hRow["VatAmt"]);} set { hRow["VatAmt"]    = value; } }
         public decimal Net        { get { return PxConvert.ToDecimal(hRow["Net"]);} set { hRow["Net"]    = value; } }
 
-        public bool IsNonVat      { get { return (PxConvert.ToInt32(hRow["VatType"]) == (int)PxBaseMas.VatTypes.No_Vat);} }
+        public bool IsNonVat      { get { return (PxConvert.ToInt32(hRow["VatType"]) == (int)PxBaseMas.VatTypes.NonVat);} }
         
         public DocParams DocParam { get; set; }
 
@@ -649,7 +649,7 @@ namespace Elvotor.Base.Document
 
             PxBaseMas.VatTypes vatType = (PxBaseMas.VatTypes)PxConvert.ToInt32(hRow["VatType"]);
             decimal vatRate = 0;
-            if (vatType != PxBaseMas.VatTypes.No_Vat)
+            if (vatType != PxBaseMas.VatTypes.NonVat)
             {
                 vatRate = PxConvert.ToDecimal(hRow["VatRate"]);
             }
@@ -657,7 +657,7 @@ namespace Elvotor.Base.Document
             decimal oldAE_Val = aeAmt;
             // Inent_Vat adds VAT back onto the advance deduction. With AE_Amount 1000 and VatRate
             // 7 it gives 1000 + 70 = 1070; otherwise the deduction stays at 1000.
-            decimal docNetValue = vatType == PxBaseMas.VatTypes.Inent_Vat ? oldAE_Val + ((vatRate * oldAE_Val) / 100) : oldAE_Val;
+            decimal docNetValue = vatType == PxBaseMas.VatTypes.Inclusive ? oldAE_Val + ((vatRate * oldAE_Val) / 100) : oldAE_Val;
 
             foreach (DataRow row in iTable.Rows)
             {
@@ -688,7 +688,7 @@ namespace Elvotor.Base.Document
             vatAmt = PxConvert.GetVat(total_Vat, (int)vatType, vatRate);
             // For Inent_Vat the total already holds VAT, so net is the total itself; for the other
             // types VAT is added on top.
-            net = (vatType == PxBaseMas.VatTypes.Inent_Vat ? total : total + vatAmt);
+            net = (vatType == PxBaseMas.VatTypes.Inclusive ? total : total + vatAmt);
             val = net - vatAmt;
 
             hRow.BeginEdit();

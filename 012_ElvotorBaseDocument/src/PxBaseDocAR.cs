@@ -755,10 +755,10 @@ namespace Elvotor.Base.Document
 
             PxBaseMas.VatTypes vatType = (PxBaseMas.VatTypes)PxConvert.ToInt32(HRow["VatType"]);
             decimal vatRate = 0;
-            if (vatType != PxBaseMas.VatTypes.None)
+            if (vatType != PxBaseMas.VatTypes.NonVat)
                 vatRate = PxConvert.ToDecimal(HRow["VatRate"]);
             decimal ai_Amount = hRow.Table.Columns.IndexOf("AI_Amount") != -1 ? PxConvert.ToDecimal(HRow["AI_Amount"]) : 0;
-            decimal minus_ai_Amount = vatType == PxBaseMas.VatTypes.Normal ? ai_Amount + ((vatRate * ai_Amount) / 100) : ai_Amount;
+            decimal minus_ai_Amount = vatType == PxBaseMas.VatTypes.Inclusive ? ai_Amount + ((vatRate * ai_Amount) / 100) : ai_Amount;
 
             // Sum all Rows
             foreach (DataRow row in iTable.Rows)
@@ -778,7 +778,7 @@ namespace Elvotor.Base.Document
             total_Vat = totalVatable - discountAmt_Vat - minus_ai_Amount;
             vatAmt = PxConvert.GetVat(total_Vat, (int)vatType, vatRate);
 
-            net = vatType == PxBaseMas.VatTypes.Normal ? total : total + vatAmt;
+            net = vatType == PxBaseMas.VatTypes.Inclusive ? total : total + vatAmt;
             val = net - vatAmt;
 
             HRow.BeginEdit();
