@@ -128,7 +128,14 @@ namespace Elvotor.Tests
             Assert.Equal(lookUp.Properties.NewItemText, addNew.Text);
             RaiseEvent(addNew, "OnClick", EventArgs.Empty);
             Assert.Equal(1, added);
-            lookUp.ClosePopup();
+
+            // Enter on a row of the popup grid takes that row's value.
+            DevExpress.XtraGrid.GridControl grid = ((DevExpress.XtraEditors.Popup.PopupGridLookUpEditForm)popup).Grid;
+            grid.CurrentCell = grid.Rows[2].Cells[0];
+            RaiseEvent(grid, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            Assert.Equal(3, lookUp.EditValue);
+            Assert.Equal("Cherry", lookUp.Text);
+            Assert.False(lookUp.IsPopupOpen);
 
             RaiseEvent(lookUp, "OnKeyDown", new KeyEventArgs(Keys.Delete));
             Assert.Equal(DBNull.Value, lookUp.EditValue);
@@ -173,6 +180,27 @@ namespace Elvotor.Tests
             DateTime previous = DateTime.Today.AddMonths(-1);
             Assert.Equal(new DateTime(previous.Year, previous.Month, 1), properties.StartDate);
             Assert.Equal(properties.StartDate.AddMonths(1).AddDays(-1), properties.EndDate);
+        }
+
+        [Fact]
+        public void SupplierListEditShowsHowManySuppliersWerePicked()
+        {
+            PxSupplierListEdit edit = new PxSupplierListEdit();
+            form.Controls.Add(edit);
+            form.Show();
+            DataTable picked = new DataTable();
+            picked.Columns.Add("Id", typeof(int));
+            picked.Columns.Add("UseField", typeof(string));
+            picked.Rows.Add(10, "SP");
+            picked.Rows.Add(11, "SP");
+            picked.Rows.Add(12, "SP");
+
+            edit.ShowPopup();
+            edit.Properties.SupplierList.DataSource = picked;
+            edit.ClosePopup();
+
+            Assert.Equal("3 Items selected", edit.EditValue);
+            Assert.Equal("3 Items selected", edit.Text);
         }
 
         [Fact]
