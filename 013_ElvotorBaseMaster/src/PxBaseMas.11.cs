@@ -539,7 +539,7 @@ namespace Elvotor.Base.Master {
 
                 view.MouseMove += new MouseEventHandler(view_MouseMove);
                 view.MouseUp += new MouseEventHandler(view_MouseUp);
-                view.RowCellStyle += new DevExpress.XtraGrid.Views.Base.RowCellStyleEventHandler(view_RowCellStyle);
+                view.RowCellStyle += new RowCellStyleEventHandler(view_RowCellStyle);
                 view.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(view_CustomDrawCell);
                 view.RowCellClick += new RowCellClickEventHandler(view_RowCellClick);
                 grid.MouseLeave += new EventHandler(grid_MouseLeave);
