@@ -149,9 +149,8 @@ namespace Elvotor.Base.Document
         {
             get
             {
-                PxUser user = PxUser.CurrentUser;
                 // Only members of the Administrators group may open document settings.
-                return (user.IsMemberOf(PxUser.Administrators.Id));
+                return (PxUser.CurrentUser.IsMemberOf(PxUser.Administrators.Id));
             }
         }
         /// <summary>

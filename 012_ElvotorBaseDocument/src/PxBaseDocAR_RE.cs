@@ -387,7 +387,7 @@ namespace Elvotor.Base.Document
             // A Cooperate customer with a non-empty Bill_To takes the billing name and billing
             // address; every other customer takes the full name and normal address. Phone, fax,
             // mobile and email always come from the main record.
-            Boolean isBillTo = PxConvert.ToInt32(customer["ClientType"]) == (Int32)PxBaseMas.Helper.ClientType.Cooperate
+            Boolean isBillTo = PxConvert.ToInt32(customer["ClientType"]) == (Int32)PxBaseMas.ClientTypes.Organization
                             && customer["Bill_To"] != DBNull.Value
                             && customer["Bill_To"].ToString() != String.Empty;
 

@@ -384,7 +384,7 @@ namespace Elvotor.Base.Document
 
             HRow = row;
 
-            PxBaseDoc.UpdateLog(DocParam, DocId, BH_Id, (int)PxBaseDoc.LOG_MASTER.ADD);
+            PxBaseDoc.UpdateLog(DocParam, DocId, BH_Id, 0);
 
             Cursor.Current = Cursors.Default;
             return true;

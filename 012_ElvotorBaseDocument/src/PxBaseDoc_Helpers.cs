@@ -568,7 +568,7 @@ namespace Elvotor.Base.Document
                     return "";
                 }
 
-                DataTable dtBranch = Elvotor.Base.Master.PxBaseMas.Company.Branch.GetDataTable(Elvotor.Base.Master.PxBaseMas.Company.Branch.ActiveViews.View);
+                DataTable dtBranch = Elvotor.Base.Master.PxBaseMas.Company.Branch.GetDataTable(Elvotor.Base.Master.PxBaseMas.Company.Branch.ActiveViews.Active);
                 // This assumes bh_id is present in the active branch view. A missing branch makes
                 // Find return null, and reading BHCode from it then throws.
                 string bh_code = dtBranch.Rows.Find(bh_id)["BHCode"].ToString();

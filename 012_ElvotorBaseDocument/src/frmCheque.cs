@@ -185,9 +185,9 @@ namespace Elvotor.Base.Document
         {
             var userRights = new PxBaseMas.BankAccount.UserRights();
 
-            // A status change needs the CreateBankEntryCR right. Without it the user is alerted
+            // A status change needs the Edit right of bank accounts. Without it the user is alerted
             // and no row is touched.
-            if (!userRights.CurrentUserHasRight(PxBaseMas.BankAccount.UserRights.ActionValue.CreateBankEntryCR))
+            if (!userRights.CurrentUserHasRight(PxBaseMas.BankAccount.UserRights.ActionValue.Edit))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

@@ -31,7 +31,7 @@ namespace Elvotor.Base.Document
         {
             InitializeComponent();
 
-            dtCR = PxBaseMas.GetLookupTable(PxBaseMas.LookupTypes.ListCard, "LUCode");
+            dtCR = PxBaseMas.GetLookupTable(PxBaseMas.LookupTypes.CreditCardTypes, "LUCode");
                               
             bs_CR.DataSource = dtCR;
         }

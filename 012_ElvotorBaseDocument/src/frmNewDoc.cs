@@ -95,13 +95,13 @@ namespace Elvotor.Base.Document
         {
             if (this.DocNo == string.Empty)
             {
-                XtraMessageBox.Show(PxResource.SetText_TH_EN("กรุณาระบุเลขที่เอกสาร", "Please enter the document number."), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(PxResource.SetText_TH_EN("กรุณาระบุเลขที่เอกสาร", "Please enter the document number."), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.te_DocNo.Focus();
                 return;
             }
             if (PxBaseDoc.IsExistDocNo(this.bh_id, this.docParam, this.DocNo, 0))
             {
-                XtraMessageBox.Show(PxResource.SetText_TH_EN("เลขที่เอกสารนี้มีอยู่แล้ว", "This document number already exists."), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(PxResource.SetText_TH_EN("เลขที่เอกสารนี้มีอยู่แล้ว", "This document number already exists."), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.te_DocNo.Focus();
                 return;
             }

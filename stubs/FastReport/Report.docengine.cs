@@ -38,6 +38,14 @@ namespace FastReport
         All = 32767
     }
 
+    public enum AutoShrinkMode { None, FontSize, FontWidth }
+
+    public partial class TextObject
+    {
+        /// <summary>How the text shrinks to fit its box (kept as set; nothing is drawn here).</summary>
+        public AutoShrinkMode AutoShrink { get; set; }
+    }
+
     /// <summary>The text stamped over each page of a report.</summary>
     public partial class Watermark
     {
