@@ -121,6 +121,7 @@ CREATE TABLE DOC_XRV
     DocType             varchar(10)     NULL,
     PayType             char(1)         NULL,
     CurFrom             varchar(10)     NULL,
+    CurTo               varchar(10)     NULL,
     CurAmount           decimal(19,6)   NULL DEFAULT 0,
     ExRate              decimal(19,6)   NULL DEFAULT 1,
     PayAmount           decimal(19,6)   NULL DEFAULT 0,

@@ -158,3 +158,95 @@ namespace DevExpress.XtraTreeList
         }
     }
 }
+
+namespace DevExpress.XtraBars
+{
+    [Flags]
+    public enum BarCanDockStyle
+    {
+        None = 0,
+        Floating = 1,
+        Left = 2,
+        Top = 4,
+        Right = 8,
+        Bottom = 16,
+        Standalone = 32,
+        All = 63
+    }
+
+    /// <summary>When a click handler runs: at once, or after the menu has closed (here always at once).</summary>
+    public enum BarItemEventFireMode { Default, Immediate, Postponed, PostponedAsync }
+
+    public partial class LinkPersistInfo
+    {
+        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string keyTip, bool beginGroup, bool visible, bool mostRecentlyUsed, int width,
+            System.Drawing.Image glyph, BarItemPaintStyle paintStyle)
+            : this(userDefine, item, keyTip, beginGroup, visible, mostRecentlyUsed, width)
+        {
+            this.PaintStyle = paintStyle;
+        }
+    }
+
+    public partial class Bar
+    {
+        public int BarItemHorzIndent { get; set; }
+        public BarCanDockStyle CanDockStyle { get; set; }
+    }
+
+    public partial class BarItem
+    {
+        public BarItemEventFireMode ItemClickFireMode { get; set; }
+    }
+
+    public partial class MenuAppearance
+    {
+        private readonly StateAppearances appearanceMenu = new StateAppearances();
+
+        /// <summary>The menu items' appearance in each state (kept as set).</summary>
+        public StateAppearances AppearanceMenu { get { return appearanceMenu; } }
+    }
+
+    public partial class StateAppearances
+    {
+        public DevExpress.Utils.AppearanceObject Normal { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject Hovered { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject Pressed { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject Disabled { get; } = new DevExpress.Utils.AppearanceObject();
+    }
+}
+
+namespace DevExpress.XtraTab
+{
+    public static class TabPageCollectionExtensions
+    {
+        /// <summary>Adds a new empty page (as the tab control's page collection does) and returns it.</summary>
+        public static XtraTabPage Add(this System.Windows.Forms.TabControl.TabPageCollection pages)
+        {
+            XtraTabPage page = new XtraTabPage();
+            pages.Add(page);
+            return page;
+        }
+    }
+}
+
+namespace DevExpress.XtraTreeList
+{
+    public partial class TreeListAppearanceCollection
+    {
+        private readonly DevExpress.Utils.AppearanceObject fixedLine = new DevExpress.Utils.AppearanceObject();
+        private readonly DevExpress.Utils.AppearanceObject groupButton = new DevExpress.Utils.AppearanceObject();
+        private readonly DevExpress.Utils.AppearanceObject groupFooter = new DevExpress.Utils.AppearanceObject();
+        private readonly DevExpress.Utils.AppearanceObject horzLine = new DevExpress.Utils.AppearanceObject();
+        private readonly DevExpress.Utils.AppearanceObject preview = new DevExpress.Utils.AppearanceObject();
+        private readonly DevExpress.Utils.AppearanceObject treeLine = new DevExpress.Utils.AppearanceObject();
+        private readonly DevExpress.Utils.AppearanceObject vertLine = new DevExpress.Utils.AppearanceObject();
+
+        public DevExpress.Utils.AppearanceObject FixedLine { get { return fixedLine; } }
+        public DevExpress.Utils.AppearanceObject GroupButton { get { return groupButton; } }
+        public DevExpress.Utils.AppearanceObject GroupFooter { get { return groupFooter; } }
+        public DevExpress.Utils.AppearanceObject HorzLine { get { return horzLine; } }
+        public DevExpress.Utils.AppearanceObject Preview { get { return preview; } }
+        public DevExpress.Utils.AppearanceObject TreeLine { get { return treeLine; } }
+        public DevExpress.Utils.AppearanceObject VertLine { get { return vertLine; } }
+    }
+}

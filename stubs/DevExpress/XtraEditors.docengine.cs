@@ -162,3 +162,42 @@ namespace DevExpress.XtraTreeList.Localization
 {
     internal static class NamespaceHolder { }
 }
+
+namespace DevExpress.XtraEditors.Mask
+{
+    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+
+    /// <summary>The input mask of an editor (kept as set; the stand-in's text boxes take any text).</summary>
+    public partial class MaskProperties
+    {
+        public MaskType MaskType { get; set; }
+        public string EditMask { get; set; }
+        public bool UseMaskAsDisplayFormat { get; set; }
+        public bool IgnoreMaskBlank { get; set; }
+        public bool SaveLiteral { get; set; }
+        public bool ShowPlaceHolders { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItemTextEdit
+    {
+        private readonly DevExpress.XtraEditors.Mask.MaskProperties mask = new DevExpress.XtraEditors.Mask.MaskProperties();
+
+        public DevExpress.XtraEditors.Mask.MaskProperties Mask { get { return mask; } }
+    }
+}
+
+namespace DevExpress.XtraLayout
+{
+    public partial class LayoutControlItem
+    {
+        /// <summary>How the caption width is set (the item's text options hold it).</summary>
+        public TextAlignModeItem TextAlignMode
+        {
+            get { return OptionsItemText.TextAlignMode; }
+            set { OptionsItemText.TextAlignMode = value; }
+        }
+    }
+}

@@ -152,3 +152,71 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
     }
 }
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public partial class GridColumn
+    {
+        /// <summary>The picture in the column header (kept as set).</summary>
+        public System.Drawing.Image Image { get; set; }
+
+        /// <summary>True when the column's values cannot be changed.</summary>
+        public bool ReadOnly
+        {
+            get { return OptionsColumn.ReadOnly; }
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public partial class ColumnView
+    {
+        /// <summary>Raised before a cell's editor opens; Cancel keeps the cell closed.</summary>
+        public event System.ComponentModel.CancelEventHandler ShowingEditor;
+
+        internal bool RaiseShowingEditor()
+        {
+            if (ShowingEditor == null)
+                return true;
+            System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+            ShowingEditor(this, e);
+            return !e.Cancel;
+        }
+
+        /// <summary>The handle of the row shown before the given visible position (none before the first).</summary>
+        public int GetPrevVisibleRow(int visibleIndex)
+        {
+            return visibleIndex <= 0 ? GridControl.InvalidRowHandle : GetVisibleRowHandle(visibleIndex - 1);
+        }
+
+        /// <summary>Focuses the last row shown.</summary>
+        public void MoveLastVisible()
+        {
+            MoveLast();
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridView
+    {
+        /// <summary>The gap between rows (kept as set).</summary>
+        public int RowSeparatorHeight { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    public partial class GridControl
+    {
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            ColumnView view = mainView as ColumnView;
+            if (!e.Cancel && view != null && !view.RaiseShowingEditor())
+                e.Cancel = true;
+        }
+    }
+}
