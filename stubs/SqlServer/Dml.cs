@@ -316,6 +316,18 @@ namespace Elvotor.Stubs.SqlServer
             try { return this.Meta(table); } catch (SqliteException) { return null; }
         }
 
+        /// <summary>
+        /// The FROM table an UPDATE/DELETE target names: by alias, else the one instance of that
+        /// table (UPDATE T ... FROM T L binds T to L); (null, null) when FROM does not hold it.
+        /// </summary>
+        private static (string alias, string table) FindTarget(List<(string alias, string table)> tables, string targetName)
+        {
+            var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase));
+            if (match.table != null) return match;
+            var same = tables.Where(t => t.table.Equals(targetName, StringComparison.OrdinalIgnoreCase)).ToList();
+            return same.Count == 1 ? same[0] : (null, null);
+        }
+
         private static void CollectTables(TableReference tref, List<(string, string)> tables)
         {
             switch (tref)
