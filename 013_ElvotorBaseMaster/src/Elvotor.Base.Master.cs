@@ -17,7 +17,6 @@ namespace Elvotor.Base.Master {
     using Elvotor.Resource;
     using Elvotor.Util;
     using Elvotor.User;
-    using Elvotor.Forms.Master;
 
     public partial class PxBaseMas {
         public partial class Employee {
@@ -281,7 +280,7 @@ namespace Elvotor.Base.Master {
             }
 
             public static int GetNewId(PxDb db, int currentBH_Id) {
-                return GetNewId(db, TableName, currentBH_Id);
+                return PxBaseMas.GetNewId(db, TableName, currentBH_Id);
             }
 
             public static Image GetImage(int st_id, int pxNo) {
