@@ -30,10 +30,10 @@ CREATE TABLE POS_PT
     ST_Id               int             NULL,
     CT_Id               int             NULL,
     CTStatus            int             NULL,
-    CT_Company          varchar(200)    NULL,
-    CT_Addr_Row1        varchar(200)    NULL,
-    CT_Addr_Row2        varchar(200)    NULL,
-    CT_Addr_Province    varchar(100)    NULL,
+    CT_Company          nvarchar(200)    NULL,
+    CT_Addr_Row1        nvarchar(200)    NULL,
+    CT_Addr_Row2        nvarchar(200)    NULL,
+    CT_Addr_Province    nvarchar(100)    NULL,
     CT_Addr_ZipCode     varchar(10)     NULL,
     CT_TaxId            varchar(20)     NULL,
     CT_BranchNo         varchar(20)     NULL,
@@ -47,7 +47,7 @@ CREATE TABLE POS_PT
     ItemDiscount        decimal(19,6)   NULL DEFAULT 0,
     Subtotal            decimal(19,6)   NULL DEFAULT 0,
     Subtotal_Norm       decimal(19,6)   NULL DEFAULT 0,
-    DiscountStr         varchar(50)     NULL,
+    DiscountStr         nvarchar(50)     NULL,
     DiscountAmt         decimal(19,6)   NULL DEFAULT 0,
     DiscountAmt_Vat     decimal(19,6)   NULL DEFAULT 0,
     Total               decimal(19,6)   NULL DEFAULT 0,
@@ -63,9 +63,9 @@ CREATE TABLE POS_PT
     Point_Total         decimal(19,6)   NULL DEFAULT 0,
     ActualPoint         decimal(19,6)   NULL DEFAULT 0,
     UsePoint            decimal(19,6)   NULL DEFAULT 0,
-    RefNo               varchar(50)     NULL,
-    PassportNo          varchar(50)     NULL,
-    Remark              varchar(500)    NULL,
+    RefNo               nvarchar(50)     NULL,
+    PassportNo          nvarchar(50)     NULL,
+    Remark              nvarchar(500)    NULL,
     IV_DocNo            varchar(20)     NULL,
     CN_DocNo            varchar(20)     NULL,
     CN_IV_DocNo         varchar(20)     NULL,
@@ -101,7 +101,7 @@ CREATE TABLE POS_PI
     UM_Id               int             NULL,
     UMRatio             decimal(19,6)   NULL DEFAULT 1,
     Qty                 decimal(19,6)   NULL DEFAULT 0,
-    DiscountStr         varchar(50)     NULL,
+    DiscountStr         nvarchar(50)     NULL,
     DiscountAmt         decimal(19,6)   NULL DEFAULT 0,
     Total               decimal(19,6)   NULL DEFAULT 0,
     Net                 decimal(19,6)   NULL DEFAULT 0,
@@ -141,13 +141,13 @@ CREATE TABLE POS_PY
     PrepaidCard_CardNo          varchar(30)     NULL,
     CreditCard_CR_Id            int             NULL,     -- MAS_LU card type
     CreditCard_CR_No            varchar(30)     NULL,
-    CreditCard_CR_Hn            varchar(100)    NULL,
-    CreditCard_ApprovalText     varchar(100)    NULL,
+    CreditCard_CR_Hn            nvarchar(100)    NULL,
+    CreditCard_ApprovalText     nvarchar(100)    NULL,
     CreditCard_ApprovalCode     varchar(20)     NULL,
     CreditCard_InvoiceNumber    varchar(20)     NULL,
     CreditCard_TerminalID       varchar(20)     NULL,
     CreditCard_MerchantNumber   varchar(30)     NULL,
-    CreditCard_CardIssuerName   varchar(50)     NULL,
+    CreditCard_CardIssuerName   nvarchar(50)     NULL,
     CreditCard_CardNumber       varchar(30)     NULL,
     CreditCard_CardExpiry       varchar(10)     NULL,
     CreditCard_BatchNumber      varchar(20)     NULL,
@@ -186,7 +186,7 @@ CREATE TABLE POS_PT_EX
     AbbNo               varchar(6)      NOT NULL,
     AbbDate             date            NOT NULL,
     CT_Id               int             NULL,
-    PxTypeAQ_QtyUsed    varchar(max)    NULL,
+    PxTypeAQ_QtyUsed    nvarchar(max)    NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_POS_PT_EX PRIMARY KEY (BH_Id, TMCode, AbbNo, AbbDate)
@@ -217,26 +217,26 @@ CREATE TABLE POS_TM
 (
     BH_Id                       int             NOT NULL,
     TMCode                      varchar(3)      NOT NULL,
-    TMNumber                    varchar(50)     NULL,
+    TMNumber                    nvarchar(50)     NULL,
     DocNextNo                   varchar(6)      NULL DEFAULT '000001',
     WH_Id                       int             NULL,
     LogStatus                   bit             NULL DEFAULT 0,
     MaxMoney                    decimal(19,6)   NULL DEFAULT 0,
     TouchPanelThemeId           int             NULL,
-    LineDisplayLine1            varchar(100)    NULL,
-    LineDisplayLine2            varchar(100)    NULL,
-    ScreenScrollingText         varchar(1000)   NULL,
+    LineDisplayLine1            nvarchar(100)    NULL,
+    LineDisplayLine2            nvarchar(100)    NULL,
+    ScreenScrollingText         nvarchar(1000)   NULL,
     PosPrinterType              int             NULL DEFAULT 0,
     PosPrinterInstalled         bit             NULL DEFAULT 0,
-    PosPrinterName              varchar(100)    NULL,
+    PosPrinterName              nvarchar(100)    NULL,
     PosPrinterLanguage          int             NULL DEFAULT 0,
     PosPrinterCharSet           int             NULL DEFAULT 0,
     PosPrinterIsUnicode         bit             NULL DEFAULT 0,
     CashDrawerInstalled         bit             NULL DEFAULT 0,
-    CashDrawerName              varchar(100)    NULL,
+    CashDrawerName              nvarchar(100)    NULL,
     CashDrawerSerialPortName    varchar(20)     NULL,
     LineDisplayInstalled        bit             NULL DEFAULT 0,
-    LineDisplayName             varchar(100)    NULL,
+    LineDisplayName             nvarchar(100)    NULL,
     LineDisplaySerialPortName   varchar(20)     NULL,
     CreateDt                    datetime        NULL DEFAULT GETDATE(),
     UpdateDt                    datetime        NULL DEFAULT GETDATE(),
@@ -248,7 +248,7 @@ CREATE TABLE POS_EDC
 (
     BH_Id               int             NOT NULL,
     TMCode              varchar(3)      NOT NULL,
-    EDCName             varchar(50)     NOT NULL,
+    EDCName             nvarchar(50)     NOT NULL,
     PortName            varchar(20)     NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
@@ -327,7 +327,7 @@ GO
 CREATE TABLE POS_TCH_TH
 (
     Id                  int             NOT NULL,
-    Name                varchar(100)    NULL,
+    Name                nvarchar(100)    NULL,
     RowCnt              int             NULL DEFAULT 5,
     ColCnt              int             NULL DEFAULT 5,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
@@ -341,7 +341,7 @@ CREATE TABLE POS_TCH_PG
     Id                  int             NOT NULL,
     TH_Id               int             NOT NULL,
     PageIndex           int             NULL,
-    Text                varchar(100)    NULL,
+    Text                nvarchar(100)    NULL,
     Image               varbinary(max)  NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
@@ -354,10 +354,10 @@ CREATE TABLE POS_TCH_BT
     PG_Id               int             NOT NULL,
     ARow                int             NOT NULL,
     ACol                int             NOT NULL,
-    Text                varchar(100)    NULL,
+    Text                nvarchar(100)    NULL,
     Image               varbinary(max)  NULL,
     Color               int             NULL,
-    SkinName            varchar(50)     NULL,
+    SkinName            nvarchar(50)     NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_POS_TCH_BT PRIMARY KEY (PG_Id, ARow, ACol)
@@ -389,9 +389,9 @@ CREATE TABLE PX_PROMO
     Id                  int             NOT NULL,
     ParentId            int             NULL,
     PXCode              varchar(20)     NULL,
-    PXName              varchar(100)    NULL,
+    PXName              nvarchar(100)    NULL,
     PXType              varchar(2)      NULL,
-    Description         varchar(500)    NULL,
+    Description         nvarchar(500)    NULL,
     BHLimit             bit             NULL DEFAULT 0,
     DateLimit           bit             NULL DEFAULT 0,
     S_Date              date            NULL,
@@ -402,7 +402,7 @@ CREATE TABLE PX_PROMO
     Forday              int             NULL DEFAULT 127,     -- bit per weekday, bit 0 = DATEPART(dw) 1
     UseParentSchedule   bit             NULL DEFAULT 1,
     ActiveAll           bit             NULL DEFAULT 1,       -- for every customer
-    ActiveFor           varchar(500)    NULL,                 -- else member card type ids, -1 = normal customer
+    ActiveFor           nvarchar(500)    NULL,                 -- else member card type ids, -1 = normal customer
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_PX_PROMO PRIMARY KEY (Id)
@@ -441,7 +441,7 @@ CREATE TABLE PX_STD_MP
     GX_Id               int             NOT NULL DEFAULT -1,
     BC_Id               int             NOT NULL DEFAULT -1,
     UseField            varchar(2)      NULL,
-    DiscountStr         varchar(50)     NULL,                 -- WX: discount of the item
+    DiscountStr         nvarchar(50)     NULL,                 -- WX: discount of the item
     Qty                 decimal(19,6)   NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
@@ -473,8 +473,8 @@ CREATE TABLE PX_FPRINT
     PX_Id               int             NOT NULL,
     ItemNo              int             NOT NULL,
     ItemType            int             NULL,
-    Text                varchar(500)    NULL,
-    Barcode             varchar(100)    NULL,
+    Text                nvarchar(500)    NULL,
+    Barcode             nvarchar(100)    NULL,
     Picture             varbinary(max)  NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
@@ -617,21 +617,20 @@ GO
 -- ---------------------------------------------------------------------------------------------
 -- Customer label printing (009 frmCustomer_PrintLabel)
 -- ---------------------------------------------------------------------------------------------
+-- Two columns only: the label screen inserts with VALUES(name, list) and no column list.
 CREATE TABLE REC_LB_CT
 (
-    ListName            varchar(100)    NOT NULL,
-    CT_Id_List          varchar(max)    NULL,
-    CreateDt            datetime        NULL DEFAULT GETDATE(),
-    UpdateDt            datetime        NULL DEFAULT GETDATE(),
+    ListName            nvarchar(100)    NOT NULL,
+    CT_Id_List          nvarchar(max)    NULL,
     CONSTRAINT PK_REC_LB_CT PRIMARY KEY (ListName)
 )
 GO
 
 CREATE TABLE REC_LB_FX
 (
-    FormName            varchar(100)    NOT NULL,
+    FormName            nvarchar(100)    NOT NULL,
     FormType            int             NULL DEFAULT 0,
-    FormData            varchar(max)    NULL,
+    FormData            nvarchar(max)    NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_REC_LB_FX PRIMARY KEY (FormName)
@@ -700,7 +699,7 @@ IF OBJECT_ID('MAS_CT_EX') IS NULL
 CREATE TABLE MAS_CT_EX
 (
     CT_Id               int             NOT NULL,
-    PxTypeAQ_QtyData    varchar(max)    NULL,
+    PxTypeAQ_QtyData    nvarchar(max)    NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_MAS_CT_EX PRIMARY KEY (CT_Id)
@@ -715,7 +714,7 @@ CREATE TABLE SN_POS_I
     AbbNo               varchar(6)      NOT NULL,
     AbbDate             date            NOT NULL,
     ItemNo              int             NOT NULL,
-    SNCode              varchar(50)     NOT NULL,
+    SNCode              nvarchar(50)     NOT NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_SN_POS_I PRIMARY KEY (BH_Id, TMCode, AbbNo, AbbDate, ItemNo, SNCode)
@@ -814,15 +813,22 @@ GO
 -- Bill status on the lines: reports and the stock side read POS_PI.AbbType/AbbStatus, while the
 -- POS writes them on POS_PT only (PostTran ends with "UPDATE POS_PT SET TimeStamp = TimeStamp"
 -- so that this runs once the lines are in; VoidTran/CancelTran change POS_PT only).
+-- The days to close: the back office's day end (frmDayEnd) lists the POS_DE rows of Status 0,
+-- one per branch and day that has bills; nothing in the program makes them.
 -- =============================================================================================
 CREATE TRIGGER tr_POS_PT_Status ON POS_PT AFTER INSERT, UPDATE
 AS
 BEGIN
     SET NOCOUNT ON
-    UPDATE  POS_PI
+    UPDATE  PI
     SET     AbbType = I.AbbType, AbbStatus = I.AbbStatus
     FROM    POS_PI PI, inserted I
     WHERE   PI.BH_Id = I.BH_Id AND PI.TMCode = I.TMCode AND PI.AbbNo = I.AbbNo AND PI.AbbDate = I.AbbDate
+
+    INSERT  POS_DE (BH_Id, WorkDate, Status)
+    SELECT  DISTINCT I.BH_Id, I.AbbDate, 0
+    FROM    inserted I
+    WHERE   NOT EXISTS (SELECT 1 FROM POS_DE D WHERE D.BH_Id = I.BH_Id AND D.WorkDate = I.AbbDate)
 END
 GO
 
@@ -869,11 +875,11 @@ GO
 -- branches from its promotion (ParentId) and its schedule from the promotion when
 -- UseParentSchedule is set. @PXType NULL means every type; @MB_CD_Id NULL/0 is a normal customer.
 CREATE FUNCTION tv_PX_Active (@PXType varchar(2), @BH_Id int, @ADate date, @ATime time, @MB_CD_Id int)
-RETURNS TABLE
+RETURNS @Result TABLE (PX_Id int)
 AS
-RETURN
-(
-    SELECT  O.Id PX_Id
+BEGIN
+    INSERT  @Result
+    SELECT  O.Id
     FROM    PX_PROMO O LEFT OUTER JOIN PX_PROMO P ON P.Id = O.ParentId
     WHERE   O.PXType IS NOT NULL
             AND (@PXType IS NULL OR O.PXType = @PXType)
@@ -889,19 +895,21 @@ RETURN
                     & POWER(2, DATEPART(dw, @ADate) - 1)) > 0
             AND (   ISNULL(O.ActiveAll, 1) = 1
                     OR ',' + REPLACE(ISNULL(O.ActiveFor, ''), ' ', '') + ',' LIKE '%,' + CAST(CASE WHEN ISNULL(@MB_CD_Id, 0) = 0 THEN -1 ELSE @MB_CD_Id END AS varchar(20)) + ',%')
-)
+    RETURN
+END
 GO
 
 -- Groups of a product tree in tree order. @rootId is the tree's root (MAS_MP_GX.RootId of its
 -- groups); @WithRoot 'T' also lists the root itself. RowNo follows the tree (parents before
--- children, siblings by name).
+-- children, siblings by name); nPath is the names from the root down, e.g. '/Default/Drinks/Cola/'
+-- (014 frmPrintReport shows it without the root's part).
 CREATE FUNCTION tv_GetDP (@rootId int, @WithRoot varchar(5))
-RETURNS @Result TABLE (RowNo int, GX_Id int, ParentId int, GXName varchar(100), GXLevel int)
+RETURNS @Result TABLE (RowNo int, GX_Id int, ParentId int, GXName varchar(100), GXLevel int, nPath varchar(4000))
 AS
 BEGIN
-    DECLARE @Tree TABLE (GX_Id int, ParentId int, GXName varchar(100), GXLevel int, SortPath varchar(4000))
+    DECLARE @Tree TABLE (GX_Id int, ParentId int, GXName varchar(100), GXLevel int, SortPath varchar(4000), nPath varchar(4000))
     INSERT  @Tree
-    SELECT  Id, ParentId, GXName, ISNULL(GXLevel, 0), ''
+    SELECT  Id, ParentId, GXName, ISNULL(GXLevel, 0), '', '/' + ISNULL(GXName, '') + '/'
     FROM    MAS_MP_GX WHERE Id = @rootId
 
     DECLARE @Level int = 0
@@ -910,7 +918,8 @@ BEGIN
     BEGIN
         INSERT  @Tree
         SELECT  GX.Id, GX.ParentId, GX.GXName, ISNULL(GX.GXLevel, T.GXLevel + 1),
-                T.SortPath + '/' + LEFT(ISNULL(GX.GXName, '') + REPLICATE(' ', 40), 40) + RIGHT('0000000000' + CAST(GX.Id AS varchar(10)), 10)
+                T.SortPath + '/' + LEFT(ISNULL(GX.GXName, '') + REPLICATE(' ', 40), 40) + RIGHT('0000000000' + CAST(GX.Id AS varchar(10)), 10),
+                T.nPath + ISNULL(GX.GXName, '') + '/'
         FROM    MAS_MP_GX GX, @Tree T
         WHERE   GX.ParentId = T.GX_Id AND GX.Id <> T.GX_Id
                 AND NOT EXISTS (SELECT 1 FROM @Tree X WHERE X.GX_Id = GX.Id)
@@ -919,7 +928,7 @@ BEGIN
     END
 
     INSERT  @Result
-    SELECT  ROW_NUMBER() OVER (ORDER BY SortPath), GX_Id, ParentId, GXName, GXLevel
+    SELECT  ROW_NUMBER() OVER (ORDER BY SortPath), GX_Id, ParentId, GXName, GXLevel, nPath
     FROM    @Tree
     WHERE   @WithRoot IN ('T', 'True') OR GX_Id <> @rootId
     RETURN
@@ -1047,11 +1056,26 @@ GO
 -- Payment lines of the given bills with the names of pay type and card type (012 receipt
 -- printing, data source Payments).
 CREATE FUNCTION udf_POS_PY (@TablePOS_PT TableTypePOS_PT READONLY)
-RETURNS TABLE
-AS
-RETURN
+RETURNS @Result TABLE
 (
-    SELECT  PY.*,
+    BH_Id int, TMCode varchar(3), AbbNo varchar(6), AbbDate date, ItemNo int, PayType char(1),
+    PayAmount decimal(19,6), Cash_Tender decimal(19,6), CurFrom varchar(3), CurTo varchar(3), ExRate decimal(19,6),
+    CurAmount decimal(19,6), PrepaidCard_CardNo varchar(30), CreditCard_CR_Id int, CreditCard_CR_No varchar(30),
+    CreditCard_CR_Hn varchar(100), CreditCard_ApprovalText varchar(100), CreditCard_ApprovalCode varchar(20),
+    CreditCard_InvoiceNumber varchar(20), CreditCard_TerminalID varchar(20), CreditCard_MerchantNumber varchar(30),
+    CreditCard_CardIssuerName varchar(50), CreditCard_CardNumber varchar(30), CreditCard_CardExpiry varchar(10),
+    CreditCard_BatchNumber varchar(20), CreditCard_TransactionDate varchar(10), CreditCard_TransactionTime varchar(10),
+    CreditCard_ReferenceNumber varchar(30), TypeDescription varchar(40), CreditCard_Name varchar(100)
+)
+AS
+BEGIN
+    INSERT  @Result
+    SELECT  PY.BH_Id, PY.TMCode, PY.AbbNo, PY.AbbDate, PY.ItemNo, PY.PayType, PY.PayAmount, PY.Cash_Tender, PY.CurFrom,
+            PY.CurTo, PY.ExRate, PY.CurAmount, PY.PrepaidCard_CardNo, PY.CreditCard_CR_Id, PY.CreditCard_CR_No,
+            PY.CreditCard_CR_Hn, PY.CreditCard_ApprovalText, PY.CreditCard_ApprovalCode, PY.CreditCard_InvoiceNumber,
+            PY.CreditCard_TerminalID, PY.CreditCard_MerchantNumber, PY.CreditCard_CardIssuerName, PY.CreditCard_CardNumber,
+            PY.CreditCard_CardExpiry, PY.CreditCard_BatchNumber, PY.CreditCard_TransactionDate, PY.CreditCard_TransactionTime,
+            PY.CreditCard_ReferenceNumber,
             CASE PY.PayType
                 WHEN 'C' THEN 'Cash' WHEN 'Q' THEN 'Cheque' WHEN 'D' THEN 'Credit Card' WHEN 'V' THEN 'Cash Voucher'
                 WHEN 'P' THEN 'Prepaid Card' WHEN 'W' THEN 'Welfare Card' WHEN 'A' THEN 'Account Transfer'
@@ -1062,31 +1086,34 @@ RETURN
     WHERE   EXISTS (SELECT 1 FROM @TablePOS_PT T
                     WHERE T.BH_Id = PY.BH_Id AND T.TMCode = PY.TMCode AND T.AbbNo = PY.AbbNo AND T.AbbDate = PY.AbbDate)
             AND ISNULL(PY.PayAmount, 0) <> 0
-)
+    RETURN
+END
 GO
 
 -- Customers of a picked customer list: picked customers and customers of picked groups.
 CREATE FUNCTION tv_TTU_CT2CT (@TableU_CT TableTypeU_CT READONLY)
-RETURNS TABLE
+RETURNS @Result TABLE (CT_Id int)
 AS
-RETURN
-(
+BEGIN
+    INSERT  @Result
     SELECT  CT_Id FROM @TableU_CT WHERE UseField = 'CT'
     UNION
     SELECT  CT.Id FROM MAS_CT CT, @TableU_CT U WHERE U.UseField = 'GX' AND CT.GX_Id = U.GX_Id
-)
+    RETURN
+END
 GO
 
 -- Suppliers of a picked supplier list.
 CREATE FUNCTION tv_TTU_SP2SP (@TableU_SP TableTypeU_SP READONLY)
-RETURNS TABLE
+RETURNS @Result TABLE (SP_Id int)
 AS
-RETURN
-(
+BEGIN
+    INSERT  @Result
     SELECT  SP_Id FROM @TableU_SP WHERE UseField = 'SP'
     UNION
     SELECT  SP.Id FROM MAS_SP SP, @TableU_SP U WHERE U.UseField = 'GX' AND SP.GX_Id = U.GX_Id
-)
+    RETURN
+END
 GO
 
 -- =============================================================================================
@@ -1095,8 +1122,9 @@ GO
 
 -- Breaks product-set lines (MPType 102 fixed set, 103 non-fixed set) into their parts
 -- (MAS_MP_PS) as extra POS_PI lines: ItemAu = 1, ItemNo_PS = ItemRf = the set line. The set
--- line's Total/Net/Val are shared out over the parts by their value in the set (PS.DiscountPrice,
--- else the part's price), so stock and sales by product see the parts. Parts made earlier for the
+-- line's Total/Net/Val are shared out over the parts by their value in the set (as 013's
+-- ProductSet values them: a fixed set at the parts' prices, a non-fixed set at PS.DiscountPrice),
+-- so stock and sales by product see the parts. Parts made earlier for the
 -- bill are replaced, so a recalculated bill can run it again. Also copies the bill's
 -- AbbType/AbbStatus onto its lines.
 CREATE PROCEDURE sp_POS_BreakUpSetItems
@@ -1108,7 +1136,7 @@ AS
 BEGIN
     SET NOCOUNT ON
 
-    UPDATE  POS_PI
+    UPDATE  PI
     SET     AbbType = PT.AbbType, AbbStatus = PT.AbbStatus
     FROM    POS_PI PI, POS_PT PT
     WHERE   PT.BH_Id = @BH_Id AND PT.TMCode = @TMCode AND PT.AbbNo = @AbbNo AND PT.AbbDate = @AbbDate
@@ -1140,7 +1168,7 @@ BEGIN
             BC.UM_Id, ISNULL(BC.UMRatio, 1),
             PI.Qty * ISNULL(PI.UMRatio, 1) * ISNULL(PS.Qty, 1),
             ISNULL(BC.Price1, 0),
-            ISNULL(PS.Qty, 1) * ISNULL(PS.DiscountPrice, ISNULL(BC.Price1, 0))
+            ISNULL(PS.Qty, 1) * CASE WHEN PI.MPType = 102 THEN ISNULL(BC.Price1, 0) ELSE ISNULL(PS.DiscountPrice, 0) END
     FROM    POS_PI PI, MAS_MP_PS PS, MAS_MP_BC BC, MAS_MP MP
     WHERE   PI.BH_Id = @BH_Id AND PI.TMCode = @TMCode AND PI.AbbNo = @AbbNo AND PI.AbbDate = @AbbDate
             AND PI.ItemNo_PS IS NULL AND PI.MPType IN (102, 103) AND PI.ItemVoided = 0
@@ -1154,7 +1182,7 @@ BEGIN
     WHERE   ItemNo_PS IN (SELECT ItemNo_PS FROM @Parts GROUP BY ItemNo_PS HAVING SUM(Weight) = 0)
 
     DECLARE @Sum TABLE (ItemNo_PS int, Weight decimal(19,6))
-    INSERT  @Sum SELECT ItemNo_PS, SUM(Weight) FROM @Parts GROUP BY ItemNo_PS
+    INSERT  @Sum SELECT ItemNo_PS, SUM(Weight) Weight FROM @Parts GROUP BY ItemNo_PS
 
     DECLARE @LastNo int
     SELECT  @LastNo = ISNULL(MAX(ItemNo), 0) FROM POS_PI
@@ -1411,7 +1439,7 @@ BEGIN
                         NewDisc = CASE @DType
                                     WHEN 'R' THEN Qty * Price * @DVal / 100
                                     WHEN 'B' THEN Qty * @DVal
-                                    WHEN 'P' THEN CASE WHEN Price > @DVal THEN Qty * (Price - @DVal) ELSE 0 END
+                                    WHEN 'P' THEN CASE WHEN Price > @DVal THEN Qty * (Price - @DVal) ELSE CAST(0 AS decimal(19,6)) END
                                     ELSE 0 END,
                         NewDiscStr = CASE @DType WHEN 'R' THEN dbo.FormatCurrency(@DVal, 2, 0) + '%' ELSE NULL END
                 WHERE   NewPX IS NULL AND BC_Id IN (SELECT BC_Id FROM @OfferBC WHERE PX_Id = @PX_Id AND RType = 0)
@@ -1461,7 +1489,7 @@ BEGIN
                                         WHEN @FlagS = 'F' THEN @Take * @LinePrice
                                         WHEN @DType = 'R' THEN @Take * @LinePrice * @DVal / 100
                                         WHEN @DType = 'B' THEN @Take * @DVal
-                                        WHEN @DType = 'P' THEN CASE WHEN @LinePrice > @DVal THEN @Take * (@LinePrice - @DVal) ELSE 0 END
+                                        WHEN @DType = 'P' THEN CASE WHEN @LinePrice > @DVal THEN @Take * (@LinePrice - @DVal) ELSE CAST(0 AS decimal(19,6)) END
                                         ELSE 0 END,
                             NewDiscStr = NULL
                     WHERE   ItemNo = @ItemNo
@@ -1621,13 +1649,13 @@ BEGIN
         SET @Earned = FLOOR(@Amount / @PerAmount) * @Point
 
     DECLARE @BirthMonth int
-    SELECT  @BirthMonth = MONTH(BirthDate) FROM MAS_CT WHERE Id = @CT_Id
+    SELECT  @BirthMonth = DATEPART(month, BirthDate) FROM MAS_CT WHERE Id = @CT_Id
 
     DECLARE @Multiply decimal(19,6)
     SELECT  @Multiply = MAX(Multiply)
     FROM    PX_PNT_MX
     WHERE   PX_Id = @PX_Id
-            AND (   (ConditionType = 1 AND @BirthMonth = MONTH(@ADate))
+            AND (   (ConditionType = 1 AND @BirthMonth = DATEPART(month, @ADate))
                  OR (ConditionType = 2 AND @BillNet >= ISNULL(Decimal1, 0)))
     IF @Multiply IS NULL OR @Multiply <= 0 SET @Multiply = 1
 

@@ -8,7 +8,7 @@ using System.IO;
 
 using Elvotor.Util;
 using Elvotor.Resource;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Data;
 using Elvotor.User;
 using Elvotor.Controls;
@@ -149,9 +149,8 @@ namespace Elvotor.Base.Document
         {
             get
             {
-                PxUser user = PxUser.CurrentUser;
                 // Only members of the Administrators group may open document settings.
-                return (user.IsMemberOf(PxUser.Administrators.Id));
+                return (PxUser.CurrentUser.IsMemberOf(PxUser.Administrators.Id));
             }
         }
         /// <summary>
