@@ -133,6 +133,12 @@ namespace Elvotor.Stubs.SqlServer
 
         private void Execute(TSqlStatement s, Frame f)
         {
+            if (this.FmtOnly && (s is InsertStatement || s is UpdateStatement || s is DeleteStatement || s is MergeStatement || s is TruncateTableStatement))
+            {
+                // SET FMTONLY ON (SqlDataAdapter.FillSchema): data is not changed, only shapes are told.
+                this.Out.Done(this, f, 0xC1, 0);
+                return;
+            }
             switch (s)
             {
                 case SelectStatement sel: this.Select(sel, f); return;
