@@ -17,6 +17,7 @@ namespace Elvotor.Stubs.SqlServer
         {
             string name = ct.SchemaObjectName.BaseIdentifier.Value;
             this.CreateTableFrom(name, ct.Definition, f, name.StartsWith("#"));
+            if (name.StartsWith("#") && f.Nested) f.TempTables.Add(name);
         }
 
         /// <summary>Builds the table meta of a definition and creates it.</summary>
@@ -242,7 +243,7 @@ namespace Elvotor.Stubs.SqlServer
             if (spec.ExecutableEntity is ExecutableStringList sl)
             {
                 string text = string.Concat(sl.Strings.Select(s => Values.ToText(this.Eval(s, f))));
-                var inner = new Frame { InProc = f.InProc, ProcName = f.ProcName };
+                var inner = new Frame { InProc = f.InProc, ProcName = f.ProcName, Nested = true };
                 this.WithSink(sink, () => this.RunNested(text, inner));
                 return;
             }
@@ -331,7 +332,7 @@ namespace Elvotor.Stubs.SqlServer
             string def = this.ObjectType(name) == "P" ? this.ObjectDefinition(name) : null;
             if (def == null) throw new SqlError(2812, 16, "Could not find stored procedure '" + name + "'.");
             var body = (ProcedureStatementBody)ParseOrThrow(def).Batches[0].Statements[0];
-            var frame = new Frame { InProc = true, ProcName = body.ProcedureReference.Name.BaseIdentifier.Value };
+            var frame = new Frame { Nested = true, InProc = true, ProcName = body.ProcedureReference.Name.BaseIdentifier.Value };
             this.BindParameters(body.Parameters, args, frame, name);
             try
             {
@@ -384,7 +385,7 @@ namespace Elvotor.Stubs.SqlServer
             if (args.Count == 0) throw new SqlError(201, 16, "Procedure or function 'sp_executesql' expects parameter '@statement', which was not supplied.");
             string stmt = Values.ToText(args[0].Value) ?? "";
             string decl = args.Count > 1 ? Values.ToText(args[1].Value) ?? "" : "";
-            var frame = new Frame { InProc = true };
+            var frame = new Frame { Nested = true, InProc = true };
             var ps = new List<ProcedureParameter>();
             if (decl.Trim().Length > 0)
             {
@@ -414,7 +415,7 @@ namespace Elvotor.Stubs.SqlServer
             string def = this.ObjectDefinition(name);
             if (def == null) throw new SqlError(4121, 16, "Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo." + name + "\", or the name is ambiguous.");
             var body = (FunctionStatementBody)ParseOrThrow(def).Batches[0].Statements[0];
-            var frame = new Frame { InProc = true, ProcName = name };
+            var frame = new Frame { Nested = true, InProc = true, ProcName = name };
             this.BindParameters(body.Parameters, args.Select(a => new ProcArg { Value = a is string s && StoredDate.IsMatch(s) ? Values.ToDateTime(s) : a }).ToList(), frame, name);
             var savedOut = this.Out;
             this.Out = new Output();
@@ -439,7 +440,7 @@ namespace Elvotor.Stubs.SqlServer
             string def = this.ObjectDefinition(name);
             if (def == null) throw new SqlError(208, 16, "Invalid object name '" + name + "'.");
             var body = (FunctionStatementBody)ParseOrThrow(def).Batches[0].Statements[0];
-            var frame = new Frame { InProc = true, ProcName = name };
+            var frame = new Frame { Nested = true, InProc = true, ProcName = name };
             this.BindParameters(body.Parameters, tvf.Parameters.Select(p => new ProcArg { Value = this.Eval(p, f) }).ToList(), frame, name);
             string table = "#tvf_" + (++this.tempCounter);
             var savedOut = this.Out;

@@ -60,6 +60,7 @@ namespace Elvotor.Stubs.SqlServer
                 var tm = new TableMeta { Name = table };
                 foreach (var c in result) tm.Columns.Add(new ColumnMeta { Name = c.Name, Type = c.Type, Identity = c.Identity, Nullable = true });
                 this.CreateTableFromMeta(tm, temp, f);
+                if (temp && f.Nested) f.TempTables.Add(table);
                 this.InsertRows(table, result.Select(c => c.Name).ToList(), data);
                 this.Out.Done(this, f, 0xC3, data.Count);
                 return;

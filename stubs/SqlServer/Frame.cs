@@ -21,6 +21,8 @@ namespace Elvotor.Stubs.SqlServer
         public readonly List<string> TempTables = new List<string>();
         public string ProcName;
         public bool InProc;
+        /// <summary>A procedure, function, trigger or dynamic batch: its #temp tables end with it.</summary>
+        public bool Nested;
         public object ScopeIdentity;
         public long RowCount;
         public SqlError CaughtError;

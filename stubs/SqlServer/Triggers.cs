@@ -69,7 +69,7 @@ namespace Elvotor.Stubs.SqlServer
                 {
                     foreach (var body in list)
                     {
-                        var frame = new Frame { InProc = true, ProcName = body.Name.BaseIdentifier.Value, Inserted = ins, Deleted = del };
+                        var frame = new Frame { Nested = true, InProc = true, ProcName = body.Name.BaseIdentifier.Value, Inserted = ins, Deleted = del };
                         bool noCount = this.NoCount;
                         try { this.ExecuteList(body.StatementList.Statements, frame); }
                         catch (ReturnSignal) { }
