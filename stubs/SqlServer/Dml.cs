@@ -28,7 +28,7 @@ namespace Elvotor.Stubs.SqlServer
             var spec = FirstSpec(sel.QueryExpression);
             var setVars = spec?.SelectElements.OfType<SelectSetVariable>().ToList();
             string sql = this.QueryText(sel, tr);
-            var hints = this.Hints(sel.QueryExpression, f);
+            var hints = this.Hints(sel.QueryExpression, f, sel.WithCtesAndXmlNamespaces);
             if (setVars != null && setVars.Count > 0)
             {
                 var cols = this.Query(sql, tr.Parameters, null, out List<object[]> rows);
@@ -79,19 +79,44 @@ namespace Elvotor.Stubs.SqlServer
             return null;
         }
 
-        private Dictionary<string, SqlType> Hints(QueryExpression q, Frame f)
+        /// <summary>
+        /// Declared types of the result columns that are expressions, by column name: from the
+        /// query's select list, then from its derived tables and common table expressions (whose
+        /// expression columns the outer query hands on by name).
+        /// </summary>
+        private Dictionary<string, SqlType> Hints(QueryExpression q, Frame f, WithCtesAndXmlNamespaces ctes = null)
+        {
+            var hints = new Dictionary<string, SqlType>(StringComparer.OrdinalIgnoreCase);
+            this.AddHints(q, f, hints, 0);
+            if (ctes != null)
+                foreach (var cte in ctes.CommonTableExpressions) this.AddHints(cte.QueryExpression, f, hints, 1);
+            return hints;
+        }
+
+        private void AddHints(QueryExpression q, Frame f, Dictionary<string, SqlType> hints, int depth)
         {
             var spec = FirstSpec(q);
-            if (spec == null) return null;
-            var hints = new Dictionary<string, SqlType>(StringComparer.OrdinalIgnoreCase);
+            if (spec == null || depth > 4) return;
             foreach (var el in spec.SelectElements.OfType<SelectScalarExpression>())
             {
                 if (el.Expression is ColumnReferenceExpression && el.ColumnName == null) continue;
                 string name = el.ColumnName?.Value ?? "";
+                if (hints.ContainsKey(name)) continue;
                 var t = this.StaticType(el.Expression, f, spec);
                 if (t != null) hints[name] = t;
             }
-            return hints;
+            if (spec.FromClause != null)
+                foreach (var tref in spec.FromClause.TableReferences) this.AddDerivedHints(tref, f, hints, depth + 1);
+        }
+
+        private void AddDerivedHints(TableReference tref, Frame f, Dictionary<string, SqlType> hints, int depth)
+        {
+            switch (tref)
+            {
+                case QueryDerivedTable qd: this.AddHints(qd.QueryExpression, f, hints, depth); break;
+                case JoinTableReference jt: this.AddDerivedHints(jt.FirstTableReference, f, hints, depth); this.AddDerivedHints(jt.SecondTableReference, f, hints, depth); break;
+                case JoinParenthesisTableReference jp: this.AddDerivedHints(jp.Join, f, hints, depth); break;
+            }
         }
 
         private void InsertRows(string table, List<string> cols, List<object[]> rows)
@@ -300,6 +325,16 @@ namespace Elvotor.Stubs.SqlServer
                 // In UPDATE/DELETE conditions a column is of the target table.
                 return this.dmlTable == null ? null : this.MetaSafe(this.dmlTable)?.Find(col)?.Type;
             }
+            var derived = new List<QueryDerivedTable>();
+            foreach (var tref in spec.FromClause.TableReferences) CollectDerived(tref, derived);
+            foreach (var qd in derived)
+            {
+                // A column of a derived table: the type of its select element of that name.
+                if (qualifier != null && !qualifier.Equals(qd.Alias?.Value, StringComparison.OrdinalIgnoreCase)) continue;
+                var inner = FirstSpec(qd.QueryExpression);
+                var el = inner?.SelectElements.OfType<SelectScalarExpression>().FirstOrDefault(e => (e.ColumnName?.Value ?? (e.Expression as ColumnReferenceExpression)?.MultiPartIdentifier?.Identifiers.Last().Value ?? "").Equals(col, StringComparison.OrdinalIgnoreCase));
+                if (el != null) return this.StaticType(el.Expression, f, inner);
+            }
             var tables = new List<(string alias, string table)>();
             foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
             foreach (var (alias, table) in tables)
@@ -327,6 +362,16 @@ namespace Elvotor.Stubs.SqlServer
             if (match.table != null) return match;
             var same = tables.Where(t => t.table.Equals(targetName, StringComparison.OrdinalIgnoreCase)).ToList();
             return same.Count == 1 ? same[0] : (null, null);
+        }
+
+        private static void CollectDerived(TableReference tref, List<QueryDerivedTable> found)
+        {
+            switch (tref)
+            {
+                case QueryDerivedTable qd: found.Add(qd); break;
+                case JoinTableReference jt: CollectDerived(jt.FirstTableReference, found); CollectDerived(jt.SecondTableReference, found); break;
+                case JoinParenthesisTableReference jp: CollectDerived(jp.Join, found); break;
+            }
         }
 
         private static void CollectTables(TableReference tref, List<(string, string)> tables)

@@ -413,7 +413,8 @@ namespace Elvotor.Stubs.SqlServer
                         {
                             string decl = null;
                             try { decl = r.GetDataTypeName(i); } catch (Exception) { }
-                            if (!string.IsNullOrEmpty(decl)) col.Type = SafeType(decl);
+                            // A storage class name is what SQLite says when a column has no declared type.
+                            if (!string.IsNullOrEmpty(decl) && decl != "INTEGER" && decl != "REAL" && decl != "TEXT" && decl != "BLOB") col.Type = SafeType(decl);
                             if (col.Type != null && col.Type.Name == "int" && !decl.Equals("int", StringComparison.OrdinalIgnoreCase) && !decl.Equals("integer", StringComparison.OrdinalIgnoreCase)) col.Type = null;
                         }
                         cols.Add(col);
@@ -486,7 +487,8 @@ namespace Elvotor.Stubs.SqlServer
             }
             if (anyBlob) return SqlType.Parse("varbinary(max)");
             if (anyText) return allDates && !anyLong && !anyDouble ? SqlType.Parse("datetime") : SqlType.Parse(maxLen > 4000 ? "nvarchar(max)" : "nvarchar(4000)");
-            if (anyDouble) return SqlType.Parse("float");
+            // A real of an expression SQL Server would type as decimal (numeric literals are decimal).
+            if (anyDouble) return SqlType.Parse("decimal(38,6)");
             if (anyLong) return SqlType.Parse(big ? "bigint" : "int");
             return SqlType.Parse("int");
         }
