@@ -500,7 +500,7 @@ namespace Elvotor.Stubs.SqlServer
             if (p >= 0) { int q = m.IndexOf(": ", p, StringComparison.Ordinal); if (q > 0) m = m.Substring(q + 2).Trim('\'', ' ', '.'); }
             Match mm;
             if ((mm = Regex.Match(m, @"no such table: (?:\w+\.)?(.+)")).Success) return new SqlError(208, 16, "Invalid object name '" + mm.Groups[1].Value + "'.");
-            if ((mm = Regex.Match(m, @"no such column: (.+)")).Success) return new SqlError(207, 16, "Invalid column name '" + mm.Groups[1].Value.Split('.').Last() + "'.");
+            if ((mm = Regex.Match(m, @"no such column: ""?([^"" ]+)""?")).Success) return new SqlError(207, 16, "Invalid column name '" + mm.Groups[1].Value.Split('.').Last() + "'.");
             if ((mm = Regex.Match(m, @"UNIQUE constraint failed: (\S+?)\.")).Success) return new SqlError(2627, 14, "Violation of PRIMARY KEY constraint 'PK_" + mm.Groups[1].Value + "'. Cannot insert duplicate key in object 'dbo." + mm.Groups[1].Value + "'.");
             if ((mm = Regex.Match(m, @"NOT NULL constraint failed: (\S+?)\.(\S+)")).Success) return new SqlError(515, 16, "Cannot insert the value NULL into column '" + mm.Groups[2].Value + "', table '" + this.Database + ".dbo." + mm.Groups[1].Value + "'; column does not allow nulls. INSERT fails.");
             if (m.Contains("FOREIGN KEY")) return new SqlError(547, 16, "The statement conflicted with a FOREIGN KEY constraint.");
@@ -544,6 +544,10 @@ namespace Elvotor.Stubs.SqlServer
                         return this.SystemTable("sys." + name.ToLowerInvariant(), "name nvarchar(128), object_id int, id int, type char(2), xtype char(2), schema_id int", "SELECT * FROM (SELECT name, t_object_id(name), t_object_id(name), CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS type, CASE type WHEN 'table' THEN 'U' ELSE 'V' END, 1 FROM main.sqlite_master WHERE type IN ('table','view') AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT LIKE 'sqlite%' "
                             + "UNION ALL SELECT name, t_object_id(name), t_object_id(name), type, type, 1 FROM main.__objects WHERE type <> 'V')" + filter);
                     }
+                case "indexes":
+                case "sysindexes":
+                    return this.SystemTable("sys." + name.ToLowerInvariant(), "object_id int, id int, name nvarchar(128), index_id int, type tinyint, is_unique bit, is_primary_key bit, is_disabled bit",
+                        "SELECT t_object_id(tbl_name), t_object_id(tbl_name), CASE WHEN name LIKE tbl_name || '\\_%' ESCAPE '\\' THEN substr(name, length(tbl_name) + 2) ELSE name END, rowid, 2, 0, 0, 0 FROM main.sqlite_master WHERE type = 'index' AND name NOT LIKE 'sqlite%'");
                 case "columns":
                 case "syscolumns":
                     return this.SystemTable("sys." + name.ToLowerInvariant(), "object_id int, id int, name nvarchar(128), column_id int, is_identity bit, is_nullable bit, type_name nvarchar(128)", "SELECT t_object_id(tbl), t_object_id(tbl), col, ord, isidentity, nullable, type FROM main.__columns");

@@ -104,6 +104,22 @@ namespace Elvotor.Stubs.SqlServer
             });
             F(c, "t_xmlexist", a => N(a[0]) ? null : (object)(XmlValue(T(a[0]), T(a[1])) != null ? 1L : 0L));
             F(c, "t_like", a => N(a[0]) || N(a[1]) ? null : (object)(Like(T(a[0]), T(a[1]), N(a[2]) ? null : T(a[2])) ? 1L : 0L));
+            F(c, "t_checksum", a =>
+            {
+                // A stable 32-bit hash of the values (equal rows give equal sums on both sides of a sync).
+                unchecked
+                {
+                    int h = 0;
+                    foreach (var v in a)
+                    {
+                        string t = N(v) ? "\u0000" : v is string str && DateText.IsMatch(str) ? Values.ToDateTime(str).ToString(Values.DateFormat, CultureInfo.InvariantCulture) : T(v).ToUpperInvariant();
+                        int x = 17;
+                        foreach (char ch in t) x = x * 31 + ch;
+                        h = (h << 4 | (int)((uint)h >> 28)) ^ x;
+                    }
+                    return (long)h;
+                }
+            });
             F(c, "t_xmltext", a => N(a[0]) ? null : T(a[0]).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;"));
             F(c, "t_parsename", a =>
             {

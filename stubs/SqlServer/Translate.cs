@@ -499,7 +499,7 @@ namespace Elvotor.Stubs.SqlServer
             { "SIGN", "t_sign" }, { "LOG", "t_log" }, { "EXP", "t_exp" }, { "PI", "t_pi" }, { "OBJECT_ID", "t_object_id" }, { "IDENT_CURRENT", "t_ident_current" },
             { "SERVERPROPERTY", "t_serverproperty" }, { "DATABASEPROPERTYEX", "t_serverproperty" }, { "REPLACE", "t_replace" }, { "UPPER", "t_upper" },
             { "LOWER", "t_lower" }, { "COL_LENGTH", "t_col_length" }, { "LTRIM", "t_ltrim" }, { "RTRIM", "t_rtrim" }, { "TRIM", "t_trim" },
-            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
+            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "CHECKSUM", "t_checksum" }, { "BINARY_CHECKSUM", "t_checksum" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
         };
 
         private string Function(FunctionCall fc)
@@ -553,6 +553,15 @@ namespace Elvotor.Stubs.SqlServer
                 case "DAY":
                     return "t_datepart('" + upper.ToLowerInvariant() + "', " + args[0] + ")";
                 case "COALESCE": break;
+            }
+            if ((upper == "CHECKSUM" || upper == "BINARY_CHECKSUM") && fc.Parameters.Count == 1 && fc.Parameters[0] is ColumnReferenceExpression star && star.ColumnType == ColumnType.Wildcard)
+            {
+                // CHECKSUM(*): over every column of the query's table.
+                var from = this.Spec?.FromClause?.TableReferences.FirstOrDefault() as NamedTableReference;
+                var meta = from == null ? null : this.engine.Meta(from.SchemaObject.BaseIdentifier.Value);
+                if (meta == null) throw new SqlError(40000, 16, "CHECKSUM(*) is supported by this server over one table only.");
+                string prefix = from.Alias != null ? Quote(from.Alias.Value) + "." : "";
+                args = meta.Columns.Select(c => prefix + Quote(c.Name)).ToList();
             }
             string target = Renamed.TryGetValue(name, out string mapped) ? mapped : name;
             string distinct = fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "";
