@@ -30,7 +30,8 @@ namespace Elvotor.Stubs.SqlServer
             var c = e.Conn;
             F(c, "t_add", a => Add(a[0], a[1]));
             F(c, "t_sub", a => Sub(a[0], a[1]));
-            F(c, "t_convert", a => Convert(T(a[0]), a[1], a[2], false));
+            F(c, "t_convert", a => Convert(T(a[0]), a.Length > 3 && !N(a[3]) && !N(a[1]) && (a[1] is double || a[1] is long) && SqlType.Parse(T(a[0])).IsString
+                ? Values.ToDecimal(a[1]).ToString("F" + Values.ToLong(a[3]), CultureInfo.InvariantCulture) : a[1], a[2], false));
             F(c, "t_tryconvert", a => Convert(T(a[0]), a[1], a[2], true));
             F(c, "t_getdate", a => DateTime.Now, false);
             F(c, "t_getutcdate", a => DateTime.UtcNow, false);

@@ -219,11 +219,11 @@ namespace Elvotor.Stubs.SqlServer
                     return this.Operand(bt.FirstExpression, bt.SecondExpression) + (bt.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT BETWEEN " : " BETWEEN ")
                         + this.Operand(bt.SecondExpression, bt.FirstExpression) + " AND " + this.Operand(bt.ThirdExpression, bt.FirstExpression);
                 case CastCall cc:
-                    return "t_convert('" + DataTypeText(cc.DataType) + "', " + this.Emit(cc.Parameter) + ", NULL)";
+                    return "t_convert('" + DataTypeText(cc.DataType) + "', " + this.Emit(cc.Parameter) + ", NULL" + this.SourceScale(cc.Parameter) + ")";
                 case TryCastCall tc:
                     return "t_tryconvert('" + DataTypeText(tc.DataType) + "', " + this.Emit(tc.Parameter) + ", NULL)";
                 case ConvertCall cv:
-                    return "t_convert('" + DataTypeText(cv.DataType) + "', " + this.Emit(cv.Parameter) + ", " + (cv.Style == null ? "NULL" : this.Emit(cv.Style)) + ")";
+                    return "t_convert('" + DataTypeText(cv.DataType) + "', " + this.Emit(cv.Parameter) + ", " + (cv.Style == null ? "NULL" : this.Emit(cv.Style)) + this.SourceScale(cv.Parameter) + ")";
                 case TryConvertCall tcv:
                     return "t_tryconvert('" + DataTypeText(tcv.DataType) + "', " + this.Emit(tcv.Parameter) + ", " + (tcv.Style == null ? "NULL" : this.Emit(tcv.Style)) + ")";
                 case LeftFunctionCall lf:
@@ -315,6 +315,16 @@ namespace Elvotor.Stubs.SqlServer
 
         /// <summary>The query whose clauses are being written (for the types of its columns).</summary>
         public QuerySpecification Spec;
+
+        /// <summary>", scale" when the value converted is an exact numeric (its text keeps that many decimals).</summary>
+        private string SourceScale(ScalarExpression e)
+        {
+            var t = this.engine.StaticType(e, this.frame, this.Spec);
+            if (t == null) return "";
+            if (t.Name == "decimal") return ", " + t.Scale;
+            if (t.Name == "money" || t.Name == "smallmoney") return ", 2";
+            return "";
+        }
 
         public static string DataTypeText(DataTypeReference dt)
         {
