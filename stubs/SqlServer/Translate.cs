@@ -310,6 +310,15 @@ namespace Elvotor.Stubs.SqlServer
                     if (flag && (t == null || t.Name == "bit")) return s.Value.Equals("True", StringComparison.OrdinalIgnoreCase) ? "1" : "0";
                 }
             }
+            if (e is VariableReference vr && this.frame.Get(vr.Name)?.Type is SqlType vt && vt.IsString && this.frame.Get(vr.Name).Value is string text && DateLiteral.IsMatch(text))
+            {
+                // A text variable holding a date, compared with a date, is converted as SQL Server does.
+                var t = this.engine.StaticType(other, this.frame, this.Spec);
+                if (t != null && t.IsDate)
+                {
+                    try { return this.Param(Values.ToDateTime(text)); } catch (SqlError) { }
+                }
+            }
             return this.Emit(e);
         }
 
