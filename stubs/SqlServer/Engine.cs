@@ -344,7 +344,8 @@ namespace Elvotor.Stubs.SqlServer
 
         #region SQLite helpers
 
-        public static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1";
+        public static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1" || Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "2";
+        public static readonly bool TraceAll = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "2";
         public string LastSql;
 
         public int Exec(string sql, List<SqliteParameter> ps = null)
@@ -378,6 +379,7 @@ namespace Elvotor.Stubs.SqlServer
         {
             rows = new List<object[]>();
             this.LastSql = sql;
+            if (TraceAll) Console.Error.WriteLine("query: " + sql);
             using (var cmd = this.Conn.CreateCommand())
             {
                 cmd.CommandText = sql;
