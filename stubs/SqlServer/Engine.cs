@@ -505,6 +505,7 @@ namespace Elvotor.Stubs.SqlServer
             if ((mm = Regex.Match(m, @"no such column: ""?([^"" ]+)""?")).Success) return new SqlError(207, 16, "Invalid column name '" + mm.Groups[1].Value.Split('.').Last() + "'.");
             if ((mm = Regex.Match(m, @"UNIQUE constraint failed: (\S+?)\.")).Success) return new SqlError(2627, 14, "Violation of PRIMARY KEY constraint 'PK_" + mm.Groups[1].Value + "'. Cannot insert duplicate key in object 'dbo." + mm.Groups[1].Value + "'.");
             if ((mm = Regex.Match(m, @"NOT NULL constraint failed: (\S+?)\.(\S+)")).Success) return new SqlError(515, 16, "Cannot insert the value NULL into column '" + mm.Groups[2].Value + "', table '" + this.Database + ".dbo." + mm.Groups[1].Value + "'; column does not allow nulls. INSERT fails.");
+            if (Regex.IsMatch(m, @"^\d+ values for \d+ columns")) return new SqlError(110, 15, "There are fewer columns in the INSERT statement than values specified in the VALUES clause. The number of values in the VALUES clause must match the number of columns specified in the INSERT statement.");
             if (m.Contains("FOREIGN KEY")) return new SqlError(547, 16, "The statement conflicted with a FOREIGN KEY constraint.");
             if ((mm = Regex.Match(m, @"no such function: (\S+)")).Success) return new SqlError(195, 15, "'" + mm.Groups[1].Value + "' is not a recognized built-in function name.");
             if (ex.InnerException is SqlError inner) return inner;
