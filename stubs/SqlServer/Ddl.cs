@@ -33,6 +33,7 @@ namespace Elvotor.Stubs.SqlServer
                 var cm = new ColumnMeta { Name = cd.ColumnIdentifier.Value };
                 cm.Type = cd.DataType == null ? SqlType.Parse("sql_variant") : (this.TypeOf(cd.DataType) ?? SqlType.Parse("nvarchar(max)"));
                 cm.Identity = cd.IdentityOptions != null;
+                if (cd.IdentityOptions?.IdentitySeed != null) cm.Seed = Values.ToLong(this.Eval(cd.IdentityOptions.IdentitySeed, f));
                 foreach (var c in cd.Constraints)
                 {
                     if (c is NullableConstraintDefinition nc) cm.Nullable = nc.Nullable;
@@ -96,6 +97,8 @@ namespace Elvotor.Stubs.SqlServer
             string sql = sb.ToString();
             if (ps != null) foreach (var p in ps) sql = sql.Replace(p.ParameterName, LiteralOf(p.Value));
             this.Exec(sql);
+            if (identity != null && identity.Seed != 1)
+                this.Exec("INSERT INTO " + (temp ? "temp" : "main") + ".sqlite_sequence (name, seq) VALUES (@n, @s)", new List<SqliteParameter> { new SqliteParameter("@n", tm.Name), new SqliteParameter("@s", identity.Seed - 1) });
             if (temp)
             {
                 this.tempMeta[tm.Name] = tm;

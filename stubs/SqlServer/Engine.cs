@@ -19,6 +19,7 @@ namespace Elvotor.Stubs.SqlServer
         public string Name;
         public SqlType Type;
         public bool Identity;
+        public long Seed = 1;
         public bool Nullable = true;
         public bool Key;
     }

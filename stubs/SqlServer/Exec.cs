@@ -321,6 +321,9 @@ namespace Elvotor.Stubs.SqlServer
                     return;
                 case TruncateTableStatement tt:
                     this.Exec("DELETE FROM " + new Translator(this, f).TableName(tt.TableName));
+                    // TRUNCATE starts the identity again at its seed.
+                    if (tt.TableName.DatabaseIdentifier == null && !tt.TableName.BaseIdentifier.Value.StartsWith("#"))
+                        this.Exec("DELETE FROM main.sqlite_sequence WHERE name = @n COLLATE NOCASE", new List<SqliteParameter> { new SqliteParameter("@n", tt.TableName.BaseIdentifier.Value) });
                     return;
                 case DeclareCursorStatement dc: this.DeclareCursor(dc, f); return;
                 case OpenCursorStatement oc: this.OpenCursor(oc.Cursor.Name.Value, f); return;
