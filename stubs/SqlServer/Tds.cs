@@ -430,11 +430,11 @@ namespace Elvotor.Stubs.SqlServer
                 case "money":
                 case "smallmoney":
                     this.Byte(0x6E); this.Byte(8); return;
+                case "time": this.Byte(0x29); this.Byte(7); return;
                 case "datetime":
                 case "smalldatetime":
                 case "date":
                 case "datetime2":
-                case "time":
                 case "datetimeoffset":
                     this.Byte(0x6F); this.Byte(8); return;
                 case "uniqueidentifier": this.Byte(0x24); this.Byte(16); return;
@@ -539,6 +539,14 @@ namespace Elvotor.Stubs.SqlServer
                         this.Bytes(full);
                         return;
                     }
+            }
+            if (t.Name == "time")
+            {
+                // TIMEN scale 7: 100 ns units of the time of day in five bytes.
+                long ticks = v is TimeSpan ts ? ts.Ticks : Values.ToDateTime(v).TimeOfDay.Ticks;
+                this.Byte(5);
+                for (int i = 0; i < 5; i++) this.Byte((byte)(ticks >> (8 * i)));
+                return;
             }
             if (t.IsDate)
             {

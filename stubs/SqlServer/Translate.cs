@@ -287,6 +287,7 @@ namespace Elvotor.Stubs.SqlServer
         }
 
         private static readonly Regex DateLiteral = new Regex(@"^\s*(\d{4}-\d{1,2}-\d{1,2}|\d{8}|\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?)?\s*$");
+        private static readonly Regex TimeLiteral = new Regex(@"^\s*\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?\s*$");
         private static readonly Regex WrittenDate = new Regex(@"^\s*(\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2}|\d{4}-\d{1,2}-\d{1,2}[ T]\d)");
 
         /// <summary>
@@ -298,7 +299,7 @@ namespace Elvotor.Stubs.SqlServer
         {
             if (e is StringLiteral s && !(other is StringLiteral))
             {
-                bool date = DateLiteral.IsMatch(s.Value);
+                bool date = DateLiteral.IsMatch(s.Value) || TimeLiteral.IsMatch(s.Value);
                 bool flag = s.Value.Equals("True", StringComparison.OrdinalIgnoreCase) || s.Value.Equals("False", StringComparison.OrdinalIgnoreCase);
                 if (date || flag)
                 {

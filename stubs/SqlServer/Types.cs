@@ -91,6 +91,8 @@ namespace Elvotor.Stubs.SqlServer
             "yyyy.MM.dd HH:mm:ss.FFFFFFF", "yyyy.MM.dd HH:mm:ss", "yyyy.MM.dd HH:mm", "yyyy.MM.dd", "yyyy/MM/dd HH:mm:ss.FFFFFFF", "yyyyMMdd HH:mm:ss.FFFFFFF",
         };
 
+        private static readonly System.Text.RegularExpressions.Regex TimeOnly = new System.Text.RegularExpressions.Regex(@"^\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?$");
+
         public static bool IsNull(object v) { return v == null || v is DBNull; }
 
         public static string ToText(object v)
@@ -198,8 +200,10 @@ namespace Elvotor.Stubs.SqlServer
             switch (v)
             {
                 case DateTime d: return d;
+                case TimeSpan ts: return new DateTime(1900, 1, 1).Add(ts);
                 case string s:
                     s = s.Trim();
+                    if (TimeOnly.IsMatch(s) && TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out TimeSpan tod)) return new DateTime(1900, 1, 1).Add(tod);
                     if (DateTime.TryParseExact(s, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out DateTime r)) return r;
                     if (DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out r)) return r;
                     throw new SqlError(241, 16, "Conversion failed when converting date and/or time from character string.");
@@ -224,6 +228,7 @@ namespace Elvotor.Stubs.SqlServer
                 case decimal m: return (double)m;
                 case float f: return (double)f;
                 case DateTime d: return d.ToString(DateFormat, CultureInfo.InvariantCulture);
+                case TimeSpan ts: return new DateTime(1900, 1, 1).Add(ts).ToString(DateFormat, CultureInfo.InvariantCulture);
                 case Guid g: return g.ToString().ToUpperInvariant();
                 default: return v;
             }
@@ -256,6 +261,7 @@ namespace Elvotor.Stubs.SqlServer
             {
                 var d = ToDateTime(v);
                 if (t.Name == "date") d = d.Date;
+                if (t.Name == "time") d = new DateTime(1900, 1, 1).Add(d.TimeOfDay);
                 if (t.Name == "smalldatetime") d = new DateTime(d.Year, d.Month, d.Day, d.Hour, d.Minute, 0);
                 return d;
             }
