@@ -1307,3 +1307,324 @@ BEGIN
     RETURN 0
 END
 GO
+
+-- ---------------------------------------------------------------- UpdateDt triggers
+-- The data layer leaves CreateDt/UpdateDt out of the rows it posts, and the synchronisation (004)
+-- finds changed rows by their UpdateDt; so an update that does not set UpdateDt itself stamps it
+-- here (tg_<table>_UpdateDt, the names 004 disables/enables). Updates that copy UpdateDt from the
+-- central database (004) keep the copied value.
+
+CREATE TRIGGER tg_ConfigPolicy_UpdateDt ON ConfigPolicy AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    ConfigPolicy T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_LU_UpdateDt ON MAS_LU AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_LU T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_FG_UpdateDt ON MAS_FG AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_FG T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_IE_UpdateDt ON MAS_IE AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_IE T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_PM_UpdateDt ON MAS_PM AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_PM T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_CD_UpdateDt ON MAS_CD AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_CD T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_REC_UID_UpdateDt ON REC_UID AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    REC_UID T, inserted I, deleted D
+    WHERE   T.Unused_Id = I.Unused_Id AND D.Unused_Id = I.Unused_Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_CD_PF_UpdateDt ON MAS_CD_PF AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_CD_PF T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_CD_NO_UpdateDt ON MAS_CD_NO AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_CD_NO T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_BH_UpdateDt ON MAS_BH AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_BH T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_WH_UpdateDt ON MAS_WH AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_WH T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_US_UpdateDt ON MAS_US AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_US T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_UG_UpdateDt ON MAS_UG AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_UG T, inserted I, deleted D
+    WHERE   T.Group_Id = I.Group_Id AND T.US_Id = I.US_Id AND D.Group_Id = I.Group_Id AND D.US_Id = I.US_Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_UR_UpdateDt ON MAS_UR AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_UR T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND T.US_Id = I.US_Id AND D.Id = I.Id AND D.US_Id = I.US_Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_SP_UpdateDt ON MAS_SP AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_SP T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_ST_UpdateDt ON MAS_ST AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_ST T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_ST_PX_UpdateDt ON MAS_ST_PX AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_ST_PX T, inserted I, deleted D
+    WHERE   T.ST_Id = I.ST_Id AND T.PxNo = I.PxNo AND D.ST_Id = I.ST_Id AND D.PxNo = I.PxNo AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_ST_FG_UpdateDt ON MAS_ST_FG AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_ST_FG T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_ST_FS_UpdateDt ON MAS_ST_FS AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_ST_FS T, inserted I, deleted D
+    WHERE   T.ST_Id = I.ST_Id AND T.FG_Id = I.FG_Id AND D.ST_Id = I.ST_Id AND D.FG_Id = I.FG_Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_MP_GX_UpdateDt ON MAS_MP_GX AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_MP_GX T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_MP_UpdateDt ON MAS_MP AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_MP T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_MP_BC_UpdateDt ON MAS_MP_BC AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_MP_BC T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_MP_GM_UpdateDt ON MAS_MP_GM AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_MP_GM T, inserted I, deleted D
+    WHERE   T.MP_Id = I.MP_Id AND T.GX_Id = I.GX_Id AND D.MP_Id = I.MP_Id AND D.GX_Id = I.GX_Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_MP_PS_UpdateDt ON MAS_MP_PS AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_MP_PS T, inserted I, deleted D
+    WHERE   T.MP_Id = I.MP_Id AND T.BC_Id = I.BC_Id AND D.MP_Id = I.MP_Id AND D.BC_Id = I.BC_Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_MP_RW_UpdateDt ON MAS_MP_RW AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_MP_RW T, inserted I, deleted D
+    WHERE   T.MP_Id = I.MP_Id AND T.MP_Id_RW = I.MP_Id_RW AND D.MP_Id = I.MP_Id AND D.MP_Id_RW = I.MP_Id_RW AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_MP_CB_UpdateDt ON MAS_MP_CB AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_MP_CB T, inserted I, deleted D
+    WHERE   T.MP_Id = I.MP_Id AND T.BC_Id = I.BC_Id AND D.MP_Id = I.MP_Id AND D.BC_Id = I.BC_Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_CT_DT_UpdateDt ON MAS_CT_DT AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_CT_DT T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_CT_PR_UpdateDt ON MAS_CT_PR AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_CT_PR T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_CT_UpdateDt ON MAS_CT AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_CT T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_CT_CD_UpdateDt ON MAS_CT_CD AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_CT_CD T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_CT_AF_UpdateDt ON MAS_CT_AF AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_CT_AF T, inserted I, deleted D
+    WHERE   T.CT_Id = I.CT_Id AND D.CT_Id = I.CT_Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_CT_CP_UpdateDt ON MAS_CT_CP AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_CT_CP T, inserted I, deleted D
+    WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_CT_PN_UpdateDt ON MAS_CT_PN AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_CT_PN T, inserted I, deleted D
+    WHERE   T.CT_Id = I.CT_Id AND T.BH_Id = I.BH_Id AND T.ADate = I.ADate AND T.DocType = I.DocType AND D.CT_Id = I.CT_Id AND D.BH_Id = I.BH_Id AND D.ADate = I.ADate AND D.DocType = I.DocType AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_MP_PX_UpdateDt ON MAS_MP_PX AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_MP_PX T, inserted I, deleted D
+    WHERE   T.MP_Id = I.MP_Id AND T.PxNo = I.PxNo AND D.MP_Id = I.MP_Id AND D.PxNo = I.PxNo AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+CREATE TRIGGER tg_MAS_MP_MM_UpdateDt ON MAS_MP_MM AFTER UPDATE
+AS
+BEGIN
+    UPDATE  T SET UpdateDt = GETDATE()
+    FROM    MAS_MP_MM T, inserted I, deleted D
+    WHERE   T.WH_Id = I.WH_Id AND T.MP_Id = I.MP_Id AND D.WH_Id = I.WH_Id AND D.MP_Id = I.MP_Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
