@@ -503,7 +503,7 @@ CREATE TABLE MAS_CT (
     CP_Id               int             NULL,
     BH_Id_ET            int             NULL,
     BH_Id_BL            int             NULL,
-    CTStatus            int             NULL DEFAULT 1,
+    CTStatus            int             NULL DEFAULT 0,
     PriceNo             int             NULL,
     PaymentTerm         int             NULL,
     CreditTerm          int             NULL,

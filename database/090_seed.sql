@@ -64,25 +64,25 @@ INSERT MAS_LU (Id, LUCode, TLUName, TFullName, LUType) VALUES (100000027, '06', 
 GO
 
 -- Units of measure (5003). The four system units carry their PxBaseMas.SytemId;
--- SubType: 1 pieces, 2 length, 3 weight, 4 area, 5 time.
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, SystemId, LUType, SubType) VALUES (100000028, N'ชิ้น', N'ชิ้น', 'Pcs.', 'Pieces', 137326, 5003, 1)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, SystemId, LUType, SubType) VALUES (100000029, N'ชุด', N'ชุด', 'Set.', 'Set', 965192, 5003, 1)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, SystemId, LUType, SubType) VALUES (100000030, N'ครั้ง', N'ครั้ง', 'Time.', 'Time', 60490, 5003, 1)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, SystemId, LUType, SubType) VALUES (100000031, N'คอร์ส', N'คอร์ส', 'Course.', 'Course', 226704, 5003, 1)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000032, N'อัน', N'อัน', 'Pcs.', 'Pieces', 5003, 1)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000033, N'คู่', N'คู่', 'Pair', 'Pair', 5003, 1)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000034, N'โหล', N'โหล', 'Doz.', 'Dozen', 5003, 1)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000035, N'แพ็ค', N'แพ็ค', 'Pkg', 'Package', 5003, 1)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000036, N'กล.', N'กล่อง', 'Box', 'Box', 5003, 1)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000037, N'ขวด', N'ขวด', 'Bot.', 'Bottle', 5003, 1)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000038, N'ซม.', N'เซนติเมตร', 'cm.', 'Centimetre', 5003, 2)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000039, N'เมตร', N'เมตร', 'mtr.', 'Metre', 5003, 2)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000040, N'กรัม', N'กรัม', 'g.', 'Gram', 5003, 3)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000041, N'กก.', N'กิโลกรัม', 'kg.', 'Kilogram', 5003, 3)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000042, N'ลิตร', N'ลิตร', 'Litre', 'Litre', 5003, 3)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000043, N'ตรม.', N'ตารางเมตร', 'sqm.', 'Square Metre', 5003, 4)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000044, N'ชม.', N'ชั่วโมง', 'hr.', 'Hour', 5003, 5)
-INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000045, N'วัน', N'วัน', 'Day', 'Day', 5003, 5)
+-- SubType (PxBaseMas.EnumMasterSubType): 0 pieces, 1 length, 2 weight, 3 area, 4 time.
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, SystemId, LUType, SubType) VALUES (100000028, N'ชิ้น', N'ชิ้น', 'Pcs.', 'Pieces', 137326, 5003, 0)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, SystemId, LUType, SubType) VALUES (100000029, N'ชุด', N'ชุด', 'Set.', 'Set', 965192, 5003, 0)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, SystemId, LUType, SubType) VALUES (100000030, N'ครั้ง', N'ครั้ง', 'Time.', 'Time', 60490, 5003, 0)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, SystemId, LUType, SubType) VALUES (100000031, N'คอร์ส', N'คอร์ส', 'Course.', 'Course', 226704, 5003, 0)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000032, N'อัน', N'อัน', 'Pcs.', 'Pieces', 5003, 0)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000033, N'คู่', N'คู่', 'Pair', 'Pair', 5003, 0)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000034, N'โหล', N'โหล', 'Doz.', 'Dozen', 5003, 0)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000035, N'แพ็ค', N'แพ็ค', 'Pkg', 'Package', 5003, 0)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000036, N'กล.', N'กล่อง', 'Box', 'Box', 5003, 0)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000037, N'ขวด', N'ขวด', 'Bot.', 'Bottle', 5003, 0)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000038, N'ซม.', N'เซนติเมตร', 'cm.', 'Centimetre', 5003, 1)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000039, N'เมตร', N'เมตร', 'mtr.', 'Metre', 5003, 1)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000040, N'กรัม', N'กรัม', 'g.', 'Gram', 5003, 2)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000041, N'กก.', N'กิโลกรัม', 'kg.', 'Kilogram', 5003, 2)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000042, N'ลิตร', N'ลิตร', 'Litre', 'Litre', 5003, 2)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000043, N'ตรม.', N'ตารางเมตร', 'sqm.', 'Square Metre', 5003, 3)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000044, N'ชม.', N'ชั่วโมง', 'hr.', 'Hour', 5003, 4)
+INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000045, N'วัน', N'วัน', 'Day', 'Day', 5003, 4)
 GO
 
 -- ---------------------------------------------------------------- company, head office, warehouse
