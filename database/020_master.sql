@@ -1202,8 +1202,10 @@ BEGIN
     UPDATE  MAS_CT_CD SET Active = 0, UpdateDt = GETDATE()
     WHERE   Active = 1 AND DateExpire IS NOT NULL AND DateExpire < @Today
 
+    -- Only rows that change, so that their UpdateDt (and the synchronisation) moves only then.
     UPDATE  MAS_MP SET BC_Id_DF = (SELECT MIN(Id) FROM MAS_MP_BC WHERE MP_Id = MAS_MP.Id)
-    WHERE   BC_Id_DF IS NULL OR BC_Id_DF NOT IN (SELECT Id FROM MAS_MP_BC WHERE MP_Id = MAS_MP.Id)
+    WHERE   (BC_Id_DF IS NULL AND EXISTS (SELECT 1 FROM MAS_MP_BC WHERE MP_Id = MAS_MP.Id))
+            OR (BC_Id_DF IS NOT NULL AND BC_Id_DF NOT IN (SELECT Id FROM MAS_MP_BC WHERE MP_Id = MAS_MP.Id))
 END
 GO
 
