@@ -921,12 +921,14 @@ CREATE TABLE EAX_MAS_CU (
 GO
 
 -- ---------------------------------------------------------------- stickers and shelf labels (013)
--- Barcode sticker queue.
+-- Barcode sticker list: one row per barcode (the form finds rows by BCCode), with the code,
+-- name and price printed and the number of stickers.
 CREATE TABLE REC_BP_BC (
-    Id          int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BCCode      varchar(50)     NULL,
-    Qty         int             NULL DEFAULT 1,
+    BCCode      varchar(50)     NOT NULL PRIMARY KEY,
+    MPCode      varchar(50)     NULL,
+    MPName      nvarchar(200)   NULL,
     Price       decimal(18,4)   NULL,
+    Qty         int             NULL DEFAULT 1,
     Text1       nvarchar(200)   NULL,
     Text2       nvarchar(200)   NULL
 )
@@ -983,10 +985,12 @@ CREATE TABLE REC_BP_CF (
 )
 GO
 
--- Shelf-label queue and the label texts kept per barcode.
+-- Shelf-label list (one row per barcode) and the label texts kept per barcode.
 CREATE TABLE REC_SF_BC (
-    Id          int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    BCCode      varchar(50)     NULL,
+    BCCode      varchar(50)     NOT NULL PRIMARY KEY,
+    MPCode      varchar(50)     NULL,
+    MPName      nvarchar(200)   NULL,
+    Price       decimal(18,4)   NULL,
     Text1       nvarchar(200)   NULL,
     Text2       nvarchar(200)   NULL,
     Text3       nvarchar(200)   NULL
