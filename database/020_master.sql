@@ -431,6 +431,7 @@ CREATE TABLE MAS_FS_MD (
     Price8              decimal(18,4)   NULL DEFAULT 0,
     Price9              decimal(18,4)   NULL DEFAULT 0,
     Price10             decimal(18,4)   NULL DEFAULT 0,
+    Discontinue         bit             NULL DEFAULT 0,
     Active              bit             NULL DEFAULT 1,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE()
@@ -743,6 +744,7 @@ CREATE TABLE MAS_SP (
     CreditTerm      int             NULL,
     PaymentTerm     int             NULL,
     Discount        decimal(9,2)    NULL,
+    FinancialAmt    decimal(18,2)   NULL,
     Active          bit             NULL DEFAULT 1,
     Remark          nvarchar(500)   NULL,
     CreateDt        datetime        NULL DEFAULT GETDATE(),
