@@ -333,7 +333,7 @@ BEGIN
         RETURN -1
     END
 
-    DELETE @Codes WHERE Code IS NULL OR LEN(Code) = 0 OR LEN(Code) > 9 OR Code LIKE '%[^0-9]%'
+    DELETE @Codes WHERE Code IS NULL OR LEN(Code) = 0 OR LEN(Code) > 9 OR PATINDEX('%[^0-9]%', Code) > 0
 
     SELECT @Max = MAX(CAST(Code AS int)) FROM @Codes
     SELECT @Width = MAX(LEN(Code)) FROM @Codes

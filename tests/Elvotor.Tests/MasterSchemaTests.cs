@@ -117,23 +117,24 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void New_supplier_is_saved_and_read_back_by_code()
+        public void New_supplier_gets_the_next_numeric_code_and_is_read_back_by_it()
         {
             this.NewDatabase();
-            Hashtable values = new Hashtable();
-            values["SPCode"] = "S0001";
-            values["DPNode"] = 1;
+            // As the supplier form starts a new supplier: defaults and a code from sp_GetNewCode,
+            // which passes over the seeded cash supplier's code "CASH".
+            DataTable suppliers = PxBaseMas.Data.GetMetaTable("MAS_SP").Copy();
+            DataRow supplier = suppliers.NewRow();
+            PxBaseMas.Supplier.SetDefaultRowColumnValue(supplier);
+            supplier["Id"] = PxBaseMas.Supplier.GetNewId(100);
+            supplier["TSPName"] = "บริษัท น้ำใส จำกัด";
+            supplier["TaxId"] = "0105551234567";
+            suppliers.Rows.Add(supplier);
+            Assert.Null(PxBaseMas.Data.PostDataRow(supplier));
 
-            DataRow created = PxBaseMas.CreateNewItem("MAS_SP", values);
-            created["TSPName"] = "บริษัท น้ำใส จำกัด";
-            created["TaxId"] = "0105551234567";
-            Assert.Null(PxBaseMas.Data.PostDataRow(created));
-
-            DataRow back = PxBaseMas.Supplier.GetDataRow("S0001");
-            // Id 1 is the seeded general cash supplier.
-            Assert.Equal(2, PxConvert.ToInt32(back["Id"]));
+            DataRow back = PxBaseMas.Supplier.GetDataRow("00001");
+            Assert.Equal(100000001, PxConvert.ToInt32(back["Id"]));
             Assert.Equal("บริษัท น้ำใส จำกัด", back["TSPName"]);
-            Assert.Equal("0105551234567", PxBaseMas.Supplier.GetTaxId(2));
+            Assert.Equal("0105551234567", PxBaseMas.Supplier.GetTaxId(100000001));
         }
     }
 }
