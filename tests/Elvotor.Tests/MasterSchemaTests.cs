@@ -136,5 +136,30 @@ namespace Elvotor.Tests
             Assert.Equal("บริษัท น้ำใส จำกัด", back["TSPName"]);
             Assert.Equal("0105551234567", PxBaseMas.Supplier.GetTaxId(100000001));
         }
+
+        [Fact]
+        public void Customer_points_count_sales_less_refunds_and_leave_out_void_bills()
+        {
+            this.NewDatabase();
+            Hashtable values = new Hashtable();
+            values["BH_Id"] = 100;
+            values["CTName"] = "Somsri";
+            values["Phone"] = "";
+            values["Mobile"] = "";
+            values["CardNo"] = "";
+            int ct_id = PxConvert.ToInt32(PxBaseMas.CreateNewItem("MAS_CT", values)["Id"]);
+
+            // Three bills of today at the head office: a sale, a refund and a voided sale.
+            string day = PxSQL.ToDate(DateTime.Today);
+            Assert.Null(PxBaseMas.Db.ExecQuery(
+                "INSERT POS_PT(BH_Id,TMCode,AbbNo,AbbDate,AbbType,AbbStatus,CT_Id,Net,Point) VALUES(100,'001','000001'," + day + ",'S','N'," + ct_id + ",250,25)\n" +
+                "INSERT POS_PT(BH_Id,TMCode,AbbNo,AbbDate,AbbType,AbbStatus,CT_Id,Net,Point) VALUES(100,'001','000002'," + day + ",'R','N'," + ct_id + ",-50,-5)\n" +
+                "INSERT POS_PT(BH_Id,TMCode,AbbNo,AbbDate,AbbType,AbbStatus,CT_Id,Net,Point) VALUES(100,'001','000003'," + day + ",'S','V'," + ct_id + ",900,90)"));
+
+            PxBaseMas.Customer.UpdatePurchaseNPoint(ct_id, 100);
+
+            Assert.Equal(20m, PxBaseMas.CRM.GetPointTotal(ct_id));
+            Assert.Equal(200m, PxConvert.ToDecimal(PxBaseMas.Db.GetScalar("SELECT SUM(Purchase) FROM MAS_CT_PN WHERE CT_Id = " + ct_id)));
+        }
     }
 }
