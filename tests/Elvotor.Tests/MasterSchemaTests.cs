@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Data.SqlClient;
 using Elvotor.Base.Master;
 using Elvotor.Data;
 using Elvotor.User;
@@ -18,6 +19,7 @@ namespace Elvotor.Tests
     public class MasterSchemaTests
     {
         private readonly SqlServerFixture server;
+        private string connectionString;
 
         public MasterSchemaTests(SqlServerFixture server)
         {
@@ -27,7 +29,8 @@ namespace Elvotor.Tests
         /// <summary>A new database handed to the libraries as PxBaseBackoffice.SetLibrary does.</summary>
         private void NewDatabase()
         {
-            PxData data = new PxData(new PxDb(this.server.NewDatabase()));
+            this.connectionString = this.server.NewDatabase();
+            PxData data = new PxData(new PxDb(this.connectionString));
             PxConfigPolicy.SetData(data);
             PxConfigPolicy.LoadData();
             PxUser.SetData(data);
@@ -150,16 +153,31 @@ namespace Elvotor.Tests
             int ct_id = PxConvert.ToInt32(PxBaseMas.CreateNewItem("MAS_CT", values)["Id"]);
 
             // Three bills of today at the head office: a sale, a refund and a voided sale.
-            string day = PxSQL.ToDate(DateTime.Today);
-            Assert.Null(PxBaseMas.Db.ExecQuery(
-                "INSERT POS_PT(BH_Id,TMCode,AbbNo,AbbDate,AbbType,AbbStatus,CT_Id,Net,Point) VALUES(100,'001','000001'," + day + ",'S','N'," + ct_id + ",250,25)\n" +
-                "INSERT POS_PT(BH_Id,TMCode,AbbNo,AbbDate,AbbType,AbbStatus,CT_Id,Net,Point) VALUES(100,'001','000002'," + day + ",'R','N'," + ct_id + ",-50,-5)\n" +
-                "INSERT POS_PT(BH_Id,TMCode,AbbNo,AbbDate,AbbType,AbbStatus,CT_Id,Net,Point) VALUES(100,'001','000003'," + day + ",'S','V'," + ct_id + ",900,90)"));
+            using (SqlConnection conn = new SqlConnection(this.connectionString))
+            {
+                conn.Open();
+                SqlCommand insert = new SqlCommand(
+                    "INSERT POS_PT(BH_Id,TMCode,AbbNo,AbbDate,AbbType,AbbStatus,CT_Id,Net,Point) VALUES(100,'001',@No,@Day,@Type,@Status,@CT_Id,@Net,@Point)", conn);
+                object[][] bills = { new object[] { "000001", "S", "N", 250m, 25m }, new object[] { "000002", "R", "N", -50m, -5m }, new object[] { "000003", "S", "V", 900m, 90m } };
+                foreach (object[] bill in bills)
+                {
+                    insert.Parameters.Clear();
+                    insert.Parameters.AddWithValue("@No", bill[0]);
+                    insert.Parameters.AddWithValue("@Day", DateTime.Today);
+                    insert.Parameters.AddWithValue("@Type", bill[1]);
+                    insert.Parameters.AddWithValue("@Status", bill[2]);
+                    insert.Parameters.AddWithValue("@CT_Id", ct_id);
+                    insert.Parameters.AddWithValue("@Net", bill[3]);
+                    insert.Parameters.AddWithValue("@Point", bill[4]);
+                    Assert.Equal(1, insert.ExecuteNonQuery());
+                }
+            }
 
             PxBaseMas.Customer.UpdatePurchaseNPoint(ct_id, 100);
 
             Assert.Equal(20m, PxBaseMas.CRM.GetPointTotal(ct_id));
-            Assert.Equal(200m, PxConvert.ToDecimal(PxBaseMas.Db.GetScalar("SELECT SUM(Purchase) FROM MAS_CT_PN WHERE CT_Id = " + ct_id)));
+            DataTable purchases = PxBaseMas.Data.GetDataTable("SELECT * FROM MAS_CT_PN", "MAS_CT_PN");
+            Assert.Equal(200m, PxConvert.ToDecimal(purchases.Compute("SUM(Purchase)", "CT_Id = " + ct_id)));
         }
     }
 }
