@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
+using System.Threading;
 using Elvotor.Base.Master;
 using Elvotor.Data;
 using Elvotor.User;
@@ -178,6 +179,25 @@ namespace Elvotor.Tests
             Assert.Equal(20m, PxBaseMas.CRM.GetPointTotal(ct_id));
             DataTable purchases = PxBaseMas.Data.GetDataTable("SELECT * FROM MAS_CT_PN", "MAS_CT_PN");
             Assert.Equal(200m, PxConvert.ToDecimal(purchases.Compute("SUM(Purchase)", "CT_Id = " + ct_id)));
+        }
+
+        [Fact]
+        public void Editing_a_master_row_moves_its_UpdateDt_for_the_synchronisation()
+        {
+            this.NewDatabase();
+            // The data layer leaves UpdateDt out of what it posts; the synchronisation finds
+            // changed rows by it, so the database stamps it.
+            DataTable before = PxBaseMas.Data.GetDataTable("SELECT * FROM MAS_SP WHERE Id = 1", "MAS_SP", true, true);
+            DateTime stamped = PxConvert.ToDateTime(before.Rows[0]["UpdateDt"]);
+            Thread.Sleep(20);
+
+            DataRow supplier = PxBaseMas.Supplier.GetDataRow(1);
+            supplier["Phone"] = "02-7654321";
+            Assert.Null(PxBaseMas.Data.PostDataRow(supplier));
+
+            DataTable after = PxBaseMas.Data.GetDataTable("SELECT * FROM MAS_SP WHERE Id = 1", "MAS_SP", true, true);
+            Assert.Equal("02-7654321", after.Rows[0]["Phone"]);
+            Assert.True(PxConvert.ToDateTime(after.Rows[0]["UpdateDt"]) > stamped);
         }
     }
 }
