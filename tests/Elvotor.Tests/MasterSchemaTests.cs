@@ -199,5 +199,36 @@ namespace Elvotor.Tests
             Assert.Equal("02-7654321", after.Rows[0]["Phone"]);
             Assert.True(PxConvert.ToDateTime(after.Rows[0]["UpdateDt"]) > stamped);
         }
+
+        [Fact]
+        public void Merged_customers_leave_one_record_with_the_chosen_member_card_active()
+        {
+            this.NewDatabase();
+            int[] ids = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                Hashtable values = new Hashtable();
+                values["BH_Id"] = 100;
+                values["CTName"] = "Somchai " + i;
+                values["Phone"] = "";
+                values["Mobile"] = "";
+                values["CardNo"] = "M000" + i;
+                values["CD_Id"] = 1;
+                ids[i] = PxConvert.ToInt32(PxBaseMas.CreateNewItem("MAS_CT", values)["Id"]);
+            }
+
+            // The statement frmMergeRecord sends: keep ids[0], keep the card of ids[1].
+            string parameter = "Table=MAS_CT; LinkColumnName=CT_Id;Id_From=" + ids[1] + ";Id_To=" + ids[0] + "; MemberCardNo=CD_Id:1=M0001";
+            Assert.Null(PxBaseMas.Db.ExecQuery("EXEC sp_MergeRecord " + PxSQL.ToValues(new object[] { parameter, true })));
+
+            Assert.Null(PxBaseMas.Customer.GetDataRow("1000000000002"));
+            DataTable cards = PxBaseMas.Data.GetDataTable("SELECT * FROM MAS_CT_CD ORDER BY CardNo", "MAS_CT_CD");
+            Assert.Equal(2, cards.Rows.Count);
+            Assert.Equal(ids[0], PxConvert.ToInt32(cards.Rows[1]["CT_Id"]));
+            Assert.False(PxConvert.ToBoolean(cards.Rows[0]["Active"]));
+            Assert.True(PxConvert.ToBoolean(cards.Rows[1]["Active"]));
+            // Recorded for the branches to replay (004).
+            Assert.Equal(1, PxBaseMas.Data.GetDataTable("SELECT * FROM REC_MRG WHERE ATable = 'MAS_CT'", "REC_MRG").Rows.Count);
+        }
     }
 }
