@@ -282,8 +282,15 @@ namespace Elvotor.Stubs.SqlServer
                 case BooleanComparisonType.NotGreaterThan: op = "<="; break;
                 default: op = "="; break;
             }
-            // Text compares ignore case as under SQL Server's default collation (no effect on numbers).
-            return this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression) + " COLLATE NOCASE";
+            // Text compares ignore case as under SQL Server's default collation. A column carries its
+            // own collation (NOCASE for text), so the clause is added only where no column decides,
+            // which also keeps indexes usable for column compares.
+            string sql = this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression);
+            var t1 = this.engine.StaticType(bc.FirstExpression, this.frame, this.Spec);
+            var t2 = this.engine.StaticType(bc.SecondExpression, this.frame, this.Spec);
+            bool columnDecides = (bc.FirstExpression is ColumnReferenceExpression && t1 != null) || (bc.SecondExpression is ColumnReferenceExpression && t2 != null);
+            bool notText = (t1 != null && !t1.IsString) || (t2 != null && !t2.IsString);
+            return columnDecides || notText ? sql : sql + " COLLATE NOCASE";
         }
 
         private static readonly Regex DateLiteral = new Regex(@"^\s*(\d{4}-\d{1,2}-\d{1,2}|\d{8}|\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?)?\s*$");
