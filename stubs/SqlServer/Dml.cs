@@ -299,7 +299,7 @@ namespace Elvotor.Stubs.SqlServer
                 case "ERROR_MESSAGE": case "ERROR_PROCEDURE": case "HOST_NAME": case "APP_NAME": case "USER_NAME": case "SUSER_SNAME": case "STRING_AGG":
                     return SqlType.Parse("nvarchar(4000)");
                 case "SERVERPROPERTY": return SqlType.Parse("nvarchar(128)");
-                case "POWER": case "SQRT": case "SQUARE": case "LOG": case "EXP": case "PI": case "RAND": return SqlType.Parse("float");
+                case "POWER": case "SQRT": case "SQUARE": case "LOG": case "LOG10": case "EXP": case "PI": case "RAND": return SqlType.Parse("float");
             }
             if (this.IsUserFunction(fc.FunctionName.Value))
             {

@@ -190,6 +190,8 @@ namespace Elvotor.Stubs.SqlServer
             F(c, "t_square", a => N(a[0]) ? null : (object)(Values.ToDouble(a[0]) * Values.ToDouble(a[0])));
             F(c, "t_sign", a => N(a[0]) ? null : (object)(long)Math.Sign(Values.ToDouble(a[0])));
             F(c, "t_log", a => N(a[0]) ? null : (object)(a.Length > 1 ? Math.Log(Values.ToDouble(a[0]), Values.ToDouble(a[1])) : Math.Log(Values.ToDouble(a[0]))));
+            F(c, "t_choose", a => N(a[0]) ? null : (Values.ToLong(a[0]) is long k && k >= 1 && k < a.Length ? a[k] : null));
+            F(c, "t_log10", a => N(a[0]) ? null : (object)Math.Log10(Values.ToDouble(a[0])));
             F(c, "t_exp", a => N(a[0]) ? null : (object)Math.Exp(Values.ToDouble(a[0])));
             F(c, "t_pi", a => Math.PI);
             F(c, "t_one", a => 1L);

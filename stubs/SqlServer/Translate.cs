@@ -526,7 +526,7 @@ namespace Elvotor.Stubs.SqlServer
             { "SIGN", "t_sign" }, { "LOG", "t_log" }, { "EXP", "t_exp" }, { "PI", "t_pi" }, { "OBJECT_ID", "t_object_id" }, { "IDENT_CURRENT", "t_ident_current" },
             { "SERVERPROPERTY", "t_serverproperty" }, { "DATABASEPROPERTYEX", "t_serverproperty" }, { "REPLACE", "t_replace" }, { "UPPER", "t_upper" },
             { "LOWER", "t_lower" }, { "COL_LENGTH", "t_col_length" }, { "LTRIM", "t_ltrim" }, { "RTRIM", "t_rtrim" }, { "TRIM", "t_trim" },
-            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "CHECKSUM", "t_checksum" }, { "BINARY_CHECKSUM", "t_checksum" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
+            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "CHECKSUM", "t_checksum" }, { "CHOOSE", "t_choose" }, { "LOG10", "t_log10" }, { "BINARY_CHECKSUM", "t_checksum" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
         };
 
         private string Function(FunctionCall fc)
