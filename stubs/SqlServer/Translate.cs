@@ -215,6 +215,11 @@ namespace Elvotor.Stubs.SqlServer
                     return "t_sub(" + this.Emit(be.FirstExpression) + ", " + this.Emit(be.SecondExpression) + ")";
                 case BooleanComparisonExpression bc:
                     return this.Compare(bc);
+                case SimpleCaseExpression sce:
+                    return "CASE " + this.Emit(sce.InputExpression) + string.Concat(sce.WhenClauses.Select(w => " WHEN " + this.Operand(w.WhenExpression, sce.InputExpression) + " THEN " + this.Emit(w.ThenExpression)))
+                        + (sce.ElseExpression != null ? " ELSE " + this.Emit(sce.ElseExpression) : "") + " END";
+                case InPredicate ip when ip.Subquery == null:
+                    return this.Emit(ip.Expression) + (ip.NotDefined ? " NOT IN (" : " IN (") + string.Join(", ", ip.Values.Select(v => this.Operand(v, ip.Expression))) + ")";
                 case BooleanTernaryExpression bt:
                     return this.Operand(bt.FirstExpression, bt.SecondExpression) + (bt.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT BETWEEN " : " BETWEEN ")
                         + this.Operand(bt.SecondExpression, bt.FirstExpression) + " AND " + this.Operand(bt.ThirdExpression, bt.FirstExpression);
