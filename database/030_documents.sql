@@ -28,6 +28,7 @@ CREATE TABLE DOC_DF
     PrintOn_Y           bit             NULL DEFAULT 0,
     PrintCnt            int             NULL DEFAULT 0,
     FG_Id               int             NULL,
+    TableName           varchar(10)     NULL,           -- master table whose quick-click flag the row keeps (PxBaseMas.ItemFlags)
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE()
 )
@@ -1370,10 +1371,22 @@ CREATE TABLE SN_ACC
     US_S_Date           datetime        NULL,
     US_E_Date           datetime        NULL,
     US_WarId            int             NULL,
+    Onhand              bit             NULL DEFAULT 0,     -- in stock: bought (AP_DocId) and not sold (AR_DocId); kept by tg_SN_ACC_Onhand
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     PRIMARY KEY (MP_Id, SNCode)
 )
+GO
+
+-- The posting (PxBaseDoc.DocItemsSerialNumber.PostAccountSN) sets and clears the purchase and sale
+-- sides; the serials on hand (PxBaseDoc.DocItemsSerialNumber.ReadStockSN) follow from them.
+CREATE TRIGGER tg_SN_ACC_Onhand ON SN_ACC AFTER INSERT, UPDATE
+AS
+BEGIN
+    UPDATE  A SET Onhand = CASE WHEN A.AP_DocId IS NOT NULL AND A.AR_DocId IS NULL THEN 1 ELSE 0 END
+    FROM    SN_ACC A, inserted I
+    WHERE   A.MP_Id = I.MP_Id AND A.SNCode = I.SNCode
+END
 GO
 
 -- Warranty terms (months) of a product from a date; Provider 0 = supplier, 1 = customer.
