@@ -44,7 +44,7 @@ GO
 -- Sales: sp_Rep_Sales @SDate, @EDate, @TableBH_Id, @TableXX_Id, @TableU_MP, 'SummaryBy=...'
 --   Date | Doc | Hour | Month | Quarter | Sku[,ShowPS_Parent=True]
 --   Warehouse_{Warehouse|Date|Sku} | Employee_{Employee|Date|Sku} | Supplier_{Supplier|Date|Sku}
---   | Customer_{Customer|Date|Sku}
+--   | Customer_{Customer|Date|Sku} | Customer_Date_Sku (a customer's lines per day)
 -- @TableXX_Id limits employees, suppliers or customers (by the summary); empty = all.
 -- @TableU_MP limits the products of line summaries; empty = all.
 -- Product sets: by default a set sold on a bill counts as its parts (POS_PI lines broken up by
@@ -358,6 +358,20 @@ BEGIN
                 L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
                 MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName
         ORDER   BY L.BH_Id, L.CT_Id, MP.MPCode, L.UMRatio
+    ELSE IF @SummaryBy = 'Customer_Date_Sku'
+        SELECT  L.BH_Id, L.WorkDate, BH.TBHName, BH.EBHName, L.CT_Id, CT.TCTName, CT.ECTName,
+                L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
+                MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName,
+                SUM(L.Qty) Qty, SUM(L.Total) Total, SUM(L.Discount) Discount, SUM(L.Net) Net, SUM(L.Val) Val
+        FROM    @L L LEFT OUTER JOIN MAS_BH BH ON BH.Id = L.BH_Id
+                     LEFT OUTER JOIN MAS_CT CT ON CT.Id = L.CT_Id
+                     LEFT OUTER JOIN MAS_MP MP ON MP.Id = L.MP_Id
+                     LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = L.BC_Id
+                     LEFT OUTER JOIN MAS_LU UM ON UM.Id = L.UM_Id
+        GROUP   BY L.BH_Id, L.WorkDate, BH.TBHName, BH.EBHName, L.CT_Id, CT.TCTName, CT.ECTName,
+                L.MP_Id, L.BC_Id, L.UM_Id, L.UMRatio, L.Price, L.MPType,
+                MP.MPCode, BC.BCCode, MP.TMPName, MP.EMPName, UM.TLUName, UM.ELUName
+        ORDER   BY L.BH_Id, L.CT_Id, L.WorkDate, MP.MPCode, L.UMRatio
     ELSE
         RAISERROR('sp_Rep_Sales: unknown SummaryBy %s', 16, 1, @SummaryBy)
 END
