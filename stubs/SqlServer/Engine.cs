@@ -59,8 +59,23 @@ namespace Elvotor.Stubs.SqlServer
         public bool CollectErrors;
         public List<SqlError> Errors = new List<SqlError>();
 
+        /// <summary>
+        /// SQLSERVER_STANDIN_TRACE=errors (or errors=file): each error sent to a client is logged, with
+        /// the text that made it, to stderr (or appended to the file).
+        /// </summary>
+        private static readonly string TraceErrors = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") is string t && t.StartsWith("errors") ? t : null;
+
+        /// <summary>The batch or procedure call being run (for the error log).</summary>
+        public string Source;
+
         public void Error(SqlError err, Frame f)
         {
+            if (TraceErrors != null)
+            {
+                string line = "error " + err.Number + ": " + err.Message + "\n  in: " + this.Source + "\n";
+                if (TraceErrors.StartsWith("errors=")) lock (typeof(Output)) System.IO.File.AppendAllText(TraceErrors.Substring(7), line);
+                else Console.Error.Write(line);
+            }
             if (this.CollectErrors) this.Errors.Add(err);
             this.W.Message(true, err.Number, err.State, err.Class, err.Message, err.Proc ?? f?.ProcName, err.Line);
             this.W.Done((byte)((f != null && f.InProc) || this.Rpc ? 0xFF : 0xFD), 0x01 | 0x02, 0, 0);

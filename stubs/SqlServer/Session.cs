@@ -187,7 +187,7 @@ namespace Elvotor.Stubs.SqlServer
             r.SkipAllHeaders();
             string text = Encoding.Unicode.GetString(msg, r.Pos, msg.Length - r.Pos);
             if (Trace) Console.Error.WriteLine("[" + this.spid + "] batch: " + text);
-            this.Begin(new Output());
+            this.Begin(new Output { Source = text });
             try
             {
                 this.engine.RunBatch(text, new Frame());
@@ -233,6 +233,7 @@ namespace Elvotor.Stubs.SqlServer
                         types.Add(type);
                     }
                     if (!r.Eof) r.Byte();
+                    this.engine.Out.Source = name == "sp_executesql" && args.Count > 0 ? Convert.ToString(args[0].Value) : name;
                     object rc = 0L;
                     var frame = new Frame { InProc = true };
                     try
