@@ -412,6 +412,10 @@ namespace Elvotor.Stubs.SqlServer
                 case "smallmoney": return 0x7A;
                 case "datetime": return 0x3D;
                 case "smalldatetime": return 0x3A;
+                // Sent as datetime (TypeInfo): SqlClient reads a NOT NULL DATETIMN column without its length byte.
+                case "date":
+                case "datetime2":
+                case "datetimeoffset": return 0x3D;
             }
             return 0;
         }
