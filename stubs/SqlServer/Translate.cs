@@ -216,10 +216,19 @@ namespace Elvotor.Stubs.SqlServer
                 case BooleanComparisonExpression bc:
                     return this.Compare(bc);
                 case SimpleCaseExpression sce:
-                    return "CASE " + this.Emit(sce.InputExpression) + string.Concat(sce.WhenClauses.Select(w => " WHEN " + this.Operand(w.WhenExpression, sce.InputExpression) + " THEN " + this.Emit(w.ThenExpression)))
-                        + (sce.ElseExpression != null ? " ELSE " + this.Emit(sce.ElseExpression) : "") + " END";
+                    {
+                        // The input's collation decides the WHEN compares: text that is not a column ignores case too.
+                        var it = this.engine.StaticType(sce.InputExpression, this.frame, this.Spec);
+                        bool nocase = !(sce.InputExpression is ColumnReferenceExpression && it != null) && (it == null || it.IsString);
+                        return "CASE " + this.Emit(sce.InputExpression) + (nocase ? " COLLATE NOCASE" : "") + string.Concat(sce.WhenClauses.Select(w => " WHEN " + this.Operand(w.WhenExpression, sce.InputExpression) + " THEN " + this.Emit(w.ThenExpression)))
+                            + (sce.ElseExpression != null ? " ELSE " + this.Emit(sce.ElseExpression) : "") + " END";
+                    }
                 case InPredicate ip when ip.Subquery == null:
-                    return this.Emit(ip.Expression) + (ip.NotDefined ? " NOT IN (" : " IN (") + string.Join(", ", ip.Values.Select(v => this.Operand(v, ip.Expression))) + ")";
+                    {
+                        var it = this.engine.StaticType(ip.Expression, this.frame, this.Spec);
+                        bool nocase = !(ip.Expression is ColumnReferenceExpression && it != null) && (it == null || it.IsString);
+                        return this.Emit(ip.Expression) + (nocase ? " COLLATE NOCASE" : "") + (ip.NotDefined ? " NOT IN (" : " IN (") + string.Join(", ", ip.Values.Select(v => this.Operand(v, ip.Expression))) + ")";
+                    }
                 case BooleanTernaryExpression bt:
                     return this.Operand(bt.FirstExpression, bt.SecondExpression) + (bt.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT BETWEEN " : " BETWEEN ")
                         + this.Operand(bt.SecondExpression, bt.FirstExpression) + " AND " + this.Operand(bt.ThirdExpression, bt.FirstExpression);
