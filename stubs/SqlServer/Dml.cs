@@ -450,6 +450,7 @@ namespace Elvotor.Stubs.SqlServer
                     break;
                 case SelectInsertSource ss:
                     {
+                        this.ConvertSelectedLiterals(ss.Select, cols.Select(c => meta.Find(c)).ToList());
                         string q = tr.Emit(ss.Select);
                         if (ss.Select is QuerySpecification qs0 && qs0.FromClause == null && qs0.TopRowFilter == null) q = "SELECT * FROM (" + q + ")";
                         count = this.WithTriggers(table, TriggerActionType.Insert, () => this.Exec(head + q, tr.Parameters));
@@ -479,6 +480,27 @@ namespace Elvotor.Stubs.SqlServer
                 try { return tr.Param(Values.Coerce(s.Value, col.Type)); } catch (SqlError) { }
             }
             return tr.Emit(v);
+        }
+
+        /// <summary>
+        /// INSERT..SELECT: a text literal selected into a date, bit or uniqueidentifier column is stored
+        /// as that type, as SQL Server converts it ('2026.12.15' a date, 'True' a bit).
+        /// </summary>
+        private void ConvertSelectedLiterals(QueryExpression q, List<ColumnMeta> cols)
+        {
+            if (q is BinaryQueryExpression bq) { this.ConvertSelectedLiterals(bq.FirstQueryExpression, cols); this.ConvertSelectedLiterals(bq.SecondQueryExpression, cols); return; }
+            if (q is QueryParenthesisExpression qp) { this.ConvertSelectedLiterals(qp.QueryExpression, cols); return; }
+            if (!(q is QuerySpecification qs)) return;
+            for (int i = 0; i < qs.SelectElements.Count && i < cols.Count; i++)
+            {
+                var col = cols[i];
+                if (col == null || !(qs.SelectElements[i] is SelectScalarExpression sse) || !(sse.Expression is StringLiteral lit)) continue;
+                if (!(col.Type.IsDate || col.Type.Name == "bit" || col.Type.Name == "uniqueidentifier")) continue;
+                object v;
+                try { v = Values.ToStorage(Values.Coerce(lit.Value, col.Type)); } catch (SqlError) { continue; }
+                // Stored as text; a bit column's numeric affinity keeps '1' as the number.
+                lit.Value = Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+            }
         }
 
         private string dmlTable;
