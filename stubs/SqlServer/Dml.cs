@@ -97,9 +97,12 @@ namespace Elvotor.Stubs.SqlServer
         {
             var spec = FirstSpec(q);
             if (spec == null || depth > 4) return;
+            // Columns without a name share the name "": its hint holds only when there is one of them.
+            int unnamed = spec.SelectElements.OfType<SelectScalarExpression>().Count(el => el.ColumnName == null && !(el.Expression is ColumnReferenceExpression));
             foreach (var el in spec.SelectElements.OfType<SelectScalarExpression>())
             {
                 if (el.Expression is ColumnReferenceExpression && el.ColumnName == null) continue;
+                if (el.ColumnName == null && unnamed > 1) continue;
                 string name = el.ColumnName?.Value ?? "";
                 if (hints.ContainsKey(name)) continue;
                 var t = this.StaticType(el.Expression, f, spec);
@@ -127,9 +130,17 @@ namespace Elvotor.Stubs.SqlServer
             {
                 cmd.CommandText = sql;
                 var ps = cols.Select((c, i) => cmd.Parameters.Add(new SqliteParameter("@c" + i, null))).ToList();
+                // Values take the column's type as SQL Server converts them (a datetime into a date column keeps the date).
+                var meta = this.tempMeta.TryGetValue(table, out TableMeta tm) ? tm : this.Meta(table);
+                var types = cols.Select(c => meta?.Find(c)?.Type).ToList();
                 foreach (var r in rows)
                 {
-                    for (int i = 0; i < ps.Count; i++) ps[i].Value = Values.ToStorage(r[i]);
+                    for (int i = 0; i < ps.Count; i++)
+                    {
+                        object v = r[i];
+                        if (types[i] != null && !Values.IsNull(v)) { try { v = Values.Coerce(v, types[i]); } catch (Exception) { } }
+                        ps[i].Value = Values.ToStorage(v);
+                    }
                     cmd.ExecuteNonQuery();
                 }
             }
@@ -479,6 +490,8 @@ namespace Elvotor.Stubs.SqlServer
             {
                 try { return tr.Param(Values.Coerce(s.Value, col.Type)); } catch (SqlError) { }
             }
+            // A date column keeps the date only, whatever time the value (a parameter, GETDATE()) carries.
+            if (col != null && col.Type.Name == "date" && !(v is NullLiteral)) return "t_convert('date', " + tr.Emit(v) + ", NULL)";
             return tr.Emit(v);
         }
 
