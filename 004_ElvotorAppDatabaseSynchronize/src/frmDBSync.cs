@@ -1027,15 +1027,16 @@ namespace Elvotor.App.Database.Synchronize
             currentThread.Start();
             // The UI thread loops here, pumping messages, so the form stays responsive and a Stop
             // click can set userRequestStop while the worker runs. The loop ends as soon as the
-            // worker leaves the Running state or a stop is requested.
+            // worker has ended or a stop is requested (a worker waiting on the database is alive but
+            // not Running, and the next step must not share its connection yet).
             while (currentThread != null &&
-                  (userRequestStop == false && currentThread.ThreadState == System.Threading.ThreadState.Running))
+                  (userRequestStop == false && currentThread.IsAlive))
             {
                 Application.DoEvents();
             }
             // Abort happens only on a user stop. A worker that has already finished is left alone,
             // and SetError below reads the errMsg it left.
-            if (userRequestStop && currentThread.ThreadState == System.Threading.ThreadState.Running)
+            if (userRequestStop && currentThread.IsAlive)
             {
                 currentThread.Abort();
             }
