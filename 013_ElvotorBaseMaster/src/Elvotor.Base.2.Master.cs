@@ -665,14 +665,20 @@ namespace Elvotor.Base.Master
                 {
                     Active,
                     Inactive,
-                    All
+                    All,
+                    // Other names callers use: the active branches, or all of them.
+                    OnlyAllowedToAccess = Active, Base = Active, CodeName_Shortname = Active, ViewActiveSale = Active,
+                    Work = Active, Normal = Active, List = Active, ByPerson = Active, BH_INFO_To_REP = Active,
+                    View = Active, WithoutMain = Active,
+                    AllBranches = All, ShowAll = All
                 }
 
                 public enum BranchLicenseTypes : int
                 {
                     Real,
                     Pool,
-                    Both
+                    Both,
+                    POOLBranch = Pool // other name callers use
                 }
             }
 

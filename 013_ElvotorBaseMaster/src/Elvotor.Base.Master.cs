@@ -492,7 +492,8 @@ namespace Elvotor.Base.Master {
                     GroupSetting = 8,
                     Import = 16,
                     Export = 32,
-                    Read = 2048
+                    Read = 2048,
+                    UpdateRecord = Edit, ExportFile = Export // other names callers use
                 }
 
                 public UserRights() {

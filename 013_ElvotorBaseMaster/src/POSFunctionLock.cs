@@ -245,6 +245,15 @@ namespace Elvotor.Base.Master
                 TreatmentPF_Cancel = 34359738368,
                 TreatmentPF_EditExpireDate = 68719476736,
 
+                // Other names callers use for the same functions.
+                ChangeCashier = LogOnPOS, PastDateBill = LogOnBackDate,
+                ItemList = ItemShowList, ItemQty = ItemChangeQty, ItemPrice = ItemChangePrice, ItemPriceNo = ItemChangePriceNo,
+                ItemVatable = ItemChangeVatable, ItemWH = ItemChangeWarehouse,
+                ManualDiscount = TranDiscount, ShowCharage = TranCharge,
+                OpenCashDawer = DrawerOpenNoSales, CountMoneyInDrawer = DrawerQueryMoney,
+                SaleSummary = GeneralQueryDailyAmountSold, StockBalance = GeneralQueryStockBalance,
+                DisplayAds = GeneralEditPublicRelationText, FullTaxInvoice = GeneralFullTaxInvoice, DocCreditNote = GeneralCreditNotes,
+
             }
 
         } // class POSFunctionLock

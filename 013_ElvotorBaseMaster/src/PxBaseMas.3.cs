@@ -121,6 +121,8 @@ namespace Elvotor.Base.Master
                     Edit = 1,
 
                     Read = 524288,
+
+                    CreateBankEntryCR = Edit, // other name callers use
                 }
 
                 #endregion
@@ -221,7 +223,10 @@ namespace Elvotor.Base.Master
             public enum CurrencyButtonTypes
             {
                 POS = 0,
-                DOC = 1
+                DOC = 1,
+                // Other names callers use: the POS receipt's buttons and the documents' cash buttons.
+                Receipt = POS,
+                Cash = DOC
             }
 
             public static DataTable GetDataTableCurrencyButton(CurrencyButtonTypes currencyButtonType)

@@ -9,7 +9,8 @@ namespace Elvotor.Base.Master
             {
                 Active,
                 Inactive,
-                All
+                All,
+                AllViews = All // other name callers use
             }
 
             /// <summary>
@@ -36,7 +37,16 @@ namespace Elvotor.Base.Master
                 Unknown = -1,
                 // Other names callers use for the same types.
                 WeighScale = WeightScale,
-                CoursePackage = TreatmentCourse
+                CoursePackage = TreatmentCourse,
+                None = Unknown,
+                Material = RawMaterial,
+                BOMItem = BOM,
+                SKU = Fashion,
+                FashionSet = Fashion,
+                Treatment = TreatmentSingle,
+                TreatmentTime = TreatmentSingle,
+                TreatmentSingleItem = TreatmentSingle,
+                TreatmentCourseItem = TreatmentCourse
             }
         }
 

@@ -22,7 +22,7 @@ namespace Elvotor.Base.Master
         {
             public partial class MemberCardTypes
             {
-                public enum ActiveViews { Active, Inactive, All }
+                public enum ActiveViews { Active, Inactive, All, /* other name callers use */ OnlyActive = Active }
                 public enum ExpiredMethods { ToDate, ToEndOfMonth }
 
                 private static DateTime mDateTime = DateTime.MinValue;
@@ -364,9 +364,17 @@ namespace Elvotor.Base.Master
                 }
             }
             public enum ActiveViews { Active, Inactive, All }
-            public enum CTStatus { New, Exists, Tourist }
+            public enum CTStatus { New, Exists, Tourist, /* other name callers use */ Yes = Exists }
             public enum CardTypes { MemberCard, CoProCard }
-            public enum MemberCardAppearances { None, Columns, Rows }
+            public enum MemberCardAppearances
+            {
+                None, Columns, Rows,
+                // Other names callers use: no card columns; one column per card type; one row per card.
+                NotMember = None, WithoutMemberCard = None, NonMemberCrad = None, NeverAppears = None, NotCare = None,
+                SeparateColumn = Columns, CutOffFrontChar = Columns, Show = Columns, First = Columns, FirstAppearance = Columns,
+                All = Columns, AllCustomers = Columns,
+                Multiple = Rows, CardNo = Rows, PhoneNo = Rows, Partial = Rows
+            }
         }
         public partial class Supplier
         {

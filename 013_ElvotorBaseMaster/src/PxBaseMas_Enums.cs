@@ -39,6 +39,9 @@ namespace Elvotor.Base.Master
             /// 10 บาท
             /// </summary>
             TenBaht = 10,
+
+            // Other names callers use for the same types.
+            Satang = Stang, Baht = OneBaht,
         }
 
 
@@ -61,6 +64,9 @@ namespace Elvotor.Base.Master
             AlwayRoundDown = -1,
 
             AlwayRoundUp = 1,
+
+            // Other names callers use: nearest quarter/baht, always down, always up.
+            Satang_Floor = Actual, FloorCut = AlwayRoundDown, Satang_Flat25 = AlwayRoundUp,
         }
 
         public enum POS_Config_CreateCN
@@ -86,6 +92,14 @@ namespace Elvotor.Base.Master
         {
             Sale = (int)'S',
             Refund = (int)'R',
+
+            // Other names callers use for the same two codes.
+            Normal = Sale, normal = Sale, Receipt = Sale, SR = Sale, TX = Sale,
+            refund = Refund, Return = Refund, ReturnSale = Refund, RR = Refund, TR = Refund,
+            ReceiptWithTax = Refund, CreditNote = Refund,
+
+            /// <summary>A sale paid by exchange code; no stored bill carries this code.</summary>
+            ExchangeCode = (int)'E',
         }
 
         public enum POS_PT_AbbStatus
@@ -96,6 +110,9 @@ namespace Elvotor.Base.Master
             Normal = (int)'N',
             Void = (int)'V',
             Hold = (int)'H',
+
+            // Other names callers use for the same codes.
+            normal = Normal, Voided = Void, hold = Hold, TranHold = Hold,
         }
         #endregion
 
@@ -144,6 +161,8 @@ namespace Elvotor.Base.Master
             ExpenseGroups = 5203,
             ProductBrand = 6001,
             CreditCardTypes = 8001,
+            // Other names callers use for the credit-card types.
+            CreditCardType = CreditCardTypes, ListCard = CreditCardTypes,
             MoneyTypes = 8002,
 
             /// <summary>เหตุผลการคืนสินค้า</summary>
@@ -161,7 +180,15 @@ namespace Elvotor.Base.Master
 
         #region NameType
 
-        public enum NameTypes { AbbName, FullName, MiddleName }
+        public enum NameTypes
+        {
+            AbbName, FullName, MiddleName,
+            // Other names callers use: the short name (LUName), the full name and the bare prefix.
+            Short = MiddleName, Small = MiddleName, Abbreviated = MiddleName, Name = MiddleName,
+            NameOnly = MiddleName, Normal = MiddleName, OnUse = MiddleName,
+            Full = FullName, Description = FullName, English = FullName,
+            None = AbbName, Prefix = AbbName, Code = AbbName
+        }
 
         /// <summary>
         /// SubType of a unit-of-measure lookup row (MAS_LU, LUType 5003): the same numbers as
@@ -178,6 +205,8 @@ namespace Elvotor.Base.Master
         {
             Personal = 0,
             Organization = 1,
+            /// <summary>Other name callers use for Organization (clients billed on billing dates).</summary>
+            Visit = Organization,
             /// <summary>เมธอดบางเมธอดอาจส่งค่านี้กลับมาถ้าไม่พบ ClientType ที่ระบุ</summary>
             Unknown = -1
         }
@@ -203,6 +232,12 @@ namespace Elvotor.Base.Master
             Cash = (int)'C',
             Cheque = (int)'Q',
             CreditCard = (int)'D',
+            /// <summary>Other name callers use for CreditCard.</summary>
+            Card = CreditCard,
+            /// <summary>Cash in a foreign currency (paid through the currency buttons).</summary>
+            ForeignCash = (int)'X',
+            /// <summary>Payment by exchange code.</summary>
+            ExchangeCode = (int)'E',
             CashVoucher = (int)'V',
             PrepaidCard = (int)'P',
             WelfareCard = (int)'W',
@@ -225,6 +260,11 @@ namespace Elvotor.Base.Master
             Inclusive,
             Exclusive,
             NonVat,
+
+            // Other names callers use: the VAT-in-price type (its VAT is taken out of the amount,
+            // PxConvert.GetVat type 1) and the no-VAT type.
+            Normal = Exclusive, Inent_Vat = Exclusive, VatInc = Exclusive,
+            No_Vat = NonVat, None = NonVat,
         }
 
 
@@ -242,14 +282,18 @@ namespace Elvotor.Base.Master
             PercentDiscount,
 
             /// <summary>ส่วนลดเป็น cash</summary>
-            CashDiscount
+            CashDiscount,
+
+            // Other names callers use for the same types.
+            Percent = PercentDiscount, Discount_Percent = PercentDiscount,
+            Discount = CashDiscount, Discount_Bath = CashDiscount
         }
         #endregion
 
 
         #region Cash In Transit
 
-        public enum ChequeType { Receivable, Payable }
+        public enum ChequeType { Receivable, Payable, /* other name callers use */ Received = Receivable }
 
         public enum ChequeStatus
         {

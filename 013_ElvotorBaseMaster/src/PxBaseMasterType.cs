@@ -485,7 +485,8 @@ namespace Elvotor.Base.Master
             {
                 Active,   // ใช้งานเท่านั้น
                 Inactive, // ยกเลิกการทำงานแล้ว
-                All // ทั้งสองอย่าง
+                All, // ทั้งสองอย่าง
+                V1 = Active // other name callers use
             };
         }
         // CLASS2 COMMENT {"Description":"ข้อมูลบริษัท"}
