@@ -121,6 +121,7 @@ CREATE TABLE DOC_XRV
     DocType             varchar(10)     NULL,
     PayType             char(1)         NULL,
     CurFrom             varchar(10)     NULL,
+    CurTo               varchar(10)     NULL,
     CurAmount           decimal(19,6)   NULL DEFAULT 0,
     ExRate              decimal(19,6)   NULL DEFAULT 1,
     PayAmount           decimal(19,6)   NULL DEFAULT 0,
@@ -1383,6 +1384,7 @@ CREATE TABLE SN_WAR
     Provider            int             NULL DEFAULT 0,
     StartDate           datetime        NULL,
     WarrantyTerm        int             NULL DEFAULT 0,
+    Description         nvarchar(100)   NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE()
 )

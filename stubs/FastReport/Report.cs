@@ -274,6 +274,11 @@ namespace FastReport
 
         public void Show()
         {
+            if (Preview != null)
+            {
+                ShowInPreview();
+                return;
+            }
             ShowData(Name ?? "Report");
         }
 
@@ -290,6 +295,7 @@ namespace FastReport
         public void Print()
         {
             WriteData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "report-print.txt"));
+            FastReport.Utils.Config.ReportSettings.OnReportPrinted(this);
         }
 
         public void Export(object export, string fileName)
@@ -482,8 +488,6 @@ namespace FastReport.Barcode
     }
 }
 
-namespace FastReport.Data { internal static class NamespaceHolder { } }
 namespace FastReport.Dialog { internal static class NamespaceHolder { } }
 namespace FastReport.Table { internal static class NamespaceHolder { } }
 namespace FastReport.Export.OoXML { internal static class NamespaceHolder { } }
-namespace FastReport.Preview { internal static class NamespaceHolder { } }

@@ -28,7 +28,7 @@ namespace Elvotor.Stubs.SqlServer
             var spec = FirstSpec(sel.QueryExpression);
             var setVars = spec?.SelectElements.OfType<SelectSetVariable>().ToList();
             string sql = this.QueryText(sel, tr);
-            var hints = this.Hints(sel.QueryExpression, f);
+            var hints = this.Hints(sel.QueryExpression, f, sel.WithCtesAndXmlNamespaces);
             if (setVars != null && setVars.Count > 0)
             {
                 var cols = this.Query(sql, tr.Parameters, null, out List<object[]> rows);
@@ -60,6 +60,7 @@ namespace Elvotor.Stubs.SqlServer
                 var tm = new TableMeta { Name = table };
                 foreach (var c in result) tm.Columns.Add(new ColumnMeta { Name = c.Name, Type = c.Type, Identity = c.Identity, Nullable = true });
                 this.CreateTableFromMeta(tm, temp, f);
+                if (temp && f.Nested) f.TempTables.Add(table);
                 this.InsertRows(table, result.Select(c => c.Name).ToList(), data);
                 this.Out.Done(this, f, 0xC3, data.Count);
                 return;
@@ -78,19 +79,44 @@ namespace Elvotor.Stubs.SqlServer
             return null;
         }
 
-        private Dictionary<string, SqlType> Hints(QueryExpression q, Frame f)
+        /// <summary>
+        /// Declared types of the result columns that are expressions, by column name: from the
+        /// query's select list, then from its derived tables and common table expressions (whose
+        /// expression columns the outer query hands on by name).
+        /// </summary>
+        private Dictionary<string, SqlType> Hints(QueryExpression q, Frame f, WithCtesAndXmlNamespaces ctes = null)
+        {
+            var hints = new Dictionary<string, SqlType>(StringComparer.OrdinalIgnoreCase);
+            this.AddHints(q, f, hints, 0);
+            if (ctes != null)
+                foreach (var cte in ctes.CommonTableExpressions) this.AddHints(cte.QueryExpression, f, hints, 1);
+            return hints;
+        }
+
+        private void AddHints(QueryExpression q, Frame f, Dictionary<string, SqlType> hints, int depth)
         {
             var spec = FirstSpec(q);
-            if (spec == null) return null;
-            var hints = new Dictionary<string, SqlType>(StringComparer.OrdinalIgnoreCase);
+            if (spec == null || depth > 4) return;
             foreach (var el in spec.SelectElements.OfType<SelectScalarExpression>())
             {
                 if (el.Expression is ColumnReferenceExpression && el.ColumnName == null) continue;
                 string name = el.ColumnName?.Value ?? "";
+                if (hints.ContainsKey(name)) continue;
                 var t = this.StaticType(el.Expression, f, spec);
                 if (t != null) hints[name] = t;
             }
-            return hints;
+            if (spec.FromClause != null)
+                foreach (var tref in spec.FromClause.TableReferences) this.AddDerivedHints(tref, f, hints, depth + 1);
+        }
+
+        private void AddDerivedHints(TableReference tref, Frame f, Dictionary<string, SqlType> hints, int depth)
+        {
+            switch (tref)
+            {
+                case QueryDerivedTable qd: this.AddHints(qd.QueryExpression, f, hints, depth); break;
+                case JoinTableReference jt: this.AddDerivedHints(jt.FirstTableReference, f, hints, depth); this.AddDerivedHints(jt.SecondTableReference, f, hints, depth); break;
+                case JoinParenthesisTableReference jp: this.AddDerivedHints(jp.Join, f, hints, depth); break;
+            }
         }
 
         private void InsertRows(string table, List<string> cols, List<object[]> rows)
@@ -294,7 +320,21 @@ namespace Elvotor.Stubs.SqlServer
             var ids = cr.MultiPartIdentifier.Identifiers;
             string col = ids[ids.Count - 1].Value;
             string qualifier = ids.Count > 1 ? ids[ids.Count - 2].Value : null;
-            if (spec?.FromClause == null) return null;
+            if (spec?.FromClause == null)
+            {
+                // In UPDATE/DELETE conditions a column is of the target table.
+                return this.dmlTable == null ? null : this.MetaSafe(this.dmlTable)?.Find(col)?.Type;
+            }
+            var derived = new List<QueryDerivedTable>();
+            foreach (var tref in spec.FromClause.TableReferences) CollectDerived(tref, derived);
+            foreach (var qd in derived)
+            {
+                // A column of a derived table: the type of its select element of that name.
+                if (qualifier != null && !qualifier.Equals(qd.Alias?.Value, StringComparison.OrdinalIgnoreCase)) continue;
+                var inner = FirstSpec(qd.QueryExpression);
+                var el = inner?.SelectElements.OfType<SelectScalarExpression>().FirstOrDefault(e => (e.ColumnName?.Value ?? (e.Expression as ColumnReferenceExpression)?.MultiPartIdentifier?.Identifiers.Last().Value ?? "").Equals(col, StringComparison.OrdinalIgnoreCase));
+                if (el != null) return this.StaticType(el.Expression, f, inner);
+            }
             var tables = new List<(string alias, string table)>();
             foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
             foreach (var (alias, table) in tables)
@@ -310,6 +350,28 @@ namespace Elvotor.Stubs.SqlServer
         private TableMeta MetaSafe(string table)
         {
             try { return this.Meta(table); } catch (SqliteException) { return null; }
+        }
+
+        /// <summary>
+        /// The FROM table an UPDATE/DELETE target names: by alias, else the one instance of that
+        /// table (UPDATE T ... FROM T L binds T to L); (null, null) when FROM does not hold it.
+        /// </summary>
+        private static (string alias, string table) FindTarget(List<(string alias, string table)> tables, string targetName)
+        {
+            var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase));
+            if (match.table != null) return match;
+            var same = tables.Where(t => t.table.Equals(targetName, StringComparison.OrdinalIgnoreCase)).ToList();
+            return same.Count == 1 ? same[0] : (null, null);
+        }
+
+        private static void CollectDerived(TableReference tref, List<QueryDerivedTable> found)
+        {
+            switch (tref)
+            {
+                case QueryDerivedTable qd: found.Add(qd); break;
+                case JoinTableReference jt: CollectDerived(jt.FirstTableReference, found); CollectDerived(jt.SecondTableReference, found); break;
+                case JoinParenthesisTableReference jp: CollectDerived(jp.Join, found); break;
+            }
         }
 
         private static void CollectTables(TableReference tref, List<(string, string)> tables)
@@ -339,7 +401,13 @@ namespace Elvotor.Stubs.SqlServer
         private string TargetTable(TableReference target, Frame f, out TableMeta meta)
         {
             string name;
-            if (target is NamedTableReference nt) name = nt.SchemaObject.BaseIdentifier.Value;
+            if (target is NamedTableReference nt)
+            {
+                name = nt.SchemaObject.BaseIdentifier.Value;
+                string db = nt.SchemaObject.DatabaseIdentifier?.Value;
+                if (db != null && !name.StartsWith("#") && !db.Equals(this.Database, StringComparison.OrdinalIgnoreCase) && !db.Equals("tempdb", StringComparison.OrdinalIgnoreCase))
+                    name = this.Attach(db) + "\u0001" + name;
+            }
             else if (target is VariableTableReference vt)
             {
                 var v = f.Get(vt.Variable.Name);
@@ -413,7 +481,17 @@ namespace Elvotor.Stubs.SqlServer
             return tr.Emit(v);
         }
 
+        private string dmlTable;
+
         private void Update(UpdateStatement upd, Frame f)
+        {
+            string saved = this.dmlTable;
+            this.dmlTable = (upd.UpdateSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value;
+            try { this.UpdateBody(upd, f); }
+            finally { this.dmlTable = saved; }
+        }
+
+        private void UpdateBody(UpdateStatement upd, Frame f)
         {
             var spec = upd.UpdateSpecification;
             var tr = new Translator(this, f);
@@ -429,8 +507,7 @@ namespace Elvotor.Stubs.SqlServer
                 string key = targetName ?? (spec.Target as VariableTableReference)?.Variable.Name;
                 var tables = new List<(string alias, string table)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = tables.FirstOrDefault(t => t.alias.Equals(key, StringComparison.OrdinalIgnoreCase));
-                if (match.alias == null) match = tables.FirstOrDefault(t => t.table.Equals(key, StringComparison.OrdinalIgnoreCase));
+                var match = FindTarget(tables, key);
                 if (match.alias != null)
                 {
                     rowidOf = match.alias;
@@ -485,6 +562,14 @@ namespace Elvotor.Stubs.SqlServer
 
         private void Delete(DeleteStatement del, Frame f)
         {
+            string saved = this.dmlTable;
+            this.dmlTable = (del.DeleteSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value;
+            try { this.DeleteBody(del, f); }
+            finally { this.dmlTable = saved; }
+        }
+
+        private void DeleteBody(DeleteStatement del, Frame f)
+        {
             var spec = del.DeleteSpecification;
             var tr = new Translator(this, f);
             string cte = del.WithCtesAndXmlNamespaces != null ? tr.Emit(del.WithCtesAndXmlNamespaces) + " " : "";
@@ -496,8 +581,7 @@ namespace Elvotor.Stubs.SqlServer
                 string key = targetName ?? (spec.Target as VariableTableReference)?.Variable.Name;
                 var tables = new List<(string alias, string table)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = tables.FirstOrDefault(t => t.alias.Equals(key, StringComparison.OrdinalIgnoreCase));
-                if (match.alias == null) match = tables.FirstOrDefault(t => t.table.Equals(key, StringComparison.OrdinalIgnoreCase));
+                var match = FindTarget(tables, key);
                 string table = match.table ?? this.TargetTable(spec.Target, f, out TableMeta _);
                 if (table.StartsWith("@")) table = f.Get(table)?.TableName;
                 string alias = match.alias ?? table;
