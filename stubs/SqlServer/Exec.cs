@@ -109,6 +109,12 @@ namespace Elvotor.Stubs.SqlServer
                     {
                         var v = f.Get(vr.Name);
                         if (v == null) throw new SqlError(137, 15, "Must declare the scalar variable \"" + vr.Name + "\".") { AbortBatch = true };
+                        if (v.TableName != null)
+                        {
+                            // A table variable handed to a procedure or function (a table-valued parameter): its rows.
+                            this.Query("SELECT * FROM temp." + Translator.Quote(v.TableName), new List<SqliteParameter>(), null, out List<object[]> rows);
+                            return rows;
+                        }
                         return v.Value;
                     }
             }

@@ -54,8 +54,8 @@ namespace Elvotor.Stubs.SqlServer
             this.tempMeta[ins] = new TableMeta { Name = ins, Columns = meta.Columns };
             this.tempMeta[del] = new TableMeta { Name = del, Columns = meta.Columns };
             string colList = string.Join(", ", cols);
-            string newRow = "INSERT INTO temp." + Translator.Quote(ins) + " (" + colList + ") VALUES (" + string.Join(", ", cols.Select(c => "NEW." + c)) + ");";
-            string oldRow = "INSERT INTO temp." + Translator.Quote(del) + " (" + colList + ") VALUES (" + string.Join(", ", cols.Select(c => "OLD." + c)) + ");";
+            string newRow = "INSERT INTO " + Translator.Quote(ins) + " (" + colList + ") VALUES (" + string.Join(", ", cols.Select(c => "NEW." + c)) + ");";
+            string oldRow = "INSERT INTO " + Translator.Quote(del) + " (" + colList + ") VALUES (" + string.Join(", ", cols.Select(c => "OLD." + c)) + ");";
             string ev = action == TriggerActionType.Insert ? "INSERT" : action == TriggerActionType.Update ? "UPDATE" : "DELETE";
             string bodySql = action == TriggerActionType.Insert ? newRow : action == TriggerActionType.Update ? newRow + " " + oldRow : oldRow;
             int count;

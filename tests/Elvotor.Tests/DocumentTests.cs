@@ -1,0 +1,233 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Elvotor.Base.Document;
+using Elvotor.Base.Master;
+using Elvotor.Base.Stock;
+using Elvotor.Data;
+using Elvotor.User;
+using Elvotor.Util;
+using Xunit;
+
+namespace Elvotor.Tests
+{
+    /// <summary>
+    /// Documents through the document engine (012) on a database made from database/: a new
+    /// document is made as the document windows make it (its number asked in frmNewDoc, a purchase
+    /// first asked cash or credit), its lines saved, applied (stock posted through 015) and voided.
+    /// The dialogs are answered with their OK button, as the user does.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class DocumentTests
+    {
+        private const int HeadOffice = 100;
+        private const int MainWarehouse = 100000001;
+        private readonly SqlServerFixture server;
+
+        public DocumentTests(SqlServerFixture server)
+        {
+            this.server = server;
+        }
+
+        /// <summary>A new database handed to the libraries as PxBaseBackoffice.SetLibrary does, the
+        /// built-in admin logged on at the head office.</summary>
+        private void NewDatabase()
+        {
+            PxData data = new PxData(new PxDb(this.server.NewDatabase()));
+            PxConfigPolicy.SetData(data);
+            PxConfigPolicy.LoadData();
+            PxUser.SetData(data);
+            PxUser.LoadData();
+            PxBaseMas.SetData(data);
+            PxBaseStock.SetData(data);
+            PxBaseDoc.SetData(data);
+            PxUser.CurrentUser.US_Id = PxUser.GetUserId("Admin");
+            PxUser.CurrentUser.BH_Id = HeadOffice;
+            PxUser.CurrentUser.WorkDate = DateTime.Today;
+        }
+
+        /// <summary>A product with one barcode; returns the product id (and the barcode id).</summary>
+        private static int NewProduct(string barcodeText, out int bc_id)
+        {
+            DataTable products = PxBaseMas.Data.GetMetaTable("MAS_MP").Copy();
+            DataRow product = products.NewRow();
+            product["MPType"] = 0;
+            PxBaseMas.Product.SetDefaultRowColumnValue(product);
+            int mp_id = PxBaseMas.Product.GetNewId(HeadOffice);
+            product["Id"] = mp_id;
+            product["TMPName"] = "สินค้า " + barcodeText;
+            product["EMPName"] = "Item " + barcodeText;
+            products.Rows.Add(product);
+            Assert.Null(PxBaseMas.Data.PostDataRow(product));
+
+            DataTable barcodes = PxBaseMas.Data.GetMetaTable("MAS_MP_BC").Copy();
+            DataRow barcode = barcodes.NewRow();
+            bc_id = PxBaseMas.Product.Barcode.GetNewId(HeadOffice);
+            barcode["Id"] = bc_id;
+            barcode["MP_Id"] = mp_id;
+            barcode["BCCode"] = barcodeText;
+            barcode["UM_Id"] = product["UM_Id_SU"];
+            barcode["UMRatio"] = 1;
+            barcodes.Rows.Add(barcode);
+            Assert.Null(PxBaseMas.Data.PostDataRow(barcode));
+            return mp_id;
+        }
+
+        /// <summary>A second warehouse at the head office.</summary>
+        private static int NewWarehouse(string code)
+        {
+            DataTable warehouses = PxBaseMas.Data.GetMetaTable("MAS_WH").Copy();
+            DataRow wh = warehouses.NewRow();
+            int wh_id = PxBaseMas.GetNewId("MAS_WH", HeadOffice);
+            wh["Id"] = wh_id;
+            wh["BH_Id"] = HeadOffice;
+            wh["WHCode"] = code;
+            wh["TWHName"] = code;
+            wh["EWHName"] = code;
+            warehouses.Rows.Add(wh);
+            Assert.Null(PxBaseMas.Data.PostDataRow(wh));
+            return wh_id;
+        }
+
+        /// <summary>Makes a document with the class's own constructor while its dialogs
+        /// (frmItemType, frmNewDoc) are answered with OK.</summary>
+        private static T NewDocument<T>(Func<T> create)
+        {
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form.Modal && form.Visible && form.AcceptButton != null)
+                        {
+                            form.AcceptButton.PerformClick();
+                            break;
+                        }
+                    }
+                };
+                timer.Start();
+                return create();
+            }
+        }
+
+        /// <summary>A document line as the item grid makes it from a barcode (the product's name as
+        /// its description; a line without one is dropped as blank when saved).</summary>
+        private static DataRow AddItem(DataTable items, long docId, string docType, int mp_id, int bc_id, int wh_id, decimal qty, decimal unitPrice)
+        {
+            DataRow row = items.NewRow();
+            row["DocId"] = docId;
+            row["DocType"] = docType;
+            row["ItemId"] = items.Rows.Count + 1;
+            DataRow product = PxBaseMas.Product.GetDataRow(mp_id);
+            row["MP_Id"] = mp_id;
+            row["BC_Id"] = bc_id;
+            row["Description"] = product["TMPName"];
+            row["UM_Id"] = product["UM_Id_SU"];
+            row["UMRatio"] = 1;
+            row["WH_Id"] = wh_id;
+            row["Vatable"] = true;
+            row["Qty"] = qty;
+            row["UnitPrice"] = unitPrice;
+            row["Total"] = qty * unitPrice;
+            items.Rows.Add(row);
+            return row;
+        }
+
+        private static DataTable LoadItems(string detailTable, long docId, string docType)
+        {
+            return PxBaseDoc.Data.GetDataTable("SELECT * FROM " + detailTable + " WHERE DocId = " + docId + " AND DocType = '" + docType + "'", detailTable);
+        }
+
+        [Fact]
+        public void Purchase_is_numbered_saved_applied_into_stock_and_voided_out_of_it()
+        {
+            this.NewDatabase();
+            int bc_id;
+            int mp_id = NewProduct("8850000000024", out bc_id);
+            DocParams docParam = new DocParams("141000");
+            string expectedNo = PxBaseDoc.Helpers.GetDocNextNo(HeadOffice, docParam, false);
+
+            PxBaseDocAP_HP doc = NewDocument(() => new PxBaseDocAP_HP(HeadOffice, docParam));
+
+            Assert.True(doc.Created);
+            Assert.Equal(expectedNo, doc.DocNo);
+            Assert.True(PxBaseDoc.IsExistDocNo(HeadOffice, docParam, expectedNo, 0));
+
+            doc.ITable = LoadItems(docParam.DetailTableName, doc.DocId, DocTypes.AP_HP);
+            AddItem(doc.ITable, doc.DocId, DocTypes.AP_HP, mp_id, bc_id, MainWarehouse, 10, 25m);
+            doc.UpdateDocTotal();
+            Assert.True(doc.SaveDoc());
+
+            PxBaseDocAP_HP saved = new PxBaseDocAP_HP(doc.DocId);
+            Assert.Equal(10m, PxConvert.ToDecimal(saved.HRow["Qty"]));
+            Assert.Equal(250m, PxConvert.ToDecimal(saved.HRow["Subtotal"]));
+            Assert.Equal(0, saved.DocStatus);
+            Assert.Equal(0m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
+
+            // Apply, as the purchase window does: status, save, lines' net values, stock queue.
+            doc.DocStatus = (int)PxBaseDocAP_HP.DocState.NotPaid;
+            Assert.True(doc.SaveDoc());
+            PxBaseDoc.UpdateItemNetVal(doc.DocParam, doc.DocId);
+            PxBaseStock.StockCardPendingProcess(doc.DocId, doc.DocParam.DocType);
+            Assert.Equal(10m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
+            Assert.Equal(1, new PxBaseDocAP_HP(doc.DocId).DocStatus);
+
+            doc.DocStatus = (int)PxBaseDocAP_HP.DocState.Voided;
+            Assert.True(doc.SaveDoc());
+            PxBaseStock.StockCardPendingProcess(doc.DocId, doc.DocParam.DocType);
+            Assert.Equal(0m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
+            Assert.Equal(-1, new PxBaseDocAP_HP(doc.DocId).DocStatus);
+        }
+
+        [Fact]
+        public void Stock_transfer_moves_the_balance_to_the_other_warehouse_and_back_when_voided()
+        {
+            this.NewDatabase();
+            int bc_id;
+            int mp_id = NewProduct("8850000000031", out bc_id);
+            int store = NewWarehouse("HO-02");
+
+            // Ten units into the main warehouse first, through an applied purchase.
+            DocParams purchaseParam = new DocParams("141000");
+            PxBaseDocAP_HP purchase = NewDocument(() => new PxBaseDocAP_HP(HeadOffice, purchaseParam));
+            purchase.ITable = LoadItems(purchaseParam.DetailTableName, purchase.DocId, DocTypes.AP_HP);
+            AddItem(purchase.ITable, purchase.DocId, DocTypes.AP_HP, mp_id, bc_id, MainWarehouse, 10, 20m);
+            purchase.UpdateDocTotal();
+            purchase.DocStatus = (int)PxBaseDocAP_HP.DocState.NotPaid;
+            Assert.True(purchase.SaveDoc());
+            PxBaseStock.StockCardPendingProcess(purchase.DocId, purchase.DocParam.DocType);
+
+            DocParams docParam = new DocParams("351000");
+            PxBaseDocST_TO transfer = NewDocument(() => new PxBaseDocST_TO(HeadOffice, docParam));
+            Assert.True(transfer.Created);
+            transfer.HRow["WH_Id"] = MainWarehouse;
+            transfer.HRow["WH_Id_TR"] = store;
+            transfer.HRow["BH_Id_TR"] = HeadOffice;
+            transfer.ITable = LoadItems(docParam.DetailTableName, transfer.DocId, DocTypes.ST_TO);
+            DataRow line = AddItem(transfer.ITable, transfer.DocId, DocTypes.ST_TO, mp_id, bc_id, MainWarehouse, 4, 20m);
+            line["WH_Id_TR"] = store;
+            Assert.True(transfer.SaveDoc());
+
+            // Apply, as the transfer window does: the receiving side, status, save, stock card.
+            transfer.HRow["DocDate_TR"] = transfer.DocDate;
+            transfer.HRow["DocType_TR"] = DocTypes.ST_TI;
+            transfer.HRow["DPCode_TR"] = PxBaseDoc.Helpers.GetDFDataRow(DocTypes.ST_TI)[0]["DPCode"].ToString();
+            transfer.HRow["DocStatus_TR"] = 0;
+            transfer.DocStatus = (int)PxBaseDocST_TO.DocState.Applied;
+            Assert.True(transfer.SaveDoc());
+            PxBaseDoc.UpdateItemNetVal(transfer.DocParam, transfer.DocId);
+            PxBaseStock.StockCardProcess(transfer.DocId, transfer.DocParam.DocType);
+
+            Assert.Equal(6m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
+
+            transfer.HRow["DocStatus_TR"] = -1;
+            transfer.DocStatus = (int)PxBaseDocST_TO.DocState.Voided;
+            Assert.True(transfer.SaveDoc());
+            PxBaseStock.StockCardPendingProcess(transfer.DocId, transfer.DocParam.DocType);
+
+            Assert.Equal(10m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
+        }
+    }
+}
