@@ -219,11 +219,11 @@ namespace Elvotor.Stubs.SqlServer
                     return this.Operand(bt.FirstExpression, bt.SecondExpression) + (bt.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT BETWEEN " : " BETWEEN ")
                         + this.Operand(bt.SecondExpression, bt.FirstExpression) + " AND " + this.Operand(bt.ThirdExpression, bt.FirstExpression);
                 case CastCall cc:
-                    return "t_convert('" + DataTypeText(cc.DataType) + "', " + this.Emit(cc.Parameter) + ", NULL)";
+                    return "t_convert('" + DataTypeText(cc.DataType) + "', " + this.Emit(cc.Parameter) + ", NULL" + this.SourceScale(cc.Parameter) + ")";
                 case TryCastCall tc:
                     return "t_tryconvert('" + DataTypeText(tc.DataType) + "', " + this.Emit(tc.Parameter) + ", NULL)";
                 case ConvertCall cv:
-                    return "t_convert('" + DataTypeText(cv.DataType) + "', " + this.Emit(cv.Parameter) + ", " + (cv.Style == null ? "NULL" : this.Emit(cv.Style)) + ")";
+                    return "t_convert('" + DataTypeText(cv.DataType) + "', " + this.Emit(cv.Parameter) + ", " + (cv.Style == null ? "NULL" : this.Emit(cv.Style)) + this.SourceScale(cv.Parameter) + ")";
                 case TryConvertCall tcv:
                     return "t_tryconvert('" + DataTypeText(tcv.DataType) + "', " + this.Emit(tcv.Parameter) + ", " + (tcv.Style == null ? "NULL" : this.Emit(tcv.Style)) + ")";
                 case LeftFunctionCall lf:
@@ -249,6 +249,12 @@ namespace Elvotor.Stubs.SqlServer
                     // begins) after EXISTS, so EmitTokens leaves that keyword out and it is written here,
                     // also where the predicate is the whole condition of an IF.
                     return "EXISTS (" + this.Emit(ep.Subquery.QueryExpression) + ")";
+                case LikePredicate lp when !(lp.SecondExpression is StringLiteral pl && !pl.Value.Contains('[')):
+                    {
+                        // A pattern with [sets] (or one only known when run) is matched as T-SQL does.
+                        string call = "t_like(" + this.Emit(lp.FirstExpression) + ", " + this.Emit(lp.SecondExpression) + ", " + (lp.EscapeExpression != null ? this.Emit(lp.EscapeExpression) : "NULL") + ")";
+                        return lp.NotDefined ? "NOT " + call : call;
+                    }
                 case LikePredicate lp:
                     {
                         string s = this.Emit(lp.FirstExpression) + (lp.NotDefined ? " NOT LIKE " : " LIKE ") + this.Emit(lp.SecondExpression);
@@ -276,11 +282,19 @@ namespace Elvotor.Stubs.SqlServer
                 case BooleanComparisonType.NotGreaterThan: op = "<="; break;
                 default: op = "="; break;
             }
-            // Text compares ignore case as under SQL Server's default collation (no effect on numbers).
-            return this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression) + " COLLATE NOCASE";
+            // Text compares ignore case as under SQL Server's default collation. A column carries its
+            // own collation (NOCASE for text), so the clause is added only where no column decides,
+            // which also keeps indexes usable for column compares.
+            string sql = this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression);
+            var t1 = this.engine.StaticType(bc.FirstExpression, this.frame, this.Spec);
+            var t2 = this.engine.StaticType(bc.SecondExpression, this.frame, this.Spec);
+            bool columnDecides = (bc.FirstExpression is ColumnReferenceExpression && t1 != null) || (bc.SecondExpression is ColumnReferenceExpression && t2 != null);
+            bool notText = (t1 != null && !t1.IsString) || (t2 != null && !t2.IsString);
+            return columnDecides || notText ? sql : sql + " COLLATE NOCASE";
         }
 
         private static readonly Regex DateLiteral = new Regex(@"^\s*(\d{4}-\d{1,2}-\d{1,2}|\d{8}|\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?)?\s*$");
+        private static readonly Regex TimeLiteral = new Regex(@"^\s*\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?\s*$");
         private static readonly Regex WrittenDate = new Regex(@"^\s*(\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2}|\d{4}-\d{1,2}-\d{1,2}[ T]\d)");
 
         /// <summary>
@@ -292,7 +306,7 @@ namespace Elvotor.Stubs.SqlServer
         {
             if (e is StringLiteral s && !(other is StringLiteral))
             {
-                bool date = DateLiteral.IsMatch(s.Value);
+                bool date = DateLiteral.IsMatch(s.Value) || TimeLiteral.IsMatch(s.Value);
                 bool flag = s.Value.Equals("True", StringComparison.OrdinalIgnoreCase) || s.Value.Equals("False", StringComparison.OrdinalIgnoreCase);
                 if (date || flag)
                 {
@@ -304,11 +318,30 @@ namespace Elvotor.Stubs.SqlServer
                     if (flag && (t == null || t.Name == "bit")) return s.Value.Equals("True", StringComparison.OrdinalIgnoreCase) ? "1" : "0";
                 }
             }
+            if (e is VariableReference vr && this.frame.Get(vr.Name)?.Type is SqlType vt && vt.IsString && this.frame.Get(vr.Name).Value is string text && DateLiteral.IsMatch(text))
+            {
+                // A text variable holding a date, compared with a date, is converted as SQL Server does.
+                var t = this.engine.StaticType(other, this.frame, this.Spec);
+                if (t != null && t.IsDate)
+                {
+                    try { return this.Param(Values.ToDateTime(text)); } catch (SqlError) { }
+                }
+            }
             return this.Emit(e);
         }
 
         /// <summary>The query whose clauses are being written (for the types of its columns).</summary>
         public QuerySpecification Spec;
+
+        /// <summary>", scale" when the value converted is an exact numeric (its text keeps that many decimals).</summary>
+        private string SourceScale(ScalarExpression e)
+        {
+            var t = this.engine.StaticType(e, this.frame, this.Spec);
+            if (t == null) return "";
+            if (t.Name == "decimal") return ", " + t.Scale;
+            if (t.Name == "money" || t.Name == "smallmoney") return ", 2";
+            return "";
+        }
 
         public static string DataTypeText(DataTypeReference dt)
         {
@@ -493,7 +526,7 @@ namespace Elvotor.Stubs.SqlServer
             { "SIGN", "t_sign" }, { "LOG", "t_log" }, { "EXP", "t_exp" }, { "PI", "t_pi" }, { "OBJECT_ID", "t_object_id" }, { "IDENT_CURRENT", "t_ident_current" },
             { "SERVERPROPERTY", "t_serverproperty" }, { "DATABASEPROPERTYEX", "t_serverproperty" }, { "REPLACE", "t_replace" }, { "UPPER", "t_upper" },
             { "LOWER", "t_lower" }, { "COL_LENGTH", "t_col_length" }, { "LTRIM", "t_ltrim" }, { "RTRIM", "t_rtrim" }, { "TRIM", "t_trim" },
-            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
+            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "CHECKSUM", "t_checksum" }, { "CHOOSE", "t_choose" }, { "LOG10", "t_log10" }, { "BINARY_CHECKSUM", "t_checksum" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
         };
 
         private string Function(FunctionCall fc)
@@ -547,6 +580,15 @@ namespace Elvotor.Stubs.SqlServer
                 case "DAY":
                     return "t_datepart('" + upper.ToLowerInvariant() + "', " + args[0] + ")";
                 case "COALESCE": break;
+            }
+            if ((upper == "CHECKSUM" || upper == "BINARY_CHECKSUM") && fc.Parameters.Count == 1 && fc.Parameters[0] is ColumnReferenceExpression star && star.ColumnType == ColumnType.Wildcard)
+            {
+                // CHECKSUM(*): over every column of the query's table.
+                var from = this.Spec?.FromClause?.TableReferences.FirstOrDefault() as NamedTableReference;
+                var meta = from == null ? null : this.engine.Meta(from.SchemaObject.BaseIdentifier.Value);
+                if (meta == null) throw new SqlError(40000, 16, "CHECKSUM(*) is supported by this server over one table only.");
+                string prefix = from.Alias != null ? Quote(from.Alias.Value) + "." : "";
+                args = meta.Columns.Select(c => prefix + Quote(c.Name)).ToList();
             }
             string target = Renamed.TryGetValue(name, out string mapped) ? mapped : name;
             string distinct = fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "";
