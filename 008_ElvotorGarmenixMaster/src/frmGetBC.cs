@@ -328,7 +328,7 @@ namespace Elvotor.Garmenix.Master
 
             String uText = text.ToString().Trim().Replace( "'", "''" );
 
-            if ( menu.FindBar.FindOption == FindBar.FindOptions.Begins_with )
+            if ( menu.FindBar.FindOption == FindBar.FindOptions.StartsWith )
             {
                 uText += "%";
             }

@@ -157,12 +157,12 @@ namespace Elvotor.Garmenix.Master
             // Security
             if (PxShare.IsPOSApplication)
             {
-                if (!POSFunctionLock.Verify(POSFunctionLock.Functions.mmmSetCT_100001_new))
+                if (!POSFunctionLock.Verify(POSFunctionLock.Functions.CustomerAddNew))
                     return;
             }
             else
             {
-                if (!new Customer.UserRights().CurrentUserHasRight(Customer.UserRights.ActionValue.New))
+                if (!new Customer.UserRights().CurrentUserHasRight(Customer.UserRights.ActionValue.Add))
                 {
                     PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;
@@ -201,7 +201,7 @@ namespace Elvotor.Garmenix.Master
             // Security
             if (PxShare.IsPOSApplication)
             {
-                if (!POSFunctionLock.Verify(POSFunctionLock.Functions.mmmSetCT_100001_edit)) return;
+                if (!POSFunctionLock.Verify(POSFunctionLock.Functions.CustomerEditing)) return;
             }
             else
             {
@@ -255,7 +255,7 @@ namespace Elvotor.Garmenix.Master
             this.CustomerId = PxConvert.ToInt32(currentDataRow["Id"]);
 
             // Save personal data
-            if (CurrentClientType == ClientTypes.Person)
+            if (CurrentClientType == ClientTypes.Personal)
             {
                 // Personal data is treated as a single row in tableAF. It is posted only when that
                 // row has changed, and a new row is first linked to the customer.
@@ -354,7 +354,7 @@ namespace Elvotor.Garmenix.Master
             #region Accept Change
             currentDataRow.AcceptChanges();
 
-            if (CurrentClientType == ClientTypes.Person)
+            if (CurrentClientType == ClientTypes.Personal)
             {
                 if (tableAF != null)
                     if (tableAF.Rows[0].RowState == DataRowState.Added ||
@@ -465,7 +465,7 @@ namespace Elvotor.Garmenix.Master
             // Security
             if (PxShare.IsPOSApplication)
             {
-                if (!POSFunctionLock.Verify(POSFunctionLock.Functions.mmmSetCT_100001_delete)) return;
+                if (!POSFunctionLock.Verify(POSFunctionLock.Functions.CustomerDelete)) return;
             }
             else
             {
@@ -733,10 +733,10 @@ namespace Elvotor.Garmenix.Master
             // under the current one. It is reloaded only for persons.
             tableAF = null;
 
-            xtp_PersonalData.PageVisible = (this.CurrentClientType == ClientTypes.Person);
+            xtp_PersonalData.PageVisible = (this.CurrentClientType == ClientTypes.Personal);
             if (xtp_PersonalData.PageVisible) this.LoadPersonalData();
 
-            if (this.CurrentClientType == ClientTypes.Person)
+            if (this.CurrentClientType == ClientTypes.Personal)
             {
                 this.tabbedControlGroup2.SelectedTabPage = this.lcg_Address;
 

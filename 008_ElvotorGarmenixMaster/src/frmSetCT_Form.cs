@@ -347,7 +347,7 @@ namespace Elvotor.Garmenix.Master {
             // The lookups are configured here rather than in the designer. This keeps their column
             // captions in the current language, because this method is called again whenever the
             // language is reapplied.
-            Group.SetRepositoryItemPxGridLookUpEdit(px_GX_Id.Properties);
+            Customer.Group.SetRepositoryItemPxGridLookUpEdit(px_GX_Id.Properties);
             // ActiveViews.All is passed rather than a narrower view. The branch lookup is not
             // limited by that setting.
             Branch.SetRepositoryItemPxGridLookUpEdit(px_BH_Id_BL.Properties, Branch.ActiveViews.All);

@@ -19,6 +19,7 @@ using FastReport.Preview;
 using FastReport.Utils;
 using Elvotor.Base.FingerPrint;
 using Elvotor.Base.Master;
+using PxMas = Elvotor.Base.Master.PxBaseMas;
 using static Elvotor.Base.Master.PxBaseMas;
 using Elvotor.Base.Stock;
 using Elvotor.Controls;

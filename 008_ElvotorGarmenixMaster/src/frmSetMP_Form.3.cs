@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraTab;
 using Elvotor.Base.Master;
+using PxMas = Elvotor.Base.Master.PxBaseMas;
 using Elvotor.Controls;
 using Elvotor.Data;
 using static Elvotor.Forms.PxForm;

@@ -64,7 +64,7 @@ namespace Elvotor.Garmenix.Master
 			PxDataBinding.Binding(me_DrugLabel, dtProduct, "DrugLabel");         // 18. 藥品注意事項
 
 			// The expiry fields are bound only for CosmeticBack items.
-			if (CurrentMPType == Product.MPTypes.CosmeticBack)
+			if (CurrentMPType == Product.MPTypes.None)
 			{
                 PxDataBinding.Binding(icbe_CB_ExpType, dtProduct, "CB_ExpType");       // 19. 使用期限類別  
                 PxDataBinding.Binding(te_CB_ExpNMonth, dtProduct, "CB_ExpNMonth");     // 20. 使用期限
@@ -207,7 +207,7 @@ namespace Elvotor.Garmenix.Master
 				(gridColumn_BC_IsPrimary.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit).CheckedChanged += Barcode_IsPrimary_CheckedChanged;
 
                 RepositoryItemPxGridLookUpEdit ri2 = new RepositoryItemPxGridLookUpEdit();
-                Base.Master.PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(ri2, NameTypes.EName);
+                Base.Master.PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(ri2, NameTypes.AbbName);
                 gridColumn_BC_UM_Id.ColumnEdit = ri2;
 			}
 

@@ -23,6 +23,7 @@ using Elvotor.Resource;
 
 using Elvotor.Controls;
 using Elvotor.Base.Master;
+using PxMas = Elvotor.Base.Master.PxBaseMas;
 
 
 namespace Elvotor.Garmenix.Master {

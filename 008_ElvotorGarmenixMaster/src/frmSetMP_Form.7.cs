@@ -28,6 +28,7 @@ namespace Elvotor.Garmenix.Master
     using System.Windows.Forms;
     using CustomGrid;
     using PxMas = Elvotor.Base.Master.PxBaseMas;
+    using static Elvotor.Base.Master.PxBaseMas.Product;
 
     public partial class frmSetMP_Form : XtraForm
     {

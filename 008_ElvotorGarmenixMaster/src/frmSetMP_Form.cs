@@ -36,22 +36,22 @@ namespace Elvotor.Garmenix.Master
 
         bool hasError = false;
 
-        private Elvotor.Base.Master.PxBaseMas.Product.Barcode barcode = new Elvotor.Base.Master.PxBaseMas.Product.Barcode();
+        private Elvotor.Base.Master.PxBaseMas.Product.Barcode barcode = new Elvotor.Base.Master.PxBaseMas.Product.Barcode(0);
         private DevExpress.XtraBars.PopupMenu barcodePopupMenu;
         private DevExpress.XtraBars.BarButtonItem barcodeButtonDelete;
 
-        private Elvotor.Base.Master.PxBaseMas.Product.OrderCode ordercode = new Elvotor.Base.Master.PxBaseMas.Product.OrderCode();
+        private Elvotor.Base.Master.PxBaseMas.Product.OrderCode ordercode = new Elvotor.Base.Master.PxBaseMas.Product.OrderCode(0);
         private DevExpress.XtraBars.PopupMenu ordercodePopupMenu;
         private DevExpress.XtraBars.BarButtonItem ordercodeButtonDelete;
 
 
-        private Elvotor.Base.Master.PxBaseMas.Product.ProductSet productSet = new Elvotor.Base.Master.PxBaseMas.Product.ProductSet();
+        private Elvotor.Base.Master.PxBaseMas.Product.ProductSet productSet = new Elvotor.Base.Master.PxBaseMas.Product.ProductSet(0, Elvotor.Base.Master.PxBaseMas.Product.MPTypes.General);
         private DevExpress.XtraBars.PopupMenu productSetPopupMenu;
         private DevExpress.XtraBars.BarButtonItem productSetButtonDelete;
-        private Elvotor.Base.Master.PxBaseMas.Product.TreatmentCourse treatmentCourse = new Elvotor.Base.Master.PxBaseMas.Product.TreatmentCourse(); //field for 'TreatmentCourseItem'
+        private Elvotor.Base.Master.PxBaseMas.Product.TreatmentCourse treatmentCourse = new Elvotor.Base.Master.PxBaseMas.Product.TreatmentCourse(0, Elvotor.Base.Master.PxBaseMas.Product.MPTypes.TreatmentCourse); //field for 'TreatmentCourseItem'
         private DevExpress.XtraBars.PopupMenu treatmentCoursePopupMenu; //field for 'TreatmentCourseItem'
         private DevExpress.XtraBars.BarButtonItem treatmentCourseButtonDelete; //field for 'TreatmentCourseItem'
-        private Elvotor.Base.Master.PxBaseMas.Product.RawMaterialFormulas rawMaterialFormulas = new Elvotor.Base.Master.PxBaseMas.Product.RawMaterialFormulas();
+        private Elvotor.Base.Master.PxBaseMas.Product.RawMaterialFormulas rawMaterialFormulas = new Elvotor.Base.Master.PxBaseMas.Product.RawMaterialFormulas(0);
         private DevExpress.XtraBars.PopupMenu rawMaterialFormulasPopupMenu;
         private DevExpress.XtraBars.BarButtonItem rawMaterialFormulasButtonDelete;
 

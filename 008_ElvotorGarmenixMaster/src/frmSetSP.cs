@@ -506,9 +506,9 @@ namespace Elvotor.Garmenix.Master
 
         private void MoveToGroup()
         {
-            // The Modify right is checked before the group dialog opens. Without it nothing is
+            // The Edit right is checked before the group dialog opens. Without it nothing is
             // moved.
-            if (!(new Supplier.UserRights()).CurrentUserHasRight(Supplier.UserRights.ActionValue.Modify))
+            if (!(new Supplier.UserRights()).CurrentUserHasRight(Supplier.UserRights.ActionValue.Edit))
             {
                 Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
@@ -540,8 +540,8 @@ namespace Elvotor.Garmenix.Master
 
         private void MoveToGroup_ButtonNew_Click(object sender, EventArgs e)
         {
-            // Creating a group from inside the move dialog needs the CreateNew right as well.
-            if (!(new Supplier.UserRights()).CurrentUserHasRight(Supplier.UserRights.ActionValue.CreateNew))
+            // Creating a group from inside the move dialog needs the GroupSetting right as well.
+            if (!(new Supplier.UserRights()).CurrentUserHasRight(Supplier.UserRights.ActionValue.GroupSetting))
             {
                 Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
@@ -580,9 +580,9 @@ namespace Elvotor.Garmenix.Master
 
         private void ExportToExcel()
         {
-            // Export requires the ExportDatabase right, even though the button is only built for
+            // Export requires the Export right, even though the button is only built for
             // the back application.
-            if (!(new Supplier.UserRights()).CurrentUserHasRight(Supplier.UserRights.ActionValue.ExportDatabase))
+            if (!(new Supplier.UserRights()).CurrentUserHasRight(Supplier.UserRights.ActionValue.Export))
             {
                 Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
