@@ -11,16 +11,15 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using CustomGrid;
 using Elvotor.Controls;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Base.Master;
 using Elvotor.Base.Document;
-using Elvotor.Base.Document.PxBaseDoc.Printing;
+using static Elvotor.Base.Document.PxBaseDoc.Printing;
 using Elvotor.Base.Stock;
 using Elvotor.Util;
 using Elvotor.User;
-using Elvotor.App.LicenseServer;
-using Elvotor.Base.Master.PxBaseMas;
+using static Elvotor.Base.Master.PxBaseMas;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace Elvotor.Garmenix.Document

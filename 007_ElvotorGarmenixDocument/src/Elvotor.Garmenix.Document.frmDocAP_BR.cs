@@ -15,7 +15,7 @@ using DevExpress.XtraPrinting;
 using Elvotor.Util;
 using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.Controls;

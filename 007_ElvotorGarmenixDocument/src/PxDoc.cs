@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Views.Base;
 using Elvotor.Base.Document;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Base.Stock;

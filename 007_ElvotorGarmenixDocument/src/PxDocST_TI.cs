@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using Elvotor.User;
 using Elvotor.Base.Stock;
-using Elvotor.Util.Numeric;
 
 namespace Elvotor.Garmenix.Document
 {

@@ -10,13 +10,11 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using Elvotor.Data;
 using Elvotor.Util;
-using Elvotor.Form;
-using Elvotor.Report;
+using Elvotor.Forms;
 using Elvotor.Controls;
 
 using Elvotor.Base.DataCollector;
 using Elvotor.Base.Document;
-using Elvotor.Base.DataCollector.Import;
 using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
 using Elvotor.Resource;

@@ -9,7 +9,7 @@ using DevExpress.XtraLayout;
 
 using Elvotor.Data;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Controls;
 using Elvotor.Resource;
 

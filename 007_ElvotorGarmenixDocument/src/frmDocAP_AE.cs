@@ -17,8 +17,8 @@ using Elvotor.Base.Document;
 using Elvotor.Base.DataCollector;
 
 using Elvotor.Controls;
-using Elvotor.CustomGrid;
-using Elvotor.Forms.PxForm;
+using CustomGrid;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Util;
 using Elvotor.Resource;
 using Elvotor.Data;

@@ -12,7 +12,7 @@ using DevExpress;
 using System.ComponentModel;
 using System.Drawing;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Controls;
 using Elvotor.Util;

@@ -15,14 +15,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using CustomGrid;
 
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Data;
 using Elvotor.Controls;
 using Elvotor.Resource;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
-using Elvotor.Form.Master;
-using Elvotor.Form.Master.Mini;
 
 namespace Elvotor.Garmenix.Document
 {

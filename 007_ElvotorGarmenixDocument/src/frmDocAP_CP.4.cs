@@ -11,11 +11,10 @@ using DevExpress.Utils;
 
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
-using Elvotor.Base.Master.PxBaseMas;
+using static Elvotor.Base.Master.PxBaseMas;
 using Elvotor.Controls;
-using Elvotor.CustomControl;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Util;
 

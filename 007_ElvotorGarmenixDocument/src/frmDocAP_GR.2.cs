@@ -136,16 +136,6 @@ namespace Elvotor.Garmenix.Document
             return Doc.SaveDoc();
         }
 
-        public CustomGrid.PxGridView View
-        {
-            get { return viewItems; }
-        }
-
-        DataRow hRow
-        {
-            get { return Doc.HRow; }
-        }
-
         DataTable iTable
         {
             get { return Doc.ITable; }

@@ -5,7 +5,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Data;
 using Elvotor.User;
 

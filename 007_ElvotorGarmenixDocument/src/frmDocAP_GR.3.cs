@@ -19,7 +19,7 @@ using Elvotor.Base.Master;
 using Elvotor.Controls;
 using Elvotor.Util;
 using Elvotor.Resource;
-using Elvotor.Form;
+using Elvotor.Forms;
 
 
 namespace Elvotor.Garmenix.Document

@@ -21,8 +21,7 @@ using Elvotor.Base.Master;
 using Elvotor.Base.Document;
 
 using CustomGrid;
-using Zayko.Finance.CurrencyConverter;
-using Elvotor.App.LicenseServer;
+using static Zayko.Finance.CurrencyConverter;
 using DevExpress.XtraLayout;
 using Elvotor.Base.Stock;
 
@@ -80,8 +79,6 @@ namespace Elvotor.Garmenix.Document
         {
             get { return Doc.HRow; }
         }
-        private DataTable iTable { get; set; }
-        public long DocId { get; set; }
        
         #endregion
 
@@ -387,10 +384,6 @@ namespace Elvotor.Garmenix.Document
             return true;
         }
 
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-		private System.ComponentModel.IContainer components = null;
 
         private DevExpress.XtraBars.BarManager barManager;
         private DevExpress.XtraBars.Bar tools;
@@ -541,7 +534,6 @@ namespace Elvotor.Garmenix.Document
         private LayoutControlItem lci_SP_BranchId;
         private ButtonEdit be_SP_TaxId;
         private LayoutControlItem layoutControlItem18;
-        private Elvotor.Base.Master.PxBaseMas.RepositoryItem rxItem;
         private PanelControl panel_Flag;
         private DevExpress.XtraEditors.LabelControl label_Flag;
 

@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using Elvotor.Resource;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using DevExpress.XtraEditors;
 using Elvotor.Util;
 using DevExpress.Data;

@@ -20,7 +20,7 @@ using DevExpress.XtraBars.Alerter;
 
 using Elvotor.Util;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Controls;
 using Elvotor.Resource;
 using Elvotor.Base.Document;

@@ -8,7 +8,7 @@ using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Util;
 
 namespace Elvotor.Garmenix.Document

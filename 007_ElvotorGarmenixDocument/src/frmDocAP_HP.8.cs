@@ -14,11 +14,8 @@ using Elvotor;
 using Elvotor.Data;
 using Elvotor.Controls;
 using Elvotor.Resource;
-using Elvotor.Resource.Report;
 using Elvotor.Util;
 using Elvotor.Base;
-using Elvotor.BaseMasterForms;
-using Elvotor.BaseDocForms;
 
 namespace Elvotor.Garmenix.Document
 {

@@ -4,13 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Elvotor.Data;
-using Elvotor.Base.Data;
 using Elvotor.Resource;
 using Elvotor.Util;
-using Elvotor.Utility;
-using Elvotor.Forms.PxForm;
-using Elvotor.Data.ConnectionType;
-using Elvotor.Data.PreparedStatement;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Controls;
 using Elvotor.Base.Document;
 using Elvotor.Base.Stock;
@@ -329,10 +325,5 @@ namespace Elvotor.Garmenix.Document {
         private LayoutControlItem lci_SP_BranchId;
         private ButtonEdit be_SP_TaxId;
         private LayoutControlItem layoutControlItem8;
-        private PxBaseMas.RepositoryItem rxItem;
-        private PanelControl panel_Flag;
-        private LabelControl label_Flag;
-        private PanelControl panel_PaymentItems;
-        private LayoutControlItem layoutControlItem11;
     }
 }

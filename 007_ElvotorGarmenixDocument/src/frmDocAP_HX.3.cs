@@ -14,14 +14,14 @@ using DevExpress.XtraBars;
 using Elvotor.Base.Document;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.User;
 using Elvotor.Util;
 using Elvotor.Resource;
 using Elvotor.Base.Stock;
 using Elvotor.Base.Master;
 using Elvotor.Base.DataCollector;
-using Zayko.Finance.CurrencyConverter;
+using static Zayko.Finance.CurrencyConverter;
 
 namespace Elvotor.Garmenix.Document
 {

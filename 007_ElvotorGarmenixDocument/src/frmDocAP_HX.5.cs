@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 
 using Elvotor.Data;
 using Elvotor.User;

@@ -8,15 +8,12 @@ using Elvotor.Base.Stock;
 using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.Util;
-using Finance;
-using WrapFastReport;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Controls;
 using DevExpress.XtraLayout;
-using Elvotor.Form.Baseform;
 
 namespace Elvotor.Garmenix.Document
 {

@@ -25,7 +25,7 @@ using FastReport.Utils;
 
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;

@@ -17,9 +17,9 @@ using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
 using Elvotor.Resource;
-using Elvotor.Form;
 using Elvotor.Forms;
-using Elvotor.Forms.PxForm;
+using Elvotor.Forms;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Controls;
 
 using PxBaseMas = Elvotor.Base.Master.PxBaseMas;
@@ -206,7 +206,6 @@ namespace Elvotor.Garmenix.Document
         private LayoutControlItem layoutControlItem8;
         private PanelControl panel_Flag;
         private LabelControl label_Flag;
-        private Elvotor.Base.Master.PxBaseMas.RepositoryItem rxItem;
         #endregion
 
         #region LANGUAGE

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using CustomGrid;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
-using Elvotor.Base.Master.PxBaseMas;
+using static Elvotor.Base.Master.PxBaseMas;
 using Elvotor.Controls;
 using Elvotor.Resource;
 using Elvotor.Util;

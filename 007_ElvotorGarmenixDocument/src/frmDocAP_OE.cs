@@ -11,7 +11,7 @@ using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Base.Master;
 using Elvotor.Base.Document;
-using Elvotor.Base.Document.PxBaseDoc.Printing;
+using static Elvotor.Base.Document.PxBaseDoc.Printing;
 
 namespace Elvotor.Garmenix.Document
 {

@@ -21,12 +21,10 @@ using Elvotor.Base.Document;
 using Elvotor.Base.Stock;
 using Elvotor.Resource;
 using Elvotor.Util;
-using Elvotor.Util.Report;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.User;
 using Elvotor.Data;
 using Elvotor.Controls;
-using Elvotor.Resource.Icons.Res16x16;
 #endregion
 
 namespace Elvotor.Garmenix.Document

@@ -16,13 +16,13 @@ using DevExpress.Data;
 using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Forms;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Controls;
 using Elvotor.Base.Master;
 using Elvotor.Base.Document;
 using Elvotor.Garmenix.LicenseServer;
 
-using Zayko.Finance.CurrencyConverter;
+using static Zayko.Finance.CurrencyConverter;
 
 using Dev = DevExpress.XtraEditors;
 

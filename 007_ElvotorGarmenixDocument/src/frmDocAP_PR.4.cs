@@ -10,7 +10,7 @@ using Elvotor.Util;
 
 using Elvotor.Data;
 using Elvotor.Controls;
-using Elvotor.Form;
+using Elvotor.Forms;
 
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;

@@ -16,13 +16,13 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using CustomGrid;
 using Elvotor.User;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Base.Stock;
 using Elvotor.Base.Master;
 using Elvotor.Base.DataCollector;
 using Elvotor.Base.Document;
-using Elvotor.Base.Document.PxBaseDocAR_AI;
+using static Elvotor.Base.Document.PxBaseDocAR_AI;
 using Elvotor.Garmenix.LicenseServer;
 
 namespace Elvotor.Garmenix.Document

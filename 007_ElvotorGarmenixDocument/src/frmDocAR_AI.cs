@@ -18,7 +18,7 @@ using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Data;
 using Elvotor.Controls;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;

@@ -16,7 +16,7 @@ using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Garmenix.LicenseServer;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

@@ -18,7 +18,6 @@ using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;
-using CustomGrid = Elvotor.Controls.PxGridView;
 
 namespace Elvotor.Garmenix.Document
 {
@@ -336,16 +335,5 @@ namespace Elvotor.Garmenix.Document
         }
 
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            // The designer-created components are disposed only on an explicit Dispose, not from
-            // finalization.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

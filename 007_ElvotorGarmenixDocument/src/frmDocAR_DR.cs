@@ -57,7 +57,6 @@ namespace Elvotor.Garmenix.Document
         Elvotor.Base.Document.frmDocList fDocList;
         Elvotor.Util.GridCheckMarksSelection Show_ReceiveItems_selection;
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.BarManager barManager;
         private DevExpress.XtraBars.Bar tools;
         private DevExpress.XtraBars.Bar mainMenu;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
-using Elvotor.App.LicenseServer;
 using Elvotor.Base.DataCollector;
 using Elvotor.Controls;
 using Elvotor.Data;

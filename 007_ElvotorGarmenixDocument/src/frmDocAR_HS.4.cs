@@ -17,14 +17,12 @@ using Elvotor.User;
 using Elvotor.Controls;
 using Elvotor.Util;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Base.Document;
 using Elvotor.Base.Stock;
 using Elvotor.Base.Master;
-using Elvotor.Garmenix.FormManager;
 using Elvotor.Garmenix.LicenseServer;
 using Elvotor.Base.DataCollector;
-using Elvotor.Form.Report.FormPrint;
 
 namespace Elvotor.Garmenix.Document
 {

@@ -17,11 +17,9 @@ using Elvotor.Resource;
 using Elvotor.Base.Document;
 using PxBaseDoc = Elvotor.Base.Document.PxBaseDoc;
 
-using Elvotor.Base.Master.PxBaseMas;
+using static Elvotor.Base.Master.PxBaseMas;
 using PxCustomer = Elvotor.Base.Master.PxBaseMas.Customer;
 using PxBranchs = Elvotor.Base.Master.PxBaseMas.Customer.Branchs;
-using PxProductPriceNo = Elvotor.Base.Master.PxBaseMas.Product.PriceNo;
-using PxProduct = Elvotor.Base.Master.PxBaseMas.Product.Product;
 using PxBarcode = Elvotor.Base.Master.PxBaseMas.Product.Barcode;
 
 namespace Elvotor.Garmenix.Document

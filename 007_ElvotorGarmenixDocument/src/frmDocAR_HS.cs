@@ -12,7 +12,6 @@ using DevExpress.Utils;
 using Elvotor.Data;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
-using Elvotor.App.LicenseServer;
 using Elvotor.User;
 using Elvotor.Util;
 
@@ -407,6 +406,5 @@ namespace Elvotor.Garmenix.Document
         private Elvotor.Controls.PxGridLookUpEdit px_ST_Id_Rev;
         private Elvotor.Controls.PxGridLookupEdit_CustomGridView pxGridLookupEdit_CustomGridView3;
         private DevExpress.XtraLayout.LayoutControlItem lci_ST_Id_Rev;
-        private Elvotor.Base.Master.PxBaseMas.RepositoryItem rxItem;
     }
 }

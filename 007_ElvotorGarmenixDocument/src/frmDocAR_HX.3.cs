@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Elvotor.Controls;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Data;
 using Elvotor.Base.Document;

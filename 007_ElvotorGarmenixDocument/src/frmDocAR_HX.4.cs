@@ -13,10 +13,10 @@ using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Form;
-using Elvotor.Base.Master.PxBaseMas;
-using Elvotor.Base.Document.PxBaseDoc;
-using Elvotor.Base.Document.PxBaseDoc.Printing;
+using Elvotor.Forms;
+using static Elvotor.Base.Master.PxBaseMas;
+using static Elvotor.Base.Document.PxBaseDoc;
+using static Elvotor.Base.Document.PxBaseDoc.Printing;
 using Elvotor.Base.Stock;
 using Elvotor.Base.Document;
 

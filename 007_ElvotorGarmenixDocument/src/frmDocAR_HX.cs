@@ -11,12 +11,12 @@ using Elvotor.Base.Stock;
 using Elvotor.Base.Document;
 using Elvotor.Base.DataCollector;
 using Elvotor.Controls;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Data;
 using Elvotor.Util;
 using Elvotor.User;
 using Elvotor.Resource;
-using Zayko.Finance.CurrencyConverter;
+using static Zayko.Finance.CurrencyConverter;
 
 namespace Elvotor.Garmenix.Document
 {
@@ -402,6 +402,5 @@ namespace Elvotor.Garmenix.Document
         private Elvotor.Controls.PxGridLookupEdit_CustomGridView pxGridLookupEdit_CustomGridView3;
 
         private DevExpress.XtraLayout.LayoutControlItem lci_ST_Id_Rev;
-        private PxBaseMas.RepositoryItem rxItem;
     }
 }

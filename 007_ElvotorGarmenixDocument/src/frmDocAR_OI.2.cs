@@ -14,7 +14,7 @@ namespace Elvotor.Garmenix.Document {
     using Elvotor.Base.Master;
     using Elvotor.Base.Stock;
     using Elvotor.Controls;
-    using Elvotor.Form;
+    using Elvotor.Forms;
     using Elvotor.Resource;
     using Elvotor.User;
     using Elvotor.Util;

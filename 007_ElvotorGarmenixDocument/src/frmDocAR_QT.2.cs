@@ -17,7 +17,7 @@ using Elvotor.Util;
 using Elvotor.User;
 using DevExpress.XtraEditors.Repository;
 using Elvotor.Controls;
-using Zayko.Finance.CurrencyConverter;
+using static Zayko.Finance.CurrencyConverter;
 using CustomGrid;
 
 namespace Elvotor.Garmenix.Document

@@ -25,7 +25,6 @@ using DevExpress.XtraLayout.Utils;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
-using Elvotor.Base.Finance;
 using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Data;

@@ -18,7 +18,6 @@ namespace Elvotor.Garmenix.Document
 	using Elvotor.Base.Document;
 	using Elvotor.Base.Master;
 
-	using PxPost = Elvotor.Data.PxPost;
     using PxConvert = Elvotor.Util.PxConvert;
 	using PxShare = Elvotor.Util.PxShare;
 	using PxResource = Elvotor.Resource.PxResource;

@@ -21,22 +21,12 @@ namespace Elvotor.Garmenix.Document {
 	using Elvotor.Controls;
 	using Elvotor.Data;
 	using Elvotor.Resource;
-	using Elvotor.Forms.PxForm;
-	using Elvotor.Forms.MessageBoxes;
-	using Elvotor.Forms.Pages.ProgressBox;
-	using Elvotor.Forms.Pages.PageCustomer;
-	using Elvotor.Forms.Pages.PageMaterial;
-	using Elvotor.Forms.Pages.PageWarehouse;
-	using Elvotor.Forms.Pages.PagePrice;
-	using Elvotor.Forms.Pages.PageSale;
-	using Elvotor.Forms.Pages.PageCurrency;
-	using Elvotor.Forms.Pages.PageVat;
+	using static Elvotor.Forms.PxForm;
 
 	using Elvotor.Base.Document;
 	using Elvotor.Base.Master;
 	using Elvotor.Base.Stock;
 	using Elvotor.Garmenix.LicenseServer;
-	using Elvotor.Garmenix.DocumentReport;
 
 	//╞═════════════════════════ : ════════════════╡
 	public partial class frmDocAR_SO: XtraForm {
@@ -456,9 +446,7 @@ namespace Elvotor.Garmenix.Document {
 		private GridColumn gridColumn5;
 		private DevExpress.XtraEditors.TextEdit textEdit6;
 		private DevExpress.XtraEditors.TextEdit textEdit5;
-		private DevExpress.XtraBars.BarButtonItem buttonDelete;
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
-		private Elvotor.Base.Master.PxBaseMas.RepositoryItem rxItem;
 		#endregion
 	}
 }

@@ -19,7 +19,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Card.ViewInfo;
 using System.Windows.Forms;
 
-using Elvotor.Garmenix.Base;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using Elvotor.Data;

@@ -4,15 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using DMan = Elvotor.Data.DataManager;
 using Res = Elvotor.Resource.PxResource;
-using DDA = Elvotor.Data.DataAccessLayer;
-using DocEnum = Elvotor.Util.PxEnum;
 using PxStyle = Elvotor.Util.PxStyle;
 using PxConvert = Elvotor.Util.PxConvert;
 using PxString = Elvotor.Util.PxString;
-using PxDateTime = Elvotor.Util.PxDateTime;
-using PxAccess = Elvotor.Util.PxAccess;
 using PxDataBinding = Elvotor.Util.PxDataBinding;
 
 using DevExpress.Utils;
@@ -296,7 +291,7 @@ namespace Elvotor.Garmenix.Document {
                 icbe_VatType.DoValidate();
             }
             // The item Vatable column is hidden only when the document VAT type is NonVat.
-            gridColumn_I_Vatable.Visible = !(PxConvert.ToInt32(icbe_VatType.EditValue) == (int)DocEnum.VatType.NonVat);
+            gridColumn_I_Vatable.Visible = !(PxConvert.ToInt32(icbe_VatType.EditValue) == (int)PxMaster.VatTypes.NonVat);
         }
         #endregion
 

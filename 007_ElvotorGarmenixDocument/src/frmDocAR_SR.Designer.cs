@@ -19,7 +19,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraTab;
 using Elvotor.Data;
-using Elvotor.Data.CtConfig;
 using Elvotor.Resource;
 using DevExpress.XtraEditors.Controls;
 using CustomGrid;

@@ -17,14 +17,11 @@ using Elvotor.Util;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
-using Elvotor.Forms.PxForm;
-using Elvotor.Controls.PxDateTime;
-using Elvotor.Master;
+using static Elvotor.Forms.PxForm;
 using DevExpress.Utils;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Data;
-using Elvotor.Util.PxData;
 
 
 namespace Elvotor.Garmenix.Document

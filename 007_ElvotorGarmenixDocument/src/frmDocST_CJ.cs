@@ -17,7 +17,7 @@ using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;

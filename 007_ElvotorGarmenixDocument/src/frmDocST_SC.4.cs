@@ -1,21 +1,17 @@
 #region
 
 using System.Windows.Forms;
-using DbConn;
-using DbConn.Base;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Elvotor.Garmenix.Data.BUS;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
-using Elvotor.Util.Base;
-using Zayko.Finance.CurrencyConverter;
+using static Zayko.Finance.CurrencyConverter;
 
 #endregion
 
