@@ -108,7 +108,7 @@ namespace Elvotor.Garmenix.Document
             #region
             // The debt method decides the status written on save: reducing from the invoice or any
             // unlisted method marks the note fully paid, while pay later leaves it outstanding.
-            if (Doc.RDebtMethod == PxBaseDocAR_SR.RDebtMethods.ReduceFromInvoice)
+            if (Doc.RDebtMethod == PxBaseDocAR_SR.RDebtMethods.ReduceFromReceipt)
             {
                 // The note may only reduce the invoice if the invoice still owes at least the
                 // note's net. For example, an invoice with 300.00 outstanding cannot absorb a note
@@ -131,15 +131,15 @@ namespace Elvotor.Garmenix.Document
 
                     return;
                 }
-                Doc.DocStatus = PxBaseDocAR.DocStatus_FullPaid;
+                Doc.DocStatus = (int)PxBaseDocAR_SR.DocState.Paid;
             }
-            else if (Doc.RDebtMethod == PxBaseDocAR_SR.RDebtMethods.PayLater)
+            else if (Doc.RDebtMethod == PxBaseDocAR_SR.RDebtMethods.ReduceAtPayments)
             {   
-                Doc.DocStatus = PxBaseDocAR.DocStatus_AXOutstanding;
+                Doc.DocStatus = (int)PxBaseDocAR_SR.DocState.NotPaid;
             }
             else
             {   
-                Doc.DocStatus = PxBaseDocAR.DocStatus_FullPaid;
+                Doc.DocStatus = (int)PxBaseDocAR_SR.DocState.Paid;
             }
             #endregion
 
@@ -192,7 +192,7 @@ namespace Elvotor.Garmenix.Document
             {
                 View.UpdateCurrentRow();
             }
-            Doc.DocStatus = PxBaseDocAR.DocStatus_Void;
+            Doc.DocStatus = (int)PxBaseDocAR_SR.DocState.Voided;
 
             // Stock card and purchase points are recalculated after the void save, just as after
             // apply, even if the save failed validation.
@@ -281,11 +281,11 @@ namespace Elvotor.Garmenix.Document
                 // header change.
                 PxBaseDoc.ShareObject.Reserv(Doc.BH_Id, Doc.DocParam, DocId);
             }
-            isUnapplied = Doc.DocStatus == PxBaseDocAR.DocStatus_NotApply;
-            isNotPaid = Doc.DocStatus == PxBaseDocAR.DocStatus_AXOutstanding;
-            isPartiallyPaid = Doc.DocStatus == PxBaseDocAR.DocStatus_PartiallyPaid;
-            isPaid = Doc.DocStatus == PxBaseDocAR.DocStatus_FullPaid;
-            isVoided = Doc.DocStatus == PxBaseDocAR.DocStatus_Void;
+            isUnapplied = Doc.DocStatus == (int)PxBaseDocAR_SR.DocState.Unapplied;
+            isNotPaid = Doc.DocStatus == (int)PxBaseDocAR_SR.DocState.NotPaid;
+            isPartiallyPaid = Doc.DocStatus == (int)PxBaseDocAR_SR.DocState.PartiallyPaid;
+            isPaid = Doc.DocStatus == (int)PxBaseDocAR_SR.DocState.Paid;
+            isVoided = Doc.DocStatus == (int)PxBaseDocAR_SR.DocState.Voided;
             // Edit is offered only for unapplied documents not already being edited; void is also
             // allowed for outstanding notes, but never for paid or voided ones.
             buttonEdit.Enabled = !Doc.IsEdit && isUnapplied;
@@ -396,7 +396,7 @@ namespace Elvotor.Garmenix.Document
 
             gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
             Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(
-                gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.OnUse);
+                gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
             (gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             var rLookUpWH = new RepositoryItemLookUpEdit();

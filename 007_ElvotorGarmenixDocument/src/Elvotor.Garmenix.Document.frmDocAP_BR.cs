@@ -437,7 +437,7 @@ namespace Elvotor.Garmenix.Document
 
 		private void ExportToExcel()
 		{
-            if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.ExportToExcel))
+            if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.Export))
             {
                 User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
@@ -446,7 +446,7 @@ namespace Elvotor.Garmenix.Document
 
 		private void ExportToPdf()
 		{
-            if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.ExportToExcel))
+            if (!new PxBaseDocAP_BR.UserRights().CurrentUserHasRight(PxBaseDocAP_BR.UserRights.ActionValue.Export))
             {
                 User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;

@@ -310,7 +310,7 @@ namespace Elvotor.Garmenix.Document
         }
         private void CopyAndEdit()
         {
-            if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.Add_From_Copy))
+            if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.New))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -535,7 +535,7 @@ namespace Elvotor.Garmenix.Document
         }
         private void ExportToExcel()
         {
-            if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.ExportExcel))
+            if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -545,7 +545,7 @@ namespace Elvotor.Garmenix.Document
         {
             // Checks the ExportExcel right, the same right the Excel export checks. There is no
             // separate PDF right.
-            if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.ExportExcel))
+            if (!new PxBaseDocAP_AE.UserRights().CurrentUserHasRight(PxBaseDocAP_AE.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

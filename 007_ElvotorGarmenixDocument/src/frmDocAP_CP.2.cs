@@ -81,7 +81,7 @@ namespace Elvotor.Garmenix.Document
 
             gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
             PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit,
-                PxBaseMas.NameTypes.Name);
+                PxBaseMas.NameTypes.AbbName);
             (gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             RepositoryItemLookUpEdit rLookUpEdit = new RepositoryItemLookUpEdit();
@@ -407,7 +407,7 @@ namespace Elvotor.Garmenix.Document
 
             // Cash on delivery leaves the document as not paid (1); every other debt method is
             // marked paid (3) at once. Status 1 keeps Void enabled, status 3 does not.
-            if (Doc.RDebtMethod == PxBaseDocAP_CP.RDebtMethods.CashOnDelivery)
+            if (Doc.RDebtMethod == PxBaseDocAP_CP.RDebtMethods.KeepAtPayments)
             {
                 Doc.DocStatus = 1;
             }
@@ -470,7 +470,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToExcel()
         {
-            if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.ExportToExcel))
+            if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -480,7 +480,7 @@ namespace Elvotor.Garmenix.Document
         private void ExportToPdf()
         {
             // This check uses the Excel export right.
-            if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.ExportToExcel))
+            if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

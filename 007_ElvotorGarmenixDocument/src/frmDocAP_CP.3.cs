@@ -225,7 +225,7 @@ namespace Elvotor.Garmenix.Document
             }
 
             // Runs in every mode. The Vatable column is hidden when VatType is None.
-            gridColumn_I_Vatable.Visible = (PxConvert.ToInt32(icbe_VatType.EditValue) != (Int32)PxVat.None);
+            gridColumn_I_Vatable.Visible = (PxConvert.ToInt32(icbe_VatType.EditValue) != (Int32)PxBaseMas.VatTypes.NonVat);
         }
 
         private void docAmount_Validating(object sender, CancelEventArgs e)
@@ -431,8 +431,8 @@ namespace Elvotor.Garmenix.Document
             WHERE   H.DocType = 'AP_HP' AND
                     H.BH_Id = " + Doc.BH_Id + @" AND H.SP_Id = " + Doc.SP_Id + @" AND
                     H.VatType = " + Doc.VatType + @" AND H.VatRate = " + Doc.VatRate + @" AND
-                    H.DocStatus <> " + (int)DocStatus.Other + @" AND
-                    H.DocStatus <> " + (int)DocStatus.Void + @" 
+                    H.DocStatus <> " + (int)PxBaseDocAP_HP.DocState.Unapplied + @" AND
+                    H.DocStatus <> " + (int)PxBaseDocAP_HP.DocState.Voided + @" 
             ";
             DataTable dt = PxBaseDoc.Data.GetDataTable(sql);
             // Callers test for null, not for an empty table.

@@ -114,7 +114,7 @@ namespace Elvotor.Garmenix.Document {
       gcol.Width = 54;
 
       gcol.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-      PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit((RepositoryItemPxGridLookUpEdit)gcol.ColumnEdit, NameTypes.ThaiNameFirst);
+      PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit((RepositoryItemPxGridLookUpEdit)gcol.ColumnEdit, NameTypes.AbbName);
       ((RepositoryItemPxGridLookUpEdit)(gridColumn_I_UM_Id.ColumnEdit)).Buttons.Clear();
 
       gcol = view.Columns.Add();

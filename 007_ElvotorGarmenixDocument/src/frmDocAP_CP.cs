@@ -334,7 +334,7 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void CopyAndEdit()
         {
-            if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.Add))
+            if (!new PxBaseDocAP_CP.UserRights().CurrentUserHasRight(PxBaseDocAP_CP.UserRights.ActionValue.New))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }

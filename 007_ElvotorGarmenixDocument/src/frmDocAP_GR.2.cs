@@ -45,7 +45,7 @@ namespace Elvotor.Garmenix.Document
             if (View.IsEditing)
                 View.UpdateCurrentRow();
 
-            if (Doc.RDebtMethod == PxBaseDocAP_GR.RDebtMethods.ReducedByCreditNote)
+            if (Doc.RDebtMethod == PxBaseDocAP_GR.RDebtMethods.ReduceFromReceipt)
             {
                 // The note's net must not exceed what is still owed on the referenced invoice. For
                 // example, an outstanding balance of 800 and a net of 1,000 is refused, while a
@@ -64,7 +64,7 @@ namespace Elvotor.Garmenix.Document
                 // which the row-change handler reads as paid.
                 Doc.DocStatus = 3;
             }
-            else if (Doc.RDebtMethod == PxBaseDocAP_GR.RDebtMethods.NotReduced)
+            else if (Doc.RDebtMethod == PxBaseDocAP_GR.RDebtMethods.ReduceAtPayments)
             {
                 // Status 1 is read as "not paid", which keeps Void enabled after applying. The
                 // other statuses leave Void disabled.
@@ -87,7 +87,7 @@ namespace Elvotor.Garmenix.Document
 
         void Void()
         {
-            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.VoidDoc)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
+            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Void)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
             if (!Doc.IsEdit && !Doc.AllowModify) return;
 
             if (Doc.UpdateDocStatus())
@@ -114,12 +114,12 @@ namespace Elvotor.Garmenix.Document
 
         void ExportToExcel()
         {
-            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Print)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
+            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Export)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
         }
 
         void ExportToPdf() 
         {
-            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Print)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
+            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Export)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
         }
 
         public bool Save()
@@ -249,7 +249,7 @@ namespace Elvotor.Garmenix.Document
             (gridColumn_I_BCCode.ColumnEdit as RepositoryItemButtonEdit).Validating += new System.ComponentModel.CancelEventHandler(BCCode_Validating);
 
             gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.Abbreviated);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
             (gridColumn_I_UM_Id.ColumnEdit as RepositoryItemButtonEdit).Buttons.Clear();
 
             DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit warehouse = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();

@@ -224,7 +224,7 @@ namespace Elvotor.Garmenix.Document
 
         private void CopyAndEdit()
         {
-            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.Add))
+            if (!new PxBaseDocAP_GR.UserRights().CurrentUserHasRight(PxBaseDocAP_GR.UserRights.ActionValue.New))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

@@ -22,7 +22,7 @@ namespace Elvotor.Garmenix.Document
         private void CopyAndEdit()
         {
             var oUserRights = new PxBaseDocAP_HP.UserRights();
-            if (oUserRights.CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.CopyAndEdit) == false)
+            if (oUserRights.CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.New) == false)
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -325,7 +325,7 @@ namespace Elvotor.Garmenix.Document
         private void CreateFromOrder()
         {
             var oUserRights = new PxBaseDocAP_HP.UserRights();
-            if (oUserRights.CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.CreateFromOrder) == false)
+            if (oUserRights.CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.CreateFromPurchaseOrder) == false)
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

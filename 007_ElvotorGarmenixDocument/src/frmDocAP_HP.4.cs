@@ -195,7 +195,7 @@ namespace Elvotor.Garmenix.Document
             fColumn.Width = 54;
 
             fColumn.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(fColumn.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.Short);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(fColumn.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
             ((RepositoryItemButtonEdit)(gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit)).Buttons.Clear();
 
             fColumn = view1.Columns.Add();
@@ -269,7 +269,7 @@ namespace Elvotor.Garmenix.Document
         {
             // Paying needs the Approve right. The rights check comes first, so a user without it
             // is alerted even when the document could not be modified anyway.
-            if (!new PxBaseDocAP_HP.UserRights().CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.Approve))
+            if (!new PxBaseDocAP_HP.UserRights().CurrentUserHasRight(PxBaseDocAP_HP.UserRights.ActionValue.PayBill))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

@@ -355,7 +355,7 @@ namespace Elvotor.Garmenix.Document
 
         private void CopyAndEdit()
         {
-            if ((new PxBaseDocAP_HX.UserRights()).CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.ADD_NEW) == false)
+            if ((new PxBaseDocAP_HX.UserRights()).CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.New) == false)
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -416,7 +416,7 @@ namespace Elvotor.Garmenix.Document
 
         private void Edit()
         {
-            if ((new PxBaseDocAP_HX.UserRights()).CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.EDIT_DOC) == false)
+            if ((new PxBaseDocAP_HX.UserRights()).CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.Edit) == false)
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -449,7 +449,7 @@ namespace Elvotor.Garmenix.Document
 
         private void Delete()
         {
-            if ((new PxBaseDocAP_HX.UserRights()).CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.DELETE) == false)
+            if ((new PxBaseDocAP_HX.UserRights()).CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.Delete) == false)
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

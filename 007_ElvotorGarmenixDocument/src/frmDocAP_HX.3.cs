@@ -335,7 +335,7 @@ namespace Elvotor.Garmenix.Document
         private void CreateFromOrder()
         {
             PxBaseDocAP_HX.UserRights rights = new PxBaseDocAP_HX.UserRights();
-            if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.CreateFromOrder))
+            if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.CreateFromPurchaseOrder))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -586,7 +586,7 @@ namespace Elvotor.Garmenix.Document
         private void ExportToExcel()
         {
             PxBaseDocAP_HX.UserRights rights = new PxBaseDocAP_HX.UserRights();
-            if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.ExportToExcel))
+            if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
@@ -595,7 +595,7 @@ namespace Elvotor.Garmenix.Document
         private void ExportToPdf()
         {
             PxBaseDocAP_HX.UserRights rights = new PxBaseDocAP_HX.UserRights();
-            if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.ExportToExcel))
+            if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }

@@ -66,7 +66,7 @@ namespace Elvotor.Garmenix.Document
             (this.gridColumn_I_BCCode.ColumnEdit as RepositoryItemButtonEdit).Validating += this.BCCode_Validating;
 
             this.gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.Full);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.FullName);
             (this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemButtonEdit).Buttons.Clear();
 
             RepositoryItemLookUpEdit rWarehouse = new RepositoryItemLookUpEdit();

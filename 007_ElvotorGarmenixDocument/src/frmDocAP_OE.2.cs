@@ -182,8 +182,8 @@ namespace Elvotor.Garmenix.Document
             FROM    DOC_AP_AE H LEFT OUTER JOIN MAS_SP SP ON SP.Id = H.SP_Id
             WHERE   H.BH_Id = " + Doc.BH_Id + " AND H.SP_Id = " + Doc.SP_Id + @" AND
                     H.VatType = " + Doc.VatType + " AND H.VatRate = " + Doc.VatRate + @" AND
-                    H.DocStatus <> " + (int)Enums.DocStatus.Wait + @" AND
-                    H.DocStatus <> " + (int)Enums.DocStatus.Closed + @" AND
+                    H.DocStatus <> " + (int)PxBaseDocAP_AE.DocState.Unapplied + @" AND
+                    H.DocStatus <> " + (int)PxBaseDocAP_AE.DocState.Voided + @" AND
                     ((H.Val - H.Val_Cut - GR_Amount) > 0)
             ";
 

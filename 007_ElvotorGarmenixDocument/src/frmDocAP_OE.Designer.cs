@@ -304,7 +304,7 @@ namespace Elvotor.Garmenix.Document
 		void CopyAndEdit ()
 		{
 			if (new Base.Document.PxBaseDocAP_OE.UserRights().
-				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.CopyAndEdit) == false)
+				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.New) == false)
 			{
 				User.PxUser.Alert (User.PxUser.AlertMessage.NoPermission);
 				return;
@@ -362,7 +362,7 @@ namespace Elvotor.Garmenix.Document
 		void Edit ()
 		{
 			if (new Base.Document.PxBaseDocAP_OE.UserRights().
-				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.ModifyDoc) == false)
+				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.Edit) == false)
 			{
 				User.PxUser.Alert (User.PxUser.AlertMessage.NoPermission);
 				return;
@@ -389,7 +389,7 @@ namespace Elvotor.Garmenix.Document
 		void Delete ()
 		{
 			if (new Base.Document.PxBaseDocAP_OE.UserRights().
-				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.DeleteDoc) == false)
+				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.Delete) == false)
 			{
 				User.PxUser.Alert (User.PxUser.AlertMessage.NoPermission);
 				return;
@@ -425,7 +425,7 @@ namespace Elvotor.Garmenix.Document
 		void Apply ()
 		{
 			if (new Base.Document.PxBaseDocAP_OE.UserRights().
-				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.ApplyDoc) == false)
+				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.Apply) == false)
 			{
 				User.PxUser.Alert (User.PxUser.AlertMessage.NoPermission);
 				return;
@@ -463,7 +463,7 @@ namespace Elvotor.Garmenix.Document
 		void Void ()
 		{
 			if (new Base.Document.PxBaseDocAP_OE.UserRights().
-				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.VoidDoc) == false)
+				CurrentUserHasRight (Base.Document.PxBaseDocAP_OE.UserRights.ActionValue.Void) == false)
 			{
 				User.PxUser.Alert (User.PxUser.AlertMessage.NoPermission);
 				return;

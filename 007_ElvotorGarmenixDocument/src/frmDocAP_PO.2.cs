@@ -183,7 +183,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void CopyAndEdit() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CopyAndEdit)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.New)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
             // An action is allowed only while the document is being edited or still allows
             // modification. The same guard appears in Delete, CreateFromRequest and
@@ -308,7 +308,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void CreateFromRequest() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CreateFromRequests)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.CreateFromPurchaseRequest)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
             if (!Doc.IsEdit && !Doc.AllowModify) { return; }
 
@@ -457,11 +457,11 @@ namespace Elvotor.Garmenix.Document {
         }
         private void ExportToExcel() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.ViewAndPrint)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.Print)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
         }
         private void ExportToPdf() {
             PxBaseDocAP_PO.UserRights ur = new PxBaseDocAP_PO.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.ViewAndPrint)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
+            if (!ur.CurrentUserHasRight(PxBaseDocAP_PO.UserRights.ActionValue.Print)) { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
         }
         #endregion
 
@@ -506,9 +506,9 @@ namespace Elvotor.Garmenix.Document {
 
             // Change the state of buttons and display the Document Descriptions. 
 
-            isNotReceived = Doc.DocStatus == (int)Base.Document.PxBaseDocAP.DocStatusesValue.NotReceived;
-            isPartiallyReceived = Doc.DocStatus == (int)Base.Document.PxBaseDocAP.DocStatusesValue.PartiallyReceived;
-            isReceived = Doc.DocStatus == (int)Base.Document.PxBaseDocAP.DocStatusesValue.Received;
+            isNotReceived = Doc.DocStatus == (int)Base.Document.PxBaseDocAP_PO.DocState.NotReceived;
+            isPartiallyReceived = Doc.DocStatus == (int)Base.Document.PxBaseDocAP_PO.DocState.PartiallyReceived;
+            isReceived = Doc.DocStatus == (int)Base.Document.PxBaseDocAP_PO.DocState.Received;
 
             buttonEdit.Enabled = !Doc.IsEdit;
             buttonCreateFromRequest.Enabled = Doc.IsEdit;

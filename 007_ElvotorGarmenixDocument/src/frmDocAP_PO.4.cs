@@ -103,7 +103,7 @@ namespace Elvotor.Garmenix.Document
             }
             // Runs in every mode: the Vatable column is hidden whenever the VAT type is
             // Nonvatable.
-            gridColumn_I_Vatable.Visible = PxConvert.ToInt32(icbe_VatType.EditValue) != (int)PxBaseDoc.VatType.Nonvatable;
+            gridColumn_I_Vatable.Visible = PxConvert.ToInt32(icbe_VatType.EditValue) != (int)PxBaseMas.VatTypes.NonVat;
         }
 
         #endregion

@@ -190,7 +190,7 @@ public partial class frmDocAP_PR : XtraForm
     }
     void CopyAndEdit()
     {
-        if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.CopyAndEdit))
+        if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.New))
         {
             PxUser.Alert (PxUser.AlertMessage.NoPermission);
             return;
@@ -258,9 +258,9 @@ public partial class frmDocAP_PR : XtraForm
         {
             hRow.SetModified();
             PxBaseDoc.UpdateLog (Doc.DocParam, DocId, Doc.BH_Id, PxBaseDoc.ActionLogEditStatusCodeValue);
-            if (Doc.DocStatus != (int)PxBaseDoc.DocStatusValue.Open)
+            if (Doc.DocStatus != (int)PxBaseDocAP_PR.DocState.Open)
             {
-                Doc.DocStatus = (int)PxBaseDoc.DocStatusValue.Open;
+                Doc.DocStatus = (int)PxBaseDocAP_PR.DocState.Open;
             }
         }
     }
@@ -292,7 +292,7 @@ public partial class frmDocAP_PR : XtraForm
         }
 
         string msg = "";
-        if (Doc.DocStatus == (int)PxBaseDoc.DocStatusValue.Ordered)
+        if (Doc.DocStatus == (int)PxBaseDocAP_PR.DocState.Ordered)
         {
             msg = PxResource.GetStringMessages("ConnotDelete");
             MessageBox.Show (msg, PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -337,7 +337,7 @@ public partial class frmDocAP_PR : XtraForm
         {
             View.UpdateCurrentRow();
         }
-        Doc.DocStatus = (int)PxBaseDoc.DocStatusValue.Rejected;
+        Doc.DocStatus = (int)PxBaseDocAP_PR.DocState.Rejected;
         Save();
     }
     void Approve()
@@ -369,12 +369,12 @@ public partial class frmDocAP_PR : XtraForm
         {
             View.UpdateCurrentRow();
         }
-        Doc.DocStatus = (int)PxBaseDoc.DocStatusValue.Approved;
+        Doc.DocStatus = (int)PxBaseDocAP_PR.DocState.Approved;
         Save();
     }
     void CreateOrder()
     {
-        if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.CreatePO))
+        if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.CreatePurchaseOrder))
         {
             PxUser.Alert (PxUser.AlertMessage.NoPermission);
             return;
@@ -463,7 +463,7 @@ public partial class frmDocAP_PR : XtraForm
     }
     void ExportToExcel()
     {
-        if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.ExportTo))
+        if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.Export))
         {
             PxUser.Alert (PxUser.AlertMessage.NoPermission);
             return;
@@ -471,7 +471,7 @@ public partial class frmDocAP_PR : XtraForm
     }
     void ExportToPdf()
     {
-        if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.ExportTo))
+        if (!new PxBaseDocAP_PR.UserRights().CurrentUserHasRight (PxBaseDocAP_PR.UserRights.ActionValue.Export))
         {
             PxUser.Alert (PxUser.AlertMessage.NoPermission);
             return;
@@ -513,11 +513,11 @@ public partial class frmDocAP_PR : XtraForm
             PxBaseDoc.ShareObject.Reserv (Doc.BH_Id, Doc.DocParam, DocId);
         }
 
-        isOpen            = Doc.DocStatus == (int)PxBaseDoc.DocStatusValue.Open;
-        isApproved        = Doc.DocStatus == (int)PxBaseDoc.DocStatusValue.Approved;
-        isRejected        = Doc.DocStatus == (int)PxBaseDoc.DocStatusValue.Rejected;
-        isPartiallyOrder  = Doc.DocStatus == (int)PxBaseDoc.DocStatusValue.PartiallyOrdered;
-        isOrdered         = Doc.DocStatus == (int)PxBaseDoc.DocStatusValue.Ordered;
+        isOpen            = Doc.DocStatus == (int)PxBaseDocAP_PR.DocState.Open;
+        isApproved        = Doc.DocStatus == (int)PxBaseDocAP_PR.DocState.Approved;
+        isRejected        = Doc.DocStatus == (int)PxBaseDocAP_PR.DocState.Rejected;
+        isPartiallyOrder  = Doc.DocStatus == (int)PxBaseDocAP_PR.DocState.PartiallyOrder;
+        isOrdered         = Doc.DocStatus == (int)PxBaseDocAP_PR.DocState.Ordered;
 
         buttonEdit.Enabled = !Doc.IsEdit && !isRejected;
         buttonApprove.Enabled     = isOpen && !isRejected && !isPartiallyOrder && !isOrdered;

@@ -188,7 +188,7 @@ namespace Elvotor.Garmenix.Document
 
         private void Void()
         {
-            if (!new PxBaseDocAP_PS.UserRights().CurrentUserHasRight((PxBaseDocAP_PS.UserRights.ActionValue.VoidDoc)))
+            if (!new PxBaseDocAP_PS.UserRights().CurrentUserHasRight((PxBaseDocAP_PS.UserRights.ActionValue.Void)))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -300,7 +300,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToExcel()
         {
-            if (!new PxBaseDocAP_PS.UserRights().CurrentUserHasRight((PxBaseDocAP_PS.UserRights.ActionValue.ExportToExecl)))
+            if (!new PxBaseDocAP_PS.UserRights().CurrentUserHasRight((PxBaseDocAP_PS.UserRights.ActionValue.Export)))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -309,7 +309,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToPdf()
         {
-            if (!new PxBaseDocAP_PS.UserRights().CurrentUserHasRight((PxBaseDocAP_PS.UserRights.ActionValue.ExportToExecl)))
+            if (!new PxBaseDocAP_PS.UserRights().CurrentUserHasRight((PxBaseDocAP_PS.UserRights.ActionValue.Export)))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

@@ -100,7 +100,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ReceivePayment()
         {
-            if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.ReceivePayment)))
+            if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.Apply)))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -159,13 +159,13 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToExcel()
         {
-            if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.ExportToExcel)))
+            if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.Export)))
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
 
         private void ExportToPdf()
         {
-            if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.ExportToExcel)))
+            if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.Export)))
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
 

@@ -189,7 +189,7 @@ namespace Elvotor.Garmenix.Document {
 
                 // Exact matches are passed before partial matches, and the first returned row is
                 // used.
-                System.Data.DataRow[] drs = PxBaseMas.Customer.GetItems(false, PxBaseMas.Customer.MemberCardAppearances.All, "1=1", whereEqual, whereLike);
+                System.Data.DataRow[] drs = PxBaseMas.Customer.GetItems(false, PxBaseMas.Customer.MemberCardAppearances.Columns, "1=1", whereEqual, whereLike);
                 // With no match the validation is cancelled and focus stays in the name box.
                 if (drs == null || drs.Length == 0) {
                     e.Cancel = true;

@@ -393,7 +393,7 @@ namespace Elvotor.Garmenix.Document
             /// </summary>
             private void CopyAndEdit()
             {
-                if (!new PxBaseDocAR_AI.UserRights().CurrentUserHasRight(PxBaseDocAR_AI.UserRights.ActionValue.CopyAndEdit))
+                if (!new PxBaseDocAR_AI.UserRights().CurrentUserHasRight(PxBaseDocAR_AI.UserRights.ActionValue.New))
                 {
                     PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;

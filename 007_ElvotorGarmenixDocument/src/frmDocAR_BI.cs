@@ -426,7 +426,7 @@ namespace Elvotor.Garmenix.Document
         {
             // Check to allow user to edit or not
             PxBaseDocAR_BI.UserRights userRights = new PxBaseDocAR_BI.UserRights();
-            if (!userRights.CurrentUserHasRight(PxBaseDocAR_BI.UserRights.ActionValue.VoidDoc))
+            if (!userRights.CurrentUserHasRight(PxBaseDocAR_BI.UserRights.ActionValue.Void))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -502,7 +502,7 @@ namespace Elvotor.Garmenix.Document
         {
             // Check to allow user to edit or not
             PxBaseDocAR_BI.UserRights userRights = new PxBaseDocAR_BI.UserRights();
-            if (!userRights.CurrentUserHasRight(PxBaseDocAR_BI.UserRights.ActionValue.ExportToExcel))
+            if (!userRights.CurrentUserHasRight(PxBaseDocAR_BI.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
@@ -515,7 +515,7 @@ namespace Elvotor.Garmenix.Document
         {
             // Check to allow user to edit or not
             PxBaseDocAR_BI.UserRights userRights = new PxBaseDocAR_BI.UserRights();
-            if (!userRights.CurrentUserHasRight(PxBaseDocAR_BI.UserRights.ActionValue.ExportToExcel))
+            if (!userRights.CurrentUserHasRight(PxBaseDocAR_BI.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
@@ -787,7 +787,7 @@ namespace Elvotor.Garmenix.Document
                 }
 
                 bool onlyActiveItem = false;
-                PxBaseMas.Customer.MemberCardAppearances memberCard = PxBaseMas.Customer.MemberCardAppearances.WithoutMemberCard;
+                PxBaseMas.Customer.MemberCardAppearances memberCard = PxBaseMas.Customer.MemberCardAppearances.Columns;
                 string filterMemberCard = @"1=1";
                 // Single quotes are doubled so the text can sit inside the quoted filter literals.
                 string filterText = text.Replace("'", "''");

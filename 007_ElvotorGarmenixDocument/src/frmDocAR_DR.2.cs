@@ -54,7 +54,7 @@ namespace Elvotor.Garmenix.Document
             // Credit sales stay open as not paid (1) and wait for settlement; any other debt
             // method is treated as paid at once (3). These values match the flags read in
             // Table_RowChanged.
-            Doc.DocStatus = Doc.RDebtMethod == PxBaseDocAR_DR.RDebtMethods.เงินเชื่อ
+            Doc.DocStatus = Doc.RDebtMethod == PxBaseDocAR_DR.RDebtMethods.KeepAtPayments
                                 ? 1
                                 : 3;
             // The save must come before the follow-up updates below, since they work from the
@@ -108,12 +108,12 @@ namespace Elvotor.Garmenix.Document
         private void ExportToExcel()
         {
             // Only the rights check runs here; with the right, nothing else happens.
-            if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.PrintPreview)) PxUser.Alert(PxUser.AlertMessage.NoPermission);
+            if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.Print)) PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
 
         private void ExportToPdf()
         {
-            if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.PrintPreview)) PxUser.Alert(PxUser.AlertMessage.NoPermission);
+            if (!new PxBaseDocAR_DR.UserRights().CurrentUserHasRight(PxBaseDocAR_DR.UserRights.ActionValue.Print)) PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
 
         public bool Save()
@@ -206,7 +206,7 @@ namespace Elvotor.Garmenix.Document
             rButtonEdit.Validating += rTextEdit_Validating;
 
             gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit((RepositoryItemPxGridLookUpEdit)gridColumn_I_UM_Id.ColumnEdit, PxBaseMas.NameTypes.Name);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit((RepositoryItemPxGridLookUpEdit)gridColumn_I_UM_Id.ColumnEdit, PxBaseMas.NameTypes.AbbName);
             ((RepositoryItemPxGridLookUpEdit)gridColumn_I_UM_Id.ColumnEdit).Buttons.Clear();
 
             RepositoryItemLookUpEdit rLookUpEdit = new RepositoryItemLookUpEdit();

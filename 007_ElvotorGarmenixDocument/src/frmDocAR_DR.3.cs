@@ -210,7 +210,7 @@ namespace Elvotor.Garmenix.Document
                 icbe_VatType.DoValidate();
             }
 
-            gridColumn_I_Vatable.Visible = (PxConvert.ToInt32(icbe_VatType.EditValue) != (int)Base.Document.PxBaseDoc.VatTypeValue.NonVat);
+            gridColumn_I_Vatable.Visible = (PxConvert.ToInt32(icbe_VatType.EditValue) != (int)PxBaseMas.VatTypes.NonVat);
         }
 
         private void docAmount_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -394,7 +394,7 @@ namespace Elvotor.Garmenix.Document
                 string sq = s.Replace("'", "''");
                 bool limitSale = false;
                 Base.Master.PxBaseMas.Customer.MemberCardAppearances memberCardAppearances =
-                    Base.Master.PxBaseMas.Customer.MemberCardAppearances.NotMember;
+                    Base.Master.PxBaseMas.Customer.MemberCardAppearances.Columns;
                 string booleanQuery = "1=1";
                 string searchMessageQuery =
                     "(TCTName = '" + sq + "' OR ECTName = '" + sq + "'              OR      TFullName = '" + sq + "' OR EFullName = '" + sq + "')";

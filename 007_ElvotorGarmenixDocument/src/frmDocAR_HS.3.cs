@@ -14,7 +14,7 @@ namespace Elvotor.Garmenix.Document
     {
         private void CopyAndEdit()
         {
-            if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.ADD_DOC))
+            if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.New))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -100,7 +100,7 @@ namespace Elvotor.Garmenix.Document
 
         private void Edit()
         {
-            if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.EDIT_DOC))
+            if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.Edit))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -136,7 +136,7 @@ namespace Elvotor.Garmenix.Document
 
         private void Delete()
         {
-            if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.DELETE_DOC))
+            if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.Delete))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -180,7 +180,7 @@ namespace Elvotor.Garmenix.Document
 
         private void Apply()
         {
-            if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.APPLY_DOC))
+            if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.Apply))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -329,7 +329,7 @@ namespace Elvotor.Garmenix.Document
 
         private void Void()
         {
-            if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.VOID_DOC))
+            if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.Void))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -438,7 +438,7 @@ namespace Elvotor.Garmenix.Document
 
         private void CreateFromOrder()
         {
-            if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.CREATE_FROM_ORDER))
+            if (!new PxBaseDocAR_HS.UserRights().CurrentUserHasRight(PxBaseDocAR_HS.UserRights.ActionValue.CreateFromSaleOrder))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

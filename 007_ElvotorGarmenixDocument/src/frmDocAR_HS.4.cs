@@ -184,7 +184,7 @@ namespace Elvotor.Garmenix.Document
             _col.VisibleIndex = 6;
             _col.Width = 54;
             _col.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(_col.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.Short);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(_col.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
             (gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             _col = _view.Columns.Add();
@@ -264,7 +264,7 @@ namespace Elvotor.Garmenix.Document
             // The rights check comes first, so a user without the right gets an alert before any
             // state is looked at.
             var _userRights = new Base.Document.PxBaseDocAR_HS.UserRights();
-            if (!_userRights.CurrentUserHasRight(Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.ReceivePayment))
+            if (!_userRights.CurrentUserHasRight(Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.PayBill))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -382,7 +382,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToExcel()
         {
-            if (!new Base.Document.PxBaseDocAR_HS.UserRights().CurrentUserHasRight(Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.PrintOrExport))
+            if (!new Base.Document.PxBaseDocAR_HS.UserRights().CurrentUserHasRight(Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.Export))
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
         #endregion
@@ -391,7 +391,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToPdf()
         {
-            if (!new Base.Document.PxBaseDocAR_HS.UserRights().CurrentUserHasRight(Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.PrintOrExport))
+            if (!new Base.Document.PxBaseDocAR_HS.UserRights().CurrentUserHasRight(Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.Export))
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
         #endregion
@@ -451,12 +451,12 @@ namespace Elvotor.Garmenix.Document
             if (Doc.IsEdit)
                 Base.Document.PxBaseDoc.ShareObject.Reserv(Doc.BH_Id, Doc.DocParam, DocId);
 
-            isUnapplied = Doc.DocStatus == (int)PxBaseDocAR.DocStatus.Unapplied;
-            isNotPaid = Doc.DocStatus == (int)PxBaseDocAR.DocStatus.NotPaid;
-            isPartiallyPaid = Doc.DocStatus == (int)PxBaseDocAR.DocStatus.PartiallyPaid;
-            isPaid = Doc.DocStatus == (int)PxBaseDocAR.DocStatus.FullyPaid;
-            isOverdue = Doc.DocStatus == (int)PxBaseDocAR.DocStatus.Overdue;
-            isVoided = Doc.DocStatus == (int)PxBaseDocAR.DocStatus.Voided;
+            isUnapplied = Doc.DocStatus == (int)PxBaseDocAR_HS.DocState.Unapplied;
+            isNotPaid = Doc.DocStatus == (int)PxBaseDocAR_HS.DocState.NotPaid;
+            isPartiallyPaid = Doc.DocStatus == (int)PxBaseDocAR_HS.DocState.PartiallyPaid;
+            isPaid = Doc.DocStatus == (int)PxBaseDocAR_HS.DocState.Paid;
+            isOverdue = Doc.DocStatus == (int)PxBaseDocAR_HS.DocState.Overdue;
+            isVoided = Doc.DocStatus == (int)PxBaseDocAR_HS.DocState.Voided;
 
             // Editing can start only from view mode on an unapplied document.
             buttonEdit.Enabled = !Doc.IsEdit && isUnapplied;

@@ -143,7 +143,7 @@ namespace Elvotor.Garmenix.Document
             rButtonEdit.Validating += new CancelEventHandler(rTextEdit_Validating);
 
             this.gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.NameOnly);
+            UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
             (this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
             
             RepositoryItemLookUpEdit rLookUpEdit = new RepositoryItemLookUpEdit();

@@ -52,7 +52,7 @@ namespace Elvotor.Garmenix.Document
                     // doubled to keep the literal closed.
                     string sqlName = CTName.Replace("'", "''");
                     bool top = false;
-                    PxCustomer.MemberCardAppearances memberCardAppearances = PxCustomer.MemberCardAppearances.First;
+                    PxCustomer.MemberCardAppearances memberCardAppearances = PxCustomer.MemberCardAppearances.Columns;
                     string filterString = "1=1";
                     string searchCriteria = "(TCTName = '" + sqlName + "' OR ECTName = '" + sqlName + "'              OR      TFullName = '" + sqlName + "' OR EFullName = '" + sqlName + "')";
                     // The exact-match criteria goes first and the Like criteria is passed

@@ -289,7 +289,7 @@ namespace Elvotor.Garmenix.Document
         private void CopyAndEdit()
         {
             PxBaseDocAR_HX.UserRights UR = new PxBaseDocAR_HX.UserRights();
-            if (!UR.CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.CopyAndEdit))
+            if (!UR.CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.New))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

@@ -28,7 +28,7 @@ namespace Elvotor.Garmenix.Document
         {
             // Each action checks its own right before any state check, so a user without the right
             // gets the policy alert even on a locked document.
-            if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.Commit))
+            if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.Apply))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -248,7 +248,7 @@ namespace Elvotor.Garmenix.Document
 
         void CreateFromOrder()
         {
-            if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.CreateFromOrder))
+            if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.CreateFromSaleOrder))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -391,7 +391,7 @@ namespace Elvotor.Garmenix.Document
 
         void ReceivePayment()
         {
-            if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.ReceivePayment))
+            if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.PayBill))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -501,7 +501,7 @@ namespace Elvotor.Garmenix.Document
 
         void ExportToExcel()
         {
-            if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.ExportExcelPDF))
+            if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -510,7 +510,7 @@ namespace Elvotor.Garmenix.Document
 
         void ExportToPdf()
         {
-            if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.ExportExcelPDF))
+            if (!new PxBaseDocAR_HX.UserRights().CurrentUserHasRight(PxBaseDocAR_HX.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

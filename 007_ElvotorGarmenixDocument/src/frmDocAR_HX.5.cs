@@ -47,7 +47,7 @@ namespace Elvotor.Garmenix.Document {
                     // literals below. O'Neil becomes O''Neil.
                     string sqlValue = value.Replace("'", "''");
                     bool returnDefaultValue = false;
-                    Customer.MemberCardAppearances memberCardAppearance = Customer.MemberCardAppearances.Show;
+                    Customer.MemberCardAppearances memberCardAppearance = Customer.MemberCardAppearances.Columns;
                     string filterString = "1=1";
                     // Exact matches on the Thai or English short or full name go in the search
                     // string. The contains-matches in the next string are passed as the order

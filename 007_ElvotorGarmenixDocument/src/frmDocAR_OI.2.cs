@@ -30,7 +30,7 @@ namespace Elvotor.Garmenix.Document {
         private PxCollection collection = new PxCollection();
 
         private void Void() {
-            if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.VoidDoc)) {
+            if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.Void)) {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else {
@@ -76,7 +76,7 @@ namespace Elvotor.Garmenix.Document {
         }
 
         private void ReceivePayment() {
-            if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.ReceivePayment)) {
+            if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.PayBill)) {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
             else {
@@ -125,13 +125,13 @@ namespace Elvotor.Garmenix.Document {
 
         private void ExportToExcel() {
             // Export needs the PrintReport right.
-            if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.PrintReport)) {
+            if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.Print)) {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }
 
         private void ExportToPdf() {
-            if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.PrintReport)) {
+            if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.Print)) {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
         }

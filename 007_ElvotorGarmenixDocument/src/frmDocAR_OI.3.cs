@@ -373,7 +373,7 @@ namespace Elvotor.Garmenix.Document
 
                     // ... prepare
                     bool showActiveRows = false;
-                    PxMasCustomer.MemberCardAppearances memCardAppearances = PxMasCustomer.MemberCardAppearances.NeverAppears;
+                    PxMasCustomer.MemberCardAppearances memCardAppearances = PxMasCustomer.MemberCardAppearances.Columns;
 
                     // Single quotes are doubled so the typed name can sit inside the quoted
                     // literals of the filters below.

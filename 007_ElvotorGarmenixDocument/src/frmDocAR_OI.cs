@@ -357,7 +357,7 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void CopyAndEdit()
         {
-            if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.CopyAndEdit))
+            if (!new PxBaseDocAR_OI.UserRights().CurrentUserHasRight(PxBaseDocAR_OI.UserRights.ActionValue.New))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

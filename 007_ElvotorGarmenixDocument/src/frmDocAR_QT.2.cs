@@ -206,7 +206,7 @@ namespace Elvotor.Garmenix.Document
 
 		private void CopyAndEdit()
 		{
-            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.CopyAndEdit))
+            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.New))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -273,7 +273,7 @@ namespace Elvotor.Garmenix.Document
 
 		private void Edit()
 		{
-            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.FORM_ENABLE_EDIT))
+            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.Edit))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -286,11 +286,11 @@ namespace Elvotor.Garmenix.Document
                 PxBaseDoc.UpdateLog(Doc.DocParam, DocId, Doc.BH_Id, PxBaseDoc.ActionLogEditStatusCodeValue);
 
                 // for old data, set doc status default  
-				if (Doc.DocStatus != PxBaseDocAR_QT.DocStatus.Open)
+				if (Doc.DocStatus != (int)PxBaseDocAR_QT.DocState.Open)
 				{
 					// Editing always returns the document to Open, so a previously approved
 					// quotation needs approving again.
-					Doc.DocStatus = PxBaseDocAR_QT.DocStatus.Open;
+					Doc.DocStatus = (int)PxBaseDocAR_QT.DocState.Open;
 				}
 			}
 		}
@@ -333,7 +333,7 @@ namespace Elvotor.Garmenix.Document
 				string msg = "";
 
 				// A fully ordered quotation cannot be deleted.
-				if (Doc.DocStatus == PxBaseDocAR_QT.DocStatus.Ordered)
+				if (Doc.DocStatus == (int)PxBaseDocAR_QT.DocState.Ordered)
 				{
 					msg = PxResource.GetStringMessages("ConnotDelete"); ;
 					MessageBox.Show(msg, PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -379,7 +379,7 @@ namespace Elvotor.Garmenix.Document
 				// Commits a pending grid cell edit so it is saved along with the Approved status.
 				if ( View.IsEditing ) 
 					View.UpdateCurrentRow();
-				Doc.DocStatus = PxBaseDocAR_QT.DocStatus.Approved; 
+				Doc.DocStatus = (int)PxBaseDocAR_QT.DocState.Approved; 
 				Save();
 			}
 		}
@@ -491,7 +491,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToExcel()
         {
-            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.FORM_REPORT_PREVIEW))
+            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.Print))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -500,7 +500,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToPdf()
         {
-            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.FORM_REPORT_PREVIEW))
+            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.Print))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -549,10 +549,10 @@ namespace Elvotor.Garmenix.Document
             if (Doc.IsEdit)
                 PxBaseDoc.ShareObject.Reserv(Doc.BH_Id, Doc.DocParam, DocId);
 
-			isOpen = Doc.DocStatus == PxBaseDocAR_QT.DocStatus.Open;
-            isApproved = Doc.DocStatus == PxBaseDocAR_QT.DocStatus.Approved;
-			isPartiallyOrder = Doc.DocStatus == PxBaseDocAR_QT.DocStatus.PartiallyOrdered;
-			isOrdered = Doc.DocStatus == PxBaseDocAR_QT.DocStatus.Ordered;
+			isOpen = Doc.DocStatus == (int)PxBaseDocAR_QT.DocState.Open;
+            isApproved = Doc.DocStatus == (int)PxBaseDocAR_QT.DocState.Approved;
+			isPartiallyOrder = Doc.DocStatus == (int)PxBaseDocAR_QT.DocState.PartiallyOrder;
+			isOrdered = Doc.DocStatus == (int)PxBaseDocAR_QT.DocState.Ordered;
 
 			buttonEdit.Enabled = !Doc.IsEdit;
 			// Approval is offered only to an Open quotation that has not been partly or fully

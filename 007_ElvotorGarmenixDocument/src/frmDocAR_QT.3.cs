@@ -318,7 +318,7 @@ namespace Elvotor.Garmenix.Document {
                 }
 
                 bool is_ac = false;
-                PxBaseMas.Customer.MemberCardAppearances mca = PxBaseMas.Customer.MemberCardAppearances.AllCustomers;
+                PxBaseMas.Customer.MemberCardAppearances mca = PxBaseMas.Customer.MemberCardAppearances.Columns;
                 string wfilter = "1=1";
                 string sqlValue = itemValue.Replace("'", "''");
                 // Exact matches on the short and full names in both languages are tried before the

@@ -344,7 +344,7 @@ namespace Elvotor.Garmenix.Document
         #region "Void"
         private void Void()
         {
-            if (!new PxBaseDocAR_RE.UserRights().CurrentUserHasRight(PxBaseDocAR_RE.UserRights.ActionValue.Cancel))
+            if (!new PxBaseDocAR_RE.UserRights().CurrentUserHasRight(PxBaseDocAR_RE.UserRights.ActionValue.Void))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -421,7 +421,7 @@ namespace Elvotor.Garmenix.Document
         #region "Paided"
         void Paided()
         {
-            if (!new PxBaseDocAR_RE.UserRights().CurrentUserHasRight(PxBaseDocAR_RE.UserRights.ActionValue.Paid))
+            if (!new PxBaseDocAR_RE.UserRights().CurrentUserHasRight(PxBaseDocAR_RE.UserRights.ActionValue.Paided))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -935,7 +935,7 @@ namespace Elvotor.Garmenix.Document
             #region "Find Customer"    
 
             bool allowBlank = false;
-            PxBaseMas.Customer.MemberCardAppearances memberCardAppearance = PxBaseMas.Customer.MemberCardAppearances.NotCare;
+            PxBaseMas.Customer.MemberCardAppearances memberCardAppearance = PxBaseMas.Customer.MemberCardAppearances.Columns;
             // Single quotes are doubled for the SQL literal, so O'Neil becomes O'Neil with the
             // quote doubled. wherePart2 is the exact-name match and stringLike the partial match.
             // Only the first returned row is used.

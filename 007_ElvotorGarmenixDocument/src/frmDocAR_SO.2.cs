@@ -184,7 +184,7 @@ namespace Elvotor.Garmenix.Document
     // Main Bar Event
     private void CopyAndEdit()
     {
-      if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.Create))
+      if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.New))
       {
         PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
@@ -361,7 +361,7 @@ namespace Elvotor.Garmenix.Document
     private void CreateFromQuote()
     {
       // Allow Right
-      if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.CreateFromQuote))
+      if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.CreateFromQuotation))
       { PxUser.Alert(PxUser.AlertMessage.NoPermission); return; }
 
       if (!Doc.IsEdit && !Doc.AllowModify) { return; }  // No Edit and Not Allow Modify
@@ -491,7 +491,7 @@ namespace Elvotor.Garmenix.Document
 
     private void CreateInvoice()
     {
-      if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.CreateHS))
+      if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.CreateInvoice))
       {
         PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
@@ -540,7 +540,7 @@ namespace Elvotor.Garmenix.Document
     // Money Receipt
     private void ReceivePayment()
     {
-      if (!new Elvotor.Base.Document.PxBaseDocAR_HS.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.ReceivePayment))
+      if (!new Elvotor.Base.Document.PxBaseDocAR_HS.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_HS.UserRights.ActionValue.PayBill))
       {
         PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
@@ -598,7 +598,7 @@ namespace Elvotor.Garmenix.Document
 
     private void ExportToExcel()
     {
-      if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.ExportToExcel))
+      if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.Export))
       {
         PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;
@@ -607,7 +607,7 @@ namespace Elvotor.Garmenix.Document
 
     private void ExportToPdf()
     {
-      if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.ExportToExcel))
+      if (!new Elvotor.Base.Document.PxBaseDocAR_SO.UserRights().CurrentUserHasRight(Elvotor.Base.Document.PxBaseDocAR_SO.UserRights.ActionValue.Export))
       {
         PxUser.Alert(PxUser.AlertMessage.NoPermission);
         return;

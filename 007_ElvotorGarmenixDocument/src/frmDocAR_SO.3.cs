@@ -95,7 +95,7 @@ namespace Elvotor.Garmenix.Document {
 
             // I_UM_Id
             gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            M2.UnitMeasure.SetRepositoryItemPxGridLookUpEdit((gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit), T2.NameTypes.Code);
+            M2.UnitMeasure.SetRepositoryItemPxGridLookUpEdit((gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit), T2.NameTypes.AbbName);
             (gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             // I_WH_Id

@@ -58,7 +58,7 @@ namespace Elvotor.Garmenix.Document
 
                 #region Customer
                 bool includeExpiredMan = false;
-                PxBaseMas.Customer.MemberCardAppearances cardAppearance = PxBaseMas.Customer.MemberCardAppearances.FirstAppearance;
+                PxBaseMas.Customer.MemberCardAppearances cardAppearance = PxBaseMas.Customer.MemberCardAppearances.Columns;
                 string cardCondition = "1=1";
                 // The exact condition matches the whole text against any of the four name columns.
                 // The next argument is a contains match over the same columns.

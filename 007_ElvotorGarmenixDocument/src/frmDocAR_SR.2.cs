@@ -488,7 +488,7 @@ namespace Elvotor.Garmenix.Document {
                 // expressions. For example, O'Neil becomes O''Neil.
                 string safeName = ctName.Replace("'", "''");
                 bool isInactive = false;
-                PxMaster.Customer.MemberCardAppearances isMemberCard = PxMaster.Customer.MemberCardAppearances.NonMemberCrad;
+                PxMaster.Customer.MemberCardAppearances isMemberCard = PxMaster.Customer.MemberCardAppearances.Columns;
                 string filterActive = "1=1";
                 string filter = "(TCTName = '" + safeName + "' OR ECTName = '" + safeName + "'" +
                                 "      OR      TFullName = '" + safeName + "' OR EFullName = '" + safeName + "')";

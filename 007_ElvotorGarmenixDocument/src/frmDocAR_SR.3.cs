@@ -147,16 +147,16 @@ namespace Elvotor.Garmenix.Document
             WHERE   H.DocType = 'AR_HS' AND
                     H.BH_Id = " + Doc.BH_Id + @" AND H.CT_Id = " + Doc.CT_Id + @" AND
                     H.VatType = " + Doc.VatType + " AND H.VatRate = " + Doc.VatRate + @" AND
-                    H.DocStatus <> " + (int)DocStatuses.None + @" AND
-                    H.DocStatus <> " + (int)DocStatuses.Canceled + @" AND
+                    H.DocStatus <> " + (int)PxBaseDocAR_HS.DocState.Unapplied + @" AND
+                    H.DocStatus <> " + (int)PxBaseDocAR_HS.DocState.Voided + @" AND
                     ((H.Val - H.SR_Amount) > 0)
             UNION   ALL
             SELECT  H.Id, H.DocNo, H.DocDate, H.Val, H.Val - H.SR_Amount Val_Bal, CT." + PxResource.Prefix + @"CTName CT_Company
             FROM    " + tabelName_AI + @" H LEFT OUTER JOIN MAS_CT CT ON CT.Id = H.CT_Id
             WHERE   H.BH_Id = " + Doc.BH_Id + @" AND H.CT_Id = " + Doc.CT_Id + @" AND
                     H.VatType = " + Doc.VatType + " AND H.VatRate = " + Doc.VatRate + @" AND
-                    H.DocStatus <> " + (int)DocStatuses.None + @" AND
-                    H.DocStatus <> " + (int)DocStatuses.Canceled + @" AND
+                    H.DocStatus <> " + (int)PxBaseDocAR_HS.DocState.Unapplied + @" AND
+                    H.DocStatus <> " + (int)PxBaseDocAR_HS.DocState.Voided + @" AND
                     ((H.Val - H.SR_Amount) > 0) 
             ";
 
@@ -426,7 +426,7 @@ namespace Elvotor.Garmenix.Document
             col.Width = 54;
 
             col.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(col.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.None);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(col.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
 
             (gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 

@@ -345,7 +345,7 @@ namespace Elvotor.Garmenix.Document
         private void CopyAndEdit()
         {
             PxBaseDocAR_SR.UserRights ur = new PxBaseDocAR_SR.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAR_SR.UserRights.ActionValue.Add))
+            if (!ur.CurrentUserHasRight(PxBaseDocAR_SR.UserRights.ActionValue.New))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -423,7 +423,7 @@ namespace Elvotor.Garmenix.Document
         private void Edit()
         {
             PxBaseDocAR_SR.UserRights ur = new PxBaseDocAR_SR.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAR_SR.UserRights.ActionValue.Modify))
+            if (!ur.CurrentUserHasRight(PxBaseDocAR_SR.UserRights.ActionValue.Edit))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

@@ -586,7 +586,7 @@ namespace Elvotor.Garmenix.Document
         void CopyAndEdit()
         {
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
-            if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.CopyAndEdit) == false)
+            if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.New) == false)
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -757,7 +757,7 @@ namespace Elvotor.Garmenix.Document
         void ExportToExcel()
         {
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
-            if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Preview) == false)
+            if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Print) == false)
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
@@ -766,7 +766,7 @@ namespace Elvotor.Garmenix.Document
         void ExportToPdf()
         {
             PxBaseDocST_AJ.UserRights userRights = new PxBaseDocST_AJ.UserRights();
-            if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Preview) == false)
+            if (userRights.CurrentUserHasRight(PxBaseDocST_AJ.UserRights.ActionValue.Print) == false)
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }

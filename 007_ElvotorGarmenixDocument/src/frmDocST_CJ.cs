@@ -171,7 +171,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void CopyAndEdit() {
             // Copying requires the Create right, not the Edit right.
-            if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Create) == false) {
+            if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.New) == false) {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
@@ -343,13 +343,13 @@ namespace Elvotor.Garmenix.Document {
             PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
         }
         private void ExportToExcel() {
-            if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Create) == false) {
+            if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.New) == false) {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
         private void ExportToPdf() {
-            if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Create) == false) {
+            if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.New) == false) {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }

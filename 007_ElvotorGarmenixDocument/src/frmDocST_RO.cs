@@ -165,7 +165,7 @@ namespace Elvotor.Garmenix.Document
             (this.gridColumn_I_BCCode.ColumnEdit as RepositoryItemButtonEdit).Validating += new CancelEventHandler(BCCode_Validating);
 
             this.gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            Base.Master.PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit((this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit), PxBaseMas.NameTypes.English);
+            Base.Master.PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit((this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit), PxBaseMas.NameTypes.AbbName);
             (this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
             RepositoryItemTextEdit r = new RepositoryItemTextEdit();
             r.AllowNullInput = DefaultBoolean.False;
@@ -665,7 +665,7 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void CopyAndEdit()
         {
-            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowCopyAndEdit))
+            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.New))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -731,7 +731,7 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void Edit()
         {
-            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowEdit))
+            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.Edit))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -767,7 +767,7 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void Delete()
         {
-            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowDelete))
+            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.Delete))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -813,7 +813,7 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void Apply()
         {
-            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowApply))
+            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.Apply))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -853,7 +853,7 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void Void()
         {
-            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowVoid))
+            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.Void))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -892,7 +892,7 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void ExportToExcel()
         {
-            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowPrint))
+            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.Print))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -901,7 +901,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToPdf()
         {
-            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.AllowPrint))
+            if (!new PxBaseDocST_RO.UserRights().CurrentUserHasRight(PxBaseDocST_RO.UserRights.ActionValue.Print))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

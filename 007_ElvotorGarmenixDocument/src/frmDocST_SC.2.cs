@@ -39,9 +39,9 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void CopyAndEdit()
         {
-            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.ระบบ_สต๊อค_ใบโอนสินค้า_ระหว่างสาขาผ่าน_สำนักงานใหญ่_COPY_AND_EDIT))
+            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.New))
             {
-                PxUser.Alert(PxUser.AlertMessage.ไม่มีสิทธิ์ใช้งาน);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (Doc.IsEdit || Doc.AllowModify)
@@ -97,9 +97,9 @@ namespace Elvotor.Garmenix.Document
 
         private void Edit()
         {
-            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.ระบบ_สต๊อค_ใบโอนสินค้า_ระหว่างสาขาผ่าน_สำนักงานใหญ่_EDIT))
+            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.ไม่มีสิทธิ์ใช้งาน);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             // Only a document that is not already in edit mode and allows modification can enter
@@ -176,9 +176,9 @@ namespace Elvotor.Garmenix.Document
 
         private void Delete()
         {
-            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.ระบบ_สต๊อค_ใบโอนสินค้า_ระหว่างสาขาผ่าน_สำนักงานใหญ่_DELETE))
+            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.Delete))
             {
-                PxUser.Alert(PxUser.AlertMessage.ไม่มีสิทธิ์ใช้งาน);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit && !Doc.AllowModify)
@@ -216,9 +216,9 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void Apply()
         {
-            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.ระบบ_สต๊อค_ใบโอนสินค้า_ระหว่างสาขาผ่าน_สำนักงานใหญ่_APPLY))
+            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.Apply))
             {
-                PxUser.Alert(PxUser.AlertMessage.ไม่มีสิทธิ์ใช้งาน);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit && !Doc.AllowModify)
@@ -262,9 +262,9 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void Void()
         {
-            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.ระบบ_สต๊อค_ใบโอนสินค้า_ระหว่างสาขาผ่าน_สำนักงานใหญ่_VOID))
+            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.Void))
             {
-                PxUser.Alert(PxUser.AlertMessage.ไม่มีสิทธิ์ใช้งาน);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit && !Doc.AllowModify)
@@ -301,9 +301,9 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void Completed()
         {
-            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.ระบบ_สต๊อค_ใบโอนสินค้า_ระหว่างสาขาผ่าน_สำนักงานใหญ่_EDIT))
+            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.Edit))
             {
-                PxUser.Alert(PxUser.AlertMessage.ไม่มีสิทธิ์ใช้งาน);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
             if (!Doc.IsEdit && !Doc.AllowModify)
@@ -359,18 +359,18 @@ namespace Elvotor.Garmenix.Document
         }
         private void ExportToExcel()
         {
-            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.ระบบ_สต๊อค_ใบโอนสินค้า_ระหว่างสาขาผ่าน_สำนักงานใหญ่_EXPORT_PRINT))
+            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.Export))
             {
-                PxUser.Alert(PxUser.AlertMessage.ไม่มีสิทธิ์ใช้งาน);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
 
         private void ExportToPdf()
         {
-            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.ระบบ_สต๊อค_ใบโอนสินค้า_ระหว่างสาขาผ่าน_สำนักงานใหญ่_EXPORT_PRINT))
+            if (!new PxBaseDocST_SC.UserRights().CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.Export))
             {
-                PxUser.Alert(PxUser.AlertMessage.ไม่มีสิทธิ์ใช้งาน);
+                PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
@@ -453,7 +453,7 @@ namespace Elvotor.Garmenix.Document
             RepositoryItemPxGridLookUpEdit rUnitMeasure = new RepositoryItemPxGridLookUpEdit();
             gridColumn_I_UM_Id_BU.ColumnEdit = rUnitMeasure;
             gridColumn_I_UM_Id.ColumnEdit = rUnitMeasure;
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(rUnitMeasure, PxBaseMas.NameTypes.Short);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(rUnitMeasure, PxBaseMas.NameTypes.AbbName);
             rUnitMeasure.Buttons.Clear();
 
             RepositoryItemLookUpEdit rLookUpEdit = new RepositoryItemLookUpEdit();

@@ -569,7 +569,7 @@ namespace Elvotor.Garmenix.Document
         void CopyAndEdit()
         {
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
-            if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.CopyAndEdit))
+            if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.New))
             {
                 User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
@@ -751,7 +751,7 @@ namespace Elvotor.Garmenix.Document
         void ExportToExcel()
         {
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
-            if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.PrintAndExport))
+            if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.Export))
             {
                 User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
             }
@@ -759,7 +759,7 @@ namespace Elvotor.Garmenix.Document
         void ExportToPdf()
         {
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
-            if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.PrintAndExport))
+            if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.Export))
             {
                 User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
             }

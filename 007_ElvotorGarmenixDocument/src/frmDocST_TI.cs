@@ -118,7 +118,7 @@ namespace Elvotor.Garmenix.Document
             this.gridColumn_I_MPCode.ColumnEdit = new RepositoryItemButtonEdit();
             this.gridColumn_I_BCCode.ColumnEdit = new RepositoryItemButtonEdit();
             this.gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.Short);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
             (this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
             RepositoryItemLookUpEdit edit = new RepositoryItemLookUpEdit();
             edit.AllowNullInput = DefaultBoolean.False;
@@ -249,7 +249,7 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private void Apply()
         {
-            if (!new PxBaseDocST_TI.UserRights().CurrentUserHasRight(PxBaseDocST_TI.UserRights.ActionValue.Transfer))
+            if (!new PxBaseDocST_TI.UserRights().CurrentUserHasRight(PxBaseDocST_TI.UserRights.ActionValue.Apply))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
@@ -390,7 +390,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToExcel()
         {
-            if (!new PxBaseDocST_TI.UserRights().CurrentUserHasRight(PxBaseDocST_TI.UserRights.ActionValue.Print_Doc_PDF_Excel))
+            if (!new PxBaseDocST_TI.UserRights().CurrentUserHasRight(PxBaseDocST_TI.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
@@ -398,7 +398,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToPdf()
         {
-            if (!new PxBaseDocST_TI.UserRights().CurrentUserHasRight(PxBaseDocST_TI.UserRights.ActionValue.Print_Doc_PDF_Excel))
+            if (!new PxBaseDocST_TI.UserRights().CurrentUserHasRight(PxBaseDocST_TI.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }

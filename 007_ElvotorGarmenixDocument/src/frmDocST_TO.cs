@@ -53,7 +53,7 @@ namespace Elvotor.Garmenix.Document
             DisplayDocDesc();
 
             PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(px_BH_Id_TR.Properties, 
-                PxBaseMas.Company.Branch.ActiveViews.WithoutMain);
+                PxBaseMas.Company.Branch.ActiveViews.Active);
             // Refresh reloads the branch list, which brings the own branch back, so it is removed
             // again.
             px_BH_Id_TR.Properties.RefreshClick += delegate
@@ -494,7 +494,7 @@ namespace Elvotor.Garmenix.Document
         }
         void CopyAndEdit()
         {
-            if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.CopyAndEdit))
+            if (!new UserRights().CurrentUserHasRight(UserRights.ActionValue.New))
             {
                 User.Alert(User.AlertMessage.NoPermission);
                 return;
@@ -810,7 +810,7 @@ namespace Elvotor.Garmenix.Document
             (gridColumn_I_BCCode.ColumnEdit as RepositoryItemButtonEdit).Validating += BCCode_Validating;
             gridColumn_I_UM_Id.ColumnEdit = new Elvotor.Controls.RepositoryItemPxGridLookUpEdit();
             PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(
-                gridColumn_I_UM_Id.ColumnEdit as Elvotor.Controls.RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.Prefix);
+                gridColumn_I_UM_Id.ColumnEdit as Elvotor.Controls.RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
             (gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             RepositoryItemLookUpEdit repositoryItemLookUpEdit_WH_Id = new RepositoryItemLookUpEdit();

@@ -68,7 +68,7 @@ namespace Elvotor.Garmenix.Document {
             grid3Column_UM_Id_BU.ColumnEdit = luUnitM;
             grid3Column_UM_Id_SU.ColumnEdit = luUnitM;
 
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(luUnitM, PxBaseMas.NameTypes.Description);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(luUnitM, PxBaseMas.NameTypes.AbbName);
             luUnitM.Buttons.Clear();
 
             // Subscribed before the data is loaded, so setting the data sources fills in the

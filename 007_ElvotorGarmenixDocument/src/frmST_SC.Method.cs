@@ -205,7 +205,7 @@ namespace Elvotor.Garmenix.Document
         private void buttonInventoryDifferenceReport_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             PxBaseDocST_SC.UserRights userRights = new PxBaseDocST_SC.UserRights();
-            if (!userRights.CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.ViewReport))
+            if (!userRights.CurrentUserHasRight(PxBaseDocST_SC.UserRights.ActionValue.InventoryDifferenceReport))
             {
                 Elvotor.User.PxUser.Alert(Elvotor.User.PxUser.AlertMessage.NoPermission);
                 return;
@@ -274,9 +274,9 @@ namespace Elvotor.Garmenix.Document
                         " + PxSQL.ToValues(PxResource.GetStringControls("InventoryDifferenceReport")) + @" DocTitle,
 
                         CASE DocStatus 
-                                        WHEN " + (int)DocStatus.UnApplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc"))) + @"
-                                        WHEN " + (int)DocStatus.Applied + @" THEN ''
-                                        WHEN " + (int)DocStatus.Void + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided"))) + @"
+                                        WHEN " + (int)PxBaseDocST_SC.DocState.Unapplied + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("UnappliedDoc"))) + @"
+                                        WHEN " + (int)PxBaseDocST_SC.DocState.Applied + @" THEN ''
+                                        WHEN " + (int)PxBaseDocST_SC.DocState.Voided + " THEN " + PxSQL.ToVarchar(PxString.AddRoundBracket(PxResource.GetStringControls("Voided"))) + @"
                         END DocStatusText, 
 
                         WH.WHCode       Warehouse_Code,
