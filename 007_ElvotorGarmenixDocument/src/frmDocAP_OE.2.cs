@@ -23,36 +23,36 @@ namespace Elvotor.Garmenix.Document
         {
             DataTable tableHead = hRow.Table;
 
-            px_DocDate.Binding(tableHead, "DocDate");
-            te_DocNo.Binding(tableHead, "DocNo");
+            PxDataBinding.Binding(px_DocDate, tableHead, "DocDate");
+            PxDataBinding.Binding(te_DocNo, tableHead, "DocNo");
 
-            px_SP_Id.Binding(tableHead, "SP_Id");
-            be_SP_TaxId.Binding(tableHead, "SP_TaxId");
-            px_SP_BranchId.Binding(tableHead, "SP_BranchId");
+            PxDataBinding.Binding(px_SP_Id, tableHead, "SP_Id");
+            PxDataBinding.Binding(be_SP_TaxId, tableHead, "SP_TaxId");
+            PxDataBinding.Binding(px_SP_BranchId, tableHead, "SP_BranchId");
 
-            te_BillNo.Binding(tableHead, "BillNo");
-            px_BillDate.Binding(tableHead, "BillDate");
+            PxDataBinding.Binding(te_BillNo, tableHead, "BillNo");
+            PxDataBinding.Binding(px_BillDate, tableHead, "BillDate");
 
-            me_Remark.Binding(tableHead, "Remark");
-            te_Reference.Binding(tableHead, "Reference");
+            PxDataBinding.Binding(me_Remark, tableHead, "Remark");
+            PxDataBinding.Binding(te_Reference, tableHead, "Reference");
 
-            te_Qty.Binding(tableHead, "Qty");
-            te_Subtotal.Binding(tableHead, "Subtotal");
-            px_DiscountStr.Binding(tableHead, "DiscountStr");
-            te_DiscountAmt.Binding(tableHead, "DiscountAmt");
+            PxDataBinding.Binding(te_Qty, tableHead, "Qty");
+            PxDataBinding.Binding(te_Subtotal, tableHead, "Subtotal");
+            PxDataBinding.Binding(px_DiscountStr, tableHead, "DiscountStr");
+            PxDataBinding.Binding(te_DiscountAmt, tableHead, "DiscountAmt");
 
-            te_AfterDisc.Binding(tableHead, "AfterDisc");
-            te_Val_AfterDisc.Binding(tableHead, "Val_AfterDisc");
+            PxDataBinding.Binding(te_AfterDisc, tableHead, "AfterDisc");
+            PxDataBinding.Binding(te_Val_AfterDisc, tableHead, "Val_AfterDisc");
 
-            be_AE_DocNo.Binding(tableHead, "AE_DocNo");
-            te_AE_Amount.Binding(tableHead, "AE_Amount");
+            PxDataBinding.Binding(be_AE_DocNo, tableHead, "AE_DocNo");
+            PxDataBinding.Binding(te_AE_Amount, tableHead, "AE_Amount");
 
-            te_Val.Binding(tableHead, "Val");
+            PxDataBinding.Binding(te_Val, tableHead, "Val");
 
-            icbe_VatType.Binding(tableHead, "VatType");
-            te_VatRate.Binding(tableHead, "VatRate");
-            te_VatAmt.Binding(tableHead, "VatAmt");
-            te_Net.Binding(tableHead, "Net");
+            PxDataBinding.Binding(icbe_VatType, tableHead, "VatType");
+            PxDataBinding.Binding(te_VatRate, tableHead, "VatRate");
+            PxDataBinding.Binding(te_VatAmt, tableHead, "VatAmt");
+            PxDataBinding.Binding(te_Net, tableHead, "Net");
         }
 
         #endregion

@@ -147,26 +147,26 @@ namespace Elvotor.Garmenix.Document
         private void SetControlsBinding()
         {
             DataTable T = hRow.Table;
-            px_DocDate.Binding(T, "DocDate");
-            te_DocNo.Binding(T, "DocNo");
-            px_SP_Id.Binding(T, "SP_Id");
-            px_PaymentTerm.Binding(T, "PaymentTerm");
-            te_CreditTerm.Binding(T, "CreditTerm");
-            px_DueDate.Binding(T, "DueDate");
-            te_ShipTo.Binding(T, "ShipTo");
-            px_ShipDate.Binding(T, "ShipDate");
-            me_Remark.Binding(T, "Remark");
-            te_Reference.Binding(T, "Reference");
-            te_Qty.Binding(T, "Qty");
-            te_Subtotal.Binding(T, "Subtotal");
-            px_DiscountStr.Binding(T, "DiscountStr");
-            te_DiscountAmt.Binding(T, "DiscountAmt");
-            te_Total.Binding(T, "Total");
-            te_Val.Binding(T, "Val");
-            icbe_VatType.Binding(T, "VatType");
-            te_VatRate.Binding(T, "VatRate");
-            te_VatAmt.Binding(T, "VatAmt");
-            te_Net.Binding(T, "Net");
+            PxDataBinding.Binding(px_DocDate, T, "DocDate");
+            PxDataBinding.Binding(te_DocNo, T, "DocNo");
+            PxDataBinding.Binding(px_SP_Id, T, "SP_Id");
+            PxDataBinding.Binding(px_PaymentTerm, T, "PaymentTerm");
+            PxDataBinding.Binding(te_CreditTerm, T, "CreditTerm");
+            PxDataBinding.Binding(px_DueDate, T, "DueDate");
+            PxDataBinding.Binding(te_ShipTo, T, "ShipTo");
+            PxDataBinding.Binding(px_ShipDate, T, "ShipDate");
+            PxDataBinding.Binding(me_Remark, T, "Remark");
+            PxDataBinding.Binding(te_Reference, T, "Reference");
+            PxDataBinding.Binding(te_Qty, T, "Qty");
+            PxDataBinding.Binding(te_Subtotal, T, "Subtotal");
+            PxDataBinding.Binding(px_DiscountStr, T, "DiscountStr");
+            PxDataBinding.Binding(te_DiscountAmt, T, "DiscountAmt");
+            PxDataBinding.Binding(te_Total, T, "Total");
+            PxDataBinding.Binding(te_Val, T, "Val");
+            PxDataBinding.Binding(icbe_VatType, T, "VatType");
+            PxDataBinding.Binding(te_VatRate, T, "VatRate");
+            PxDataBinding.Binding(te_VatAmt, T, "VatAmt");
+            PxDataBinding.Binding(te_Net, T, "Net");
         }
 
         private void LoadDocItems()

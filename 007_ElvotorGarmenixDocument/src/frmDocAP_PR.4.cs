@@ -51,13 +51,13 @@ namespace Elvotor.Garmenix.Document
             // not re-enter Doc.
             if (Doc.IsEdit && icbe_VatType.IsModified)
             {
-                Doc.VatType = (sender as ImageComboBoxEdit).EditValue.ToInt32();
+                Doc.VatType = PxConvert.ToInt32((sender as ImageComboBoxEdit).EditValue);
                 (sender as ImageComboBoxEdit).DoValidate();
             }
 
             // This runs even when not editing, so the grid matches a loaded document. VAT type 2
             // hides the per-line vatable column.
-            gridColumn_I_Vatable.Visible = !((sender as ImageComboBoxEdit).EditValue.ToInt32() == 2);
+            gridColumn_I_Vatable.Visible = !(PxConvert.ToInt32((sender as ImageComboBoxEdit).EditValue) == 2);
         }
 
         private void docAmount_Validating(object sender, CancelEventArgs e)
@@ -167,7 +167,7 @@ namespace Elvotor.Garmenix.Document
                         DataRow dr = viewInfo.GetDataRow(rowHandle);
                         // DPCode selects the document parameters, so each related order opens as
                         // its own document type.
-                        PxDoc.OpenDoc(dr["Id"].ToInt64(), new DocParams(PxConvert.ToString(dr["DPCode"])));
+                        PxDoc.OpenDoc(PxConvert.ToInt64(dr["Id"]), new DocParams(PxConvert.ToString(dr["DPCode"])));
                     }
                 }
             };
@@ -182,7 +182,7 @@ namespace Elvotor.Garmenix.Document
                     if (viewInfo.IsDataRow(rowHandle))
                     {
                         DataRow dr = viewInfo.GetDataRow(rowHandle);
-                        PxDoc.OpenDoc(dr["Id"].ToInt64(), new DocParams(PxConvert.ToString(dr["DPCode"])));
+                        PxDoc.OpenDoc(PxConvert.ToInt64(dr["Id"]), new DocParams(PxConvert.ToString(dr["DPCode"])));
                     }
                 }
             };
@@ -193,14 +193,14 @@ namespace Elvotor.Garmenix.Document
         {
             // A cleared lookup or the same supplier id changes nothing, so SetSupplierInfo does
             // not re-run when binding sets the existing value.
-            if (((PxGridLookUpEdit)sender).EditValue != DBNull.Value && (((PxGridLookUpEdit)sender).EditValue.ToInt32() != Doc.SP_Id))
+            if (((PxGridLookUpEdit)sender).EditValue != DBNull.Value && (PxConvert.ToInt32(((PxGridLookUpEdit)sender).EditValue) != Doc.SP_Id))
             {
                 if (Doc.IsEdit)
                 {
                     // Supplier id and supplier details are written in one row edit, then totals
                     // are recalculated against the new supplier.
                     hRow.BeginEdit();
-                    Doc.SP_Id = ((PxGridLookUpEdit)sender).EditValue.ToInt32();
+                    Doc.SP_Id = PxConvert.ToInt32(((PxGridLookUpEdit)sender).EditValue);
                     Doc.SetSupplierInfo();
                     hRow.EndEdit();
 

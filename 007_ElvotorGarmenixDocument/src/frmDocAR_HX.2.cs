@@ -332,14 +332,14 @@ namespace Elvotor.Garmenix.Document
                         " + doc.DocId + @",DocType,
                         ItemId,ItemNo,BC_Id,MP_Id,Description,MPType,Remark,ControlSN,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
                         Qty,DiscountStr,DiscountAmt,Total,Net,Val 
-                FROM " + tableName + " WHERE DocId = " + Doc.DocId + " AND DocType = " + Doc.DocParam.DocType.AddSingleQuote();
+                FROM " + tableName + " WHERE DocId = " + Doc.DocId + " AND DocType = " + PxString.AddSingleQuote(Doc.DocParam.DocType);
 
                 if (PxBaseDoc.DocItemsSerialNumber.HasControlSNItems(iTable))
                 {
                     sql += @"
                        INSERT   SN_DOC_I(DocId,DocType,ItemId,SNCode)
                        SELECT   " + doc.DocId + @",DocType,ItemId,SNCode
-                       FROM     SN_DOC_I WHERE DocId = " + Doc.DocId + " AND DocType = " + Doc.DocParam.DocType.AddSingleQuote();
+                       FROM     SN_DOC_I WHERE DocId = " + Doc.DocId + " AND DocType = " + PxString.AddSingleQuote(Doc.DocParam.DocType);
                 }
 
                 PxErrorMsg errMsg = PxBaseDoc.Db.ExecQuery(sql);
