@@ -163,7 +163,7 @@ namespace Elvotor.Garmenix.Document {
 
             // step 1 - select type from
             RadioGroupItem[] imports = PxImport.CreateRadioGroupItemImportFroms(new PxFile.FileTypes[] { PxFile.FileTypes.Csv, PxFile.FileTypes.Excel });
-            frmImportFrom frmImport = new frmImportFrom(this.Text, imports);
+            frmImportFrom frmImport = new frmImportFrom(this.Text, imports, 0);
             frmImport.sbSample.Click += delegate(object sender, EventArgs e) {
 
                 string query = @"

@@ -28,7 +28,7 @@ namespace Elvotor.Garmenix.Document {
         /// Document behind the form; the appearance methods read its BH_Id, DocParam and IsCredit,
         /// so it must be assigned before they run.
         /// </summary>
-        public PxDocAP_HP Doc = new PxDocAP_HP();
+        public PxDocAP_HP Doc;
         #region Get Appearance Language
         /// <summary>
         /// Applies the current language to menus, controls, layout items and grid captions, then

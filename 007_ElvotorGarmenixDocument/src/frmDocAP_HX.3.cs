@@ -225,7 +225,7 @@ namespace Elvotor.Garmenix.Document
             // save.
             PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);            
             Doc.UpdateLastPurchaseInfo();
-            Boolean b = PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
+            PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
         }
 
         private void Void()
@@ -285,7 +285,7 @@ namespace Elvotor.Garmenix.Document
             Doc.DocStatus = -1;
 
             Save();
-            Boolean b = PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
+            PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
         }
 
         public Boolean Save()

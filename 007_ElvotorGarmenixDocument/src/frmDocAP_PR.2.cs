@@ -456,7 +456,7 @@ public partial class frmDocAP_PR : XtraForm
 
         if (newRow.RowState == DataRowState.Unchanged)
         {
-            px_SP_Id.Properties.DataSource = PxBaseMas.Supplier.GetDataTable();
+            px_SP_Id.Properties.DataSource = PxBaseMas.Supplier.GetDataTable(PxBaseMas.Supplier.ActiveViews.Active);
             px_SP_Id.EditValue = newRow["Id"];
         }
 

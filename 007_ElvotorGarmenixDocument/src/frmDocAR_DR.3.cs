@@ -210,7 +210,7 @@ namespace Elvotor.Garmenix.Document
                 icbe_VatType.DoValidate();
             }
 
-            gridColumn_I_Vatable.Visible = (PxConvert.ToInt32(icbe_VatType.EditValue) != (int)PxBaseMas.VatTypes.NonVat);
+            gridColumn_I_Vatable.Visible = (PxConvert.ToInt32(icbe_VatType.EditValue) != (int)Elvotor.Base.Master.PxBaseMas.VatTypes.NonVat);
         }
 
         private void docAmount_Validating(object sender, System.ComponentModel.CancelEventArgs e)

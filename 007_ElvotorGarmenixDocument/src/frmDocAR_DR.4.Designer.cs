@@ -293,7 +293,7 @@ namespace Elvotor.Garmenix.Document
             //
             // emptySpaceItem11
             //
-            ((DevExpress.XtraLayout.LayoutControlItem)this.emptySpaceItem11).AllowHotTrack = false;
+            ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem11).AllowHotTrack = false;
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem11).CustomizationFormText = "emptySpaceItem11";
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem11).Location = new System.Drawing.Point(0, 72);
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem11).Name = "emptySpaceItem11";
@@ -303,7 +303,7 @@ namespace Elvotor.Garmenix.Document
             //
             // emptySpaceItem12
             //
-            ((DevExpress.XtraLayout.LayoutControlItem)this.emptySpaceItem12).AllowHotTrack = false;
+            ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem12).AllowHotTrack = false;
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem12).CustomizationFormText = "emptySpaceItem12";
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem12).Location = new System.Drawing.Point(248, 72);
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem12).Name = "emptySpaceItem12";
@@ -313,7 +313,7 @@ namespace Elvotor.Garmenix.Document
             //
             // emptySpaceItem13
             //
-            ((DevExpress.XtraLayout.LayoutControlItem)this.emptySpaceItem13).AllowHotTrack = false;
+            ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem13).AllowHotTrack = false;
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem13).CustomizationFormText = "emptySpaceItem13";
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem13).Location = new System.Drawing.Point(347, 72);
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem13).Name = "emptySpaceItem13";
@@ -351,7 +351,7 @@ namespace Elvotor.Garmenix.Document
             //
             // emptySpaceItem7
             //
-            ((DevExpress.XtraLayout.LayoutControlItem)this.emptySpaceItem7).AllowHotTrack = false;
+            ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem7).AllowHotTrack = false;
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem7).CustomizationFormText = "emptySpaceItem7";
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem7).Location = new System.Drawing.Point(0, 134);
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem7).Name = "emptySpaceItem7";
@@ -372,7 +372,7 @@ namespace Elvotor.Garmenix.Document
             //
             // emptySpaceItem9
             //
-            ((DevExpress.XtraLayout.LayoutControlItem)this.emptySpaceItem9).AllowHotTrack = false;
+            ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem9).AllowHotTrack = false;
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem9).CustomizationFormText = "emptySpaceItem9";
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem9).Location = new System.Drawing.Point(0, 72);
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem9).Name = "emptySpaceItem9";
@@ -382,7 +382,7 @@ namespace Elvotor.Garmenix.Document
             //
             // emptySpaceItem10
             //
-            ((DevExpress.XtraLayout.LayoutControlItem)this.emptySpaceItem10).AllowHotTrack = false;
+            ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem10).AllowHotTrack = false;
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem10).CustomizationFormText = "emptySpaceItem10";
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem10).Location = new System.Drawing.Point(0, 72);
             ((DevExpress.XtraLayout.BaseLayoutItem)this.emptySpaceItem10).Name = "emptySpaceItem10";

@@ -51,8 +51,7 @@ namespace Elvotor.Garmenix.Document
         private BarButtonItem docItemsButtonDelete;
 
         Elvotor.Base.Master.PxBaseMas.Customer.Branchs.SetRepositoryItemPxGridLookUpEdit
-        customerBranchs
-        = new Elvotor.Base.Master.PxBaseMas.Customer.Branchs.SetRepositoryItemPxGridLookUpEdit();
+        customerBranchs;
 
         Elvotor.Base.Document.frmDocList fDocList;
         Elvotor.Util.GridCheckMarksSelection Show_ReceiveItems_selection;

@@ -135,7 +135,7 @@ namespace Elvotor.Garmenix.Document
 
 
             this.gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            Elvotor.Base.Master.PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit);
+            Elvotor.Base.Master.PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, Elvotor.Base.Master.PxBaseMas.NameTypes.FullName);
             ((RepositoryItemPxGridLookUpEdit)this.gridColumn_I_UM_Id.ColumnEdit).Buttons.Clear();
 
             RepositoryItemLookUpEdit rlkp_WH_Id = new RepositoryItemLookUpEdit();

@@ -51,7 +51,7 @@ namespace Elvotor.Garmenix.Document
         /// <summary>
         /// The document this screen shows. It is cast to PxBaseDocAR to read BH_Id and DocParam.
         /// </summary>
-        public PxDocAR_HX Doc = new PxDocAR_HX();
+        public PxDocAR_HX Doc;
         private DevExpress.XtraBars.PopupMenu docItemsPopupMenu;
         private DevExpress.XtraBars.BarButtonItem docItemsButtonEditRemark;
         private DevExpress.XtraBars.BarButtonItem docItemsButtonPreviewRemark;
@@ -60,14 +60,14 @@ namespace Elvotor.Garmenix.Document
         /// <summary>
         /// Lookup setup helper for the customer branch picker, created with the form.
         /// </summary>
-        private Elvotor.Base.Master.PxBaseMas.Customer.Branchs.SetRepositoryItemPxGridLookUpEdit customerBranchs = new Elvotor.Base.Master.PxBaseMas.Customer.Branchs.SetRepositoryItemPxGridLookUpEdit();
+        private Elvotor.Base.Master.PxBaseMas.Customer.Branchs.SetRepositoryItemPxGridLookUpEdit customerBranchs;
         /// <summary>
         /// Serial number helpers: one for the main item grid and one, with the _ps suffix, for the
         /// second item view.
         /// </summary>
-        private Elvotor.Base.Document.PxBaseDoc.DocItemsSerialNumber docItemsSN = new Elvotor.Base.Document.PxBaseDoc.DocItemsSerialNumber();
-        private Elvotor.Base.Document.PxBaseDoc.DocItemsSerialNumber docItemsSN_ps = new Elvotor.Base.Document.PxBaseDoc.DocItemsSerialNumber();
-        private Elvotor.Base.Document.PxBaseDoc.DocReceivePaymentItems docReceivePaymentItems = new Elvotor.Base.Document.PxBaseDoc.DocReceivePaymentItems();
+        private Elvotor.Base.Document.PxBaseDoc.DocItemsSerialNumber docItemsSN;
+        private Elvotor.Base.Document.PxBaseDoc.DocItemsSerialNumber docItemsSN_ps;
+        private Elvotor.Base.Document.PxBaseDoc.DocReceivePaymentItems docReceivePaymentItems;
 
         #endregion
 

@@ -27,7 +27,7 @@ namespace Elvotor.Garmenix.Document
 		private void Import()
 		{
 			RadioGroupItem[] radioItems = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.Csv, PxFile.FileTypes.Excel);
-			frmImportFrom fileForm = new frmImportFrom(this.Text, radioItems);
+			frmImportFrom fileForm = new frmImportFrom(this.Text, radioItems, 0);
 			fileForm.sbSample.Click += delegate(object sender, EventArgs e)
 			{
                 string s = @"
@@ -398,8 +398,8 @@ namespace Elvotor.Garmenix.Document
 
             if (Doc.IsEdit)
             {
-                string s = string.Format(PxResource.GetStringMessages("EndEditDocBeforeAction"), Doc.DocParam.GetDocDescByCurrentLanguage(), PxResource.GetStringControls("CreateSaleOrder"));
-                if (MessageBox.Show(s, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) != DialogResult.Yes) return;
+                string msg = string.Format(PxResource.GetStringMessages("EndEditDocBeforeAction"), Doc.DocParam.GetDocDescByCurrentLanguage(), PxResource.GetStringControls("CreateSaleOrder"));
+                if (MessageBox.Show(msg, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) != DialogResult.Yes) return;
 
                 View.UpdateCurrentRow();
                 Save();
@@ -479,7 +479,7 @@ namespace Elvotor.Garmenix.Document
 
 			defaultCustomerTable.Rows.Add(defaultCustomerRow);
 
-			DataRow row = PxBaseMas.Customer.NewItem(defaultCustomerRow, isFillNonGroupData: true);
+			DataRow row = PxBaseMas.Customer.NewItem(defaultCustomerRow, true);
 
 			// An unchanged row is taken to mean the customer was stored, and only then is it
 			// linked to this document.

@@ -102,7 +102,7 @@ namespace Elvotor.Garmenix.Document
             (this.gridColumn_I_BCCode.ColumnEdit as RepositoryItemButtonEdit).Validating += new System.ComponentModel.CancelEventHandler(BCCode_Validating);
      
             this.gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, Elvotor.Base.Master.PxBaseMas.NameTypes.FullName);
             (this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             var rLookupEdit_WH_Id = new RepositoryItemLookUpEdit();
@@ -328,7 +328,7 @@ namespace Elvotor.Garmenix.Document
         void Import()
         {
             RadioGroupItem[] itemImportFrom = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.Csv, PxFile.FileTypes.Excel);
-            frmImportFrom frmImportFrom = new frmImportFrom(this.Text, itemImportFrom);
+            frmImportFrom frmImportFrom = new frmImportFrom(this.Text, itemImportFrom, 0);
             frmImportFrom.sbSample.Click += (sender,e) => 
             {
                 string sql = @"

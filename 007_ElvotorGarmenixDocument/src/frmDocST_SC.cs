@@ -306,7 +306,7 @@ namespace Elvotor.Garmenix.Document
             {
                 // Only CSV and Excel are offered, and CSV is the default selection.
                 DevExpress.XtraEditors.Controls.RadioGroupItem[] items = PxImport.CreateRadioGroupItemImportFroms(new PxFile.FileTypes[] { PxFile.FileTypes.Csv, PxFile.FileTypes.Excel });
-                frmImportFrom formImportFrom = new frmImportFrom(PxResource.GetStringControls("ImportBy" + importType.ToString() + ".."), items, PxFile.FileTypes.Csv);
+                frmImportFrom formImportFrom = new frmImportFrom(PxResource.GetStringControls("ImportBy" + importType.ToString() + ".."), items, (int)PxFile.FileTypes.Csv);
                 // The sample button writes a file in the chosen format into the personal folder
                 // and opens it. The same file name is reused, so each sample replaces the previous
                 // one.

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using Elvotor.Base.Document;
 
 namespace Elvotor.Garmenix.Document
 {
@@ -78,7 +79,7 @@ namespace Elvotor.Garmenix.Document
 
 
             gridColumn_I_UM_Id.ColumnEdit = new Elvotor.Controls.RepositoryItemPxGridLookUpEdit();
-            Base.Master.PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as Elvotor.Controls.RepositoryItemPxGridLookUpEdit);
+            Base.Master.PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as Elvotor.Controls.RepositoryItemPxGridLookUpEdit, Elvotor.Base.Master.PxBaseMas.NameTypes.FullName);
             (gridColumn_I_UM_Id.ColumnEdit as Elvotor.Controls.RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             // TextEdit for Qty, UnitPrice, Total //

@@ -748,7 +748,7 @@ namespace Elvotor.Garmenix.Document
             (gridColumn_I_BCCode.ColumnEdit as RepositoryItemButtonEdit).Validating += new System.ComponentModel.CancelEventHandler(BCCode_Validating);
             
             gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, Elvotor.Base.Master.PxBaseMas.NameTypes.FullName);
             (gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             RepositoryItemLookUpEdit rLookUp = new RepositoryItemLookUpEdit();

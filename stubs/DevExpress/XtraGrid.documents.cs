@@ -47,6 +47,13 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         /// <summary>The master view of a detail view; null for a view shown by the grid itself.</summary>
         public BaseView ParentView { get; internal set; }
+
+        /// <summary>Saves the focused row's edits (the column view's own save).</summary>
+        public bool UpdateCurrentRow()
+        {
+            ColumnView view = this as ColumnView;
+            return view == null || view.UpdateCurrentRow();
+        }
     }
 
     public partial class ColumnView
