@@ -57,16 +57,3 @@ namespace DevExpress.XtraBars.Alerter
         }
     }
 }
-
-namespace DevExpress.XtraBars
-{
-    public partial class LinkPersistInfo
-    {
-        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string keyTip, bool beginGroup, bool visible, bool mostRecentlyUsed, int width,
-            Image glyph, BarItemPaintStyle paintStyle)
-            : this(userDefine, item, keyTip, beginGroup, visible, mostRecentlyUsed, width)
-        {
-            this.PaintStyle = paintStyle;
-        }
-    }
-}
