@@ -45,6 +45,16 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.Utils.DefaultBoolean VistaDisplayMode { get; set; }
     }
 
+    public partial class RepositoryItemCheckEdit
+    {
+        /// <summary>
+        /// Raised when the in-place check editor toggles. The grid of the stand-in commits a check
+        /// cell as soon as it changes (what the handlers of this event ask the view to do), so the
+        /// grid itself does not raise it.
+        /// </summary>
+        public event System.EventHandler CheckedChanged;
+    }
+
     public partial class RepositoryItemTextEdit
     {
         /// <summary>Whether the editor's mask follows the default settings (kept as set).</summary>
