@@ -8,7 +8,6 @@ namespace Elvotor.Garmenix.Document
             this.te_UnpaidAmount.Properties.EditFormat.FormatString = "#,##0.00## ";
             this.te_UnpaidAmount.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.te_UnpaidAmount.Properties.ReadOnly = true;
-            this.te_UnpaidAmount.Properties.Validating += new System.ComponentModel.CancelEventHandler(this.te_DocNo_Validating);
             this.te_UnpaidAmount.Size = new System.Drawing.Size(183, 22);
             this.te_UnpaidAmount.StyleController = this.layoutControl4;
             this.te_UnpaidAmount.TabIndex = 18;
@@ -29,7 +28,6 @@ namespace Elvotor.Garmenix.Document
             this.te_PaidAmount.Properties.EditFormat.FormatString = "#,##0.00## ";
             this.te_PaidAmount.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.te_PaidAmount.Properties.ReadOnly = true;
-            this.te_PaidAmount.Properties.Validating += new System.ComponentModel.CancelEventHandler(this.te_DocNo_Validating);
             this.te_PaidAmount.Size = new System.Drawing.Size(183, 22);
             this.te_PaidAmount.StyleController = this.layoutControl4;
             this.te_PaidAmount.TabIndex = 17;
@@ -44,7 +42,6 @@ namespace Elvotor.Garmenix.Document
             this.te_BR_DocNo.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.te_BR_DocNo.Properties.Appearance.Options.UseFont = true;
             this.te_BR_DocNo.Properties.ReadOnly = true;
-            this.te_BR_DocNo.Properties.Validating += new System.ComponentModel.CancelEventHandler(this.te_DocNo_Validating);
             this.te_BR_DocNo.Size = new System.Drawing.Size(183, 22);
             this.te_BR_DocNo.StyleController = this.layoutControl4;
             this.te_BR_DocNo.TabIndex = 16;
@@ -66,7 +63,6 @@ namespace Elvotor.Garmenix.Document
             this.te_Net1.Properties.EditFormat.FormatString = "#,##0.00## ";
             this.te_Net1.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.te_Net1.Properties.ReadOnly = true;
-            this.te_Net1.Properties.Validating += new System.ComponentModel.CancelEventHandler(this.te_DocNo_Validating);
             this.te_Net1.Size = new System.Drawing.Size(183, 22);
             this.te_Net1.StyleController = this.layoutControl4;
             this.te_Net1.TabIndex = 19;

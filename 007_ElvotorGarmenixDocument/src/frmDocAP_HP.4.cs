@@ -196,7 +196,7 @@ namespace Elvotor.Garmenix.Document
 
             fColumn.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
             PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(fColumn.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
-            ((RepositoryItemButtonEdit)(gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit)).Buttons.Clear();
+            ((RepositoryItemButtonEdit)(fColumn.ColumnEdit as RepositoryItemPxGridLookUpEdit)).Buttons.Clear();
 
             fColumn = view1.Columns.Add();
             fColumn.FieldName = "UMRatio";

@@ -533,9 +533,8 @@ namespace Elvotor.Garmenix.Document
             if (!gView.IsDataRow(rh)) return;
 
             long Id = PxConvert.ToInt64(gView.GetRowCellValue(rh, "Id"));
-            // The selected deposit is opened through PxDocAP_PO, and only if that object reports
-            // Created.
-            PxDocAP_PO doc = new PxDocAP_PO(Id);
+            // The selected deposit is opened, and only if that object reports Created.
+            PxDocAP_AE doc = new PxDocAP_AE(Id);
             if (doc.Created)
             {
                 doc.OpenDoc();

@@ -71,6 +71,7 @@ namespace Elvotor.Garmenix.Document
                 {
                     PxDocAP.DocumentToPaided docToPaided = new PxDocAP.DocumentToPaided(DocId);
 
+                    panel_PaymentItems.Controls.Clear();
                     panel_PaymentItems.Controls.Add(docToPaided.Grid);
 
                     docToPaided.Grid.Dock = DockStyle.Fill;

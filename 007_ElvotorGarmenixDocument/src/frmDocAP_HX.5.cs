@@ -371,19 +371,19 @@ namespace Elvotor.Garmenix.Document
 
         /// <summary>
         /// Lists deposits with a positive balance for the same branch, supplier, VAT type and VAT
-        /// rate. Val_Bal = Val - Val_Cut - SR_Amount. For example, 1000 - 600 - 300 = 100 is
+        /// rate. Val_Bal = Val - Val_Cut - GR_Amount. For example, 1000 - 600 - 300 = 100 is
         /// listed, while 1000 - 600 - 400 = 0 is not.
         /// </summary>
         private DataTable GetDepositDataTable()
         {
             string sql = @"
-            SELECT  H.*, H.Val - H.Val_Cut  - SR_Amount Val_Bal, SP." + PxResource.Prefix + @"SPName SP_Company
+            SELECT  H.*, H.Val - H.Val_Cut  - GR_Amount Val_Bal, SP." + PxResource.Prefix + @"SPName SP_Company
             FROM    DOC_AP_AE H LEFT OUTER JOIN MAS_SP SP ON SP.Id = H.SP_Id
             WHERE   H.BH_Id = " + Doc.BH_Id + @" AND H.SP_Id = " + Doc.SP_Id + @" AND
                     H.VatType = " + Doc.VatType + @" AND H.VatRate = " + Doc.VatRate + @" AND
                     H.DocStatus <> " + 0 + @" AND
                     H.DocStatus <> " + -1 + @" AND
-                    ((H.Val - H.Val_Cut - SR_Amount) > 0)
+                    ((H.Val - H.Val_Cut - GR_Amount) > 0)
             ";
             DataTable dt = PxBaseDoc.Data.GetDataTable(sql);
 
@@ -511,7 +511,7 @@ namespace Elvotor.Garmenix.Document
             if (!view.IsDataRow(rowHandle)) { return; }
 
             long ParentDocId = PxConvert.ToInt64(view.GetRowCellValue(rowHandle, "Id"));
-            PxDocAP_PO aDoc = new PxDocAP_PO(ParentDocId);
+            PxDocAP_AE aDoc = new PxDocAP_AE(ParentDocId);
             if (aDoc.Created)
             {
                 aDoc.OpenDoc();

@@ -331,7 +331,7 @@ namespace Elvotor.Garmenix.Document
 
             // This local Doc hides the form's Doc field, so the document being edited is left
             // untouched.
-            PxDocAP_PO Doc = new PxDocAP_PO(DocId);
+            PxDocAP_AE Doc = new PxDocAP_AE(DocId);
 
             if (Doc.Created)
             {
@@ -380,7 +380,7 @@ namespace Elvotor.Garmenix.Document
             View.UpdateCurrentRow();
 
             Doc.UpdateDocTotal();
-            View.FocusedColumn = View.Columns["WH_Id"];
+            View.FocusedColumn = View.Columns["Qty"];
         }
 
         #endregion

@@ -512,7 +512,6 @@ namespace Elvotor.Garmenix.Document
             this.te_BillNo.Name = "te_BillNo";
             this.te_BillNo.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.te_BillNo.Properties.Appearance.Options.UseFont = true;
-            this.te_BillNo.Properties.Validating += new System.ComponentModel.CancelEventHandler(this.te_DocNo_Validating);
             this.te_BillNo.Size = new System.Drawing.Size(219, 22);
             this.te_BillNo.StyleController = this.layoutControl1;
             this.te_BillNo.TabIndex = 16;
