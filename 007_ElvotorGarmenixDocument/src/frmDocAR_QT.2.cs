@@ -248,12 +248,12 @@ namespace Elvotor.Garmenix.Document
                 INSERT  " + headerTableName + @"
                 (
                         DocId,
-                        ItemId,ItemNo,BC_Id,MP_Id,Description,MPType,Remark,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
+                        ItemId,ItemNo,BC_Id,MP_Id,MP_Id_PS,ItemId_PS,Description,MPType,Remark,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
                         Qty,DiscountStr,DiscountAmt,Total,Net," + itemTableColumn + @" 
                 ) 
                 SELECT 
                         " + returnDoc.DocId + @",
-                        ItemId,ItemNo,BC_Id,MP_Id,Description,MPType,Remark,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
+                        ItemId,ItemNo,BC_Id,MP_Id,MP_Id_PS,ItemId_PS,Description,MPType,Remark,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
                         Qty,DiscountStr,DiscountAmt,Total,Net," + itemTableColumn + @" 
                 FROM " + headerTableName + @" WHERE DocId = " + Doc.DocId;
 

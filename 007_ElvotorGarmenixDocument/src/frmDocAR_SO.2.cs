@@ -225,12 +225,12 @@ namespace Elvotor.Garmenix.Document
                 INSERT  " + tabName + @"
                 (
                         DocId,
-                        ItemId,ItemNo,BC_Id,MP_Id,Description,MPType,Remark,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
+                        ItemId,ItemNo,BC_Id,MP_Id,MP_Id_PS,ItemId_PS,Description,MPType,Remark,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
                         Qty,DiscountStr,DiscountAmt,Total,Net,Val 
                 ) 
                 SELECT 
                         " + newDoc.DocId + @",
-                        ItemId,ItemNo,BC_Id,MP_Id,Description,MPType,Remark,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
+                        ItemId,ItemNo,BC_Id,MP_Id,MP_Id_PS,ItemId_PS,Description,MPType,Remark,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
                         Qty,DiscountStr,DiscountAmt,Total,Net,Val 
                 FROM " + tabName + @" WHERE DocId = " + Doc.DocId;
 

@@ -135,12 +135,10 @@ namespace Elvotor.Garmenix.Document
         private DataTable GetReceiptDataTable()
         {
             string tabelName_HS = DocParams.GetTableName(DocTypes.AR_HS);
-            string tabelName_AI = DocParams.GetTableName(DocTypes.AR_AI);
-            // Lists invoices from both the AR_HS and AR_AI tables for the same branch, customer,
-            // VAT type and VAT rate. Each one must not be None or Canceled and must still have a
-            // balance. Val_Bal is Val minus SR_Amount, so 1,000.00 with 250.00 already credited
-            // shows 750.00, and a fully credited invoice is left out. Only the first part filters
-            // on DocType.
+            // Lists the AR_HS invoices (the note links, opens and reads its lines from an invoice)
+            // for the same branch, customer, VAT type and VAT rate. Each one must not be None or
+            // Canceled and must still have a balance. Val_Bal is Val minus SR_Amount, so 1,000.00
+            // with 250.00 already credited shows 750.00, and a fully credited invoice is left out.
             string queryStr = @"
             SELECT  H.Id, H.DocNo, H.DocDate, H.Val, H.Val - H.SR_Amount Val_Bal, CT." + PxResource.Prefix + @"CTName CT_Company
             FROM    " + tabelName_HS + @" H LEFT OUTER JOIN MAS_CT CT ON CT.Id = H.CT_Id
@@ -150,14 +148,6 @@ namespace Elvotor.Garmenix.Document
                     H.DocStatus <> " + (int)PxBaseDocAR_HS.DocState.Unapplied + @" AND
                     H.DocStatus <> " + (int)PxBaseDocAR_HS.DocState.Voided + @" AND
                     ((H.Val - H.SR_Amount) > 0)
-            UNION   ALL
-            SELECT  H.Id, H.DocNo, H.DocDate, H.Val, H.Val - H.SR_Amount Val_Bal, CT." + PxResource.Prefix + @"CTName CT_Company
-            FROM    " + tabelName_AI + @" H LEFT OUTER JOIN MAS_CT CT ON CT.Id = H.CT_Id
-            WHERE   H.BH_Id = " + Doc.BH_Id + @" AND H.CT_Id = " + Doc.CT_Id + @" AND
-                    H.VatType = " + Doc.VatType + " AND H.VatRate = " + Doc.VatRate + @" AND
-                    H.DocStatus <> " + (int)PxBaseDocAR_HS.DocState.Unapplied + @" AND
-                    H.DocStatus <> " + (int)PxBaseDocAR_HS.DocState.Voided + @" AND
-                    ((H.Val - H.SR_Amount) > 0) 
             ";
 
             DataTable returnValue = PxBaseDoc.Data.GetDataTable(queryStr);

@@ -699,13 +699,14 @@ namespace Elvotor.Garmenix.Document
             if (View.IsEditing)
                 View.UpdateCurrentRow();
             hRow.BeginEdit();
-            // Voiding sets both this document and the receiving side to -1. Stock is then queued
-            // with the pending process rather than recalculated here.
+            // Voiding sets both this document and the receiving side to -1. Stock of both
+            // warehouses is then queued with the pending process rather than recalculated here.
             hRow["DocStatus_TR"] = -1;
             Doc.DocStatus = -1;
             hRow.EndEdit();
             Save();
             PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
+            PxBaseStock.StockCardPendingProcess(Doc.DocId, DocTypes.ST_TI);
         }
         void ExportToExcel()
         {
