@@ -18,7 +18,6 @@ using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;
-using CustomGrid = Elvotor.Controls.PxGridView;
 
 namespace Elvotor.Garmenix.Document
 {
@@ -216,7 +215,7 @@ namespace Elvotor.Garmenix.Document
             col = v.Columns.Add(); col.FieldName = "Description"; col.Tag = "%Description"; col.Visible = true; col.VisibleIndex = 3; col.Width = 155;
             col = v.Columns.Add(); col.FieldName = "ListPrice"; col.Tag = "%ListPrice"; col.Visible = false; col.VisibleIndex = 4;
             col = v.Columns.Add(); col.FieldName = "Vatable"; col.Tag = "%Vat1"; col.Visible = true; col.VisibleIndex = 5; col.OptionsColumn.FixedWidth = true; col.Width = 35; col.ColumnEdit = new PxBaseMas.RepositoryItem().GetRepositoryItemCheckEdit();
-            col = v.Columns.Add(); col.FieldName = "UM_Id"; col.Tag = "%UM_Id"; col.Visible = true; col.OptionsColumn.FixedWidth = true; col.VisibleIndex = 6; col.Width = 54; col.ColumnEdit = new RepositoryItemPxGridLookUpEdit(); PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(col.ColumnEdit as RepositoryItemPxGridLookUpEdit); ((RepositoryItemPxGridLookUpEdit)gridColumn_I_UM_Id.ColumnEdit).Buttons.Clear();
+            col = v.Columns.Add(); col.FieldName = "UM_Id"; col.Tag = "%UM_Id"; col.Visible = true; col.OptionsColumn.FixedWidth = true; col.VisibleIndex = 6; col.Width = 54; col.ColumnEdit = new RepositoryItemPxGridLookUpEdit(); PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(col.ColumnEdit as RepositoryItemPxGridLookUpEdit, Elvotor.Base.Master.PxBaseMas.NameTypes.FullName); ((RepositoryItemPxGridLookUpEdit)gridColumn_I_UM_Id.ColumnEdit).Buttons.Clear();
             col = v.Columns.Add(); col.FieldName = "UMRatio"; col.Tag = "%UMRatio"; col.Visible = false; col.OptionsColumn.FixedWidth = true; col.VisibleIndex = 7; col.Width = 41;
             col = v.Columns.Add(); col.FieldName = "WH_Id"; col.Tag = "%Warehouse1"; col.Visible = false; col.OptionsColumn.FixedWidth = true; col.VisibleIndex = 8; col.Width = 47;
             col = v.Columns.Add(); col.FieldName = "UnitPrice"; col.Tag = "%Price"; col.Visible = true; col.OptionsColumn.FixedWidth = true; col.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric; col.DisplayFormat.FormatString = "#,##0.00## "; col.VisibleIndex = 9; col.Width = 64;
@@ -336,16 +335,5 @@ namespace Elvotor.Garmenix.Document
         }
 
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            // The designer-created components are disposed only on an explicit Dispose, not from
-            // finalization.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

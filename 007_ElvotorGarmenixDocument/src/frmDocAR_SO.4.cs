@@ -18,7 +18,6 @@ namespace Elvotor.Garmenix.Document
 	using Elvotor.Base.Document;
 	using Elvotor.Base.Master;
 
-	using PxPost = Elvotor.Data.PxPost;
     using PxConvert = Elvotor.Util.PxConvert;
 	using PxShare = Elvotor.Util.PxShare;
 	using PxResource = Elvotor.Resource.PxResource;
@@ -59,7 +58,7 @@ namespace Elvotor.Garmenix.Document
 
                 #region Customer
                 bool includeExpiredMan = false;
-                PxBaseMas.Customer.MemberCardAppearances cardAppearance = PxBaseMas.Customer.MemberCardAppearances.FirstAppearance;
+                PxBaseMas.Customer.MemberCardAppearances cardAppearance = PxBaseMas.Customer.MemberCardAppearances.Columns;
                 string cardCondition = "1=1";
                 // The exact condition matches the whole text against any of the four name columns.
                 // The next argument is a contains match over the same columns.
