@@ -211,6 +211,7 @@ namespace Elvotor.Base.Master
 
         public TreeList TreeList { get { return treeList; } }
         public SimpleButton ButtonNew { get { return buttonNew; } }
+        public SimpleButton ButtonOK { get { return sbOK; } }
 
         public object Id
         {
