@@ -72,7 +72,13 @@ namespace Elvotor.Garmenix.Master
                 {
                     continue;
                 }
-                DataTable barcode = PxBaseMas.Data.GetDataTable("SELECT BC.BCCode, MP." + Elvotor.Resource.PxResource.Prefix + "MPName MPName FROM MAS_MP_BC BC, MAS_MP MP WHERE MP.Id = BC.MP_Id AND BC.Id = " + bc_id);
+                DataTable barcode = new DataTable();
+                using (SqlCommand command = new SqlCommand("SELECT BC.BCCode, MP." + Elvotor.Resource.PxResource.Prefix + "MPName MPName FROM MAS_MP_BC BC, MAS_MP MP WHERE MP.Id = BC.MP_Id AND BC.Id = @BC_Id", PxBaseMas.Db.Connection, PxBaseMas.Db.Transaction))
+                using (SqlDataAdapter adapter = new SqlDataAdapter(command))
+                {
+                    command.Parameters.AddWithValue("@BC_Id", bc_id);
+                    adapter.Fill(barcode);
+                }
                 result.Rows.Add(barcode.Rows.Count == 0 ? bc_id.ToString() : PxConvert.ToString(barcode.Rows[0]["BCCode"]),
                     barcode.Rows.Count == 0 ? string.Empty : PxConvert.ToString(barcode.Rows[0]["MPName"]),
                     qty);
