@@ -1843,7 +1843,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemPictureEdit : RepositoryItem
     {
-        public PictureSizeMode SizeMode { get; set; }
+        public DevExpress.XtraEditors.Controls.PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; }
         public ContentAlignment PictureAlignment { get; set; }
     }

@@ -791,6 +791,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridHitInfo CalcHitInfo(Point pt)
         {
             GridHitInfo info = new GridHitInfo();
+            info.HitPoint = pt;
             info.RowHandle = GridControl.InvalidRowHandle;
             if (GridControl == null)
                 return info;

@@ -220,3 +220,108 @@ namespace DevExpress.XtraGrid
         }
     }
 }
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public partial class GridHitInfo
+    {
+        /// <summary>The point the hit information was asked for.</summary>
+        public Point HitPoint { get; set; }
+
+        // The stand-in grid has no filter panel, group panel or grouped columns.
+        public bool InFilterPanel { get { return false; } }
+        public bool InGroupPanel { get { return false; } }
+        public bool InGroupColumn { get { return false; } }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public partial class ColumnView
+    {
+        /// <summary>True while a column of the focused row is marked wrong (SetColumnError).</summary>
+        public bool HasColumnErrors
+        {
+            get
+            {
+                foreach (GridColumn column in Columns)
+                {
+                    if (!string.IsNullOrEmpty(GetColumnError(column)))
+                        return true;
+                }
+                return false;
+            }
+        }
+
+        /// <summary>Writes the columns' layout (order, visibility, width, sorting) to a stream.</summary>
+        public void SaveLayoutToStream(System.IO.Stream stream)
+        {
+            System.IO.StreamWriter writer = new System.IO.StreamWriter(stream, System.Text.Encoding.UTF8, 1024, true);
+            foreach (GridColumn column in Columns)
+            {
+                writer.WriteLine(string.Join("\t", new string[] { column.FieldName, column.Visible.ToString(), column.VisibleIndex.ToString(), column.Width.ToString(), ((int)column.SortOrder).ToString() }));
+            }
+            writer.Flush();
+        }
+
+        /// <summary>Reads back a layout SaveLayoutToStream wrote (from the stream's start).</summary>
+        public void RestoreLayoutFromStream(System.IO.Stream stream)
+        {
+            stream.Position = 0;
+            System.IO.StreamReader reader = new System.IO.StreamReader(stream, System.Text.Encoding.UTF8, false, 1024, true);
+            string line;
+            while ((line = reader.ReadLine()) != null)
+            {
+                string[] parts = line.Split('\t');
+                GridColumn column = parts.Length == 5 ? Columns[parts[0]] : null;
+                if (column == null)
+                    continue;
+                column.Visible = bool.Parse(parts[1]);
+                column.VisibleIndex = int.Parse(parts[2]);
+                column.Width = int.Parse(parts[3]);
+                column.SortOrder = (DevExpress.Data.ColumnSortOrder)int.Parse(parts[4]);
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridView
+    {
+        public event MouseEventHandler MouseDown;
+
+        internal void RaiseMouseDown(MouseEventArgs e)
+        {
+            if (MouseDown != null)
+                MouseDown(this, e);
+        }
+
+        /// <summary>The value of a group row's column (the stand-in shows no groups: the row's own value).</summary>
+        public object GetGroupRowValue(int rowHandle, GridColumn column)
+        {
+            return GetRowCellValue(rowHandle, column);
+        }
+
+        /// <summary>The summary text of a group row (none in the stand-in, which shows no groups).</summary>
+        public string GetGroupSummaryText(int rowHandle)
+        {
+            return string.Empty;
+        }
+    }
+
+    public partial class RowIndicatorCustomDrawEventArgs
+    {
+        private readonly IndicatorPainter painter = new IndicatorPainter();
+
+        /// <summary>Draws the indicator's default look (the stand-in's indicator is the grid's row header).</summary>
+        public IndicatorPainter Painter { get { return painter; } }
+    }
+
+    public partial class IndicatorPainter
+    {
+        public void DrawObject(DevExpress.Utils.Drawing.IndicatorObjectInfoArgs info)
+        {
+        }
+    }
+}

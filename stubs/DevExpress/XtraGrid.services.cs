@@ -53,6 +53,8 @@ namespace DevExpress.XtraGrid
                     view.FocusedRowHandle = hit.RowIndex;
             }
             base.OnMouseDown(e);
+            if (view != null)
+                view.RaiseMouseDown(e);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
