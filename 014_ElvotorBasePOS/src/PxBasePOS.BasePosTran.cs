@@ -8,7 +8,7 @@ using Elvotor.Base.Master;
 using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Data;
-using Elvotor.Branch.Setting;
+using Elvotor.App.Branch.Setting;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -2,7 +2,7 @@ using System.Data.SqlClient;
 using Elvotor.Data;
 using Elvotor.Util;
 using Elvotor.Resource;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Base.Master;
 
 namespace Elvotor.Base.POS

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using Elvotor.Data;
 using Elvotor.Util;
 using Elvotor.Resource;
-using Elvotor.Form;
+using Elvotor.Forms;
 
 
 namespace Elvotor.Base.POS

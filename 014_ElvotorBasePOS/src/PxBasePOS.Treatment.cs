@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using Elvotor.Util;
 using Elvotor.Data;
 using Elvotor.Resource;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Base.Master;
 
 namespace Elvotor.Base.POS

@@ -8,7 +8,7 @@ using Elvotor.Base.Master;
 using Elvotor.Controls;
 using System.IO;
 using System.Threading;
-using Elvotor.Form;
+using Elvotor.Forms;
 using FastReport;
 using FastReport.Data;
 using FastReport.Export.Pdf;

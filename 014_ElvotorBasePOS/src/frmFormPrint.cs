@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using PxBasePOS;
+using static Elvotor.Base.POS.PxBasePOS;
 using Elvotor.Garmenix.LicenseServer;
 using Elvotor.Base.Master;
 using Elvotor.Util;

@@ -13,7 +13,7 @@ using System.Data.SqlClient;
 using DevExpress.Utils.Menu;
 using Elvotor.Base.Document;
 
-using PxBaseDevice;
+using static Elvotor.Base.POS.PxBaseDevice;
 
 namespace Elvotor.Base.POS
 {

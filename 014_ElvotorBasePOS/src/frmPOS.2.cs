@@ -24,35 +24,17 @@ using DevExpress.LookAndFeel;
 
 using Elvotor.Util;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Controls;
 
 using Elvotor.Garmenix.LicenseServer;
 
-using Elvotor.Base.Reports;
 using Elvotor.Base.Document;
-using Elvotor.Base.POS.Drug;
 using Elvotor.Base.Master;
-using Elvotor.Base.Master.MovementPrice;
-using Elvotor.Base.Document.Controls;
-using Elvotor.Base.Organization.Controls;
-using Elvotor.Base.POS.Controls;
-using Elvotor.Base.Document.Arap;
-using Elvotor.Base.Master.Controls;
 
-using Elvotor.Ltp;
-using Elvotor.Base.Master.LinkMpDB;
 
-using Elvotor.App.UserManager;
-using Elvotor.Base.POS.Cash;
-using Elvotor.Base.POS.PromotionAdvise;
 using Elvotor.Base.Stock;
-using Elvotor.Stock.PickupMp;
-using Elvotor.Base.POS.HoldBill;
-using Elvotor.Base.POS.PromotionTranAdvise;
-using Elvotor.Base.POS.Membership;
-using PxBasePOS.Devices;
 using System.Reflection;
 
 #endregion

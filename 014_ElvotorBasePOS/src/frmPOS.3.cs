@@ -13,13 +13,13 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
-using Elvotor.Base.Master.PxBaseMas;
+using static Elvotor.Base.Master.PxBaseMas;
 using Elvotor.Data;
 using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Base.Document;
-using Elvotor.Base.Master.PxBaseMas.Product;
+using static Elvotor.Base.Master.PxBaseMas.Product;
 
 using Microsoft.PointOfService;
 

@@ -27,7 +27,7 @@ using Elvotor.Data;
 using Elvotor.Util;
 using Elvotor.Resource;
 using Elvotor.Controls;
-using Elvotor.Form;
+using Elvotor.Forms;
 
 namespace Elvotor.Base.POS
 {

@@ -23,8 +23,6 @@ namespace Elvotor.Base.POS
     using System.Resources;
     using System.Media;
 
-    using NAudio.SoundFont;
-    using NAudio.CoreAudioApi;
 
     // DevExpress Library
     using DevExpress.XtraNavBar;

@@ -6,8 +6,8 @@ namespace Elvotor.Base.POS {
     using Elvotor.Controls;
     using Elvotor.Util;
     using Elvotor.Data;
-    using Elvotor.App.LicenseServer;
-    using Elvotor.Form;
+    using Elvotor.Garmenix.LicenseServer;
+    using Elvotor.Forms;
     using Elvotor.User;
     using Elvotor.Base.Master;
     using Elvotor.Base.Stock;

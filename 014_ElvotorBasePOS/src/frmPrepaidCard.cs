@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Data;
-using PxBaseDevice;
+using static Elvotor.Base.POS.PxBaseDevice;
 
 namespace Elvotor.Base.POS
 {

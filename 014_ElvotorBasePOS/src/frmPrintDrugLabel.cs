@@ -12,14 +12,14 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Data;
 using Elvotor.User;
 using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
 using Elvotor.Base.Document;
-using Elvotor.Branch.Setting;
+using Elvotor.App.Branch.Setting;
 using FastReport;
 
 namespace Elvotor.Base.POS

@@ -15,7 +15,6 @@ using Elvotor.Controls;
 
 using Elvotor.Base.POS;
 
-using Elvotor.Base.Stock.POS;
 
 
 namespace Elvotor.Base.POS

@@ -14,7 +14,7 @@ using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Forms;
 using Elvotor.User;
 using Elvotor.Base.Master;

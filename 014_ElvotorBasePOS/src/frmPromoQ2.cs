@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout.Events;
 using Elvotor.Base.Master;
-using Elvotor.Base.Master.Product;
 using Elvotor.Controls;
 using Elvotor.Data;
 using Elvotor.Resource;

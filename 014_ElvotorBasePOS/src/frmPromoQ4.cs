@@ -14,7 +14,7 @@ using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 
 namespace Elvotor.Base.POS
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using Elvotor.Util;
 using Elvotor.Resource;
-using Elvotor.Util.Querys;
 using DevExpress.XtraVerticalGrid.Rows;
 using Elvotor.Controls;
 using DevExpress.XtraEditors.Repository;

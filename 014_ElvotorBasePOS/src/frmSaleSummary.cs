@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using Elvotor.Resource;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 
 namespace Elvotor.Base.POS
 {

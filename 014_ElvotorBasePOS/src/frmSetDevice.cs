@@ -13,14 +13,14 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using Microsoft.PointOfService;
-using PxBaseDevice;
-using PxBasePOS;
+using static Elvotor.Base.POS.PxBaseDevice;
+using static Elvotor.Base.POS.PxBasePOS;
 using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Util;
-using CashDrawer = PxBaseDevice.CashDrawer;
-using LineDisplay = PxBaseDevice.LineDisplay;
-using PosPrinter = PxBaseDevice.PosPrinter;
+using CashDrawer = Elvotor.Base.POS.PxBaseDevice.CashDrawer;
+using LineDisplay = Elvotor.Base.POS.PxBaseDevice.LineDisplay;
+using PosPrinter = Elvotor.Base.POS.PxBaseDevice.PosPrinter;
 
 namespace Elvotor.Base.POS
 {

@@ -1,4 +1,3 @@
-using Elvotor.Base.Resource;
 using Elvotor.Controls;
 using Elvotor.Data;
 using Elvotor.Resource;

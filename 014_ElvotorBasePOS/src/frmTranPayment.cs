@@ -24,10 +24,6 @@ using Elvotor.Base.Master;
 using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.Util;
-using Elvotor.Util.Keyboard;
-using Elvotor.Util.Scale;
-using Elvotor.Util.USBDisplay;
-using Elvotor.Util.USBDevice;
 using System.Windows.Forms;
 
 namespace Elvotor.Base.POS

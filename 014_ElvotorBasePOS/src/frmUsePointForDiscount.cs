@@ -6,7 +6,7 @@ using Elvotor.Util;
 using Elvotor.Resource;
 using System.Windows.Forms;
 using System.Data;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Forms;
 using System.ComponentModel;
 
