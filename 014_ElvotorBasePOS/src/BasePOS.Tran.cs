@@ -445,16 +445,16 @@ namespace Elvotor.Base.POS
                 }
 
                 shTotal = Subtotal - shBackupDiscAmt;
-                // When VatType is Exclusive, VAT is taken out of the VAT-able net: at rate 7 and
+                // When VatType is Inclusive, VAT is taken out of the VAT-able net: at rate 7 and
                 // Total_Vat 107.00 that is 7 * 107 / 107 = 7.00. Otherwise it is added on top: at
                 // rate 7 and 100.00 it is 7 * 100 / 100 = 7.00. Either way it is rounded to 2
                 // places.
-                shVATAmt = decimal.Round(vatRate * shTotalVAT / (vatType == PxBaseMas.VatTypes.Exclusive ? 100 + vatRate : 100), 2);
-                // With Exclusive, Net stays equal to Total and Val is Total less VAT. Otherwise
+                shVATAmt = decimal.Round(vatRate * shTotalVAT / (vatType == PxBaseMas.VatTypes.Inclusive ? 100 + vatRate : 100), 2);
+                // With Inclusive, Net stays equal to Total and Val is Total less VAT. Otherwise
                 // Net is Total plus VAT and Val equals Total. Total 107.00 and VAT 7.00 therefore
                 // give Net 107.00 and Val 100.00.
-                shNet = vatType == PxBaseMas.VatTypes.Exclusive ? shTotal : shTotal + shVATAmt;
-                shVal = vatType == PxBaseMas.VatTypes.Exclusive ? shTotal - shVATAmt : shTotal;
+                shNet = vatType == PxBaseMas.VatTypes.Inclusive ? shTotal : shTotal + shVATAmt;
+                shVal = vatType == PxBaseMas.VatTypes.Inclusive ? shTotal - shVATAmt : shTotal;
 
                 drPT["Qty"] = Qty;
                 drPT["QtySale"] = QtySale;

@@ -70,7 +70,7 @@ namespace Elvotor.Base.POS
                     	            [TMCode]    [nvarchar](3) NOT NULL, 
                     	            [WorkDate]   [datetime] NOT NULL,
                     	            [Journal]   [ntext],
-                                    CONSTRAINT  [PK_EJR] PRIMARY KEY ([BH_Id],[TMCode],[WorkDate]) ) ";
+                                    CONSTRAINT  [PK_EJA] PRIMARY KEY ([BH_Id],[TMCode],[WorkDate]) ) ";
                     command.ExecuteNonQuery();
 
                     return connection;

@@ -1165,11 +1165,11 @@ namespace Elvotor.Base.POS
         
         public partial class BasePosTran
         {
-            TranEventHandler addItemHandler;
-            TranEventHandler beforeCancelItemHandler;
-            TranEventHandler beforeClearTranHandler;
-            TranEventHandler clearTranHandler;
-            TranUpdateTotalEventHandler updateTotalHandler;
+            TranEventHandler tranOpenedHandler;
+            TranEventHandler tranClosedHandler;
+            TranEventHandler tranPostHandler;
+            TranEventHandler tranAfterPostHandler;
+            TranUpdateTotalEventHandler tranUpdateTotalHandler;
 
             public Data.PxDb db;
             public Data.PxData data;

@@ -39,6 +39,8 @@ namespace Elvotor.Base.POS
 		    public event ItemsUpdateTotalEventHandler ItemsUpdateTotal;
 
             public delegate void ItemsEventHandler(object sender, ItemsEventArgs e);
+            public delegate void ItemsNewItemEventHandler(object sender, ItemsNewItemEventArgs e);
+            public delegate void ItemsUpdateTotalEventHandler(object sender, ItemsUpdateTotalEventArgs e);
             public class ItemsEventArgs : EventArgs 
             {
                 public ItemsEventArgs()
@@ -422,7 +424,7 @@ namespace Elvotor.Base.POS
                 {
                     decimal net = PxConvert.ToDecimal(row["Net"]);
                     row["Val"] = net;
-                    if (vatType == PxBaseMas.VatTypes.VatInc && row["Vatable"].Equals(true))
+                    if (vatType == PxBaseMas.VatTypes.Inclusive && row["Vatable"].Equals(true))
                     {
                         // With VAT-inclusive prices only Vatable rows have VAT taken out; e.g. Net
                         // 107 at rate 7 gives Val 100.

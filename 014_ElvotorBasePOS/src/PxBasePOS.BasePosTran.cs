@@ -23,47 +23,47 @@ namespace Elvotor.Base.POS
         {
             public event TranEventHandler TranOpened
             {
-                add { af += value; }
-                remove { af -= value; }
+                add { tranOpenedHandler += value; }
+                remove { tranOpenedHandler -= value; }
             }
 
             public event TranEventHandler TranClosed
             {
-                add { ag += value; }
-                remove { ag -= value; }
+                add { tranClosedHandler += value; }
+                remove { tranClosedHandler -= value; }
             }
 
             public event TranEventHandler TranPost
             {
-                add { ah += value; }
-                remove { ah -= value; }
+                add { tranPostHandler += value; }
+                remove { tranPostHandler -= value; }
             }
 
             public event TranEventHandler TranAfterPost
             {
-                add { ai += value; }
-                remove { ai -= value; }
+                add { tranAfterPostHandler += value; }
+                remove { tranAfterPostHandler -= value; }
             }
 
             public event TranUpdateTotalEventHandler TranUpdateTotal
             {
-                add { aj += value; }
-                remove { aj -= value; }
+                add { tranUpdateTotalHandler += value; }
+                remove { tranUpdateTotalHandler -= value; }
             }
 
             /// <summary>
             /// These raisers call the handlers directly and throw a NullReferenceException when
             /// nothing is subscribed; only OnTranUpdateTotal checks for null.
             /// </summary>
-            protected virtual void OnTranOpened(TranEventArgs e) { af(this, e); }
-            protected virtual void OnTranClosed(TranEventArgs e) { ag(this, e); }
-            protected virtual void OnTranPost(TranEventArgs e) { ah(this, e); }
-            protected virtual void OnTranAfterPost(TranEventArgs e) { ai(this, e); }
+            protected virtual void OnTranOpened(TranEventArgs e) { tranOpenedHandler(this, e); }
+            protected virtual void OnTranClosed(TranEventArgs e) { tranClosedHandler(this, e); }
+            protected virtual void OnTranPost(TranEventArgs e) { tranPostHandler(this, e); }
+            protected virtual void OnTranAfterPost(TranEventArgs e) { tranAfterPostHandler(this, e); }
             protected virtual void OnTranUpdateTotal(TranUpdateTotalEventArgs e)
             {
-                if (aj != null)
+                if (tranUpdateTotalHandler != null)
                 {
-                    aj(this, e);
+                    tranUpdateTotalHandler(this, e);
                 }
             }
 

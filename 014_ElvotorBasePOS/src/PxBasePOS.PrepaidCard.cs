@@ -61,7 +61,7 @@ namespace Elvotor.Base.POS
                 DECLARE @itemNo int = ISNULL((SELECT MAX(ItemNo) FROM POS_PC WHERE BH_Id =  " + bh_id + " AND WorkDate = " + PxSQL.ToValues(workDate) + " AND PC_Id = " + pc_id + "),0)\r\n" + @"
 
                 INSERT  POS_PC(BH_Id,WorkDate,PC_Id,ItemNo,Amount,Status,ST_Id,TMCode,AbbNo,AbbDate)" + @"
-                VALUES  (" + PxSQL.ToValues(bh_id, workDate, pc_id) + ", @itemNo+1," + PxSQL.ToValues(useAmount, (char)TransState.UseCard, CurrentSession.ST_Id, tmcode, abbNo, abbDate) + ")";
+                VALUES  (" + PxSQL.ToValues(bh_id, workDate, pc_id) + ", @itemNo+1," + PxSQL.ToValues(-useAmount, (char)TransState.UseCard, CurrentSession.ST_Id, tmcode, abbNo, abbDate) + ")";
 
                 PxErrorMsg err = PxBasePOS.Db.ExecQuery(query);
 

@@ -551,7 +551,7 @@ namespace Elvotor.Base.POS
             baseValue = Math.Abs(baseValue); //ค่าในการ ROUND (Compute) ต้อง Absolute ทุกครั้ง เพราะการปัดเศษเป็นเรื่องของจำนวนเต็ม ส่วนเครื่อง -/+ เป็นเรื่องของลักษณะ (Property)
 
             decimal baseValueSatang = 0;
-            if (roundType == PxBaseMas.POS_Config_RoundType.Satang)
+            if (roundType == PxBaseMas.POS_Config_RoundType.Stang)
             {
                 if (baseValue > 0)
                 {
@@ -566,15 +566,15 @@ namespace Elvotor.Base.POS
                 // 37 satang; anything below one satang is dropped before banding.
                 baseValueSatang = Math.Truncate(baseValueSatang * 100);
 
-                // A whole-baht amount keeps zero satang under every method. Satang_Flat25 does not
+                // A whole-baht amount keeps zero satang under every method. AlwayRoundUp does not
                 // lift 12.00 to 12.25.
                 if (baseValueSatang == 0)
                 {
                     baseValueSatang = 0;
                 }
-                else if (roundMethod == PxBaseMas.POS_Config_RoundMethod.Satang_Floor)
+                else if (roundMethod == PxBaseMas.POS_Config_RoundMethod.Actual)
                 {
-                    // Satang_Floor snaps to the nearest quarter baht. For example, 12.37 gives 37,
+                    // Actual snaps to the nearest quarter baht. For example, 12.37 gives 37,
                     // which becomes 50, so the result is 12.50.
                     if (baseValueSatang >= 00 && baseValueSatang <= 12)
                     {
@@ -599,9 +599,9 @@ namespace Elvotor.Base.POS
                         baseValueSatang = 100;
                     }
                 }
-                else if (roundMethod == PxBaseMas.POS_Config_RoundMethod.FloorCut)
+                else if (roundMethod == PxBaseMas.POS_Config_RoundMethod.AlwayRoundDown)
                 {
-                    // FloorCut always drops to the quarter below. For example, 12.37 becomes 12.25
+                    // AlwayRoundDown always drops to the quarter below. For example, 12.37 becomes 12.25
                     // and 12.99 becomes 12.75.
                     if (baseValueSatang >= 00 && baseValueSatang <= 24)
                     {
@@ -624,9 +624,9 @@ namespace Elvotor.Base.POS
                         baseValueSatang = 100;
                     }
                 }
-                else if (roundMethod == PxBaseMas.POS_Config_RoundMethod.Satang_Flat25)
+                else if (roundMethod == PxBaseMas.POS_Config_RoundMethod.AlwayRoundUp)
                 {
-                    // Satang_Flat25 lifts to the quarter at or above. For example, 12.10 becomes
+                    // AlwayRoundUp lifts to the quarter at or above. For example, 12.10 becomes
                     // 12.25, 12.25 stays 12.25, and 12.80 becomes 13.00.
                     if (baseValueSatang >= 00 && baseValueSatang <= 25)
                     {
@@ -650,31 +650,37 @@ namespace Elvotor.Base.POS
                 // 12.50.
                 baseValue = Math.Truncate(baseValue) + baseValueSatang / 100;
             }
-            else if (roundType == PxBaseMas.POS_Config_RoundType.Baht)
+            else
             {
-                if (roundMethod == PxBaseMas.POS_Config_RoundMethod.Satang_Floor)
+                // The unit is the baht the type names (1, 5 or 10): the amount is rounded in units.
+                decimal unit = (int)roundType;
+                baseValue = baseValue / unit;
+
+                if (roundMethod == PxBaseMas.POS_Config_RoundMethod.Actual)
                 {
                     baseValue = Math.Round(baseValue, 0, MidpointRounding.AwayFromZero); //1.5->2 : 2.5->3 : -1.5->-2 : -2.5->-3 : 2.49 -> 2 : -2.49 -> -2
                 }
-                else if (roundMethod == PxBaseMas.POS_Config_RoundMethod.FloorCut)
+                else if (roundMethod == PxBaseMas.POS_Config_RoundMethod.AlwayRoundDown)
                 {
                     baseValue = PxRounding.RoundDown(baseValue, 0); //0<(-)1, 0>1, -1.55->-1.0, 3.15->3.0, -3.19->-3.0
                 }
-                else if (roundMethod == PxBaseMas.POS_Config_RoundMethod.Satang_Flat25)
+                else if (roundMethod == PxBaseMas.POS_Config_RoundMethod.AlwayRoundUp)
                 {
                     baseValue = PxRounding.RoundUp(baseValue, 0); //0>1, 1.01->2, -1.01->-1
                 }
 
-                // Baht rounding never turns a non-zero amount into zero. For example, 0.40 under
-                // FloorCut gives 0, and that is replaced by 1.
+                baseValue = baseValue * unit;
+
+                // Baht rounding never turns a non-zero amount into zero. For example, 0.40 rounded
+                // down gives 0, and that is replaced by one unit.
                 if (baseValue == 0)
                 {
-                    baseValue = 1;
+                    baseValue = unit;
                 }
             }
 
             // Put the sign back after rounding the absolute value. For example, -12.37 under
-            // Satang_Floor gives -12.50.
+            // Actual gives -12.50.
             if (sign < 0)
             {
                 baseValue = -baseValue;

@@ -27,10 +27,6 @@ namespace Elvotor.Base.POS {
 
     public partial class frmPOS : System.Windows.Forms.Form {
 
-        private delegate void CloseWaitForDrawerClosedDelegate();
-
-        private delegate void ShowWaitForDrawerClosedDelegate();
-
         /// <summary>
         /// Temporary view info over a nav bar, used to open or close its pane form on demand.
         /// </summary>
