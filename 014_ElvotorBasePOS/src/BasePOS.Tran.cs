@@ -533,8 +533,8 @@ namespace Elvotor.Base.POS
                             {
                                 if (PxConvert.ToChar(newPY["PayType"]) == 'P')
                                 {
-                                    // Prepaid usage is recorded before the payment row is posted,
-                                    // so a later failure in this block does not undo it.
+                                    // Prepaid usage is recorded before the payment row is posted;
+                                    // a later failure deletes it with the bill.
                                     PxBasePOS.PrepaidCard.PostUseCard(PxConvert.ToDecimal(newPY["PayAmount"]), PxConvert.ToString(newPY["PrepaidCard_CardNo"]), TMCode, AbbNo, AbbDate);
                                 }
 
@@ -599,9 +599,11 @@ namespace Elvotor.Base.POS
                 }
                 catch (Exception Ex)
                 {
-                    // On any failure, the header is deleted by its four-part key, the payments and
-                    // side effects already done are not undone, and the method returns false.
-                    code = "DELETE POS_PT WHERE " + refwherePT;                   
+                    // On any failure, the header, its lines, payments, promotion rows and prepaid
+                    // use are deleted by the bill's four-part key, and the method returns false.
+                    code = "DELETE POS_PI WHERE " + refwherePT + " DELETE POS_PY WHERE " + refwherePT +
+                           " DELETE POS_PR WHERE " + refwherePT + " DELETE POS_PC WHERE " + refwherePT +
+                           " DELETE POS_PT WHERE " + refwherePT;                   
 
                     db.ExecQuery(code);
                     if (err != null)
@@ -709,8 +711,8 @@ namespace Elvotor.Base.POS
 
             public void FootPrint()
             {
-                // The promotional footer prints only on an installed general printer.
-                if (!PxBasePOS.Terminal.PosPrinterInstalled || PxBasePOS.Terminal.PosPrinterType != PxBaseDevice.PrinterType.General)
+                // The promotional footer prints only on an installed POS printer (a general printer has no device).
+                if (!PxBasePOS.Terminal.PosPrinterInstalled || PxBasePOS.Terminal.PosPrinterType == PxBaseDevice.PrinterType.General)
                 {
                     return;
                 }

@@ -298,8 +298,7 @@ namespace Elvotor.Base.POS
 
                 if (withValidateAbbNo)
                 {
-                    // The duplicate check uses the session work date's year, while newtran stores
-                    // AbbYear from today's date; across a year boundary the two can differ.
+                    // The duplicate check uses the session work date's year, as newtran stores it.
                     int abbYear = PxBasePOS.CurrentSession.WorkDate.Year;
 
                     sql = "SELECT AbbNo FROM POS_PT WHERE BH_Id = " + this.bh_id + " AND TMCode = '" + SqlText(this.tmcode) + "' AND AbbNo = '" + SqlText(ret) + "' AND AbbYear = " + abbYear;
@@ -391,7 +390,7 @@ namespace Elvotor.Base.POS
                 drPT["AbbDate"] = workdate;
                 drPT["AbbType"] = (char)abbType;
                 drPT["AbbStatus"] = (char)PxBaseMas.POS_PT_AbbStatus.Normal;
-                drPT["AbbYear"] = DateTime.Today.Year;
+                drPT["AbbYear"] = workdate.Year;
                 drPT["TimeStamp"] = DateTime.Now;
                 drPT["ShiftNo"] = PxBasePOS.CurrentSession.ShiftNo;
                 drPT["CashierId"] = PxBasePOS.CurrentSession.CashierId;

@@ -405,7 +405,7 @@ namespace Elvotor.Base.POS
                     }
                     else if (prType == PxBaseMas.PointForGiftNDiscountType.Discount_Percent)
                     {
-                        rPercent = PxConvert.ToDecimal(dr["Discount"]) * qty;
+                        rPercent += PxConvert.ToDecimal(dr["Discount"]) * qty;
                     }
                 }
             }

@@ -134,8 +134,6 @@ namespace Elvotor.Base.POS
             {
                 te_Password.Focus();
             }
-            te_STCode.Text = "001";
-            te_Password.Text = "001";
         }
 
 

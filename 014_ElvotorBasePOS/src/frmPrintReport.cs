@@ -564,7 +564,9 @@ namespace Elvotor.Base.POS
                 // These are UnifiedPOS escape sequences for bold, double width and right
                 // alignment. The closing ESC|N resets the style so the lines after it print
                 // normally.
-                printer.Device.PrintNormal(Microsoft.PointOfService.PrinterStation.Receipt, "\x1B|bC\x1B|2C\x1B|rA\n" + "Total  " + PxConvert.ToDecimal(dr["GrandTotal"]).ToString(digit) + "\x1B|N\n");
+                // Print sends them only to an installed device and writes the line to the EJ too.
+                string total = "Total  " + PxConvert.ToDecimal(dr["GrandTotal"]).ToString(digit);
+                printer.Print(total, total, "\x1B|bC\x1B|2C\x1B|rA\n", "\x1B|N\n");
 
                 printer.PrintLineSpace();
                 printer.Print("Received a Payment:");

@@ -357,7 +357,7 @@ namespace Elvotor.Base.POS
                 try
                 {
                     PxErrorMsg et = _Db.ExecQuery(strCommandSQL);
-                    if (et != null) { et.ShowError(); return; }
+                    if (et != null) { et.ShowError(); _Db.RollbackTransaction(); return; }
                     // Changes are accepted only after the commit. If the batch throws, the rows
                     // stay pending, so DataChanged still reports true and Save can run again.
                     _Db.CommitTransaction();

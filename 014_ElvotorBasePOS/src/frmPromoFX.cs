@@ -614,6 +614,7 @@ namespace Elvotor.Base.POS
                 if (errorDelete != null)
                 {
                     errorDelete.ShowError();
+                    db.RollbackTransaction();
                     return;
                 }
 

@@ -245,6 +245,7 @@ namespace Elvotor.Base.POS
 					if (ErrorMsg != null)
 					{
 						ErrorMsg.ShowError();
+						db.RollbackTransaction();
 						return;
 					}
 					db.CommitTransaction();

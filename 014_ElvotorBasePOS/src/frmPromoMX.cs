@@ -442,6 +442,7 @@ namespace Elvotor.Base.POS
                 if (em != null)
                 {
                     em.ShowError();
+                    db.RollbackTransaction();
                     return;
                 }
 

@@ -275,6 +275,7 @@ namespace Elvotor.Base.POS {
                     Elvotor.Data.PxErrorMsg error = db.ExecQuery(cmd);
                     if (error != null) {
                         error.ShowError();
+                        db.RollbackTransaction();
                         return;
                     }
                     db.CommitTransaction();

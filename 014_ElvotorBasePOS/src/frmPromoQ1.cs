@@ -324,6 +324,7 @@ namespace Elvotor.Base.POS
                     if (errorMsg != null)
                     {
                         errorMsg.ShowError();
+                        px_db.RollbackTransaction();
                         return;
                     }
 

@@ -319,6 +319,7 @@ namespace Elvotor.Base.POS
                     if (pxErrorMsg != null)
                     {
                         pxErrorMsg.ShowError();
+                        pxDb.RollbackTransaction();
                         return;
                     }
                     pxDb.CommitTransaction();

@@ -404,6 +404,7 @@ namespace Elvotor.Base.POS
                     if (msg != null)
                     {
                         msg.ShowError();
+                        Db.RollbackTransaction();
                         return; // error
                     }
 

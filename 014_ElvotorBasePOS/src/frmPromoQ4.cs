@@ -428,6 +428,7 @@ namespace Elvotor.Base.POS
                     if (error != null)
                     {
                         error.ShowError();
+                        currentDb.RollbackTransaction();
                         return;
                     }
 

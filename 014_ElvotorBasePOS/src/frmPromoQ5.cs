@@ -262,6 +262,7 @@ namespace Elvotor.Base.POS {
                     PxErrorMsg error = db.ExecQuery(sql);
                     if (error != null) {
                         error.ShowError();
+                        db.RollbackTransaction();
                         return;
                     }
 

@@ -412,6 +412,7 @@ namespace Elvotor.Base.POS
                     if (error != null)
                     {
                         error.ShowError();
+                        pxDb.RollbackTransaction();
                         return;
                     }
                     

@@ -327,6 +327,7 @@ namespace Elvotor.Base.POS
                 if (res != null)
                 {
                     res.ShowError();
+                    db.RollbackTransaction();
                     return;
                 }
 

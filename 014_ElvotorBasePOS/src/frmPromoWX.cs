@@ -329,6 +329,7 @@ namespace Elvotor.Base.POS
                     if (error != null)
                     {
                         error.ShowError();
+                        Db.RollbackTransaction();
                         return;
                     }
                     Db.CommitTransaction();

@@ -1673,6 +1673,8 @@ namespace Elvotor.Base.POS
                 row2.AcceptChanges();
                 int num3 = 0;
                 int num4 = 1;
+                // Pages deleted on screen are dropped from the copy; the source theme keeps its stored rows.
+                foreach (DataRow deleted in this.dtPG.Select(null, null, DataViewRowState.Deleted)) deleted.AcceptChanges();
                 foreach (DataRow row3 in this.dtPG.Rows)
                 {
                     // The button and link rows must be picked by the old page id before row3["Id"]

@@ -591,6 +591,7 @@ namespace Elvotor.Base.POS
             this.drPT = tran.Row;
             this.dtPY = tran.TablePayment;
             this.dtPR = tran.TablePromotion;
+            viewPY.ValidatingEditor -= viewPY_ValidatingEditor;
             viewPY.ValidatingEditor += viewPY_ValidatingEditor;
 
             vGridPT.DataSource = drPT.Table;

@@ -179,7 +179,7 @@ namespace Elvotor.Base.POS
                 {
                     str = "DELETE POS_PI WHERE " + 
                         "BH_Id = " + PxSQL.ToValues(row["BH_Id"]) +
-                        " AND AbbNo  = " + PxSQL.ToValues(row["AbbNo"]) +
+                        " AND AbbNo  = " + PxSQL.ToValues(row["AbbNo"]) + " AND TMCode = " + PxSQL.ToValues(row["TMCode"]) + " AND AbbDate = " + PxSQL.ToValues(row["AbbDate"]) +
                         " AND MP_Id = " + PxSQL.ToValues(row["MP_Id"]) +
                         " AND PX_Id = 4 ";
                     PxBasePOS.Db.ExecQuery(str);
@@ -207,11 +207,11 @@ namespace Elvotor.Base.POS
                     str = @"DECLARE @Net decimal(19,6)
                             DECLARE @RoundAmt decimal(19,6)
                             SELECT @Net = Net, @RoundAmt = ISNULL(RoundAmt,0) FROM POS_PT WHERE BH_Id = " + PxSQL.ToValues(row["BH_Id"]) +
-                          " AND AbbNo  = " + PxSQL.ToValues(row["AbbNo"]) + @"
+                          " AND AbbNo  = " + PxSQL.ToValues(row["AbbNo"]) + " AND TMCode = " + PxSQL.ToValues(row["TMCode"]) + " AND AbbDate = " + PxSQL.ToValues(row["AbbDate"]) + @"
                             UPDATE POS_PY SET PayAmount = @Net + @RoundAmt, Cash_Tender = 0 WHERE PayType = 'C' AND BH_Id = " + PxSQL.ToValues(row["BH_Id"]) +
-                          " AND AbbNo  = " + PxSQL.ToValues(row["AbbNo"]) + @"
+                          " AND AbbNo  = " + PxSQL.ToValues(row["AbbNo"]) + " AND TMCode = " + PxSQL.ToValues(row["TMCode"]) + " AND AbbDate = " + PxSQL.ToValues(row["AbbDate"]) + @"
                             UPDATE POS_PY SET PayAmount = @Net WHERE PayType = 'D' AND BH_Id = " + PxSQL.ToValues(row["BH_Id"]) +
-                          " AND AbbNo  = " + PxSQL.ToValues(row["AbbNo"]);
+                          " AND AbbNo  = " + PxSQL.ToValues(row["AbbNo"]) + " AND TMCode = " + PxSQL.ToValues(row["TMCode"]) + " AND AbbDate = " + PxSQL.ToValues(row["AbbDate"]);
                     PxBasePOS.Db.ExecQuery(str);
                 }
                 MessageBox.Show("OK");

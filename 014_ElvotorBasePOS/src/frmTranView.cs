@@ -362,7 +362,7 @@ namespace Elvotor.Base.POS
                 foreach (DataRow dr in dti.Rows)
                 {
                     //Delete Item
-                    strSql = "DELETE POS_PI WHERE BH_Id = " + PxSQL.ToValues(dr["BH_Id"]) + " AND AbbNo  = " + PxSQL.ToValues(dr["AbbNo"]) + " AND MP_Id = " + PxSQL.ToValues(dr["MP_Id"]) + " AND PX_Id = 4 ";
+                    strSql = "DELETE POS_PI WHERE BH_Id = " + PxSQL.ToValues(dr["BH_Id"]) + " AND AbbNo  = " + PxSQL.ToValues(dr["AbbNo"]) + " AND TMCode = " + PxSQL.ToValues(dr["TMCode"]) + " AND AbbDate = " + PxSQL.ToValues(dr["AbbDate"]) + " AND MP_Id = " + PxSQL.ToValues(dr["MP_Id"]) + " AND PX_Id = 4 ";
                     PxBasePOS.Db.ExecQuery(strSql);
                     //Update
                     PxConvert.ToInt32(dr["BH_Id"]);
@@ -392,9 +392,9 @@ namespace Elvotor.Base.POS
                     //Update Payment
                     strSql = @"DECLARE @Net decimal(19,6)
                             DECLARE @RoundAmt decimal(19,6)
-                            SELECT @Net = Net, @RoundAmt = ISNULL(RoundAmt,0) FROM POS_PT WHERE BH_Id = " + PxSQL.ToValues(dr["BH_Id"]) + " AND AbbNo  = " + PxSQL.ToValues(dr["AbbNo"]) + @"
-                            UPDATE POS_PY SET PayAmount = @Net + @RoundAmt, Cash_Tender = 0 WHERE PayType = 'C' AND BH_Id = " + PxSQL.ToValues(dr["BH_Id"]) + " AND AbbNo  = " + PxSQL.ToValues(dr["AbbNo"]) + @"
-                            UPDATE POS_PY SET PayAmount = @Net WHERE PayType = 'D' AND BH_Id = " + PxSQL.ToValues(dr["BH_Id"]) + " AND AbbNo  = " + PxSQL.ToValues(dr["AbbNo"]);
+                            SELECT @Net = Net, @RoundAmt = ISNULL(RoundAmt,0) FROM POS_PT WHERE BH_Id = " + PxSQL.ToValues(dr["BH_Id"]) + " AND AbbNo  = " + PxSQL.ToValues(dr["AbbNo"]) + " AND TMCode = " + PxSQL.ToValues(dr["TMCode"]) + " AND AbbDate = " + PxSQL.ToValues(dr["AbbDate"]) + @"
+                            UPDATE POS_PY SET PayAmount = @Net + @RoundAmt, Cash_Tender = 0 WHERE PayType = 'C' AND BH_Id = " + PxSQL.ToValues(dr["BH_Id"]) + " AND AbbNo  = " + PxSQL.ToValues(dr["AbbNo"]) + " AND TMCode = " + PxSQL.ToValues(dr["TMCode"]) + " AND AbbDate = " + PxSQL.ToValues(dr["AbbDate"]) + @"
+                            UPDATE POS_PY SET PayAmount = @Net WHERE PayType = 'D' AND BH_Id = " + PxSQL.ToValues(dr["BH_Id"]) + " AND AbbNo  = " + PxSQL.ToValues(dr["AbbNo"]) + " AND TMCode = " + PxSQL.ToValues(dr["TMCode"]) + " AND AbbDate = " + PxSQL.ToValues(dr["AbbDate"]);
                     PxBasePOS.Db.ExecQuery(strSql);
                 }
                 MessageBox.Show("OK");
