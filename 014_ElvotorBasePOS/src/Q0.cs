@@ -390,13 +390,8 @@ namespace Elvotor.Base.POS
 
             public void TakeOffer()
 			{
-                // Nothing happens for a customer who has no accumulation record yet. This bill's
-                // items are counted only once some record already exists.
-                if (!ExistsAccumQtyRecord)
-                {
-                    return;
-                }
-
+                // A customer with no accumulation record yet starts from this bill's items;
+                // Accumulate then creates the record.
                 DataTable tableOffer = GetActiveOffer(
                     PxConvert.ToDateTime(abb.Tran.AbbDate),
                     PxConvert.ToDateTime(abb.Tran.TimeStamp),

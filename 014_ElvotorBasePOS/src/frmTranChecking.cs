@@ -55,7 +55,7 @@ namespace Elvotor.Base.POS
 
             // Today is midnight, so the window starts at midnight 60 days back. Run on the 61st
             // day of a year, it starts on the 1st.
-            string sql = "EXEC sp_CheckPOSTran " + PxBasePOS.CurrentSession.BH_Id + ", " + Elvotor.Data.PxSQL.ToValues(DateTime.Today.AddDays(-60));
+            string sql = "EXEC sp_CheckPOSTran " + Elvotor.User.PxUser.CurrentUser.BH_Id + ", " + Elvotor.Data.PxSQL.ToValues(DateTime.Today.AddDays(-60));
             DataSet dataSet = PxBasePOS.Data.GetDataSet(sql);
             tablePTxPI = dataSet.Tables[0];
             tablePTxPY = dataSet.Tables[1];

@@ -261,7 +261,8 @@ namespace Elvotor.Base.POS
             (bei_BillNo.Edit as RepositoryItemMRUEdit).KeyDown += bei_BillNo_KeyDown;
             
             bei_TMCode.EditValue = initTMCode;
-            bei_AbbDate.EditValue = PxBasePOS.CurrentSession.WorkDate;
+            // The back office has no POS session: it opens on today.
+            bei_AbbDate.EditValue = PxBasePOS.CurrentSession.WorkDate == DateTime.MinValue ? DateTime.Today : PxBasePOS.CurrentSession.WorkDate;
             rImageComboBox_PayType.Items.Assign(new PxBaseMas.PaymentTypeItem().ImageComboBoxItemCollection);
             ClearItems();
             viewPT.RowStyle += gridViewTran_RowStyle;
