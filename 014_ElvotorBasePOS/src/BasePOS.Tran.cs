@@ -510,7 +510,7 @@ namespace Elvotor.Base.POS
                     }
 
                     //Writing auto break-up sets and custom bom
-                    if (AbbStatus == PxBaseMas.POS_PT_AbbStatus.normal)
+                    if (AbbStatus == PxBaseMas.POS_PT_AbbStatus.Normal)
                     {
                         code =
                             @"
@@ -525,7 +525,7 @@ namespace Elvotor.Base.POS
                     OnTranPost(afterPostEventArgs);
 
                     // A held sale posts no payments. Payments of zero are skipped.
-                    if (AbbStatus != PxBaseMas.POS_PT_AbbStatus.hold)
+                    if (AbbStatus != PxBaseMas.POS_PT_AbbStatus.Hold)
                     {//Posting Payments
                         foreach (DataRow newPY in dtPY.Rows)
                         {
@@ -553,7 +553,7 @@ namespace Elvotor.Base.POS
                     }
 
                     //Writing Promotions Relations
-                    if (AbbStatus == PxBaseMas.POS_PT_AbbStatus.normal &&
+                    if (AbbStatus == PxBaseMas.POS_PT_AbbStatus.Normal &&
                         dtPR != null)
                     {
                         foreach (DataRow newPR in dtPR.Rows)
@@ -633,11 +633,11 @@ namespace Elvotor.Base.POS
                 {
                     // Treatment lots are registered on a normal sale and released on a refund.
                     // Other sale types do nothing here.
-                    if (AbbType == PxBaseMas.POS_PT_AbbType.normal)
+                    if (AbbType == PxBaseMas.POS_PT_AbbType.Sale)
                     {//Register           
                         PxBasePOS.Treatment.Register(drPT);
                     }
-                    else if (AbbType == PxBaseMas.POS_PT_AbbType.refund)
+                    else if (AbbType == PxBaseMas.POS_PT_AbbType.Refund)
                     {//Refunded
                         PxBasePOS.Treatment.Refunded(items.Table);
                     }

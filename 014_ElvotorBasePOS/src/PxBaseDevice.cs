@@ -2153,7 +2153,7 @@ namespace Elvotor.Base.POS
                         return;
                     }
 
-                    if (tran.AbbStatus == PxBaseMas.POS_PT_AbbStatus.Voided)
+                    if (tran.AbbStatus == PxBaseMas.POS_PT_AbbStatus.Void)
                     {
                         PrintSaleHeader(tran, "*** VOIDED ***");
                     }

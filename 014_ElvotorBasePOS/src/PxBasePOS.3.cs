@@ -204,7 +204,7 @@ namespace Elvotor.Base.POS
                         if (PxBaseDoc.DocItemsSerialNumber.PostAccountSN(this.Tran.db, abbkey, "POS", this.Tran.AbbDate, this.Tran.BH_Id, PxConvert.ToInt32(this.Tran.CT_Id)) != null)
                             return false;
                     }
-                    else if (this.Tran.AbbType == PxBaseMas.POS_PT_AbbType.ReceiptWithTax)
+                    else if (this.Tran.AbbType == PxBaseMas.POS_PT_AbbType.Refund)
                     {
                         if (PxBaseDoc.DocItemsSerialNumber.RefundAccountSN(abbkey, "POS") != null)
                             return false;

@@ -97,11 +97,11 @@ namespace Elvotor.Base.POS
                 Item1.Value = (int)PxBaseMas.POS_PT_AbbStatus.Normal;
                 Item1.Description = PxResource.GetStringControls("Normal");
 
-                Item2.Value = (int)PxBaseMas.POS_PT_AbbStatus.TranHold;
+                Item2.Value = (int)PxBaseMas.POS_PT_AbbStatus.Hold;
                 Item2.ImageIndex = imageCollection.Images.IndexOf(imageCollection.Images["TranHold"]);
                 Item2.Description = PxResource.GetStringControls("TranHold");
 
-                Item3.Value = (int)PxBaseMas.POS_PT_AbbStatus.Voided;
+                Item3.Value = (int)PxBaseMas.POS_PT_AbbStatus.Void;
                 Item3.ImageIndex = imageCollection.Images.IndexOf(imageCollection.Images["Voided"]);
                 Item3.Description = PxResource.GetStringControls("Voided");
 
@@ -135,10 +135,10 @@ namespace Elvotor.Base.POS
                 ImageComboBoxItem Item1 = new ImageComboBoxItem();
                 ImageComboBoxItem Item2 = new ImageComboBoxItem();
 
-                Item1.Value = (int)PxBaseMas.POS_PT_AbbType.SR;
+                Item1.Value = (int)PxBaseMas.POS_PT_AbbType.Sale;
                 Item1.Description = PxResource.GetStringControls("Sale");
 
-                Item2.Value = (int)PxBaseMas.POS_PT_AbbType.RR;
+                Item2.Value = (int)PxBaseMas.POS_PT_AbbType.Refund;
                 Item2.ImageIndex = imageCollection.Images.IndexOf(imageCollection.Images["Refund"]);
                 Item2.Description = PxResource.GetStringControls("Refund");
 
@@ -158,7 +158,7 @@ namespace Elvotor.Base.POS
             /// Defaults to Sale when no receipt row exists, so the type can be read before a
             /// receipt is opened.
             /// </summary>
-            public PxBaseMas.POS_PT_AbbType AbbType { get { return (dtPT.Rows.Count == 0 || drPT == null) ? PxBaseMas.POS_PT_AbbType.SR : (PxBaseMas.POS_PT_AbbType)PxConvert.ToChar(drPT["AbbType"]); } set { drPT["AbbType"] = (char)value; } }
+            public PxBaseMas.POS_PT_AbbType AbbType { get { return (dtPT.Rows.Count == 0 || drPT == null) ? PxBaseMas.POS_PT_AbbType.Sale : (PxBaseMas.POS_PT_AbbType)PxConvert.ToChar(drPT["AbbType"]); } set { drPT["AbbType"] = (char)value; } }
             public PxBaseMas.POS_PT_AbbStatus AbbStatus { get { return (PxBaseMas.POS_PT_AbbStatus)PxConvert.ToChar(drPT["AbbStatus"]); } set { drPT["AbbStatus"] = (char)value; } }
             public DateTime TimeStamp { get { return Convert.ToDateTime(drPT["TimeStamp"]); } set { drPT["TimeStamp"] = value; } }
             public string RefNo { get { return drPT["RefNo"].ToString(); } set { drPT["RefNo"] = value; } }
@@ -402,7 +402,7 @@ namespace Elvotor.Base.POS
                 // For a refund the reference document is stored as terminal code followed by
                 // receipt number, using the fields set by the refund overload of NewTran before
                 // this call.
-                if (abbType == PxBaseMas.POS_PT_AbbType.RR)
+                if (abbType == PxBaseMas.POS_PT_AbbType.Refund)
                 {
                     drPT["CN_IV_DocNo"] = refundRefTMCode + refundRefAbbNo;
                     drPT["CN_IV_RmValue"] = refundRefAbbRmValue;
@@ -426,13 +426,13 @@ namespace Elvotor.Base.POS
 
             public void NewTran()
             {
-                this.newtran(PxBaseMas.POS_PT_AbbType.SR);
+                this.newtran(PxBaseMas.POS_PT_AbbType.Sale);
                 Terminal.Ticket.PrintSaleHeader(this);
             }
 
             public void NewTran(string stamp)
             {
-                this.newtran(PxBaseMas.POS_PT_AbbType.SR);
+                this.newtran(PxBaseMas.POS_PT_AbbType.Sale);
                 Terminal.Ticket.PrintSaleHeader(this, stamp);
             }
 
@@ -445,7 +445,7 @@ namespace Elvotor.Base.POS
                 this.refundRefTMCode = refundRefTMCode;
                 this.refundRefAbbNo = refundRefAbbNo;
                 this.refundRefAbbRmValue = refundRefAbbRmValue;
-                this.newtran(PxBaseMas.POS_PT_AbbType.RR);
+                this.newtran(PxBaseMas.POS_PT_AbbType.Refund);
                 Terminal.Ticket.PrintSaleHeader(this);
             }
 
@@ -456,7 +456,7 @@ namespace Elvotor.Base.POS
             /// </summary>
             public void HoldTran()
             {
-                drPT["AbbStatus"] = (char)PxBaseMas.POS_PT_AbbStatus.TranHold;
+                drPT["AbbStatus"] = (char)PxBaseMas.POS_PT_AbbStatus.Hold;
 
                 if (this.PostTran())
                 {
@@ -574,7 +574,7 @@ namespace Elvotor.Base.POS
                 if (dt.Rows.Count > 0)
                 {
                     DataRow dr = dt.Rows[0];
-                    dr["AbbStatus"] = (char)PxBaseMas.POS_PT_AbbStatus.Voided;
+                    dr["AbbStatus"] = (char)PxBaseMas.POS_PT_AbbStatus.Void;
                     PxBasePOS.Data.PostDataRow(dr);
                 }
                 if (!Config.PrintingOnEndTran)

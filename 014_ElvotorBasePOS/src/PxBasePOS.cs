@@ -718,8 +718,8 @@ namespace Elvotor.Base.POS
             bool allowMinus = PxBaseMas.Product.GetAllowMinus(mp_id);
 
             // 2012-02-07 ยอดคงเหลือต้องไม่พอตัดขาย
-            if ((PxConvert.ToInt32(rowPI["MPType"]) == (int)PxBaseMas.Product.MPType.Goods) ||
-                (PxConvert.ToInt32(rowPI["MPType"]) == (int)PxBaseMas.Product.MPType.Service))
+            if ((PxConvert.ToInt32(rowPI["MPType"]) == (int)PxBaseMas.Product.MPTypes.General) ||
+                (PxConvert.ToInt32(rowPI["MPType"]) == (int)PxBaseMas.Product.MPTypes.Service))
             {
                 if (!allowMinus)
                 {

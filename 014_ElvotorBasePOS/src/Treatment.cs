@@ -75,7 +75,7 @@ namespace Elvotor.Base.POS
                         UPDATE	NCB_CB SET Refunded = 'True', BH_Id_Update = " + PxUser.CurrentUser.BH_Id + @"
 		                WHERE   Id = @CB_Id ";
                     }
-                    else if (mptype == Master.PxBaseMas.Product.MPTypes.TreatmentTime)
+                    else if (mptype == Master.PxBaseMas.Product.MPTypes.TreatmentSingle)
                     {
                         // Qty is made positive, so refund lines with negative quantities also
                         // reduce the count. For example, with NTimes 10 and Qty 4, the course
@@ -178,7 +178,7 @@ namespace Elvotor.Base.POS
                 {
                     if (!PxConvert.ToBoolean(rowPI["ItemVoided"]))
                     {
-                        if (PxConvert.ToInt32(rowPI["MPType"]) == (int)PxBaseMas.Product.MPTypes.TreatmentTime ||
+                        if (PxConvert.ToInt32(rowPI["MPType"]) == (int)PxBaseMas.Product.MPTypes.TreatmentSingle ||
                             PxConvert.ToInt32(rowPI["MPType"]) == (int)PxBaseMas.Product.MPTypes.TreatmentCourse)
                         {
                             return true;

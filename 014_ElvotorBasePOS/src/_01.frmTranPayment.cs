@@ -397,13 +397,13 @@ namespace Elvotor.Base.POS
                 if (qty > 0)
                 {
                     prType = (PxBaseMas.PointForGiftNDiscountType)PxConvert.ToInt32(dr["PRType"]);
-                    if (prType == PxBaseMas.PointForGiftNDiscountType.Discount_Bath)
+                    if (prType == PxBaseMas.PointForGiftNDiscountType.CashDiscount)
                     {
                         // Baht entries are summed as value times quantity. For example, 2 × 50
                         // plus 1 × 20 gives one 120 baht row.
                         bBaht += PxConvert.ToDecimal(dr["Discount"]) * qty;
                     }
-                    else if (prType == PxBaseMas.PointForGiftNDiscountType.Discount_Percent)
+                    else if (prType == PxBaseMas.PointForGiftNDiscountType.PercentDiscount)
                     {
                         rPercent += PxConvert.ToDecimal(dr["Discount"]) * qty;
                     }
@@ -447,7 +447,7 @@ namespace Elvotor.Base.POS
 
         private void InitCashButton()
         {
-            DataTable dt = PxBaseMas.Currency.GetDataTableCurrencyButton(PxBaseMas.Currency.CurrencyButtonTypes.Cash);
+            DataTable dt = PxBaseMas.Currency.GetDataTableCurrencyButton(PxBaseMas.Currency.CurrencyButtonTypes.POS);
             // The panel must hold buttons named sb_Cash1 to sb_Cash15. Button i takes the currency
             // row whose key is i.
             for (int i = 1; i <= 15; ++i)

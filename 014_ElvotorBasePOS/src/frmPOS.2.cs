@@ -668,13 +668,13 @@ namespace Elvotor.Base.POS
 
             // Return transactions show the net value in dark red with the refund message. Normal
             // ones reset it to black and hide the message.
-            if (abb.Tran.AbbType == PxBaseMas.POS_PT_AbbType.Normal)
+            if (abb.Tran.AbbType == PxBaseMas.POS_PT_AbbType.Sale)
             {
                 lc_DisplayNetValue.Appearance.ForeColor = Color.Black;
 
                 this.SetTranMessage(TranMessage.Hide);
             }
-            else if (abb.Tran.AbbType == PxBaseMas.POS_PT_AbbType.Return)
+            else if (abb.Tran.AbbType == PxBaseMas.POS_PT_AbbType.Refund)
             {
                 lc_DisplayNetValue.Appearance.ForeColor = Color.DarkRed;
 

@@ -71,7 +71,7 @@ namespace Elvotor.Base.POS
         {
             MPTypes mpType = (MPTypes)Elvotor.Util.PxConvert.ToInt32(row["MPType"]);
             int MP_Id = Elvotor.Util.PxConvert.ToInt32(row["MP_Id"]);
-            if (mpType == MPTypes.RawCooking)
+            if (mpType == MPTypes.RawMaterial)
             {
                 if (Elvotor.Base.Master.PxBaseMas.Product.RawMaterialFormulas.GetRowCount(MP_Id) == 0)
                 {
@@ -82,7 +82,7 @@ namespace Elvotor.Base.POS
                     return;
                 }
             }
-            else if (mpType == MPTypes.Treatment75 || mpType == MPTypes.Treatment100)
+            else if (mpType == MPTypes.TreatmentSingle || mpType == MPTypes.TreatmentCourse)
             {
                 if (PxLicenseInfo.Features.HasTreatment == false)
                 {
@@ -153,7 +153,7 @@ namespace Elvotor.Base.POS
                     blbi_InputRefNo.PerformClick();
             }
             //-------------------------
-            if (abb.Tran.AbbType == POS_PT_AbbType.TR)
+            if (abb.Tran.AbbType == POS_PT_AbbType.Refund)
             {
                 if (PxBasePOS.Config.RecordRefundReason == true)
                 {
@@ -177,14 +177,14 @@ namespace Elvotor.Base.POS
             abb.Items.Backup();
             //-------------------------
             if (PxLicenseInfo.Features.HasPromotion == true && 
-                abb.Tran.AbbType != POS_PT_AbbType.TR)
+                abb.Tran.AbbType != POS_PT_AbbType.Refund)
             {
                 if (abb.Tran.TakePromotion() == false) return;
             }
             //-------------------------
             PromotionAccumQty offerAccumQty = null;
             // The accumulated-quantity offer applies only to TX sales that have a customer.
-            if (abb.Tran.AbbType == POS_PT_AbbType.TX)
+            if (abb.Tran.AbbType == POS_PT_AbbType.Sale)
             {
                 if (PxConfigDb.Features.HasPromotionAccumQty)
                 {
@@ -264,13 +264,13 @@ namespace Elvotor.Base.POS
                 e.Cancel = true;
                 return;
             }
-            if (abb.Tran.AbbType == POS_PT_AbbType.TR)
+            if (abb.Tran.AbbType == POS_PT_AbbType.Refund)
             {
                 if (abb.Tran.IsRefundRefInvNo)
                 {
                     // A credit note is created automatically only for refunds that refer to an
                     // invoice, and only when CreateCN is Automatic.
-                    if (PxBasePOS.Config.CreateCN == POS_Config_CreateCN.Automatic)
+                    if (PxBasePOS.Config.CreateCN == POS_Config_CreateCN.Autometic)
                     {
                         new frmCreditNote(abb.Tran.BH_Id, abb.Tran.TMCode, abb.Tran.AbbNo, abb.Tran.AbbDate);
                     }
@@ -480,7 +480,7 @@ namespace Elvotor.Base.POS
                 string whereCriteria = " " +
                     "AND ('" + EscapeSqlText(s1) + "' = '" + Prefix + ItemCode + "'+" +
                                 "RIGHT(RIGHT('" + BarcodeTemplate + "'+BCCode," + l1 + ") ," + (l1 - Split) + ") AND " + Environment.NewLine +
-                    "  MP.MPType = " + (int)MPTypes.ScaleItems + ")";
+                    "  MP.MPType = " + (int)MPTypes.WeightScale + ")";
                 // * เอาจำนวนแรกมา Concat กัน เทียบกับ ProductCode 
                 DataTable dt = data.GetDataTable(itemSelectCommand + whereCriteria, "MAS_MP_BC");
                 if (dt.Rows.Count == 1)

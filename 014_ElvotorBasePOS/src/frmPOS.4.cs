@@ -232,7 +232,7 @@ namespace Elvotor.Base.POS
                 return;
 
             // รายการทรีทเม้นท์-ไม่สามารถเปลี่ยนจำนวนได้
-            if (PxConvert.ToInt32(row["MPType"]) ==  (int)PxBaseMas.BaseMP.MPType.Treatment)  // treatment item
+            if (PxConvert.ToInt32(row["MPType"]) ==  (int)PxBaseMas.Product.MPTypes.TreatmentSingle)  // treatment item
             {
                 string msg = Elvotor.Resource.PxResource.SetText_TH_EN("ไม่อนุญาติให้เปลี่ยนจำนวนสำหรับรายการทรีทเม้นท์-คอร์ส", "Not allow to change Qty. for Course Treatment item!");
                 MessageBox.Show(msg, PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -12,7 +12,7 @@ namespace Elvotor.Base.POS
 {
     public partial class frmPOSReceivePayment_CurrencyButtonIndex : XtraForm
     {
-        frmCurrency_CashButtonSetting setting = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.Receipt);
+        frmCurrency_CashButtonSetting setting = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.DOC);
         List<SimpleButton> cashBtns = new List<SimpleButton>();
 
         public frmPOSReceivePayment_CurrencyButtonIndex()
@@ -37,7 +37,7 @@ namespace Elvotor.Base.POS
 
         private void InitCashButton()
         {
-            DataTable dt = PxBaseMas.Currency.GetDataTableCurrencyButton(PxBaseMas.Currency.CurrencyButtonTypes.Receipt);
+            DataTable dt = PxBaseMas.Currency.GetDataTableCurrencyButton(PxBaseMas.Currency.CurrencyButtonTypes.DOC);
 
             for (int i = 1; i <= 15; i++)
             {
@@ -140,7 +140,7 @@ namespace Elvotor.Base.POS
             // The list window is recreated if the user closed it, since closing disposes it.
             if (this.setting == null || this.setting.IsDisposed)
             {
-                this.setting = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.Receipt);
+                this.setting = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.DOC);
             }
             this.setting.Show();
         }
@@ -159,11 +159,11 @@ namespace Elvotor.Base.POS
                         // saved with an empty code.
                         if (row.RowState == DataRowState.Modified)
                             PxBaseMas.Currency.SaveCurrencyButton(
-                                PxBaseMas.Currency.CurrencyButtonTypes.Receipt, i, row["Code"].ToString());
+                                PxBaseMas.Currency.CurrencyButtonTypes.DOC, i, row["Code"].ToString());
                     }
                     else
                         PxBaseMas.Currency.SaveCurrencyButton(
-                                PxBaseMas.Currency.CurrencyButtonTypes.Receipt, i, string.Empty);
+                                PxBaseMas.Currency.CurrencyButtonTypes.DOC, i, string.Empty);
                 }
             }
 

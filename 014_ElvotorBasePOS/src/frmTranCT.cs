@@ -271,7 +271,7 @@ namespace Elvotor.Base.POS
                 else if (dtCT.Rows.Count > 1)
                 {
                     string xFilterEx = "CardNo=" + PxSQL.ToValues(new Object[] { cardNo });
-                    DataRow[] drCTs = PxBaseMas.Customer.GetItems(false, PxBaseMas.Customer.MemberCardAppearances.PhoneNo, "1=1", xFilterEx, "", true);
+                    DataRow[] drCTs = PxBaseMas.Customer.GetItems(false, PxBaseMas.Customer.MemberCardAppearances.Rows, "1=1", xFilterEx, "", true);
                     if (drCTs != null && drCTs.Length > 0)
                     {
                         int ct_Id = PxConvert.ToInt32(drCTs[0]["Id"]);
@@ -329,7 +329,7 @@ namespace Elvotor.Base.POS
                     xFilterEx = " (PeopleId LIKE '%" + sqlValue + "%')";
                 }
                 // Only the first customer returned is used.
-                DataRow[] drCTs = PxBaseMas.Customer.GetItems(false, PxBaseMas.Customer.MemberCardAppearances.Partial, "1=1", xFilter, xFilterEx, true);
+                DataRow[] drCTs = PxBaseMas.Customer.GetItems(false, PxBaseMas.Customer.MemberCardAppearances.Columns, "1=1", xFilter, xFilterEx, true);
                 if (drCTs != null && drCTs.Length > 0)
                 {
                     int ct_Id = PxConvert.ToInt32(drCTs[0]["Id"]);

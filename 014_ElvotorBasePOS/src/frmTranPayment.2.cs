@@ -32,21 +32,22 @@ namespace Elvotor.Base.POS
             viewPY.MoveFirst();
             // Focus starts on the card row, then foreign cash, then the first row; MoveBy takes an
             // offset from the first row, so the table index works as a row offset.
-            DataRow[] drs = dtPY.Select("PayType='" + (char)PxBaseMas.PaymentType.Card + "'");
+            DataRow[] drs = dtPY.Select("PayType='" + (char)PxBaseMas.PaymentType.CreditCard + "'");
             if (drs.Length > 0)
             {
                 viewPY.MoveBy(dtPY.Rows.IndexOf(drs[0]));
             }
             else
             {
-                drs = dtPY.Select("PayType='" + (char)PxBaseMas.PaymentType.ForeignCash + "'");
+                drs = dtPY.Select("PayType='" + (char)PxBaseMas.PaymentType.Cash + "' AND CurFrom <> 'THB'");
                 if (drs.Length > 0)
                     viewPY.MoveBy(dtPY.Rows.IndexOf(drs[0]));
             }
 
             viewPY.ShowEditor();
-            // Exchange-code sales lock the amount column and move to the last row.
-            PY_PayAmount.OptionsColumn.ReadOnly = tran.AbbType == PxBaseMas.POS_PT_AbbType.ExchangeCode;
+            // Exchange-code sales would lock the amount column and move to the last row; bills
+            // are only sales or refunds (013 POS_PT_AbbType), so the column stays editable.
+            PY_PayAmount.OptionsColumn.ReadOnly = false;
             if (PY_PayAmount.OptionsColumn.ReadOnly)
                 viewPY.MoveLast();
         }
@@ -305,7 +306,7 @@ namespace Elvotor.Base.POS
             DataRow dr = viewPY.GetDataRow(rowHandle);
             PxBaseMas.PaymentType payType = GetPayType(rowHandle);
             // @Card
-            if (payType == PxBaseMas.PaymentType.Card)
+            if (payType == PxBaseMas.PaymentType.CreditCard)
             {
                 if (dr["CreditCard_CR_Id"] != DBNull.Value
                     && !dr["CreditCard_CR_Id"].Equals(-1))
@@ -340,7 +341,7 @@ namespace Elvotor.Base.POS
         {
             if (e.RowHandle < 0) return;
             DataRow dr = viewPY.GetDataRow(e.RowHandle);
-            if (GetPayType(e.RowHandle) == PxBaseMas.PaymentType.ForeignCash)
+            if (GetPayType(e.RowHandle) == PxBaseMas.PaymentType.Cash && PxConvert.ToString(dr["CurFrom"]) != "THB")
             {
                 // Foreign cash rows are taller to fit the flag plus the amount and rate lines
                 // drawn under it.
@@ -552,12 +553,12 @@ namespace Elvotor.Base.POS
                 return;
             }
             // @Card
-            if (payType == PxBaseMas.PaymentType.Card)
+            if (payType == PxBaseMas.PaymentType.CreditCard)
             {
                 GetCreditCardInfo(rowHandle);
             }
             // @ExCode
-            else if (payType == PxBaseMas.PaymentType.ExchangeCode)
+            else if (payType == PxBaseMas.PaymentType.PrepaidCard)
             {
                 GetPrepaidCardInfo(rowHandle);
             }
@@ -587,7 +588,7 @@ namespace Elvotor.Base.POS
         {
             // Only return sales react to the bank images, and only when the amount is above the
             // current cash.
-            if (tran.AbbType == PxBaseMas.POS_PT_AbbType.ReturnSale)
+            if (tran.AbbType == PxBaseMas.POS_PT_AbbType.Refund)
             {
                 this.gridPY.Focus();
                 decimal payAmount = Convert.ToDecimal((sender as PictureBox).Tag);

@@ -334,7 +334,7 @@ namespace Elvotor.Base.POS
         /// </summary>
         public void SetCustomerDiscount()
         {
-            if (tran.CT_Id != DBNull.Value && tran.AbbType == PxBaseMas.POS_PT_AbbType.Receipt)
+            if (tran.CT_Id != DBNull.Value && tran.AbbType == PxBaseMas.POS_PT_AbbType.Sale)
             {
                 decimal discCustomer = 0;
                 decimal discMemberCard = 0;
@@ -544,7 +544,7 @@ namespace Elvotor.Base.POS
             decimal payAmt = PxConvert.ToDecimal(drPay["PayAmount"]);
             // อนุญาทให้คืนเงินเป็นสกุลเงินท้องถิ่น
             if (paymentType == PxBaseMas.PaymentType.Cash && PxConvert.ToString(drPay["CurFrom"]) == "THB" && payAmt < 0 &&
-                tran.AbbType == PxBaseMas.POS_PT_AbbType.Receipt)
+                tran.AbbType == PxBaseMas.POS_PT_AbbType.Sale)
             {
                 return false;
             }
@@ -608,9 +608,9 @@ namespace Elvotor.Base.POS
             // without a point redemption.
             drPT["UsePoint"] = 0;
 
-            sbManualDiscount.Enabled = tran.AbbType == PxBaseMas.POS_PT_AbbType.Receipt;
-            sbUsePoint.Enabled = tran.AbbType == PxBaseMas.POS_PT_AbbType.Receipt && !PxLicenseInfo.ProductEdition.IsExpress;
-            sbCouponNVoucher.Enabled = tran.AbbType == PxBaseMas.POS_PT_AbbType.Receipt && PxLicenseInfo.Features.HasPromotion;
+            sbManualDiscount.Enabled = tran.AbbType == PxBaseMas.POS_PT_AbbType.Sale;
+            sbUsePoint.Enabled = tran.AbbType == PxBaseMas.POS_PT_AbbType.Sale && !PxLicenseInfo.ProductEdition.IsExpress;
+            sbCouponNVoucher.Enabled = tran.AbbType == PxBaseMas.POS_PT_AbbType.Sale && PxLicenseInfo.Features.HasPromotion;
 
             CreatePaymentOfTransaction();
             SetCustomerDiscount();

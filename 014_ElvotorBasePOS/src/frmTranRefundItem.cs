@@ -193,14 +193,14 @@ namespace Elvotor.Base.POS
             if (PxLicenseInfo.Features.HasTreatment && PxBasePOS.Treatment.HasTreatmentItems(dtPI))
             {
                 this.gridColumn_UTimes.Visible = true;
-                DataRow[] dr = dtPI.Select("MPType = " + (int)PxBaseMas.Product.MPTypes.Treatment 
+                DataRow[] dr = dtPI.Select("MPType = " + (int)PxBaseMas.Product.MPTypes.TreatmentSingle 
                                                 + " OR MPType = " + (int)PxBaseMas.Product.MPTypes.TreatmentCourse);
                 foreach (DataRow item in dr)
                 {
                     int useTimes = PxBasePOS.Treatment.GetUseTimes(item);
                     PxBaseMas.Product.MPTypes mpType = (PxBaseMas.Product.MPTypes)PxConvert.ToInt32(item["MPType"]);
 
-                    if (mpType == PxBaseMas.Product.MPTypes.Treatment)
+                    if (mpType == PxBaseMas.Product.MPTypes.TreatmentSingle)
                     {
                         item["UTimes"] = useTimes;
                     }
@@ -298,7 +298,7 @@ namespace Elvotor.Base.POS
                 DataRow row = dt.Rows[0];
 
                 this.tran.Row["CT_Id"] = row["CT_Id"];
-                this.tran.Row["CTStatus"] = Elvotor.Base.Master.PxBaseMas.Customer.CTStatus.Yes;
+                this.tran.Row["CTStatus"] = Elvotor.Base.Master.PxBaseMas.Customer.CTStatus.Exists;
                 this.tran.Row["CT_Company"] = row["CT_Company"];
                 this.tran.Row["CT_Addr_Row1"] = row["CT_Addr_Row1"];
                 this.tran.Row["CT_Addr_Row2"] = row["CT_Addr_Row2"];
@@ -327,7 +327,7 @@ namespace Elvotor.Base.POS
             DataRow currentRow = this.viewItem.GetDataRow(rowHandle);
             PxBaseMas.Product.MPTypes mpType = (PxBaseMas.Product.MPTypes)PxConvert.ToInt32(currentRow["MPType"]);
             
-            if (mpType == PxBaseMas.Product.MPTypes.Treatment || mpType == PxBaseMas.Product.MPTypes.TreatmentCourse)
+            if (mpType == PxBaseMas.Product.MPTypes.TreatmentSingle || mpType == PxBaseMas.Product.MPTypes.TreatmentCourse)
             {
                 // The usage detail opens only when the original bill has a customer row.
                 DataRow ctRow = this.GetTransactionCustomer();

@@ -227,7 +227,7 @@ namespace Elvotor.Base.POS
             {
                 e.Appearance.ForeColor = System.Drawing.SystemColors.InactiveCaptionText;
             }
-            else if (PxBaseMas.POS_PT_AbbType.Return == abbType)
+            else if (PxBaseMas.POS_PT_AbbType.Refund == abbType)
             {
                 e.Appearance.ForeColor = System.Drawing.Color.Firebrick;
             }

@@ -414,7 +414,7 @@ namespace Elvotor.Base.POS
                 e.Appearance.ForeColor = SystemColors.InactiveCaptionText;
                 return;
             }
-            else if (abbType == PxBaseMas.POS_PT_AbbType.CreditNote)
+            else if (abbType == PxBaseMas.POS_PT_AbbType.Refund)
             {
                 e.Appearance.ForeColor = Color.Firebrick;
                 return;

@@ -115,7 +115,7 @@ namespace Elvotor.Base.POS
                 PxBaseMas.PointForGiftNDiscountType prType = (PxBaseMas.PointForGiftNDiscountType)PxConvert.ToInt32(viewPR.GetRowCellValue(rowHandle, "PRType"));
 
                 /// ถ้า Item ที่เลือกเป็น ส่วนลดเปอร์เซ็น ให้ลบ Qty ในรายการ ส่วนลดเปอร์เซ็นทิ้ง
-                if (prType == PxBaseMas.PointForGiftNDiscountType.Percent)
+                if (prType == PxBaseMas.PointForGiftNDiscountType.PercentDiscount)
                 {
                     // This loop also clears the row being edited. Its value is restored by the
                     // write below.
@@ -123,7 +123,7 @@ namespace Elvotor.Base.POS
                     {
                         DataRow dr = viewPR.GetDataRow(i);
                         prType = (PxBaseMas.PointForGiftNDiscountType)PxConvert.ToInt32(dr["PRType"]);
-                        if (prType == PxBaseMas.PointForGiftNDiscountType.Percent)
+                        if (prType == PxBaseMas.PointForGiftNDiscountType.PercentDiscount)
                         {
                             dr["Qty"] = System.DBNull.Value;
                         }
@@ -162,12 +162,12 @@ namespace Elvotor.Base.POS
                 PxBaseMas.PointForGiftNDiscountType prType = (PxBaseMas.PointForGiftNDiscountType)PxConvert.ToInt32(viewPR.GetRowCellValue(rowHandle, "PRType"));
 
                 /// ถ้าเป็น บาท
-                if (prType == PxBaseMas.PointForGiftNDiscountType.Discount)
+                if (prType == PxBaseMas.PointForGiftNDiscountType.CashDiscount)
                 {
                     e.DisplayText = PxConvert.ToDecimal(e.Value).ToString("#,##0.00 ฿  ");
                 }
                 /// ถ้าเป็น เปอร์เซ็นส่วนลด
-                else if (prType == PxBaseMas.PointForGiftNDiscountType.Percent)
+                else if (prType == PxBaseMas.PointForGiftNDiscountType.PercentDiscount)
                 {
                     e.DisplayText = PxConvert.ToDecimal(e.Value).ToString("##0.##") + "%  ";
                 }
@@ -184,7 +184,7 @@ namespace Elvotor.Base.POS
             string cmd = @"
                 SELECT  PR.*, CAST(NULL as decimal(19,6)) Qty  
                 FROM    MAS_CT_PR PR   
-                WHERE   PR.PRType IN (" + (int)PxBaseMas.PointForGiftNDiscountType.Discount + "," + (int)PxBaseMas.PointForGiftNDiscountType.Percent + @")
+                WHERE   PR.PRType IN (" + (int)PxBaseMas.PointForGiftNDiscountType.CashDiscount + "," + (int)PxBaseMas.PointForGiftNDiscountType.PercentDiscount + @")
                 ORDER   BY PR.PRType, PR.Point";
             // A table passed in by the caller is bound as it is, keeping any quantities already in
             // it. Only null loads a fresh list from the database.

@@ -312,7 +312,7 @@ namespace Elvotor.Base.POS
                     {
                         int ct_id, cd_id;
                         string filter = "CardNo=" + PxSQL.ToValues(cardno);
-                        DataRow[] row = PxBaseMas.Customer.GetItems(false, PxBaseMas.Customer.MemberCardAppearances.CardNo, "1=1", filter, "", true);
+                        DataRow[] row = PxBaseMas.Customer.GetItems(false, PxBaseMas.Customer.MemberCardAppearances.Rows, "1=1", filter, "", true);
                         if (row != null && row.Length > 0)
                         {
                             ct_id = PxConvert.ToInt32(row[0]["Id"]);
@@ -354,7 +354,7 @@ namespace Elvotor.Base.POS
         #region sbSearch_Click
         private void sbSearch_Click(object sender, EventArgs e)
         {
-            DataRow[] row = PxBaseMas.Customer.GetItems(false, PxBaseMas.Customer.MemberCardAppearances.CardNo, true);
+            DataRow[] row = PxBaseMas.Customer.GetItems(false, PxBaseMas.Customer.MemberCardAppearances.Rows, true);
 
             if (row != null && row.Length > 0)
             {
