@@ -217,7 +217,7 @@ namespace Elvotor.Base.POS
 
         private void sbManualDiscount_Click(object sender, EventArgs e)
         {
-            if (!PxBaseMas.POSFunctionLock.Verify(PxBaseMas.POSFunctionLock.Functions.ManualDiscount)) return;
+            if (!PxBaseMas.POSFunctionLock.Verify(PxBaseMas.POSFunctionLock.Functions.TranDiscount)) return;
 
             frmItemDiscount frm = new frmItemDiscount(GetManualDiscountStr());
             frm.ShowDialog();

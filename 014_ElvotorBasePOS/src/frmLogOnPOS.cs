@@ -297,9 +297,9 @@ namespace Elvotor.Base.POS
                 cashierName = PxConvert.ToString(dr[prefix + "FullName"]);
                 dr.Close();
 
-                if (!PxBaseMas.POSFunctionLock.HasRight(LogOnST_Id, PxBaseMas.POSFunctionLock.Functions.ChangeCashier))
+                if (!PxBaseMas.POSFunctionLock.HasRight(LogOnST_Id, PxBaseMas.POSFunctionLock.Functions.LogOnPOS))
                 {
-                    PxBaseMas.POSFunctionLock.AlertNoPermission(PxBaseMas.POSFunctionLock.Functions.ChangeCashier);
+                    PxBaseMas.POSFunctionLock.AlertNoPermission(PxBaseMas.POSFunctionLock.Functions.LogOnPOS);
                     te_STCode.Focus();
                     te_STCode.SelectAll();
                     return false;
@@ -377,9 +377,9 @@ namespace Elvotor.Base.POS
                 var lastSoldDate = PxBasePOS.GetLastSoldDate(bh_id, tmcode);
                 if (workdate < lastSoldDate)
                 {
-                    if (!PxBaseMas.POSFunctionLock.HasRight(LogOnST_Id, PxBaseMas.POSFunctionLock.Functions.PastDateBill))
+                    if (!PxBaseMas.POSFunctionLock.HasRight(LogOnST_Id, PxBaseMas.POSFunctionLock.Functions.LogOnBackDate))
                     {
-                        PxBaseMas.POSFunctionLock.AlertNoPermission(PxBaseMas.POSFunctionLock.Functions.PastDateBill);
+                        PxBaseMas.POSFunctionLock.AlertNoPermission(PxBaseMas.POSFunctionLock.Functions.LogOnBackDate);
                         de_WorkDate.Focus();
                         return false;
                     }

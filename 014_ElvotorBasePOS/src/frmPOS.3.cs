@@ -793,14 +793,14 @@ namespace Elvotor.Base.POS
             // Drawer actions are refused while a transaction is open. Counting money has no such
             // check.
             if (abb.Tran.Opened) return;
-            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.OpenCashDawer) == false) return;
+            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.DrawerOpenNoSales) == false) return;
             PxBasePOS.BaseCashDrawer.OpenDrawer();
         }
         #endregion
         #region nbi_CountMoneyInDrawer_LinkPressed
         private void nbi_CountMoneyInDrawer_LinkPressed(object sender, NavBarLinkEventArgs e)
         {
-            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.CountMoneyInDrawer) == false) return;
+            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.DrawerQueryMoney) == false) return;
             PxBasePOS.BaseCashDrawer.CountMoneyInDrawer();
         }
         #endregion
@@ -857,7 +857,7 @@ namespace Elvotor.Base.POS
         #region nbi_SaleSummary_LinkPressed
         private void nbi_SaleSummary_LinkPressed(object sender, NavBarLinkEventArgs e)
         {
-            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.SaleSummary) == false) return;
+            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.GeneralQueryDailyAmountSold) == false) return;
             frmSaleSummary f = new frmSaleSummary();
             f.ShowDialog();
             f.Dispose();
@@ -873,7 +873,7 @@ namespace Elvotor.Base.POS
         #region nbi_DisplayAds_LinkPressed
         private void nbi_DisplayAds_LinkPressed(object sender, NavBarLinkEventArgs e)
         {
-            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.DisplayAds) == false) return;
+            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.GeneralEditPublicRelationText) == false) return;
             frmConfigDisplayAds f = new frmConfigDisplayAds();
             f.ShowDialog();
             if (f.DialogResult == DialogResult.OK)

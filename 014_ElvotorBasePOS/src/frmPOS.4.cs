@@ -53,7 +53,7 @@ namespace Elvotor.Base.POS
         private void nbi_StockBalance_LinkPressed(object sender, NavBarLinkEventArgs e)
         {
             // Native POS:
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.StockBalance))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.GeneralQueryStockBalance))
                 return;
 
             PxBaseStock.ShowStockBalance(PxBasePOS.CurrentSession.BH_Id);
@@ -77,7 +77,7 @@ namespace Elvotor.Base.POS
 
         private void nbi_FullTaxInvoice_LinkPressed(object sender, NavBarLinkEventArgs e)
         {
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.FullTaxInvoice))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.GeneralFullTaxInvoice))
                 return;
 
             frmFullTaxInvoice frm = new frmFullTaxInvoice(
@@ -90,7 +90,7 @@ namespace Elvotor.Base.POS
 
         private void nbi_CreditNote_LinkPressed(object sender, NavBarLinkEventArgs e)
         {
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.DocCreditNote))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.GeneralCreditNotes))
                 return;
 
             frmCreditNote frm = new frmCreditNote(
@@ -154,7 +154,7 @@ namespace Elvotor.Base.POS
 
         private void blbi_ItemList_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemList))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemShowList))
                 return;
 
             // Only the first selected item is added.
@@ -241,7 +241,7 @@ namespace Elvotor.Base.POS
 
 
             // Native POS:
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemQty))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemChangeQty))
                 return;
 
             int itemNo = PxConvert.ToInt32(row["ItemNo"]);
@@ -274,7 +274,7 @@ namespace Elvotor.Base.POS
         private void blbi_ItemPrice_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Native POS:
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemPrice))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemChangePrice))
                 return;
 
             DataRow row = abb.Items.GetLastRow;
@@ -324,7 +324,7 @@ namespace Elvotor.Base.POS
         private void blbi_ItemVatable_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Native POS:
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemVatable))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemChangeVatable))
                 return;
 
             DataRow row = abb.Items.GetLastRow;
@@ -339,7 +339,7 @@ namespace Elvotor.Base.POS
         private void blbi_ItemPriceNo_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Native POS:
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemPriceNo))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemChangePriceNo))
                 return;
 
             DataRow row = abb.Items.GetLastRow;
@@ -360,7 +360,7 @@ namespace Elvotor.Base.POS
         private void blbi_ItemWH_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Native POS:
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemWH))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemChangeWarehouse))
                 return;
 
             DataRow row = abb.Items.GetLastRow;

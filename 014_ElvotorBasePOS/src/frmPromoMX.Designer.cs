@@ -55,7 +55,7 @@ namespace Elvotor.Base.POS
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pxProductList1.DataSource = null;
             this.pxProductList1.LabelText = "รายการสินค้า";
-            this.pxProductList1.Language = Elvotor.Controls.PxProductList.Languages.TH;
+            this.pxProductList1.Language = Elvotor.Controls.PxProductList.Languages.Thai;
             this.pxProductList1.Location = new System.Drawing.Point(23, 280);
             this.pxProductList1.Name = "pxProductList1";
             this.pxProductList1.ReadOnly = false;

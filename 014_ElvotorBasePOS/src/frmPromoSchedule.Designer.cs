@@ -326,7 +326,7 @@ namespace Elvotor.Base.POS {
             this.pxCalendar1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pxCalendar1.EndDate = new System.DateTime(2014, 6, 27, 0, 0, 0, 0);
             this.pxCalendar1.HilightColor = System.Drawing.Color.FromArgb(((int)(((byte)(158)))), ((int)(((byte)(206)))), ((int)(((byte)(214)))));
-            this.pxCalendar1.Language = Elvotor.Controls.PxCalendar.Languages.THAI;
+            this.pxCalendar1.Language = Elvotor.Controls.PxCalendar.Languages.Thai;
             this.pxCalendar1.Location = new System.Drawing.Point(12, 41);
             this.pxCalendar1.Name = "pxCalendar1";
             this.pxCalendar1.SelectedDateRangeText = "27 พฤษภาคม 2010  -  27 มิถุนายน 2014";

@@ -82,7 +82,7 @@ namespace Elvotor.Base.POS
             this.pxSelectList1.Group.Table = null;
             this.pxSelectList1.LabelBackColor = System.Drawing.SystemColors.Highlight;
             this.pxSelectList1.LabelText = "สาขา";
-            this.pxSelectList1.Language = Elvotor.Controls.PxSelectList.Languages.TH;
+            this.pxSelectList1.Language = Elvotor.Controls.PxSelectList.Languages.Thai;
             this.pxSelectList1.Location = new System.Drawing.Point(0, 33);
             this.pxSelectList1.Name = "pxSelectList1";
             this.pxSelectList1.Padding = new System.Windows.Forms.Padding(0, 0, 0, 10);

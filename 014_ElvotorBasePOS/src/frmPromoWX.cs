@@ -524,7 +524,7 @@ namespace Elvotor.Base.POS
             this.pxProductList.Button.VisibleEntireButton = true;
             this.pxProductList.DataSource = null;
             this.pxProductList.LabelText = "รายการสินค้า";
-            this.pxProductList.Language = Elvotor.Controls.PxProductList.Languages.TH;
+            this.pxProductList.Language = Elvotor.Controls.PxProductList.Languages.Thai;
             this.pxProductList.Location = new System.Drawing.Point(23, 22);
             this.pxProductList.Name = "pxProductList";
             this.pxProductList.ReadOnly = false;

@@ -568,7 +568,7 @@ namespace Elvotor.Base.POS
 
         private void sbCharge_Click(object sender, System.EventArgs e)
         {
-            if (!PxBaseMas.POSFunctionLock.Verify(PxBaseMas.POSFunctionLock.Functions.ShowCharage))
+            if (!PxBaseMas.POSFunctionLock.Verify(PxBaseMas.POSFunctionLock.Functions.TranCharge))
                 return;
 
             decimal oldChargeRate = PxConvert.ToDecimal(drPT["ChargeRate"]);
