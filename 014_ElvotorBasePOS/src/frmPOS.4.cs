@@ -4,7 +4,6 @@ using System.Data;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTab;
 using Elvotor.Util;
 using Elvotor.Resource;

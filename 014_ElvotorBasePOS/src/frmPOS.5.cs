@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Blending;
 using DevExpress.XtraBars;
 using DevExpress.XtraPrinting;
 using DevExpress.Utils;

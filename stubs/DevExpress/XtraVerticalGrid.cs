@@ -154,6 +154,7 @@ namespace DevExpress.XtraVerticalGrid
                 ListViewItem item = new ListViewItem(row.Properties.Caption ?? row.Properties.FieldName ?? "");
                 item.SubItems.Add(Convert.ToString(GetCellValue(row, FocusedRecord)));
                 item.Tag = row;
+                ApplyCustomDraw(row, item);
                 this.Items.Add(item);
             }
             this.EndUpdate();
