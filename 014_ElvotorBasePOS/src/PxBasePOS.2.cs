@@ -944,10 +944,10 @@ namespace Elvotor.Base.POS
 
                 if (Terminal.PosPrinterInstalled)
                 {
-                    // Advantech printers reprint the ticket with a copy banner. General printers
+                    // POS printers reprint the ticket with a copy banner. General printers
                     // instead open a preview of the Receipt document filtered to this sale. With
                     // no POS printer installed, nothing happens.
-                    if (Terminal.PosPrinterType == PxBaseDevice.PrinterType.Advantech)
+                    if (Terminal.PosPrinterType == PxBaseDevice.PrinterType.PosPrinter)
                     {
                         Terminal.Ticket.RePrint(tran, "*** Copy ***\n\r");
                     }
@@ -974,7 +974,7 @@ namespace Elvotor.Base.POS
             public static int GetHoldTranCount(string tmcode)
             {
                 string filter =
-                 "(BH_Id = " + Terminal.CurrentSession.BH_Id + ") AND " +
+                 "(BH_Id = " + PxBasePOS.CurrentSession.BH_Id + ") AND " +
                  "(TMCode = '" + (tmcode + "").Replace("'", "''") + "') ";
                 // This counts held sales (status H) for the current session's branch and the given
                 // terminal on every date, not just the work date.

@@ -455,7 +455,7 @@ namespace Elvotor.Base.POS
             {
                 if (terminal.CashDrawer == null)
                 {
-                    if (terminal.CashDrawerType == PosTerminal.CashDrawerTypes.Installed)
+                    if (terminal.CashDrawerType == PxBaseDevice.CashDrawer.DrawerTypes.ServiceObject)
                     {
                         terminal.CashDrawer = new PxBaseDevice.CashDrawer(terminal.CashDrawerName);
                     }
@@ -503,7 +503,7 @@ namespace Elvotor.Base.POS
                 }
             }
 
-            if (terminal.PosPrinterInstalled && terminal.PosPrinterType == PosTerminal.PosPrinterTypes.Installed)
+            if (terminal.PosPrinterInstalled && terminal.PosPrinterType == PxBaseDevice.PrinterType.PosPrinter)
             {
                 if (terminal.PosPrinter == null) terminal.PosPrinter = new PxBaseDevice.PosPrinter(terminal.PosPrinterName, terminal.PosPrinterCharSet, terminal.PosPrinterIsUnicode);
                 if (terminal.PosPrinter != null)
@@ -545,7 +545,7 @@ namespace Elvotor.Base.POS
 
             if (terminal.PosPrinterInstalled || PxBasePOS.EJournal != null)
             {
-                if (terminal.PosPrinterType == PosTerminal.PosPrinterTypes.Installed)
+                if (terminal.PosPrinterType == PxBaseDevice.PrinterType.PosPrinter)
                 {
                     terminal.PosPrinter.Print(terminal.LangStr("Date:     ", "วันที่:    ") + DateTime.Now.ToString("dd/MM/yyyy HH:mm"));
                     terminal.PosPrinter.Print(terminal.LangStr("Terminal: ", "จุดขาย:  ") + terminal.TMCode);

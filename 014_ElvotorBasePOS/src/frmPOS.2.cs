@@ -395,7 +395,7 @@ namespace Elvotor.Base.POS
             LoadProfile();
 
             //--- Cash drawer status.
-            if (PxBasePOS.Terminal.CashDrawerInstalled && PxBasePOS.Terminal.CashDrawer != null && PxBasePOS.Terminal.CashDrawer.DrawerType == PxBaseDevice.CashDrawerType.Figure)
+            if (PxBasePOS.Terminal.CashDrawerInstalled && PxBasePOS.Terminal.CashDrawer != null && PxBasePOS.Terminal.CashDrawer.DrawerType == PxBaseDevice.CashDrawer.DrawerTypes.ServiceObject)
                 ((PosCommon)(object)PxBasePOS.Terminal.CashDrawer.Device).StatusUpdateEvent += new StatusUpdateEventHandler(Device_StatusUpdateEvent);
 
             //--- Data and Abb

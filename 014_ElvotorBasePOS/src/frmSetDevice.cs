@@ -70,15 +70,15 @@ namespace Elvotor.Base.POS
             if (PxResource.Language == PxResource.Languages.Thai)
             {
                 icbe_PosPrinterLanguage.Properties.Items.AddRange(new ImageComboBoxItem[] {
-                    new ImageComboBoxItem("ภาษาไทย", PrintLanguage.Thai, -1),
-                    new ImageComboBoxItem("ภาษาอังกฤษ", PrintLanguage.Eng, -1)
+                    new ImageComboBoxItem("ภาษาไทย", PrintLanguage.TH, -1),
+                    new ImageComboBoxItem("ภาษาอังกฤษ", PrintLanguage.EN, -1)
                 });
             }
             else
             {
                 icbe_PosPrinterLanguage.Properties.Items.AddRange(new ImageComboBoxItem[] {
-                    new ImageComboBoxItem("Thai", PrintLanguage.Thai, -1),
-                    new ImageComboBoxItem("English", PrintLanguage.Eng, -1)
+                    new ImageComboBoxItem("Thai", PrintLanguage.TH, -1),
+                    new ImageComboBoxItem("English", PrintLanguage.EN, -1)
                 });
             }
 
@@ -443,7 +443,7 @@ namespace Elvotor.Base.POS
         {
             // A general-printer drawer needs only the name. Any other type also takes the selected
             // serial port.
-            if (tm.CashDrawerType == CashDrawer.DrawerTypes.GeneralPrinter)
+            if (tm.CashDrawerType == CashDrawer.DrawerTypes.ServiceObject)
             {
                 cashDrawer = new CashDrawer(cbe_CashDrawerName.Text);
             }
@@ -502,7 +502,7 @@ namespace Elvotor.Base.POS
         {
             // A standard display needs only the name. Any other type also takes the selected
             // serial port.
-            if (tm.LineDisplayType == LineDisplay.DisplayTypes.Standard)
+            if (tm.LineDisplayType == LineDisplay.DisplayTypes.ServiceObject)
             {
                 lineDisplay = new LineDisplay(cbe_LineDisplayName.Text);
             }

@@ -121,7 +121,7 @@ namespace Elvotor.Base.POS
             // each ending in "\n".
             lc_Msg.Text = "";
 
-            IsNew = PxConvert.ToInt32(SelectedRow["CTStatus"]) == (int)PxEnum.CTStatus.New;
+            IsNew = PxConvert.ToInt32(SelectedRow["CTStatus"]) == (int)PxBaseMas.Customer.CTStatus.New;
 
             string memberCardNo = PxConvert.ToString(SelectedRow["CardNo"]);
 
