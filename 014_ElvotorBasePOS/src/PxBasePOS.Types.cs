@@ -18,6 +18,36 @@ namespace Elvotor.Base.POS
         PromoSetting
     }
 
+    /// <summary>
+    /// PX_STD_MP.RType / PX_STD_IC.RType of the quantity promotions: the items to buy.
+    /// </summary>
+    public enum POSQ_RType
+    {
+        Buy = 0
+    }
+
+    /// <summary>
+    /// PX_PNT_MX.ConditionType of the extra-point promotion (the popup items' tags).
+    /// </summary>
+    public enum CustomerExtraPointConditionTypes
+    {
+        SpendInBirthMonth = 1,
+        AmountToSpend = 2
+    }
+
+    public static partial class PxPromo
+    {
+        /// <summary>
+        /// PX_STD_IC.DType: a set price, a rate (%) or baht off each piece.
+        /// </summary>
+        public static class DTypes
+        {
+            public const string Price = "P";
+            public const string Rate = "R";
+            public const string Baht = "B";
+        }
+    }
+
     public partial class PxBasePOS
     {
         /// <summary>

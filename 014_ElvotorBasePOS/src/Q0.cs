@@ -100,7 +100,7 @@ namespace Elvotor.Base.POS
         }
     }
 
-	public static class PxPromo
+	public static partial class PxPromo
 	{
         public static DataTable GetActiveOffer(string prtype, int bh_id, DateTime date, int memberCardId)
         {
@@ -180,7 +180,7 @@ namespace Elvotor.Base.POS
                 // The point-promotion screen is guarded by the customer module's UpdatePoint
                 // right, not by this module's Read right.
                 PxBaseMas.Customer.UserRights ur = new PxBaseMas.Customer.UserRights();
-                return ur.CurrentUserHasRight(PxBaseMas.Customer.UserRights.ActionValue.UpdatePoint);
+                return ur.CurrentUserHasRight(PxBaseMas.Customer.UserRights.ActionValue.PointPromotionSetting);
             }
         }
 
@@ -204,10 +204,9 @@ namespace Elvotor.Base.POS
         {
             get
             {
-                PxUser pxUser = PxUser.CurrentUser;
                 // Only members of the Administrators group may open the foot-print setting. No
                 // per-module right is checked.
-                return pxUser.IsMemberOf(PxUser.Administrators.Id);
+                return PxUser.CurrentUser.IsMemberOf(PxUser.Administrators.Id);
             }
         }
 

@@ -137,7 +137,7 @@ namespace Elvotor.Base.POS
 
             panel_BH_Id.Visible = true;
 
-            Elvotor.Base.Master.PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(this.px_BH_Id.Properties, Elvotor.Base.Master.PxBaseMas.Company.Branch.ActiveViews.Work);
+            Elvotor.Base.Master.PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(this.px_BH_Id.Properties, Elvotor.Base.Master.PxBaseMas.Company.Branch.ActiveViews.Active);
 
             // Subscribe before assigning EditValue below. The assignment raises EditValueChanged,
             // and that handler is what runs Initialize and fills both grids.

@@ -37,7 +37,7 @@ namespace Elvotor.Base.POS
         {
             InitializeComponent();
             PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(
-                branchEdit.Properties, PxBaseMas.Company.Branch.ActiveViews.CodeName_Shortname);
+                branchEdit.Properties, PxBaseMas.Company.Branch.ActiveViews.Active);
             this.branchEdit.EditValueChanged += new EventHandler(branchEdit_EditValueChanged);
             // The handler is attached before this assignment, so setting the user's branch also
             // fills the till list.

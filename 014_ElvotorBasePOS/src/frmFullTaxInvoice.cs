@@ -99,7 +99,7 @@ namespace Elvotor.Base.POS
             this.filterEndDate = DateTime.Today;
 
             this.panel_BH_Id.Visible = true;
-            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(this.px_BH_Id.Properties, PxBaseMas.Company.Branch.ActiveViews.ViewActiveSale);
+            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(this.px_BH_Id.Properties, PxBaseMas.Company.Branch.ActiveViews.Active);
             this.px_BH_Id.EditValueChanged += new EventHandler(px_BH_Id_EditValueChanged);
 
             this.bh_id = PxBaseMas.Company.HeadOffice.Id;

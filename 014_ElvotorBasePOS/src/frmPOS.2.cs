@@ -387,7 +387,7 @@ namespace Elvotor.Base.POS
                 +   "        BC.*, BC.Id BC_Id, BC.UM_Id, BC.DPrice BC_DPrice " 
                 +   " FROM   MAS_MP MP, MAS_MP_BC BC " 
                 +   " WHERE (MP.Id = BC.MP_Id) AND (MP.Active = 'True') AND " 
-                +   "       (BC.Selling = 'True') AND (MP.MPType <> " + (int)PxBaseMas.MP_MpType.ItemPackage + ")"
+                +   "       (BC.Selling = 'True') AND (MP.MPType <> " + (int)PxBaseMas.Product.MPTypes.Unknown + ")"
                 +   "";
 
 

@@ -441,7 +441,7 @@ namespace Elvotor.Base.POS
                 if (PxShare.IsPoolApplication)
                 {
                     //Check Branch License
-                    int nob = PxBaseMas.Company.Branch.GetNumberOfBranch(false, PxBaseMas.Company.Branch.BranchLicenseTypes.POOLBranch);
+                    int nob = PxBaseMas.Company.Branch.GetNumberOfBranch(false, PxBaseMas.Company.Branch.BranchLicenseTypes.Pool);
                     // Branch seats are only checked for a pool. More pool branches than licensed
                     // reports the error and then ends the application.
                     if (nob > PxLicenseInfo.Features.NumberOfBranchPool)

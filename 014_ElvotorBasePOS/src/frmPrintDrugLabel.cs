@@ -103,11 +103,11 @@ namespace Elvotor.Base.POS
             SQL = @" SELECT TMCode+AbbNo BillNo
                             FROM   POS_PT PT   
                             WHERE  " + strWhere + @" AND 
-                                   AbbType = '" + PosAbbType.S + @"' AND 
-                                   AbbStatus = '" + PosAbbStatus.N + @"'  
+                                   AbbType = '" + (char)PxBaseMas.POS_PT_AbbType.Sale + @"' AND 
+                                   AbbStatus = '" + (char)PxBaseMas.POS_PT_AbbStatus.Normal + @"'  
                             ORDER BY AbbNo DESC ";
 
-            t = PxBasePOS.Data.GetDataTable(SQL, PosTmTable.POS_PT);
+            t = PxBasePOS.Data.GetDataTable(SQL, "POS_PT");
             foreach (DataRow r in t.Rows)
             {
                 this.cb_AbbNo.Properties.Items.Add(PxConvert.ToString(r["BillNo"]));
@@ -186,8 +186,8 @@ namespace Elvotor.Base.POS
             string SQL = @" SELECT TOP 1 * 
                                FROM   POS_PT PT
                                WHERE  " + strWhere + @" AND
-                                      AbbType = '" + PosAbbType.S + @"' AND 
-                                      AbbStatus = '" + PosAbbStatus.N + @"'
+                                      AbbType = '" + (char)PxBaseMas.POS_PT_AbbType.Sale + @"' AND 
+                                      AbbStatus = '" + (char)PxBaseMas.POS_PT_AbbStatus.Normal + @"'
                                ORDER BY AbbDate DESC";
 
             SqlDataReader sqlDataReader = PxBasePOS.Db.GetSqlDataReader(SQL);
@@ -241,7 +241,7 @@ namespace Elvotor.Base.POS
                         " + PxSQL.ToValues(companyName) + @" CompanyName, 
                         " + PxSQL.ToValues(companyPhone) + @" CompanyPhone, 
                         " + PxSQL.ToValues(CustomerName) + @" CustomerName
-                FROM    " + PosTmTable.POS_PI + @" PI LEFT OUTER JOIN MAS_MP MP ON MP.ID = PI.MP_ID  
+                FROM    POS_PI PI LEFT OUTER JOIN MAS_MP MP ON MP.ID = PI.MP_ID  
                 WHERE   PI.BH_Id = " + PxSQL.ToValues(PxBasePOS.CurrentSession.BH_Id) + @" AND 
                         PI.TMCode = " + PxSQL.ToValues(tmcode) + @" AND 
                         PI.AbbNo = " + PxSQL.ToValues(abbNo) + @" AND 

@@ -2,7 +2,7 @@ using System;
 using Elvotor.Util;
 using Elvotor.Controls;
 using Elvotor.Data;
-using static Elvotor.Base.Master.PxBaseMas;
+using Elvotor.Base.Master;
 using System.Data;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;

@@ -413,7 +413,7 @@ namespace Elvotor.Base.POS
                 MessageBox.Show(str, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
-            dtCR = PxBaseMas.GetLookupTable(PxBaseMas.LookupTypes.CreditCardType, "LUCode");
+            dtCR = PxBaseMas.GetLookupTable(PxBaseMas.LookupTypes.CreditCardTypes, "LUCode");
         }
 
         // สร้าง Payment

@@ -169,7 +169,7 @@ namespace Elvotor.Base.POS
                         WHERE (PT.BH_Id = " + PxBasePOS.CurrentSession.BH_Id + @") AND 
                               (PT.BH_Id = PI.BH_Id) AND (PT.TMCode = PI.TMCode) AND          
                               (PT.AbbNo = PI.AbbNo) AND (PT.AbbDate = PI.AbbDate) AND        
-                              (PT.AbbType = '" + (char)PTAbbType.R + @"') AND 
+                              (PT.AbbType = '" + (char)PxBaseMas.POS_PT_AbbType.Refund + @"') AND 
                               (PT.AbbStatus = 'N') AND  
                               (PT.CN_IV_DocNo = '" + SqlText(tmcode) + SqlText(abbno) + @"')
                         GROUP BY PI.ItemRf
