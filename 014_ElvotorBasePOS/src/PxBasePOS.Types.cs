@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using AMS.Profile;
 using Elvotor.Data;
 using Elvotor.Util;
@@ -58,6 +60,38 @@ namespace Elvotor.Base.POS
             Voided = 'V',
             Hold = 'H',
             Recall = 'R'
+        }
+
+        /// <summary>
+        /// Rows of a query that takes its values as parameters (@name = value pairs), on the
+        /// POS database connection.
+        /// </summary>
+        internal static DataTable GetDataTable(string sql, params SqlParameter[] parameters)
+        {
+            SqlConnection connection = Db.Connection;
+            bool opened = connection.State != ConnectionState.Open;
+            if (opened)
+            {
+                connection.Open();
+            }
+
+            try
+            {
+                using (SqlCommand command = new SqlCommand(sql, connection, Db.Transaction))
+                {
+                    command.Parameters.AddRange(parameters);
+                    DataTable table = new DataTable();
+                    new SqlDataAdapter(command).Fill(table);
+                    return table;
+                }
+            }
+            finally
+            {
+                if (opened)
+                {
+                    connection.Close();
+                }
+            }
         }
 
         /// <summary>
