@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Elvotor.Base.Master;
+using Elvotor.Base.Document;
 using Elvotor.Util;
 using Elvotor.Resource;
 
