@@ -74,6 +74,8 @@ namespace Elvotor.Stubs.SqlServer
 
         public static string Quote(string identifier)
         {
+            int dot = identifier.IndexOf('\u0001');
+            if (dot > 0) return Quote(identifier.Substring(0, dot)) + "." + Quote(identifier.Substring(dot + 1));
             return "\"" + identifier.Replace("\"", "\"\"") + "\"";
         }
 
@@ -174,6 +176,16 @@ namespace Elvotor.Stubs.SqlServer
                     }
                 case PivotedTableReference pv:
                     return this.Pivot(pv);
+                case VariableMethodCallTableReference vm when vm.MethodName.Value.Equals("nodes", StringComparison.OrdinalIgnoreCase):
+                    {
+                        // @xml.nodes('/path') T(C): the matching elements, one row each, as XML text.
+                        string xmlText = Values.ToText(this.frame.Get(vm.Variable.Name)?.Value);
+                        string path = vm.Parameters.Count > 0 ? Values.ToText(this.engine.Eval(vm.Parameters[0], this.frame)) : "";
+                        string col = vm.Columns.Count > 0 ? vm.Columns[0].Value : "C";
+                        var rows = Functions.XmlNodes(xmlText, path).Select(x => new object[] { x }).ToList();
+                        string table = this.engine.TempRows(new[] { col }, rows, this.frame);
+                        return Quote(table) + (vm.Alias != null ? " AS " + Quote(vm.Alias.Value) : "");
+                    }
                 case SchemaObjectFunctionTableReference tvf:
                     {
                         string table = this.engine.MaterializeTableFunction(tvf, this.frame, this);
@@ -268,17 +280,35 @@ namespace Elvotor.Stubs.SqlServer
             return this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression) + " COLLATE NOCASE";
         }
 
-        private static readonly Regex DateLiteral = new Regex(@"^\s*(\d{4}-\d{1,2}-\d{1,2}|\d{8}|\d{4}/\d{1,2}/\d{1,2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?)?\s*$");
+        private static readonly Regex DateLiteral = new Regex(@"^\s*(\d{4}-\d{1,2}-\d{1,2}|\d{8}|\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?)?\s*$");
+        private static readonly Regex WrittenDate = new Regex(@"^\s*(\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2}|\d{4}-\d{1,2}-\d{1,2}[ T]\d)");
 
+        /// <summary>
+        /// One side of a comparison. A text literal meets the other side's type as SQL Server converts
+        /// it: a date literal against a date is compared as a stored date, 'True'/'False' against a
+        /// bit as 1/0. Dates written with dots or slashes are taken as dates unless the other side is text.
+        /// </summary>
         private string Operand(ScalarExpression e, ScalarExpression other)
         {
-            if (e is StringLiteral s && DateLiteral.IsMatch(s.Value) && !(other is StringLiteral))
+            if (e is StringLiteral s && !(other is StringLiteral))
             {
-                var t = this.engine.StaticType(other, this.frame);
-                if (t != null && t.IsDate) return this.Param(Values.ToDateTime(s.Value));
+                bool date = DateLiteral.IsMatch(s.Value);
+                bool flag = s.Value.Equals("True", StringComparison.OrdinalIgnoreCase) || s.Value.Equals("False", StringComparison.OrdinalIgnoreCase);
+                if (date || flag)
+                {
+                    var t = this.engine.StaticType(other, this.frame, this.Spec);
+                    if (date && (t != null ? t.IsDate : WrittenDate.IsMatch(s.Value)))
+                    {
+                        try { return this.Param(Values.ToDateTime(s.Value)); } catch (SqlError) { }
+                    }
+                    if (flag && (t == null || t.Name == "bit")) return s.Value.Equals("True", StringComparison.OrdinalIgnoreCase) ? "1" : "0";
+                }
             }
             return this.Emit(e);
         }
+
+        /// <summary>The query whose clauses are being written (for the types of its columns).</summary>
+        public QuerySpecification Spec;
 
         public static string DataTypeText(DataTypeReference dt)
         {
@@ -301,12 +331,18 @@ namespace Elvotor.Stubs.SqlServer
             string name = so.BaseIdentifier.Value;
             if (so.SchemaIdentifier == null && this.frame.Inserted != null && name.Equals("inserted", StringComparison.OrdinalIgnoreCase)) return Quote(this.frame.Inserted);
             if (so.SchemaIdentifier == null && this.frame.Deleted != null && name.Equals("deleted", StringComparison.OrdinalIgnoreCase)) return Quote(this.frame.Deleted);
-            if (so.SchemaIdentifier != null && so.SchemaIdentifier.Value.Equals("sys", StringComparison.OrdinalIgnoreCase))
+            string schema = so.SchemaIdentifier?.Value;
+            if (schema != null && schema.Equals("sys", StringComparison.OrdinalIgnoreCase))
                 return this.engine.SystemView(name);
-            if (so.SchemaIdentifier != null && so.SchemaIdentifier.Value.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase))
+            if (schema != null && schema.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase))
                 return this.engine.SystemView("INFORMATION_SCHEMA." + name);
-            if (name.StartsWith("sys", StringComparison.OrdinalIgnoreCase) && so.SchemaIdentifier == null && (name.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase)))
+            if ((schema == null || schema.Equals("dbo", StringComparison.OrdinalIgnoreCase))
+                && (name.Equals("sysobjects", StringComparison.OrdinalIgnoreCase) || name.Equals("sysdatabases", StringComparison.OrdinalIgnoreCase) || name.Equals("syscolumns", StringComparison.OrdinalIgnoreCase)))
                 return this.engine.SystemView(name.Substring(3));
+            // Another database of this server (also through a linked server name): attached.
+            string db = so.DatabaseIdentifier?.Value;
+            if (db != null && !name.StartsWith("#") && !db.Equals(this.engine.Database, StringComparison.OrdinalIgnoreCase) && !db.Equals("tempdb", StringComparison.OrdinalIgnoreCase))
+                return Quote(this.engine.Attach(db)) + "." + Quote(name);
             return Quote(name);
         }
 
@@ -314,7 +350,7 @@ namespace Elvotor.Stubs.SqlServer
         {
             string s = this.TableName(nt.SchemaObject);
             if (nt.Alias != null) s += " AS " + Quote(nt.Alias.Value);
-            else if (s.StartsWith("(") || !s.Equals(Quote(nt.SchemaObject.BaseIdentifier.Value), StringComparison.OrdinalIgnoreCase)) s += " AS " + Quote(nt.SchemaObject.BaseIdentifier.Value);
+            else if (s.StartsWith("(") || s.StartsWith("temp.") || !s.Equals(Quote(nt.SchemaObject.BaseIdentifier.Value), StringComparison.OrdinalIgnoreCase)) s += " AS " + Quote(nt.SchemaObject.BaseIdentifier.Value);
             return s;
         }
 
@@ -362,8 +398,51 @@ namespace Elvotor.Stubs.SqlServer
             return Quote(ids[ids.Count - 2].Value) + "." + Quote(ids[ids.Count - 1].Value);
         }
 
+        /// <summary>Leaves out the "FOR XML" words before a FOR clause (the parser keeps them outside it).</summary>
+        private void SkipForKeyword(QuerySpecification qs)
+        {
+            if (qs.ForClause == null) return;
+            var tokens = qs.ScriptTokenStream;
+            var marked = new List<int>();
+            for (int i = qs.ForClause.FirstTokenIndex - 1; i > qs.FirstTokenIndex; i--)
+            {
+                var t = tokens[i];
+                if (t.TokenType == TSqlTokenType.WhiteSpace || t.TokenType == TSqlTokenType.SingleLineComment || t.TokenType == TSqlTokenType.MultilineComment || t.Text.Equals("XML", StringComparison.OrdinalIgnoreCase))
+                {
+                    marked.Add(i);
+                    continue;
+                }
+                if (t.TokenType == TSqlTokenType.For)
+                {
+                    marked.Add(i);
+                    foreach (var m in marked) this.skipTokens.Add(m);
+                }
+                break;
+            }
+        }
+
         private string Query(QuerySpecification qs)
         {
+            var outer = this.Spec;
+            this.Spec = qs;
+            try { return this.QueryBody(qs); }
+            finally { this.Spec = outer; }
+        }
+
+        private string QueryBody(QuerySpecification qs)
+        {
+            this.SkipForKeyword(qs);
+            if (qs.ForClause is XmlForClause auto && auto.Options.Any(o => o.OptionKind == XmlForClauseOptions.Auto) && qs.FromClause?.TableReferences.Count == 1)
+            {
+                // FOR XML AUTO over one table: an element named by the table's alias per row, the
+                // columns as attributes (NULLs left out).
+                var tref = qs.FromClause.TableReferences[0] as TableReferenceWithAlias;
+                string element = tref?.Alias?.Value ?? (tref as NamedTableReference)?.SchemaObject.BaseIdentifier.Value ?? "row";
+                string inner = this.EmitTokens(qs, new List<TSqlFragment> { qs.ForClause });
+                var names = this.engine.ColumnsOf("SELECT * FROM (" + inner + ") LIMIT 0", this.Parameters);
+                string attrs = string.Join(" || ", names.Select(n => "IFNULL(' " + n.Replace("'", "''") + "=\"' || t_xmltext(" + Quote(n) + ") || '\"', '')"));
+                return "SELECT group_concat('<" + element.Replace("'", "''") + "' || " + attrs + " || '/>', '') FROM (" + inner + ")";
+            }
             if (qs.ForClause is XmlForClause xml && xml.Options.Any(o => o.OptionKind == XmlForClauseOptions.Path)
                 && qs.SelectElements.Count >= 1 && qs.SelectElements.All(e => e is SelectScalarExpression se && se.ColumnName == null))
             {
@@ -414,7 +493,7 @@ namespace Elvotor.Stubs.SqlServer
             { "SIGN", "t_sign" }, { "LOG", "t_log" }, { "EXP", "t_exp" }, { "PI", "t_pi" }, { "OBJECT_ID", "t_object_id" }, { "IDENT_CURRENT", "t_ident_current" },
             { "SERVERPROPERTY", "t_serverproperty" }, { "DATABASEPROPERTYEX", "t_serverproperty" }, { "REPLACE", "t_replace" }, { "UPPER", "t_upper" },
             { "LOWER", "t_lower" }, { "COL_LENGTH", "t_col_length" }, { "LTRIM", "t_ltrim" }, { "RTRIM", "t_rtrim" }, { "TRIM", "t_trim" },
-            { "TYPE_ID", "t_object_id" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
+            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
         };
 
         private string Function(FunctionCall fc)
@@ -430,6 +509,15 @@ namespace Elvotor.Stubs.SqlServer
                 else
                     args.Add(this.Emit(p));
             }
+            if (fc.CallTarget is MultiPartIdentifierCallTarget xt && (upper == "VALUE" || upper == "EXIST" || upper == "QUERY"))
+            {
+                // Column.value('@attr', 'type') on an XML node.
+                var ids = xt.MultiPartIdentifier.Identifiers;
+                string node = ids.Count == 1 ? Quote(ids[0].Value) : Quote(ids[ids.Count - 2].Value) + "." + Quote(ids[ids.Count - 1].Value);
+                return "t_xml" + upper.ToLowerInvariant() + "(" + node + ", " + string.Join(", ", args) + ")";
+            }
+            if (fc.CallTarget is ExpressionCallTarget ect && (upper == "VALUE" || upper == "EXIST" || upper == "QUERY"))
+                return "t_xml" + upper.ToLowerInvariant() + "(" + this.Emit(ect.Expression) + ", " + string.Join(", ", args) + ")";
             if (fc.CallTarget != null || this.engine.IsUserFunction(name))
             {
                 return "t_udf(" + string.Join(", ", new[] { "'" + name.Replace("'", "''") + "'" }.Concat(args)) + ")";
@@ -438,7 +526,7 @@ namespace Elvotor.Stubs.SqlServer
             {
                 case "SCOPE_IDENTITY": return this.Param(this.frame.ScopeIdentity);
                 case "DB_NAME": return args.Count == 0 ? this.Param(this.engine.Database) : "NULL";
-                case "DB_ID": return "1";
+                case "DB_ID": return args.Count == 0 ? this.Param((long)(this.engine.DatabaseNames().FindIndex(n => n.Equals(this.engine.Database, StringComparison.OrdinalIgnoreCase)) + 1)) : "NULL";
                 case "USER_NAME":
                 case "SUSER_SNAME":
                 case "SUSER_NAME":

@@ -88,6 +88,7 @@ namespace Elvotor.Stubs.SqlServer
             "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyyMMdd", "yyyyMMdd HH:mm:ss",
             "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss", "yyyy/MM/dd", "yyyy/MM/dd HH:mm:ss", "MM/dd/yyyy", "MM/dd/yyyy HH:mm:ss",
             "M/d/yyyy", "M/d/yyyy H:mm:ss", "M/d/yyyy h:mm:ss tt", "dd/MM/yyyy", "HH:mm:ss", "HH:mm:ss.FFFFFFF", "HH:mm",
+            "yyyy.MM.dd HH:mm:ss.FFFFFFF", "yyyy.MM.dd HH:mm:ss", "yyyy.MM.dd HH:mm", "yyyy.MM.dd", "yyyy/MM/dd HH:mm:ss.FFFFFFF", "yyyyMMdd HH:mm:ss.FFFFFFF",
         };
 
         public static bool IsNull(object v) { return v == null || v is DBNull; }
@@ -220,7 +221,7 @@ namespace Elvotor.Stubs.SqlServer
                 case int i: return (long)i;
                 case short s: return (long)s;
                 case byte by: return (long)by;
-                case decimal m: return m == Math.Truncate(m) && Math.Abs(m) < long.MaxValue ? (object)(long)m : (double)m;
+                case decimal m: return (double)m;
                 case float f: return (double)f;
                 case DateTime d: return d.ToString(DateFormat, CultureInfo.InvariantCulture);
                 case Guid g: return g.ToString().ToUpperInvariant();
