@@ -17,8 +17,8 @@ namespace Elvotor.Base.POS
         public void GetAppearanceLanguage()
         {
             PxAppearanceLanguage.ChangeControlText(this);
-            pxProductList_C.Language = PxResource.Language;
-            pxProductList_O.Language = PxResource.Language;
+            pxProductList_C.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
+            pxProductList_O.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
             rg_Flag_S.Properties.Items[0].Description = PxResource.GetStringControls("GetWithPurchase");
             rg_Flag_S.Properties.Items[1].Description = PxResource.GetStringControls("GetFree");
 

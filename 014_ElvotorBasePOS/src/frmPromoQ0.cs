@@ -41,7 +41,7 @@ namespace Elvotor.Base.POS {
             Elvotor.Util.PxAppearanceLanguage.ChangeControlText(this);
             Elvotor.Util.PxAppearanceLanguage.ChangeGridColumnCaption(viewIC);
 
-            pxProductList.Language = Elvotor.Resource.PxResource.Language;
+            pxProductList.Language = (Elvotor.Controls.PxProductList.Languages)Elvotor.Resource.PxResource.Language;
             pxProductList.LabelText = Elvotor.Resource.PxResource.Language == Elvotor.Resource.PxResource.Languages.Thai ? "สินค้าจัดรายการ" : "Promotion Items";
         }
 

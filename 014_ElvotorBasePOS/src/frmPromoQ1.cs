@@ -36,7 +36,7 @@ namespace Elvotor.Base.POS
             PxAppearanceLanguage.ChangeControlText(this);
             PxAppearanceLanguage.ChangeGridColumnCaption(viewIC); 
 
-            pxProductList.Language = PxResource.Language;
+            pxProductList.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
         }
 
         public bool DataChanged

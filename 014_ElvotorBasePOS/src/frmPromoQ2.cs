@@ -41,7 +41,7 @@ namespace Elvotor.Base.POS
             PxAppearanceLanguage.ChangeControlText(this);
             PxAppearanceLanguage.ChangeGridColumnCaption(this.viewIC);
 
-            this.pxProductList.Language = PxResource.Language;
+            this.pxProductList.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
             this.pxProductList.LabelText = PxResource.Language == PxResource.Languages.Thai ? "สินค้าจัดรายการ" : "Promotion Items";
         }
 

@@ -47,8 +47,8 @@ namespace Elvotor.Base.POS
             #region รายการ
 
             PxAppearanceLanguage.ChangeControlText(this);
-            this.pxProductList_C.Language = PxResource.Language;
-            this.pxProductList_O.Language = PxResource.Language;
+            this.pxProductList_C.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
+            this.pxProductList_O.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
 
             this.rg_Flag_S.Properties.Items[0].Description = PxResource.GetStringControls("GetWithPurchase");
             this.rg_Flag_S.Properties.Items[1].Description = PxResource.GetStringControls("GetFree");

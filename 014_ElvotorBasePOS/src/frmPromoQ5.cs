@@ -33,7 +33,7 @@ namespace Elvotor.Base.POS {
 
         public void GetAppearanceLanguage() {
             PxAppearanceLanguage.ChangeControlText(this);
-           pxProductList_C.Language = PxResource.Language;
+           pxProductList_C.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
             label3.Text = PxResource.Language == PxResource.Languages.Thai ? "เมื่อซื้อสินค้าครบทุกตัว ตามที่กำหนดไว้ในรายการสินค้าจัดรายการ ได้ส่วนลด" : "When complete purchase all of items in the list. Get discount ";
             pxProductList_C.LabelText = PxResource.Language == PxResource.Languages.Thai ? "สินค้าจัดรายการ" : "Promotion Items";
         }

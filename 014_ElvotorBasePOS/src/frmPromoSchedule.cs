@@ -19,7 +19,7 @@ namespace Elvotor.Base.POS {
 
             rg_TimeLimit.Properties.Items[0].Description = Elvotor.Resource.PxResource.GetStringControls("PeriodTimeSetting");
             rg_TimeLimit.Properties.Items[1].Description = Elvotor.Resource.PxResource.GetStringControls("AllTimes");
-            pxCalendar1.Language = Elvotor.Resource.PxResource.Language;
+            pxCalendar1.Language = (Elvotor.Controls.PxCalendar.Languages)Elvotor.Resource.PxResource.Language;
         }
 
         private System.Data.DataRow row = null;

@@ -184,7 +184,7 @@ namespace Elvotor.Base.POS
             rg_BHLimit.Properties.Items[0].Description = PxResource.GetStringControls("SelectedBranchs");
             rg_BHLimit.Properties.Items[1].Description = PxResource.GetStringControls("AllBranchs");
             pxSelectList1.LabelText = PxResource.GetStringControls("Branch");
-            pxSelectList1.Language = PxResource.Language;
+            pxSelectList1.Language = (Elvotor.Controls.PxSelectList.Languages)PxResource.Language;
         }
 
         private void VisibleRowEditorActiveFor(bool visible)

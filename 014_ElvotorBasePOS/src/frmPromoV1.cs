@@ -35,8 +35,8 @@ namespace Elvotor.Base.POS
 
             PxAppearanceLanguage.ChangeControlText(this);
 
-            pxProductList_C.Language = PxResource.Language;
-            pxProductList_O.Language = PxResource.Language;
+            pxProductList_C.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
+            pxProductList_O.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
 
             // Index 0 is the "P" item and index 1 is the "F" item, as ordered in the designer.
             rg_Flag_S.Properties.Items[0].Description = PxResource.GetStringControls("GetWithPurchase");

@@ -537,7 +537,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowEditValue(object value)
         {
             if (InnerControl != null)
-                InnerControl.Text = FormatValue(value);
+                InnerControl.Text = RaiseCustomDisplayText(value, FormatValue(value));
         }
 
         protected virtual string FormatValue(object value)

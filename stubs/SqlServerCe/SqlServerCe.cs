@@ -28,7 +28,8 @@ namespace System.Data.SqlServerCe
 
         public static string ForSqlite(string connectionString)
         {
-            return "Data Source=" + DataSource(connectionString) + ";Version=3";
+            Match m = Regex.Match(connectionString ?? string.Empty, @"Data\s+Source\s*=\s*([^;]*)", RegexOptions.IgnoreCase);
+            return "Data Source=" + (m.Success ? m.Groups[1].Value.Trim() : string.Empty) + ";Version=3";
         }
     }
 
@@ -68,6 +69,10 @@ namespace System.Data.SqlServerCe
     {
         private readonly SqliteConnection inner;
         private string connectionString;
+
+        public SqlCeConnection() : this("Data Source=")
+        {
+        }
 
         public SqlCeConnection(string connectionString)
         {
