@@ -31,7 +31,7 @@ namespace Elvotor.Base.POS
         public void GetAppearanceLanguage()
         {
             PxAppearanceLanguage.ChangeControlText(this);
-            pxProductList.Language = Resource.PxResource.Language;
+            pxProductList.Language = (Elvotor.Controls.PxProductList.Languages)Resource.PxResource.Language;
             pxProductList.LabelText = Resource.PxResource.SetText_TH_EN("สินค้าจัดรายการ", "Promotion Items");
             btnImportMP.Text = Resource.PxResource.SetText_TH_EN("นำเข้าสินค้า..", "Import..");
         }

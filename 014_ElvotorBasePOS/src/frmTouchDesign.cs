@@ -1567,6 +1567,14 @@ namespace Elvotor.Base.POS
             dataRow_Of_SelectedButton["SkinName"] = (sender as ComboBoxEdit).Text;
         }
 
+        private void rColorEdit_ButtonColor_ColorChanged(object sender, EventArgs e)
+        {
+            Color color = (sender as ColorEdit).Color;
+            this.selectedButton.Appearance.BackColor = color;
+            DataRow dataRow_Of_SelectedButton = this.GetDataRow_Of_SelectedButton();
+            dataRow_Of_SelectedButton["Color"] = color.IsEmpty ? (object)DBNull.Value : color.ToArgb();
+        }
+
         private void rLookUpEdit_ThemeList_EditValueChanging(object sender, ChangingEventArgs e)
         {
             if (((this.dtTH.GetChanges() != null) || (this.dtPG.GetChanges() != null)) || (this.dtBT.GetChanges() != null))

@@ -51,7 +51,7 @@ namespace Elvotor.Base.POS
             (column_BCCode.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit).Validating += new System.ComponentModel.CancelEventHandler(BCCode_Validating);
 
             column_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(column_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.Normal);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(column_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.FullName);
             (column_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             DevExpress.XtraEditors.Repository.RepositoryItemTextEdit rTextNumber = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();

@@ -35,6 +35,7 @@ namespace DevExpress.Utils
     public partial class ToolTipItem
     {
         public string Text { get; set; }
+        public int LeftIndent { get; set; }
     }
 
     public partial class ToolTipTitleItem : ToolTipItem
@@ -144,6 +145,16 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    public partial class ColorEdit
+    {
+        /// <summary>A new colour raises the properties' ColorChanged, as picking one does.</summary>
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            Properties.RaiseColorChanged(this);
+        }
+    }
+
     public partial class SimpleButton
     {
         private readonly ToolTip toolTip = new ToolTip();
@@ -193,6 +204,11 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemImageComboBox
     {
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
+    }
+
+    public partial class RepositoryItemLookUpEdit
+    {
+        public event DevExpress.XtraEditors.ChangingEventHandler EditValueChanging;
     }
 
     public partial class RepositoryItemColorEdit
@@ -267,6 +283,16 @@ namespace DevExpress.XtraGrid
             if (editorKeyPress != null)
                 editorKeyPress(this, e);
         }
+    }
+}
+
+namespace DevExpress.XtraGrid.Blending
+{
+    /// <summary>Makes a grid's cells see-through over its background image (a look only here).</summary>
+    public partial class XtraGridBlending : Component
+    {
+        public DevExpress.XtraGrid.GridControl GridControl { get; set; }
+        public bool Enabled { get; set; }
     }
 }
 
@@ -630,7 +656,7 @@ namespace DevExpress.XtraTab
 
 namespace DevExpress.XtraVerticalGrid
 {
-    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedRecord, ShowForFocusedCell, ShowOnlyInEditor }
 
     public partial class VGridAppearanceCollection
     {
@@ -650,6 +676,7 @@ namespace DevExpress.XtraVerticalGrid
 
     public partial class VGridControl
     {
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
     }
 

@@ -19,7 +19,7 @@ namespace DevExpress.XtraGrid.Views.Layout
 {
     public enum LayoutViewMode { SingleRecord, Row, Column, MultiRow, MultiColumn, Carousel }
 
-    public enum ScrollBarOrientation { Default, Horizontal, Vertical }
+    public enum ScrollBarOrientation { Default, Horizontal, Vertical, Auto }
 
     public partial class LayoutViewOptionsView
     {
