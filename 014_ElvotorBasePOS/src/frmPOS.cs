@@ -160,6 +160,7 @@ namespace Elvotor.Base.POS
                 // The timer is only started for a licensed copy. OnPowerChange pauses and resumes
                 // it around sleep.
                 licTimer.Start();
+                Microsoft.Win32.SystemEvents.PowerModeChanged += new Microsoft.Win32.PowerModeChangedEventHandler(OnPowerChange);
             }
         }
 
