@@ -172,6 +172,49 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
     }
 
+    /// <summary>
+    /// Shows its Text as a bar code by the symbology's rules; here the bars are drawn as a plain
+    /// pattern of the text's bits under which the text itself is written.
+    /// </summary>
+    public partial class BarCodeControl : Control
+    {
+        public BarCodeControl()
+        {
+            this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
+        }
+
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public HorzAlignment HorizontalAlignment { get; set; }
+        public HorzAlignment HorizontalTextAlignment { get; set; }
+        public DevExpress.XtraPrinting.BarCode.BarCodeGeneratorBase Symbology { get; set; }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            this.Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Rectangle area = new Rectangle(Padding.Left, Padding.Top, Width - Padding.Horizontal, Height - Padding.Vertical);
+            int textHeight = this.Font.Height;
+            int barHeight = Math.Max(1, area.Height - textHeight);
+            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(this.Text ?? string.Empty);
+            int bars = bytes.Length * 8;
+            if (bars > 0)
+            {
+                float width = Math.Max(1f, (float)area.Width / bars);
+                for (int i = 0; i < bars; i++)
+                {
+                    if ((bytes[i / 8] & (0x80 >> (i % 8))) != 0)
+                        e.Graphics.FillRectangle(Brushes.Black, area.Left + i * width, area.Top, width, barHeight);
+                }
+            }
+            TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Rectangle(area.Left, area.Top + barHeight, area.Width, textHeight), Color.Black, TextFormatFlags.HorizontalCenter);
+        }
+    }
+
     public partial class CheckedListBoxControl
     {
         private readonly AppearanceObject appearance = new AppearanceObject();
@@ -180,6 +223,18 @@ namespace DevExpress.XtraEditors
         public HighlightStyle HighlightedItemStyle { get; set; }
         public bool HotTrackItems { get; set; }
         public int ItemCount { get { return this.Items.Count; } }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public partial class ImageComboBoxItemCollection
+    {
+        public new ImageComboBoxItem this[int index]
+        {
+            get { return (ImageComboBoxItem)base[index]; }
+            set { base[index] = value; }
+        }
     }
 }
 
@@ -683,5 +738,20 @@ namespace DevExpress.XtraVerticalGrid
     public partial class VGridOptionsBehavior
     {
         public bool ResizeHeaderPanel { get; set; }
+    }
+}
+
+namespace DevExpress.XtraPrinting.BarCode
+{
+    public enum Code128Charset { CharsetA, CharsetB, CharsetC, CharsetAuto }
+
+    /// <summary>The rules a bar code is drawn by.</summary>
+    public abstract partial class BarCodeGeneratorBase
+    {
+    }
+
+    public partial class Code128Generator : BarCodeGeneratorBase
+    {
+        public Code128Charset CharacterSet { get; set; }
     }
 }
