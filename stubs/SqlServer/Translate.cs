@@ -219,11 +219,11 @@ namespace Elvotor.Stubs.SqlServer
                     return this.Operand(bt.FirstExpression, bt.SecondExpression) + (bt.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT BETWEEN " : " BETWEEN ")
                         + this.Operand(bt.SecondExpression, bt.FirstExpression) + " AND " + this.Operand(bt.ThirdExpression, bt.FirstExpression);
                 case CastCall cc:
-                    return "t_convert('" + DataTypeText(cc.DataType) + "', " + this.Emit(cc.Parameter) + ", NULL)";
+                    return "t_convert('" + DataTypeText(cc.DataType) + "', " + this.Emit(cc.Parameter) + ", NULL" + this.SourceScale(cc.Parameter) + ")";
                 case TryCastCall tc:
                     return "t_tryconvert('" + DataTypeText(tc.DataType) + "', " + this.Emit(tc.Parameter) + ", NULL)";
                 case ConvertCall cv:
-                    return "t_convert('" + DataTypeText(cv.DataType) + "', " + this.Emit(cv.Parameter) + ", " + (cv.Style == null ? "NULL" : this.Emit(cv.Style)) + ")";
+                    return "t_convert('" + DataTypeText(cv.DataType) + "', " + this.Emit(cv.Parameter) + ", " + (cv.Style == null ? "NULL" : this.Emit(cv.Style)) + this.SourceScale(cv.Parameter) + ")";
                 case TryConvertCall tcv:
                     return "t_tryconvert('" + DataTypeText(tcv.DataType) + "', " + this.Emit(tcv.Parameter) + ", " + (tcv.Style == null ? "NULL" : this.Emit(tcv.Style)) + ")";
                 case LeftFunctionCall lf:
@@ -249,6 +249,12 @@ namespace Elvotor.Stubs.SqlServer
                     // begins) after EXISTS, so EmitTokens leaves that keyword out and it is written here,
                     // also where the predicate is the whole condition of an IF.
                     return "EXISTS (" + this.Emit(ep.Subquery.QueryExpression) + ")";
+                case LikePredicate lp when !(lp.SecondExpression is StringLiteral pl && !pl.Value.Contains('[')):
+                    {
+                        // A pattern with [sets] (or one only known when run) is matched as T-SQL does.
+                        string call = "t_like(" + this.Emit(lp.FirstExpression) + ", " + this.Emit(lp.SecondExpression) + ", " + (lp.EscapeExpression != null ? this.Emit(lp.EscapeExpression) : "NULL") + ")";
+                        return lp.NotDefined ? "NOT " + call : call;
+                    }
                 case LikePredicate lp:
                     {
                         string s = this.Emit(lp.FirstExpression) + (lp.NotDefined ? " NOT LIKE " : " LIKE ") + this.Emit(lp.SecondExpression);
@@ -309,6 +315,16 @@ namespace Elvotor.Stubs.SqlServer
 
         /// <summary>The query whose clauses are being written (for the types of its columns).</summary>
         public QuerySpecification Spec;
+
+        /// <summary>", scale" when the value converted is an exact numeric (its text keeps that many decimals).</summary>
+        private string SourceScale(ScalarExpression e)
+        {
+            var t = this.engine.StaticType(e, this.frame, this.Spec);
+            if (t == null) return "";
+            if (t.Name == "decimal") return ", " + t.Scale;
+            if (t.Name == "money" || t.Name == "smallmoney") return ", 2";
+            return "";
+        }
 
         public static string DataTypeText(DataTypeReference dt)
         {
@@ -493,7 +509,7 @@ namespace Elvotor.Stubs.SqlServer
             { "SIGN", "t_sign" }, { "LOG", "t_log" }, { "EXP", "t_exp" }, { "PI", "t_pi" }, { "OBJECT_ID", "t_object_id" }, { "IDENT_CURRENT", "t_ident_current" },
             { "SERVERPROPERTY", "t_serverproperty" }, { "DATABASEPROPERTYEX", "t_serverproperty" }, { "REPLACE", "t_replace" }, { "UPPER", "t_upper" },
             { "LOWER", "t_lower" }, { "COL_LENGTH", "t_col_length" }, { "LTRIM", "t_ltrim" }, { "RTRIM", "t_rtrim" }, { "TRIM", "t_trim" },
-            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
+            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "CHECKSUM", "t_checksum" }, { "BINARY_CHECKSUM", "t_checksum" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
         };
 
         private string Function(FunctionCall fc)
@@ -547,6 +563,15 @@ namespace Elvotor.Stubs.SqlServer
                 case "DAY":
                     return "t_datepart('" + upper.ToLowerInvariant() + "', " + args[0] + ")";
                 case "COALESCE": break;
+            }
+            if ((upper == "CHECKSUM" || upper == "BINARY_CHECKSUM") && fc.Parameters.Count == 1 && fc.Parameters[0] is ColumnReferenceExpression star && star.ColumnType == ColumnType.Wildcard)
+            {
+                // CHECKSUM(*): over every column of the query's table.
+                var from = this.Spec?.FromClause?.TableReferences.FirstOrDefault() as NamedTableReference;
+                var meta = from == null ? null : this.engine.Meta(from.SchemaObject.BaseIdentifier.Value);
+                if (meta == null) throw new SqlError(40000, 16, "CHECKSUM(*) is supported by this server over one table only.");
+                string prefix = from.Alias != null ? Quote(from.Alias.Value) + "." : "";
+                args = meta.Columns.Select(c => prefix + Quote(c.Name)).ToList();
             }
             string target = Renamed.TryGetValue(name, out string mapped) ? mapped : name;
             string distinct = fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "";
