@@ -45,9 +45,8 @@ namespace Elvotor.Base.POS
             }
 
             viewPY.ShowEditor();
-            // Exchange-code sales would lock the amount column and move to the last row; bills
-            // are only sales or refunds (013 POS_PT_AbbType), so the column stays editable.
-            PY_PayAmount.OptionsColumn.ReadOnly = false;
+            // Exchange-code sales lock the amount column and move to the last row.
+            PY_PayAmount.OptionsColumn.ReadOnly = tran.AbbType == PxBaseMas.POS_PT_AbbType.ExchangeCode;
             if (PY_PayAmount.OptionsColumn.ReadOnly)
                 viewPY.MoveLast();
         }
