@@ -62,6 +62,73 @@ namespace Elvotor.Tests
             Assert.Equal(380m, PxBasePOS.PrepaidCard.GetBalance(7));
         }
 
+        /// <summary>
+        /// Logs terminal 001 of the head office on as the POS log-on does, without devices, and
+        /// opens its bills as the sale screen does.
+        /// </summary>
+        private PxBasePOS.BaseAbb LogOn(PxData data)
+        {
+            PxBasePOS.CheckPOS_TM(100);
+            PxBasePOS.CurrentSession.TMCode = "001";
+            PxBasePOS.CurrentSession.CashierId = 100000001;
+            PxBasePOS.Document.PrepareDOC_DR(100);
+            PxBasePOS.Document.PrepareDOC_FX();
+            PxBasePOS.Config = new PxBasePOS.ConfigPOS(100);
+            PxBasePOS.ConfigAdvertise = new PxBasePOS.ConfigAds(100, "001");
+            PxBasePOS.Terminal = new PxBaseDevice.PosTerminal(100, "001");
+            Elvotor.Util.PxShare.IsPOSApplication = true;
+            PxBasePOS.BaseAbb abb = new PxBasePOS.BaseAbb(data, 100, "001", DateTime.Today, 100000001);
+            // The sale screen listens to the bill's and the items' events; the raisers expect a listener.
+            abb.Tran.TranOpened += delegate { };
+            abb.Tran.TranClosed += delegate { };
+            abb.Tran.TranPost += delegate { };
+            abb.Tran.TranAfterPost += delegate { };
+            abb.Tran.lc_DisplayNetValue = new DevExpress.XtraEditors.LabelControl();
+            abb.Tran.lc_DisplayQtyValue = new DevExpress.XtraEditors.LabelControl();
+            PxBasePOS.Printable.Setup(new DevExpress.XtraEditors.LabelControl(), new DevExpress.Utils.ImageCollection());
+            abb.Items.ItemsNewItemData += delegate { };
+            abb.Items.ItemsNewItem += delegate { };
+            abb.Items.ItemsUpdateTotal += delegate { };
+            return abb;
+        }
+
+        /// <summary>
+        /// A product and its bar code selling at price 1, as the sale screen reads it.
+        /// </summary>
+        private static DataRow Product(PxData data, int id, decimal price, bool vatable)
+        {
+            Assert.Null(data.Db.ExecQuery("INSERT MAS_MP(Id, MPCode, TMPName, EMPName, MPType, Vatable, Active) VALUES(" + id + ", 'P" + id + "', N'สินค้า', 'Product', 0, '" + vatable + "', 'True')"));
+            Assert.Null(data.Db.ExecQuery("INSERT MAS_MP_BC(Id, MP_Id, BCCode, Price1, Selling) VALUES(" + id + ", " + id + ", 'BC" + id + "', " + price + ", 'True')"));
+            return data.GetDataTable("SELECT MP.*, MP.Id MP_Id, MP.TMPName MPName, BC.*, BC.Id BC_Id, BC.DPrice BC_DPrice FROM MAS_MP MP, MAS_MP_BC BC WHERE MP.Id = BC.MP_Id AND BC.Id = " + id).Rows[0];
+        }
+
+        [Fact]
+        public void Bill_with_vat_inclusive_prices_takes_the_vat_out_of_its_total()
+        {
+            PxData data = NewData();
+            Assert.Null(data.Db.ExecQuery("UPDATE ConfigPolicy SET VatType = 0, VatRate = 7"));
+            PxConfigPolicy.LoadData();
+            PxBasePOS.BaseAbb abb = LogOn(data);
+            DataRow soap = Product(data, 1, 107m, true);
+            DataRow rice = Product(data, 2, 50m, false);
+
+            try
+            {
+                abb.Tran.NewTran();
+                abb.Items.NewItem(soap);
+                abb.Items.NewItem(rice);
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+            }
+
+            Assert.Equal(157m, Convert.ToDecimal(abb.Tran.Row["Total"]));
+            Assert.Equal(7m, Convert.ToDecimal(abb.Tran.Row["VatAmt"]));
+            Assert.Equal(157m, Convert.ToDecimal(abb.Tran.Row["Net"]));
+            Assert.Equal(150m, Convert.ToDecimal(abb.Tran.Row["Val"]));
+        }
+
         [Fact]
         public void Journal_keeps_the_days_lines_in_its_file()
         {
