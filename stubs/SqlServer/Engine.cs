@@ -388,6 +388,8 @@ namespace Elvotor.Stubs.SqlServer
                 using (var r = reader)
                 {
                     var cols = new List<ResultColumn>();
+                    // Columns of a query with an outer join may be null whatever their tables say, as SQL Server reports them.
+                    bool outerJoin = System.Text.RegularExpressions.Regex.IsMatch(sql, @"\b(LEFT|RIGHT|FULL)\s+(OUTER\s+)?JOIN\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                     DataTable schema = null;
                     try { schema = r.FieldCount > 0 ? r.GetSchemaTable() : null; } catch (Exception) { }
                     for (int i = 0; i < r.FieldCount; i++)
@@ -403,7 +405,7 @@ namespace Elvotor.Stubs.SqlServer
                             {
                                 if (col.Type == null) col.Type = cm.Type;
                                 col.Identity = cm.Identity;
-                                col.Nullable = cm.Nullable;
+                                col.Nullable = cm.Nullable || outerJoin;
                                 col.Key = cm.Key;
                                 col.Table = baseTable.StartsWith("#") || baseTable.StartsWith("@") ? null : baseTable;
                                 col.BaseColumn = cm.Name;

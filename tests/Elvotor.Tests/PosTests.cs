@@ -11,7 +11,7 @@ namespace Elvotor.Tests
 {
     /// <summary>
     /// Point of sale (014) on a database made from database/, set up as the POS log-on sets it up
-    /// (PxBasePOS.SetData after the policy, the users and the masters; the session's branch and day).
+    /// (PxBasePOS.SetData after the policy, the users, the masters and stock; the session's branch and day).
     /// </summary>
     [Collection("SqlServer")]
     public class PosTests
@@ -33,6 +33,7 @@ namespace Elvotor.Tests
             Assert.True(PxUser.VerifyUser("Admin", "elvotor"));
             PxUser.CurrentUser.BH_Id = 100;
             PxBaseMas.SetData(data);
+            Elvotor.Base.Stock.PxBaseStock.SetData(data);
             PxBasePOS.SetData(data);
             PxBasePOS.CurrentSession.BH_Id = 100;
             PxBasePOS.CurrentSession.WorkDate = DateTime.Today;
@@ -86,6 +87,8 @@ namespace Elvotor.Tests
             abb.Tran.lc_DisplayNetValue = new DevExpress.XtraEditors.LabelControl();
             abb.Tran.lc_DisplayQtyValue = new DevExpress.XtraEditors.LabelControl();
             PxBasePOS.Printable.Setup(new DevExpress.XtraEditors.LabelControl(), new DevExpress.Utils.ImageCollection());
+            abb.Items.ItemsLoad += delegate { };
+            abb.Items.ItemsClear += delegate { };
             abb.Items.ItemsNewItemData += delegate { };
             abb.Items.ItemsNewItem += delegate { };
             abb.Items.ItemsUpdateTotal += delegate { };
@@ -127,6 +130,65 @@ namespace Elvotor.Tests
             Assert.Equal(7m, Convert.ToDecimal(abb.Tran.Row["VatAmt"]));
             Assert.Equal(157m, Convert.ToDecimal(abb.Tran.Row["Net"]));
             Assert.Equal(150m, Convert.ToDecimal(abb.Tran.Row["Val"]));
+        }
+
+        /// <summary>
+        /// Runs the call on a background thread: a failing post shows a message box, which would
+        /// wait for a click forever, so the test gives up after the time given.
+        /// </summary>
+        private static void RunWithin(TimeSpan time, Action action)
+        {
+            Exception error = null;
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(time), "The call did not return (a message box is open).");
+            if (error != null)
+                throw new Exception("The call failed.", error);
+        }
+
+        [Fact]
+        public void Paid_sale_posts_its_header_lines_and_cash_payment()
+        {
+            PxData data = NewData();
+            PxBasePOS.BaseAbb abb = LogOn(data);
+            DataRow soap = Product(data, 1, 107m, true);
+            string abbNo = null;
+            try
+            {
+                abb.Tran.NewTran();
+                abb.Items.NewItem(soap);
+                abbNo = abb.Tran.AbbNo;
+                DataRow cash = abb.Tran.TablePayment.NewRow();
+                cash["BH_Id"] = 100;
+                cash["TMCode"] = "001";
+                cash["AbbNo"] = abbNo;
+                cash["AbbDate"] = DateTime.Today;
+                cash["ItemNo"] = 1;
+                cash["PayType"] = 'C';
+                cash["PayAmount"] = 200m;
+                cash["Cash_Tender"] = 93m;
+                cash["CurFrom"] = "THB";
+                abb.Tran.TablePayment.Rows.Add(cash);
+
+                RunWithin(TimeSpan.FromSeconds(60), () => abb.Tran.EndTran());
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+            }
+
+            string bill = " WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + abbNo + "'";
+            Assert.Equal(107m, Convert.ToDecimal(data.Db.GetScalar("SELECT Total FROM POS_PT" + bill)));
+            Assert.Equal(1, Convert.ToInt32(data.Db.GetScalar("SELECT COUNT(*) FROM POS_PI" + bill)));
+            Assert.Equal(107m, Convert.ToDecimal(data.Db.GetScalar("SELECT SUM(PayAmount) FROM POS_PY" + bill)));
+            Assert.Equal(1, Convert.ToInt32(data.Db.GetScalar("SELECT COUNT(*) FROM STK_PPC WHERE MP_Id = 1")));
+            Assert.Equal("000002", Convert.ToString(data.Db.GetScalar("SELECT DocNextNo FROM POS_TM WHERE BH_Id = 100 AND TMCode = '001'")));
         }
 
         [Fact]
