@@ -445,16 +445,16 @@ namespace Elvotor.Base.POS
                 }
 
                 shTotal = Subtotal - shBackupDiscAmt;
-                // When VatType is Exclusive, VAT is taken out of the VAT-able net: at rate 7 and
+                // When VatType is Inclusive, VAT is taken out of the VAT-able net: at rate 7 and
                 // Total_Vat 107.00 that is 7 * 107 / 107 = 7.00. Otherwise it is added on top: at
                 // rate 7 and 100.00 it is 7 * 100 / 100 = 7.00. Either way it is rounded to 2
                 // places.
-                shVATAmt = decimal.Round(vatRate * shTotalVAT / (vatType == PxBaseMas.VatTypes.Exclusive ? 100 + vatRate : 100), 2);
-                // With Exclusive, Net stays equal to Total and Val is Total less VAT. Otherwise
+                shVATAmt = decimal.Round(vatRate * shTotalVAT / (vatType == PxBaseMas.VatTypes.Inclusive ? 100 + vatRate : 100), 2);
+                // With Inclusive, Net stays equal to Total and Val is Total less VAT. Otherwise
                 // Net is Total plus VAT and Val equals Total. Total 107.00 and VAT 7.00 therefore
                 // give Net 107.00 and Val 100.00.
-                shNet = vatType == PxBaseMas.VatTypes.Exclusive ? shTotal : shTotal + shVATAmt;
-                shVal = vatType == PxBaseMas.VatTypes.Exclusive ? shTotal - shVATAmt : shTotal;
+                shNet = vatType == PxBaseMas.VatTypes.Inclusive ? shTotal : shTotal + shVATAmt;
+                shVal = vatType == PxBaseMas.VatTypes.Inclusive ? shTotal - shVATAmt : shTotal;
 
                 drPT["Qty"] = Qty;
                 drPT["QtySale"] = QtySale;
@@ -510,7 +510,7 @@ namespace Elvotor.Base.POS
                     }
 
                     //Writing auto break-up sets and custom bom
-                    if (AbbStatus == PxBaseMas.POS_PT_AbbStatus.normal)
+                    if (AbbStatus == PxBaseMas.POS_PT_AbbStatus.Normal)
                     {
                         code =
                             @"
@@ -525,7 +525,7 @@ namespace Elvotor.Base.POS
                     OnTranPost(afterPostEventArgs);
 
                     // A held sale posts no payments. Payments of zero are skipped.
-                    if (AbbStatus != PxBaseMas.POS_PT_AbbStatus.hold)
+                    if (AbbStatus != PxBaseMas.POS_PT_AbbStatus.Hold)
                     {//Posting Payments
                         foreach (DataRow newPY in dtPY.Rows)
                         {
@@ -533,8 +533,8 @@ namespace Elvotor.Base.POS
                             {
                                 if (PxConvert.ToChar(newPY["PayType"]) == 'P')
                                 {
-                                    // Prepaid usage is recorded before the payment row is posted,
-                                    // so a later failure in this block does not undo it.
+                                    // Prepaid usage is recorded before the payment row is posted;
+                                    // a later failure deletes it with the bill.
                                     PxBasePOS.PrepaidCard.PostUseCard(PxConvert.ToDecimal(newPY["PayAmount"]), PxConvert.ToString(newPY["PrepaidCard_CardNo"]), TMCode, AbbNo, AbbDate);
                                 }
 
@@ -553,7 +553,7 @@ namespace Elvotor.Base.POS
                     }
 
                     //Writing Promotions Relations
-                    if (AbbStatus == PxBaseMas.POS_PT_AbbStatus.normal &&
+                    if (AbbStatus == PxBaseMas.POS_PT_AbbStatus.Normal &&
                         dtPR != null)
                     {
                         foreach (DataRow newPR in dtPR.Rows)
@@ -599,9 +599,11 @@ namespace Elvotor.Base.POS
                 }
                 catch (Exception Ex)
                 {
-                    // On any failure, the header is deleted by its four-part key, the payments and
-                    // side effects already done are not undone, and the method returns false.
-                    code = "DELETE POS_PT WHERE " + refwherePT;                   
+                    // On any failure, the header, its lines, payments, promotion rows and prepaid
+                    // use are deleted by the bill's four-part key, and the method returns false.
+                    code = "DELETE POS_PI WHERE " + refwherePT + " DELETE POS_PY WHERE " + refwherePT +
+                           " DELETE POS_PR WHERE " + refwherePT + " DELETE POS_PC WHERE " + refwherePT +
+                           " DELETE POS_PT WHERE " + refwherePT;                   
 
                     db.ExecQuery(code);
                     if (err != null)
@@ -631,11 +633,11 @@ namespace Elvotor.Base.POS
                 {
                     // Treatment lots are registered on a normal sale and released on a refund.
                     // Other sale types do nothing here.
-                    if (AbbType == PxBaseMas.POS_PT_AbbType.normal)
+                    if (AbbType == PxBaseMas.POS_PT_AbbType.Sale)
                     {//Register           
                         PxBasePOS.Treatment.Register(drPT);
                     }
-                    else if (AbbType == PxBaseMas.POS_PT_AbbType.refund)
+                    else if (AbbType == PxBaseMas.POS_PT_AbbType.Refund)
                     {//Refunded
                         PxBasePOS.Treatment.Refunded(items.Table);
                     }
@@ -709,8 +711,8 @@ namespace Elvotor.Base.POS
 
             public void FootPrint()
             {
-                // The promotional footer prints only on an installed general printer.
-                if (!PxBasePOS.Terminal.PosPrinterInstalled || PxBasePOS.Terminal.PosPrinterType != PxBaseDevice.PrinterType.General)
+                // The promotional footer prints only on an installed POS printer (a general printer has no device).
+                if (!PxBasePOS.Terminal.PosPrinterInstalled || PxBasePOS.Terminal.PosPrinterType == PxBaseDevice.PrinterType.General)
                 {
                     return;
                 }

@@ -24,35 +24,17 @@ using DevExpress.LookAndFeel;
 
 using Elvotor.Util;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Controls;
 
 using Elvotor.Garmenix.LicenseServer;
 
-using Elvotor.Base.Reports;
 using Elvotor.Base.Document;
-using Elvotor.Base.POS.Drug;
 using Elvotor.Base.Master;
-using Elvotor.Base.Master.MovementPrice;
-using Elvotor.Base.Document.Controls;
-using Elvotor.Base.Organization.Controls;
-using Elvotor.Base.POS.Controls;
-using Elvotor.Base.Document.Arap;
-using Elvotor.Base.Master.Controls;
 
-using Elvotor.Ltp;
-using Elvotor.Base.Master.LinkMpDB;
 
-using Elvotor.App.UserManager;
-using Elvotor.Base.POS.Cash;
-using Elvotor.Base.POS.PromotionAdvise;
 using Elvotor.Base.Stock;
-using Elvotor.Stock.PickupMp;
-using Elvotor.Base.POS.HoldBill;
-using Elvotor.Base.POS.PromotionTranAdvise;
-using Elvotor.Base.POS.Membership;
-using PxBasePOS.Devices;
 using System.Reflection;
 
 #endregion
@@ -405,7 +387,7 @@ namespace Elvotor.Base.POS
                 +   "        BC.*, BC.Id BC_Id, BC.UM_Id, BC.DPrice BC_DPrice " 
                 +   " FROM   MAS_MP MP, MAS_MP_BC BC " 
                 +   " WHERE (MP.Id = BC.MP_Id) AND (MP.Active = 'True') AND " 
-                +   "       (BC.Selling = 'True') AND (MP.MPType <> " + (int)PxBaseMas.MP_MpType.ItemPackage + ")"
+                +   "       (BC.Selling = 'True') AND (MP.MPType <> " + (int)PxBaseMas.Product.MPTypes.Unknown + ")"
                 +   "";
 
 
@@ -413,7 +395,7 @@ namespace Elvotor.Base.POS
             LoadProfile();
 
             //--- Cash drawer status.
-            if (PxBasePOS.Terminal.CashDrawerInstalled && PxBasePOS.Terminal.CashDrawer != null && PxBasePOS.Terminal.CashDrawer.DrawerType == PxBaseDevice.CashDrawerType.Figure)
+            if (PxBasePOS.Terminal.CashDrawerInstalled && PxBasePOS.Terminal.CashDrawer != null && PxBasePOS.Terminal.CashDrawer.DrawerType == PxBaseDevice.CashDrawer.DrawerTypes.ServiceObject)
                 ((PosCommon)(object)PxBasePOS.Terminal.CashDrawer.Device).StatusUpdateEvent += new StatusUpdateEventHandler(Device_StatusUpdateEvent);
 
             //--- Data and Abb
@@ -686,13 +668,13 @@ namespace Elvotor.Base.POS
 
             // Return transactions show the net value in dark red with the refund message. Normal
             // ones reset it to black and hide the message.
-            if (abb.Tran.AbbType == PxBaseMas.POS_PT_AbbType.Normal)
+            if (abb.Tran.AbbType == PxBaseMas.POS_PT_AbbType.Sale)
             {
                 lc_DisplayNetValue.Appearance.ForeColor = Color.Black;
 
                 this.SetTranMessage(TranMessage.Hide);
             }
-            else if (abb.Tran.AbbType == PxBaseMas.POS_PT_AbbType.Return)
+            else if (abb.Tran.AbbType == PxBaseMas.POS_PT_AbbType.Refund)
             {
                 lc_DisplayNetValue.Appearance.ForeColor = Color.DarkRed;
 

@@ -13,14 +13,14 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using Microsoft.PointOfService;
-using PxBaseDevice;
-using PxBasePOS;
+using static Elvotor.Base.POS.PxBaseDevice;
+using static Elvotor.Base.POS.PxBasePOS;
 using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Util;
-using CashDrawer = PxBaseDevice.CashDrawer;
-using LineDisplay = PxBaseDevice.LineDisplay;
-using PosPrinter = PxBaseDevice.PosPrinter;
+using CashDrawer = Elvotor.Base.POS.PxBaseDevice.CashDrawer;
+using LineDisplay = Elvotor.Base.POS.PxBaseDevice.LineDisplay;
+using PosPrinter = Elvotor.Base.POS.PxBaseDevice.PosPrinter;
 
 namespace Elvotor.Base.POS
 {
@@ -70,15 +70,15 @@ namespace Elvotor.Base.POS
             if (PxResource.Language == PxResource.Languages.Thai)
             {
                 icbe_PosPrinterLanguage.Properties.Items.AddRange(new ImageComboBoxItem[] {
-                    new ImageComboBoxItem("ภาษาไทย", PrintLanguage.Thai, -1),
-                    new ImageComboBoxItem("ภาษาอังกฤษ", PrintLanguage.Eng, -1)
+                    new ImageComboBoxItem("ภาษาไทย", PrintLanguage.TH, -1),
+                    new ImageComboBoxItem("ภาษาอังกฤษ", PrintLanguage.EN, -1)
                 });
             }
             else
             {
                 icbe_PosPrinterLanguage.Properties.Items.AddRange(new ImageComboBoxItem[] {
-                    new ImageComboBoxItem("Thai", PrintLanguage.Thai, -1),
-                    new ImageComboBoxItem("English", PrintLanguage.Eng, -1)
+                    new ImageComboBoxItem("Thai", PrintLanguage.TH, -1),
+                    new ImageComboBoxItem("English", PrintLanguage.EN, -1)
                 });
             }
 
@@ -443,7 +443,7 @@ namespace Elvotor.Base.POS
         {
             // A general-printer drawer needs only the name. Any other type also takes the selected
             // serial port.
-            if (tm.CashDrawerType == CashDrawer.DrawerTypes.GeneralPrinter)
+            if (tm.CashDrawerType == CashDrawer.DrawerTypes.ServiceObject)
             {
                 cashDrawer = new CashDrawer(cbe_CashDrawerName.Text);
             }
@@ -502,7 +502,7 @@ namespace Elvotor.Base.POS
         {
             // A standard display needs only the name. Any other type also takes the selected
             // serial port.
-            if (tm.LineDisplayType == LineDisplay.DisplayTypes.Standard)
+            if (tm.LineDisplayType == LineDisplay.DisplayTypes.ServiceObject)
             {
                 lineDisplay = new LineDisplay(cbe_LineDisplayName.Text);
             }

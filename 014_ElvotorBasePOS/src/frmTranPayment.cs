@@ -24,10 +24,6 @@ using Elvotor.Base.Master;
 using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.Util;
-using Elvotor.Util.Keyboard;
-using Elvotor.Util.Scale;
-using Elvotor.Util.USBDisplay;
-using Elvotor.Util.USBDevice;
 using System.Windows.Forms;
 
 namespace Elvotor.Base.POS
@@ -338,7 +334,7 @@ namespace Elvotor.Base.POS
         /// </summary>
         public void SetCustomerDiscount()
         {
-            if (tran.CT_Id != DBNull.Value && tran.AbbType == PxBaseMas.POS_PT_AbbType.Receipt)
+            if (tran.CT_Id != DBNull.Value && tran.AbbType == PxBaseMas.POS_PT_AbbType.Sale)
             {
                 decimal discCustomer = 0;
                 decimal discMemberCard = 0;
@@ -417,7 +413,7 @@ namespace Elvotor.Base.POS
                 MessageBox.Show(str, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
-            dtCR = PxBaseMas.GetLookupTable(PxBaseMas.LookupTypes.CreditCardType, "LUCode");
+            dtCR = PxBaseMas.GetLookupTable(PxBaseMas.LookupTypes.CreditCardTypes, "LUCode");
         }
 
         // สร้าง Payment
@@ -548,7 +544,7 @@ namespace Elvotor.Base.POS
             decimal payAmt = PxConvert.ToDecimal(drPay["PayAmount"]);
             // อนุญาทให้คืนเงินเป็นสกุลเงินท้องถิ่น
             if (paymentType == PxBaseMas.PaymentType.Cash && PxConvert.ToString(drPay["CurFrom"]) == "THB" && payAmt < 0 &&
-                tran.AbbType == PxBaseMas.POS_PT_AbbType.Receipt)
+                tran.AbbType == PxBaseMas.POS_PT_AbbType.Sale)
             {
                 return false;
             }
@@ -595,6 +591,7 @@ namespace Elvotor.Base.POS
             this.drPT = tran.Row;
             this.dtPY = tran.TablePayment;
             this.dtPR = tran.TablePromotion;
+            viewPY.ValidatingEditor -= viewPY_ValidatingEditor;
             viewPY.ValidatingEditor += viewPY_ValidatingEditor;
 
             vGridPT.DataSource = drPT.Table;
@@ -611,9 +608,9 @@ namespace Elvotor.Base.POS
             // without a point redemption.
             drPT["UsePoint"] = 0;
 
-            sbManualDiscount.Enabled = tran.AbbType == PxBaseMas.POS_PT_AbbType.Receipt;
-            sbUsePoint.Enabled = tran.AbbType == PxBaseMas.POS_PT_AbbType.Receipt && !PxLicenseInfo.ProductEdition.IsExpress;
-            sbCouponNVoucher.Enabled = tran.AbbType == PxBaseMas.POS_PT_AbbType.Receipt && PxLicenseInfo.Features.HasPromotion;
+            sbManualDiscount.Enabled = tran.AbbType == PxBaseMas.POS_PT_AbbType.Sale;
+            sbUsePoint.Enabled = tran.AbbType == PxBaseMas.POS_PT_AbbType.Sale && !PxLicenseInfo.ProductEdition.IsExpress;
+            sbCouponNVoucher.Enabled = tran.AbbType == PxBaseMas.POS_PT_AbbType.Sale && PxLicenseInfo.Features.HasPromotion;
 
             CreatePaymentOfTransaction();
             SetCustomerDiscount();
