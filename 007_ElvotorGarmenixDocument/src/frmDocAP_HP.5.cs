@@ -20,7 +20,7 @@ using DevExpress.XtraBars.Alerter;
 
 using Elvotor.Util;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Controls;
 using Elvotor.Resource;
 using Elvotor.Base.Document;
@@ -86,7 +86,7 @@ namespace Elvotor.Garmenix.Document
             (gridColumn_I_BCCode.ColumnEdit as RepositoryItemButtonEdit).Validating += new CancelEventHandler(BCCode_Validating);
 
             gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.Name);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
             (gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             RepositoryItemLookUpEdit rWH = new RepositoryItemLookUpEdit();

@@ -14,14 +14,14 @@ using DevExpress.XtraBars;
 using Elvotor.Base.Document;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.User;
 using Elvotor.Util;
 using Elvotor.Resource;
 using Elvotor.Base.Stock;
 using Elvotor.Base.Master;
 using Elvotor.Base.DataCollector;
-using Zayko.Finance.CurrencyConverter;
+using static Zayko.Finance.CurrencyConverter;
 
 namespace Elvotor.Garmenix.Document
 {
@@ -225,7 +225,7 @@ namespace Elvotor.Garmenix.Document
             // save.
             PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);            
             Doc.UpdateLastPurchaseInfo();
-            Boolean b = PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
+            PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
         }
 
         private void Void()
@@ -285,7 +285,7 @@ namespace Elvotor.Garmenix.Document
             Doc.DocStatus = -1;
 
             Save();
-            Boolean b = PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
+            PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
         }
 
         public Boolean Save()
@@ -335,7 +335,7 @@ namespace Elvotor.Garmenix.Document
         private void CreateFromOrder()
         {
             PxBaseDocAP_HX.UserRights rights = new PxBaseDocAP_HX.UserRights();
-            if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.CreateFromOrder))
+            if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.CreateFromPurchaseOrder))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -586,7 +586,7 @@ namespace Elvotor.Garmenix.Document
         private void ExportToExcel()
         {
             PxBaseDocAP_HX.UserRights rights = new PxBaseDocAP_HX.UserRights();
-            if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.ExportToExcel))
+            if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }
@@ -595,7 +595,7 @@ namespace Elvotor.Garmenix.Document
         private void ExportToPdf()
         {
             PxBaseDocAP_HX.UserRights rights = new PxBaseDocAP_HX.UserRights();
-            if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.ExportToExcel))
+            if (!rights.CurrentUserHasRight(PxBaseDocAP_HX.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }

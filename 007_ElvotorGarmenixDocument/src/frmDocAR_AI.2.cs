@@ -16,13 +16,13 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using CustomGrid;
 using Elvotor.User;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Base.Stock;
 using Elvotor.Base.Master;
 using Elvotor.Base.DataCollector;
 using Elvotor.Base.Document;
-using Elvotor.Base.Document.PxBaseDocAR_AI;
+using static Elvotor.Base.Document.PxBaseDocAR_AI;
 using Elvotor.Garmenix.LicenseServer;
 
 namespace Elvotor.Garmenix.Document
@@ -100,7 +100,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ReceivePayment()
         {
-            if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.ReceivePayment)))
+            if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.Apply)))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -159,13 +159,13 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToExcel()
         {
-            if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.ExportToExcel)))
+            if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.Export)))
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
 
         private void ExportToPdf()
         {
-            if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.ExportToExcel)))
+            if (!(new UserRights().CurrentUserHasRight(UserRights.ActionValue.Export)))
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
         }
 

@@ -17,14 +17,11 @@ using Elvotor.Util;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
-using Elvotor.Forms.PxForm;
-using Elvotor.Controls.PxDateTime;
-using Elvotor.Master;
+using static Elvotor.Forms.PxForm;
 using DevExpress.Utils;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Data;
-using Elvotor.Util.PxData;
 
 
 namespace Elvotor.Garmenix.Document
@@ -348,7 +345,7 @@ namespace Elvotor.Garmenix.Document
         private void CopyAndEdit()
         {
             PxBaseDocAR_SR.UserRights ur = new PxBaseDocAR_SR.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAR_SR.UserRights.ActionValue.Add))
+            if (!ur.CurrentUserHasRight(PxBaseDocAR_SR.UserRights.ActionValue.New))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -426,7 +423,7 @@ namespace Elvotor.Garmenix.Document
         private void Edit()
         {
             PxBaseDocAR_SR.UserRights ur = new PxBaseDocAR_SR.UserRights();
-            if (!ur.CurrentUserHasRight(PxBaseDocAR_SR.UserRights.ActionValue.Modify))
+            if (!ur.CurrentUserHasRight(PxBaseDocAR_SR.UserRights.ActionValue.Edit))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;

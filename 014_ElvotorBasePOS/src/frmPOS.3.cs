@@ -13,13 +13,13 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
-using Elvotor.Base.Master.PxBaseMas;
+using static Elvotor.Base.Master.PxBaseMas;
 using Elvotor.Data;
 using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Base.Document;
-using Elvotor.Base.Master.PxBaseMas.Product;
+using static Elvotor.Base.Master.PxBaseMas.Product;
 
 using Microsoft.PointOfService;
 
@@ -71,7 +71,7 @@ namespace Elvotor.Base.POS
         {
             MPTypes mpType = (MPTypes)Elvotor.Util.PxConvert.ToInt32(row["MPType"]);
             int MP_Id = Elvotor.Util.PxConvert.ToInt32(row["MP_Id"]);
-            if (mpType == MPTypes.RawCooking)
+            if (mpType == MPTypes.RawMaterial)
             {
                 if (Elvotor.Base.Master.PxBaseMas.Product.RawMaterialFormulas.GetRowCount(MP_Id) == 0)
                 {
@@ -82,7 +82,7 @@ namespace Elvotor.Base.POS
                     return;
                 }
             }
-            else if (mpType == MPTypes.Treatment75 || mpType == MPTypes.Treatment100)
+            else if (mpType == MPTypes.TreatmentSingle || mpType == MPTypes.TreatmentCourse)
             {
                 if (PxLicenseInfo.Features.HasTreatment == false)
                 {
@@ -153,7 +153,7 @@ namespace Elvotor.Base.POS
                     blbi_InputRefNo.PerformClick();
             }
             //-------------------------
-            if (abb.Tran.AbbType == POS_PT_AbbType.TR)
+            if (abb.Tran.AbbType == POS_PT_AbbType.Refund)
             {
                 if (PxBasePOS.Config.RecordRefundReason == true)
                 {
@@ -177,14 +177,14 @@ namespace Elvotor.Base.POS
             abb.Items.Backup();
             //-------------------------
             if (PxLicenseInfo.Features.HasPromotion == true && 
-                abb.Tran.AbbType != POS_PT_AbbType.TR)
+                abb.Tran.AbbType != POS_PT_AbbType.Refund)
             {
                 if (abb.Tran.TakePromotion() == false) return;
             }
             //-------------------------
             PromotionAccumQty offerAccumQty = null;
             // The accumulated-quantity offer applies only to TX sales that have a customer.
-            if (abb.Tran.AbbType == POS_PT_AbbType.TX)
+            if (abb.Tran.AbbType == POS_PT_AbbType.Sale)
             {
                 if (PxConfigDb.Features.HasPromotionAccumQty)
                 {
@@ -264,13 +264,13 @@ namespace Elvotor.Base.POS
                 e.Cancel = true;
                 return;
             }
-            if (abb.Tran.AbbType == POS_PT_AbbType.TR)
+            if (abb.Tran.AbbType == POS_PT_AbbType.Refund)
             {
                 if (abb.Tran.IsRefundRefInvNo)
                 {
                     // A credit note is created automatically only for refunds that refer to an
                     // invoice, and only when CreateCN is Automatic.
-                    if (PxBasePOS.Config.CreateCN == POS_Config_CreateCN.Automatic)
+                    if (PxBasePOS.Config.CreateCN == POS_Config_CreateCN.Autometic)
                     {
                         new frmCreditNote(abb.Tran.BH_Id, abb.Tran.TMCode, abb.Tran.AbbNo, abb.Tran.AbbDate);
                     }
@@ -480,7 +480,7 @@ namespace Elvotor.Base.POS
                 string whereCriteria = " " +
                     "AND ('" + EscapeSqlText(s1) + "' = '" + Prefix + ItemCode + "'+" +
                                 "RIGHT(RIGHT('" + BarcodeTemplate + "'+BCCode," + l1 + ") ," + (l1 - Split) + ") AND " + Environment.NewLine +
-                    "  MP.MPType = " + (int)MPTypes.ScaleItems + ")";
+                    "  MP.MPType = " + (int)MPTypes.WeightScale + ")";
                 // * เอาจำนวนแรกมา Concat กัน เทียบกับ ProductCode 
                 DataTable dt = data.GetDataTable(itemSelectCommand + whereCriteria, "MAS_MP_BC");
                 if (dt.Rows.Count == 1)
@@ -793,14 +793,14 @@ namespace Elvotor.Base.POS
             // Drawer actions are refused while a transaction is open. Counting money has no such
             // check.
             if (abb.Tran.Opened) return;
-            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.OpenCashDawer) == false) return;
+            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.DrawerOpenNoSales) == false) return;
             PxBasePOS.BaseCashDrawer.OpenDrawer();
         }
         #endregion
         #region nbi_CountMoneyInDrawer_LinkPressed
         private void nbi_CountMoneyInDrawer_LinkPressed(object sender, NavBarLinkEventArgs e)
         {
-            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.CountMoneyInDrawer) == false) return;
+            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.DrawerQueryMoney) == false) return;
             PxBasePOS.BaseCashDrawer.CountMoneyInDrawer();
         }
         #endregion
@@ -857,7 +857,7 @@ namespace Elvotor.Base.POS
         #region nbi_SaleSummary_LinkPressed
         private void nbi_SaleSummary_LinkPressed(object sender, NavBarLinkEventArgs e)
         {
-            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.SaleSummary) == false) return;
+            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.GeneralQueryDailyAmountSold) == false) return;
             frmSaleSummary f = new frmSaleSummary();
             f.ShowDialog();
             f.Dispose();
@@ -873,7 +873,7 @@ namespace Elvotor.Base.POS
         #region nbi_DisplayAds_LinkPressed
         private void nbi_DisplayAds_LinkPressed(object sender, NavBarLinkEventArgs e)
         {
-            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.DisplayAds) == false) return;
+            if (Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.GeneralEditPublicRelationText) == false) return;
             frmConfigDisplayAds f = new frmConfigDisplayAds();
             f.ShowDialog();
             if (f.DialogResult == DialogResult.OK)

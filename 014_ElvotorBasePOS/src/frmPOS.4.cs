@@ -4,7 +4,6 @@ using System.Data;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTab;
 using Elvotor.Util;
 using Elvotor.Resource;
@@ -53,7 +52,7 @@ namespace Elvotor.Base.POS
         private void nbi_StockBalance_LinkPressed(object sender, NavBarLinkEventArgs e)
         {
             // Native POS:
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.StockBalance))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.GeneralQueryStockBalance))
                 return;
 
             PxBaseStock.ShowStockBalance(PxBasePOS.CurrentSession.BH_Id);
@@ -77,7 +76,7 @@ namespace Elvotor.Base.POS
 
         private void nbi_FullTaxInvoice_LinkPressed(object sender, NavBarLinkEventArgs e)
         {
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.FullTaxInvoice))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.GeneralFullTaxInvoice))
                 return;
 
             frmFullTaxInvoice frm = new frmFullTaxInvoice(
@@ -90,7 +89,7 @@ namespace Elvotor.Base.POS
 
         private void nbi_CreditNote_LinkPressed(object sender, NavBarLinkEventArgs e)
         {
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.DocCreditNote))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.GeneralCreditNotes))
                 return;
 
             frmCreditNote frm = new frmCreditNote(
@@ -154,7 +153,7 @@ namespace Elvotor.Base.POS
 
         private void blbi_ItemList_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemList))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemShowList))
                 return;
 
             // Only the first selected item is added.
@@ -232,7 +231,7 @@ namespace Elvotor.Base.POS
                 return;
 
             // รายการทรีทเม้นท์-ไม่สามารถเปลี่ยนจำนวนได้
-            if (PxConvert.ToInt32(row["MPType"]) ==  (int)PxBaseMas.BaseMP.MPType.Treatment)  // treatment item
+            if (PxConvert.ToInt32(row["MPType"]) ==  (int)PxBaseMas.Product.MPTypes.TreatmentSingle)  // treatment item
             {
                 string msg = Elvotor.Resource.PxResource.SetText_TH_EN("ไม่อนุญาติให้เปลี่ยนจำนวนสำหรับรายการทรีทเม้นท์-คอร์ส", "Not allow to change Qty. for Course Treatment item!");
                 MessageBox.Show(msg, PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -241,7 +240,7 @@ namespace Elvotor.Base.POS
 
 
             // Native POS:
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemQty))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemChangeQty))
                 return;
 
             int itemNo = PxConvert.ToInt32(row["ItemNo"]);
@@ -274,7 +273,7 @@ namespace Elvotor.Base.POS
         private void blbi_ItemPrice_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Native POS:
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemPrice))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemChangePrice))
                 return;
 
             DataRow row = abb.Items.GetLastRow;
@@ -324,7 +323,7 @@ namespace Elvotor.Base.POS
         private void blbi_ItemVatable_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Native POS:
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemVatable))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemChangeVatable))
                 return;
 
             DataRow row = abb.Items.GetLastRow;
@@ -339,7 +338,7 @@ namespace Elvotor.Base.POS
         private void blbi_ItemPriceNo_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Native POS:
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemPriceNo))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemChangePriceNo))
                 return;
 
             DataRow row = abb.Items.GetLastRow;
@@ -360,7 +359,7 @@ namespace Elvotor.Base.POS
         private void blbi_ItemWH_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Native POS:
-            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemWH))
+            if (!Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Verify(Elvotor.Base.Master.PxBaseMas.POSFunctionLock.Functions.ItemChangeWarehouse))
                 return;
 
             DataRow row = abb.Items.GetLastRow;

@@ -36,7 +36,7 @@ namespace Elvotor.Base.POS
             PxAppearanceLanguage.ChangeControlText(this);
             PxAppearanceLanguage.ChangeGridColumnCaption(viewIC); 
 
-            pxProductList.Language = PxResource.Language;
+            pxProductList.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
         }
 
         public bool DataChanged
@@ -324,6 +324,7 @@ namespace Elvotor.Base.POS
                     if (errorMsg != null)
                     {
                         errorMsg.ShowError();
+                        px_db.RollbackTransaction();
                         return;
                     }
 
