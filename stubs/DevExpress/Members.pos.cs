@@ -42,12 +42,6 @@ namespace DevExpress.Utils
     {
     }
 
-    public partial class SuperToolTip
-    {
-        private readonly List<ToolTipItem> items = new List<ToolTipItem>();
-
-        public List<ToolTipItem> Items { get { return items; } }
-    }
 }
 
 namespace DevExpress.Utils.Drawing
@@ -514,16 +508,6 @@ namespace DevExpress.XtraLayout
         public int TextToControlDistance { get; set; }
     }
 
-    public partial class BaseLayoutItem
-    {
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-        }
-    }
 }
 
 namespace DevExpress.XtraBars

@@ -27,21 +27,20 @@ namespace DevExpress.Utils
 
     public partial class ToolTipTitleItem
     {
-        public string Text { get; set; }
         public Image Image { get; set; }
     }
 
     public partial class SuperToolTip
     {
-        private readonly List<ToolTipTitleItem> items = new List<ToolTipTitleItem>();
+        private readonly List<ToolTipItem> items = new List<ToolTipItem>();
 
-        public List<ToolTipTitleItem> Items { get { return items; } }
+        public List<ToolTipItem> Items { get { return items; } }
 
         /// <summary>The tooltip's lines as one text.</summary>
         public override string ToString()
         {
             List<string> lines = new List<string>();
-            foreach (ToolTipTitleItem item in items)
+            foreach (ToolTipItem item in items)
                 lines.Add(item.Text);
             return string.Join(Environment.NewLine, lines.ToArray());
         }
@@ -127,10 +126,6 @@ namespace DevExpress.XtraVerticalGrid
         }
     }
 
-    public partial class VGridAppearanceCollection
-    {
-        public AppearanceObject Empty { get; } = new AppearanceObject();
-    }
 }
 
 namespace DevExpress.XtraVerticalGrid.Rows
