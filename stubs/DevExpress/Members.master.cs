@@ -1070,3 +1070,26 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AutoCalcPreviewLineCount { get; set; }
     }
 }
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public partial class EditorButtonCollection
+    {
+        private EditorButton defaultButton;
+
+        /// <summary>The button a new button editor starts with.</summary>
+        internal void AddDefault(EditorButton button)
+        {
+            Add(button);
+            defaultButton = button;
+        }
+
+        /// <summary>A designer's list of buttons takes the place of the starting button, as long as that one is still the only one.</summary>
+        private void RemoveUntouchedDefault()
+        {
+            if (defaultButton != null && buttons.Count == 1 && buttons[0] == defaultButton)
+                buttons.Clear();
+            defaultButton = null;
+        }
+    }
+}

@@ -1350,6 +1350,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public void AddRange(EditorButton[] range)
         {
+            RemoveUntouchedDefault();
             foreach (EditorButton button in range)
             {
                 button.Collection = this;
@@ -1716,6 +1717,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public RepositoryItemButtonEdit()
         {
+            if (GetType() == typeof(RepositoryItemButtonEdit))
+                buttons.AddDefault(new EditorButton(ButtonPredefines.Ellipsis));
             buttons.CollectionChanged += delegate
             {
                 DevExpress.XtraEditors.ButtonEdit edit = OwnerEdit as DevExpress.XtraEditors.ButtonEdit;

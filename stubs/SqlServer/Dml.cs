@@ -102,7 +102,7 @@ namespace Elvotor.Stubs.SqlServer
                 if (el.Expression is ColumnReferenceExpression && el.ColumnName == null) continue;
                 string name = el.ColumnName?.Value ?? "";
                 if (hints.ContainsKey(name)) continue;
-                var t = this.StaticType(el.Expression, f, spec);
+                var t = q is BinaryQueryExpression ? this.UnionType(q, spec.SelectElements.IndexOf(el), f) : this.StaticType(el.Expression, f, spec);
                 if (t != null) hints[name] = t;
             }
             if (spec.FromClause != null)
