@@ -215,20 +215,6 @@ namespace DevExpress.XtraBars
     }
 }
 
-namespace DevExpress.XtraTab
-{
-    public static class TabPageCollectionExtensions
-    {
-        /// <summary>Adds a new empty page (as the tab control's page collection does) and returns it.</summary>
-        public static XtraTabPage Add(this System.Windows.Forms.TabControl.TabPageCollection pages)
-        {
-            XtraTabPage page = new XtraTabPage();
-            pages.Add(page);
-            return page;
-        }
-    }
-}
-
 namespace DevExpress.XtraTreeList
 {
     public partial class TreeListAppearanceCollection

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress layout, tooltip, vertical-grid and tree-list pieces the Garmenix master screens (008)
 // use (a stand-in written from the project's callers): captions' images and alignments kept as set, caption
-// locations of layout items, super tooltips of title items, hit information of the vertical grid, tree
+// locations of layout items, the super tooltip of a tooltip, hit information of the vertical grid, tree
 // columns copied to another tree, and a drag-and-drop of tree nodes raising AfterDragNode.
 using System;
 using System.Collections.Generic;
@@ -22,28 +22,6 @@ namespace DevExpress.Utils
         public static bool IsRight(this MouseButtons buttons)
         {
             return (buttons & MouseButtons.Right) == MouseButtons.Right;
-        }
-    }
-
-    public partial class ToolTipTitleItem
-    {
-        public string Text { get; set; }
-        public Image Image { get; set; }
-    }
-
-    public partial class SuperToolTip
-    {
-        private readonly List<ToolTipTitleItem> items = new List<ToolTipTitleItem>();
-
-        public List<ToolTipTitleItem> Items { get { return items; } }
-
-        /// <summary>The tooltip's lines as one text.</summary>
-        public override string ToString()
-        {
-            List<string> lines = new List<string>();
-            foreach (ToolTipTitleItem item in items)
-                lines.Add(item.Text);
-            return string.Join(Environment.NewLine, lines.ToArray());
         }
     }
 }
@@ -127,10 +105,6 @@ namespace DevExpress.XtraVerticalGrid
         }
     }
 
-    public partial class VGridAppearanceCollection
-    {
-        public AppearanceObject Empty { get; } = new AppearanceObject();
-    }
 }
 
 namespace DevExpress.XtraVerticalGrid.Rows
