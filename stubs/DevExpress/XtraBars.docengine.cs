@@ -236,3 +236,66 @@ namespace DevExpress.XtraTreeList
         public DevExpress.Utils.AppearanceObject VertLine { get { return vertLine; } }
     }
 }
+
+namespace DevExpress.XtraBars
+{
+    public partial class BarItemLinkCollection
+    {
+        /// <summary>Puts a link of the item at the position given.</summary>
+        public BarItemLink Insert(int index, BarItem item, bool beginGroup)
+        {
+            BarItemLink link = Add(item, beginGroup);
+            links.Remove(link);
+            links.Insert(Math.Max(0, Math.Min(index, links.Count)), link);
+            return link;
+        }
+    }
+
+    public partial class LinksInfo
+    {
+        /// <summary>Puts the item's link at the position given.</summary>
+        public void Insert(int index, LinkPersistInfo info)
+        {
+            infos.Insert(Math.Max(0, Math.Min(index, infos.Count)), info);
+            if (info.Item != null)
+                links.Insert(index, info.Item, info.BeginGroup);
+        }
+    }
+
+    public partial class BarManager
+    {
+        /// <summary>Closes the menus of the manager that are open (the stand-in's menus close as
+        /// their item is clicked, so none stays open).</summary>
+        public void CloseMenus()
+        {
+            foreach (BarItem item in Items)
+            {
+                item.HideDropDowns();
+            }
+        }
+    }
+
+    public partial class BarItem
+    {
+        /// <summary>Closes the drop-down menus the item shows.</summary>
+        internal void HideDropDowns()
+        {
+            foreach (ToolStripItem shown in shownItems.ToArray())
+            {
+                ToolStripMenuItem menuItem = shown as ToolStripMenuItem;
+                if (menuItem != null && menuItem.DropDown.Visible)
+                    menuItem.HideDropDown();
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraTab
+{
+    public partial class XtraTabPageAppearance
+    {
+        private readonly DevExpress.Utils.AppearanceObject headerHotTracked = new DevExpress.Utils.AppearanceObject();
+
+        public DevExpress.Utils.AppearanceObject HeaderHotTracked { get { return headerHotTracked; } }
+    }
+}

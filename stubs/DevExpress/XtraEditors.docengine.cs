@@ -201,3 +201,57 @@ namespace DevExpress.XtraLayout
         }
     }
 }
+
+namespace DevExpress.Utils
+{
+    /// <summary>Mouse arguments that a handler can mark as handled.</summary>
+    public partial class DXMouseEventArgs : System.Windows.Forms.MouseEventArgs
+    {
+        public DXMouseEventArgs(System.Windows.Forms.MouseButtons buttons, int clicks, int x, int y, int delta)
+            : base(buttons, clicks, x, y, delta)
+        {
+        }
+
+        public bool Handled { get; set; }
+    }
+
+    public partial class ToolTipController
+    {
+        /// <summary>Shows a hint with a title next to a control.</summary>
+        public void ShowHint(string toolTipText, string toolTipTitle, System.Windows.Forms.Control control, ToolTipLocation location)
+        {
+            ShowHint(string.IsNullOrEmpty(toolTipTitle) ? toolTipText : toolTipTitle + System.Environment.NewLine + toolTipText, control, location);
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public partial class TextEdit
+    {
+        /// <summary>Takes back the last change of the text.</summary>
+        public void Undo()
+        {
+            TextBoxBase box = TextBox;
+            if (box != null)
+                box.Undo();
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItemButtonEdit
+    {
+        /// <summary>The value as the editor shows it (through its display format when one is set).</summary>
+        public string GetDisplayText(object editValue)
+        {
+            if (editValue == null || editValue == System.DBNull.Value)
+                return NullText ?? string.Empty;
+            string format = DisplayFormat.FormatString;
+            if (!string.IsNullOrEmpty(format))
+                return format.Contains("{") ? string.Format(format, editValue) : string.Format("{0:" + format + "}", editValue);
+            return System.Convert.ToString(editValue);
+        }
+    }
+}

@@ -325,3 +325,34 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
     }
 }
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public partial class ColumnView
+    {
+        /// <summary>Exports the rows shown to an Excel file with the default options.</summary>
+        public void ExportToXls(string filePath)
+        {
+            ExportToXls(filePath, new DevExpress.XtraPrinting.XlsExportOptions());
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Card
+{
+    public partial class CardViewAppearances
+    {
+        public AppearanceObject EmptySpace { get; } = new AppearanceObject();
+        public AppearanceObject Card { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCardCaption { get; } = new AppearanceObject();
+        public AppearanceObject CardCaption { get; } = new AppearanceObject();
+    }
+
+    public partial class CardView
+    {
+        private readonly CardViewAppearances appearance = new CardViewAppearances();
+
+        /// <summary>The cards' appearance (kept as set).</summary>
+        public CardViewAppearances Appearance { get { return appearance; } }
+    }
+}

@@ -42,7 +42,8 @@ namespace DevExpress.XtraTreeList
         SelectImage,
         Check,
         Column,
-        Empty
+        Empty,
+        RowIndicator
     }
 
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
