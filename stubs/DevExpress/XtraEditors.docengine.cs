@@ -212,6 +212,12 @@ namespace DevExpress.Utils
         {
         }
 
+        public DXMouseEventArgs(System.Windows.Forms.MouseButtons buttons, int clicks, int x, int y, int delta, bool handled)
+            : this(buttons, clicks, x, y, delta)
+        {
+            Handled = handled;
+        }
+
         public bool Handled { get; set; }
     }
 
