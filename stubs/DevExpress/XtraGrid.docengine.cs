@@ -65,6 +65,7 @@ namespace DevExpress.XtraGrid.Views.Card
         }
 
         public event CardCaptionCustomDrawEventHandler CustomDrawCardCaption;
+        public event DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler CustomDrawCardFieldValue;
 
         public string CardCaptionFormat { get; set; }
         public int CardWidth { get; set; }
