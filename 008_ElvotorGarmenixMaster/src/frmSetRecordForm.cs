@@ -208,10 +208,12 @@ namespace Elvotor.Garmenix.Master
             this.table.Padding = new Padding(8);
             buttons.Dock = DockStyle.Bottom;
             buttons.Height = 44;
+            sbSave.Name = "sbSave";
             sbSave.Text = "บันทึก";
             sbSave.Tag = "%Save";
             sbSave.Location = new Point(150, 8);
             sbSave.Click += delegate { this.Save(); };
+            sbSaveClose.Name = "sbSaveClose";
             sbSaveClose.Text = "บันทึกและปิด";
             sbSaveClose.Tag = "%SaveAndClose";
             sbSaveClose.Location = new Point(240, 8);
@@ -224,6 +226,7 @@ namespace Elvotor.Garmenix.Master
                     this.Close();
                 }
             };
+            sbClose.Name = "sbClose";
             sbClose.Text = "ปิด";
             sbClose.Tag = "%Close";
             sbClose.Location = new Point(350, 8);

@@ -53,6 +53,19 @@ namespace Elvotor.Base.Document
 
             this.CreateListColumns();
             InvokeStatic(this.baseDocType, "CreateTreeListNodes", new object[] { this.treeList });
+            // The list starts with all documents (the type's DocState.All), its node focused.
+            Type states = this.baseDocType.GetNestedType("DocState");
+            if (states != null && Enum.IsDefined(states, "All"))
+            {
+                this.activeView = Convert.ToInt32(Enum.Parse(states, "All"));
+            }
+            foreach (TreeListNode node in this.treeList.Nodes)
+            {
+                if (node.Tag != null && PxConvert.ToInt32(node.Tag) == this.activeView)
+                {
+                    this.treeList.FocusedNode = node;
+                }
+            }
             this.treeList.FocusedNodeChanged += new FocusedNodeChangedEventHandler(this.treeList_FocusedNodeChanged);
             this.view.DoubleClick += new EventHandler(this.view_DoubleClick);
             this.LoadList();
@@ -62,7 +75,7 @@ namespace Elvotor.Base.Document
         public ColumnView View { get { return this.view; } }
         public DataTable Table { get { return this.table; } }
 
-        /// <summary>The status shown (the focused status node's value; -1 = all).</summary>
+        /// <summary>The status shown (the focused status node's value, at first the type's All).</summary>
         public int ActiveView { get { return this.activeView; } }
 
         /// <summary>

@@ -6,6 +6,7 @@ using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
 using Elvotor.Data;
 using Elvotor.User;
+using Elvotor.Garmenix.Master;
 using Elvotor.Util;
 using Xunit;
 
@@ -228,6 +229,85 @@ namespace Elvotor.Tests
             PxBaseStock.StockCardPendingProcess(transfer.DocId, transfer.DocParam.DocType);
 
             Assert.Equal(10m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
+        }
+        [Fact]
+        public void Purchase_list_window_lists_the_document_and_takes_its_saved_status()
+        {
+            this.NewDatabase();
+            PxBaseDocAP.TypeOfFormList = typeof(frmDocPurchase);
+            DocParams docParam = new DocParams("141000");
+            PxBaseDocAP_HP doc = NewDocument(() => new PxBaseDocAP_HP(HeadOffice, docParam));
+            doc.ITable = LoadItems(docParam.DetailTableName, doc.DocId, DocTypes.AP_HP);
+            Assert.True(doc.SaveDoc());
+
+            PxBaseDocAP.ShowList(null, docParam.DPCode);
+            frmDocPurchase list = null;
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form is frmDocPurchase)
+                {
+                    list = (frmDocPurchase)form;
+                }
+            }
+            Assert.NotNull(list);
+            try
+            {
+                Assert.Equal(docParam.DPCode, list.DocParam.DPCode);
+                Assert.Equal((int)PxBaseDocAP_HP.DocState.All, list.ActiveView);
+                DataRow listed = list.Table.Rows.Find(doc.DocId);
+                Assert.NotNull(listed);
+                Assert.Equal(0, PxConvert.ToInt32(listed["DocStatus"]));
+
+                // Saving the applied document puts its new status into the open list.
+                doc.DocStatus = (int)PxBaseDocAP_HP.DocState.NotPaid;
+                Assert.True(doc.SaveDoc());
+                Assert.Equal(1, PxConvert.ToInt32(list.Table.Rows.Find(doc.DocId)["DocStatus"]));
+            }
+            finally
+            {
+                list.Close();
+                PxBaseDocAP.TypeOfFormList = null;
+            }
+        }
+
+        [Fact]
+        public void New_supplier_typed_in_its_record_window_is_saved_with_a_new_id()
+        {
+            this.NewDatabase();
+            PxBaseMas.Supplier.TypeOfFormItem = typeof(frmSetSP_Form);
+            DataRow saved;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form is frmSetSP_Form && form.Visible)
+                        {
+                            timer.Stop();
+                            ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("edit_TSPName", true)[0]).EditValue = "บริษัท ทดสอบ จำกัด";
+                            ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("edit_TaxId", true)[0]).EditValue = "0105550000001";
+                            foreach (Control button in form.Controls.Find("sbSaveClose", true))
+                            {
+                                ((DevExpress.XtraEditors.SimpleButton)button).PerformClick();
+                            }
+                            break;
+                        }
+                    }
+                };
+                timer.Start();
+                saved = PxBaseMas.Supplier.NewItem(null, true);
+            }
+            PxBaseMas.Supplier.TypeOfFormItem = null;
+
+            Assert.NotNull(saved);
+            // The supplier generator's first id at the head office.
+            Assert.Equal(PxBaseMas.Supplier.GetNewId(HeadOffice) - 1, PxConvert.ToInt32(saved["Id"]));
+            DataRow back = PxBaseMas.Supplier.GetDataRow(PxConvert.ToString(saved["SPCode"]));
+            Assert.Equal(PxConvert.ToInt32(saved["Id"]), PxConvert.ToInt32(back["Id"]));
+            Assert.Equal("บริษัท ทดสอบ จำกัด", back["TSPName"]);
+            Assert.Equal("0105550000001", back["TaxId"]);
         }
     }
 }
