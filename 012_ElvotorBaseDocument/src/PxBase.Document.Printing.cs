@@ -64,7 +64,7 @@ namespace Elvotor.Base.Document
 
                 string title = PxSQL.ToVarchar(docParam.GetDocDescByCurrentLanguage());
 
-                string vatTypeText = "CASE H.VatType WHEN 0 THEN '" + PxResource.GetStringControls("Inclusive", lang) + "' ELSE '" + PxResource.GetStringControls("Inclusive", lang) + "' END ";
+                string vatTypeText = "CASE H.VatType WHEN 0 THEN '" + PxResource.GetStringControls("Inclusive", lang) + "' ELSE '" + PxResource.GetStringControls("Exclusive", lang) + "' END ";
                 string paymentTerm_Text = " PY_TERM.TFullName ";
 
                 string docStatusText;

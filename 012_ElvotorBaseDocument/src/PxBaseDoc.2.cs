@@ -559,7 +559,7 @@ JOIN_PY_TERM = @" LEFT OUTER JOIN MAS_LU  PY_TERM ON PY_TERM.Id = H.PaymentTerm 
 JOIN_MP = @" LEFT OUTER JOIN MAS_MP    MP ON MP.Id = I.MP_Id " + "\n";
 JOIN_BC = @" LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = I.BC_Id " + "\n";
 JOIN_WH = @" LEFT OUTER JOIN MAS_WH    WH ON WH.Id = I.WH_Id " + "\n";
-JOIN_WH_TR = @" LEFT OUTER JOIN MAS_WH WH_TR ON WH_TR.Id = I.WH_Id " + "\n";
+JOIN_WH_TR = @" LEFT OUTER JOIN MAS_WH WH_TR ON WH_TR.Id = I.WH_Id_TR " + "\n";
 JOIN_UM = @" LEFT OUTER JOIN MAS_LU    UM ON UM.Id = I.UM_Id " + "\n";
 /* Join Table Fields Data */
             }
@@ -596,13 +596,13 @@ JOIN_UM = @" LEFT OUTER JOIN MAS_LU    UM ON UM.Id = I.UM_Id " + "\n";
                 {
                     CompanyNameFieldName = @"
                             C.TFullName CompanyName_TH,
-                            C.TFullName CompanyName_EN, ";
+                            C.EFullName CompanyName_EN, ";
                 }
                 else
                 {
                     CompanyNameFieldName = @"
                             C.TFullName +' (สาขา: '+B.TFullName+')' CompanyName_TH,
-                            C.TFullName +' (Branch: '+B.EFullName+')' CompanyName_EN, ";
+                            C.EFullName +' (Branch: '+B.EFullName+')' CompanyName_EN, ";
                 }
 
                 string commandText =

@@ -441,6 +441,15 @@ namespace Elvotor.Base.Document
                 /// </summary>
                 private static int currentCopies;
 
+                /// <summary>
+                /// The reprint limit and the print count follow every report shown or printed.
+                /// </summary>
+                static MenuItemPrintDoc()
+                {
+                    FastReport.Utils.Config.PreviewSettings.PreviewOpened += PreviewSettings_PreviewOpened;
+                    FastReport.Utils.Config.ReportSettings.ReportPrinted += ReportSettings_ReportPrinted;
+                }
+
                 public void RegisterMenu(BarSubItem bsi_Print, DocParams docParam, long docId)
                 {
                     IsDocList = false;

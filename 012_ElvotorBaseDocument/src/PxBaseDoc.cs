@@ -573,7 +573,7 @@ namespace Elvotor.Base.Document
 
                             UPDATE " + detailTableName + @" SET Net =	(Total - (Total * @DISCRATE)),
                                                     Val =	(Total - (Total * @DISCRATE)) 
-                            WHERE   DocId = " + docId + @"
+                            WHERE   DocId = " + docId + ((docType == "AP_OE" || docType == "AR_OI") ? "" : " AND DocType = '" + docType + "'") + @"
 
                         END ";
 

@@ -426,9 +426,9 @@ namespace Elvotor.Base.Document
                 bhName = row[PxResource.Prefix + "BHName"].ToString();
                 if (bhName != string.Empty)
                 {
-                    // The return value is thrown away, so bhName is used without brackets.
-                    PxString.AddRoundBracket(bhName);
+                    bhName = PxString.AddRoundBracket(bhName);
                 }                
+                sb.Append(bhName + '\n');
             }
             else
             {
@@ -436,7 +436,7 @@ namespace Elvotor.Base.Document
                 bhName = row[PxResource.Prefix + "FullName"].ToString();
                 if (bhName != string.Empty)
                 {
-                    PxString.AddRoundBracket(bhName);
+                    bhName = PxString.AddRoundBracket(bhName);
                 }
                 sb.Append(row["ContactName"].ToString() + " " + bhName + '\n');
 

@@ -82,7 +82,7 @@ namespace Elvotor.Base.Document
                 string prefix = PxResource.Prefix;
                 string str = @"
                         -- ต้องให้ [Total] ที่เกิดจากการ Query ขึ้นก่อน [Total] ของ Table เพื่อให้ถูกนำไปใช้ก่อน
-                SELECT  (SELECT SUM(Total) FROM DOC_SX_I I WHERE I.DocId = H.Id) cTotal,
+                SELECT  (SELECT SUM(Total) FROM DOC_ST_RO_I I WHERE I.DocId = H.Id) cTotal,
 
                         H.*, FG.Color FG_Color, FG." + PxResource.Prefix + "Name FG_Name" +
 
@@ -381,7 +381,7 @@ namespace Elvotor.Base.Document
             public UserRights()
             {
                 // 5.4 824713 ห้ามเปลี่ยน คือ Id ของ Module
-                ModuleId = 824713;          // 9????13  ( 13 ต้องห้ามเปลี่ยน ส่วน ? เปลี่ยนเพื่อกำหนดความหมายของ Form นั้น )  
+                ModuleId = 824913;          // 9????13  ( 13 ต้องห้ามเปลี่ยน ส่วน ? เปลี่ยนเพื่อกำหนดความหมายของ Form นั้น )  
 
                 // 5.5 DocTypes.CBR_SO,  DocTypes.CBR_SO, DocTypes.CBR_SO ใส่ class ของตนเอง 
                 ModuleName = DocTypes.GetDocDesc(DocTypes.ST_RO);

@@ -67,7 +67,7 @@ namespace Elvotor.Base.Document
 
         #region ButtonEvents
 
-        /// <summary>เปลี่ยนสถานะ frmGetLookup ให้ Cancel</summary>
+        /// <summary>เปลี่ยนสถานะ frmGetLookup ให้ OK</summary>
         private void sbOK_Click(object sender, EventArgs e)
         {
             // With no selected row the dialog stays open and CR_Id keeps its previous value.
@@ -77,14 +77,14 @@ namespace Elvotor.Base.Document
             }
             // Set before Close so the caller can read it once the dialog returns.
             CR_Id = Convert.ToInt32(PxBaseDoc.Data.GetCurrentDataRow(bs_CR)["Id"]);
-            DialogResult = DialogResult.Cancel;
+            DialogResult = DialogResult.OK;
             Close();
         }
 
-        /// <summary>เปลี่ยนสถานะ frmGetLookup ให้ OK</summary>
+        /// <summary>เปลี่ยนสถานะ frmGetLookup ให้ Cancel</summary>
         private void sbCancel_Click(object sender, EventArgs e)
         {
-            DialogResult = DialogResult.OK;
+            DialogResult = DialogResult.Cancel;
             Close();
         }
         #endregion
