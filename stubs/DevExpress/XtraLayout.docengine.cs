@@ -1,6 +1,6 @@
 // Stand-in for DevExpress layout, tooltip, vertical-grid and tree-list pieces the Garmenix master screens (008)
 // use (a stand-in written from the project's callers): captions' images and alignments kept as set, caption
-// locations of layout items, super tooltips of title items, hit information of the vertical grid, tree
+// locations of layout items, the super tooltip of a tooltip, hit information of the vertical grid, tree
 // columns copied to another tree, and a drag-and-drop of tree nodes raising AfterDragNode.
 using System;
 using System.Collections.Generic;
