@@ -56,6 +56,9 @@ namespace Elvotor.Base.POS
                     if (bh_id != value)
                     {
                         bh_id = value;
+                        // The terminal row and its warehouse are read again for the new branch.
+                        dataRowTM = null;
+                        defaultWH_Id = -1;
                         // Rows[0] throws when the branch id doesn't exist. The cached branch
                         // fields change only after the query succeeds.
                         dataRowBH = Data.GetDataTable("SELECT * FROM MAS_BH WHERE Id = " + bh_id, "MAS_BH").Rows[0];
@@ -222,9 +225,8 @@ namespace Elvotor.Base.POS
 			{
 				get 
 				{
-					// Looked up only once and cached even after the branch or terminal changes.
-					// When the terminal has no WH_Id, it falls back to the branch's primary
-					// warehouse.
+					// Looked up once per branch and cached. When the terminal has no WH_Id, it falls
+					// back to the branch's primary warehouse.
 					if (defaultWH_Id == -1)
 					{
 						string query = "SELECT WH_Id FROM POS_TM WHERE BH_Id = " + BH_Id + " AND TMCode = " + PxSQL.ToVarchar(TMCode);

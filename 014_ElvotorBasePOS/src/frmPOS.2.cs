@@ -176,6 +176,7 @@ namespace Elvotor.Base.POS
                 // The open-state header is rebuilt only after the transaction takes the new branch
                 // id.
                 abb.Tran.BH_Id = PxBasePOS.CurrentSession.BH_Id;
+                abb.Items.Table.Columns["WH_Id"].DefaultValue = PxBasePOS.CurrentSession.DefaultWH_Id;
                 this.SetTranHeaderInfo();
 
                 PxBasePOS.UpdateTM_LogStatus(true);
