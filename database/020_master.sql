@@ -69,6 +69,8 @@ CREATE TABLE MAS_WH (
     EWHName     nvarchar(100)   NULL,
     AbbName     nvarchar(50)    NULL,
     FullName    nvarchar(200)   NULL,
+    WHSelling   bit             NULL DEFAULT 1,     -- offered on the sales documents' lines
+    WHBuying    bit             NULL DEFAULT 1,     -- offered on the purchase documents' lines
     Active      bit             NULL DEFAULT 1,
     CreateDt    datetime        NULL DEFAULT GETDATE(),
     UpdateDt    datetime        NULL DEFAULT GETDATE()

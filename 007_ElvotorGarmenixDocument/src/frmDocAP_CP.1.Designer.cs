@@ -160,6 +160,10 @@ namespace Elvotor.Garmenix.Document
             this.label_Flag = new DevExpress.XtraEditors.LabelControl();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.SuspendLayout();
+            // be_AP_DocNo: browse and clear buttons
+            this.be_AP_DocNo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
             // barManager
             this.barManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.tools, this.mainMenu });
             this.barManager.DockControls.Add(this.barDockControlTop);

@@ -120,6 +120,10 @@ namespace Elvotor.Garmenix.Document
             this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.SuspendLayout();
+            // be_AE_DocNo: browse and clear buttons
+            this.be_AE_DocNo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
             // barManager
             this.barManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.tools, this.mainMenu });
             this.barManager.DockControls.Add(this.barDockControlTop);

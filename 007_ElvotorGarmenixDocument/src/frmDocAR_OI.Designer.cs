@@ -129,6 +129,10 @@ namespace Elvotor.Garmenix.Document
             this.lci_ST_Id_Rev = new DevExpress.XtraLayout.LayoutControlItem();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.SuspendLayout();
+            // be_AI_DocNo: browse and clear buttons
+            this.be_AI_DocNo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
             // barManager
             this.barManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.tools, this.mainMenu });
             this.barManager.DockControls.Add(this.barDockControlTop);
@@ -159,41 +163,43 @@ namespace Elvotor.Garmenix.Document
             this.gridColumn_I_IE_Id.FieldName = "IE_Id";
             this.gridColumn_I_IE_Id.Name = "gridColumn_I_IE_Id";
             this.gridColumn_I_IE_Id.Tag = "%IE_Id";
+            this.gridColumn_I_IE_Id.Visible = true;
+            this.gridColumn_I_IE_Id.VisibleIndex = 0;
             this.gridColumn_I_Vatable.FieldName = "Vatable";
             this.gridColumn_I_Vatable.Name = "gridColumn_I_Vatable";
             this.gridColumn_I_Vatable.Tag = "%Vatable";
             this.gridColumn_I_Vatable.Visible = true;
-            this.gridColumn_I_Vatable.VisibleIndex = 0;
+            this.gridColumn_I_Vatable.VisibleIndex = 1;
             this.gridColumn_I_Description.FieldName = "Description";
             this.gridColumn_I_Description.Name = "gridColumn_I_Description";
             this.gridColumn_I_Description.Tag = "%Description";
             this.gridColumn_I_Description.Visible = true;
-            this.gridColumn_I_Description.VisibleIndex = 1;
+            this.gridColumn_I_Description.VisibleIndex = 2;
             this.gridColumn_I_UnitPrice.FieldName = "UnitPrice";
             this.gridColumn_I_UnitPrice.Name = "gridColumn_I_UnitPrice";
             this.gridColumn_I_UnitPrice.Tag = "%UnitPrice";
             this.gridColumn_I_UnitPrice.Visible = true;
-            this.gridColumn_I_UnitPrice.VisibleIndex = 2;
+            this.gridColumn_I_UnitPrice.VisibleIndex = 3;
             this.gridColumn_I_DiscountAmt.FieldName = "DiscountAmt";
             this.gridColumn_I_DiscountAmt.Name = "gridColumn_I_DiscountAmt";
             this.gridColumn_I_DiscountAmt.Tag = "%DiscountAmt";
             this.gridColumn_I_DiscountAmt.Visible = true;
-            this.gridColumn_I_DiscountAmt.VisibleIndex = 3;
+            this.gridColumn_I_DiscountAmt.VisibleIndex = 4;
             this.gridColumn_I_DiscountStr.FieldName = "DiscountStr";
             this.gridColumn_I_DiscountStr.Name = "gridColumn_I_DiscountStr";
             this.gridColumn_I_DiscountStr.Tag = "%DiscountStr";
             this.gridColumn_I_DiscountStr.Visible = true;
-            this.gridColumn_I_DiscountStr.VisibleIndex = 4;
+            this.gridColumn_I_DiscountStr.VisibleIndex = 5;
             this.gridColumn_I_Total.FieldName = "Total";
             this.gridColumn_I_Total.Name = "gridColumn_I_Total";
             this.gridColumn_I_Total.Tag = "%Total";
             this.gridColumn_I_Total.Visible = true;
-            this.gridColumn_I_Total.VisibleIndex = 5;
+            this.gridColumn_I_Total.VisibleIndex = 6;
             this.gridColumn_I_Qty.FieldName = "Qty";
             this.gridColumn_I_Qty.Name = "gridColumn_I_Qty";
             this.gridColumn_I_Qty.Tag = "%Qty";
             this.gridColumn_I_Qty.Visible = true;
-            this.gridColumn_I_Qty.VisibleIndex = 6;
+            this.gridColumn_I_Qty.VisibleIndex = 7;
             this.gridColumn_I_DocId.FieldName = "DocId";
             this.gridColumn_I_DocId.Name = "gridColumn_I_DocId";
             this.gridColumn_I_DocId.Tag = "%DocId";

@@ -91,8 +91,9 @@ namespace Elvotor.Garmenix.Document
                 {
                     view.AddNewRow();
                 }
-                else if (view.IsNewItemRow(view.FocusedRowHandle) && view.GetRow(view.FocusedRowHandle) == null)
+                else if (!view.IsDataRow(view.FocusedRowHandle))
                 {
+                    // The new-item row (no data row yet) gets its row first.
                     view.AddNewRow();
                 }
                 SetRowCellValue(view, view.FocusedRowHandle, source[i]);

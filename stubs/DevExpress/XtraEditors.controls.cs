@@ -1209,7 +1209,11 @@ namespace DevExpress.XtraEditors.Repository
             get
             {
                 if (this.view == null)
+                {
                     this.view = CreateViewInstance();
+                    // The view belongs to the popup's grid (as in the real editor) before any popup shows.
+                    CreateGrid().MainView = this.view;
+                }
                 return this.view;
             }
             set { this.view = value; }

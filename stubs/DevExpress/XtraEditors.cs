@@ -1334,6 +1334,14 @@ namespace DevExpress.XtraEditors.Controls
     public partial class EditorButtonCollection : IEnumerable
     {
         private readonly List<EditorButton> buttons = new List<EditorButton>();
+        private EditorButton defaultButton;
+
+        /// <summary>The button a new editor has before any is set.</summary>
+        internal void AddDefault(EditorButton button)
+        {
+            Add(button);
+            defaultButton = button;
+        }
 
         public event EventHandler CollectionChanged;
 
@@ -1350,6 +1358,10 @@ namespace DevExpress.XtraEditors.Controls
 
         public void AddRange(EditorButton[] range)
         {
+            // A set of buttons (as a designer writes it) takes the place of the default button.
+            if (defaultButton != null && buttons.Count == 1 && buttons[0] == defaultButton)
+                buttons.Clear();
+            defaultButton = null;
             foreach (EditorButton button in range)
             {
                 button.Collection = this;
@@ -1716,6 +1728,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public RepositoryItemButtonEdit()
         {
+            // A button editor starts with one ellipsis button, as the editors' code expects.
+            if (GetType() == typeof(RepositoryItemButtonEdit))
+                buttons.AddDefault(new EditorButton(ButtonPredefines.Ellipsis));
             buttons.CollectionChanged += delegate
             {
                 DevExpress.XtraEditors.ButtonEdit edit = OwnerEdit as DevExpress.XtraEditors.ButtonEdit;

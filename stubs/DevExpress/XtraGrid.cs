@@ -738,7 +738,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 stored = null;
             property.SetValue(row, stored);
             RaiseCellValueChanged(rowHandle, column, value);
-            if (GridControl != null)
+            // A row just added to the list may not be shown by the grid yet.
+            if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count)
                 GridControl.InvalidateRow(rowHandle);
         }
 
