@@ -8,7 +8,7 @@ using Elvotor.Base.Master;
 using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Data;
-using Elvotor.Branch.Setting;
+using Elvotor.App.Branch.Setting;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -23,47 +23,47 @@ namespace Elvotor.Base.POS
         {
             public event TranEventHandler TranOpened
             {
-                add { af += value; }
-                remove { af -= value; }
+                add { tranOpenedHandler += value; }
+                remove { tranOpenedHandler -= value; }
             }
 
             public event TranEventHandler TranClosed
             {
-                add { ag += value; }
-                remove { ag -= value; }
+                add { tranClosedHandler += value; }
+                remove { tranClosedHandler -= value; }
             }
 
             public event TranEventHandler TranPost
             {
-                add { ah += value; }
-                remove { ah -= value; }
+                add { tranPostHandler += value; }
+                remove { tranPostHandler -= value; }
             }
 
             public event TranEventHandler TranAfterPost
             {
-                add { ai += value; }
-                remove { ai -= value; }
+                add { tranAfterPostHandler += value; }
+                remove { tranAfterPostHandler -= value; }
             }
 
             public event TranUpdateTotalEventHandler TranUpdateTotal
             {
-                add { aj += value; }
-                remove { aj -= value; }
+                add { tranUpdateTotalHandler += value; }
+                remove { tranUpdateTotalHandler -= value; }
             }
 
             /// <summary>
             /// These raisers call the handlers directly and throw a NullReferenceException when
             /// nothing is subscribed; only OnTranUpdateTotal checks for null.
             /// </summary>
-            protected virtual void OnTranOpened(TranEventArgs e) { af(this, e); }
-            protected virtual void OnTranClosed(TranEventArgs e) { ag(this, e); }
-            protected virtual void OnTranPost(TranEventArgs e) { ah(this, e); }
-            protected virtual void OnTranAfterPost(TranEventArgs e) { ai(this, e); }
+            protected virtual void OnTranOpened(TranEventArgs e) { tranOpenedHandler(this, e); }
+            protected virtual void OnTranClosed(TranEventArgs e) { tranClosedHandler(this, e); }
+            protected virtual void OnTranPost(TranEventArgs e) { tranPostHandler(this, e); }
+            protected virtual void OnTranAfterPost(TranEventArgs e) { tranAfterPostHandler(this, e); }
             protected virtual void OnTranUpdateTotal(TranUpdateTotalEventArgs e)
             {
-                if (aj != null)
+                if (tranUpdateTotalHandler != null)
                 {
-                    aj(this, e);
+                    tranUpdateTotalHandler(this, e);
                 }
             }
 
@@ -97,11 +97,11 @@ namespace Elvotor.Base.POS
                 Item1.Value = (int)PxBaseMas.POS_PT_AbbStatus.Normal;
                 Item1.Description = PxResource.GetStringControls("Normal");
 
-                Item2.Value = (int)PxBaseMas.POS_PT_AbbStatus.TranHold;
+                Item2.Value = (int)PxBaseMas.POS_PT_AbbStatus.Hold;
                 Item2.ImageIndex = imageCollection.Images.IndexOf(imageCollection.Images["TranHold"]);
                 Item2.Description = PxResource.GetStringControls("TranHold");
 
-                Item3.Value = (int)PxBaseMas.POS_PT_AbbStatus.Voided;
+                Item3.Value = (int)PxBaseMas.POS_PT_AbbStatus.Void;
                 Item3.ImageIndex = imageCollection.Images.IndexOf(imageCollection.Images["Voided"]);
                 Item3.Description = PxResource.GetStringControls("Voided");
 
@@ -135,10 +135,10 @@ namespace Elvotor.Base.POS
                 ImageComboBoxItem Item1 = new ImageComboBoxItem();
                 ImageComboBoxItem Item2 = new ImageComboBoxItem();
 
-                Item1.Value = (int)PxBaseMas.POS_PT_AbbType.SR;
+                Item1.Value = (int)PxBaseMas.POS_PT_AbbType.Sale;
                 Item1.Description = PxResource.GetStringControls("Sale");
 
-                Item2.Value = (int)PxBaseMas.POS_PT_AbbType.RR;
+                Item2.Value = (int)PxBaseMas.POS_PT_AbbType.Refund;
                 Item2.ImageIndex = imageCollection.Images.IndexOf(imageCollection.Images["Refund"]);
                 Item2.Description = PxResource.GetStringControls("Refund");
 
@@ -158,7 +158,7 @@ namespace Elvotor.Base.POS
             /// Defaults to Sale when no receipt row exists, so the type can be read before a
             /// receipt is opened.
             /// </summary>
-            public PxBaseMas.POS_PT_AbbType AbbType { get { return (dtPT.Rows.Count == 0 || drPT == null) ? PxBaseMas.POS_PT_AbbType.SR : (PxBaseMas.POS_PT_AbbType)PxConvert.ToChar(drPT["AbbType"]); } set { drPT["AbbType"] = (char)value; } }
+            public PxBaseMas.POS_PT_AbbType AbbType { get { return (dtPT.Rows.Count == 0 || drPT == null) ? PxBaseMas.POS_PT_AbbType.Sale : (PxBaseMas.POS_PT_AbbType)PxConvert.ToChar(drPT["AbbType"]); } set { drPT["AbbType"] = (char)value; } }
             public PxBaseMas.POS_PT_AbbStatus AbbStatus { get { return (PxBaseMas.POS_PT_AbbStatus)PxConvert.ToChar(drPT["AbbStatus"]); } set { drPT["AbbStatus"] = (char)value; } }
             public DateTime TimeStamp { get { return Convert.ToDateTime(drPT["TimeStamp"]); } set { drPT["TimeStamp"] = value; } }
             public string RefNo { get { return drPT["RefNo"].ToString(); } set { drPT["RefNo"] = value; } }
@@ -298,8 +298,7 @@ namespace Elvotor.Base.POS
 
                 if (withValidateAbbNo)
                 {
-                    // The duplicate check uses the session work date's year, while newtran stores
-                    // AbbYear from today's date; across a year boundary the two can differ.
+                    // The duplicate check uses the session work date's year, as newtran stores it.
                     int abbYear = PxBasePOS.CurrentSession.WorkDate.Year;
 
                     sql = "SELECT AbbNo FROM POS_PT WHERE BH_Id = " + this.bh_id + " AND TMCode = '" + SqlText(this.tmcode) + "' AND AbbNo = '" + SqlText(ret) + "' AND AbbYear = " + abbYear;
@@ -391,7 +390,7 @@ namespace Elvotor.Base.POS
                 drPT["AbbDate"] = workdate;
                 drPT["AbbType"] = (char)abbType;
                 drPT["AbbStatus"] = (char)PxBaseMas.POS_PT_AbbStatus.Normal;
-                drPT["AbbYear"] = DateTime.Today.Year;
+                drPT["AbbYear"] = workdate.Year;
                 drPT["TimeStamp"] = DateTime.Now;
                 drPT["ShiftNo"] = PxBasePOS.CurrentSession.ShiftNo;
                 drPT["CashierId"] = PxBasePOS.CurrentSession.CashierId;
@@ -403,7 +402,7 @@ namespace Elvotor.Base.POS
                 // For a refund the reference document is stored as terminal code followed by
                 // receipt number, using the fields set by the refund overload of NewTran before
                 // this call.
-                if (abbType == PxBaseMas.POS_PT_AbbType.RR)
+                if (abbType == PxBaseMas.POS_PT_AbbType.Refund)
                 {
                     drPT["CN_IV_DocNo"] = refundRefTMCode + refundRefAbbNo;
                     drPT["CN_IV_RmValue"] = refundRefAbbRmValue;
@@ -427,13 +426,13 @@ namespace Elvotor.Base.POS
 
             public void NewTran()
             {
-                this.newtran(PxBaseMas.POS_PT_AbbType.SR);
+                this.newtran(PxBaseMas.POS_PT_AbbType.Sale);
                 Terminal.Ticket.PrintSaleHeader(this);
             }
 
             public void NewTran(string stamp)
             {
-                this.newtran(PxBaseMas.POS_PT_AbbType.SR);
+                this.newtran(PxBaseMas.POS_PT_AbbType.Sale);
                 Terminal.Ticket.PrintSaleHeader(this, stamp);
             }
 
@@ -446,7 +445,7 @@ namespace Elvotor.Base.POS
                 this.refundRefTMCode = refundRefTMCode;
                 this.refundRefAbbNo = refundRefAbbNo;
                 this.refundRefAbbRmValue = refundRefAbbRmValue;
-                this.newtran(PxBaseMas.POS_PT_AbbType.RR);
+                this.newtran(PxBaseMas.POS_PT_AbbType.Refund);
                 Terminal.Ticket.PrintSaleHeader(this);
             }
 
@@ -457,7 +456,7 @@ namespace Elvotor.Base.POS
             /// </summary>
             public void HoldTran()
             {
-                drPT["AbbStatus"] = (char)PxBaseMas.POS_PT_AbbStatus.TranHold;
+                drPT["AbbStatus"] = (char)PxBaseMas.POS_PT_AbbStatus.Hold;
 
                 if (this.PostTran())
                 {
@@ -575,7 +574,7 @@ namespace Elvotor.Base.POS
                 if (dt.Rows.Count > 0)
                 {
                     DataRow dr = dt.Rows[0];
-                    dr["AbbStatus"] = (char)PxBaseMas.POS_PT_AbbStatus.Voided;
+                    dr["AbbStatus"] = (char)PxBaseMas.POS_PT_AbbStatus.Void;
                     PxBasePOS.Data.PostDataRow(dr);
                 }
                 if (!Config.PrintingOnEndTran)

@@ -6,8 +6,8 @@ namespace Elvotor.Base.POS {
     using Elvotor.Controls;
     using Elvotor.Util;
     using Elvotor.Data;
-    using Elvotor.App.LicenseServer;
-    using Elvotor.Form;
+    using Elvotor.Garmenix.LicenseServer;
+    using Elvotor.Forms;
     using Elvotor.User;
     using Elvotor.Base.Master;
     using Elvotor.Base.Stock;
@@ -26,10 +26,6 @@ namespace Elvotor.Base.POS {
     using NAudio.Wave;
 
     public partial class frmPOS : System.Windows.Forms.Form {
-
-        private delegate void CloseWaitForDrawerClosedDelegate();
-
-        private delegate void ShowWaitForDrawerClosedDelegate();
 
         /// <summary>
         /// Temporary view info over a nav bar, used to open or close its pane form on demand.

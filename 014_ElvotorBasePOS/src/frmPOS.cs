@@ -160,6 +160,7 @@ namespace Elvotor.Base.POS
                 // The timer is only started for a licensed copy. OnPowerChange pauses and resumes
                 // it around sleep.
                 licTimer.Start();
+                Microsoft.Win32.SystemEvents.PowerModeChanged += new Microsoft.Win32.PowerModeChangedEventHandler(OnPowerChange);
             }
         }
 
@@ -441,7 +442,7 @@ namespace Elvotor.Base.POS
                 if (PxShare.IsPoolApplication)
                 {
                     //Check Branch License
-                    int nob = PxBaseMas.Company.Branch.GetNumberOfBranch(false, PxBaseMas.Company.Branch.BranchLicenseTypes.POOLBranch);
+                    int nob = PxBaseMas.Company.Branch.GetNumberOfBranch(false, PxBaseMas.Company.Branch.BranchLicenseTypes.Pool);
                     // Branch seats are only checked for a pool. More pool branches than licensed
                     // reports the error and then ends the application.
                     if (nob > PxLicenseInfo.Features.NumberOfBranchPool)

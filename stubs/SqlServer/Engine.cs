@@ -19,6 +19,7 @@ namespace Elvotor.Stubs.SqlServer
         public string Name;
         public SqlType Type;
         public bool Identity;
+        public long Seed = 1;
         public bool Nullable = true;
         public bool Key;
     }
@@ -58,8 +59,23 @@ namespace Elvotor.Stubs.SqlServer
         public bool CollectErrors;
         public List<SqlError> Errors = new List<SqlError>();
 
+        /// <summary>
+        /// SQLSERVER_STANDIN_TRACE=errors (or errors=file): each error sent to a client is logged, with
+        /// the text that made it, to stderr (or appended to the file).
+        /// </summary>
+        private static readonly string TraceErrors = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") is string t && t.StartsWith("errors") ? t : null;
+
+        /// <summary>The batch or procedure call being run (for the error log).</summary>
+        public string Source;
+
         public void Error(SqlError err, Frame f)
         {
+            if (TraceErrors != null)
+            {
+                string line = "error " + err.Number + ": " + err.Message + "\n  in: " + this.Source + "\n";
+                if (TraceErrors.StartsWith("errors=")) lock (typeof(Output)) System.IO.File.AppendAllText(TraceErrors.Substring(7), line);
+                else Console.Error.Write(line);
+            }
             if (this.CollectErrors) this.Errors.Add(err);
             this.W.Message(true, err.Number, err.State, err.Class, err.Message, err.Proc ?? f?.ProcName, err.Line);
             this.W.Done((byte)((f != null && f.InProc) || this.Rpc ? 0xFF : 0xFD), 0x01 | 0x02, 0, 0);
@@ -344,7 +360,8 @@ namespace Elvotor.Stubs.SqlServer
 
         #region SQLite helpers
 
-        public static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1";
+        public static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1" || Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "2";
+        public static readonly bool TraceAll = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "2";
         public string LastSql;
 
         public int Exec(string sql, List<SqliteParameter> ps = null)
@@ -378,6 +395,7 @@ namespace Elvotor.Stubs.SqlServer
         {
             rows = new List<object[]>();
             this.LastSql = sql;
+            if (TraceAll) Console.Error.WriteLine("query: " + sql);
             using (var cmd = this.Conn.CreateCommand())
             {
                 cmd.CommandText = sql;
@@ -388,6 +406,8 @@ namespace Elvotor.Stubs.SqlServer
                 using (var r = reader)
                 {
                     var cols = new List<ResultColumn>();
+                    // Columns of a query with an outer join may be null whatever their tables say, as SQL Server reports them.
+                    bool outerJoin = System.Text.RegularExpressions.Regex.IsMatch(sql, @"\b(LEFT|RIGHT|FULL)\s+(OUTER\s+)?JOIN\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                     DataTable schema = null;
                     try { schema = r.FieldCount > 0 ? r.GetSchemaTable() : null; } catch (Exception) { }
                     for (int i = 0; i < r.FieldCount; i++)
@@ -403,7 +423,7 @@ namespace Elvotor.Stubs.SqlServer
                             {
                                 if (col.Type == null) col.Type = cm.Type;
                                 col.Identity = cm.Identity;
-                                col.Nullable = cm.Nullable;
+                                col.Nullable = cm.Nullable || outerJoin;
                                 col.Key = cm.Key;
                                 col.Table = baseTable.StartsWith("#") || baseTable.StartsWith("@") ? null : baseTable;
                                 col.BaseColumn = cm.Name;
@@ -503,6 +523,7 @@ namespace Elvotor.Stubs.SqlServer
             if ((mm = Regex.Match(m, @"no such column: ""?([^"" ]+)""?")).Success) return new SqlError(207, 16, "Invalid column name '" + mm.Groups[1].Value.Split('.').Last() + "'.");
             if ((mm = Regex.Match(m, @"UNIQUE constraint failed: (\S+?)\.")).Success) return new SqlError(2627, 14, "Violation of PRIMARY KEY constraint 'PK_" + mm.Groups[1].Value + "'. Cannot insert duplicate key in object 'dbo." + mm.Groups[1].Value + "'.");
             if ((mm = Regex.Match(m, @"NOT NULL constraint failed: (\S+?)\.(\S+)")).Success) return new SqlError(515, 16, "Cannot insert the value NULL into column '" + mm.Groups[2].Value + "', table '" + this.Database + ".dbo." + mm.Groups[1].Value + "'; column does not allow nulls. INSERT fails.");
+            if (Regex.IsMatch(m, @"^\d+ values for \d+ columns")) return new SqlError(110, 15, "There are fewer columns in the INSERT statement than values specified in the VALUES clause. The number of values in the VALUES clause must match the number of columns specified in the INSERT statement.");
             if (m.Contains("FOREIGN KEY")) return new SqlError(547, 16, "The statement conflicted with a FOREIGN KEY constraint.");
             if ((mm = Regex.Match(m, @"no such function: (\S+)")).Success) return new SqlError(195, 15, "'" + mm.Groups[1].Value + "' is not a recognized built-in function name.");
             if (ex.InnerException is SqlError inner) return inner;

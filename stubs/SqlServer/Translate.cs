@@ -215,6 +215,11 @@ namespace Elvotor.Stubs.SqlServer
                     return "t_sub(" + this.Emit(be.FirstExpression) + ", " + this.Emit(be.SecondExpression) + ")";
                 case BooleanComparisonExpression bc:
                     return this.Compare(bc);
+                case SimpleCaseExpression sce:
+                    return "CASE " + this.Emit(sce.InputExpression) + string.Concat(sce.WhenClauses.Select(w => " WHEN " + this.Operand(w.WhenExpression, sce.InputExpression) + " THEN " + this.Emit(w.ThenExpression)))
+                        + (sce.ElseExpression != null ? " ELSE " + this.Emit(sce.ElseExpression) : "") + " END";
+                case InPredicate ip when ip.Subquery == null:
+                    return this.Emit(ip.Expression) + (ip.NotDefined ? " NOT IN (" : " IN (") + string.Join(", ", ip.Values.Select(v => this.Operand(v, ip.Expression))) + ")";
                 case BooleanTernaryExpression bt:
                     return this.Operand(bt.FirstExpression, bt.SecondExpression) + (bt.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT BETWEEN " : " BETWEEN ")
                         + this.Operand(bt.SecondExpression, bt.FirstExpression) + " AND " + this.Operand(bt.ThirdExpression, bt.FirstExpression);
@@ -282,11 +287,19 @@ namespace Elvotor.Stubs.SqlServer
                 case BooleanComparisonType.NotGreaterThan: op = "<="; break;
                 default: op = "="; break;
             }
-            // Text compares ignore case as under SQL Server's default collation (no effect on numbers).
-            return this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression) + " COLLATE NOCASE";
+            // Text compares ignore case as under SQL Server's default collation. A column carries its
+            // own collation (NOCASE for text), so the clause is added only where no column decides,
+            // which also keeps indexes usable for column compares.
+            string sql = this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression);
+            var t1 = this.engine.StaticType(bc.FirstExpression, this.frame, this.Spec);
+            var t2 = this.engine.StaticType(bc.SecondExpression, this.frame, this.Spec);
+            bool columnDecides = (bc.FirstExpression is ColumnReferenceExpression && t1 != null) || (bc.SecondExpression is ColumnReferenceExpression && t2 != null);
+            bool notText = (t1 != null && !t1.IsString) || (t2 != null && !t2.IsString);
+            return columnDecides || notText ? sql : sql + " COLLATE NOCASE";
         }
 
         private static readonly Regex DateLiteral = new Regex(@"^\s*(\d{4}-\d{1,2}-\d{1,2}|\d{8}|\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?)?\s*$");
+        private static readonly Regex TimeLiteral = new Regex(@"^\s*\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?\s*$");
         private static readonly Regex WrittenDate = new Regex(@"^\s*(\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2}|\d{4}-\d{1,2}-\d{1,2}[ T]\d)");
 
         /// <summary>
@@ -298,7 +311,7 @@ namespace Elvotor.Stubs.SqlServer
         {
             if (e is StringLiteral s && !(other is StringLiteral))
             {
-                bool date = DateLiteral.IsMatch(s.Value);
+                bool date = DateLiteral.IsMatch(s.Value) || TimeLiteral.IsMatch(s.Value);
                 bool flag = s.Value.Equals("True", StringComparison.OrdinalIgnoreCase) || s.Value.Equals("False", StringComparison.OrdinalIgnoreCase);
                 if (date || flag)
                 {
@@ -308,6 +321,15 @@ namespace Elvotor.Stubs.SqlServer
                         try { return this.Param(Values.ToDateTime(s.Value)); } catch (SqlError) { }
                     }
                     if (flag && (t == null || t.Name == "bit")) return s.Value.Equals("True", StringComparison.OrdinalIgnoreCase) ? "1" : "0";
+                }
+            }
+            if (e is VariableReference vr && this.frame.Get(vr.Name)?.Type is SqlType vt && vt.IsString && this.frame.Get(vr.Name).Value is string text && DateLiteral.IsMatch(text))
+            {
+                // A text variable holding a date, compared with a date, is converted as SQL Server does.
+                var t = this.engine.StaticType(other, this.frame, this.Spec);
+                if (t != null && t.IsDate)
+                {
+                    try { return this.Param(Values.ToDateTime(text)); } catch (SqlError) { }
                 }
             }
             return this.Emit(e);
@@ -509,7 +531,7 @@ namespace Elvotor.Stubs.SqlServer
             { "SIGN", "t_sign" }, { "LOG", "t_log" }, { "EXP", "t_exp" }, { "PI", "t_pi" }, { "OBJECT_ID", "t_object_id" }, { "IDENT_CURRENT", "t_ident_current" },
             { "SERVERPROPERTY", "t_serverproperty" }, { "DATABASEPROPERTYEX", "t_serverproperty" }, { "REPLACE", "t_replace" }, { "UPPER", "t_upper" },
             { "LOWER", "t_lower" }, { "COL_LENGTH", "t_col_length" }, { "LTRIM", "t_ltrim" }, { "RTRIM", "t_rtrim" }, { "TRIM", "t_trim" },
-            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "CHECKSUM", "t_checksum" }, { "BINARY_CHECKSUM", "t_checksum" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
+            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "CHECKSUM", "t_checksum" }, { "CHOOSE", "t_choose" }, { "LOG10", "t_log10" }, { "BINARY_CHECKSUM", "t_checksum" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
         };
 
         private string Function(FunctionCall fc)
