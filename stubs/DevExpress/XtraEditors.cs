@@ -181,7 +181,7 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public AppearanceObject Appearance { get { return appearance; } }
-        public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
+        public ButtonStyles ButtonStyle { get; set; }
         public bool AllowFocus { get; set; }
         public StyleController StyleController { get; set; }
         public ImageLocation ImageLocation { get; set; }
@@ -537,7 +537,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowEditValue(object value)
         {
             if (InnerControl != null)
-                InnerControl.Text = RaiseCustomDisplayText(value, FormatValue(value));
+                InnerControl.Text = FormatValue(value);
         }
 
         protected virtual string FormatValue(object value)
@@ -1221,8 +1221,7 @@ namespace DevExpress.XtraEditors.Controls
         Delete,
         DropDown,
         Search,
-        Clear,
-        Calendar
+        Clear
     }
 
     public enum TextEditStyles
@@ -1335,14 +1334,6 @@ namespace DevExpress.XtraEditors.Controls
     public partial class EditorButtonCollection : IEnumerable
     {
         private readonly List<EditorButton> buttons = new List<EditorButton>();
-        private EditorButton defaultButton;
-
-        /// <summary>The button a new editor has before any is set.</summary>
-        internal void AddDefault(EditorButton button)
-        {
-            Add(button);
-            defaultButton = button;
-        }
 
         public event EventHandler CollectionChanged;
 
@@ -1359,10 +1350,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public void AddRange(EditorButton[] range)
         {
-            // A set of buttons (as a designer writes it) takes the place of the default button.
-            if (defaultButton != null && buttons.Count == 1 && buttons[0] == defaultButton)
-                buttons.Clear();
-            defaultButton = null;
+            RemoveUntouchedDefault();
             foreach (EditorButton button in range)
             {
                 button.Collection = this;
@@ -1729,7 +1717,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public RepositoryItemButtonEdit()
         {
-            // A button editor starts with one ellipsis button, as the editors' code expects.
             if (GetType() == typeof(RepositoryItemButtonEdit))
                 buttons.AddDefault(new EditorButton(ButtonPredefines.Ellipsis));
             buttons.CollectionChanged += delegate
@@ -1859,7 +1846,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemPictureEdit : RepositoryItem
     {
-        public DevExpress.XtraEditors.Controls.PictureSizeMode SizeMode { get; set; }
+        public PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; }
         public ContentAlignment PictureAlignment { get; set; }
     }
