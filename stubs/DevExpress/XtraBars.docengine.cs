@@ -215,20 +215,6 @@ namespace DevExpress.XtraBars
     }
 }
 
-namespace DevExpress.XtraTab
-{
-    public static class TabPageCollectionExtensions
-    {
-        /// <summary>Adds a new empty page (as the tab control's page collection does) and returns it.</summary>
-        public static XtraTabPage Add(this System.Windows.Forms.TabControl.TabPageCollection pages)
-        {
-            XtraTabPage page = new XtraTabPage();
-            pages.Add(page);
-            return page;
-        }
-    }
-}
-
 namespace DevExpress.XtraTreeList
 {
     public partial class TreeListAppearanceCollection
@@ -248,5 +234,68 @@ namespace DevExpress.XtraTreeList
         public DevExpress.Utils.AppearanceObject Preview { get { return preview; } }
         public DevExpress.Utils.AppearanceObject TreeLine { get { return treeLine; } }
         public DevExpress.Utils.AppearanceObject VertLine { get { return vertLine; } }
+    }
+}
+
+namespace DevExpress.XtraBars
+{
+    public partial class BarItemLinkCollection
+    {
+        /// <summary>Puts a link of the item at the position given.</summary>
+        public BarItemLink Insert(int index, BarItem item, bool beginGroup)
+        {
+            BarItemLink link = Add(item, beginGroup);
+            links.Remove(link);
+            links.Insert(Math.Max(0, Math.Min(index, links.Count)), link);
+            return link;
+        }
+    }
+
+    public partial class LinksInfo
+    {
+        /// <summary>Puts the item's link at the position given.</summary>
+        public void Insert(int index, LinkPersistInfo info)
+        {
+            infos.Insert(Math.Max(0, Math.Min(index, infos.Count)), info);
+            if (info.Item != null)
+                links.Insert(index, info.Item, info.BeginGroup);
+        }
+    }
+
+    public partial class BarManager
+    {
+        /// <summary>Closes the menus of the manager that are open (the stand-in's menus close as
+        /// their item is clicked, so none stays open).</summary>
+        public void CloseMenus()
+        {
+            foreach (BarItem item in Items)
+            {
+                item.HideDropDowns();
+            }
+        }
+    }
+
+    public partial class BarItem
+    {
+        /// <summary>Closes the drop-down menus the item shows.</summary>
+        internal void HideDropDowns()
+        {
+            foreach (ToolStripItem shown in shownItems.ToArray())
+            {
+                ToolStripMenuItem menuItem = shown as ToolStripMenuItem;
+                if (menuItem != null && menuItem.DropDown.Visible)
+                    menuItem.HideDropDown();
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraTab
+{
+    public partial class XtraTabPageAppearance
+    {
+        private readonly DevExpress.Utils.AppearanceObject headerHotTracked = new DevExpress.Utils.AppearanceObject();
+
+        public DevExpress.Utils.AppearanceObject HeaderHotTracked { get { return headerHotTracked; } }
     }
 }
