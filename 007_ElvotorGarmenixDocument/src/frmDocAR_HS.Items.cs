@@ -412,12 +412,15 @@ namespace Elvotor.Garmenix.Document
                 Doc.SetCustomerInfo();
                 hRow.EndEdit();
                 GetCustomerInfo();
-                // A deposit belongs to its customer.
+                // A deposit belongs to its customer; the new customer's deposits are pointed out.
                 AI_RemoveAI();
                 Doc.UpdateDocTotal();
 
                 if (Doc.CT_Id != PxBaseMas.Customer.DefaultCustomerId)
+                {
                     Doc.CT_ContactName = PxBaseMas.Customer.ContactName.GetPrimaryContactName(Doc.CT_Id);
+                    AlertOnDepositExists();
+                }
             }
         }
 
