@@ -11,11 +11,10 @@ using DevExpress.Utils;
 
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
-using Elvotor.Base.Master.PxBaseMas;
+using static Elvotor.Base.Master.PxBaseMas;
 using Elvotor.Controls;
-using Elvotor.CustomControl;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Util;
 
@@ -115,7 +114,7 @@ namespace Elvotor.Garmenix.Document {
       gcol.Width = 54;
 
       gcol.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-      PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit((RepositoryItemPxGridLookUpEdit)gcol.ColumnEdit, NameTypes.ThaiNameFirst);
+      PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit((RepositoryItemPxGridLookUpEdit)gcol.ColumnEdit, NameTypes.AbbName);
       ((RepositoryItemPxGridLookUpEdit)(gridColumn_I_UM_Id.ColumnEdit)).Buttons.Clear();
 
       gcol = view.Columns.Add();

@@ -17,7 +17,7 @@ using Elvotor.Util;
 using Elvotor.User;
 using DevExpress.XtraEditors.Repository;
 using Elvotor.Controls;
-using Zayko.Finance.CurrencyConverter;
+using static Zayko.Finance.CurrencyConverter;
 using CustomGrid;
 
 namespace Elvotor.Garmenix.Document
@@ -27,7 +27,7 @@ namespace Elvotor.Garmenix.Document
 		private void Import()
 		{
 			RadioGroupItem[] radioItems = PxImport.CreateRadioGroupItemImportFroms(PxFile.FileTypes.Csv, PxFile.FileTypes.Excel);
-			frmImportFrom fileForm = new frmImportFrom(this.Text, radioItems);
+			frmImportFrom fileForm = new frmImportFrom(this.Text, radioItems, 0);
 			fileForm.sbSample.Click += delegate(object sender, EventArgs e)
 			{
                 string s = @"
@@ -206,7 +206,7 @@ namespace Elvotor.Garmenix.Document
 
 		private void CopyAndEdit()
 		{
-            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.CopyAndEdit))
+            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.New))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -248,12 +248,12 @@ namespace Elvotor.Garmenix.Document
                 INSERT  " + headerTableName + @"
                 (
                         DocId,
-                        ItemId,ItemNo,BC_Id,MP_Id,Description,MPType,Remark,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
+                        ItemId,ItemNo,BC_Id,MP_Id,MP_Id_PS,ItemId_PS,Description,MPType,Remark,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
                         Qty,DiscountStr,DiscountAmt,Total,Net," + itemTableColumn + @" 
                 ) 
                 SELECT 
                         " + returnDoc.DocId + @",
-                        ItemId,ItemNo,BC_Id,MP_Id,Description,MPType,Remark,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
+                        ItemId,ItemNo,BC_Id,MP_Id,MP_Id_PS,ItemId_PS,Description,MPType,Remark,ListPrice,UnitPrice,WH_Id,Vatable,UM_Id,UMRatio,
                         Qty,DiscountStr,DiscountAmt,Total,Net," + itemTableColumn + @" 
                 FROM " + headerTableName + @" WHERE DocId = " + Doc.DocId;
 
@@ -273,7 +273,7 @@ namespace Elvotor.Garmenix.Document
 
 		private void Edit()
 		{
-            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.FORM_ENABLE_EDIT))
+            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.Edit))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -286,11 +286,11 @@ namespace Elvotor.Garmenix.Document
                 PxBaseDoc.UpdateLog(Doc.DocParam, DocId, Doc.BH_Id, PxBaseDoc.ActionLogEditStatusCodeValue);
 
                 // for old data, set doc status default  
-				if (Doc.DocStatus != PxBaseDocAR_QT.DocStatus.Open)
+				if (Doc.DocStatus != (int)PxBaseDocAR_QT.DocState.Open)
 				{
 					// Editing always returns the document to Open, so a previously approved
 					// quotation needs approving again.
-					Doc.DocStatus = PxBaseDocAR_QT.DocStatus.Open;
+					Doc.DocStatus = (int)PxBaseDocAR_QT.DocState.Open;
 				}
 			}
 		}
@@ -333,7 +333,7 @@ namespace Elvotor.Garmenix.Document
 				string msg = "";
 
 				// A fully ordered quotation cannot be deleted.
-				if (Doc.DocStatus == PxBaseDocAR_QT.DocStatus.Ordered)
+				if (Doc.DocStatus == (int)PxBaseDocAR_QT.DocState.Ordered)
 				{
 					msg = PxResource.GetStringMessages("ConnotDelete"); ;
 					MessageBox.Show(msg, PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -379,7 +379,7 @@ namespace Elvotor.Garmenix.Document
 				// Commits a pending grid cell edit so it is saved along with the Approved status.
 				if ( View.IsEditing ) 
 					View.UpdateCurrentRow();
-				Doc.DocStatus = PxBaseDocAR_QT.DocStatus.Approved; 
+				Doc.DocStatus = (int)PxBaseDocAR_QT.DocState.Approved; 
 				Save();
 			}
 		}
@@ -398,8 +398,8 @@ namespace Elvotor.Garmenix.Document
 
             if (Doc.IsEdit)
             {
-                string s = string.Format(PxResource.GetStringMessages("EndEditDocBeforeAction"), Doc.DocParam.GetDocDescByCurrentLanguage(), PxResource.GetStringControls("CreateSaleOrder"));
-                if (MessageBox.Show(s, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) != DialogResult.Yes) return;
+                string msg = string.Format(PxResource.GetStringMessages("EndEditDocBeforeAction"), Doc.DocParam.GetDocDescByCurrentLanguage(), PxResource.GetStringControls("CreateSaleOrder"));
+                if (MessageBox.Show(msg, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) != DialogResult.Yes) return;
 
                 View.UpdateCurrentRow();
                 Save();
@@ -479,7 +479,7 @@ namespace Elvotor.Garmenix.Document
 
 			defaultCustomerTable.Rows.Add(defaultCustomerRow);
 
-			DataRow row = PxBaseMas.Customer.NewItem(defaultCustomerRow, isFillNonGroupData: true);
+			DataRow row = PxBaseMas.Customer.NewItem(defaultCustomerRow, true);
 
 			// An unchanged row is taken to mean the customer was stored, and only then is it
 			// linked to this document.
@@ -491,7 +491,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToExcel()
         {
-            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.FORM_REPORT_PREVIEW))
+            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.Print))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -500,7 +500,7 @@ namespace Elvotor.Garmenix.Document
 
         private void ExportToPdf()
         {
-            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.FORM_REPORT_PREVIEW))
+            if (!(new PxBaseDocAR_QT.UserRights()).CurrentUserHasRight(PxBaseDocAR_QT.UserRights.ActionValue.Print))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -549,10 +549,10 @@ namespace Elvotor.Garmenix.Document
             if (Doc.IsEdit)
                 PxBaseDoc.ShareObject.Reserv(Doc.BH_Id, Doc.DocParam, DocId);
 
-			isOpen = Doc.DocStatus == PxBaseDocAR_QT.DocStatus.Open;
-            isApproved = Doc.DocStatus == PxBaseDocAR_QT.DocStatus.Approved;
-			isPartiallyOrder = Doc.DocStatus == PxBaseDocAR_QT.DocStatus.PartiallyOrdered;
-			isOrdered = Doc.DocStatus == PxBaseDocAR_QT.DocStatus.Ordered;
+			isOpen = Doc.DocStatus == (int)PxBaseDocAR_QT.DocState.Open;
+            isApproved = Doc.DocStatus == (int)PxBaseDocAR_QT.DocState.Approved;
+			isPartiallyOrder = Doc.DocStatus == (int)PxBaseDocAR_QT.DocState.PartiallyOrder;
+			isOrdered = Doc.DocStatus == (int)PxBaseDocAR_QT.DocState.Ordered;
 
 			buttonEdit.Enabled = !Doc.IsEdit;
 			// Approval is offered only to an Open quotation that has not been partly or fully

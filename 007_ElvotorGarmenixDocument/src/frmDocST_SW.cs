@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using Elvotor.Base.Document;
 
 namespace Elvotor.Garmenix.Document
 {
@@ -78,7 +79,7 @@ namespace Elvotor.Garmenix.Document
 
 
             gridColumn_I_UM_Id.ColumnEdit = new Elvotor.Controls.RepositoryItemPxGridLookUpEdit();
-            Base.Master.PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as Elvotor.Controls.RepositoryItemPxGridLookUpEdit);
+            Base.Master.PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as Elvotor.Controls.RepositoryItemPxGridLookUpEdit, Elvotor.Base.Master.PxBaseMas.NameTypes.FullName);
             (gridColumn_I_UM_Id.ColumnEdit as Elvotor.Controls.RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             // TextEdit for Qty, UnitPrice, Total //
@@ -569,7 +570,7 @@ namespace Elvotor.Garmenix.Document
         void CopyAndEdit()
         {
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
-            if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.CopyAndEdit))
+            if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.New))
             {
                 User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
                 return;
@@ -751,7 +752,7 @@ namespace Elvotor.Garmenix.Document
         void ExportToExcel()
         {
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
-            if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.PrintAndExport))
+            if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.Export))
             {
                 User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
             }
@@ -759,7 +760,7 @@ namespace Elvotor.Garmenix.Document
         void ExportToPdf()
         {
             PxDocST_SW.UserRights right = new PxDocST_SW.UserRights();
-            if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.PrintAndExport))
+            if (!right.CurrentUserHasRight(PxDocST_SW.UserRights.ActionValue.Export))
             {
                 User.PxUser.Alert(User.PxUser.AlertMessage.NoPermission);
             }

@@ -17,8 +17,8 @@ namespace Elvotor.Base.POS
         public void GetAppearanceLanguage()
         {
             PxAppearanceLanguage.ChangeControlText(this);
-            pxProductList_C.Language = PxResource.Language;
-            pxProductList_O.Language = PxResource.Language;
+            pxProductList_C.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
+            pxProductList_O.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
             rg_Flag_S.Properties.Items[0].Description = PxResource.GetStringControls("GetWithPurchase");
             rg_Flag_S.Properties.Items[1].Description = PxResource.GetStringControls("GetFree");
 
@@ -357,7 +357,7 @@ namespace Elvotor.Base.POS
                 try
                 {
                     PxErrorMsg et = _Db.ExecQuery(strCommandSQL);
-                    if (et != null) { et.ShowError(); return; }
+                    if (et != null) { et.ShowError(); _Db.RollbackTransaction(); return; }
                     // Changes are accepted only after the commit. If the batch throws, the rows
                     // stay pending, so DataChanged still reports true and Save can run again.
                     _Db.CommitTransaction();

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout.Events;
 using Elvotor.Base.Master;
-using Elvotor.Base.Master.Product;
 using Elvotor.Controls;
 using Elvotor.Data;
 using Elvotor.Resource;
@@ -43,7 +41,7 @@ namespace Elvotor.Base.POS
             PxAppearanceLanguage.ChangeControlText(this);
             PxAppearanceLanguage.ChangeGridColumnCaption(this.viewIC);
 
-            this.pxProductList.Language = PxResource.Language;
+            this.pxProductList.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
             this.pxProductList.LabelText = PxResource.Language == PxResource.Languages.Thai ? "สินค้าจัดรายการ" : "Promotion Items";
         }
 
@@ -320,6 +318,7 @@ namespace Elvotor.Base.POS
                     if (pxErrorMsg != null)
                     {
                         pxErrorMsg.ShowError();
+                        pxDb.RollbackTransaction();
                         return;
                     }
                     pxDb.CommitTransaction();

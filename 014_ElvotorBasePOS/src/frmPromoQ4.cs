@@ -14,7 +14,7 @@ using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 
 namespace Elvotor.Base.POS
 {
@@ -47,8 +47,8 @@ namespace Elvotor.Base.POS
             #region รายการ
 
             PxAppearanceLanguage.ChangeControlText(this);
-            this.pxProductList_C.Language = PxResource.Language;
-            this.pxProductList_O.Language = PxResource.Language;
+            this.pxProductList_C.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
+            this.pxProductList_O.Language = (Elvotor.Controls.PxProductList.Languages)PxResource.Language;
 
             this.rg_Flag_S.Properties.Items[0].Description = PxResource.GetStringControls("GetWithPurchase");
             this.rg_Flag_S.Properties.Items[1].Description = PxResource.GetStringControls("GetFree");
@@ -428,6 +428,7 @@ namespace Elvotor.Base.POS
                     if (error != null)
                     {
                         error.ShowError();
+                        currentDb.RollbackTransaction();
                         return;
                     }
 

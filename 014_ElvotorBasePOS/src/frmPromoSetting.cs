@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using Elvotor.Util;
 using Elvotor.Resource;
-using Elvotor.Util.Querys;
 using DevExpress.XtraVerticalGrid.Rows;
 using Elvotor.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -185,7 +184,7 @@ namespace Elvotor.Base.POS
             rg_BHLimit.Properties.Items[0].Description = PxResource.GetStringControls("SelectedBranchs");
             rg_BHLimit.Properties.Items[1].Description = PxResource.GetStringControls("AllBranchs");
             pxSelectList1.LabelText = PxResource.GetStringControls("Branch");
-            pxSelectList1.Language = PxResource.Language;
+            pxSelectList1.Language = (Elvotor.Controls.PxSelectList.Languages)PxResource.Language;
         }
 
         private void VisibleRowEditorActiveFor(bool visible)
