@@ -261,7 +261,7 @@ namespace Elvotor.Stubs.SqlServer
                 if (p.ParameterValue is VariableReference vr && p.IsOutput) a.Target = f.Get(vr.Name);
                 if (p.ParameterValue is ColumnReferenceExpression cr && cr.MultiPartIdentifier?.Count == 1) a.Value = cr.MultiPartIdentifier.Identifiers[0].Value;
                 else if (p.ParameterValue is DefaultLiteral) a.Default = true;
-                else a.Value = this.ArgumentValue(p.ParameterValue, f);
+                else a.Value = this.Eval(p.ParameterValue, f);
                 args.Add(a);
             }
             object rc = null;
@@ -444,7 +444,7 @@ namespace Elvotor.Stubs.SqlServer
             if (def == null) throw new SqlError(208, 16, "Invalid object name '" + name + "'.");
             var body = (FunctionStatementBody)ParseOrThrow(def).Batches[0].Statements[0];
             var frame = new Frame { Nested = true, InProc = true, ProcName = name };
-            this.BindParameters(body.Parameters, tvf.Parameters.Select(p => new ProcArg { Value = this.ArgumentValue(p, f) }).ToList(), frame, name);
+            this.BindParameters(body.Parameters, tvf.Parameters.Select(p => new ProcArg { Value = this.Eval(p, f) }).ToList(), frame, name);
             string table = "#tvf_" + (++this.tempCounter);
             var savedOut = this.Out;
             this.Out = new Output();

@@ -453,16 +453,6 @@ namespace Elvotor.Stubs.SqlServer
             return SqlType.Parse(name);
         }
 
-        /// <summary>The value of an argument; a table variable hands on its rows (a table-valued parameter).</summary>
-        private object ArgumentValue(ScalarExpression e, Frame f)
-        {
-            string table = e is VariableReference vr ? f.Get(vr.Name)?.TableName : null;
-            if (table == null) return this.Eval(e, f);
-            var names = this.tempMeta[table].Columns.Select(c => Translator.Quote(c.Name));
-            this.Query("SELECT " + string.Join(", ", names) + " FROM temp." + Translator.Quote(table), new List<SqliteParameter>(), new Dictionary<string, SqlType>(), out List<object[]> rows);
-            return rows;
-        }
-
         private TableDefinition TableTypeDefinition(string name)
         {
             string def = this.ObjectDefinition(name);
