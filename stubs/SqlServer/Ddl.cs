@@ -17,6 +17,7 @@ namespace Elvotor.Stubs.SqlServer
         {
             string name = ct.SchemaObjectName.BaseIdentifier.Value;
             this.CreateTableFrom(name, ct.Definition, f, name.StartsWith("#"));
+            if (name.StartsWith("#") && f.Nested) f.TempTables.Add(name);
         }
 
         /// <summary>Builds the table meta of a definition and creates it.</summary>
@@ -32,6 +33,7 @@ namespace Elvotor.Stubs.SqlServer
                 var cm = new ColumnMeta { Name = cd.ColumnIdentifier.Value };
                 cm.Type = cd.DataType == null ? SqlType.Parse("sql_variant") : (this.TypeOf(cd.DataType) ?? SqlType.Parse("nvarchar(max)"));
                 cm.Identity = cd.IdentityOptions != null;
+                if (cd.IdentityOptions?.IdentitySeed != null) cm.Seed = Values.ToLong(this.Eval(cd.IdentityOptions.IdentitySeed, f));
                 foreach (var c in cd.Constraints)
                 {
                     if (c is NullableConstraintDefinition nc) cm.Nullable = nc.Nullable;
@@ -76,7 +78,7 @@ namespace Elvotor.Stubs.SqlServer
                     sb.Append("INTEGER PRIMARY KEY AUTOINCREMENT");
                     continue;
                 }
-                sb.Append(c.Type.ToString().ToUpperInvariant().Replace("(MAX)", ""));
+                sb.Append(StorageType(c.Type));
                 if (c.Type.IsString || c.Type.Name == "uniqueidentifier") sb.Append(" COLLATE NOCASE");
                 if (!c.Nullable) sb.Append(" NOT NULL");
                 if (defaults != null && defaults.TryGetValue(c.Name, out string d)) sb.Append(" DEFAULT (").Append(d).Append(')');
@@ -95,6 +97,8 @@ namespace Elvotor.Stubs.SqlServer
             string sql = sb.ToString();
             if (ps != null) foreach (var p in ps) sql = sql.Replace(p.ParameterName, LiteralOf(p.Value));
             this.Exec(sql);
+            if (identity != null && identity.Seed != 1)
+                this.Exec("INSERT INTO " + (temp ? "temp" : "main") + ".sqlite_sequence (name, seq) VALUES (@n, @s)", new List<SqliteParameter> { new SqliteParameter("@n", tm.Name), new SqliteParameter("@s", identity.Seed - 1) });
             if (temp)
             {
                 this.tempMeta[tm.Name] = tm;
@@ -111,6 +115,16 @@ namespace Elvotor.Stubs.SqlServer
             }
             this.metaCache.Remove(tm.Name);
             this.SchemaChanged();
+        }
+
+        /// <summary>
+        /// The declared type of a column in SQLite: the SQL Server type, with REAL before exact
+        /// numerics so that SQLite keeps 2.0 as a real (else 5 / 2 would divide as integers).
+        /// </summary>
+        public static string StorageType(SqlType t)
+        {
+            string text = t.ToString().ToUpperInvariant().Replace("(MAX)", "");
+            return t.Name == "decimal" || t.Name == "money" || t.Name == "smallmoney" ? "REAL " + text : text;
         }
 
         private static string LiteralOf(object v)
@@ -135,7 +149,7 @@ namespace Elvotor.Stubs.SqlServer
             {
                 var type = this.TypeOf(cd.DataType) ?? SqlType.Parse("nvarchar(max)");
                 bool nullable = !cd.Constraints.OfType<NullableConstraintDefinition>().Any(n => !n.Nullable);
-                string sql = "ALTER TABLE " + Translator.Quote(table) + " ADD COLUMN " + Translator.Quote(cd.ColumnIdentifier.Value) + " " + type.ToString().ToUpperInvariant().Replace("(MAX)", "");
+                string sql = "ALTER TABLE " + Translator.Quote(table) + " ADD COLUMN " + Translator.Quote(cd.ColumnIdentifier.Value) + " " + StorageType(type);
                 if (type.IsString) sql += " COLLATE NOCASE";
                 if (cd.DefaultConstraint != null) sql += " DEFAULT (" + tr.Emit(cd.DefaultConstraint.Expression) + ")";
                 if (!nullable && cd.DefaultConstraint != null) sql += " NOT NULL";
@@ -232,7 +246,7 @@ namespace Elvotor.Stubs.SqlServer
             if (spec.ExecutableEntity is ExecutableStringList sl)
             {
                 string text = string.Concat(sl.Strings.Select(s => Values.ToText(this.Eval(s, f))));
-                var inner = new Frame { InProc = f.InProc, ProcName = f.ProcName };
+                var inner = new Frame { InProc = f.InProc, ProcName = f.ProcName, Nested = true };
                 this.WithSink(sink, () => this.RunNested(text, inner));
                 return;
             }
@@ -247,7 +261,7 @@ namespace Elvotor.Stubs.SqlServer
                 if (p.ParameterValue is VariableReference vr && p.IsOutput) a.Target = f.Get(vr.Name);
                 if (p.ParameterValue is ColumnReferenceExpression cr && cr.MultiPartIdentifier?.Count == 1) a.Value = cr.MultiPartIdentifier.Identifiers[0].Value;
                 else if (p.ParameterValue is DefaultLiteral) a.Default = true;
-                else a.Value = this.Eval(p.ParameterValue, f);
+                else a.Value = this.ArgumentValue(p.ParameterValue, f);
                 args.Add(a);
             }
             object rc = null;
@@ -321,7 +335,7 @@ namespace Elvotor.Stubs.SqlServer
             string def = this.ObjectType(name) == "P" ? this.ObjectDefinition(name) : null;
             if (def == null) throw new SqlError(2812, 16, "Could not find stored procedure '" + name + "'.");
             var body = (ProcedureStatementBody)ParseOrThrow(def).Batches[0].Statements[0];
-            var frame = new Frame { InProc = true, ProcName = body.ProcedureReference.Name.BaseIdentifier.Value };
+            var frame = new Frame { Nested = true, InProc = true, ProcName = body.ProcedureReference.Name.BaseIdentifier.Value };
             this.BindParameters(body.Parameters, args, frame, name);
             try
             {
@@ -374,7 +388,7 @@ namespace Elvotor.Stubs.SqlServer
             if (args.Count == 0) throw new SqlError(201, 16, "Procedure or function 'sp_executesql' expects parameter '@statement', which was not supplied.");
             string stmt = Values.ToText(args[0].Value) ?? "";
             string decl = args.Count > 1 ? Values.ToText(args[1].Value) ?? "" : "";
-            var frame = new Frame { InProc = true };
+            var frame = new Frame { Nested = true, InProc = true };
             var ps = new List<ProcedureParameter>();
             if (decl.Trim().Length > 0)
             {
@@ -404,7 +418,7 @@ namespace Elvotor.Stubs.SqlServer
             string def = this.ObjectDefinition(name);
             if (def == null) throw new SqlError(4121, 16, "Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo." + name + "\", or the name is ambiguous.");
             var body = (FunctionStatementBody)ParseOrThrow(def).Batches[0].Statements[0];
-            var frame = new Frame { InProc = true, ProcName = name };
+            var frame = new Frame { Nested = true, InProc = true, ProcName = name };
             this.BindParameters(body.Parameters, args.Select(a => new ProcArg { Value = a is string s && StoredDate.IsMatch(s) ? Values.ToDateTime(s) : a }).ToList(), frame, name);
             var savedOut = this.Out;
             this.Out = new Output();
@@ -429,8 +443,8 @@ namespace Elvotor.Stubs.SqlServer
             string def = this.ObjectDefinition(name);
             if (def == null) throw new SqlError(208, 16, "Invalid object name '" + name + "'.");
             var body = (FunctionStatementBody)ParseOrThrow(def).Batches[0].Statements[0];
-            var frame = new Frame { InProc = true, ProcName = name };
-            this.BindParameters(body.Parameters, tvf.Parameters.Select(p => new ProcArg { Value = this.Eval(p, f) }).ToList(), frame, name);
+            var frame = new Frame { Nested = true, InProc = true, ProcName = name };
+            this.BindParameters(body.Parameters, tvf.Parameters.Select(p => new ProcArg { Value = this.ArgumentValue(p, f) }).ToList(), frame, name);
             string table = "#tvf_" + (++this.tempCounter);
             var savedOut = this.Out;
             this.Out = new Output();

@@ -28,7 +28,7 @@ namespace Elvotor.Stubs.SqlServer
             var spec = FirstSpec(sel.QueryExpression);
             var setVars = spec?.SelectElements.OfType<SelectSetVariable>().ToList();
             string sql = this.QueryText(sel, tr);
-            var hints = this.Hints(sel.QueryExpression, f);
+            var hints = this.Hints(sel.QueryExpression, f, sel.WithCtesAndXmlNamespaces);
             if (setVars != null && setVars.Count > 0)
             {
                 var cols = this.Query(sql, tr.Parameters, null, out List<object[]> rows);
@@ -60,6 +60,7 @@ namespace Elvotor.Stubs.SqlServer
                 var tm = new TableMeta { Name = table };
                 foreach (var c in result) tm.Columns.Add(new ColumnMeta { Name = c.Name, Type = c.Type, Identity = c.Identity, Nullable = true });
                 this.CreateTableFromMeta(tm, temp, f);
+                if (temp && f.Nested) f.TempTables.Add(table);
                 this.InsertRows(table, result.Select(c => c.Name).ToList(), data);
                 this.Out.Done(this, f, 0xC3, data.Count);
                 return;
@@ -78,19 +79,47 @@ namespace Elvotor.Stubs.SqlServer
             return null;
         }
 
-        private Dictionary<string, SqlType> Hints(QueryExpression q, Frame f)
+        /// <summary>
+        /// Declared types of the result columns that are expressions, by column name: from the
+        /// query's select list, then from its derived tables and common table expressions (whose
+        /// expression columns the outer query hands on by name).
+        /// </summary>
+        private Dictionary<string, SqlType> Hints(QueryExpression q, Frame f, WithCtesAndXmlNamespaces ctes = null)
+        {
+            var hints = new Dictionary<string, SqlType>(StringComparer.OrdinalIgnoreCase);
+            this.AddHints(q, f, hints, 0);
+            if (ctes != null)
+                foreach (var cte in ctes.CommonTableExpressions) this.AddHints(cte.QueryExpression, f, hints, 1);
+            return hints;
+        }
+
+        private void AddHints(QueryExpression q, Frame f, Dictionary<string, SqlType> hints, int depth)
         {
             var spec = FirstSpec(q);
-            if (spec == null) return null;
-            var hints = new Dictionary<string, SqlType>(StringComparer.OrdinalIgnoreCase);
+            if (spec == null || depth > 4) return;
+            // Columns without a name share the name "": its hint holds only when there is one of them.
+            int unnamed = spec.SelectElements.OfType<SelectScalarExpression>().Count(el => el.ColumnName == null && !(el.Expression is ColumnReferenceExpression));
             foreach (var el in spec.SelectElements.OfType<SelectScalarExpression>())
             {
                 if (el.Expression is ColumnReferenceExpression && el.ColumnName == null) continue;
+                if (el.ColumnName == null && unnamed > 1) continue;
                 string name = el.ColumnName?.Value ?? "";
+                if (hints.ContainsKey(name)) continue;
                 var t = this.StaticType(el.Expression, f, spec);
                 if (t != null) hints[name] = t;
             }
-            return hints;
+            if (spec.FromClause != null)
+                foreach (var tref in spec.FromClause.TableReferences) this.AddDerivedHints(tref, f, hints, depth + 1);
+        }
+
+        private void AddDerivedHints(TableReference tref, Frame f, Dictionary<string, SqlType> hints, int depth)
+        {
+            switch (tref)
+            {
+                case QueryDerivedTable qd: this.AddHints(qd.QueryExpression, f, hints, depth); break;
+                case JoinTableReference jt: this.AddDerivedHints(jt.FirstTableReference, f, hints, depth); this.AddDerivedHints(jt.SecondTableReference, f, hints, depth); break;
+                case JoinParenthesisTableReference jp: this.AddDerivedHints(jp.Join, f, hints, depth); break;
+            }
         }
 
         private void InsertRows(string table, List<string> cols, List<object[]> rows)
@@ -101,9 +130,17 @@ namespace Elvotor.Stubs.SqlServer
             {
                 cmd.CommandText = sql;
                 var ps = cols.Select((c, i) => cmd.Parameters.Add(new SqliteParameter("@c" + i, null))).ToList();
+                // Values take the column's type as SQL Server converts them (a datetime into a date column keeps the date).
+                var meta = this.tempMeta.TryGetValue(table, out TableMeta tm) ? tm : this.Meta(table);
+                var types = cols.Select(c => meta?.Find(c)?.Type).ToList();
                 foreach (var r in rows)
                 {
-                    for (int i = 0; i < ps.Count; i++) ps[i].Value = Values.ToStorage(r[i]);
+                    for (int i = 0; i < ps.Count; i++)
+                    {
+                        object v = r[i];
+                        if (types[i] != null && !Values.IsNull(v)) { try { v = Values.Coerce(v, types[i]); } catch (Exception) { } }
+                        ps[i].Value = Values.ToStorage(v);
+                    }
                     cmd.ExecuteNonQuery();
                 }
             }
@@ -273,7 +310,7 @@ namespace Elvotor.Stubs.SqlServer
                 case "ERROR_MESSAGE": case "ERROR_PROCEDURE": case "HOST_NAME": case "APP_NAME": case "USER_NAME": case "SUSER_SNAME": case "STRING_AGG":
                     return SqlType.Parse("nvarchar(4000)");
                 case "SERVERPROPERTY": return SqlType.Parse("nvarchar(128)");
-                case "POWER": case "SQRT": case "SQUARE": case "LOG": case "EXP": case "PI": case "RAND": return SqlType.Parse("float");
+                case "POWER": case "SQRT": case "SQUARE": case "LOG": case "LOG10": case "EXP": case "PI": case "RAND": return SqlType.Parse("float");
             }
             if (this.IsUserFunction(fc.FunctionName.Value))
             {
@@ -294,7 +331,21 @@ namespace Elvotor.Stubs.SqlServer
             var ids = cr.MultiPartIdentifier.Identifiers;
             string col = ids[ids.Count - 1].Value;
             string qualifier = ids.Count > 1 ? ids[ids.Count - 2].Value : null;
-            if (spec?.FromClause == null) return null;
+            if (spec?.FromClause == null)
+            {
+                // In UPDATE/DELETE conditions a column is of the target table.
+                return this.dmlTable == null ? null : this.MetaSafe(this.dmlTable)?.Find(col)?.Type;
+            }
+            var derived = new List<QueryDerivedTable>();
+            foreach (var tref in spec.FromClause.TableReferences) CollectDerived(tref, derived);
+            foreach (var qd in derived)
+            {
+                // A column of a derived table: the type of its select element of that name.
+                if (qualifier != null && !qualifier.Equals(qd.Alias?.Value, StringComparison.OrdinalIgnoreCase)) continue;
+                var inner = FirstSpec(qd.QueryExpression);
+                var el = inner?.SelectElements.OfType<SelectScalarExpression>().FirstOrDefault(e => (e.ColumnName?.Value ?? (e.Expression as ColumnReferenceExpression)?.MultiPartIdentifier?.Identifiers.Last().Value ?? "").Equals(col, StringComparison.OrdinalIgnoreCase));
+                if (el != null) return this.StaticType(el.Expression, f, inner);
+            }
             var tables = new List<(string alias, string table)>();
             foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
             foreach (var (alias, table) in tables)
@@ -310,6 +361,28 @@ namespace Elvotor.Stubs.SqlServer
         private TableMeta MetaSafe(string table)
         {
             try { return this.Meta(table); } catch (SqliteException) { return null; }
+        }
+
+        /// <summary>
+        /// The FROM table an UPDATE/DELETE target names: by alias, else the one instance of that
+        /// table (UPDATE T ... FROM T L binds T to L); (null, null) when FROM does not hold it.
+        /// </summary>
+        private static (string alias, string table) FindTarget(List<(string alias, string table)> tables, string targetName)
+        {
+            var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase));
+            if (match.table != null) return match;
+            var same = tables.Where(t => t.table.Equals(targetName, StringComparison.OrdinalIgnoreCase)).ToList();
+            return same.Count == 1 ? same[0] : (null, null);
+        }
+
+        private static void CollectDerived(TableReference tref, List<QueryDerivedTable> found)
+        {
+            switch (tref)
+            {
+                case QueryDerivedTable qd: found.Add(qd); break;
+                case JoinTableReference jt: CollectDerived(jt.FirstTableReference, found); CollectDerived(jt.SecondTableReference, found); break;
+                case JoinParenthesisTableReference jp: CollectDerived(jp.Join, found); break;
+            }
         }
 
         private static void CollectTables(TableReference tref, List<(string, string)> tables)
@@ -339,7 +412,13 @@ namespace Elvotor.Stubs.SqlServer
         private string TargetTable(TableReference target, Frame f, out TableMeta meta)
         {
             string name;
-            if (target is NamedTableReference nt) name = nt.SchemaObject.BaseIdentifier.Value;
+            if (target is NamedTableReference nt)
+            {
+                name = nt.SchemaObject.BaseIdentifier.Value;
+                string db = nt.SchemaObject.DatabaseIdentifier?.Value;
+                if (db != null && !name.StartsWith("#") && !db.Equals(this.Database, StringComparison.OrdinalIgnoreCase) && !db.Equals("tempdb", StringComparison.OrdinalIgnoreCase))
+                    name = this.Attach(db) + "\u0001" + name;
+            }
             else if (target is VariableTableReference vt)
             {
                 var v = f.Get(vt.Variable.Name);
@@ -382,6 +461,7 @@ namespace Elvotor.Stubs.SqlServer
                     break;
                 case SelectInsertSource ss:
                     {
+                        this.ConvertSelectedLiterals(ss.Select, cols.Select(c => meta.Find(c)).ToList());
                         string q = tr.Emit(ss.Select);
                         if (ss.Select is QuerySpecification qs0 && qs0.FromClause == null && qs0.TopRowFilter == null) q = "SELECT * FROM (" + q + ")";
                         count = this.WithTriggers(table, TriggerActionType.Insert, () => this.Exec(head + q, tr.Parameters));
@@ -410,10 +490,43 @@ namespace Elvotor.Stubs.SqlServer
             {
                 try { return tr.Param(Values.Coerce(s.Value, col.Type)); } catch (SqlError) { }
             }
+            // A date column keeps the date only, whatever time the value (a parameter, GETDATE()) carries.
+            if (col != null && col.Type.Name == "date" && !(v is NullLiteral)) return "t_convert('date', " + tr.Emit(v) + ", NULL)";
             return tr.Emit(v);
         }
 
+        /// <summary>
+        /// INSERT..SELECT: a text literal selected into a date, bit or uniqueidentifier column is stored
+        /// as that type, as SQL Server converts it ('2026.12.15' a date, 'True' a bit).
+        /// </summary>
+        private void ConvertSelectedLiterals(QueryExpression q, List<ColumnMeta> cols)
+        {
+            if (q is BinaryQueryExpression bq) { this.ConvertSelectedLiterals(bq.FirstQueryExpression, cols); this.ConvertSelectedLiterals(bq.SecondQueryExpression, cols); return; }
+            if (q is QueryParenthesisExpression qp) { this.ConvertSelectedLiterals(qp.QueryExpression, cols); return; }
+            if (!(q is QuerySpecification qs)) return;
+            for (int i = 0; i < qs.SelectElements.Count && i < cols.Count; i++)
+            {
+                var col = cols[i];
+                if (col == null || !(qs.SelectElements[i] is SelectScalarExpression sse) || !(sse.Expression is StringLiteral lit)) continue;
+                if (!(col.Type.IsDate || col.Type.Name == "bit" || col.Type.Name == "uniqueidentifier")) continue;
+                object v;
+                try { v = Values.ToStorage(Values.Coerce(lit.Value, col.Type)); } catch (SqlError) { continue; }
+                // Stored as text; a bit column's numeric affinity keeps '1' as the number.
+                lit.Value = Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+            }
+        }
+
+        private string dmlTable;
+
         private void Update(UpdateStatement upd, Frame f)
+        {
+            string saved = this.dmlTable;
+            this.dmlTable = (upd.UpdateSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value;
+            try { this.UpdateBody(upd, f); }
+            finally { this.dmlTable = saved; }
+        }
+
+        private void UpdateBody(UpdateStatement upd, Frame f)
         {
             var spec = upd.UpdateSpecification;
             var tr = new Translator(this, f);
@@ -429,8 +542,7 @@ namespace Elvotor.Stubs.SqlServer
                 string key = targetName ?? (spec.Target as VariableTableReference)?.Variable.Name;
                 var tables = new List<(string alias, string table)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = tables.FirstOrDefault(t => t.alias.Equals(key, StringComparison.OrdinalIgnoreCase));
-                if (match.alias == null) match = tables.FirstOrDefault(t => t.table.Equals(key, StringComparison.OrdinalIgnoreCase));
+                var match = FindTarget(tables, key);
                 if (match.alias != null)
                 {
                     rowidOf = match.alias;
@@ -485,6 +597,14 @@ namespace Elvotor.Stubs.SqlServer
 
         private void Delete(DeleteStatement del, Frame f)
         {
+            string saved = this.dmlTable;
+            this.dmlTable = (del.DeleteSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value;
+            try { this.DeleteBody(del, f); }
+            finally { this.dmlTable = saved; }
+        }
+
+        private void DeleteBody(DeleteStatement del, Frame f)
+        {
             var spec = del.DeleteSpecification;
             var tr = new Translator(this, f);
             string cte = del.WithCtesAndXmlNamespaces != null ? tr.Emit(del.WithCtesAndXmlNamespaces) + " " : "";
@@ -496,8 +616,7 @@ namespace Elvotor.Stubs.SqlServer
                 string key = targetName ?? (spec.Target as VariableTableReference)?.Variable.Name;
                 var tables = new List<(string alias, string table)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = tables.FirstOrDefault(t => t.alias.Equals(key, StringComparison.OrdinalIgnoreCase));
-                if (match.alias == null) match = tables.FirstOrDefault(t => t.table.Equals(key, StringComparison.OrdinalIgnoreCase));
+                var match = FindTarget(tables, key);
                 string table = match.table ?? this.TargetTable(spec.Target, f, out TableMeta _);
                 if (table.StartsWith("@")) table = f.Get(table)?.TableName;
                 string alias = match.alias ?? table;

@@ -19,6 +19,7 @@ namespace Elvotor.Stubs.SqlServer
         public string Name;
         public SqlType Type;
         public bool Identity;
+        public long Seed = 1;
         public bool Nullable = true;
         public bool Key;
     }
@@ -58,8 +59,23 @@ namespace Elvotor.Stubs.SqlServer
         public bool CollectErrors;
         public List<SqlError> Errors = new List<SqlError>();
 
+        /// <summary>
+        /// SQLSERVER_STANDIN_TRACE=errors (or errors=file): each error sent to a client is logged, with
+        /// the text that made it, to stderr (or appended to the file).
+        /// </summary>
+        private static readonly string TraceErrors = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") is string t && t.StartsWith("errors") ? t : null;
+
+        /// <summary>The batch or procedure call being run (for the error log).</summary>
+        public string Source;
+
         public void Error(SqlError err, Frame f)
         {
+            if (TraceErrors != null)
+            {
+                string line = "error " + err.Number + ": " + err.Message + "\n  in: " + this.Source + "\n";
+                if (TraceErrors.StartsWith("errors=")) lock (typeof(Output)) System.IO.File.AppendAllText(TraceErrors.Substring(7), line);
+                else Console.Error.Write(line);
+            }
             if (this.CollectErrors) this.Errors.Add(err);
             this.W.Message(true, err.Number, err.State, err.Class, err.Message, err.Proc ?? f?.ProcName, err.Line);
             this.W.Done((byte)((f != null && f.InProc) || this.Rpc ? 0xFF : 0xFD), 0x01 | 0x02, 0, 0);
@@ -157,6 +173,7 @@ namespace Elvotor.Stubs.SqlServer
                 if (n.Equals(db, StringComparison.OrdinalIgnoreCase)) this.Database = n;
             }
             this.TranCount = 0;
+            this.attached.Clear();
             this.tempMeta.Clear();
             this.metaCache.Clear();
             this.objectTypes = null;
@@ -204,9 +221,24 @@ namespace Elvotor.Stubs.SqlServer
             SchemaVersions.AddOrUpdate(this.Database, 1, (k, v) => v + 1);
         }
 
+        private readonly HashSet<string> attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>Another database of this server, attached to the session's connection under its name.</summary>
+        public string Attach(string db)
+        {
+            if (this.attached.Contains(db)) return db;
+            if (!this.DatabaseExists(db)) throw new SqlError(911, 16, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
+            if (this.TranCount > 0) throw new SqlError(40000, 16, "Database '" + db + "' is first used inside a transaction; this server opens another database only outside one.");
+            this.Exec("ATTACH DATABASE @f AS " + Translator.Quote(db), new List<SqliteParameter> { new SqliteParameter("@f", this.FileOf(db)) });
+            this.attached.Add(db);
+            return db;
+        }
+
         public TableMeta Meta(string table)
         {
             if (table == null) return null;
+            int dot = table.IndexOf('\u0001');
+            if (dot > 0) return this.AttachedMeta(table.Substring(0, dot), table.Substring(dot + 1));
             if (this.tempMeta.TryGetValue(table, out TableMeta tm)) return tm;
             this.CheckSchemaVersion();
             if (this.metaCache.TryGetValue(table, out tm)) return tm;
@@ -246,8 +278,28 @@ namespace Elvotor.Stubs.SqlServer
             return tm;
         }
 
+        private TableMeta AttachedMeta(string db, string table)
+        {
+            TableMeta tm = null;
+            using (var cmd = this.Conn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT col, type, isidentity, nullable, pk FROM " + Translator.Quote(db) + ".__columns WHERE tbl = @t ORDER BY ord";
+                cmd.Parameters.AddWithValue("@t", table);
+                using (var r = cmd.ExecuteReader())
+                {
+                    while (r.Read())
+                    {
+                        if (tm == null) tm = new TableMeta { Name = table };
+                        tm.Columns.Add(new ColumnMeta { Name = r.GetString(0), Type = SqlType.Parse(r.GetString(1)), Identity = r.GetInt64(2) != 0, Nullable = r.GetInt64(3) != 0, Key = r.GetInt64(4) != 0 });
+                    }
+                }
+            }
+            return tm;
+        }
+
         private static SqlType SafeType(string type)
         {
+            if (type.StartsWith("REAL ", StringComparison.OrdinalIgnoreCase)) type = type.Substring(5);
             try
             {
                 var t = SqlType.Parse(type);
@@ -298,6 +350,7 @@ namespace Elvotor.Stubs.SqlServer
             using (var reader = new StringReader(text))
             {
                 var script = parser.Parse(reader, out errors) as TSqlScript;
+                if (ParseCache.Count > 5000) ParseCache.Clear();
                 if (errors.Count == 0 && text.Length < 200000) ParseCache[text] = script;
                 return script;
             }
@@ -307,7 +360,8 @@ namespace Elvotor.Stubs.SqlServer
 
         #region SQLite helpers
 
-        public static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1";
+        public static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1" || Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "2";
+        public static readonly bool TraceAll = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "2";
         public string LastSql;
 
         public int Exec(string sql, List<SqliteParameter> ps = null)
@@ -341,6 +395,7 @@ namespace Elvotor.Stubs.SqlServer
         {
             rows = new List<object[]>();
             this.LastSql = sql;
+            if (TraceAll) Console.Error.WriteLine("query: " + sql);
             using (var cmd = this.Conn.CreateCommand())
             {
                 cmd.CommandText = sql;
@@ -376,7 +431,8 @@ namespace Elvotor.Stubs.SqlServer
                         {
                             string decl = null;
                             try { decl = r.GetDataTypeName(i); } catch (Exception) { }
-                            if (!string.IsNullOrEmpty(decl)) col.Type = SafeType(decl);
+                            // A storage class name is what SQLite says when a column has no declared type.
+                            if (!string.IsNullOrEmpty(decl) && decl != "INTEGER" && decl != "REAL" && decl != "TEXT" && decl != "BLOB") col.Type = SafeType(decl);
                             if (col.Type != null && col.Type.Name == "int" && !decl.Equals("int", StringComparison.OrdinalIgnoreCase) && !decl.Equals("integer", StringComparison.OrdinalIgnoreCase)) col.Type = null;
                         }
                         cols.Add(col);
@@ -420,7 +476,10 @@ namespace Elvotor.Stubs.SqlServer
             {
                 cmd.CommandText = sql;
                 foreach (var p in ps) cmd.Parameters.Add(new SqliteParameter(p.ParameterName, p.Value));
-                using (var r = cmd.ExecuteReader())
+                SqliteDataReader reader;
+                try { reader = cmd.ExecuteReader(); }
+                catch (SqliteException ex) when (Trace) { Console.Error.WriteLine("sqlite: " + ex.Message + "\n  in: " + sql); throw; }
+                using (var r = reader)
                 {
                     var names = new List<string>();
                     for (int i = 0; i < r.FieldCount; i++) names.Add(r.GetName(i));
@@ -446,7 +505,8 @@ namespace Elvotor.Stubs.SqlServer
             }
             if (anyBlob) return SqlType.Parse("varbinary(max)");
             if (anyText) return allDates && !anyLong && !anyDouble ? SqlType.Parse("datetime") : SqlType.Parse(maxLen > 4000 ? "nvarchar(max)" : "nvarchar(4000)");
-            if (anyDouble) return SqlType.Parse("float");
+            // A real of an expression SQL Server would type as decimal (numeric literals are decimal).
+            if (anyDouble) return SqlType.Parse("decimal(38,6)");
             if (anyLong) return SqlType.Parse(big ? "bigint" : "int");
             return SqlType.Parse("int");
         }
@@ -458,9 +518,10 @@ namespace Elvotor.Stubs.SqlServer
             if (p >= 0) { int q = m.IndexOf(": ", p, StringComparison.Ordinal); if (q > 0) m = m.Substring(q + 2).Trim('\'', ' ', '.'); }
             Match mm;
             if ((mm = Regex.Match(m, @"no such table: (?:\w+\.)?(.+)")).Success) return new SqlError(208, 16, "Invalid object name '" + mm.Groups[1].Value + "'.");
-            if ((mm = Regex.Match(m, @"no such column: (.+)")).Success) return new SqlError(207, 16, "Invalid column name '" + mm.Groups[1].Value.Split('.').Last() + "'.");
+            if ((mm = Regex.Match(m, @"no such column: ""?([^"" ]+)""?")).Success) return new SqlError(207, 16, "Invalid column name '" + mm.Groups[1].Value.Split('.').Last() + "'.");
             if ((mm = Regex.Match(m, @"UNIQUE constraint failed: (\S+?)\.")).Success) return new SqlError(2627, 14, "Violation of PRIMARY KEY constraint 'PK_" + mm.Groups[1].Value + "'. Cannot insert duplicate key in object 'dbo." + mm.Groups[1].Value + "'.");
             if ((mm = Regex.Match(m, @"NOT NULL constraint failed: (\S+?)\.(\S+)")).Success) return new SqlError(515, 16, "Cannot insert the value NULL into column '" + mm.Groups[2].Value + "', table '" + this.Database + ".dbo." + mm.Groups[1].Value + "'; column does not allow nulls. INSERT fails.");
+            if (Regex.IsMatch(m, @"^\d+ values for \d+ columns")) return new SqlError(110, 15, "There are fewer columns in the INSERT statement than values specified in the VALUES clause. The number of values in the VALUES clause must match the number of columns specified in the INSERT statement.");
             if (m.Contains("FOREIGN KEY")) return new SqlError(547, 16, "The statement conflicted with a FOREIGN KEY constraint.");
             if ((mm = Regex.Match(m, @"no such function: (\S+)")).Success) return new SqlError(195, 15, "'" + mm.Groups[1].Value + "' is not a recognized built-in function name.");
             if (ex.InnerException is SqlError inner) return inner;
@@ -479,30 +540,36 @@ namespace Elvotor.Stubs.SqlServer
             {
                 case "databases":
                     {
-                        var parts = this.DatabaseNames().Select((n, i) => "SELECT '" + n.Replace("'", "''") + "' AS name, " + (i + 1) + " AS database_id, " + (i + 1) + " AS dbid, '2020-01-01 00:00:00.000' AS create_date, '2020-01-01 00:00:00.000' AS crdate, 0 AS is_broker_enabled, 0 AS state, 'ONLINE' AS state_desc, 150 AS compatibility_level, '" + this.FileOf(n).Replace("'", "''") + "' AS filename");
-                        return "(" + string.Join(" UNION ALL ", parts) + ")";
+                        var parts = this.DatabaseNames().Select((n, i) => "SELECT '" + n.Replace("'", "''") + "', " + (i + 1) + ", " + (i + 1) + ", '2020-01-01 00:00:00.000', '2020-01-01 00:00:00.000', 0, 0, 'ONLINE', 150, '" + this.FileOf(n).Replace("'", "''") + "'");
+                        return this.SystemTable("sys.databases", "name nvarchar(128), database_id int, dbid smallint, create_date datetime, crdate datetime, is_broker_enabled bit, state tinyint, state_desc nvarchar(60), compatibility_level tinyint, filename nvarchar(260)", string.Join(" UNION ALL ", parts));
                     }
                 case "master_files":
                     {
-                        var parts = this.DatabaseNames().Select((n, i) => "SELECT " + (i + 1) + " AS database_id, 1 AS file_id, 0 AS type, 'ROWS' AS type_desc, '" + n.Replace("'", "''") + "' AS name, '" + Path.GetFullPath(this.FileOf(n)).Replace("'", "''") + "' AS physical_name, 0 AS state, 'ONLINE' AS state_desc UNION ALL SELECT "
+                        var parts = this.DatabaseNames().Select((n, i) => "SELECT " + (i + 1) + ", 1, 0, 'ROWS', '" + n.Replace("'", "''") + "', '" + Path.GetFullPath(this.FileOf(n)).Replace("'", "''") + "', 0, 'ONLINE' UNION ALL SELECT "
                             + (i + 1) + ", 2, 1, 'LOG', '" + n.Replace("'", "''") + "_log', '" + Path.GetFullPath(this.FileOf(n)).Replace("'", "''") + "-wal', 0, 'ONLINE'");
-                        return "(" + string.Join(" UNION ALL ", parts) + ")";
+                        return this.SystemTable("sys.master_files", "database_id int, file_id int, type tinyint, type_desc nvarchar(60), name nvarchar(128), physical_name nvarchar(260), state tinyint, state_desc nvarchar(60)", string.Join(" UNION ALL ", parts));
                     }
                 case "database_files":
-                    return "(SELECT 1 AS file_id, 0 AS type, '" + this.Database.Replace("'", "''") + "' AS name, '" + Path.GetFullPath(this.FileOf(this.Database)).Replace("'", "''") + "' AS physical_name UNION ALL SELECT 2, 1, '"
-                        + this.Database.Replace("'", "''") + "_log', '" + Path.GetFullPath(this.FileOf(this.Database)).Replace("'", "''") + "-wal')";
+                    return this.SystemTable("sys.database_files", "file_id int, type tinyint, name nvarchar(128), physical_name nvarchar(260)",
+                        "SELECT 1, 0, '" + this.Database.Replace("'", "''") + "', '" + Path.GetFullPath(this.FileOf(this.Database)).Replace("'", "''") + "' UNION ALL SELECT 2, 1, '"
+                        + this.Database.Replace("'", "''") + "_log', '" + Path.GetFullPath(this.FileOf(this.Database)).Replace("'", "''") + "-wal'");
                 case "objects":
                 case "tables":
                 case "views":
                 case "procedures":
+                case "sysobjects":
                     {
                         string filter = name.ToLowerInvariant() == "tables" ? " WHERE type = 'U'" : name.ToLowerInvariant() == "views" ? " WHERE type = 'V'" : name.ToLowerInvariant() == "procedures" ? " WHERE type = 'P'" : "";
-                        return "(SELECT * FROM (SELECT name, t_object_id(name) AS object_id, t_object_id(name) AS id, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS type, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS xtype, 1 AS schema_id FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT LIKE 'sqlite%' "
-                            + "UNION ALL SELECT name, t_object_id(name), t_object_id(name), type, type, 1 FROM __objects WHERE type <> 'V')" + filter + ")";
+                        return this.SystemTable("sys." + name.ToLowerInvariant(), "name nvarchar(128), object_id int, id int, type char(2), xtype char(2), schema_id int", "SELECT * FROM (SELECT name, t_object_id(name), t_object_id(name), CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS type, CASE type WHEN 'table' THEN 'U' ELSE 'V' END, 1 FROM main.sqlite_master WHERE type IN ('table','view') AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT LIKE 'sqlite%' "
+                            + "UNION ALL SELECT name, t_object_id(name), t_object_id(name), type, type, 1 FROM main.__objects WHERE type <> 'V')" + filter);
                     }
+                case "indexes":
+                case "sysindexes":
+                    return this.SystemTable("sys." + name.ToLowerInvariant(), "object_id int, id int, name nvarchar(128), index_id int, type tinyint, is_unique bit, is_primary_key bit, is_disabled bit",
+                        "SELECT t_object_id(tbl_name), t_object_id(tbl_name), CASE WHEN name LIKE tbl_name || '\\_%' ESCAPE '\\' THEN substr(name, length(tbl_name) + 2) ELSE name END, rowid, 2, 0, 0, 0 FROM main.sqlite_master WHERE type = 'index' AND name NOT LIKE 'sqlite%'");
                 case "columns":
                 case "syscolumns":
-                    return "(SELECT t_object_id(tbl) AS object_id, t_object_id(tbl) AS id, col AS name, ord AS column_id, isidentity AS is_identity, nullable AS is_nullable, type AS type_name FROM __columns)";
+                    return this.SystemTable("sys." + name.ToLowerInvariant(), "object_id int, id int, name nvarchar(128), column_id int, is_identity bit, is_nullable bit, type_name nvarchar(128)", "SELECT t_object_id(tbl), t_object_id(tbl), col, ord, isidentity, nullable, type FROM main.__columns");
                 case "information_schema.tables":
                     return "(SELECT '" + this.Database.Replace("'", "''") + "' AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'table' THEN 'BASE TABLE' ELSE 'VIEW' END AS TABLE_TYPE FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT LIKE 'sqlite%')";
                 case "information_schema.columns":
@@ -511,6 +578,34 @@ namespace Elvotor.Stubs.SqlServer
                     return "(SELECT name AS ROUTINE_NAME, CASE type WHEN 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END AS ROUTINE_TYPE, definition AS ROUTINE_DEFINITION FROM __objects WHERE type IN ('P','FN','TF','IF'))";
             }
             throw new SqlError(208, 16, "Invalid object name 'sys." + name + "'.");
+        }
+
+        /// <summary>Rows in a new temp table dropped with the frame (values of XML nodes).</summary>
+        public string TempRows(string[] columns, List<object[]> rows, Frame f)
+        {
+            string table = "#rows_" + (++this.tempCounter);
+            var tm = new TableMeta { Name = table };
+            foreach (var c in columns) tm.Columns.Add(new ColumnMeta { Name = c, Type = SqlType.Parse("nvarchar(max)") });
+            this.CreateTableFromMeta(tm, true, f);
+            this.InsertRows(table, columns.ToList(), rows);
+            f.TempTables.Add(table);
+            return table;
+        }
+
+        /// <summary>A system view as a temp table filled now, so that its columns carry their types.</summary>
+        private string SystemTable(string table, string columns, string select)
+        {
+            var tm = new TableMeta { Name = table };
+            foreach (var c in columns.Split(','))
+            {
+                var parts = c.Trim().Split(new[] { ' ' }, 2);
+                tm.Columns.Add(new ColumnMeta { Name = parts[0], Type = SqlType.Parse(parts[1]) });
+            }
+            this.Exec("DROP TABLE IF EXISTS temp." + Translator.Quote(table));
+            this.Exec("CREATE TEMP TABLE " + Translator.Quote(table) + " (" + string.Join(", ", tm.Columns.Select(c => Translator.Quote(c.Name) + " " + c.Type.ToString().ToUpperInvariant().Replace("(MAX)", "") + (c.Type.IsString ? " COLLATE NOCASE" : ""))) + ")");
+            if (select.Length > 0) this.Exec("INSERT INTO temp." + Translator.Quote(table) + " " + select);
+            this.tempMeta[table] = tm;
+            return "temp." + Translator.Quote(table);
         }
 
         public object GlobalVariable(string name, Frame f)

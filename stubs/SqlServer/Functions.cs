@@ -30,7 +30,8 @@ namespace Elvotor.Stubs.SqlServer
             var c = e.Conn;
             F(c, "t_add", a => Add(a[0], a[1]));
             F(c, "t_sub", a => Sub(a[0], a[1]));
-            F(c, "t_convert", a => Convert(T(a[0]), a[1], a[2], false));
+            F(c, "t_convert", a => Convert(T(a[0]), a.Length > 3 && !N(a[3]) && !N(a[1]) && (a[1] is double || a[1] is long) && SqlType.Parse(T(a[0])).IsString
+                ? Values.ToDecimal(a[1]).ToString("F" + Values.ToLong(a[3]), CultureInfo.InvariantCulture) : a[1], a[2], false));
             F(c, "t_tryconvert", a => Convert(T(a[0]), a[1], a[2], true));
             F(c, "t_getdate", a => DateTime.Now, false);
             F(c, "t_getutcdate", a => DateTime.UtcNow, false);
@@ -96,7 +97,38 @@ namespace Elvotor.Stubs.SqlServer
                 if (a[0] is long l) return l.ToString(fmt, CultureInfo.InvariantCulture);
                 return Values.ToDecimal(a[0]).ToString(fmt, CultureInfo.InvariantCulture);
             });
+            F(c, "t_xmlvalue", a =>
+            {
+                if (N(a[0])) return null;
+                string v = XmlValue(T(a[0]), T(a[1]));
+                return v == null ? null : Values.Coerce(v, SqlType.Parse(T(a[2]) ?? "nvarchar(max)"));
+            });
+            F(c, "t_xmlexist", a => N(a[0]) ? null : (object)(XmlValue(T(a[0]), T(a[1])) != null ? 1L : 0L));
+            F(c, "t_like", a => N(a[0]) || N(a[1]) ? null : (object)(Like(T(a[0]), T(a[1]), N(a[2]) ? null : T(a[2])) ? 1L : 0L));
+            F(c, "t_checksum", a =>
+            {
+                // A stable 32-bit hash of the values (equal rows give equal sums on both sides of a sync).
+                unchecked
+                {
+                    int h = 0;
+                    foreach (var v in a)
+                    {
+                        string t = N(v) ? "\u0000" : v is string str && DateText.IsMatch(str) ? Values.ToDateTime(str).ToString(Values.DateFormat, CultureInfo.InvariantCulture) : T(v).ToUpperInvariant();
+                        int x = 17;
+                        foreach (char ch in t) x = x * 31 + ch;
+                        h = (h << 4 | (int)((uint)h >> 28)) ^ x;
+                    }
+                    return (long)h;
+                }
+            });
             F(c, "t_xmltext", a => N(a[0]) ? null : T(a[0]).Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;"));
+            F(c, "t_parsename", a =>
+            {
+                if (N(a[0]) || N(a[1])) return null;
+                var parts = Regex.Matches(T(a[0]), @"\[[^\]]*\]|[^.]+|(?<=\.)(?=\.|$)").Cast<Match>().Select(m => m.Value.Trim('[', ']')).ToList();
+                int k = (int)Values.ToLong(a[1]);
+                return k < 1 || k > parts.Count || parts.Count > 4 ? null : parts[parts.Count - k];
+            });
             F(c, "t_quotename", a => N(a[0]) ? null : "[" + T(a[0]).Replace("]", "]]") + "]");
             F(c, "t_replace", a => N(a[0]) || N(a[1]) || N(a[2]) ? null : T(a[1]).Length == 0 ? T(a[0]) : Regex.Replace(T(a[0]), Regex.Escape(T(a[1])), T(a[2]).Replace("$", "$$"), RegexOptions.IgnoreCase));
             F(c, "t_upper", a => N(a[0]) ? null : T(a[0]).ToUpperInvariant());
@@ -158,6 +190,8 @@ namespace Elvotor.Stubs.SqlServer
             F(c, "t_square", a => N(a[0]) ? null : (object)(Values.ToDouble(a[0]) * Values.ToDouble(a[0])));
             F(c, "t_sign", a => N(a[0]) ? null : (object)(long)Math.Sign(Values.ToDouble(a[0])));
             F(c, "t_log", a => N(a[0]) ? null : (object)(a.Length > 1 ? Math.Log(Values.ToDouble(a[0]), Values.ToDouble(a[1])) : Math.Log(Values.ToDouble(a[0]))));
+            F(c, "t_choose", a => N(a[0]) ? null : (Values.ToLong(a[0]) is long k && k >= 1 && k < a.Length ? a[k] : null));
+            F(c, "t_log10", a => N(a[0]) ? null : (object)Math.Log10(Values.ToDouble(a[0])));
             F(c, "t_exp", a => N(a[0]) ? null : (object)Math.Exp(Values.ToDouble(a[0])));
             F(c, "t_pi", a => Math.PI);
             F(c, "t_one", a => 1L);
@@ -199,6 +233,96 @@ namespace Elvotor.Stubs.SqlServer
                 try { return e.CallFunction(T(a[0]), a.Skip(1).Select(x => N(x) ? null : x).ToArray()); }
                 catch (SqlError err) { throw new SqliteException(err.Message, 1) { }; }
             }, false);
+        }
+
+        private static System.Xml.Linq.XElement[] Elements(string xml)
+        {
+            if (string.IsNullOrEmpty(xml)) return new System.Xml.Linq.XElement[0];
+            try { return System.Xml.Linq.XElement.Parse("<__root>" + xml + "</__root>").Elements().ToArray(); }
+            catch (System.Xml.XmlException) { throw new SqlError(9400, 16, "XML parsing: the document is not well formed."); }
+        }
+
+        /// <summary>The elements a simple path (/a/b, //b, a) selects in an XML fragment, as text.</summary>
+        public static System.Collections.Generic.List<string> XmlNodes(string xml, string path)
+        {
+            var current = Elements(xml).AsEnumerable();
+            path = (path ?? "").Trim();
+            bool deep = path.StartsWith("//");
+            var steps = path.Trim('/').Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < steps.Length; i++)
+            {
+                string step = steps[i];
+                var here = current;
+                if (i == 0)
+                    current = deep ? here.SelectMany(e => e.DescendantsAndSelf()) : here;
+                else
+                    current = here.SelectMany(e => e.Elements());
+                if (step != "*") current = current.Where(e => e.Name.LocalName == step);
+            }
+            return current.Select(e => e.ToString(System.Xml.Linq.SaveOptions.DisableFormatting)).ToList();
+        }
+
+        /// <summary>The text an XQuery such as '@attr', '(@attr)[1]', 'name[1]' or '.' gives on an element.</summary>
+        private static string XmlValue(string xml, string query)
+        {
+            var el = Elements(xml).FirstOrDefault();
+            if (el == null) return null;
+            string q = (query ?? ".").Trim();
+            q = Regex.Replace(q, @"^\((.*)\)\[1\]$", "$1");
+            q = Regex.Replace(q, @"\[1\]$", "").Trim();
+            if (q == "." || q == "") return el.Value;
+            if (q.StartsWith("@")) return el.Attribute(q.Substring(1))?.Value;
+            var child = el.Elements().FirstOrDefault(e => e.Name.LocalName == q.Trim('/'));
+            return child?.Value;
+        }
+
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, Regex> LikeCache = new System.Collections.Concurrent.ConcurrentDictionary<string, Regex>();
+
+        /// <summary>T-SQL LIKE: % _ [set] [^set] [a-z], an optional escape character, case ignored.</summary>
+        public static bool Like(string text, string pattern, string escape)
+        {
+            var rx = LikeCache.GetOrAdd(pattern + "\u0001" + escape, _ =>
+            {
+                var sb = new StringBuilder("^");
+                char esc = string.IsNullOrEmpty(escape) ? '\0' : escape[0];
+                for (int i = 0; i < pattern.Length; i++)
+                {
+                    char ch = pattern[i];
+                    if (ch == esc && i + 1 < pattern.Length) { sb.Append(Regex.Escape(pattern[++i].ToString())); continue; }
+                    if (ch == '%') { sb.Append(".*"); continue; }
+                    if (ch == '_') { sb.Append('.'); continue; }
+                    if (ch == '[')
+                    {
+                        int close = pattern.IndexOf(']', i + 1);
+                        if (close > i + 1)
+                        {
+                            string set = pattern.Substring(i + 1, close - i - 1);
+                            var cls = new StringBuilder("[");
+                            int k = 0;
+                            if (set[0] == '^') { cls.Append('^'); k = 1; }
+                            for (; k < set.Length; k++)
+                            {
+                                if (k + 2 < set.Length && set[k + 1] == '-')
+                                {
+                                    char lo = set[k], hi = set[k + 2];
+                                    if (char.IsLetter(lo) && char.IsLetter(hi)) { lo = char.ToLowerInvariant(lo); hi = char.ToLowerInvariant(hi); }
+                                    if (lo > hi) { var t = lo; lo = hi; hi = t; }
+                                    cls.Append(Regex.Escape(lo.ToString())).Append('-').Append(Regex.Escape(hi.ToString()));
+                                    k += 2;
+                                }
+                                else cls.Append(set[k] == ']' || set[k] == '\\' || set[k] == '-' || set[k] == '^' ? "\\" + set[k] : set[k].ToString());
+                            }
+                            sb.Append(cls).Append(']');
+                            i = close;
+                            continue;
+                        }
+                    }
+                    sb.Append(Regex.Escape(ch.ToString()));
+                }
+                sb.Append('$');
+                return new Regex(sb.ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
+            });
+            return rx.IsMatch(text);
         }
 
         public static object Add(object a, object b)

@@ -88,7 +88,10 @@ namespace Elvotor.Stubs.SqlServer
             "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyyMMdd", "yyyyMMdd HH:mm:ss",
             "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss", "yyyy/MM/dd", "yyyy/MM/dd HH:mm:ss", "MM/dd/yyyy", "MM/dd/yyyy HH:mm:ss",
             "M/d/yyyy", "M/d/yyyy H:mm:ss", "M/d/yyyy h:mm:ss tt", "dd/MM/yyyy", "HH:mm:ss", "HH:mm:ss.FFFFFFF", "HH:mm",
+            "yyyy.MM.dd HH:mm:ss.FFFFFFF", "yyyy.MM.dd HH:mm:ss", "yyyy.MM.dd HH:mm", "yyyy.MM.dd", "yyyy/MM/dd HH:mm:ss.FFFFFFF", "yyyyMMdd HH:mm:ss.FFFFFFF",
         };
+
+        private static readonly System.Text.RegularExpressions.Regex TimeOnly = new System.Text.RegularExpressions.Regex(@"^\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?$");
 
         public static bool IsNull(object v) { return v == null || v is DBNull; }
 
@@ -197,8 +200,10 @@ namespace Elvotor.Stubs.SqlServer
             switch (v)
             {
                 case DateTime d: return d;
+                case TimeSpan ts: return new DateTime(1900, 1, 1).Add(ts);
                 case string s:
                     s = s.Trim();
+                    if (TimeOnly.IsMatch(s) && TimeSpan.TryParse(s, CultureInfo.InvariantCulture, out TimeSpan tod)) return new DateTime(1900, 1, 1).Add(tod);
                     if (DateTime.TryParseExact(s, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out DateTime r)) return r;
                     if (DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out r)) return r;
                     throw new SqlError(241, 16, "Conversion failed when converting date and/or time from character string.");
@@ -220,9 +225,10 @@ namespace Elvotor.Stubs.SqlServer
                 case int i: return (long)i;
                 case short s: return (long)s;
                 case byte by: return (long)by;
-                case decimal m: return m == Math.Truncate(m) && Math.Abs(m) < long.MaxValue ? (object)(long)m : (double)m;
+                case decimal m: return (double)m;
                 case float f: return (double)f;
                 case DateTime d: return d.ToString(DateFormat, CultureInfo.InvariantCulture);
+                case TimeSpan ts: return new DateTime(1900, 1, 1).Add(ts).ToString(DateFormat, CultureInfo.InvariantCulture);
                 case Guid g: return g.ToString().ToUpperInvariant();
                 default: return v;
             }
@@ -255,6 +261,7 @@ namespace Elvotor.Stubs.SqlServer
             {
                 var d = ToDateTime(v);
                 if (t.Name == "date") d = d.Date;
+                if (t.Name == "time") d = new DateTime(1900, 1, 1).Add(d.TimeOfDay);
                 if (t.Name == "smalldatetime") d = new DateTime(d.Year, d.Month, d.Day, d.Hour, d.Minute, 0);
                 return d;
             }
