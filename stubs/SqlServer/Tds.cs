@@ -389,7 +389,9 @@ namespace Elvotor.Stubs.SqlServer
                     w.Byte((byte)(i + 1));
                     w.Byte((byte)(c.Table == null ? 0 : tables.IndexOf(c.Table) + 1));
                     bool diff = c.BaseColumn != null && !string.Equals(c.BaseColumn, c.Name, StringComparison.Ordinal);
-                    byte status = (byte)((c.Table == null ? 0x04 : 0) | (c.Key ? 0x08 : 0) | (diff ? 0x20 : 0));
+                    // A column of a table variable or #temp table has a base column but no table name to hand on:
+                    // it is not an expression, so the client keeps it writable.
+                    byte status = (byte)((c.Table == null && c.BaseColumn == null ? 0x04 : 0) | (c.Key ? 0x08 : 0) | (diff ? 0x20 : 0));
                     w.Byte(status);
                     if (diff) w.BVarChar(c.BaseColumn);
                 }
