@@ -23,9 +23,9 @@ using Elvotor.Util;
 using Elvotor.Garmenix.LicenseServer;
 using Elvotor.Base.Master;
 using Elvotor.Base.Document;
-using Elvotor.Base.Document.PxBaseDoc;
-using Elvotor.Base.Document.PxBaseDoc.Printing;
-using Elvotor.Base.Master.PxBaseMas.Product;
+using static Elvotor.Base.Document.PxBaseDoc;
+using static Elvotor.Base.Document.PxBaseDoc.Printing;
+using static Elvotor.Base.Master.PxBaseMas.Product;
 using Elvotor.Controls;
 using Elvotor.Data;
 using Elvotor.Resource;
@@ -143,7 +143,7 @@ namespace Elvotor.Garmenix.Document
             rButtonEdit.Validating += new CancelEventHandler(rTextEdit_Validating);
 
             this.gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.NameOnly);
+            UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
             (this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
             
             RepositoryItemLookUpEdit rLookUpEdit = new RepositoryItemLookUpEdit();

@@ -33,6 +33,7 @@ namespace Elvotor.Stubs.SqlServer
                 var cm = new ColumnMeta { Name = cd.ColumnIdentifier.Value };
                 cm.Type = cd.DataType == null ? SqlType.Parse("sql_variant") : (this.TypeOf(cd.DataType) ?? SqlType.Parse("nvarchar(max)"));
                 cm.Identity = cd.IdentityOptions != null;
+                if (cd.IdentityOptions?.IdentitySeed != null) cm.Seed = Values.ToLong(this.Eval(cd.IdentityOptions.IdentitySeed, f));
                 foreach (var c in cd.Constraints)
                 {
                     if (c is NullableConstraintDefinition nc) cm.Nullable = nc.Nullable;
@@ -96,6 +97,8 @@ namespace Elvotor.Stubs.SqlServer
             string sql = sb.ToString();
             if (ps != null) foreach (var p in ps) sql = sql.Replace(p.ParameterName, LiteralOf(p.Value));
             this.Exec(sql);
+            if (identity != null && identity.Seed != 1)
+                this.Exec("INSERT INTO " + (temp ? "temp" : "main") + ".sqlite_sequence (name, seq) VALUES (@n, @s)", new List<SqliteParameter> { new SqliteParameter("@n", tm.Name), new SqliteParameter("@s", identity.Seed - 1) });
             if (temp)
             {
                 this.tempMeta[tm.Name] = tm;
@@ -258,7 +261,7 @@ namespace Elvotor.Stubs.SqlServer
                 if (p.ParameterValue is VariableReference vr && p.IsOutput) a.Target = f.Get(vr.Name);
                 if (p.ParameterValue is ColumnReferenceExpression cr && cr.MultiPartIdentifier?.Count == 1) a.Value = cr.MultiPartIdentifier.Identifiers[0].Value;
                 else if (p.ParameterValue is DefaultLiteral) a.Default = true;
-                else a.Value = this.ArgValue(p.ParameterValue, f);
+                else a.Value = this.ArgumentValue(p.ParameterValue, f);
                 args.Add(a);
             }
             object rc = null;
@@ -441,7 +444,7 @@ namespace Elvotor.Stubs.SqlServer
             if (def == null) throw new SqlError(208, 16, "Invalid object name '" + name + "'.");
             var body = (FunctionStatementBody)ParseOrThrow(def).Batches[0].Statements[0];
             var frame = new Frame { Nested = true, InProc = true, ProcName = name };
-            this.BindParameters(body.Parameters, tvf.Parameters.Select(p => new ProcArg { Value = this.ArgValue(p, f) }).ToList(), frame, name);
+            this.BindParameters(body.Parameters, tvf.Parameters.Select(p => new ProcArg { Value = this.ArgumentValue(p, f) }).ToList(), frame, name);
             string table = "#tvf_" + (++this.tempCounter);
             var savedOut = this.Out;
             this.Out = new Output();

@@ -1,0 +1,209 @@
+using System;
+using System.Data;
+using System.IO;
+using Elvotor.Base.Master;
+using Elvotor.Base.POS;
+using Elvotor.Data;
+using Elvotor.User;
+using Xunit;
+
+namespace Elvotor.Tests
+{
+    /// <summary>
+    /// Point of sale (014) on a database made from database/, set up as the POS log-on sets it up
+    /// (PxBasePOS.SetData after the policy, the users, the masters and stock; the session's branch and day).
+    /// </summary>
+    [Collection("SqlServer")]
+    public class PosTests
+    {
+        private readonly SqlServerFixture server;
+
+        public PosTests(SqlServerFixture server)
+        {
+            this.server = server;
+        }
+
+        private PxData NewData()
+        {
+            PxData data = new PxData(new PxDb(this.server.NewDatabase()));
+            PxConfigPolicy.SetData(data);
+            PxConfigPolicy.LoadData();
+            PxUser.SetData(data);
+            PxUser.LoadData();
+            Assert.True(PxUser.VerifyUser("Admin", "elvotor"));
+            PxUser.CurrentUser.BH_Id = 100;
+            PxBaseMas.SetData(data);
+            Elvotor.Base.Stock.PxBaseStock.SetData(data);
+            PxBasePOS.SetData(data);
+            PxBasePOS.CurrentSession.BH_Id = 100;
+            PxBasePOS.CurrentSession.WorkDate = DateTime.Today;
+            return data;
+        }
+
+        [Fact]
+        public void Cash_is_rounded_to_the_configured_unit_and_direction()
+        {
+            Assert.Equal(12.50m, PxBasePOS.RoundMoney(12.37m, PxBaseMas.POS_Config_RoundType.Stang, PxBaseMas.POS_Config_RoundMethod.Actual));
+            Assert.Equal(12.25m, PxBasePOS.RoundMoney(12.37m, PxBaseMas.POS_Config_RoundType.Stang, PxBaseMas.POS_Config_RoundMethod.AlwayRoundDown));
+            Assert.Equal(10m, PxBasePOS.RoundMoney(12.30m, PxBaseMas.POS_Config_RoundType.FiveBaht, PxBaseMas.POS_Config_RoundMethod.Actual));
+            Assert.Equal(15m, PxBasePOS.RoundMoney(12.30m, PxBaseMas.POS_Config_RoundType.FiveBaht, PxBaseMas.POS_Config_RoundMethod.AlwayRoundUp));
+            Assert.Equal(-20m, PxBasePOS.RoundMoney(-12.30m, PxBaseMas.POS_Config_RoundType.TenBaht, PxBaseMas.POS_Config_RoundMethod.AlwayRoundUp));
+        }
+
+        [Fact]
+        public void Paying_with_a_prepaid_card_lowers_its_balance()
+        {
+            PxData data = NewData();
+            Assert.Null(data.Db.ExecQuery("INSERT MAS_PC(Id, CardNo, BH_Id) VALUES(7, 'PC-0007', 100)"));
+            Assert.Null(data.Db.ExecQuery("INSERT POS_PC(BH_Id, WorkDate, PC_Id, ItemNo, Amount, Status) VALUES(100, '2026.01.05', 7, 1, 500, 'R')"));
+            Assert.Equal(500m, PxBasePOS.PrepaidCard.GetBalance(7));
+
+            PxBasePOS.PrepaidCard.PostUseCard(120m, "PC-0007", "001", "000001", DateTime.Today);
+
+            Assert.Equal(380m, PxBasePOS.PrepaidCard.GetBalance(7));
+        }
+
+        /// <summary>
+        /// Logs terminal 001 of the head office on as the POS log-on does, without devices, and
+        /// opens its bills as the sale screen does.
+        /// </summary>
+        private PxBasePOS.BaseAbb LogOn(PxData data)
+        {
+            PxBasePOS.CheckPOS_TM(100);
+            PxBasePOS.CurrentSession.TMCode = "001";
+            PxBasePOS.CurrentSession.CashierId = 100000001;
+            PxBasePOS.Document.PrepareDOC_DR(100);
+            PxBasePOS.Document.PrepareDOC_FX();
+            PxBasePOS.Config = new PxBasePOS.ConfigPOS(100);
+            PxBasePOS.ConfigAdvertise = new PxBasePOS.ConfigAds(100, "001");
+            PxBasePOS.Terminal = new PxBaseDevice.PosTerminal(100, "001");
+            Elvotor.Util.PxShare.IsPOSApplication = true;
+            PxBasePOS.BaseAbb abb = new PxBasePOS.BaseAbb(data, 100, "001", DateTime.Today, 100000001);
+            // The sale screen listens to the bill's and the items' events; the raisers expect a listener.
+            abb.Tran.TranOpened += delegate { };
+            abb.Tran.TranClosed += delegate { };
+            abb.Tran.TranPost += delegate { };
+            abb.Tran.TranAfterPost += delegate { };
+            abb.Tran.lc_DisplayNetValue = new DevExpress.XtraEditors.LabelControl();
+            abb.Tran.lc_DisplayQtyValue = new DevExpress.XtraEditors.LabelControl();
+            PxBasePOS.Printable.Setup(new DevExpress.XtraEditors.LabelControl(), new DevExpress.Utils.ImageCollection());
+            abb.Items.ItemsLoad += delegate { };
+            abb.Items.ItemsClear += delegate { };
+            abb.Items.ItemsNewItemData += delegate { };
+            abb.Items.ItemsNewItem += delegate { };
+            abb.Items.ItemsUpdateTotal += delegate { };
+            return abb;
+        }
+
+        /// <summary>
+        /// A product and its bar code selling at price 1, as the sale screen reads it.
+        /// </summary>
+        private static DataRow Product(PxData data, int id, decimal price, bool vatable)
+        {
+            Assert.Null(data.Db.ExecQuery("INSERT MAS_MP(Id, MPCode, TMPName, EMPName, MPType, Vatable, Active) VALUES(" + id + ", 'P" + id + "', N'สินค้า', 'Product', 0, '" + vatable + "', 'True')"));
+            Assert.Null(data.Db.ExecQuery("INSERT MAS_MP_BC(Id, MP_Id, BCCode, Price1, Selling) VALUES(" + id + ", " + id + ", 'BC" + id + "', " + price + ", 'True')"));
+            return data.GetDataTable("SELECT MP.*, MP.Id MP_Id, MP.TMPName MPName, BC.*, BC.Id BC_Id, BC.DPrice BC_DPrice FROM MAS_MP MP, MAS_MP_BC BC WHERE MP.Id = BC.MP_Id AND BC.Id = " + id).Rows[0];
+        }
+
+        [Fact]
+        public void Bill_with_vat_inclusive_prices_takes_the_vat_out_of_its_total()
+        {
+            PxData data = NewData();
+            Assert.Null(data.Db.ExecQuery("UPDATE ConfigPolicy SET VatType = 0, VatRate = 7"));
+            PxConfigPolicy.LoadData();
+            PxBasePOS.BaseAbb abb = LogOn(data);
+            DataRow soap = Product(data, 1, 107m, true);
+            DataRow rice = Product(data, 2, 50m, false);
+
+            try
+            {
+                abb.Tran.NewTran();
+                abb.Items.NewItem(soap);
+                abb.Items.NewItem(rice);
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+            }
+
+            Assert.Equal(157m, Convert.ToDecimal(abb.Tran.Row["Total"]));
+            Assert.Equal(7m, Convert.ToDecimal(abb.Tran.Row["VatAmt"]));
+            Assert.Equal(157m, Convert.ToDecimal(abb.Tran.Row["Net"]));
+            Assert.Equal(150m, Convert.ToDecimal(abb.Tran.Row["Val"]));
+        }
+
+        /// <summary>
+        /// Runs the call on a background thread: a failing post shows a message box, which would
+        /// wait for a click forever, so the test gives up after the time given.
+        /// </summary>
+        private static void RunWithin(TimeSpan time, Action action)
+        {
+            Exception error = null;
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(time), "The call did not return (a message box is open).");
+            if (error != null)
+                throw new Exception("The call failed.", error);
+        }
+
+        [Fact]
+        public void Paid_sale_posts_its_header_lines_and_cash_payment()
+        {
+            PxData data = NewData();
+            PxBasePOS.BaseAbb abb = LogOn(data);
+            DataRow soap = Product(data, 1, 107m, true);
+            string abbNo = null;
+            try
+            {
+                abb.Tran.NewTran();
+                abb.Items.NewItem(soap);
+                abbNo = abb.Tran.AbbNo;
+                DataRow cash = abb.Tran.TablePayment.NewRow();
+                cash["BH_Id"] = 100;
+                cash["TMCode"] = "001";
+                cash["AbbNo"] = abbNo;
+                cash["AbbDate"] = DateTime.Today;
+                cash["ItemNo"] = 1;
+                cash["PayType"] = 'C';
+                cash["PayAmount"] = 200m;
+                cash["Cash_Tender"] = 93m;
+                cash["CurFrom"] = "THB";
+                abb.Tran.TablePayment.Rows.Add(cash);
+
+                RunWithin(TimeSpan.FromSeconds(60), () => abb.Tran.EndTran());
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+            }
+
+            string bill = " WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + abbNo + "'";
+            Assert.Equal(107m, Convert.ToDecimal(data.Db.GetScalar("SELECT Total FROM POS_PT" + bill)));
+            Assert.Equal(1, Convert.ToInt32(data.Db.GetScalar("SELECT COUNT(*) FROM POS_PI" + bill)));
+            Assert.Equal(107m, Convert.ToDecimal(data.Db.GetScalar("SELECT SUM(PayAmount) FROM POS_PY" + bill)));
+            Assert.Equal(1, Convert.ToInt32(data.Db.GetScalar("SELECT COUNT(*) FROM STK_PPC WHERE MP_Id = 1")));
+            Assert.Equal("000002", Convert.ToString(data.Db.GetScalar("SELECT DocNextNo FROM POS_TM WHERE BH_Id = 100 AND TMCode = '001'")));
+        }
+
+        [Fact]
+        public void Journal_keeps_the_days_lines_in_its_file()
+        {
+            DateTime day = new DateTime(2026, 3, 14);
+            PxBasePOS.ElectronicJournals.Journals journal = new PxBasePOS.ElectronicJournals.Journals(100, "T" + Guid.NewGuid().ToString("N").Substring(0, 2), day);
+            if (File.Exists(journal.FilePath))
+                File.Delete(journal.FilePath);
+
+            Assert.True(journal.WriteLine("Receipt 000001"));
+            Assert.True(journal.WriteLine("Total 107.00"));
+
+            Assert.True(journal.IsDataFileExists);
+            Assert.Equal("Receipt 000001\nTotal 107.00", journal.GetJournal());
+        }
+    }
+}
