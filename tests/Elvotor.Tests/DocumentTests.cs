@@ -101,7 +101,9 @@ namespace Elvotor.Tests
                 {
                     foreach (Form form in Application.OpenForms)
                     {
-                        if (form.Modal && form.Visible && form.AcceptButton != null)
+                        // Only this thread's number and purchase-type dialogs (other test classes may
+                        // show their own windows on other threads meanwhile).
+                        if ((form is frmNewDoc || form is frmItemType) && !form.InvokeRequired && form.Modal && form.Visible && form.AcceptButton != null)
                         {
                             form.AcceptButton.PerformClick();
                             break;
@@ -283,7 +285,7 @@ namespace Elvotor.Tests
                 {
                     foreach (Form form in Application.OpenForms)
                     {
-                        if (form is frmSetSP_Form && form.Visible)
+                        if (form is frmSetSP_Form && !form.InvokeRequired && form.Visible)
                         {
                             timer.Stop();
                             ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("edit_TSPName", true)[0]).EditValue = "บริษัท ทดสอบ จำกัด";
