@@ -24,6 +24,27 @@ namespace DevExpress.Utils
             return (buttons & MouseButtons.Right) == MouseButtons.Right;
         }
     }
+
+    public partial class ToolTipTitleItem
+    {
+        public Image Image { get; set; }
+    }
+
+    public partial class SuperToolTip
+    {
+        private readonly List<ToolTipItem> items = new List<ToolTipItem>();
+
+        public List<ToolTipItem> Items { get { return items; } }
+
+        /// <summary>The tooltip's lines as one text.</summary>
+        public override string ToString()
+        {
+            List<string> lines = new List<string>();
+            foreach (ToolTipItem item in items)
+                lines.Add(item.Text);
+            return string.Join(Environment.NewLine, lines.ToArray());
+        }
+    }
 }
 
 namespace DevExpress.Utils
