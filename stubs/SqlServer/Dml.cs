@@ -97,9 +97,12 @@ namespace Elvotor.Stubs.SqlServer
         {
             var spec = FirstSpec(q);
             if (spec == null || depth > 4) return;
+            // Columns without a name share the name "": its hint holds only when there is one of them.
+            int unnamed = spec.SelectElements.OfType<SelectScalarExpression>().Count(el => el.ColumnName == null && !(el.Expression is ColumnReferenceExpression));
             foreach (var el in spec.SelectElements.OfType<SelectScalarExpression>())
             {
                 if (el.Expression is ColumnReferenceExpression && el.ColumnName == null) continue;
+                if (el.ColumnName == null && unnamed > 1) continue;
                 string name = el.ColumnName?.Value ?? "";
                 if (hints.ContainsKey(name)) continue;
                 var t = q is BinaryQueryExpression ? this.UnionType(q, spec.SelectElements.IndexOf(el), f) : this.StaticType(el.Expression, f, spec);
@@ -127,9 +130,17 @@ namespace Elvotor.Stubs.SqlServer
             {
                 cmd.CommandText = sql;
                 var ps = cols.Select((c, i) => cmd.Parameters.Add(new SqliteParameter("@c" + i, null))).ToList();
+                // Values take the column's type as SQL Server converts them (a datetime into a date column keeps the date).
+                var meta = this.tempMeta.TryGetValue(table, out TableMeta tm) ? tm : this.Meta(table);
+                var types = cols.Select(c => meta?.Find(c)?.Type).ToList();
                 foreach (var r in rows)
                 {
-                    for (int i = 0; i < ps.Count; i++) ps[i].Value = Values.ToStorage(r[i]);
+                    for (int i = 0; i < ps.Count; i++)
+                    {
+                        object v = r[i];
+                        if (types[i] != null && !Values.IsNull(v)) { try { v = Values.Coerce(v, types[i]); } catch (Exception) { } }
+                        ps[i].Value = Values.ToStorage(v);
+                    }
                     cmd.ExecuteNonQuery();
                 }
             }
@@ -450,6 +461,7 @@ namespace Elvotor.Stubs.SqlServer
                     break;
                 case SelectInsertSource ss:
                     {
+                        this.ConvertSelectedLiterals(ss.Select, cols.Select(c => meta.Find(c)).ToList());
                         string q = tr.Emit(ss.Select);
                         if (ss.Select is QuerySpecification qs0 && qs0.FromClause == null && qs0.TopRowFilter == null) q = "SELECT * FROM (" + q + ")";
                         count = this.WithTriggers(table, TriggerActionType.Insert, () => this.Exec(head + q, tr.Parameters));
@@ -478,7 +490,30 @@ namespace Elvotor.Stubs.SqlServer
             {
                 try { return tr.Param(Values.Coerce(s.Value, col.Type)); } catch (SqlError) { }
             }
+            // A date column keeps the date only, whatever time the value (a parameter, GETDATE()) carries.
+            if (col != null && col.Type.Name == "date" && !(v is NullLiteral)) return "t_convert('date', " + tr.Emit(v) + ", NULL)";
             return tr.Emit(v);
+        }
+
+        /// <summary>
+        /// INSERT..SELECT: a text literal selected into a date, bit or uniqueidentifier column is stored
+        /// as that type, as SQL Server converts it ('2026.12.15' a date, 'True' a bit).
+        /// </summary>
+        private void ConvertSelectedLiterals(QueryExpression q, List<ColumnMeta> cols)
+        {
+            if (q is BinaryQueryExpression bq) { this.ConvertSelectedLiterals(bq.FirstQueryExpression, cols); this.ConvertSelectedLiterals(bq.SecondQueryExpression, cols); return; }
+            if (q is QueryParenthesisExpression qp) { this.ConvertSelectedLiterals(qp.QueryExpression, cols); return; }
+            if (!(q is QuerySpecification qs)) return;
+            for (int i = 0; i < qs.SelectElements.Count && i < cols.Count; i++)
+            {
+                var col = cols[i];
+                if (col == null || !(qs.SelectElements[i] is SelectScalarExpression sse) || !(sse.Expression is StringLiteral lit)) continue;
+                if (!(col.Type.IsDate || col.Type.Name == "bit" || col.Type.Name == "uniqueidentifier")) continue;
+                object v;
+                try { v = Values.ToStorage(Values.Coerce(lit.Value, col.Type)); } catch (SqlError) { continue; }
+                // Stored as text; a bit column's numeric affinity keeps '1' as the number.
+                lit.Value = Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+            }
         }
 
         private string dmlTable;
