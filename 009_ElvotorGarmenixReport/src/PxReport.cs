@@ -730,14 +730,13 @@ namespace Elvotor.Garmenix.Report
                 var purchase = PurchaseReport(n1);
                 SalesReport(n1);
 
-                // Removes these groups from the root collection. They were created under the
-                // GeneralReport node, not at the root. Any of them may also be null when their
-                // edition check failed.
+                // Removes these groups from the GeneralReport node they were created under. Any
+                // of them may be null when their edition check failed.
                 if (PxConfigDb.IsCustom_Dradato && PxShare.IsFrontApplication)
                 {
-                    treeList.Nodes.Remove(creditor);
-                    treeList.Nodes.Remove(debtor);
-                    treeList.Nodes.Remove(purchase);
+                    n1.Nodes.Remove(creditor);
+                    n1.Nodes.Remove(debtor);
+                    n1.Nodes.Remove(purchase);
                 }
             }
 

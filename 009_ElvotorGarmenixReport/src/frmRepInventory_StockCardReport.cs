@@ -13,7 +13,7 @@ using Elvotor.Base.Document;
 
 namespace Elvotor.Garmenix.Report
 {
-    public partial class frmRepInventory_StockCardReport : Elvotor.Garmenix.Report.frmReportUI_Fx
+    public partial class frmRepInventory_StockCardReport : frmReportUI_Fx
     {
         #region Language
 

@@ -16,7 +16,7 @@ using Elvotor.User;
 
 namespace Elvotor.Garmenix.Report
 {
-    public partial class frmRepPurchase_DailyReport : Elvotor.Garmenix.Report.frmReportUI_Fx
+    public partial class frmRepPurchase_DailyReport : frmReportUI_Fx
     {
         #region Language
 

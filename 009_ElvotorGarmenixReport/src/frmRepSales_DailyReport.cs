@@ -13,7 +13,7 @@ using Elvotor.Controls;
 
 namespace Elvotor.Garmenix.Report
 {
-    public partial class frmRepSales_DailyReport : Elvotor.Garmenix.Report.frmReportUI_Fx
+    public partial class frmRepSales_DailyReport : frmReportUI_Fx
     {
         #region LANGUAGE
 

@@ -15,7 +15,7 @@ using DevExpress.XtraBars;
 
 namespace Elvotor.Garmenix.Report
 {
-    public partial class frmRepSales_DayOfWeekReport : Elvotor.Form.frmReportUI_Fx
+    public partial class frmRepSales_DayOfWeekReport : frmReportUI_Fx
     {
         /// <summary>
         /// Used both as the resource key for the window and report title and as the base name of

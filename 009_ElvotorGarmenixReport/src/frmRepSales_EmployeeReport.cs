@@ -17,7 +17,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace Elvotor.Garmenix.Report
 {
-    public partial class frmRepSales_EmployeeReport : Elvotor.Form.frmReportUI_Fx
+    public partial class frmRepSales_EmployeeReport : frmReportUI_Fx
     {
         /// <summary>
         /// Used as the resource key for the title and as the base of the form file name, which gets

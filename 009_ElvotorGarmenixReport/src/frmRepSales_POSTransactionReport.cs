@@ -18,7 +18,7 @@ using Elvotor.Base.Document;
 
 namespace Elvotor.Garmenix.Report
 {
-    public partial class frmRepSales_POSTransactionReport : Elvotor.Garmenix.Report.frmReportUI_Fx
+    public partial class frmRepSales_POSTransactionReport : frmReportUI_Fx
     {
         #region LANGUAGE
 

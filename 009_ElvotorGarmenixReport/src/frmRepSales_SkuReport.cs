@@ -15,7 +15,7 @@ namespace Elvotor.Garmenix.Report
     /// from every descendant group. Each group's product rows sit under it. The layout is
     /// Sales_SkuReport.frx in FR_ReportFormFolder.
     /// </summary>
-    public class frmRepSales_SkuReport : Elvotor.Report.frmReportUI_Fx
+    public class frmRepSales_SkuReport : frmReportUI_Fx
     {
         // Declare Menu Edit
         private DevExpress.XtraBars.BarEditItem editDate;

@@ -14,7 +14,7 @@ namespace Elvotor.Garmenix.Report
     /// supplier, a split by date, or a split by product. Each mode has its own layout file and
     /// column set.
     /// </summary>
-    public class frmRepSales_SupplierReport : Elvotor.Report.frmReportUI_Fx
+    public class frmRepSales_SupplierReport : frmReportUI_Fx
     {
         // Declare Menu Edit
         private DevExpress.XtraBars.BarEditItem editDate;

@@ -23,11 +23,11 @@ namespace FastReport
     /// <summary>Any part of a report layout: a page, a band or an object on a band.</summary>
     public partial class Base
     {
-        private readonly List<Base> children = new List<Base>();
+        private readonly ObjectCollection children = new ObjectCollection();
 
         public string Name { get; set; }
         public Base Parent { get; internal set; }
-        public IList<Base> ChildObjects { get { return children; } }
+        public ObjectCollection ChildObjects { get { return children; } }
 
         public Report Report
         {
@@ -274,6 +274,13 @@ namespace FastReport
 
         public void Show()
         {
+            if (Preview != null)
+            {
+                if (!prepared)
+                    Prepare();
+                Preview.ShowReport(this);
+                return;
+            }
             ShowData(Name ?? "Report");
         }
 
