@@ -610,7 +610,7 @@ namespace Elvotor.Garmenix.Report
         private void DoExportToExcel()
         {
             if (tableCT.Rows.Count == 0) return;
-            string          language        = ReportLanguage;
+            PxResource.Languages language   = ReportLanguage;
 
             PxExcel         excel           = new PxExcel(false);
             
@@ -645,6 +645,7 @@ namespace Elvotor.Garmenix.Report
             rowCount = tableCT.Rows.Count;
             colCount = eCol;
             object[,] dataArray     = new object[rowCount, colCount];
+            foreach (DataRow drWH in tableWH.Rows) drWH["CustCnt"] = DBNull.Value;
 
             for (int iR = 0; iR < rowCount; iR++)
             {

@@ -129,9 +129,8 @@ namespace Elvotor.Garmenix.Report
             thread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             // The action travels as the thread argument; QueryData casts it back to Actions.
             thread.Start(action);
-            // This loop only pumps messages until the worker has left the Unstarted state. It does
-            // not wait for QueryData to finish.
-            while (thread.ThreadState == System.Threading.ThreadState.Unstarted)
+            // This loop pumps messages until QueryData has finished.
+            while (thread.ThreadState == System.Threading.ThreadState.Running)
             {
                 Application.DoEvents();
             }

@@ -103,9 +103,8 @@ namespace Elvotor.Garmenix.Report
             thread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             
             thread.Start();
-            // This loop only pumps messages until the worker has left the Unstarted state.
-            // StopReport follows whether or not the query has finished.
-            while (thread.ThreadState == System.Threading.ThreadState.Unstarted)
+            // This loop pumps messages until the worker has finished.
+            while (thread.ThreadState == System.Threading.ThreadState.Running)
             {
                 Application.DoEvents();
             }

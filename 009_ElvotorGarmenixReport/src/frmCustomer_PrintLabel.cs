@@ -125,10 +125,10 @@ namespace Elvotor.Garmenix.Report {
         /// Rows.Find in sbAddCustomer_Click needs a single-column primary key on Id.
         /// </summary>
         private void SetPrimaryKey() {
-            if (tableCT.PrimaryKey == null) {
+            if (tableCT.PrimaryKey.Length == 0) {
                 if (tableCT.Columns.IndexOf("Id") == -1 && tableCT.Columns.IndexOf("CT_Id") != -1) {
                     tableCT.Columns["CT_Id"].ColumnName = "Id";
-                } else {
+                } else if (tableCT.Columns.IndexOf("Id") == -1) {
                     MessageBox.Show("Parameter tableCT must provice column Id or CT_Id");
                     gridControlCT.Visible = false;
                     return;

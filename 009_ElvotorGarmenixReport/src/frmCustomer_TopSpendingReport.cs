@@ -414,25 +414,25 @@ namespace Elvotor.Garmenix.Report
             xCol = sCol;
 
             // Column
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Top", rl), xl.NumberFormat_Qty, 8); // Top
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls(ReportLanguagePrefix + "CTName", rl), xl.NumberFormat_Text, 25);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls(ReportLanguagePrefix + "FullName", rl), xl.NumberFormat_Text, 30);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Top", rl), xl.NumberFormat_Qty, 8); // Top
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls(ReportLanguagePrefix + "CTName", rl), xl.NumberFormat_Text, 25);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls(ReportLanguagePrefix + "FullName", rl), xl.NumberFormat_Text, 30);
 
             foreach (DataRow dr in tableCD.Rows)
             {
-                xl.CreateColumnHeader(hRow, ++xCol, dr["CDName"].ToString(), xl.NumberFormat_Text, 15); // Member Card No.
+                xl.CreateColumnHeader(hRow, xCol++, dr["CDName"].ToString(), xl.NumberFormat_Text, 15); // Member Card No.
             }
 
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Addr_Row1", rl), xl.NumberFormat_Text, 30);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Addr_Row2", rl), xl.NumberFormat_Text, 30);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Addr_Province", rl), xl.NumberFormat_Text, 15);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Addr_ZipCode", rl), xl.NumberFormat_Text, 15);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Phone", rl), xl.NumberFormat_Text, 20);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Mobile", rl), xl.NumberFormat_Text, 20);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Email", rl), xl.NumberFormat_Text, 20);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("BirthDate", rl), xl.NumberFormat_Date, 11);
-			xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("PurchaseAmount", rl), xl.NumberFormat_Val, 15);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Point", rl), xl.NumberFormat_Val, 15);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Addr_Row1", rl), xl.NumberFormat_Text, 30);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Addr_Row2", rl), xl.NumberFormat_Text, 30);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Addr_Province", rl), xl.NumberFormat_Text, 15);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Addr_ZipCode", rl), xl.NumberFormat_Text, 15);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Phone", rl), xl.NumberFormat_Text, 20);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Mobile", rl), xl.NumberFormat_Text, 20);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Email", rl), xl.NumberFormat_Text, 20);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("BirthDate", rl), xl.NumberFormat_Date, 11);
+			xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("PurchaseAmount", rl), xl.NumberFormat_Val, 15);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Point", rl), xl.NumberFormat_Val, 15);
 
             // oArr is col_num wide, so the data columns below must be filled in exactly the header
             // order.

@@ -116,7 +116,7 @@ namespace Elvotor.Garmenix.Report
       t.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
       t.Start();
 
-      while (t.ThreadState == System.Threading.ThreadState.Unstarted)
+      while (t.ThreadState == System.Threading.ThreadState.Running)
       {
         Application.DoEvents();
       }

@@ -99,7 +99,7 @@ namespace Elvotor.Garmenix.Report
             // thread follow the screen language.
             threadShowDytFX.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             threadShowDytFX.Start();
-            while (threadShowDytFX.ThreadState == System.Threading.ThreadState.Unstarted) Application.DoEvents();
+            while (threadShowDytFX.ThreadState == System.Threading.ThreadState.Running) Application.DoEvents();
             StopReport();
         }
 
@@ -215,7 +215,7 @@ namespace Elvotor.Garmenix.Report
 
             #region Export Excel
             PxExcel excel = new PxExcel(false);
-            string langPrefix = ReportLanguage;
+            string langPrefix = ReportLanguagePrefix;
             // A sheet is created only for a set that has rows, so an empty pass adds no sheet.
             if (dtRptData_Treatment.Rows.Count > 0)
             {

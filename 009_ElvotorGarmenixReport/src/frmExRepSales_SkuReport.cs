@@ -89,7 +89,7 @@ namespace Elvotor.Garmenix.Report
             // formatting follow the form's language.
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             t.Start();
-            while (t.ThreadState == ThreadState.Unstarted) Application.DoEvents();            
+            while (t.ThreadState == ThreadState.Running) Application.DoEvents();            
             this.StopReport();
         }
 

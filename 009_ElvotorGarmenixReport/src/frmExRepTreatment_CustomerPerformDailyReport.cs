@@ -196,13 +196,13 @@ namespace Elvotor.Garmenix.Report
 
             hRow = 4;
             xCol = sCol;
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Date", switchLang), xl.NumberFormat_Date, 10);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Time", switchLang), xl.NumberFormat_Text, 12);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("CTName", switchLang), xl.NumberFormat_Text, 25);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("MPName", switchLang), xl.NumberFormat_Text, 30);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("STName", switchLang), xl.NumberFormat_Text, 30);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Date", switchLang), xl.NumberFormat_Date, 10);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Time", switchLang), xl.NumberFormat_Text, 12);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("CTName", switchLang), xl.NumberFormat_Text, 25);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("MPName", switchLang), xl.NumberFormat_Text, 30);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("STName", switchLang), xl.NumberFormat_Text, 30);
             
-            // Five headers starting at sCol + 1 give a colCount of 5.
+            // Five headers starting at sCol give a colCount of 5.
             int colCount = xCol - sCol;
 
             this.sDataRow = hRow + 1;

@@ -243,14 +243,14 @@ namespace Elvotor.Garmenix.Report
             // The header row is always 4, whatever hRow was passed.
             hRow = 4;
             xCol = sCol;
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("CTName", switchLang), xl.NumberFormat_Text, 25);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("MPName", switchLang), xl.NumberFormat_Text, 30);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("PurchaseDate", switchLang), xl.NumberFormat_Date, 10);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Purchase", switchLang), xl.NumberFormat_Qty, 8);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.GetStringControls("Balance", switchLang), xl.NumberFormat_Qty, 8);
-            xl.CreateColumnHeader(hRow, ++xCol, PxResource.SetText_TH_EN("วันที่ตัดคอร์ส", "Perform Date", switchLang), xl.NumberFormat_Date, 14);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("CTName", switchLang), xl.NumberFormat_Text, 25);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("MPName", switchLang), xl.NumberFormat_Text, 30);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("PurchaseDate", switchLang), xl.NumberFormat_Date, 10);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Purchase", switchLang), xl.NumberFormat_Qty, 8);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.GetStringControls("Balance", switchLang), xl.NumberFormat_Qty, 8);
+            xl.CreateColumnHeader(hRow, xCol++, PxResource.SetText_TH_EN("วันที่ตัดคอร์ส", "Perform Date", switchLang), xl.NumberFormat_Date, 14);
 
-            // Six headers are added starting at sCol + 1, so colCount is 6. With sCol 1, eDataCol
+            // Six headers are added starting at sCol, so colCount is 6. With sCol 1, eDataCol
             // is 6.
             int colCount = xCol - sCol;
 

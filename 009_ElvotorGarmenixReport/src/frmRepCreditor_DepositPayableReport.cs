@@ -193,7 +193,7 @@ namespace Elvotor.Garmenix.Report
                                 " + (GetBranchIsEmpty(editBranch) ? "" : @" AE.BH_Id IN (" + PxConvert.ToStringComma(GetBranchSelectedIds(editBranch)) + @") AND ") + @"
                                 " + (editSupplierGroup.EditValue == null ? "" : @" SP.GX_Id = " + PxConvert.ToInt32(editSupplierGroup.EditValue) + @" AND ") + @" 
                                 AE.DocDate BETWEEN " + PxSQL.ToDate(GetStartDate(editDate)) + @" AND " + PxSQL.ToDate(GetEndDate(editDate) ) + 
-                                ( showOutstandingOnly ?  @"AND (AE.Val - AE.Val_Cut) > 0 " : "" )  + @")";
+                                ( showOutstandingOnly ?  @"AND (AE.Val - AE.Val_Cut - AE.GR_Amount) > 0 " : "" )  + @")";
             
     
             PxDb db                                 = new PxDb();

@@ -170,7 +170,7 @@ namespace Elvotor.Garmenix.Report
                         WHERE   AI.DocStatus NOT IN (@Unapplied,@Voided) AND 
                                 " + (GetBranchIsEmpty(editBranch) ? "" : " AI.BH_Id IN (" + PxConvert.ToStringComma(GetBranchSelectedIds(editBranch)) + ") AND ") + @"
                                 " + (editCustomerGroup.EditValue == null ? "" : " CT.GX_Id = " + PxConvert.ToInt32(editCustomerGroup.EditValue) + " AND ") + @" 
-                                AI.DocDate BETWEEN " + PxSQL.ToDate(GetStartDate(editDate)) + @" AND " + PxSQL.ToDate(GetEndDate(editDate)) + (isAppliedDoc ? "AND (AI.Val - AI.Val_Cut) > 0 " : "") + ")";
+                                AI.DocDate BETWEEN " + PxSQL.ToDate(GetStartDate(editDate)) + @" AND " + PxSQL.ToDate(GetEndDate(editDate)) + (isAppliedDoc ? "AND (AI.Val - AI.Val_Cut - AI.SR_Amount) > 0 " : "") + ")";
 
             PxDb db;
             PxData pd;

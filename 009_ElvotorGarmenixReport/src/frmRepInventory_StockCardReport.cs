@@ -286,7 +286,7 @@ namespace Elvotor.Garmenix.Report
             // This holds because MASTER is selected from DISTINCT MP_Id of the same @Table.
             DataTable dtD = ds.Tables[1];
             dtD.TableName = "DETAIL";
-            dtC.TableName = "CompanyAddress";
+            dtC.TableName = "Company";
 
             // The company address table joins the set, so the form can print the header from the
             // same registration.

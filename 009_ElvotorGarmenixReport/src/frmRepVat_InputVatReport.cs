@@ -98,8 +98,8 @@ namespace Elvotor.Garmenix.Report
             t.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             t.Start();
 
-            // This only waits until the worker has started, not until the query finishes.
-            while (t.ThreadState == System.Threading.ThreadState.Unstarted)
+            // This waits until the query finishes.
+            while (t.ThreadState == System.Threading.ThreadState.Running)
             {
                 Application.DoEvents();
             }

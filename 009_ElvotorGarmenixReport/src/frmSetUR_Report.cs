@@ -423,6 +423,7 @@ namespace Elvotor.Garmenix.Report
             db.CommitTransaction();
             db.BeginTransaction();
 
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
