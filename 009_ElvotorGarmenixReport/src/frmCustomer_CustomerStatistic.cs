@@ -20,7 +20,7 @@ namespace Elvotor.Garmenix.Report
   /// comparing the chosen date range (column 2) with all registrations in the same branches (column
   /// 3).
   /// </summary>
-  public class frmCustomer_CustomerStatistic : Elvotor.Util.frmReportUI
+  public class frmCustomer_CustomerStatistic : frmReportUI
   {
     readonly private string reportName = "Customer_CustomerStatistic";
 

@@ -266,7 +266,7 @@ namespace Elvotor.Garmenix.Report
             {
                 pxExcel.CreateColumnHeader(hRow, xCol, PxConvert.ToString(rowBH["BHName"]), pxExcel.NumberFormat_Text, 20, 45); pxExcel.MergeColumn(hRow, xCol, 1);
 
-                pxExcel.CreateColumnHeader(hRow + 1, xCol++, PxResource.GetStringControls("PurchaseAmount", lang), pxExcel.NumberFormat_Val, 10); pxExcel.SetColumnFontColor(xCol, pxExcel.Color_ColumnQty_FontColor);
+                pxExcel.CreateColumnHeader(hRow + 1, xCol, PxResource.GetStringControls("PurchaseAmount", lang), pxExcel.NumberFormat_Val, 10); pxExcel.SetColumnFontColor(xCol++, pxExcel.Color_ColumnQty_FontColor);
                 pxExcel.CreateColumnHeader(hRow + 1, xCol++, PxResource.GetStringControls("Point", lang), pxExcel.NumberFormat_Val, 10);
             }
             oRange = pxExcel.GetRange(hRow, stockHeaderCol, hRow+1, stockHeaderCol + tableBH.Rows.Count * 2);

@@ -91,6 +91,9 @@ namespace Elvotor.Garmenix.Report
             // as 0 when NULL; for example, Net 100 with PR_Net NULL gives 100, and with PR_Net -10
             // gives 90. The date filter is inclusive on both ends.
             string sql = @"        
+            DECLARE @TableBH_Id TableTypeBH_Id
+            INSERT	@TableBH_Id SELECT Id FROM MAS_BH " + (GetBranchIsEmpty(editBranch) ? "" : " WHERE Id IN(" + PxConvert.ToStringComma(GetBranchSelectedIds(editBranch)) + ")") + @"
+
 	        DECLARE	@MPType_FixedSet int = 102
 	        DECLARE	@MPType_NonFixedSet int = 103
 	        DECLARE	@TreatmentSingle int = 105
@@ -138,7 +141,7 @@ namespace Elvotor.Garmenix.Report
 	                FROM	POS_PI PI LEFT OUTER JOIN MAS_MP MP ON MP.Id = PI.MP_Id
 					                LEFT OUTER JOIN MAS_BH BH ON BH.Id = PI.BH_Id
 	                WHERE	(PI.AbbStatus = 'N' AND PI.ItemVoided = 'False' AND (PI.ItemAu = 'False' OR PI.ItemNo_PS IS NOT NULL)) AND 
-        			        (PI.AbbDate	BETWEEN @SDate AND @EDate) AND
+        			        (PI.AbbDate	BETWEEN @SDate AND @EDate) AND PI.BH_Id IN (SELECT BH_Id FROM @TableBH_Id) AND
 			                (PI.MPType NOT IN (@MPType_FixedSet,@MPType_NonFixedSet,@TreatmentSingle,@TreatmentCourse)) 			
 			                AND	-- RawMaterial 
 			                (
@@ -186,7 +189,7 @@ namespace Elvotor.Garmenix.Report
 	                FROM	POS_PI PI LEFT OUTER JOIN MAS_MP MP ON MP.Id = PI.MP_Id
 					                LEFT OUTER JOIN MAS_BH BH ON BH.Id = PI.BH_Id
 	                WHERE	(PI.AbbStatus = 'N' AND PI.ItemVoided = 'False' AND (PI.ItemAu = 'False' OR PI.ItemNo_PS IS NOT NULL)) AND 
-        			        (PI.AbbDate	BETWEEN @SDate AND @EDate) AND
+        			        (PI.AbbDate	BETWEEN @SDate AND @EDate) AND PI.BH_Id IN (SELECT BH_Id FROM @TableBH_Id) AND
 			                (PI.MPType IN (@TreatmentSingle,@TreatmentCourse)) 			
 			                AND	-- RawMaterial 
 			                (
@@ -227,7 +230,7 @@ namespace Elvotor.Garmenix.Report
             if (PxReport.AlertNoReportData(dt_Data.Rows.Count + dt_DataTreatment.Rows.Count == 0, this.Text)) { return; }
 
             PxExcel oXL = new PxExcel(false);
-            PbReportLanguage ReportLanguage = this.ReportLanguage;
+            PxResource.Languages ReportLanguage = this.ReportLanguage;
 
             // Each sheet is created only when its half has rows. oWS is set to the new sheet
             // before each GenReport call because both calls share the same oXL.

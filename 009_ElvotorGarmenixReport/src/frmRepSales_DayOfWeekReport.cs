@@ -9,7 +9,7 @@ using Elvotor.Resource;
 using Elvotor.Form;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.App.LicenseServer;
+using Elvotor.Garmenix.LicenseServer;
 
 using DevExpress.XtraBars;
 

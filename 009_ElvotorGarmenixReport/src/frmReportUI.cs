@@ -18,7 +18,7 @@ using Elvotor.User;
 
 using FastReport;
 using System.Data;
-using Elvotor.App.LicenseServer;
+using Elvotor.Garmenix.LicenseServer;
 using FastReport.Data;
 using DataTable = System.Data.DataTable;
 

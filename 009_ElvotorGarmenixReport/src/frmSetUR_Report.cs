@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Base;
 using Elvotor.Util;
 
 using DevExpress.XtraTreeList.Nodes;
-using PxReport.ExtraReport.UserRights;
+using ActionValue = Elvotor.Garmenix.Report.PxReport.ExtraReport.UserRights.ActionValue;
 
 namespace Elvotor.Garmenix.Report
 {
