@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Elvotor.Data;
+using Elvotor.Util;
+
+namespace Elvotor.Garmenix.Report
+{
+    /// <summary>
+    /// Writes one Extra report table on the current sheet of a PxExcel: the report name in row 1,
+    /// the criteria in row 2, column captions in row 4, one row per data row from row 5 and a
+    /// total row under the data for the columns that sum.
+    /// </summary>
+    public class PxReportSheet
+    {
+        public const int HeaderRow = 4;
+
+        /// <summary>
+        /// One column of the sheet: the data field, its caption, the number format, the width and
+        /// whether the total row sums it.
+        /// </summary>
+        public class Column
+        {
+            public string Field;
+            public string Caption;
+            public string Format;
+            public int Width;
+            public bool Sum;
+
+            public Column(string field, string caption, string format, int width, bool sum)
+            {
+                this.Field = field;
+                this.Caption = caption;
+                this.Format = format;
+                this.Width = width;
+                this.Sum = sum;
+            }
+        }
+
+        /// <summary>
+        /// Writes the rows under the captions and returns the row of the total line. A column's
+        /// total is the sum of the values written, so the figures on the sheet always add up.
+        /// </summary>
+        public static int Write(PxExcel xl, string title, string criteria, IList<DataRow> rows, IList<Column> columns)
+        {
+            xl.SetText(1, 1, title, 14, true);
+            if (!string.IsNullOrEmpty(criteria)) xl.SetText(2, 1, criteria, 10, false);
+
+            for (int c = 0; c < columns.Count; c++)
+            {
+                xl.CreateColumnHeader(HeaderRow, c + 1, columns[c].Caption, columns[c].Format, columns[c].Width);
+            }
+            xl.SetRowFontBold(HeaderRow);
+            xl.SetRangeColor(xl.GetRange(HeaderRow, 1, HeaderRow, columns.Count), xl.Color_Header_BackColor);
+
+            int totalRow = HeaderRow + 1 + rows.Count;
+            decimal[] totals = new decimal[columns.Count];
+            if (rows.Count > 0)
+            {
+                object[,] data = new object[rows.Count, columns.Count];
+                for (int r = 0; r < rows.Count; r++)
+                {
+                    for (int c = 0; c < columns.Count; c++)
+                    {
+                        object value = rows[r][columns[c].Field];
+                        data[r, c] = value == DBNull.Value ? null : value;
+                        if (columns[c].Sum) totals[c] += PxConvert.ToDecimal(value);
+                    }
+                }
+                xl.GetRange(HeaderRow + 1, 1, totalRow - 1, columns.Count).Value2 = data;
+            }
+
+            for (int c = 0; c < columns.Count; c++)
+            {
+                if (columns[c].Sum) xl.GetRange(totalRow, c + 1).Value2 = totals[c];
+            }
+            xl.SetRowFontBold(totalRow);
+            xl.GetRange(HeaderRow, 1, totalRow, columns.Count).Borders.Weight = Microsoft.Office.Interop.Excel.XlBorderWeight.xlThin;
+
+            return totalRow;
+        }
+
+        public static int Write(PxExcel xl, string title, string criteria, DataTable table, IList<Column> columns)
+        {
+            List<DataRow> rows = new List<DataRow>();
+            foreach (DataRow row in table.Rows) rows.Add(row);
+            return Write(xl, title, criteria, rows, columns);
+        }
+
+        /// <summary>
+        /// Makes the sheet of a new branch/group page the last one of the workbook and the current
+        /// one of xl.
+        /// </summary>
+        public static void AddSheet(PxExcel xl, string name)
+        {
+            Microsoft.Office.Interop.Excel.Worksheet sheet = (Microsoft.Office.Interop.Excel.Worksheet)xl.oWB.Sheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            sheet.Move(Type.Missing, xl.oWB.Sheets[xl.oWB.Sheets.Count]);
+            sheet.Name = name.Length > 31 ? name.Substring(0, 31) : name;
+            xl.oWS = sheet;
+        }
+
+        /// <summary>
+        /// Names the first sheet and drops the others a new workbook starts with.
+        /// </summary>
+        public static void UseFirstSheet(PxExcel xl, string name)
+        {
+            foreach (Microsoft.Office.Interop.Excel.Worksheet sheet in xl.oWB.Sheets)
+            {
+                if (sheet.Name != "Sheet1") sheet.Delete();
+            }
+            xl.oWS.Name = name;
+        }
+    }
+}
