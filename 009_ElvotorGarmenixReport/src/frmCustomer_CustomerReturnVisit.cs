@@ -9,7 +9,7 @@ using Elvotor.Util;
 using Elvotor.Controls;
 using Elvotor.Data;
 using Elvotor.Base.Master;
-using Elvotor.Form;
+using Elvotor.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace Elvotor.Garmenix.Report

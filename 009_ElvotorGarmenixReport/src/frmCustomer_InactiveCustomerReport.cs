@@ -9,7 +9,7 @@ using Elvotor.Controls;
 using Elvotor.Data;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
-using Elvotor.Form;
+using Elvotor.Forms;
 using DevExpress.XtraBars;
 
 

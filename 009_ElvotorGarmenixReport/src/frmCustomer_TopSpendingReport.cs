@@ -1,10 +1,8 @@
-using Elvotor.Base.GarmenixForm;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Controls;
-using Elvotor.Controls.Repository;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Util;
 using System;

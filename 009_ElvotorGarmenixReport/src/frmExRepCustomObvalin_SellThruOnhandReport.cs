@@ -1,6 +1,5 @@
-using Elvotor.Base.GarmenixForm;
 using Elvotor.Base.Document;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.Util;

@@ -14,7 +14,7 @@ using DevExpress.Utils.Serializing;
 using DevExpress.XtraTreeList.Nodes;
 using Elvotor.Resource;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Util;
 
 namespace Elvotor.Garmenix.Report

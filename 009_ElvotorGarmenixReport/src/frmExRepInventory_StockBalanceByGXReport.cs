@@ -15,7 +15,7 @@ using DevExpress.XtraNavBar;
 using DevExpress.Utils.Serializing;
 using DevExpress.XtraTreeList.Nodes;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.Util;
 using Microsoft.Office.Interop;

@@ -8,7 +8,7 @@ using Elvotor.Data;
 using Elvotor.Util;
 using Elvotor.Controls;
 using Elvotor.Resource;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Elvotor.Garmenix.Report

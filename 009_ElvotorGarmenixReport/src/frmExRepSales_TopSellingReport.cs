@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using Elvotor.Resource;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Util;
 using Elvotor.Data;
 

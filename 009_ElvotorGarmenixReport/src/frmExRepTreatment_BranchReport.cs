@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Controls;
 
 using FastReport;

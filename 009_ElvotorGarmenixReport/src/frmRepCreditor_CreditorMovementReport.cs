@@ -6,7 +6,7 @@ using System.Threading;
 using Elvotor.Resource;
 using Elvotor.Base.Master;
 using Elvotor.Base.Document;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.User;
 using Elvotor.Controls;
 using Elvotor.Util;

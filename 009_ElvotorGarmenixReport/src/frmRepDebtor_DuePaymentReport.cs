@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using FastReport;
 using Elvotor.Resource;
 using Elvotor.Controls;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Data;

@@ -13,7 +13,7 @@ using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;

@@ -10,7 +10,6 @@ using Elvotor.User;
 using Elvotor.Util;
 using FastReport;
 using FastReport.Data;
-using FastReport.DevComponents.DotNetBar.Controls;
 using FastReport.Format;
 using FastReport.Table;
 using ReportCell=FastReport.Table.TableCell;

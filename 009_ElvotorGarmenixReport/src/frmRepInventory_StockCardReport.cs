@@ -5,7 +5,7 @@ using Elvotor.Resource;
 using Elvotor.Controls;
 using Elvotor.Data;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using System.Threading;
 using Elvotor.User;
 using Elvotor.Base.Master;

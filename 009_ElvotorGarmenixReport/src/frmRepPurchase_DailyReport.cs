@@ -6,7 +6,7 @@ using Elvotor.Resource;
 using Elvotor.Controls;
 using Elvotor.Data;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using System.Threading;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;

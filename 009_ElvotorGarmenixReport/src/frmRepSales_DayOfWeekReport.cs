@@ -6,7 +6,7 @@ using Elvotor.Util;
 using Elvotor.Garmenix.Report;
 using Elvotor.User;
 using Elvotor.Resource;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Controls;
 using Elvotor.Data;
 using Elvotor.Garmenix.LicenseServer;

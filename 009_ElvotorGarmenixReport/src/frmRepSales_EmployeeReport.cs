@@ -7,7 +7,7 @@ using Elvotor.Garmenix.Report;
 using Elvotor.User;
 using Elvotor.Resource;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Controls;
 using Elvotor.Garmenix.LicenseServer;
 

@@ -276,7 +276,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public IEnumerator GetEnumerator()
         {
-            return sheets.GetEnumerator();
+            return new List<Worksheet>(sheets).GetEnumerator();
         }
     }
 
