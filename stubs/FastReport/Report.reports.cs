@@ -22,6 +22,13 @@ namespace FastReport
         }
     }
 
+    public partial class ReportComponentBase
+    {
+        /// <summary>The names of the styles the object is drawn with (kept, not drawn).</summary>
+        public string Style { get; set; }
+        public string EvenStyle { get; set; }
+    }
+
     public partial class Report
     {
         /// <summary>The control Show draws the prepared report into; with none, Show opens its own window.</summary>
