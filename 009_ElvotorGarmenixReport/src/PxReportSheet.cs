@@ -110,5 +110,50 @@ namespace Elvotor.Garmenix.Report
             }
             xl.oWS.Name = name;
         }
+
+        /// <summary>
+        /// Writes a branch table from row sRow on: one row per key (its label in column 1), a
+        /// Qty/Net column pair per branch of dtBranchs (BH_Id) and a Total pair, then a total
+        /// row. keyOf gives the key of a data row. Returns the row of the total line.
+        /// </summary>
+        public static int WriteBranchPivot(PxExcel xl, int sRow, DataTable dtBranchs, IList<string> keys, IList<object> labels,
+            DataTable dtData, Func<DataRow, string> keyOf, string qtyField, string netField)
+        {
+            int branchCount = dtBranchs.Rows.Count;
+            int colCount = 1 + (branchCount + 1) * 2;
+            Dictionary<string, int> rowOf = new Dictionary<string, int>();
+            for (int i = 0; i < keys.Count; i++) rowOf[keys[i]] = i;
+            Dictionary<int, int> colOf = new Dictionary<int, int>();
+            for (int j = 0; j < branchCount; j++) colOf[PxConvert.ToInt32(dtBranchs.Rows[j]["BH_Id"])] = 1 + j * 2;
+
+            decimal[,] sums = new decimal[keys.Count + 1, colCount];
+            foreach (DataRow dr in dtData.Rows)
+            {
+                int i;
+                int j;
+                if (!rowOf.TryGetValue(keyOf(dr), out i) || !colOf.TryGetValue(PxConvert.ToInt32(dr["BH_Id"]), out j)) continue;
+                decimal qty = PxConvert.ToDecimal(dr[qtyField]);
+                decimal net = PxConvert.ToDecimal(dr[netField]);
+                foreach (int r in new int[] { i, keys.Count })
+                {
+                    sums[r, j] += qty;
+                    sums[r, j + 1] += net;
+                    sums[r, colCount - 2] += qty;
+                    sums[r, colCount - 1] += net;
+                }
+            }
+
+            object[,] data = new object[keys.Count + 1, colCount];
+            for (int i = 0; i <= keys.Count; i++)
+            {
+                data[i, 0] = i < keys.Count ? labels[i] : "Total";
+                for (int j = 1; j < colCount; j++) data[i, j] = sums[i, j];
+            }
+            int totalRow = sRow + keys.Count;
+            xl.GetRange(sRow, 1, totalRow, colCount).Value2 = data;
+            xl.SetRowFontBold(totalRow);
+            xl.GetRange(sRow - 2, 1, totalRow, colCount).Borders.Weight = Microsoft.Office.Interop.Excel.XlBorderWeight.xlThin;
+            return totalRow;
+        }
     }
 }

@@ -239,6 +239,33 @@ namespace Elvotor.Garmenix.Report
             #endregion
         }
 
+        #region CustomerReport
+
+        /// <summary>
+        /// Writes the current sheet of excel: the report name, sheet and dates, then a row per
+        /// customer of table with its quantities and amounts, and a total row.
+        /// </summary>
+        private void CustomerReport(PxExcel excel, DataTable table, string sheetName)
+        {
+            PxResource.Languages lang = ReportLanguage;
+            PxReportSheet.Column[] columns = new PxReportSheet.Column[]
+            {
+                new PxReportSheet.Column("CTCode", PxResource.GetStringControls("CTCode", lang), excel.NumberFormat_Text, 14, false),
+                new PxReportSheet.Column("CTName", PxResource.GetStringControls("CTName", lang), excel.NumberFormat_Text, 30, false),
+                new PxReportSheet.Column("Qty", PxResource.GetStringControls("Qty", lang), excel.NumberFormat_Qty, 10, true),
+                new PxReportSheet.Column("Subtotal", PxResource.GetStringControls("Subtotal", lang), excel.NumberFormat_Val, 12, true),
+                new PxReportSheet.Column("DiscountAmt", PxResource.GetStringControls("DiscountAmt", lang), excel.NumberFormat_Val, 12, true),
+                new PxReportSheet.Column("Total", PxResource.GetStringControls("Total", lang), excel.NumberFormat_Val, 12, true),
+                new PxReportSheet.Column("VatAmt", PxResource.GetStringControls("VatAmt", lang), excel.NumberFormat_Val, 12, true),
+                new PxReportSheet.Column("Net", PxResource.GetStringControls("Net", lang), excel.NumberFormat_Val, 12, true),
+                new PxReportSheet.Column("TransSales", PxResource.GetStringControls("TransSales", lang), excel.NumberFormat_Int, 10, true),
+                new PxReportSheet.Column("TransReturn", PxResource.GetStringControls("TransReturn", lang), excel.NumberFormat_Int, 10, true),
+            };
+            PxReportSheet.Write(excel, PxResource.GetStringReport(reportName, lang) + " : " + sheetName, GetDateString(editDate), table, columns);
+        }
+
+        #endregion
+
         #region Designer generated code
         /// <summary>
         /// Clean up any resources being used.

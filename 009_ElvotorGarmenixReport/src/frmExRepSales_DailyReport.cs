@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Threading;
@@ -244,6 +245,101 @@ namespace Elvotor.Garmenix.Report
             excel.Show();
             #endregion
         }
+
+        #region QueryData
+
+        /// <summary>
+        /// Runs off the UI thread. Sales of the chosen branches per day (sp_Rep_Sales by Date)
+        /// go into one sheet: a row per day, a Qty/Net pair per branch and a Total pair.
+        /// </summary>
+        private void QueryData()
+        {
+            string sql = @"
+            DECLARE @TableBH_Id TableTypeBH_Id
+            INSERT	@TableBH_Id SELECT Id FROM MAS_BH " + (GetBranchIsEmpty(editBranch) ? "" : " WHERE Id IN(" + PxConvert.ToStringComma(GetBranchSelectedIds(editBranch)) + ")") + @"
+
+            DECLARE @TableXX_Id TableTypeXX_Id
+            DECLARE @TableU_MP TableTypeU_MP
+
+            DECLARE	@Table TABLE
+                (
+	                BH_Id		int,
+	                TBHName		varchar(20),
+	                EBHName		varchar(20),
+	                WorkDate	date,
+	                Qty			decimal(19,6),
+	                Subtotal	decimal(19,6),
+	                DiscountAmt	decimal(19,6),
+	                Total		decimal(19,6),
+	                VatAmt		decimal(19,6),
+	                Net			decimal(19,6),
+	                Val			decimal(19,6),
+	                ValReturn	decimal(19,6),
+	                QtySales	decimal(19,6),
+	                TransSales	decimal(19,6),
+	                TransReturn	decimal(19,6)
+                )
+
+            INSERT  @Table
+            EXEC    sp_Rep_Sales " + PxSQL.ToDate(GetStartDate(editDate)) + " , " + PxSQL.ToDate(GetEndDate(editDate)) + @",@TableBH_Id, @TableXX_Id, @TableU_MP, 'SummaryBy=Date'
+
+            -- dt_BHName --
+            SELECT  DISTINCT BH_Id, " + ReportLanguagePrefix + @"BHName BHName FROM @Table ORDER BY " + ReportLanguagePrefix + @"BHName
+
+            -- dt_Data --
+            SELECT  BH_Id, TBHName, EBHName, WorkDate, Qty, Net FROM @Table ORDER BY BH_Id, WorkDate ";
+
+            PxDb db = new PxDb();
+            PxData glData = new PxData(db);
+            DataSet dataSet = glData.GetDataSet(sql);
+            if (dataSet == null) { Thread.CurrentThread.Abort(); return; }
+
+            DataTable dtRptBranchs = dataSet.Tables[0];
+            DataTable dtRptData = dataSet.Tables[1];
+            if (PxReport.AlertNoReportData(dtRptData.Rows.Count == 0, this.Text)) return;
+
+            PxExcel excel = new PxExcel(false);
+            PxReportSheet.UseFirstSheet(excel, "Sales");
+            GenReport(excel, dtRptBranchs, dtRptData);
+            excel.Show();
+        }
+
+        /// <summary>
+        /// Writes the current sheet of excel: the report name and dates, then a row per day of
+        /// dtRptData (BH_Id, WorkDate, Qty, Net) with a Qty/Net pair per branch of dtRptBranchs
+        /// and a Total pair, and a total row.
+        /// </summary>
+        private void GenReport(PxExcel excel, DataTable dtRptBranchs, DataTable dtRptData)
+        {
+            PxResource.Languages lang = ReportLanguage;
+            excel.SetText(1, 1, PxResource.GetStringReport(reportName, lang), 14, true);
+            excel.SetText(2, 1, GetDateString(editDate), 10, false);
+
+            hRow = 4;
+            excel.oWS.Cells[hRow, 1] = PxResource.GetStringControls("Date", lang);
+            excel.SetColumnWidth(1, 12);
+            excel.SetColumnNumberFormat(1, excel.NumberFormat_Date);
+            Excel_Header_Branch_Qty_Val_With_Total(excel.oWS, hRow, 2, dtRptBranchs);
+
+            List<string> keys = new List<string>();
+            List<object> labels = new List<object>();
+            foreach (DataRow dr in dtRptData.Rows)
+            {
+                DateTime workDate = PxConvert.ToDateTime(dr["WorkDate"]).Date;
+                string key = workDate.ToString("yyyyMMdd");
+                if (!keys.Contains(key)) { keys.Add(key); labels.Add(workDate); }
+            }
+            List<int> order = new List<int>();
+            for (int i = 0; i < keys.Count; i++) order.Add(i);
+            order.Sort((a, b) => string.CompareOrdinal(keys[a], keys[b]));
+            List<string> sortedKeys = order.ConvertAll(i => keys[i]);
+            List<object> sortedLabels = order.ConvertAll(i => labels[i]);
+
+            PxReportSheet.WriteBranchPivot(excel, hRow + 2, dtRptBranchs, sortedKeys, sortedLabels, dtRptData,
+                dr => PxConvert.ToDateTime(dr["WorkDate"]).Date.ToString("yyyyMMdd"), "Qty", "Net");
+        }
+
+        #endregion
 
         #region Designer generated code
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -261,6 +262,102 @@ namespace Elvotor.Garmenix.Report
             // removed.
             oXL.Show();
         }
+
+        #region QueryData
+
+        /// <summary>
+        /// Runs off the UI thread. Sales of the chosen branches per month (sp_Rep_Sales by Month)
+        /// go into one sheet: a row per month, a Qty/Net pair per branch and a Total pair.
+        /// </summary>
+        private void QueryData()
+        {
+            string sql = @"
+            DECLARE @TableBH_Id TableTypeBH_Id
+            INSERT	@TableBH_Id SELECT Id FROM MAS_BH " + (GetBranchIsEmpty(editBranch) ? "" : " WHERE Id IN(" + PxConvert.ToStringComma(GetBranchSelectedIds(editBranch)) + ")") + @"
+
+            DECLARE @TableXX_Id TableTypeXX_Id
+            DECLARE @TableU_MP TableTypeU_MP
+
+            DECLARE	@Table TABLE
+                (
+	                BH_Id		int,
+	                TBHName		varchar(20),
+	                EBHName		varchar(20),
+	                AYear		int,
+	                AMonth		int,
+	                TMonth		nvarchar(30),
+	                EMonth		varchar(30),
+	                Qty			decimal(19,6),
+	                Subtotal	decimal(19,6),
+	                DiscountAmt	decimal(19,6),
+	                Total		decimal(19,6),
+	                VatAmt		decimal(19,6),
+	                Net			decimal(19,6),
+	                Val			decimal(19,6),
+	                ValReturn	decimal(19,6),
+	                QtySales	decimal(19,6),
+	                TransSales	decimal(19,6),
+	                TransReturn	decimal(19,6)
+                )
+
+            INSERT  @Table
+            EXEC    sp_Rep_Sales " + PxSQL.ToDate(GetStartDate(this.editMonthYear)) + " , " + PxSQL.ToDate(GetEndDate(this.editMonthYear)) + @",@TableBH_Id, @TableXX_Id, @TableU_MP, 'SummaryBy=Month'
+
+            -- dt_BHName --
+            SELECT  DISTINCT BH_Id, " + this.ReportLanguagePrefix + "BHName BHName FROM @Table ORDER BY " + this.ReportLanguagePrefix + @"BHName
+
+            -- dt_MMName --
+            SELECT  DISTINCT AYear, AMonth, " + this.ReportLanguagePrefix + "Month MonthName FROM @Table ORDER BY AYear, AMonth, " + this.ReportLanguagePrefix + @"Month
+
+            -- dt_Data --
+            SELECT  BH_Id, TBHName, EBHName, AYear, AMonth, TMonth, EMonth, Qty, Net FROM @Table ORDER BY BH_Id, AYear, AMonth ";
+
+            PxDb db = new PxDb();
+            PxData glData = new PxData(db);
+            DataSet ds = glData.GetDataSet(sql);
+            if (ds == null) { Thread.CurrentThread.Abort(); return; }
+
+            DataTable dt_BHName = ds.Tables[0];
+            DataTable dt_MMName = ds.Tables[1];
+            DataTable dt_Data = ds.Tables[2];
+            if (PxReport.AlertNoReportData(dt_Data.Rows.Count == 0, this.Text)) { return; }
+
+            PxExcel oXL = new PxExcel(false);
+            PxReportSheet.UseFirstSheet(oXL, "Sales");
+            GenReport(oXL, dt_BHName, dt_MMName, dt_Data);
+            oXL.Show();
+        }
+
+        /// <summary>
+        /// Writes the current sheet of oXL: the report name and months, then a row per month of
+        /// dt_MMName (AYear, AMonth, MonthName) with a Qty/Net pair per branch of dt_BHName and a
+        /// Total pair, and a total row.
+        /// </summary>
+        private void GenReport(PxExcel oXL, DataTable dt_BHName, DataTable dt_MMName, DataTable dt_Data)
+        {
+            PxResource.Languages lang = this.ReportLanguage;
+            oXL.SetText(1, 1, PxResource.GetStringReport(reportName, lang), 14, true);
+            oXL.SetText(2, 1, GetMonthYearString(this.editMonthYear), 10, false);
+
+            hRow = 4;
+            oXL.oWS.Cells[hRow, 1] = PxResource.GetStringControls("Month", lang);
+            oXL.SetColumnWidth(1, 16);
+            oXL.SetColumnNumberFormat(1, oXL.NumberFormat_Text);
+            Excel_Header_Branch_Qty_Val_With_Total(oXL.oWS, hRow, 2, dt_BHName);
+
+            List<string> keys = new List<string>();
+            List<object> labels = new List<object>();
+            foreach (DataRow dr in dt_MMName.Rows)
+            {
+                keys.Add(PxConvert.ToInt32(dr["AYear"]) + "/" + PxConvert.ToInt32(dr["AMonth"]));
+                labels.Add(PxConvert.ToString(dr["MonthName"]) + " " + PxConvert.ToInt32(dr["AYear"]));
+            }
+
+            PxReportSheet.WriteBranchPivot(oXL, hRow + 2, dt_BHName, keys, labels, dt_Data,
+                dr => PxConvert.ToInt32(dr["AYear"]) + "/" + PxConvert.ToInt32(dr["AMonth"]), "Qty", "Net");
+        }
+
+        #endregion
 
         protected override void Dispose(bool disposing)
         {

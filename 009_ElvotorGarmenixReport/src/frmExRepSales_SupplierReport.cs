@@ -245,5 +245,27 @@ namespace Elvotor.Garmenix.Report
         }
 
         #endregion
+        #region SupplierReport
+
+        /// <summary>
+        /// Writes the current sheet of ex: the report name, sheet and dates, then a row per
+        /// supplier of table with its quantity, net sales and value, and a total row.
+        /// </summary>
+        private void SupplierReport(PxExcel ex, DataTable table, string sheetName)
+        {
+            PxResource.Languages lang = ReportLanguage;
+            PxReportSheet.Column[] columns = new PxReportSheet.Column[]
+            {
+                new PxReportSheet.Column("SPCode", PxResource.GetStringControls("SPCode", lang), ex.NumberFormat_Text, 14, false),
+                new PxReportSheet.Column("SPName", PxResource.GetStringControls("SPName", lang), ex.NumberFormat_Text, 30, false),
+                new PxReportSheet.Column("Qty", PxResource.GetStringControls("Qty", lang), ex.NumberFormat_Qty, 10, true),
+                new PxReportSheet.Column("Net", PxResource.GetStringControls("Net", lang), ex.NumberFormat_Val, 14, true),
+                new PxReportSheet.Column("Val", PxResource.GetStringControls("Val", lang), ex.NumberFormat_Val, 14, true),
+            };
+            PxReportSheet.Write(ex, PxResource.GetStringReport(reportName, lang) + " : " + sheetName, GetDateString(editDate), table, columns);
+        }
+
+        #endregion
+
     }
 }
