@@ -38,22 +38,32 @@ namespace Elvotor.Garmenix.Report
         }
 
         /// <summary>
-        /// Writes the rows under the captions and returns the row of the total line. A column's
-        /// total is the sum of the values written, so the figures on the sheet always add up.
+        /// Writes the report name in row 1, the criteria in row 2 and the table from row 4 on;
+        /// returns the row of the total line.
         /// </summary>
         public static int Write(PxExcel xl, string title, string criteria, IList<DataRow> rows, IList<Column> columns)
         {
             xl.SetText(1, 1, title, 14, true);
             if (!string.IsNullOrEmpty(criteria)) xl.SetText(2, 1, criteria, 10, false);
+            return WriteTable(xl, HeaderRow, 1, rows, columns);
+        }
 
+        /// <summary>
+        /// Writes the column captions in row hRow from column sCol, one row per data row under
+        /// them and a total row for the columns that sum; returns the row of the total line. A
+        /// column's total is the sum of the values written, so the figures on the sheet add up.
+        /// </summary>
+        public static int WriteTable(PxExcel xl, int hRow, int sCol, IList<DataRow> rows, IList<Column> columns)
+        {
+            int eCol = sCol + columns.Count - 1;
             for (int c = 0; c < columns.Count; c++)
             {
-                xl.CreateColumnHeader(HeaderRow, c + 1, columns[c].Caption, columns[c].Format, columns[c].Width);
+                xl.CreateColumnHeader(hRow, sCol + c, columns[c].Caption, columns[c].Format, columns[c].Width);
             }
-            xl.SetRowFontBold(HeaderRow);
-            xl.SetRangeColor(xl.GetRange(HeaderRow, 1, HeaderRow, columns.Count), xl.Color_Header_BackColor);
+            xl.GetRange(hRow, sCol, hRow, eCol).Font.Bold = true;
+            xl.SetRangeColor(xl.GetRange(hRow, sCol, hRow, eCol), xl.Color_Header_BackColor);
 
-            int totalRow = HeaderRow + 1 + rows.Count;
+            int totalRow = hRow + 1 + rows.Count;
             decimal[] totals = new decimal[columns.Count];
             if (rows.Count > 0)
             {
@@ -62,20 +72,20 @@ namespace Elvotor.Garmenix.Report
                 {
                     for (int c = 0; c < columns.Count; c++)
                     {
-                        object value = rows[r][columns[c].Field];
+                        object value = rows[r].Table.Columns.Contains(columns[c].Field) ? rows[r][columns[c].Field] : null;
                         data[r, c] = value == DBNull.Value ? null : value;
                         if (columns[c].Sum) totals[c] += PxConvert.ToDecimal(value);
                     }
                 }
-                xl.GetRange(HeaderRow + 1, 1, totalRow - 1, columns.Count).Value2 = data;
+                xl.GetRange(hRow + 1, sCol, totalRow - 1, eCol).Value2 = data;
             }
 
             for (int c = 0; c < columns.Count; c++)
             {
-                if (columns[c].Sum) xl.GetRange(totalRow, c + 1).Value2 = totals[c];
+                if (columns[c].Sum) xl.GetRange(totalRow, sCol + c).Value2 = totals[c];
             }
-            xl.SetRowFontBold(totalRow);
-            xl.GetRange(HeaderRow, 1, totalRow, columns.Count).Borders.Weight = Microsoft.Office.Interop.Excel.XlBorderWeight.xlThin;
+            xl.GetRange(totalRow, sCol, totalRow, eCol).Font.Bold = true;
+            xl.GetRange(hRow, sCol, totalRow, eCol).Borders.Weight = Microsoft.Office.Interop.Excel.XlBorderWeight.xlThin;
 
             return totalRow;
         }

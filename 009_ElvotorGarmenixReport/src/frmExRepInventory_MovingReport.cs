@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -291,5 +292,62 @@ namespace Elvotor.Garmenix.Report
         {
             components = new System.ComponentModel.Container();
         }
+        #region GenReport
+
+        /// <summary>
+        /// Writes the current sheet of xl: the report name, dates and warehouse, then a row per
+        /// product with its brought-forward, in, out, sales, adjustment and balance quantities
+        /// and values, and a total row. With wh null the per-product summary (table 3) is
+        /// written, otherwise the rows of that warehouse (table 4).
+        /// </summary>
+        private void GenReport(PxExcel xl, DataSet ds, DataRow wh)
+        {
+            PxResource.Languages lang = ReportLanguage;
+            DataTable products = ds.Tables[1];
+            DataTable source = wh == null ? ds.Tables[3] : ds.Tables[4];
+            string[] figures = new string[] { "Qty_BF", "Qty_IN", "Qty_OU", "Qty_SL", "Qty_AJ", "Qty_BL", "Val_BF", "Val_IN", "Val_OU", "Val_SL", "Val_AJ", "Val_BL" };
+
+            DataTable table = new DataTable();
+            table.Columns.Add("MPCode", typeof(string));
+            table.Columns.Add("MPName", typeof(string));
+            table.Columns.Add("UMName", typeof(string));
+            foreach (string f in figures) table.Columns.Add(f, typeof(decimal));
+
+            List<DataRow> rows = new List<DataRow>();
+            foreach (DataRow dr in source.Rows)
+            {
+                if (wh != null && PxConvert.ToInt32(dr["WH_Id"]) != PxConvert.ToInt32(wh["WH_Id"])) continue;
+
+                DataRow row = table.NewRow();
+                DataRow[] mp = products.Select("MP_Id = " + PxConvert.ToInt32(dr["MP_Id"]));
+                if (mp.Length > 0)
+                {
+                    row["MPCode"] = mp[0]["MPCode"];
+                    row["MPName"] = mp[0]["MPName"];
+                    row["UMName"] = mp[0]["UMName"];
+                }
+                foreach (string f in figures)
+                {
+                    if (source.Columns.Contains(f)) row[f] = dr[f];
+                }
+                table.Rows.Add(row);
+                rows.Add(row);
+            }
+
+            List<PxReportSheet.Column> columns = new List<PxReportSheet.Column>();
+            columns.Add(new PxReportSheet.Column("MPCode", PxResource.GetStringControls("MPCode", lang), xl.NumberFormat_Text, 14, false));
+            columns.Add(new PxReportSheet.Column("MPName", PxResource.GetStringControls("MPName", lang), xl.NumberFormat_Text, 30, false));
+            columns.Add(new PxReportSheet.Column("UMName", PxResource.GetStringControls("UMName", lang), xl.NumberFormat_Text, 8, false));
+            foreach (string f in figures)
+            {
+                columns.Add(new PxReportSheet.Column(f, f, f.StartsWith("Qty") ? xl.NumberFormat_Qty : xl.NumberFormat_Val, 11, true));
+            }
+
+            string title = PxResource.GetStringReport(reportName, lang) + (wh == null ? "" : " : " + PxConvert.ToString(wh["WHCode"]) + " " + PxConvert.ToString(wh["WHName"]));
+            PxReportSheet.Write(xl, title, GetDateString(editDate), rows, columns);
+        }
+
+        #endregion
+
     }
 }

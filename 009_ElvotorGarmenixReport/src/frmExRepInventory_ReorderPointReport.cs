@@ -273,5 +273,36 @@ namespace Elvotor.Garmenix.Report
         {
             components = new System.ComponentModel.Container();
         }
+        #region GenReport
+
+        /// <summary>
+        /// Writes the rows of one sheet under the three title rows the caller wrote: a row per
+        /// product and warehouse with its order point figures (minimum, maximum, reorder point, stock, on order, balance and the
+        /// quantity to order), and a total row.
+        /// </summary>
+        private void GenReport(PxExcel xl, DataRow[] drDatas)
+        {
+            PxResource.Languages lang = ReportLanguage;
+            PxReportSheet.Column[] columns = new PxReportSheet.Column[]
+            {
+                new PxReportSheet.Column("MPCode", PxResource.GetStringControls("MPCode", lang), xl.NumberFormat_Text, 14, false),
+                new PxReportSheet.Column("MPName", PxResource.GetStringControls("MPName", lang), xl.NumberFormat_Text, 30, false),
+                new PxReportSheet.Column("BCCode", PxResource.GetStringControls("BCCode", lang), xl.NumberFormat_Text, 14, false),
+                new PxReportSheet.Column("UMName", PxResource.GetStringControls("UMName", lang), xl.NumberFormat_Text, 8, false),
+                new PxReportSheet.Column("UMRatio", PxResource.GetStringControls("UMRatio", lang), xl.NumberFormat_UMRatio, 8, false),
+                new PxReportSheet.Column("MinQty", PxResource.GetStringControls("MinQty", lang), xl.NumberFormat_Qty, 10, false),
+                new PxReportSheet.Column("MaxQty", PxResource.GetStringControls("MaxQty", lang), xl.NumberFormat_Qty, 10, false),
+                new PxReportSheet.Column("ROPQty", PxResource.GetStringControls("ROPQty", lang), xl.NumberFormat_Qty, 10, false),
+                new PxReportSheet.Column("In_Stock", PxResource.GetStringControls("In_Stock", lang), xl.NumberFormat_Qty, 10, true),
+                new PxReportSheet.Column("On_Ordered", PxResource.GetStringControls("On_Ordered", lang), xl.NumberFormat_Qty, 10, true),
+                new PxReportSheet.Column("BalQty", PxResource.GetStringControls("Balance", lang), xl.NumberFormat_Qty, 10, true),
+                new PxReportSheet.Column("OrdQty", PxResource.GetStringControls("OrdQty", lang), xl.NumberFormat_Qty, 10, true),
+                new PxReportSheet.Column("ListPrice", PxResource.GetStringControls("ListPrice", lang), xl.NumberFormat_Val, 11, false),
+            };
+            PxReportSheet.WriteTable(xl, 5, 1, drDatas, columns);
+        }
+
+        #endregion
+
     }
 }

@@ -348,5 +348,33 @@ namespace Elvotor.Garmenix.Report
                     #endregion
 	    }
 		#endregion
+        #region GenReport
+
+        /// <summary>
+        /// Writes one ranking block of a branch sheet: captions in row hRow from column sCol, a
+        /// row per ranked product (TopNo, code, name, unit, quantity and value with their shares,
+        /// balance on hand) and a total row. type is "ByQty" or "ByVal".
+        /// </summary>
+        private void GenReport(PxExcel xl, DataRow[] rows, string type, int hRow, int sCol)
+        {
+            PxResource.Languages lang = ReportLanguage;
+            xl.SetText(hRow - 1, sCol, PxResource.GetStringReport(type == "ByQty" ? "SortByQty" : "SortByVal", lang), 10, true);
+            PxReportSheet.Column[] columns = new PxReportSheet.Column[]
+            {
+                new PxReportSheet.Column("TopNo", PxResource.GetStringControls("Top", lang), xl.NumberFormat_Int, 6, false),
+                new PxReportSheet.Column("MPCode", PxResource.GetStringControls("MPCode", lang), xl.NumberFormat_Text, 14, false),
+                new PxReportSheet.Column("MPName", PxResource.GetStringControls("MPName", lang), xl.NumberFormat_Text, 30, false),
+                new PxReportSheet.Column("UMName", PxResource.GetStringControls("UMName", lang), xl.NumberFormat_Text, 8, false),
+                new PxReportSheet.Column("Qty", PxResource.GetStringControls("Qty", lang), xl.NumberFormat_Qty, 10, true),
+                new PxReportSheet.Column("Qty_Percent", "%", xl.NumberFormat_Percentage, 8, true),
+                new PxReportSheet.Column("Net", PxResource.GetStringControls("Net", lang), xl.NumberFormat_Val, 12, true),
+                new PxReportSheet.Column("Val_Percent", "%", xl.NumberFormat_Percentage, 8, true),
+                new PxReportSheet.Column("Bal_Qty", PxResource.GetStringControls("Balance", lang), xl.NumberFormat_Qty, 10, false),
+            };
+            PxReportSheet.WriteTable(xl, hRow, sCol, rows, columns);
+        }
+
+        #endregion
+
 	}
 }
