@@ -276,9 +276,7 @@ namespace FastReport
         {
             if (Preview != null)
             {
-                if (!prepared)
-                    Prepare();
-                Preview.ShowReport(this);
+                ShowInPreview();
                 return;
             }
             ShowData(Name ?? "Report");
@@ -297,6 +295,7 @@ namespace FastReport
         public void Print()
         {
             WriteData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "report-print.txt"));
+            FastReport.Utils.Config.ReportSettings.OnReportPrinted(this);
         }
 
         public void Export(object export, string fileName)
@@ -489,8 +488,6 @@ namespace FastReport.Barcode
     }
 }
 
-namespace FastReport.Data { internal static class NamespaceHolder { } }
 namespace FastReport.Dialog { internal static class NamespaceHolder { } }
 namespace FastReport.Table { internal static class NamespaceHolder { } }
 namespace FastReport.Export.OoXML { internal static class NamespaceHolder { } }
-namespace FastReport.Preview { internal static class NamespaceHolder { } }
