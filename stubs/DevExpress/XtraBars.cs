@@ -521,7 +521,7 @@ namespace DevExpress.XtraBars
     /// A button item; in check style each click toggles Down, and the items of one GroupIndex act
     /// as a radio group.
     /// </summary>
-    public partial class BarButtonItem : BarItem
+    public partial class BarButtonItem : BarBaseButtonItem
     {
         private bool down;
 

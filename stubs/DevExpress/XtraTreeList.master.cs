@@ -181,7 +181,7 @@ namespace DevExpress.XtraTreeList
         private int lockUpdate;
 
         public event NodeEventHandler AfterCheckNode;
-        public event NodeEventHandler BeforeCheckNode;
+        public event CheckNodeEventHandler BeforeCheckNode;
         public event NodeEventHandler AfterExpand;
         public event NodeEventHandler AfterCollapse;
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
@@ -504,7 +504,14 @@ namespace DevExpress.XtraTreeList
         {
             base.OnBeforeCheck(e);
             if (e.Action != TreeViewAction.Unknown && BeforeCheckNode != null)
-                BeforeCheckNode(this, new NodeEventArgs(e.Node.Tag as TreeListNode));
+            {
+                CheckState prev = e.Node.Checked ? CheckState.Checked : CheckState.Unchecked;
+                CheckNodeEventArgs args = new CheckNodeEventArgs(e.Node.Tag as TreeListNode, prev, e.Node.Checked ? CheckState.Unchecked : CheckState.Checked);
+                BeforeCheckNode(this, args);
+                // A handler that clears CanCheck keeps the node as it was.
+                if (!args.CanCheck)
+                    e.Cancel = true;
+            }
         }
 
         protected override void OnAfterCheck(TreeViewEventArgs e)
