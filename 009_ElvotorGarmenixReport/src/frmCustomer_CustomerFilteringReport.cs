@@ -57,7 +57,7 @@ namespace Elvotor.Garmenix.Report
         {
             Text = PxResource.GetStringReport(reportName); 
             gridColumn_CT_GX_Id.ColumnEdit        = new Base.Master.PxBaseMas.Customer.Group().GetRepositoryItemLookUpEdit_Group();
-            gridColumn_CT_BH_Id_BL.ColumnEdit     = new Base.Master.PxBaseMas.Company.Branch().GetRepositoryItemLookUpEdit_Branch(Base.Master.PxBaseMas.Company.Branch.ActiveViews.Normal);
+            gridColumn_CT_BH_Id_BL.ColumnEdit     = new Base.Master.PxBaseMas.Company.Branch().GetRepositoryItemLookUpEdit_Branch(Base.Master.PxBaseMas.Company.Branch.ActiveViews.Active);
 
             DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox   rep_Education   = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
             DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit rep_Check   = new DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit();

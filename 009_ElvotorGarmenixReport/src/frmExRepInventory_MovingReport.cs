@@ -68,7 +68,7 @@ namespace Elvotor.Garmenix.Report
 
             editItem = new BarEditItem(this.barManager);
             RepositoryItemPxGridLookUpEdit rPxGridLookUpEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(rPxGridLookUpEdit, PxBaseMas.Company.Branch.ActiveViews.List);
+            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(rPxGridLookUpEdit, PxBaseMas.Company.Branch.ActiveViews.Active);
             editItem.Edit = rPxGridLookUpEdit;
             editItem.Tag = "%Branch";
             editItem.PaintStyle = BarItemPaintStyle.Caption;

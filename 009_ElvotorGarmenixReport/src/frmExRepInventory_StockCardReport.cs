@@ -56,7 +56,7 @@ namespace Elvotor.Garmenix.Report
             //Edit Branch
             BarEditItem ibeBranch = new BarEditItem(this.barManager);
             RepositoryItemPxGridLookUpEdit ribeBranch = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(ribeBranch, PxBaseMas.Company.Branch.ActiveViews.OnlyAllowedToAccess);
+            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(ribeBranch, PxBaseMas.Company.Branch.ActiveViews.Active);
             ibeBranch.Edit = ribeBranch;
             ibeBranch.Tag = "%Branch";
             ibeBranch.PaintStyle = BarItemPaintStyle.CaptionGlyph;

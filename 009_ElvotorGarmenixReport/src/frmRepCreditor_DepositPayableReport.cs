@@ -101,7 +101,7 @@ namespace Elvotor.Garmenix.Report
             DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit reCheck = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             // A null EditValue is drawn as a grey indeterminate box, and this state is not
             // filtered as outstanding-only unless ToBoolean reads it as true.
-            reCheck.NullStyle                               = DevExpress.XtraEditors.Controls.StyleIndeterminate.Gray;
+            reCheck.NullStyle                               = DevExpress.XtraEditors.Controls.StyleIndeterminate.Grayed;
             reCheck.GlyphAlignment                          = DevExpress.Utils.HorzAlignment.Default;
             btnOutstandingOnly                              = new DevExpress.XtraBars.BarEditItem(barManager, reCheck);
             btnOutstandingOnly.Width                        = 130;

@@ -67,7 +67,7 @@ namespace Elvotor.Garmenix.Report
 			// branch.
 			var editBranch = new BarEditItem(barManager);
 			Elvotor.Controls.RepositoryItemPxGridLookUpEdit repo = new RepositoryItemPxGridLookUpEdit();
-			PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(repo, PxBaseMas.Company.Branch.ActiveViews.ByPerson);
+			PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(repo, PxBaseMas.Company.Branch.ActiveViews.Active);
 			editBranch.Edit = repo;
 			editBranch.Tag = "%Branch";
 			editBranch.PaintStyle = BarItemPaintStyle.Caption;

@@ -75,7 +75,7 @@ namespace Elvotor.Garmenix.Report
 
             BarEditItem editBranch_ = new BarEditItem(barManager);
             RepositoryItemPxGridLookUpEdit ri1 = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(ri1);
+            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(ri1, PxBaseMas.Company.Branch.ActiveViews.Active);
             editBranch_.Edit = ri1;
             editBranch_.Tag = "%Branch";
             editBranch_.PaintStyle = BarItemPaintStyle.Caption;

@@ -49,7 +49,7 @@ namespace Elvotor.Garmenix.Report
             // branch
             BarEditItem bEdit = new BarEditItem(barManager);
             RepositoryItemPxGridLookUpEdit rb1 = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(rb1, PxBaseMas.Company.Branch.ActiveViews.BH_INFO_To_REP);
+            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(rb1, PxBaseMas.Company.Branch.ActiveViews.Active);
             bEdit.Edit = rb1;
             bEdit.Tag = "%Branch";
             bEdit.PaintStyle = BarItemPaintStyle.Caption;

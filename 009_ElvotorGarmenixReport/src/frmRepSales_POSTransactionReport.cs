@@ -58,7 +58,7 @@ namespace Elvotor.Garmenix.Report
             // Branch
             editItem = new BarEditItem(barManager);
             RepositoryItemPxGridLookUpEdit reposiBranch = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(reposiBranch, PxBaseMas.Company.Branch.ActiveViews.ShowAll);
+            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(reposiBranch, PxBaseMas.Company.Branch.ActiveViews.All);
             editItem.Edit = reposiBranch;
             editItem.Tag = "%Branch"; editItem.PaintStyle = BarItemPaintStyle.Caption; editItem.Width = 150;
             tools.LinksPersistInfo.Add(new LinkPersistInfo(editItem)); editBranch = editItem;

@@ -75,7 +75,7 @@ namespace Elvotor.Garmenix.Report
         {
             InitializeComponent();
 
-            ReportKind = Elvotor.Report.frmReportUI.ReportKinds.General;
+            ReportKind = frmReportUI.ReportKinds.General;
 
             //----- สร้าง menu bar -----
             CreateMenuBar();

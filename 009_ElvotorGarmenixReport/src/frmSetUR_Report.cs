@@ -297,7 +297,7 @@ namespace Elvotor.Garmenix.Report
             }
 
             using (frmSelectUS f = new frmSelectUS(
-                frmSelectUS.SelectMode.MultipleSelect, istValues))
+                frmSelectUS.SelectMode.All, istValues))
             {
                 f.ShowDialog();
                 if (f.DialogResult == DialogResult.OK)

@@ -132,3 +132,33 @@ namespace DevExpress.Data.Filtering.Helpers
         }
     }
 }
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItemCheckedComboBoxEdit
+    {
+        /// <summary>Whether more than one item may be checked (kept; the list allows several).</summary>
+        public bool AllowMultiSelect { get; set; }
+
+        /// <summary>The checked items' values joined by the separator and a space, as the editor's value holds them.</summary>
+        public object GetCheckedItems()
+        {
+            List<string> values = new List<string>();
+            foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in Items)
+            {
+                if (item.CheckState == CheckState.Checked)
+                    values.Add(Convert.ToString(item.Value));
+            }
+            return string.Join(SeparatorChar + " ", values.ToArray());
+        }
+    }
+
+    public partial class RepositoryItem
+    {
+        /// <summary>The text the editor shows for a value.</summary>
+        public virtual string GetDisplayText(object editValue)
+        {
+            return Convert.ToString(editValue);
+        }
+    }
+}

@@ -51,6 +51,16 @@ namespace DevExpress.XtraTreeList
     {
         public event CustomDrawNodeCheckBoxEventHandler CustomDrawNodeCheckBox;
     }
+
+    public partial class TreeListOptionsView
+    {
+        /// <summary>Whether the expand buttons are shown.</summary>
+        public bool ShowButtons
+        {
+            get { return owner.ShowPlusMinus; }
+            set { owner.ShowPlusMinus = value; }
+        }
+    }
 }
 
 namespace DevExpress.Utils.Drawing
