@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Text;
 using Elvotor.Data;
+using Elvotor.Resource;
 using Elvotor.Util;
 
 namespace Elvotor.Garmenix.Report
@@ -58,7 +60,7 @@ namespace Elvotor.Garmenix.Report
             int eCol = sCol + columns.Count - 1;
             for (int c = 0; c < columns.Count; c++)
             {
-                xl.CreateColumnHeader(hRow, sCol + c, columns[c].Caption, columns[c].Format, columns[c].Width);
+                xl.CreateColumnHeader(hRow, sCol + c, columns[c].Caption, ResolveFormat(xl, columns[c].Format), columns[c].Width);
             }
             xl.GetRange(hRow, sCol, hRow, eCol).Font.Bold = true;
             xl.SetRangeColor(xl.GetRange(hRow, sCol, hRow, eCol), xl.Color_Header_BackColor);
@@ -164,6 +166,85 @@ namespace Elvotor.Garmenix.Report
             xl.SetRowFontBold(totalRow);
             xl.GetRange(sRow - 2, 1, totalRow, colCount).Borders.Weight = Microsoft.Office.Interop.Excel.XlBorderWeight.xlThin;
             return totalRow;
+        }
+
+        /// <summary>
+        /// T-SQL that declares @TableBH_Id and fills it with the given branches, or with every
+        /// branch when none is given.
+        /// </summary>
+        public static string BranchSql(bool allBranches, int[] branchIds)
+        {
+            return @"
+                DECLARE @TableBH_Id TableTypeBH_Id
+                INSERT	@TableBH_Id SELECT Id FROM MAS_BH " + (allBranches ? "" : " WHERE Id IN(" + PxConvert.ToStringComma(branchIds) + ")") + @"
+";
+        }
+
+        /// <summary>
+        /// T-SQL that declares @TableU_MP and fills it with the rows of a product list editor
+        /// (GX_Id, MP_Id, UseField); an empty list means every product.
+        /// </summary>
+        public static string ProductListSql(DataTable productList)
+        {
+            StringBuilder sql = new StringBuilder(@"
+                DECLARE @TableU_MP TableTypeU_MP
+");
+            if (productList != null)
+            {
+                foreach (DataRow dr in productList.Rows)
+                {
+                    sql.Append("                INSERT	@TableU_MP(GX_Id,MP_Id,UseField) VALUES(" + PxSQL.ToValues(dr["GX_Id"], dr["MP_Id"], dr["UseField"]) + ")\r\n");
+                }
+            }
+            return sql.ToString();
+        }
+
+        /// <summary>
+        /// Writes a Summary sheet with every row of dtData, then one sheet per branch of
+        /// dtBranchs (BH_Id, BHName) with that branch's rows; the workbook's other sheets are
+        /// dropped.
+        /// </summary>
+        public static void WriteBranchSheets(PxExcel xl, string title, string criteria, DataTable dtBranchs, DataTable dtData, IList<Column> columns)
+        {
+            UseFirstSheet(xl, "Summary");
+            Write(xl, title, criteria, dtData, columns);
+            foreach (DataRow drBH in dtBranchs.Rows)
+            {
+                string branchName = PxConvert.ToString(drBH["BHName"]);
+                AddSheet(xl, branchName);
+                DataRow[] rows = dtData.Select("BH_Id = " + PxConvert.ToInt32(drBH["BH_Id"]));
+                Write(xl, title + " : " + branchName, criteria, rows, columns);
+            }
+        }
+
+        /// <summary>
+        /// Columns from short specs "Field:Format:Width[:Sum]", captioned by the control text of
+        /// the field; Format is Text, Qty, Val, Int, Date or Percent (PxExcel's number formats).
+        /// </summary>
+        public static Column[] Columns(PxResource.Languages lang, params string[] specs)
+        {
+            Column[] columns = new Column[specs.Length];
+            for (int i = 0; i < specs.Length; i++)
+            {
+                string[] part = specs[i].Split(':');
+                string caption = PxResource.GetStringControls(part[0], lang);
+                columns[i] = new Column(part[0], string.IsNullOrEmpty(caption) ? part[0] : caption, part[1], int.Parse(part[2]), part.Length > 3 && part[3] == "Sum");
+            }
+            return columns;
+        }
+
+        private static string ResolveFormat(PxExcel xl, string format)
+        {
+            switch (format)
+            {
+                case "Text": return xl.NumberFormat_Text;
+                case "Qty": return xl.NumberFormat_Qty;
+                case "Val": return xl.NumberFormat_Val;
+                case "Int": return xl.NumberFormat_Int;
+                case "Date": return xl.NumberFormat_Date;
+                case "Percent": return xl.NumberFormat_Percentage;
+                default: return format;
+            }
         }
     }
 }

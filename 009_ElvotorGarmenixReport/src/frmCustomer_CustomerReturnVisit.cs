@@ -1,3 +1,5 @@
+using Elvotor.User;
+using System.Data;
 using System;
 using System.Windows.Forms;
 using System.Threading;
@@ -115,6 +117,49 @@ namespace Elvotor.Garmenix.Report
         #endregion
 
         #region Dispose()
+        #region QueryData
+
+        /// <summary>
+        /// Runs off the UI thread. Members who bought in the chosen branches in the period, with the number
+        /// of visits (days with a purchase), so returning members stand out: visits, purchase and points
+        /// per member. A Summary sheet and one sheet per branch.
+        /// </summary>
+        private void QueryData()
+        {
+            string sql = PxReportSheet.BranchSql(GetBranchIsEmpty(editBranch), GetBranchSelectedIds(editBranch)) + @"
+                DECLARE @SDate date = " + PxSQL.ToDate(GetStartDate(editDate)) + @"
+                DECLARE @EDate date = " + PxSQL.ToDate(GetEndDate(editDate)) + @"
+
+                DECLARE @Table TABLE (BH_Id int, CT_Id int, Visits int, FirstDate date, LastDate date, Purchase decimal(19,2), Point decimal(19,2))
+                INSERT  @Table
+                SELECT  PN.BH_Id, PN.CT_Id, COUNT(DISTINCT CAST(PN.ADate AS date)), MIN(CAST(PN.ADate AS date)), MAX(CAST(PN.ADate AS date)), SUM(PN.Purchase), SUM(PN.Point)
+                FROM    MAS_CT_PN PN
+                WHERE   PN.ADate >= @SDate AND PN.ADate < DATEADD(day, 1, @EDate) AND PN.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+                GROUP   BY PN.BH_Id, PN.CT_Id
+
+                -- branches --
+                SELECT  DISTINCT T.BH_Id, BH." + ReportLanguagePrefix + @"BHName BHName FROM @Table T LEFT OUTER JOIN MAS_BH BH ON BH.Id = T.BH_Id ORDER BY BHName
+
+                -- rows --
+                SELECT  T.BH_Id, CT.CTCode, CT." + ReportLanguagePrefix + @"CTName CTName, T.Visits, T.FirstDate, T.LastDate, T.Purchase, T.Point
+                FROM    @Table T LEFT OUTER JOIN MAS_CT CT ON CT.Id = T.CT_Id
+                ORDER   BY T.BH_Id, T.Visits DESC, CT.CTCode";
+
+            PxDb db = new PxDb();
+            PxData data = new PxData(db);
+            DataSet ds = data.GetDataSet(sql);
+            if (ds == null) { Thread.CurrentThread.Abort(); return; }
+            if (PxReport.AlertNoReportData(ds.Tables[1].Rows.Count == 0, this.Text)) return;
+
+            PxResource.Languages lang = ReportLanguage;
+            PxExcel xl = new PxExcel(false);
+            PxReportSheet.WriteBranchSheets(xl, PxResource.GetStringReport(reportName, lang), GetDateString(editDate), ds.Tables[0], ds.Tables[1],
+                PxReportSheet.Columns(lang, "CTCode:Text:12", "CTName:Text:24", "Visits:Int:8:Sum", "FirstDate:Date:11", "LastDate:Date:11", "Purchase:Val:12:Sum", "Point:Val:10:Sum"));
+            xl.Show();
+        }
+
+        #endregion
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -1,3 +1,5 @@
+using Elvotor.User;
+using Elvotor.Controls;
 using System;
 using System.Threading;
 using System.ComponentModel;
@@ -144,6 +146,53 @@ namespace Elvotor.Garmenix.Report
             
             StopReport();
         }// void
+
+        #region QueryData
+
+        /// <summary>
+        /// Runs off the UI thread. The member cards of the chosen prefixes (every prefix when none is
+        /// checked) issued by the chosen branches, with each holder's purchase and points in the period.
+        /// A Summary sheet and one sheet per issuing branch.
+        /// </summary>
+        private void QueryData()
+        {
+            string prefixIds = Convert.ToString(editCardPrefix.EditValue).Replace(" ", "");
+            string sql = PxReportSheet.BranchSql(GetBranchIsEmpty(editBranch), GetBranchSelectedIds(editBranch)) + @"
+                DECLARE @SDate date = " + PxSQL.ToDate(GetStartDate(editDate)) + @"
+                DECLARE @EDate date = " + PxSQL.ToDate(GetEndDate(editDate)) + @"
+
+                DECLARE @Table TABLE (BH_Id int, CT_Id int, CardNo varchar(50), CDName nvarchar(100), DateIssue datetime, DateExpire datetime)
+                INSERT  @Table
+                SELECT  CD.BH_Id_Issue, CD.CT_Id, CD.CardNo, C.CDName, CD.DateIssue, CD.DateExpire
+                FROM    MAS_CT_CD CD LEFT OUTER JOIN MAS_CD C ON C.Id = CD.CD_Id
+                WHERE   CD.BH_Id_Issue IN (SELECT BH_Id FROM @TableBH_Id) AND ISNULL(CD.Active, 1) = 1
+                        " + (prefixIds.Length == 0 ? "" : "AND EXISTS(SELECT 1 FROM MAS_CD_PF PF WHERE PF.CD_Id = CD.CD_Id AND CD.CardNo LIKE PF.Prefix + '%' AND PF.Id IN (SELECT CAST(Value AS int) FROM dbo.tv_SplitValue(" + PxSQL.ToValues(prefixIds) + ", ',')))") + @"
+
+                -- branches --
+                SELECT  DISTINCT T.BH_Id, BH." + ReportLanguagePrefix + @"BHName BHName FROM @Table T LEFT OUTER JOIN MAS_BH BH ON BH.Id = T.BH_Id ORDER BY BHName
+
+                -- rows --
+                SELECT  T.BH_Id, T.CDName, T.CardNo, CT.CTCode, CT." + ReportLanguagePrefix + @"CTName CTName, T.DateIssue, T.DateExpire,
+                        ISNULL(P.Purchase, 0) Purchase, ISNULL(P.Point, 0) Point
+                FROM    @Table T LEFT OUTER JOIN MAS_CT CT ON CT.Id = T.CT_Id
+                        LEFT OUTER JOIN (SELECT CT_Id, SUM(Purchase) Purchase, SUM(Point) Point FROM MAS_CT_PN
+                                         WHERE ADate >= @SDate AND ADate < DATEADD(day, 1, @EDate) GROUP BY CT_Id) P ON P.CT_Id = T.CT_Id
+                ORDER   BY T.BH_Id, T.CDName, T.CardNo";
+
+            PxDb db = new PxDb();
+            PxData data = new PxData(db);
+            DataSet ds = data.GetDataSet(sql);
+            if (ds == null) { Thread.CurrentThread.Abort(); return; }
+            if (PxReport.AlertNoReportData(ds.Tables[1].Rows.Count == 0, this.Text)) return;
+
+            PxResource.Languages lang = ReportLanguage;
+            PxExcel xl = new PxExcel(false);
+            PxReportSheet.WriteBranchSheets(xl, PxResource.GetStringReport(reportName, lang), GetDateString(editDate), ds.Tables[0], ds.Tables[1],
+                PxReportSheet.Columns(lang, "CDName:Text:16", "CardNo:Text:16", "CTCode:Text:12", "CTName:Text:24", "DateIssue:Date:11", "DateExpire:Date:11", "Purchase:Val:12:Sum", "Point:Val:10:Sum"));
+            xl.Show();
+        }
+
+        #endregion
 
         protected override void Dispose(bool disposing)
         {

@@ -1,3 +1,4 @@
+using System.Data;
 using System;
 using System.Windows.Forms;
 using System.Threading;
@@ -114,6 +115,50 @@ namespace Elvotor.Garmenix.Report
         #endregion
 
         #region Dispose()
+        #region QueryData
+
+        /// <summary>
+        /// Runs off the UI thread. Purchases of members in the chosen branches in the period, split into
+        /// new members (registered in the period) and existing ones: members, purchase and points of each
+        /// kind. A Summary sheet and one sheet per branch.
+        /// </summary>
+        private void QueryData()
+        {
+            string sql = PxReportSheet.BranchSql(GetBranchIsEmpty(editBranch), GetBranchSelectedIds(editBranch)) + @"
+                DECLARE @SDate date = " + PxSQL.ToDate(GetStartDate(editDate)) + @"
+                DECLARE @EDate date = " + PxSQL.ToDate(GetEndDate(editDate)) + @"
+
+                DECLARE @Table TABLE (BH_Id int, Kind varchar(10), CT_Id int, Purchase decimal(19,2), Point decimal(19,2))
+                INSERT  @Table
+                SELECT  PN.BH_Id, CASE WHEN CT.RegisDate >= @SDate THEN 'New' ELSE 'Exists' END, PN.CT_Id, SUM(PN.Purchase), SUM(PN.Point)
+                FROM    MAS_CT_PN PN INNER JOIN MAS_CT CT ON CT.Id = PN.CT_Id
+                WHERE   PN.ADate >= @SDate AND PN.ADate < DATEADD(day, 1, @EDate) AND PN.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+                GROUP   BY PN.BH_Id, CASE WHEN CT.RegisDate >= @SDate THEN 'New' ELSE 'Exists' END, PN.CT_Id
+
+                -- branches --
+                SELECT  DISTINCT T.BH_Id, BH." + ReportLanguagePrefix + @"BHName BHName FROM @Table T LEFT OUTER JOIN MAS_BH BH ON BH.Id = T.BH_Id ORDER BY BHName
+
+                -- rows --
+                SELECT  T.BH_Id, T.Kind, COUNT(*) Customers, SUM(T.Purchase) Purchase, SUM(T.Point) Point
+                FROM    @Table T
+                GROUP   BY T.BH_Id, T.Kind
+                ORDER   BY T.BH_Id, T.Kind DESC";
+
+            PxDb db = new PxDb();
+            PxData data = new PxData(db);
+            DataSet ds = data.GetDataSet(sql);
+            if (ds == null) { Thread.CurrentThread.Abort(); return; }
+            if (PxReport.AlertNoReportData(ds.Tables[1].Rows.Count == 0, this.Text)) return;
+
+            PxResource.Languages lang = ReportLanguage;
+            PxExcel xl = new PxExcel(false);
+            PxReportSheet.WriteBranchSheets(xl, PxResource.GetStringReport(reportName, lang), GetDateString(editDate), ds.Tables[0], ds.Tables[1],
+                PxReportSheet.Columns(lang, "Kind:Text:12", "Customers:Int:10:Sum", "Purchase:Val:14:Sum", "Point:Val:12:Sum"));
+            xl.Show();
+        }
+
+        #endregion
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

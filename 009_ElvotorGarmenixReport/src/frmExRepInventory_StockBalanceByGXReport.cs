@@ -1,3 +1,6 @@
+using Elvotor.User;
+using Elvotor.Controls;
+using System.Threading;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -197,5 +200,60 @@ namespace Elvotor.Garmenix.Report
       oRange.VerticalAlignment = Excel.XlVAlign.xlVAlignCenter;
       oRange.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
     }
+        #region QueryData
+
+        /// <summary>
+        /// Runs off the UI thread. Stock balance on the chosen date of the chosen branches per product
+        /// group under the chosen root (products in no group of it under <Ungroup>), from the stock
+        /// cards; costs are left out for a user who may not see them. A Summary sheet and one sheet per
+        /// branch.
+        /// </summary>
+        private void QueryData()
+        {
+            int rootId;
+            int.TryParse(Convert.ToString(editProductRoot.EditValue), out rootId);
+            string sql = PxReportSheet.BranchSql(GetBranchIsEmpty(editBranch), GetBranchSelectedIds(editBranch)) + PxReportSheet.ProductListSql(null) + @"
+                DECLARE @rootId int = " + rootId + @"
+                DECLARE @TableWH_Id TableTypeWH_Id
+                INSERT  @TableWH_Id SELECT Id FROM MAS_WH WHERE BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+
+                DECLARE @TableMP_Id TableTypeMP_Id
+                INSERT  @TableMP_Id SELECT Id FROM MAS_MP
+
+                EXEC    sp_StockCardProcessPartialPending @TableMP_Id
+
+                DECLARE @Table TABLE (WH_Id int, MP_Id int, Bal_Qty decimal(19,6), Bal_UnitPrice decimal(19,6), Bal_Val decimal(19,6))
+                INSERT  @Table SELECT * FROM dbo.tv_StockBalance(" + PxSQL.ToDate(GetStartDate(editDate)) + @", @TableWH_Id, @TableMP_Id)
+                DELETE  @Table WHERE Bal_Qty = 0
+                " + (PxUser.CurrentUser.CostVisible ? "" : "UPDATE @Table SET Bal_UnitPrice = NULL, Bal_Val = NULL") + @"
+
+                -- branches --
+                SELECT  DISTINCT WH.BH_Id, BH." + ReportLanguagePrefix + @"BHName BHName
+                FROM    @Table T INNER JOIN MAS_WH WH ON WH.Id = T.WH_Id LEFT OUTER JOIN MAS_BH BH ON BH.Id = WH.BH_Id
+                ORDER   BY BHName
+
+                -- rows --
+                SELECT  WH.BH_Id, ISNULL(GX.GXName, '<Ungroup>') GXName, SUM(T.Bal_Qty) Bal_Qty, SUM(T.Bal_Val) Bal_Val
+                FROM    @Table T INNER JOIN MAS_WH WH ON WH.Id = T.WH_Id
+                                 LEFT OUTER JOIN MAS_MP_GM GM ON GM.MP_Id = T.MP_Id AND GM.GX_Id IN (SELECT Id FROM MAS_MP_GX WHERE RootId = @rootId)
+                                 LEFT OUTER JOIN MAS_MP_GX GX ON GX.Id = GM.GX_Id
+                GROUP   BY WH.BH_Id, ISNULL(GX.GXName, '<Ungroup>')
+                ORDER   BY WH.BH_Id, GXName";
+
+            PxDb db = new PxDb();
+            PxData data = new PxData(db);
+            DataSet ds = data.GetDataSet(sql);
+            if (ds == null) { Thread.CurrentThread.Abort(); return; }
+            if (PxReport.AlertNoReportData(ds.Tables[1].Rows.Count == 0, this.Text)) return;
+
+            PxResource.Languages lang = ReportLanguage;
+            PxExcel xl = new PxExcel(false);
+            PxReportSheet.WriteBranchSheets(xl, PxResource.GetStringReport(reportName, lang), PxResource.GetStringControls("Date", ReportLanguage) + " " + GetDateString(editDate), ds.Tables[0], ds.Tables[1],
+                PxReportSheet.Columns(lang, "GXName:Text:30", "Bal_Qty:Qty:12:Sum", "Bal_Val:Val:14:Sum"));
+            xl.Show();
+        }
+
+        #endregion
+
   }
 }

@@ -1,5 +1,6 @@
 namespace Elvotor.Garmenix.Report {
-    using System;
+    using System.Threading;
+using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
@@ -207,6 +208,71 @@ namespace Elvotor.Garmenix.Report {
             oRange.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
             oRange.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
         }
+
+        #region QueryData
+
+        /// <summary>
+        /// Runs off the UI thread. Stock balance on the chosen date per warehouse of the chosen branches
+        /// and product (products and suppliers as listed, every product when none is), from the stock
+        /// cards; costs are left out for a user who may not see them. A Summary sheet and one sheet per
+        /// branch.
+        /// </summary>
+        private void QueryData()
+        {
+            string spSql = string.Empty;
+            foreach (DataRow dr in ((DataTable)((RepositoryItemPxSupplierListEdit)editSupplierList.Edit).SupplierList.DataSource).Rows)
+            {
+                spSql += "INSERT @TableU_SP(GX_Id,SP_Id,UseField) VALUES(" + PxSQL.ToValues(dr["GX_Id"], dr["SP_Id"], dr["UseField"]) + ") ";
+            }
+            string sql = PxReportSheet.BranchSql(GetBranchIsEmpty(editBranch), GetBranchSelectedIds(editBranch)) + PxReportSheet.ProductListSql((DataTable)((RepositoryItemPxProductListEdit)editProductList.Edit).ProductList.DataSource) + @"
+                DECLARE @TableWH_Id TableTypeWH_Id
+                INSERT  @TableWH_Id SELECT Id FROM MAS_WH WHERE BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+
+                DECLARE @TableMP_Id TableTypeMP_Id
+                IF EXISTS(SELECT 1 FROM @TableU_MP)
+                    INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM dbo.tv_TTU_MP2MP(@TableU_MP)
+                ELSE
+                    INSERT @TableMP_Id SELECT Id FROM MAS_MP
+
+                DECLARE @TableU_SP TableTypeU_SP
+                " + spSql + @"
+                IF EXISTS(SELECT 1 FROM @TableU_SP)
+                    DELETE @TableMP_Id WHERE MP_Id NOT IN (SELECT MP.Id FROM MAS_MP MP WHERE MP.SP_Id IN (SELECT SP_Id FROM dbo.tv_TTU_SP2SP(@TableU_SP)))
+
+                EXEC    sp_StockCardProcessPartialPending @TableMP_Id
+
+                DECLARE @Table TABLE (WH_Id int, MP_Id int, Bal_Qty decimal(19,6), Bal_UnitPrice decimal(19,6), Bal_Val decimal(19,6))
+                INSERT  @Table SELECT * FROM dbo.tv_StockBalance(" + PxSQL.ToDate(GetStartDate(editDate)) + @", @TableWH_Id, @TableMP_Id)
+                DELETE  @Table WHERE Bal_Qty = 0
+                " + (PxUser.CurrentUser.CostVisible ? "" : "UPDATE @Table SET Bal_UnitPrice = NULL, Bal_Val = NULL") + @"
+
+                -- branches --
+                SELECT  DISTINCT WH.BH_Id, BH." + ReportLanguagePrefix + @"BHName BHName
+                FROM    @Table T INNER JOIN MAS_WH WH ON WH.Id = T.WH_Id LEFT OUTER JOIN MAS_BH BH ON BH.Id = WH.BH_Id
+                ORDER   BY BHName
+
+                -- rows --
+                SELECT  WH.BH_Id, WH.WHCode, WH." + ReportLanguagePrefix + @"WHName WHName, MP.MPCode, MP." + ReportLanguagePrefix + @"MPName MPName,
+                        UM." + ReportLanguagePrefix + @"LUName UMName, T.Bal_Qty, T.Bal_UnitPrice, T.Bal_Val
+                FROM    @Table T INNER JOIN MAS_WH WH ON WH.Id = T.WH_Id
+                                 LEFT OUTER JOIN MAS_MP MP ON MP.Id = T.MP_Id
+                                 LEFT OUTER JOIN MAS_LU UM ON UM.Id = MP.UM_Id_SU
+                ORDER   BY WH.BH_Id, WH.WHCode, MP.MPCode";
+
+            PxDb db = new PxDb();
+            PxData data = new PxData(db);
+            DataSet ds = data.GetDataSet(sql);
+            if (ds == null) { Thread.CurrentThread.Abort(); return; }
+            if (PxReport.AlertNoReportData(ds.Tables[1].Rows.Count == 0, this.Text)) return;
+
+            PxResource.Languages lang = ReportLanguage;
+            PxExcel xl = new PxExcel(false);
+            PxReportSheet.WriteBranchSheets(xl, PxResource.GetStringReport(reportName, lang), PxResource.GetStringControls("Date", ReportLanguage) + " " + GetDateString(editDate), ds.Tables[0], ds.Tables[1],
+                PxReportSheet.Columns(lang, "WHCode:Text:10", "WHName:Text:20", "MPCode:Text:14", "MPName:Text:30", "UMName:Text:8", "Bal_Qty:Qty:10:Sum", "Bal_UnitPrice:Val:10", "Bal_Val:Val:12:Sum"));
+            xl.Show();
+        }
+
+        #endregion
 
         protected override void Dispose(bool disposing) {
             if (disposing && components != null) {

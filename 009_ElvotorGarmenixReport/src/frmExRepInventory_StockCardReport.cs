@@ -245,5 +245,58 @@ namespace Elvotor.Garmenix.Report
 
 
 
+        #region QueryData
+
+        /// <summary>
+        /// Runs off the UI thread. The stock card of the chosen item (sp_Rep_StockCard) in the warehouses
+        /// of the chosen branches: every movement with its running balance; costs are left out for a
+        /// user who may not see them. A Summary sheet and one sheet per branch.
+        /// </summary>
+        private void QueryData()
+        {
+            string sql = PxReportSheet.BranchSql(GetBranchIsEmpty(editBranch), GetBranchSelectedIds(editBranch)) + @"
+                DECLARE @TableU_MP TableTypeU_MP
+                INSERT  @TableU_MP(GX_Id,MP_Id,UseField) SELECT -1, MP_Id, 'MP' FROM MAS_MP_BC WHERE MP_Id IN (SELECT Id FROM MAS_MP WHERE MPCode = " + PxSQL.ToValues(Convert.ToString(editMPCode.EditValue)) + @")
+                DECLARE @TableWH_Id TableTypeWH_Id
+                INSERT  @TableWH_Id SELECT Id FROM MAS_WH WHERE BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+
+                DECLARE @TableMP_Id TableTypeMP_Id
+                INSERT  @TableMP_Id SELECT DISTINCT MP_Id FROM @TableU_MP
+                EXEC    sp_StockCardProcessPartialPending @TableMP_Id
+
+                DECLARE @Table TABLE (DocId bigint, DocType varchar(10), ItemId int, DocNo nvarchar(30), DocDate datetime, DocStatus int, ItemNo int,
+                        MP_Id int, Ref_DocId bigint, Ref_DocType varchar(10), Ref_ItemId int, GReturn bit, UM_Id int, UMRatio decimal(19,6), WH_Id int,
+                        UnitPrice decimal(19,6), Qty decimal(19,6), Val decimal(19,6), X_RowNo int, X_Trn_Qty decimal(19,6), X_Trn_UnitPrice decimal(19,6),
+                        X_Trn_Val decimal(19,6), X_Bal_Qty decimal(19,6), X_Bal_UnitPrice decimal(19,6), X_Bal_Val decimal(19,6))
+                INSERT  @Table
+                EXEC    sp_Rep_StockCard " + PxSQL.ToDate(GetStartDate(editDate)) + " , " + PxSQL.ToDate(GetEndDate(editDate)) + @", NULL, @TableWH_Id, @TableU_MP
+                " + (PxUser.CurrentUser.CostVisible ? "" : "UPDATE @Table SET UnitPrice = NULL, Val = NULL, X_Trn_UnitPrice = NULL, X_Trn_Val = NULL, X_Bal_UnitPrice = NULL, X_Bal_Val = NULL") + @"
+
+                -- branches --
+                SELECT  DISTINCT WH.BH_Id, BH." + ReportLanguagePrefix + @"BHName BHName
+                FROM    @Table T INNER JOIN MAS_WH WH ON WH.Id = T.WH_Id LEFT OUTER JOIN MAS_BH BH ON BH.Id = WH.BH_Id
+                ORDER   BY BHName
+
+                -- rows --
+                SELECT  WH.BH_Id, WH.WHCode, T.DocDate, T.DocType, T.DocNo, MP.MPCode, T.X_Trn_Qty, T.X_Trn_UnitPrice, T.X_Trn_Val, T.X_Bal_Qty, T.X_Bal_Val
+                FROM    @Table T INNER JOIN MAS_WH WH ON WH.Id = T.WH_Id
+                                 LEFT OUTER JOIN MAS_MP MP ON MP.Id = T.MP_Id
+                ORDER   BY WH.BH_Id, WH.WHCode, T.X_RowNo";
+
+            PxDb db = new PxDb();
+            PxData data = new PxData(db);
+            DataSet ds = data.GetDataSet(sql);
+            if (ds == null) { Thread.CurrentThread.Abort(); return; }
+            if (PxReport.AlertNoReportData(ds.Tables[1].Rows.Count == 0, this.Text)) return;
+
+            PxResource.Languages lang = ReportLanguage;
+            PxExcel xl = new PxExcel(false);
+            PxReportSheet.WriteBranchSheets(xl, PxResource.GetStringReport(reportName, lang), GetDateString(editDate), ds.Tables[0], ds.Tables[1],
+                PxReportSheet.Columns(lang, "WHCode:Text:10", "DocDate:Date:11", "DocType:Text:8", "DocNo:Text:16", "MPCode:Text:14", "X_Trn_Qty:Qty:10:Sum", "X_Trn_UnitPrice:Val:10", "X_Trn_Val:Val:12:Sum", "X_Bal_Qty:Qty:10", "X_Bal_Val:Val:12"));
+            xl.Show();
+        }
+
+        #endregion
+
     }
 }

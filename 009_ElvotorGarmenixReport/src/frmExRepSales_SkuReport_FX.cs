@@ -1,3 +1,4 @@
+using Elvotor.User;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -125,6 +126,67 @@ namespace Elvotor.Garmenix.Report
             while (threadShowDytFX.ThreadState == System.Threading.ThreadState.Running) Application.DoEvents();
             StopReport();
         }
+
+        #region QueryData
+
+        /// <summary>
+        /// Runs off the UI thread. Sales per product (sp_Rep_Sales by Sku) of the chosen branches, of the
+        /// chosen product group when one is picked: a Summary sheet and one sheet per branch.
+        /// </summary>
+        private void QueryData()
+        {
+            string sql = PxReportSheet.BranchSql(GetBranchIsEmpty(editBranch), GetBranchSelectedIds(editBranch)) + PxReportSheet.ProductListSql(null) + (gx_id == -1 ? "" : "INSERT @TableU_MP(GX_Id,MP_Id,UseField) VALUES(" + gx_id + ",-1,'GX')") + @"
+                DECLARE @TableXX_Id TableTypeXX_Id
+
+                DECLARE	@Table TABLE
+	            (
+		            BH_Id		int,
+		            TBHName		varchar(20),
+		            EBHName		varchar(20),
+		            MP_Id		int,
+		            BC_Id		int,
+		            UM_Id		int,
+		            UMRatio		decimal(19,6),
+		            Price		decimal(19,6),
+		            MPType		int,
+		            MPCode		varchar(20),
+		            BCCode		varchar(20),
+		            TMPName		varchar(100),
+		            EMPName		varchar(100),
+		            TUMName		varchar(100),
+		            EUMName		varchar(100),
+		            Qty			decimal(19,6),
+		            Total		decimal(19,6),
+		            Discount	decimal(19,6),
+		            Net			decimal(19,6),
+		            Val			decimal(19,6)
+	            )
+	            INSERT	@Table
+                EXEC    sp_Rep_Sales " + PxSQL.ToDate(GetStartDate(editDate)) + " , " + PxSQL.ToDate(GetEndDate(editDate)) + @",@TableBH_Id, @TableXX_Id, @TableU_MP, 'SummaryBy=Sku'
+
+                -- branches --
+                SELECT  DISTINCT BH_Id, " + ReportLanguagePrefix + @"BHName BHName FROM @Table ORDER BY " + ReportLanguagePrefix + @"BHName
+
+                -- rows --
+                SELECT  T.BH_Id, T." + ReportLanguagePrefix + @"BHName BHName, T.MPCode, T.BCCode, T." + ReportLanguagePrefix + @"MPName MPName,
+                        T." + ReportLanguagePrefix + @"UMName UMName, T.UMRatio, T.Price, T.Qty, T.Total, T.Discount, T.Net, T.Val
+                FROM    @Table T
+                ORDER   BY T.BH_Id, T.MPCode, T.UMRatio";
+
+            PxDb db = new PxDb();
+            PxData data = new PxData(db);
+            DataSet ds = data.GetDataSet(sql);
+            if (ds == null) { Thread.CurrentThread.Abort(); return; }
+            if (PxReport.AlertNoReportData(ds.Tables[1].Rows.Count == 0, this.Text)) return;
+
+            PxResource.Languages lang = ReportLanguage;
+            PxExcel xl = new PxExcel(false);
+            PxReportSheet.WriteBranchSheets(xl, PxResource.GetStringReport(reportName, lang), GetDateString(editDate), ds.Tables[0], ds.Tables[1],
+                PxReportSheet.Columns(lang, "BHName:Text:16", "MPCode:Text:14", "BCCode:Text:14", "MPName:Text:30", "UMName:Text:8", "Price:Val:10", "Qty:Qty:10:Sum", "Total:Val:12:Sum", "Discount:Val:12:Sum", "Net:Val:12:Sum", "Val:Val:12:Sum"));
+            xl.Show();
+        }
+
+        #endregion
 
         #region Designer generated code
         /// <summary>

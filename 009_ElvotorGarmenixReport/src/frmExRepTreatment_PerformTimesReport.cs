@@ -1,3 +1,5 @@
+using Elvotor.User;
+using System.Data;
 using System;
 using System.Windows.Forms;
 using System.Threading;
@@ -93,5 +95,50 @@ namespace Elvotor.Garmenix.Report
 
             this.StopReport();
         }
+        #region QueryData
+
+        /// <summary>
+        /// Runs off the UI thread. How many times each employee (the chosen ones, every one when none is)
+        /// performed each treatment in the chosen branches in the period, and for how many customers. A
+        /// Summary sheet and one sheet per branch.
+        /// </summary>
+        private void QueryData()
+        {
+            string sql = PxReportSheet.BranchSql(GetBranchIsEmpty(editBranch), GetBranchSelectedIds(editBranch)) + @"
+                DECLARE @SDate date = " + PxSQL.ToDate(GetStartDate(editDate)) + @"
+                DECLARE @EDate date = " + PxSQL.ToDate(GetEndDate(editDate)) + @"
+
+                DECLARE @Table TABLE (BH_Id int, ST_Id int, MP_Id int, Times int, Customers int)
+                INSERT  @Table
+                SELECT  PF.BH_Id, PI.ST_Id, PI.MP_Id, COUNT(*), COUNT(DISTINCT CB.CT_Id)
+                FROM    NCB_PF PF INNER JOIN NCB_PI PI ON PI.PF_Id = PF.Id
+                                  INNER JOIN NCB_CB CB ON CB.Id = PF.CB_Id
+                WHERE   PF.CancelDt IS NULL AND PF.PFDate BETWEEN @SDate AND @EDate AND PF.BH_Id IN (SELECT BH_Id FROM @TableBH_Id)" + (GetEmployeeIsEmpty(editEmployee) ? "" : " AND PI.ST_Id IN (" + PxConvert.ToStringComma(GetEmployeeSelectedIds(editEmployee)) + ")") + @"
+                GROUP   BY PF.BH_Id, PI.ST_Id, PI.MP_Id
+
+                -- branches --
+                SELECT  DISTINCT T.BH_Id, BH." + ReportLanguagePrefix + @"BHName BHName FROM @Table T LEFT OUTER JOIN MAS_BH BH ON BH.Id = T.BH_Id ORDER BY BHName
+
+                -- rows --
+                SELECT  T.BH_Id, ST.STCode, ST." + ReportLanguagePrefix + @"STName STName, MP.MPCode, MP." + ReportLanguagePrefix + @"MPName MPName, T.Times, T.Customers
+                FROM    @Table T LEFT OUTER JOIN MAS_ST ST ON ST.Id = T.ST_Id
+                                 LEFT OUTER JOIN MAS_MP MP ON MP.Id = T.MP_Id
+                ORDER   BY T.BH_Id, ST.STCode, MP.MPCode";
+
+            PxDb db = new PxDb();
+            PxData data = new PxData(db);
+            DataSet ds = data.GetDataSet(sql);
+            if (ds == null) { Thread.CurrentThread.Abort(); return; }
+            if (PxReport.AlertNoReportData(ds.Tables[1].Rows.Count == 0, this.Text)) return;
+
+            PxResource.Languages lang = ReportLanguage;
+            PxExcel xl = new PxExcel(false);
+            PxReportSheet.WriteBranchSheets(xl, PxResource.GetStringReport(reportName, lang), GetDateString(editDate), ds.Tables[0], ds.Tables[1],
+                PxReportSheet.Columns(lang, "STCode:Text:10", "STName:Text:24", "MPCode:Text:14", "MPName:Text:30", "Times:Int:10:Sum", "Customers:Int:10:Sum"));
+            xl.Show();
+        }
+
+        #endregion
+
     }
 }
