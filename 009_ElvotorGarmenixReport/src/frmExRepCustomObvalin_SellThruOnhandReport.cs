@@ -1,3 +1,4 @@
+using System.Data;
 using Elvotor.Base.Document;
 using Elvotor.Forms;
 using Elvotor.Data;
@@ -152,6 +153,75 @@ namespace Elvotor.Garmenix.Report
 
             StopReport();
         }
+
+        #region QueryData
+
+        /// <summary>
+        /// Runs off the UI thread. Sell-through of the chosen branches in the period per product
+        /// (of the chosen brand when one is picked): the quantity and retail sold (sp_Rep_Sales by
+        /// Sku), the quantity on hand today in the branches' warehouses, and the sell-through
+        /// share sold / (sold + on hand). Ranked by product code, sold quantity or sold retail;
+        /// with "only sold items" products with no sale are left out. A Summary sheet and one
+        /// sheet per branch.
+        /// </summary>
+        private void QueryData()
+        {
+            int rankBy = PxConvert.ToInt32(editRankBy.EditValue);
+            bool onlySold = editOnlySoldItems.EditValue != null && editOnlySoldItems.EditValue.Equals(true);
+            string brand = Convert.ToString(editProductBrand.EditValue);
+
+            string sql = PxReportSheet.BranchSql(GetBranchIsEmpty(editBranch), GetBranchSelectedIds(editBranch)) + PxReportSheet.ProductListSql(null) + @"
+                DECLARE @TableXX_Id TableTypeXX_Id
+
+                DECLARE	@Sales TABLE
+	            (
+		            BH_Id int, TBHName varchar(20), EBHName varchar(20), MP_Id int, BC_Id int, UM_Id int, UMRatio decimal(19,6),
+		            Price decimal(19,6), MPType int, MPCode varchar(20), BCCode varchar(20), TMPName varchar(100), EMPName varchar(100),
+		            TUMName varchar(100), EUMName varchar(100), Qty decimal(19,6), Total decimal(19,6), Discount decimal(19,6), Net decimal(19,6), Val decimal(19,6)
+	            )
+	            INSERT	@Sales
+                EXEC    sp_Rep_Sales " + PxSQL.ToDate(GetStartDate(editDate)) + " , " + PxSQL.ToDate(GetEndDate(editDate)) + @",@TableBH_Id, @TableXX_Id, @TableU_MP, 'SummaryBy=Sku'
+
+                DECLARE @TableWH_Id TableTypeWH_Id
+                INSERT  @TableWH_Id SELECT Id FROM MAS_WH WHERE BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
+                DECLARE @TableMP_Id TableTypeMP_Id
+                INSERT  @TableMP_Id SELECT Id FROM MAS_MP " + (brand.Length == 0 ? "" : "WHERE BD_Id = " + PxConvert.ToInt32(brand)) + @"
+                EXEC    sp_StockCardProcessPartialPending @TableMP_Id
+
+                DECLARE @Table TABLE (BH_Id int, MP_Id int, SoldQty decimal(19,6), SoldRetail decimal(19,6), OnHand decimal(19,6))
+                INSERT  @Table
+                SELECT  BH_Id, MP_Id, SUM(SoldQty), SUM(SoldRetail), SUM(OnHand)
+                FROM    (
+                        SELECT BH_Id, MP_Id, Qty * UMRatio SoldQty, Net SoldRetail, CAST(0 AS decimal(19,6)) OnHand FROM @Sales WHERE MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
+                        UNION ALL
+                        SELECT WH.BH_Id, B.MP_Id, 0, 0, B.Bal_Qty FROM dbo.tv_StockBalance(NULL, @TableWH_Id, @TableMP_Id) B INNER JOIN MAS_WH WH ON WH.Id = B.WH_Id
+                        ) R
+                GROUP   BY BH_Id, MP_Id
+                " + (onlySold ? "DELETE @Table WHERE SoldQty = 0" : "DELETE @Table WHERE SoldQty = 0 AND OnHand = 0") + @"
+
+                -- branches --
+                SELECT  DISTINCT T.BH_Id, BH." + ReportLanguagePrefix + @"BHName BHName FROM @Table T LEFT OUTER JOIN MAS_BH BH ON BH.Id = T.BH_Id ORDER BY BHName
+
+                -- rows --
+                SELECT  T.BH_Id, MP.MPCode, MP." + ReportLanguagePrefix + @"MPName MPName, T.SoldQty, T.SoldRetail, T.OnHand,
+                        CASE WHEN T.SoldQty + T.OnHand <> 0 THEN T.SoldQty / (T.SoldQty + T.OnHand) ELSE 0 END SellThru
+                FROM    @Table T LEFT OUTER JOIN MAS_MP MP ON MP.Id = T.MP_Id
+                ORDER   BY T.BH_Id, " + (rankBy == 1 ? "T.SoldQty DESC, " : rankBy == 2 ? "T.SoldRetail DESC, " : "") + @"MP.MPCode";
+
+            PxDb db = new PxDb();
+            PxData data = new PxData(db);
+            DataSet ds = data.GetDataSet(sql);
+            if (ds == null) { Thread.CurrentThread.Abort(); return; }
+            if (PxReport.AlertNoReportData(ds.Tables[1].Rows.Count == 0, this.Text)) return;
+
+            PxResource.Languages lang = ReportLanguage;
+            PxExcel xl = new PxExcel(false);
+            PxReportSheet.WriteBranchSheets(xl, PxResource.GetStringReport(reportName, lang), GetDateString(editDate), ds.Tables[0], ds.Tables[1],
+                PxReportSheet.Columns(lang, "MPCode:Text:14", "MPName:Text:30", "SoldQty:Qty:10:Sum", "SoldRetail:Val:12:Sum", "OnHand:Qty:10:Sum", "SellThru:Percent:9"));
+            xl.Show();
+        }
+
+        #endregion
 
         protected override void Dispose(bool disposing)
         {

@@ -108,5 +108,50 @@ namespace Elvotor.Garmenix.Report
         }
 
         #endregion
+        #region QueryData
+
+        /// <summary>
+        /// Runs off the UI thread. Profit per sales order: the invoices of the period (voided ones
+        /// left out) whose items come from a sales order, their sales value and the cost the stock
+        /// cards give those items, summed per order, on one sheet.
+        /// </summary>
+        private void QueryData()
+        {
+            string sql = @"
+                DECLARE @SDate date = " + PxSQL.ToDate(GetStartDate(editDate)) + @"
+                DECLARE @EDate date = " + PxSQL.ToDate(GetEndDate(editDate)) + @"
+                DECLARE @Voided int = -1
+
+                EXEC    sp_StockCardProcessAllPending
+
+                SELECT  SO.DocNo, SO.DocDate, BH." + ReportLanguagePrefix + @"BHName BHName, CT.CTCode, CT." + ReportLanguagePrefix + @"CTName CTName,
+                        SUM(I.Val) Sales, SUM(-ISNULL(C.X_Trn_Val, 0)) Cost, SUM(I.Val) - SUM(-ISNULL(C.X_Trn_Val, 0)) Profit
+                FROM    DOC_SX_I I INNER JOIN DOC_AR_AR H ON H.Id = I.DocId AND H.DocType = I.DocType
+                                   INNER JOIN DOC_AR_SO SO ON SO.Id = I.Ref_DocId
+                                   LEFT OUTER JOIN STK_CRD C ON C.DocId = I.DocId AND C.SrcDocType = I.DocType AND C.ItemId = I.ItemId
+                                   LEFT OUTER JOIN MAS_BH BH ON BH.Id = SO.BH_Id
+                                   LEFT OUTER JOIN MAS_CT CT ON CT.Id = SO.CT_Id
+                WHERE   I.Ref_DocType = 'AR_SO' AND H.DocType IN ('AR_HS', 'AR_HX') AND ISNULL(H.DocStatus, 0) <> @Voided AND
+                        H.DocDate >= @SDate AND H.DocDate < DATEADD(day, 1, @EDate)
+                GROUP   BY SO.DocNo, SO.DocDate, BH." + ReportLanguagePrefix + @"BHName, CT.CTCode, CT." + ReportLanguagePrefix + @"CTName
+                ORDER   BY SO.DocDate, SO.DocNo";
+
+            PxDb db = new PxDb();
+            PxData data = new PxData(db);
+            System.Data.DataSet ds = data.GetDataSet(sql);
+            if (ds == null) { Thread.CurrentThread.Abort(); return; }
+            if (PxReport.AlertNoReportData(ds.Tables[0].Rows.Count == 0, this.Text)) return;
+
+            PxResource.Languages lang = ReportLanguage;
+            PxExcel xl = new PxExcel(false);
+            PxReportSheet.UseFirstSheet(xl, "Profit");
+            PxReportSheet.Write(xl, PxResource.GetStringReport(reportName, lang), GetDateString(editDate), ds.Tables[0],
+                PxReportSheet.Columns(lang, "DocNo:Text:16", "DocDate:Date:11", "BHName:Text:16", "CTCode:Text:12", "CTName:Text:24",
+                    "Sales:Val:14:Sum", "Cost:Val:14:Sum", "Profit:Val:14:Sum"));
+            xl.Show();
+        }
+
+        #endregion
+
     }
 }
