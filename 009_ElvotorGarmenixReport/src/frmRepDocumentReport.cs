@@ -254,6 +254,100 @@ namespace Elvotor.Garmenix.Report
 			}
 		}
 
+		#region QueryData
+
+		/// <summary>
+		/// Runs on the worker thread. The documents of the node's format (DocType and DPCode) of
+		/// the chosen branch in the period (no period when the dates are cleared), of the listed
+		/// suppliers or customers, sorted by number or date or separated by partner, go to MASTER;
+		/// when items are printed, their items (of the listed products) go to DETAIL, related by
+		/// the document Id. The layout is DocumentReport.frx in FR_ReportFormFolder.
+		/// </summary>
+		private void QueryData()
+		{
+			string headerTable = DocParam.TableName;
+			string detailTable = DocParam.DetailTableName;
+			bool isAP = DocParam.DocType.StartsWith("AP");
+			bool isAR = DocParam.DocType.StartsWith("AR");
+			bool printItems = editPrintDocItems.EditValue != null && editPrintDocItems.EditValue.Equals(true);
+			DateTime startDate = GetStartDate(editDate);
+			DateTime endDate = GetEndDate(editDate);
+
+			string sql = @"
+				DECLARE @TableU_SP TableTypeU_SP
+				DECLARE @TableU_CT TableTypeU_CT
+				";
+			if (editSupplierList != null)
+			{
+				foreach (System.Data.DataRow dr in ((System.Data.DataTable)((RepositoryItemPxSupplierListEdit)editSupplierList.Edit).SupplierList.DataSource).Rows)
+					sql += "INSERT @TableU_SP(GX_Id,SP_Id,UseField) VALUES(" + PxSQL.ToValues(dr["GX_Id"], dr["SP_Id"], dr["UseField"]) + ")\r\n";
+			}
+			if (editCustomerList != null)
+			{
+				foreach (System.Data.DataRow dr in ((System.Data.DataTable)((RepositoryItemPxCustomerListEdit)editCustomerList.Edit).CustomerList.DataSource).Rows)
+					sql += "INSERT @TableU_CT(GX_Id,CT_Id,UseField) VALUES(" + PxSQL.ToValues(dr["GX_Id"], dr["CT_Id"], dr["UseField"]) + ")\r\n";
+			}
+			sql += PxReportSheet.ProductListSql(editProductList == null ? null : (System.Data.DataTable)((RepositoryItemPxProductListEdit)editProductList.Edit).ProductList.DataSource);
+
+			string partnerSelect = isAP ? ", SP.SPCode PartnerCode, SP." + ReportLanguagePrefix + "SPName PartnerName"
+								 : isAR ? ", CT.CTCode PartnerCode, CT." + ReportLanguagePrefix + "CTName PartnerName" : ", '' PartnerCode, '' PartnerName";
+			string partnerJoin = isAP ? " LEFT OUTER JOIN MAS_SP SP ON SP.Id = H.SP_Id" : isAR ? " LEFT OUTER JOIN MAS_CT CT ON CT.Id = H.CT_Id" : "";
+			string order = reportType == ReportType.SortByDate ? "H.DocDate, H.DocNo"
+						 : reportType == ReportType.SeparateBySupplier || reportType == ReportType.SeparateByCustomer ? "PartnerCode, H.DocNo" : "H.DocNo";
+
+			sql += @"
+				SELECT	H.*, BH." + ReportLanguagePrefix + @"BHName BHName" + partnerSelect + @"
+				FROM	" + headerTable + @" H LEFT OUTER JOIN MAS_BH BH ON BH.Id = H.BH_Id" + partnerJoin + @"
+				WHERE	H.DocType = " + PxSQL.ToValues(DocParam.DocType) + @" AND H.DPCode = " + PxSQL.ToValues(DocParam.DPCode) + @" AND
+						H.BH_Id = " + PxConvert.ToInt32(editBranch.EditValue) +
+						(startDate == DateTime.MinValue ? "" : " AND H.DocDate >= " + PxSQL.ToDate(startDate) + " AND H.DocDate < DATEADD(day, 1, " + PxSQL.ToDate(endDate) + ")") +
+						(isAP ? " AND (NOT EXISTS(SELECT 1 FROM @TableU_SP) OR H.SP_Id IN (SELECT SP_Id FROM dbo.tv_TTU_SP2SP(@TableU_SP)))" : "") +
+						(isAR ? " AND (NOT EXISTS(SELECT 1 FROM @TableU_CT) OR H.CT_Id IN (SELECT CT_Id FROM dbo.tv_TTU_CT2CT(@TableU_CT)))" : "") +
+						(DocParam.DocType == DocTypes.AR_HS && editHSReportOption != null && Convert.ToString(editHSReportOption.EditValue).Replace(" ", "") == "0" ? " AND ISNULL(H.IsCredit, 0) = 0" : "") +
+						(DocParam.DocType == DocTypes.AR_HS && editHSReportOption != null && Convert.ToString(editHSReportOption.EditValue).Replace(" ", "") == "1" ? " AND ISNULL(H.IsCredit, 0) = 1" : "") + @"
+				ORDER	BY " + order;
+
+			if (printItems)
+			{
+				sql += @"
+
+				SELECT	I.*, MP.MPCode, MP." + ReportLanguagePrefix + @"MPName MPName
+				FROM	" + detailTable + @" I INNER JOIN " + headerTable + @" H ON H.Id = I.DocId" + (detailTable == "DOC_SX_I" ? " AND I.DocType = H.DocType" : "") + @"
+						LEFT OUTER JOIN MAS_MP MP ON MP.Id = I.MP_Id
+				WHERE	H.DocType = " + PxSQL.ToValues(DocParam.DocType) + @" AND H.DPCode = " + PxSQL.ToValues(DocParam.DPCode) + @" AND
+						H.BH_Id = " + PxConvert.ToInt32(editBranch.EditValue) +
+						(startDate == DateTime.MinValue ? "" : " AND H.DocDate >= " + PxSQL.ToDate(startDate) + " AND H.DocDate < DATEADD(day, 1, " + PxSQL.ToDate(endDate) + ")") + @" AND
+						(NOT EXISTS(SELECT 1 FROM @TableU_MP) OR I.MP_Id IN (SELECT MP_Id FROM dbo.tv_TTU_MP2MP(@TableU_MP)))
+				ORDER	BY I.DocId, I.ItemNo";
+			}
+
+			PxDb db = new PxDb();
+			PxData data = new PxData(db);
+			System.Data.DataSet ds = data.GetDataSet(sql);
+			if (ds == null || PxReport.AlertNoReportData(ds.Tables[0].Rows.Count == 0, this.Text)) { System.Threading.Thread.CurrentThread.Abort(); return; }
+
+			FR_ReportFormFileName = FR_ReportFormFolder + @"\DocumentReport.frx";
+			if (!PxReport.LoadReportForm(report, FR_ReportFormFileName)) return;
+
+			System.Data.DataTable master = ds.Tables[0];
+			master.TableName = "MASTER";
+			System.Data.DataTable detail = printItems ? ds.Tables[1] : master.Clone();
+			detail.TableName = "DETAIL";
+			if (!printItems) ds.Tables.Add(detail);
+			if (detail.Columns.Contains("DocId"))
+				ds.Relations.Add("MASTER_DETAIL", master.Columns["Id"], detail.Columns["DocId"], false);
+
+			report.RegisterData(ds);
+			report.SetParameterValue("ReportLanguage", (int)ReportLanguage);
+			report.SetParameterValue("ReportName", DocParam.GetDocDescByCurrentLanguage());
+			report.SetParameterValue("ReportDate", startDate == DateTime.MinValue ? "" : GetDateString(editDate));
+			SetReportElementText(report.ChildObjects, ReportLanguage);
+			report.GetDataSource("MASTER").Enabled = true;
+			report.GetDataSource("DETAIL").Enabled = printItems;
+		}
+
+		#endregion
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (components != null))
