@@ -1,0 +1,144 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using ClosedXML.Excel;
+using DevExpress.XtraBars;
+using Elvotor.App.Database.Connection;
+using Elvotor.Base.Master;
+using Elvotor.Data;
+using Elvotor.Garmenix.Report;
+using Elvotor.User;
+using Elvotor.Util;
+using Xunit;
+
+namespace Elvotor.Tests
+{
+    /// <summary>
+    /// The reports module (009) over posted POS bills in a new database: the screens' own query
+    /// workers, run as the Execute button runs them (without the window's message loop).
+    /// </summary>
+    [Collection("SqlServer")]
+    public class ReportTests
+    {
+        private readonly SqlServerFixture server;
+
+        public ReportTests(SqlServerFixture server)
+        {
+            this.server = server;
+        }
+
+        /// <summary>
+        /// A new database as the back office sets its libraries up, saved as the connection
+        /// profile the report workers' PxDb reads; the head office (100) has three bills on 2 and
+        /// 3 March (net 100 and 50, then 70) and a voided one that no report may count.
+        /// </summary>
+        private PxData NewDatabaseWithBills()
+        {
+            string connection = this.server.NewDatabase();
+            SqlConnectionStringBuilderHolder.Save(connection);
+
+            PxData data = new PxData(new PxDb(connection));
+            PxConfigPolicy.SetData(data);
+            PxConfigPolicy.LoadData();
+            PxUser.SetData(data);
+            PxUser.LoadData();
+            PxUser.CurrentUser.BH_Id = 100;
+            PxBaseMas.SetData(data);
+            PxReport.SetData(data);
+
+            PxErrorMsg error = data.Db.ExecQuery(@"
+                INSERT POS_PT (BH_Id, TMCode, AbbNo, AbbDate, AbbType, AbbStatus, TimeStamp, Qty, QtySale, Subtotal, DiscountAmt, Total, VatAmt, Net, Val)
+                VALUES (100, '001', '000001', '2026-03-02', 'S', 'N', '2026-03-02 10:00', 2, 2, 100, 0, 100, 6.54, 100, 93.46)
+                INSERT POS_PT (BH_Id, TMCode, AbbNo, AbbDate, AbbType, AbbStatus, TimeStamp, Qty, QtySale, Subtotal, DiscountAmt, Total, VatAmt, Net, Val)
+                VALUES (100, '001', '000002', '2026-03-02', 'S', 'N', '2026-03-02 11:00', 1, 1, 50, 0, 50, 3.27, 50, 46.73)
+                INSERT POS_PT (BH_Id, TMCode, AbbNo, AbbDate, AbbType, AbbStatus, TimeStamp, Qty, QtySale, Subtotal, DiscountAmt, Total, VatAmt, Net, Val)
+                VALUES (100, '001', '000003', '2026-03-03', 'S', 'N', '2026-03-03 09:00', 1, 1, 70, 0, 70, 4.58, 70, 65.42)
+                INSERT POS_PT (BH_Id, TMCode, AbbNo, AbbDate, AbbType, AbbStatus, TimeStamp, Qty, QtySale, Subtotal, DiscountAmt, Total, VatAmt, Net, Val)
+                VALUES (100, '001', '000004', '2026-03-03', 'S', 'V', '2026-03-03 09:30', 9, 9, 999, 0, 999, 0, 999, 999)");
+            Assert.True(error == null || error.exception.Length == 0, error == null ? "" : error.ErrorMessage);
+            return data;
+        }
+
+        /// <summary>
+        /// Saves the connection as the profile PxDb() opens (the file the database connection
+        /// tool writes), in a file of this test run.
+        /// </summary>
+        private static void SaveConnectionProfile(string connection)
+        {
+            System.Data.SqlClient.SqlConnectionStringBuilder target = new System.Data.SqlClient.SqlConnectionStringBuilder(connection);
+            PxFile.File.DatabaseConnection = Path.Combine(Path.GetTempPath(), "Elvotor.Reports." + Guid.NewGuid().ToString("N") + ".xml");
+            PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
+            profile.Server = target.DataSource;
+            profile.Database = target.InitialCatalog;
+            profile.Login = target.UserID;
+            profile.Password = target.Password;
+            profile.SaveProfile();
+        }
+
+        /// <summary>Sets a screen's date-range editor (a private field of the screen) to 1-31 March 2026.</summary>
+        private static void SetMarch(frmReportUI form)
+        {
+            BarEditItem editDate = (BarEditItem)form.GetType().GetField("editDate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            form.SetStartDate(editDate, new DateTime(2026, 3, 1));
+            form.SetEndDate(editDate, new DateTime(2026, 3, 31));
+        }
+
+        /// <summary>Runs the screen's query worker on this thread, as ExecuteReport's worker thread runs it.</summary>
+        private static void RunQueryData(frmReportUI form)
+        {
+            form.GetType().GetMethod("QueryData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+        }
+
+        [Fact]
+        public void Daily_sales_report_totals_the_posted_bills_of_each_day()
+        {
+            this.NewDatabaseWithBills();
+            using (frmRepSales_DailyReport form = new frmRepSales_DailyReport())
+            {
+                SetMarch(form);
+                RunQueryData(form);
+
+                // The layout the screen names is shipped and loaded, and MASTER holds one row per day.
+                Assert.True(File.Exists(form.FR_ReportFormFileName), form.FR_ReportFormFileName);
+                DataTable master = form.report.GetDataSource("MASTER").Table;
+                Assert.True(form.report.GetDataSource("MASTER").Enabled);
+                Assert.Equal(2, master.Rows.Count);
+                DataRow day1 = master.Select("WorkDate = #2026-03-02#").Single();
+                DataRow day2 = master.Select("WorkDate = #2026-03-03#").Single();
+                Assert.Equal(150m, Convert.ToDecimal(day1["Net"]));
+                Assert.Equal(2m, Convert.ToDecimal(day1["TransSales"]));
+                Assert.Equal(70m, Convert.ToDecimal(day2["Net"]));
+            }
+        }
+
+        [Fact]
+        public void Extra_daily_sales_report_writes_an_xlsx_with_each_day_and_the_total()
+        {
+            this.NewDatabaseWithBills();
+            string folder = Path.Combine(Path.GetTempPath(), "Elvotor.Excel");
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            using (frmExRepSales_DailyReport form = new frmExRepSales_DailyReport())
+            {
+                SetMarch(form);
+                RunQueryData(form);
+            }
+
+            // Showing the workbook writes it to a real .xlsx file.
+            FileInfo file = new DirectoryInfo(folder).GetFiles("*.xlsx").Where(f => f.LastWriteTime >= before).OrderByDescending(f => f.LastWriteTime).First();
+            using (XLWorkbook book = new XLWorkbook(file.FullName))
+            {
+                IXLWorksheet sheet = book.Worksheet("Sales");
+                // Row 4/5 hold the branch header, the days start at row 6; a column pair per branch
+                // (Qty, Net) and the Total pair follow the date column.
+                Assert.Equal(new DateTime(2026, 3, 2), sheet.Cell(6, 1).GetDateTime().Date);
+                Assert.Equal(150, sheet.Cell(6, 3).GetDouble(), 6);
+                Assert.Equal(70, sheet.Cell(7, 3).GetDouble(), 6);
+                Assert.Equal("Total", sheet.Cell(8, 1).GetString());
+                Assert.Equal(220, sheet.Cell(8, 5).GetDouble(), 6);
+            }
+        }
+    }
+
+}
