@@ -294,7 +294,11 @@ namespace Elvotor.Stubs.SqlServer
             var ids = cr.MultiPartIdentifier.Identifiers;
             string col = ids[ids.Count - 1].Value;
             string qualifier = ids.Count > 1 ? ids[ids.Count - 2].Value : null;
-            if (spec?.FromClause == null) return null;
+            if (spec?.FromClause == null)
+            {
+                // In UPDATE/DELETE conditions a column is of the target table.
+                return this.dmlTable == null ? null : this.MetaSafe(this.dmlTable)?.Find(col)?.Type;
+            }
             var tables = new List<(string alias, string table)>();
             foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
             foreach (var (alias, table) in tables)
@@ -310,6 +314,18 @@ namespace Elvotor.Stubs.SqlServer
         private TableMeta MetaSafe(string table)
         {
             try { return this.Meta(table); } catch (SqliteException) { return null; }
+        }
+
+        /// <summary>
+        /// The FROM table an UPDATE/DELETE target names: by alias, else the one instance of that
+        /// table (UPDATE T ... FROM T L binds T to L); (null, null) when FROM does not hold it.
+        /// </summary>
+        private static (string alias, string table) FindTarget(List<(string alias, string table)> tables, string targetName)
+        {
+            var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase));
+            if (match.table != null) return match;
+            var same = tables.Where(t => t.table.Equals(targetName, StringComparison.OrdinalIgnoreCase)).ToList();
+            return same.Count == 1 ? same[0] : (null, null);
         }
 
         private static void CollectTables(TableReference tref, List<(string, string)> tables)
@@ -339,7 +355,13 @@ namespace Elvotor.Stubs.SqlServer
         private string TargetTable(TableReference target, Frame f, out TableMeta meta)
         {
             string name;
-            if (target is NamedTableReference nt) name = nt.SchemaObject.BaseIdentifier.Value;
+            if (target is NamedTableReference nt)
+            {
+                name = nt.SchemaObject.BaseIdentifier.Value;
+                string db = nt.SchemaObject.DatabaseIdentifier?.Value;
+                if (db != null && !name.StartsWith("#") && !db.Equals(this.Database, StringComparison.OrdinalIgnoreCase) && !db.Equals("tempdb", StringComparison.OrdinalIgnoreCase))
+                    name = this.Attach(db) + "\u0001" + name;
+            }
             else if (target is VariableTableReference vt)
             {
                 var v = f.Get(vt.Variable.Name);
@@ -413,7 +435,17 @@ namespace Elvotor.Stubs.SqlServer
             return tr.Emit(v);
         }
 
+        private string dmlTable;
+
         private void Update(UpdateStatement upd, Frame f)
+        {
+            string saved = this.dmlTable;
+            this.dmlTable = (upd.UpdateSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value;
+            try { this.UpdateBody(upd, f); }
+            finally { this.dmlTable = saved; }
+        }
+
+        private void UpdateBody(UpdateStatement upd, Frame f)
         {
             var spec = upd.UpdateSpecification;
             var tr = new Translator(this, f);
@@ -429,8 +461,7 @@ namespace Elvotor.Stubs.SqlServer
                 string key = targetName ?? (spec.Target as VariableTableReference)?.Variable.Name;
                 var tables = new List<(string alias, string table)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = tables.FirstOrDefault(t => t.alias.Equals(key, StringComparison.OrdinalIgnoreCase));
-                if (match.alias == null) match = tables.FirstOrDefault(t => t.table.Equals(key, StringComparison.OrdinalIgnoreCase));
+                var match = FindTarget(tables, key);
                 if (match.alias != null)
                 {
                     rowidOf = match.alias;
@@ -485,6 +516,14 @@ namespace Elvotor.Stubs.SqlServer
 
         private void Delete(DeleteStatement del, Frame f)
         {
+            string saved = this.dmlTable;
+            this.dmlTable = (del.DeleteSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value;
+            try { this.DeleteBody(del, f); }
+            finally { this.dmlTable = saved; }
+        }
+
+        private void DeleteBody(DeleteStatement del, Frame f)
+        {
             var spec = del.DeleteSpecification;
             var tr = new Translator(this, f);
             string cte = del.WithCtesAndXmlNamespaces != null ? tr.Emit(del.WithCtesAndXmlNamespaces) + " " : "";
@@ -496,8 +535,7 @@ namespace Elvotor.Stubs.SqlServer
                 string key = targetName ?? (spec.Target as VariableTableReference)?.Variable.Name;
                 var tables = new List<(string alias, string table)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = tables.FirstOrDefault(t => t.alias.Equals(key, StringComparison.OrdinalIgnoreCase));
-                if (match.alias == null) match = tables.FirstOrDefault(t => t.table.Equals(key, StringComparison.OrdinalIgnoreCase));
+                var match = FindTarget(tables, key);
                 string table = match.table ?? this.TargetTable(spec.Target, f, out TableMeta _);
                 if (table.StartsWith("@")) table = f.Get(table)?.TableName;
                 string alias = match.alias ?? table;
