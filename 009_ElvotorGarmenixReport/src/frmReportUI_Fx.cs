@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using Elvotor.Util;
 
 namespace Elvotor.Garmenix.Report
 {
@@ -26,11 +25,12 @@ namespace Elvotor.Garmenix.Report
         public FastReport.Preview.PreviewControl previewControl;
 
         /// <summary>
-        /// The folder of the report layouts (.frx), "ReportForm" beside the program.
+        /// The folder of the report layouts (.frx), "ReportForm" beside this library (the
+        /// program's folder, where the build copies them).
         /// </summary>
         public string FR_ReportFormFolder
         {
-            get { return Path.Combine(PxFile.Directories.AppPath, "ReportForm"); }
+            get { return Path.Combine(Path.GetDirectoryName(typeof(frmReportUI_Fx).Assembly.Location), "ReportForm"); }
         }
 
         /// <summary>

@@ -103,6 +103,9 @@ namespace Elvotor.Stubs.SqlServer
                 string name = el.ColumnName?.Value ?? "";
                 if (hints.ContainsKey(name)) continue;
                 var t = this.StaticType(el.Expression, f, spec);
+                // A UNION's column is as wide as its widest branch, which the first select's
+                // expression does not tell: a text there gets the widest length.
+                if (t != null && q is BinaryQueryExpression && t.IsString && !t.IsMax) t = SqlType.Parse(t.Name.StartsWith("n") ? "nvarchar(4000)" : "varchar(4000)");
                 if (t != null) hints[name] = t;
             }
             if (spec.FromClause != null)

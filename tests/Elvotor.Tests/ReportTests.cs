@@ -37,7 +37,7 @@ namespace Elvotor.Tests
         private PxData NewDatabaseWithBills()
         {
             string connection = this.server.NewDatabase();
-            SqlConnectionStringBuilderHolder.Save(connection);
+            SaveConnectionProfile(connection);
 
             PxData data = new PxData(new PxDb(connection));
             PxConfigPolicy.SetData(data);
