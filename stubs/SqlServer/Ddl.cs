@@ -256,7 +256,8 @@ namespace Elvotor.Stubs.SqlServer
             {
                 var a = new ProcArg { Name = p.Variable?.Name, Output = p.IsOutput };
                 if (p.ParameterValue is VariableReference vr && p.IsOutput) a.Target = f.Get(vr.Name);
-                if (p.ParameterValue is ColumnReferenceExpression cr && cr.MultiPartIdentifier?.Count == 1) a.Value = cr.MultiPartIdentifier.Identifiers[0].Value;
+                if (p.ParameterValue is VariableReference tv && f.Get(tv.Name)?.TableName != null) a.Value = this.TableVariableRows(f.Get(tv.Name).TableName);
+                else if (p.ParameterValue is ColumnReferenceExpression cr && cr.MultiPartIdentifier?.Count == 1) a.Value = cr.MultiPartIdentifier.Identifiers[0].Value;
                 else if (p.ParameterValue is DefaultLiteral) a.Default = true;
                 else a.Value = this.Eval(p.ParameterValue, f);
                 args.Add(a);
@@ -347,6 +348,26 @@ namespace Elvotor.Stubs.SqlServer
                 if (a != null && a.Output) { a.Value = frame.Get(p.VariableName.Value)?.Value; a.Type = frame.Get(p.VariableName.Value)?.Type; }
             }
             return frame.ReturnValue is null ? 0L : Values.ToLong(frame.ReturnValue);
+        }
+
+        /// <summary>The rows of a table variable handed to a table-valued parameter, in its column order.</summary>
+        private List<object[]> TableVariableRows(string table)
+        {
+            var rows = new List<object[]>();
+            using (var cmd = this.Conn.CreateCommand())
+            {
+                cmd.CommandText = "SELECT * FROM " + Translator.Quote(table);
+                using (var r = cmd.ExecuteReader())
+                {
+                    while (r.Read())
+                    {
+                        var row = new object[r.FieldCount];
+                        r.GetValues(row);
+                        rows.Add(row.Select(v => v is DBNull ? null : v).ToArray());
+                    }
+                }
+            }
+            return rows;
         }
 
         private void BindParameters(IList<ProcedureParameter> ps, List<ProcArg> args, Frame frame, string name)

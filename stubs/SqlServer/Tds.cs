@@ -368,7 +368,10 @@ namespace Elvotor.Stubs.SqlServer
                 this.UInt(0);
                 // Updatability is read by SqlClient through the mask 0x0b: 0x08 (unknown) is what marks a column
                 // writable there; 0x04 alone would read as read-only.
-                int flags = (c.Nullable ? 0x01 : 0) | (c.Identity ? 0x10 : 0) | (c.Identity ? 0 : 0x08);
+                // A date/time column is sent as DATETIMN (it has no fixed form here); Mono's SqlClient
+                // breaks off reading such a column flagged not-null, so it goes out as nullable.
+                bool nullable = c.Nullable || (c.Type.IsDate && FixedType(c.Type) == 0);
+                int flags = (nullable ? 0x01 : 0) | (c.Identity ? 0x10 : 0) | (c.Identity ? 0 : 0x08);
                 this.UShort(flags);
                 if (!c.Nullable && FixedType(c.Type) != 0) this.Byte(FixedType(c.Type));
                 else this.TypeInfo(c.Type);
