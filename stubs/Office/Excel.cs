@@ -601,7 +601,19 @@ namespace Microsoft.Office.Interop.Excel
                 CellData cell = sheet.FindCell(Row, Column);
                 return cell == null ? null : cell.Value;
             }
-            set { Set(d => d.Value = value); }
+            set
+            {
+                // An array fills the range cell by cell from its top-left cell, as Excel does.
+                object[,] array = value as object[,];
+                if (array == null)
+                {
+                    Set(d => d.Value = value);
+                    return;
+                }
+                for (int r = 0; r < array.GetLength(0); r++)
+                    for (int c = 0; c < array.GetLength(1); c++)
+                        sheet.GetCell(Row + r, Column + c).Value = array[r, c];
+            }
         }
 
         public object Value
