@@ -18,7 +18,7 @@ using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Data;
 using Elvotor.Controls;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;
@@ -393,7 +393,7 @@ namespace Elvotor.Garmenix.Document
             /// </summary>
             private void CopyAndEdit()
             {
-                if (!new PxBaseDocAR_AI.UserRights().CurrentUserHasRight(PxBaseDocAR_AI.UserRights.ActionValue.CopyAndEdit))
+                if (!new PxBaseDocAR_AI.UserRights().CurrentUserHasRight(PxBaseDocAR_AI.UserRights.ActionValue.New))
                 {
                     PxUser.Alert(PxUser.AlertMessage.NoPermission);
                     return;

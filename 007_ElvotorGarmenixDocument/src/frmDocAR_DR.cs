@@ -51,13 +51,11 @@ namespace Elvotor.Garmenix.Document
         private BarButtonItem docItemsButtonDelete;
 
         Elvotor.Base.Master.PxBaseMas.Customer.Branchs.SetRepositoryItemPxGridLookUpEdit
-        customerBranchs
-        = new Elvotor.Base.Master.PxBaseMas.Customer.Branchs.SetRepositoryItemPxGridLookUpEdit();
+        customerBranchs;
 
         Elvotor.Base.Document.frmDocList fDocList;
         Elvotor.Util.GridCheckMarksSelection Show_ReceiveItems_selection;
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.BarManager barManager;
         private DevExpress.XtraBars.Bar tools;
         private DevExpress.XtraBars.Bar mainMenu;

@@ -17,7 +17,7 @@ using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Forms.PxForm;
+using static Elvotor.Forms.PxForm;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;
@@ -171,7 +171,7 @@ namespace Elvotor.Garmenix.Document {
         }
         private void CopyAndEdit() {
             // Copying requires the Create right, not the Edit right.
-            if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Create) == false) {
+            if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.New) == false) {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
@@ -343,13 +343,13 @@ namespace Elvotor.Garmenix.Document {
             PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
         }
         private void ExportToExcel() {
-            if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Create) == false) {
+            if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.New) == false) {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
         }
         private void ExportToPdf() {
-            if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.Create) == false) {
+            if(new PxBaseDocST_CJ.UserRights().CurrentUserHasRight(PxBaseDocST_CJ.UserRights.ActionValue.New) == false) {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
             }
@@ -426,7 +426,7 @@ namespace Elvotor.Garmenix.Document {
 
             // The unit lookup's buttons are removed, and the column is read-only in the designer.
             this.gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, Elvotor.Base.Master.PxBaseMas.NameTypes.FullName);
             (this.gridColumn_I_UM_Id.ColumnEdit as RepositoryItemButtonEdit).Buttons.Clear();
 
             RepositoryItemLookUpEdit repositoryItemLookUpEdit = new RepositoryItemLookUpEdit();

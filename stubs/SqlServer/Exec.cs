@@ -109,6 +109,12 @@ namespace Elvotor.Stubs.SqlServer
                     {
                         var v = f.Get(vr.Name);
                         if (v == null) throw new SqlError(137, 15, "Must declare the scalar variable \"" + vr.Name + "\".") { AbortBatch = true };
+                        if (v.TableName != null)
+                        {
+                            // A table variable handed to a procedure or function (a table-valued parameter): its rows.
+                            this.Query("SELECT * FROM temp." + Translator.Quote(v.TableName), new List<SqliteParameter>(), null, out List<object[]> rows);
+                            return rows;
+                        }
                         return v.Value;
                     }
             }
@@ -321,6 +327,9 @@ namespace Elvotor.Stubs.SqlServer
                     return;
                 case TruncateTableStatement tt:
                     this.Exec("DELETE FROM " + new Translator(this, f).TableName(tt.TableName));
+                    // TRUNCATE starts the identity again at its seed.
+                    if (tt.TableName.DatabaseIdentifier == null && !tt.TableName.BaseIdentifier.Value.StartsWith("#"))
+                        this.Exec("DELETE FROM main.sqlite_sequence WHERE name = @n COLLATE NOCASE", new List<SqliteParameter> { new SqliteParameter("@n", tt.TableName.BaseIdentifier.Value) });
                     return;
                 case DeclareCursorStatement dc: this.DeclareCursor(dc, f); return;
                 case OpenCursorStatement oc: this.OpenCursor(oc.Cursor.Name.Value, f); return;
@@ -442,6 +451,16 @@ namespace Elvotor.Stubs.SqlServer
             }
             if (kind == "TT") return null;
             return SqlType.Parse(name);
+        }
+
+        /// <summary>The value of an argument; a table variable hands on its rows (a table-valued parameter).</summary>
+        private object ArgumentValue(ScalarExpression e, Frame f)
+        {
+            string table = e is VariableReference vr ? f.Get(vr.Name)?.TableName : null;
+            if (table == null) return this.Eval(e, f);
+            var names = this.tempMeta[table].Columns.Select(c => Translator.Quote(c.Name));
+            this.Query("SELECT " + string.Join(", ", names) + " FROM temp." + Translator.Quote(table), new List<SqliteParameter>(), new Dictionary<string, SqlType>(), out List<object[]> rows);
+            return rows;
         }
 
         private TableDefinition TableTypeDefinition(string name)

@@ -30,7 +30,8 @@ namespace Elvotor.Stubs.SqlServer
             var c = e.Conn;
             F(c, "t_add", a => Add(a[0], a[1]));
             F(c, "t_sub", a => Sub(a[0], a[1]));
-            F(c, "t_convert", a => Convert(T(a[0]), a[1], a[2], false));
+            F(c, "t_convert", a => Convert(T(a[0]), a.Length > 3 && !N(a[3]) && !N(a[1]) && (a[1] is double || a[1] is long) && SqlType.Parse(T(a[0])).IsString
+                ? Values.ToDecimal(a[1]).ToString("F" + Values.ToLong(a[3]), CultureInfo.InvariantCulture) : a[1], a[2], false));
             F(c, "t_tryconvert", a => Convert(T(a[0]), a[1], a[2], true));
             F(c, "t_getdate", a => DateTime.Now, false);
             F(c, "t_getutcdate", a => DateTime.UtcNow, false);
@@ -189,6 +190,8 @@ namespace Elvotor.Stubs.SqlServer
             F(c, "t_square", a => N(a[0]) ? null : (object)(Values.ToDouble(a[0]) * Values.ToDouble(a[0])));
             F(c, "t_sign", a => N(a[0]) ? null : (object)(long)Math.Sign(Values.ToDouble(a[0])));
             F(c, "t_log", a => N(a[0]) ? null : (object)(a.Length > 1 ? Math.Log(Values.ToDouble(a[0]), Values.ToDouble(a[1])) : Math.Log(Values.ToDouble(a[0]))));
+            F(c, "t_choose", a => N(a[0]) ? null : (Values.ToLong(a[0]) is long k && k >= 1 && k < a.Length ? a[k] : null));
+            F(c, "t_log10", a => N(a[0]) ? null : (object)Math.Log10(Values.ToDouble(a[0])));
             F(c, "t_exp", a => N(a[0]) ? null : (object)Math.Exp(Values.ToDouble(a[0])));
             F(c, "t_pi", a => Math.PI);
             F(c, "t_one", a => 1L);

@@ -215,15 +215,20 @@ namespace Elvotor.Stubs.SqlServer
                     return "t_sub(" + this.Emit(be.FirstExpression) + ", " + this.Emit(be.SecondExpression) + ")";
                 case BooleanComparisonExpression bc:
                     return this.Compare(bc);
+                case SimpleCaseExpression sce:
+                    return "CASE " + this.Emit(sce.InputExpression) + string.Concat(sce.WhenClauses.Select(w => " WHEN " + this.Operand(w.WhenExpression, sce.InputExpression) + " THEN " + this.Emit(w.ThenExpression)))
+                        + (sce.ElseExpression != null ? " ELSE " + this.Emit(sce.ElseExpression) : "") + " END";
+                case InPredicate ip when ip.Subquery == null:
+                    return this.Emit(ip.Expression) + (ip.NotDefined ? " NOT IN (" : " IN (") + string.Join(", ", ip.Values.Select(v => this.Operand(v, ip.Expression))) + ")";
                 case BooleanTernaryExpression bt:
                     return this.Operand(bt.FirstExpression, bt.SecondExpression) + (bt.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT BETWEEN " : " BETWEEN ")
                         + this.Operand(bt.SecondExpression, bt.FirstExpression) + " AND " + this.Operand(bt.ThirdExpression, bt.FirstExpression);
                 case CastCall cc:
-                    return "t_convert('" + DataTypeText(cc.DataType) + "', " + this.Emit(cc.Parameter) + ", NULL)";
+                    return "t_convert('" + DataTypeText(cc.DataType) + "', " + this.Emit(cc.Parameter) + ", NULL" + this.SourceScale(cc.Parameter) + ")";
                 case TryCastCall tc:
                     return "t_tryconvert('" + DataTypeText(tc.DataType) + "', " + this.Emit(tc.Parameter) + ", NULL)";
                 case ConvertCall cv:
-                    return "t_convert('" + DataTypeText(cv.DataType) + "', " + this.Emit(cv.Parameter) + ", " + (cv.Style == null ? "NULL" : this.Emit(cv.Style)) + ")";
+                    return "t_convert('" + DataTypeText(cv.DataType) + "', " + this.Emit(cv.Parameter) + ", " + (cv.Style == null ? "NULL" : this.Emit(cv.Style)) + this.SourceScale(cv.Parameter) + ")";
                 case TryConvertCall tcv:
                     return "t_tryconvert('" + DataTypeText(tcv.DataType) + "', " + this.Emit(tcv.Parameter) + ", " + (tcv.Style == null ? "NULL" : this.Emit(tcv.Style)) + ")";
                 case LeftFunctionCall lf:
@@ -282,11 +287,19 @@ namespace Elvotor.Stubs.SqlServer
                 case BooleanComparisonType.NotGreaterThan: op = "<="; break;
                 default: op = "="; break;
             }
-            // Text compares ignore case as under SQL Server's default collation (no effect on numbers).
-            return this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression) + " COLLATE NOCASE";
+            // Text compares ignore case as under SQL Server's default collation. A column carries its
+            // own collation (NOCASE for text), so the clause is added only where no column decides,
+            // which also keeps indexes usable for column compares.
+            string sql = this.Operand(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + this.Operand(bc.SecondExpression, bc.FirstExpression);
+            var t1 = this.engine.StaticType(bc.FirstExpression, this.frame, this.Spec);
+            var t2 = this.engine.StaticType(bc.SecondExpression, this.frame, this.Spec);
+            bool columnDecides = (bc.FirstExpression is ColumnReferenceExpression && t1 != null) || (bc.SecondExpression is ColumnReferenceExpression && t2 != null);
+            bool notText = (t1 != null && !t1.IsString) || (t2 != null && !t2.IsString);
+            return columnDecides || notText ? sql : sql + " COLLATE NOCASE";
         }
 
         private static readonly Regex DateLiteral = new Regex(@"^\s*(\d{4}-\d{1,2}-\d{1,2}|\d{8}|\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2})([ T]\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?)?\s*$");
+        private static readonly Regex TimeLiteral = new Regex(@"^\s*\d{1,2}:\d{2}(:\d{2}(\.\d+)?)?\s*$");
         private static readonly Regex WrittenDate = new Regex(@"^\s*(\d{4}/\d{1,2}/\d{1,2}|\d{4}\.\d{1,2}\.\d{1,2}|\d{4}-\d{1,2}-\d{1,2}[ T]\d)");
 
         /// <summary>
@@ -298,7 +311,7 @@ namespace Elvotor.Stubs.SqlServer
         {
             if (e is StringLiteral s && !(other is StringLiteral))
             {
-                bool date = DateLiteral.IsMatch(s.Value);
+                bool date = DateLiteral.IsMatch(s.Value) || TimeLiteral.IsMatch(s.Value);
                 bool flag = s.Value.Equals("True", StringComparison.OrdinalIgnoreCase) || s.Value.Equals("False", StringComparison.OrdinalIgnoreCase);
                 if (date || flag)
                 {
@@ -310,11 +323,30 @@ namespace Elvotor.Stubs.SqlServer
                     if (flag && (t == null || t.Name == "bit")) return s.Value.Equals("True", StringComparison.OrdinalIgnoreCase) ? "1" : "0";
                 }
             }
+            if (e is VariableReference vr && this.frame.Get(vr.Name)?.Type is SqlType vt && vt.IsString && this.frame.Get(vr.Name).Value is string text && DateLiteral.IsMatch(text))
+            {
+                // A text variable holding a date, compared with a date, is converted as SQL Server does.
+                var t = this.engine.StaticType(other, this.frame, this.Spec);
+                if (t != null && t.IsDate)
+                {
+                    try { return this.Param(Values.ToDateTime(text)); } catch (SqlError) { }
+                }
+            }
             return this.Emit(e);
         }
 
         /// <summary>The query whose clauses are being written (for the types of its columns).</summary>
         public QuerySpecification Spec;
+
+        /// <summary>", scale" when the value converted is an exact numeric (its text keeps that many decimals).</summary>
+        private string SourceScale(ScalarExpression e)
+        {
+            var t = this.engine.StaticType(e, this.frame, this.Spec);
+            if (t == null) return "";
+            if (t.Name == "decimal") return ", " + t.Scale;
+            if (t.Name == "money" || t.Name == "smallmoney") return ", 2";
+            return "";
+        }
 
         public static string DataTypeText(DataTypeReference dt)
         {
@@ -499,7 +531,7 @@ namespace Elvotor.Stubs.SqlServer
             { "SIGN", "t_sign" }, { "LOG", "t_log" }, { "EXP", "t_exp" }, { "PI", "t_pi" }, { "OBJECT_ID", "t_object_id" }, { "IDENT_CURRENT", "t_ident_current" },
             { "SERVERPROPERTY", "t_serverproperty" }, { "DATABASEPROPERTYEX", "t_serverproperty" }, { "REPLACE", "t_replace" }, { "UPPER", "t_upper" },
             { "LOWER", "t_lower" }, { "COL_LENGTH", "t_col_length" }, { "LTRIM", "t_ltrim" }, { "RTRIM", "t_rtrim" }, { "TRIM", "t_trim" },
-            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "CHECKSUM", "t_checksum" }, { "BINARY_CHECKSUM", "t_checksum" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
+            { "TYPE_ID", "t_object_id" }, { "PARSENAME", "t_parsename" }, { "CHECKSUM", "t_checksum" }, { "CHOOSE", "t_choose" }, { "LOG10", "t_log10" }, { "BINARY_CHECKSUM", "t_checksum" }, { "ABS", "abs" }, { "IDENT_SEED", "t_one" }, { "IDENT_INCR", "t_one" },
         };
 
         private string Function(FunctionCall fc)
