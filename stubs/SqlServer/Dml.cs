@@ -102,10 +102,7 @@ namespace Elvotor.Stubs.SqlServer
                 if (el.Expression is ColumnReferenceExpression && el.ColumnName == null) continue;
                 string name = el.ColumnName?.Value ?? "";
                 if (hints.ContainsKey(name)) continue;
-                var t = this.StaticType(el.Expression, f, spec);
-                // A UNION's column is as wide as its widest branch, which the first select's
-                // expression does not tell: a text there gets the widest length.
-                if (t != null && q is BinaryQueryExpression && t.IsString && !t.IsMax) t = SqlType.Parse(t.Name.StartsWith("n") ? "nvarchar(4000)" : "varchar(4000)");
+                var t = q is BinaryQueryExpression ? this.UnionType(q, spec.SelectElements.IndexOf(el), f) : this.StaticType(el.Expression, f, spec);
                 if (t != null) hints[name] = t;
             }
             if (spec.FromClause != null)
