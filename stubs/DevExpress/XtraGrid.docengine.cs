@@ -65,6 +65,7 @@ namespace DevExpress.XtraGrid.Views.Card
         }
 
         public event CardCaptionCustomDrawEventHandler CustomDrawCardCaption;
+        public event DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler CustomDrawCardFieldValue;
 
         public string CardCaptionFormat { get; set; }
         public int CardWidth { get; set; }
@@ -323,5 +324,36 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void DrawObject(DevExpress.Utils.Drawing.IndicatorObjectInfoArgs info)
         {
         }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public partial class ColumnView
+    {
+        /// <summary>Exports the rows shown to an Excel file with the default options.</summary>
+        public void ExportToXls(string filePath)
+        {
+            ExportToXls(filePath, new DevExpress.XtraPrinting.XlsExportOptions());
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Card
+{
+    public partial class CardViewAppearances
+    {
+        public AppearanceObject EmptySpace { get; } = new AppearanceObject();
+        public AppearanceObject Card { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCardCaption { get; } = new AppearanceObject();
+        public AppearanceObject CardCaption { get; } = new AppearanceObject();
+    }
+
+    public partial class CardView
+    {
+        private readonly CardViewAppearances appearance = new CardViewAppearances();
+
+        /// <summary>The cards' appearance (kept as set).</summary>
+        public CardViewAppearances Appearance { get { return appearance; } }
     }
 }
