@@ -76,20 +76,23 @@ namespace DevExpress.XtraEditors.Filtering
 
 namespace DevExpress.Data.Filtering
 {
-    /// <summary>A filter condition in the filter language.</summary>
-    public partial class CriteriaOperator
+    public abstract partial class CriteriaOperator
+    {
+        /// <summary>A condition from its text in the filter language; null for an empty text, as an empty filter has no condition.</summary>
+        public static CriteriaOperator Parse(string text)
+        {
+            return string.IsNullOrWhiteSpace(text) ? null : new ParsedCriteriaOperator(text.Trim());
+        }
+    }
+
+    /// <summary>A condition kept as the text it was parsed from.</summary>
+    internal sealed class ParsedCriteriaOperator : CriteriaOperator
     {
         private readonly string text;
 
-        private CriteriaOperator(string text)
+        internal ParsedCriteriaOperator(string text)
         {
             this.text = text;
-        }
-
-        /// <summary>Null for an empty text, as an empty filter has no condition.</summary>
-        public static CriteriaOperator Parse(string text)
-        {
-            return string.IsNullOrWhiteSpace(text) ? null : new CriteriaOperator(text.Trim());
         }
 
         public override string ToString()
