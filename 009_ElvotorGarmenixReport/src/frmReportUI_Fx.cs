@@ -30,7 +30,7 @@ namespace Elvotor.Garmenix.Report
         /// </summary>
         public string FR_ReportFormFolder
         {
-            get { return Path.Combine(Path.GetDirectoryName(typeof(frmReportUI_Fx).Assembly.Location), "ReportForm"); }
+            get { return Path.Combine(Path.GetDirectoryName(new Uri(typeof(frmReportUI_Fx).Assembly.CodeBase).LocalPath), "ReportForm"); }
         }
 
         /// <summary>
