@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using ClosedXML.Excel;
 using DevExpress.XtraBars;
+using DevExpress.XtraTreeList.Nodes;
+using Elvotor.Base.Document;
 using Elvotor.App.Database.Connection;
 using Elvotor.Base.Master;
 using Elvotor.Data;
@@ -137,6 +140,36 @@ namespace Elvotor.Tests
                 Assert.Equal(70, sheet.Cell(7, 3).GetDouble(), 6);
                 Assert.Equal("Total", sheet.Cell(8, 1).GetString());
                 Assert.Equal(220, sheet.Cell(8, 5).GetDouble(), 6);
+            }
+        }
+            [Fact]
+        public void General_report_menu_lists_only_the_reports_the_user_has_a_right_to()
+        {
+            PxData data = this.NewDatabaseWithBills();
+            PxBaseDoc.SetData(data);
+            // The menu's rights are set up on first use (the built-in groups get full control).
+            new PxReport.GeneralReport.UserRights();
+            // A user in no group, with the right to the daily sales report only.
+            PxErrorMsg error = data.Db.ExecQuery(@"
+                INSERT MAS_US (Id, Name, FullName, USType) VALUES (9001, 'clerk', 'Clerk', " + (int)PxUser.UserTypes.User + @")
+                INSERT MAS_UR (Id, US_Id, RightValueText) VALUES (488815, 9001, '" + (int)PxReport.GeneralReport.UserRights.ActionValue.RepSales_DailyReport + "')");
+            Assert.True(error == null || error.exception.Length == 0, error == null ? "" : error.ErrorMessage);
+            PxUser.CurrentUser.US_Id = 9001;
+            PxUser.CurrentUser.BH_Id = 100;
+
+            using (frmGeneralReport menu = new frmGeneralReport())
+            {
+                menu.RefreshNodes();
+
+                List<Type> reports = new List<Type>();
+                Stack<TreeListNode> nodes = new Stack<TreeListNode>(menu.treeList.Nodes.Cast<TreeListNode>());
+                while (nodes.Count > 0)
+                {
+                    TreeListNode node = nodes.Pop();
+                    if (node.GetValue(0) is Type) reports.Add((Type)node.GetValue(0));
+                    foreach (TreeListNode child in node.Nodes) nodes.Push(child);
+                }
+                Assert.Equal(new[] { typeof(frmRepSales_DailyReport) }, reports.ToArray());
             }
         }
     }
