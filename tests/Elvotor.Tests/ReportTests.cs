@@ -172,6 +172,7 @@ namespace Elvotor.Tests
                 Assert.Equal(new[] { typeof(frmRepSales_DailyReport) }, reports.ToArray());
             }
         }
+    
     }
 
 }
