@@ -172,7 +172,5 @@ namespace Elvotor.Tests
                 Assert.Equal(new[] { typeof(frmRepSales_DailyReport) }, reports.ToArray());
             }
         }
-    
     }
-
 }
