@@ -57,7 +57,7 @@ namespace Elvotor.Garmenix.Report
         {
             Text = PxResource.GetStringReport(reportName); 
             gridColumn_CT_GX_Id.ColumnEdit        = new Base.Master.PxBaseMas.Customer.Group().GetRepositoryItemLookUpEdit_Group();
-            gridColumn_CT_BH_Id_BL.ColumnEdit     = new Base.Master.PxBaseMas.Company.Branch().GetRepositoryItemLookUpEdit_Branch(Base.Master.PxBaseMas.Company.Branch.ActiveViews.Normal);
+            gridColumn_CT_BH_Id_BL.ColumnEdit     = new Base.Master.PxBaseMas.Company.Branch().GetRepositoryItemLookUpEdit_Branch(Base.Master.PxBaseMas.Company.Branch.ActiveViews.Active);
 
             DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox   rep_Education   = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
             DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit rep_Check   = new DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit();
@@ -610,7 +610,7 @@ namespace Elvotor.Garmenix.Report
         private void DoExportToExcel()
         {
             if (tableCT.Rows.Count == 0) return;
-            string          language        = ReportLanguage;
+            PxResource.Languages language   = ReportLanguage;
 
             PxExcel         excel           = new PxExcel(false);
             
@@ -645,6 +645,7 @@ namespace Elvotor.Garmenix.Report
             rowCount = tableCT.Rows.Count;
             colCount = eCol;
             object[,] dataArray     = new object[rowCount, colCount];
+            foreach (DataRow drWH in tableWH.Rows) drWH["CustCnt"] = DBNull.Value;
 
             for (int iR = 0; iR < rowCount; iR++)
             {

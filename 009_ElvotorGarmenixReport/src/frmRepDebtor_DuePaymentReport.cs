@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using FastReport;
 using Elvotor.Resource;
 using Elvotor.Controls;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Data;
@@ -99,7 +99,7 @@ namespace Elvotor.Garmenix.Report
 			System.Threading.Thread t = new System.Threading.Thread(QueryData);
 			t.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
 			t.Start();
-			while (t.ThreadState == System.Threading.ThreadState.Unstarted)
+			while (t.ThreadState == System.Threading.ThreadState.Running)
 			{
 				Application.DoEvents();
 			}

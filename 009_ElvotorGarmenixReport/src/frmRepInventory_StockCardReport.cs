@@ -5,7 +5,7 @@ using Elvotor.Resource;
 using Elvotor.Controls;
 using Elvotor.Data;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using System.Threading;
 using Elvotor.User;
 using Elvotor.Base.Master;
@@ -13,7 +13,7 @@ using Elvotor.Base.Document;
 
 namespace Elvotor.Garmenix.Report
 {
-    public partial class frmRepInventory_StockCardReport : Elvotor.Garmenix.Report.frmReportUI_Fx
+    public partial class frmRepInventory_StockCardReport : frmReportUI_Fx
     {
         #region Language
 
@@ -49,7 +49,7 @@ namespace Elvotor.Garmenix.Report
             // branch
             BarEditItem bEdit = new BarEditItem(barManager);
             RepositoryItemPxGridLookUpEdit rb1 = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(rb1, PxBaseMas.Company.Branch.ActiveViews.BH_INFO_To_REP);
+            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(rb1, PxBaseMas.Company.Branch.ActiveViews.Active);
             bEdit.Edit = rb1;
             bEdit.Tag = "%Branch";
             bEdit.PaintStyle = BarItemPaintStyle.Caption;
@@ -286,7 +286,7 @@ namespace Elvotor.Garmenix.Report
             // This holds because MASTER is selected from DISTINCT MP_Id of the same @Table.
             DataTable dtD = ds.Tables[1];
             dtD.TableName = "DETAIL";
-            dtC.TableName = "CompanyAddress";
+            dtC.TableName = "Company";
 
             // The company address table joins the set, so the form can print the header from the
             // same registration.

@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Base;
 using Elvotor.Util;
 
 using DevExpress.XtraTreeList.Nodes;
-using PxReport.ExtraReport.UserRights;
+using ActionValue = Elvotor.Garmenix.Report.PxReport.ExtraReport.UserRights.ActionValue;
 
 namespace Elvotor.Garmenix.Report
 {
@@ -297,7 +297,7 @@ namespace Elvotor.Garmenix.Report
             }
 
             using (frmSelectUS f = new frmSelectUS(
-                frmSelectUS.SelectMode.MultipleSelect, istValues))
+                frmSelectUS.SelectMode.All, istValues))
             {
                 f.ShowDialog();
                 if (f.DialogResult == DialogResult.OK)
@@ -423,6 +423,7 @@ namespace Elvotor.Garmenix.Report
             db.CommitTransaction();
             db.BeginTransaction();
 
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
