@@ -8,7 +8,7 @@ using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Util;
 
 namespace Elvotor.Garmenix.Document
@@ -71,6 +71,7 @@ namespace Elvotor.Garmenix.Document
                 {
                     PxDocAP.DocumentToPaided docToPaided = new PxDocAP.DocumentToPaided(DocId);
 
+                    panel_PaymentItems.Controls.Clear();
                     panel_PaymentItems.Controls.Add(docToPaided.Grid);
 
                     docToPaided.Grid.Dock = DockStyle.Fill;

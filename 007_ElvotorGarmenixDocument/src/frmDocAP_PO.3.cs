@@ -21,12 +21,10 @@ using Elvotor.Base.Document;
 using Elvotor.Base.Stock;
 using Elvotor.Resource;
 using Elvotor.Util;
-using Elvotor.Util.Report;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.User;
 using Elvotor.Data;
 using Elvotor.Controls;
-using Elvotor.Resource.Icons.Res16x16;
 #endregion
 
 namespace Elvotor.Garmenix.Document
@@ -82,7 +80,7 @@ namespace Elvotor.Garmenix.Document
 
             // gridColumn_I_UM_Id >> ColumnEdit & Validating
             gridColumn_I_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, NameTypes.Default);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
             (gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             // gridColumn_I_WH_Id >> ColumnEdit & Validating

@@ -11,8 +11,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
 using Elvotor.Base.Document;
-using Elvotor.Base.Document.PxBaseDoc;
-using Elvotor.Base.Master.PxBaseMas;
+using static Elvotor.Base.Document.PxBaseDoc;
+using static Elvotor.Base.Master.PxBaseMas;
 using Elvotor.Data;
 using Elvotor.Garmenix.LicenseServer;
 using Elvotor.Resource;
@@ -47,7 +47,7 @@ namespace Elvotor.Garmenix.Document {
                     // literals below. O'Neil becomes O''Neil.
                     string sqlValue = value.Replace("'", "''");
                     bool returnDefaultValue = false;
-                    Customer.MemberCardAppearances memberCardAppearance = Customer.MemberCardAppearances.Show;
+                    Customer.MemberCardAppearances memberCardAppearance = Customer.MemberCardAppearances.Columns;
                     string filterString = "1=1";
                     // Exact matches on the Thai or English short or full name go in the search
                     // string. The contains-matches in the next string are passed as the order
