@@ -6,7 +6,7 @@ using System.Threading;
 using Elvotor.Resource;
 using Elvotor.Base.Master;
 using Elvotor.Base.Document;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Controls;
 using Elvotor.Util;
 using Elvotor.Data;
@@ -101,7 +101,7 @@ namespace Elvotor.Garmenix.Report
             DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit reCheck = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             // A null EditValue is drawn as a grey indeterminate box, and this state is not
             // filtered as outstanding-only unless ToBoolean reads it as true.
-            reCheck.NullStyle                               = DevExpress.XtraEditors.Controls.StyleIndeterminate.Gray;
+            reCheck.NullStyle                               = DevExpress.XtraEditors.Controls.StyleIndeterminate.Grayed;
             reCheck.GlyphAlignment                          = DevExpress.Utils.HorzAlignment.Default;
             btnOutstandingOnly                              = new DevExpress.XtraBars.BarEditItem(barManager, reCheck);
             btnOutstandingOnly.Width                        = 130;
@@ -193,7 +193,7 @@ namespace Elvotor.Garmenix.Report
                                 " + (GetBranchIsEmpty(editBranch) ? "" : @" AE.BH_Id IN (" + PxConvert.ToStringComma(GetBranchSelectedIds(editBranch)) + @") AND ") + @"
                                 " + (editSupplierGroup.EditValue == null ? "" : @" SP.GX_Id = " + PxConvert.ToInt32(editSupplierGroup.EditValue) + @" AND ") + @" 
                                 AE.DocDate BETWEEN " + PxSQL.ToDate(GetStartDate(editDate)) + @" AND " + PxSQL.ToDate(GetEndDate(editDate) ) + 
-                                ( showOutstandingOnly ?  @"AND (AE.Val - AE.Val_Cut) > 0 " : "" )  + @")";
+                                ( showOutstandingOnly ?  @"AND (AE.Val - AE.Val_Cut - AE.GR_Amount) > 0 " : "" )  + @")";
             
     
             PxDb db                                 = new PxDb();

@@ -14,7 +14,7 @@ namespace Elvotor.Garmenix.Report
     /// supplier, a split by date, or a split by product. Each mode has its own layout file and
     /// column set.
     /// </summary>
-    public class frmRepSales_SupplierReport : Elvotor.Report.frmReportUI_Fx
+    public class frmRepSales_SupplierReport : frmReportUI_Fx
     {
         // Declare Menu Edit
         private DevExpress.XtraBars.BarEditItem editDate;
@@ -90,7 +90,7 @@ namespace Elvotor.Garmenix.Report
         {
             InitializeComponent();
 
-            ReportKind = Elvotor.Report.frmReportUI.ReportKinds.General;
+            ReportKind = frmReportUI.ReportKinds.General;
 
             //----- สร้าง menu bar -----
             CreateMenuBar();
