@@ -8,7 +8,7 @@ using Elvotor.Base.Master;
 using Elvotor.Controls;
 using System.IO;
 using System.Threading;
-using Elvotor.Form;
+using Elvotor.Forms;
 using FastReport;
 using FastReport.Data;
 using FastReport.Export.Pdf;
@@ -37,7 +37,7 @@ namespace Elvotor.Base.POS
         {
             InitializeComponent();
             PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(
-                branchEdit.Properties, PxBaseMas.Company.Branch.ActiveViews.CodeName_Shortname);
+                branchEdit.Properties, PxBaseMas.Company.Branch.ActiveViews.Active);
             this.branchEdit.EditValueChanged += new EventHandler(branchEdit_EditValueChanged);
             // The handler is attached before this assignment, so setting the user's branch also
             // fills the till list.
