@@ -261,7 +261,7 @@ namespace Elvotor.App.Backoffice
 
         private void bbi_About_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            new frmAppAbout(licInfo.Edition.ToString(), PxShare.ApplicationVersionNumber).ShowDialog();
+            new frmAppAbout(licInfo != null ? licInfo.Edition.ToString() : PxTrialVersion.GetEditionName(), PxShare.ApplicationVersionNumber).ShowDialog();
         }
 
         private void bbi_BankAccount_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -230,7 +230,7 @@ namespace Elvotor.App.Backoffice
 
         private void bbi_About_ItemClick(object sender, ItemClickEventArgs e)
         {
-            frmAppAbout frm = new frmAppAbout(licInfo.Edition.ToString(), PxShare.ApplicationVersionNumber);
+            frmAppAbout frm = new frmAppAbout(licInfo != null ? licInfo.Edition.ToString() : PxTrialVersion.GetEditionName(), PxShare.ApplicationVersionNumber);
             frm.ShowDialog();
         }
 

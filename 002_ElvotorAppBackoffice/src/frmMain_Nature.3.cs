@@ -235,7 +235,7 @@ namespace Elvotor.App.Backoffice
 
         private void bbi_About_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Util.frmAppAbout f = new Elvotor.Util.frmAppAbout(licInfo.Edition.ToString(), Elvotor.Util.PxShare.ApplicationVersionNumber);
+            Util.frmAppAbout f = new Elvotor.Util.frmAppAbout(licInfo != null ? licInfo.Edition.ToString() : PxTrialVersion.GetEditionName(), Elvotor.Util.PxShare.ApplicationVersionNumber);
             f.ShowDialog();
         }
 

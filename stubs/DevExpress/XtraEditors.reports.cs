@@ -79,22 +79,26 @@ namespace DevExpress.Data.Filtering
     /// <summary>A filter condition in the filter language.</summary>
     public partial class CriteriaOperator
     {
-        private readonly string text;
-
-        private CriteriaOperator(string text)
-        {
-            this.text = text;
-        }
-
         /// <summary>Null for an empty text, as an empty filter has no condition.</summary>
         public static CriteriaOperator Parse(string text)
         {
-            return string.IsNullOrWhiteSpace(text) ? null : new CriteriaOperator(text.Trim());
+            return string.IsNullOrWhiteSpace(text) ? null : new ParsedCriteria(text.Trim());
         }
 
-        public override string ToString()
+        /// <summary>A condition kept as the text it was parsed from.</summary>
+        private sealed class ParsedCriteria : CriteriaOperator
         {
-            return text;
+            private readonly string text;
+
+            public ParsedCriteria(string text)
+            {
+                this.text = text;
+            }
+
+            public override string ToString()
+            {
+                return text;
+            }
         }
     }
 }

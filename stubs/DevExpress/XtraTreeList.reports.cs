@@ -65,7 +65,6 @@ namespace DevExpress.XtraTreeList
 
 namespace DevExpress.Utils.Drawing
 {
-    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
 
     /// <summary>What a painter draws an element with.</summary>
     public partial class ObjectInfoArgs

@@ -13,15 +13,6 @@ namespace FastReport
     {
     }
 
-    public partial class DataSourceBase
-    {
-        internal override bool EnabledValue
-        {
-            get { return Enabled; }
-            set { Enabled = value; }
-        }
-    }
-
     public partial class ReportComponentBase
     {
         /// <summary>The names of the styles the object is drawn with (kept, not drawn).</summary>
@@ -32,36 +23,6 @@ namespace FastReport
     public partial class Report
     {
         public bool UseFileCache { get; set; }
-    }
-}
-
-namespace FastReport.Data
-{
-    /// <summary>A registered data component (a column or a data source); Enabled is the component's own flag.</summary>
-    public partial class DataComponentBase
-    {
-        private bool enabled;
-
-        internal virtual bool EnabledValue
-        {
-            get { return enabled; }
-            set { enabled = value; }
-        }
-
-        public bool Enabled
-        {
-            get { return EnabledValue; }
-            set { EnabledValue = value; }
-        }
-    }
-
-    public partial class Column : DataComponentBase
-    {
-        internal override bool EnabledValue
-        {
-            get { return Enabled; }
-            set { Enabled = value; }
-        }
     }
 }
 
