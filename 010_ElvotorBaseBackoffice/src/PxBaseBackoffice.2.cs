@@ -11,7 +11,7 @@ using Elvotor.Base.Backoffice;
 
 using Elvotor.Data;
 using Elvotor.User;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Base.Document;
 using Elvotor.Base.Stock;
 using Elvotor.Base.Master;

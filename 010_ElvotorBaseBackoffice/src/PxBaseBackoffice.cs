@@ -14,7 +14,7 @@ using Elvotor.Resource;
 using Elvotor.Util;
 using Elvotor.Data;
 using Elvotor.User;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Base.Stock;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;

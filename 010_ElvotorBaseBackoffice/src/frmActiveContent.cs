@@ -29,7 +29,7 @@ using Elvotor.Util;
 using Elvotor.Data;
 using MRG.Controls.UI;
 
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.User;
 using Elvotor.Base.Master;
 using Elvotor.Base.POS;
