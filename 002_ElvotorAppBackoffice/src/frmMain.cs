@@ -70,16 +70,15 @@ namespace Elvotor.App.Backoffice
             }
             );
 
-            // Transfer in and transfer out take their captions from PxBaseDoc.ST fields rather
-            // than literal keys, unlike the other rows.
+            // The second column is the icon key; the captions come from DOC_DF.
             stLinkInfo = PxBaseBackoffice.CreateDocMenuItems(barManager, dt, new string[,]{
                 {"-",""},
                 {"ST_SC", "StockCount"},
                 {"ST_AJ", "StockAdjust"},
                 {"ST_CJ", "CostAdjust"},
                 {"-",""},
-                {"ST_TI", PxBaseDoc.ST.fnTransferIn},
-                {"ST_TO", PxBaseDoc.ST.fnTransferOut},
+                {"ST_TI", "StockTransferIn"},
+                {"ST_TO", "StockTransferOut"},
                 {"-",""},
                 {"ST_SW", "StockTransfer"},
                 {"-",""},

@@ -5,7 +5,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using Elvotor.Resource;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 
 #endregion
 

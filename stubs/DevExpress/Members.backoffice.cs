@@ -137,3 +137,67 @@ namespace DevExpress.XtraLayout
         public bool AllowHide { get; set; }
     }
 }
+
+namespace DevExpress.UserSkins
+{
+    /// <summary>Registers the extra skins; the skins are names only here (see SkinManager).</summary>
+    public static partial class BonusSkins
+    {
+        public static void Register()
+        {
+        }
+    }
+}
+
+namespace DevExpress.BonusSkins
+{
+    /// <summary>Holds the namespace the callers import.</summary>
+    internal static class NamespaceHolder
+    {
+    }
+}
+
+namespace DevExpress.Utils.Paint
+{
+    /// <summary>Holds the namespace the callers import.</summary>
+    internal static class NamespaceHolder
+    {
+    }
+}
+
+namespace DevExpress.XtraTreeList.StyleFormatConditions
+{
+    /// <summary>Holds the namespace the callers import.</summary>
+    internal static class NamespaceHolder
+    {
+    }
+}
+
+namespace DevExpress.XtraBars.Registrator
+{
+    /// <summary>Holds the namespace the callers import.</summary>
+    internal static class NamespaceHolder
+    {
+    }
+}
+
+namespace DevExpress.XtraEditors.Container
+{
+    /// <summary>Holds the namespace the callers import.</summary>
+    internal static class NamespaceHolder
+    {
+    }
+}
+
+namespace DevExpress.XtraBars
+{
+    public partial class LinkPersistInfo
+    {
+        /// <summary>A link kept in the menu but not shown (visible false).</summary>
+        public LinkPersistInfo(BarLinkUserDefines userDefine, bool visible, BarItem item, bool beginGroup) : this(item, beginGroup)
+        {
+            this.UserDefine = userDefine;
+            this.Visible = visible;
+        }
+    }
+}

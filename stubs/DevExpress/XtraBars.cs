@@ -339,7 +339,7 @@ namespace DevExpress.XtraBars
         {
             infos.Add(info);
             if (info.Item != null)
-                links.Add(info.Item, info.BeginGroup);
+                links.Add(info.Item, info.BeginGroup).Visible = info.Visible;
         }
 
         public void AddRange(LinkPersistInfo[] range)
@@ -539,7 +539,7 @@ namespace DevExpress.XtraBars
             this.ImageIndex = imageIndex;
         }
 
-        public event EventHandler DownChanged;
+        public event ItemClickEventHandler DownChanged;
 
         public BarButtonStyle ButtonStyle { get; set; }
         public int GroupIndex { get; set; }
@@ -564,7 +564,7 @@ namespace DevExpress.XtraBars
                     }
                 }
                 if (DownChanged != null)
-                    DownChanged(this, EventArgs.Empty);
+                    DownChanged(this, new ItemClickEventArgs(this, null));
             }
         }
 

@@ -294,6 +294,7 @@ namespace DevExpress.XtraNavBar
                 activeGroup = value;
                 if (ActiveGroupChanged != null)
                     ActiveGroupChanged(this, new NavBarGroupEventArgs(value));
+                RefreshView();
             }
         }
 
@@ -329,7 +330,8 @@ namespace DevExpress.XtraNavBar
             view.SuspendLayout();
             foreach (Control old in new ArrayList(view.Controls))
             {
-                ((Control)old).Dispose();
+                if (!(old is NavBarGroupControlContainer))
+                    ((Control)old).Dispose();
             }
             view.Controls.Clear();
             foreach (NavBarGroup group in groups)
@@ -344,6 +346,12 @@ namespace DevExpress.XtraNavBar
                 NavBarGroup captured = group;
                 caption.Click += delegate { ActiveGroup = captured; };
                 view.Controls.Add(caption);
+                // The active group shows its control container under its caption.
+                if (group == activeGroup && group.ControlContainer != null)
+                {
+                    group.ControlContainer.Size = new Size(Math.Max(40, view.ClientSize.Width - 8), group.GroupClientHeight > 0 ? group.GroupClientHeight : 200);
+                    view.Controls.Add(group.ControlContainer);
+                }
                 foreach (NavBarItemLink link in group.ItemLinks)
                 {
                     if (!link.Item.Visible)
