@@ -81,7 +81,7 @@ namespace DevExpress.XtraTabbedMdi
     /// Shows a form's MDI children as tab pages in the real library; here the children stay
     /// plain MDI windows of MdiParent (made an MDI container), and the tab options are kept.
     /// </summary>
-    public partial class XtraTabbedMdiManager : System.ComponentModel.Component
+    public partial class XtraTabbedMdiManager : System.ComponentModel.Component, System.ComponentModel.ISupportInitialize
     {
         private readonly AppearanceObject appearance = new AppearanceObject();
         private Form mdiParent;
@@ -102,6 +102,14 @@ namespace DevExpress.XtraTabbedMdi
         public DevExpress.XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public DevExpress.XtraTab.TabHeaderLocation HeaderLocation { get; set; }
         public DevExpress.XtraTab.TabPageImagePosition PageImagePosition { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public Form MdiParent
         {
