@@ -290,9 +290,6 @@ namespace Elvotor.App.Backoffice
         private DevExpress.XtraEditors.PanelControl panelBanner;
         private DevExpress.XtraEditors.LabelControl lc_CompanyName;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
-        private System.Windows.Forms.Padding Margin;
 
         #endregion
     }

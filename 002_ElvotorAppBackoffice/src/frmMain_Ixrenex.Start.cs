@@ -280,9 +280,6 @@ namespace Elvotor.App.Backoffice
         private DevExpress.XtraNavBar.NavBarGroup nbg_Report;
         private DevExpress.XtraEditors.SplitterControl splitterControl1;
         private DevExpress.Utils.ToolTipController toolTipController1;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
-        private System.Windows.Forms.Padding Margin;
 
         #endregion
     }

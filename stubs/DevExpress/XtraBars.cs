@@ -117,6 +117,8 @@ namespace DevExpress.XtraBars
         public void Add(BarDockControl control)
         {
             controls.Add(control);
+            if (control.Manager == null)
+                control.Manager = Owner;
         }
 
         public IEnumerator GetEnumerator()
@@ -148,6 +150,7 @@ namespace DevExpress.XtraBars
 
         public BarManager()
         {
+            dockControls.Owner = this;
             AllowCustomization = true;
             AllowQuickCustomization = true;
             AllowShowToolbarsPopup = true;
