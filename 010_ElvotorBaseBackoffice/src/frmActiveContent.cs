@@ -405,7 +405,7 @@ namespace Elvotor.Base.Backoffice
                 thread_QuoteInDecision = new Thread(new ThreadStart(Reminders_QuoteInDecision));
                 thread_QuoteInDecision.Start();
             
-                while (thread_QuoteInDecision != null && thread_QuoteInDecision.ThreadState == ThreadState.Running)
+                while (thread_QuoteInDecision != null && thread_QuoteInDecision.IsAlive)
                 {System.Windows.Forms.Application.DoEvents();}
             }
 
@@ -414,7 +414,7 @@ namespace Elvotor.Base.Backoffice
                 thread_UnappliedGoodsTransfer = new Thread(new ThreadStart(Reminders_UnappliedGoodsTransfer));
                 thread_UnappliedGoodsTransfer.Start();
         
-                while (thread_UnappliedGoodsTransfer != null && thread_UnappliedGoodsTransfer.ThreadState == ThreadState.Running)
+                while (thread_UnappliedGoodsTransfer != null && thread_UnappliedGoodsTransfer.IsAlive)
                 {System.Windows.Forms.Application.DoEvents();}
             }
             
@@ -423,7 +423,7 @@ namespace Elvotor.Base.Backoffice
                 thread_InventoryToReorder = new Thread(new ThreadStart(Reminders_InventoryToReorder));
                 thread_InventoryToReorder.Start();
 
-                while (thread_InventoryToReorder != null && thread_InventoryToReorder.ThreadState == ThreadState.Running)
+                while (thread_InventoryToReorder != null && thread_InventoryToReorder.IsAlive)
                 {System.Windows.Forms.Application.DoEvents();}
             }
 
@@ -432,7 +432,7 @@ namespace Elvotor.Base.Backoffice
                 thread_OverdueInvoices = new Thread(new ThreadStart(Reminders_OverdueInvoices));
                 thread_OverdueInvoices.Start();
 
-                while (thread_OverdueInvoices != null && thread_OverdueInvoices.ThreadState == ThreadState.Running)
+                while (thread_OverdueInvoices != null && thread_OverdueInvoices.IsAlive)
                 {System.Windows.Forms.Application.DoEvents();}
             }
 
@@ -441,7 +441,7 @@ namespace Elvotor.Base.Backoffice
                 thread_BillsToPay = new Thread(new ThreadStart(Reminders_BillsToPay));
                 thread_BillsToPay.Start();
 
-                while (thread_BillsToPay != null && thread_BillsToPay.ThreadState == ThreadState.Running)
+                while (thread_BillsToPay != null && thread_BillsToPay.IsAlive)
                 {System.Windows.Forms.Application.DoEvents();}
             }
             
@@ -908,7 +908,7 @@ namespace Elvotor.Base.Backoffice
                 thread_Inventory = new Thread(new ThreadStart(Inventory));
                 thread_Inventory.Start();
                 
-                while (thread_Inventory != null && thread_Inventory.ThreadState == ThreadState.Running)
+                while (thread_Inventory != null && thread_Inventory.IsAlive)
                 {System.Windows.Forms.Application.DoEvents();}
             }    
 
@@ -1065,7 +1065,7 @@ namespace Elvotor.Base.Backoffice
                 thread_SuppliersToPay = new Thread(new ThreadStart(SuppliersToPay));
                 thread_SuppliersToPay.Start();
                 
-                while (thread_SuppliersToPay != null && thread_SuppliersToPay.ThreadState == ThreadState.Running)
+                while (thread_SuppliersToPay != null && thread_SuppliersToPay.IsAlive)
                 {System.Windows.Forms.Application.DoEvents();}
             }    
 
@@ -1164,7 +1164,7 @@ namespace Elvotor.Base.Backoffice
                 thread_CustomersToReceive = new Thread(new ThreadStart(CustomersToReceive));
                 thread_CustomersToReceive.Start();
                 
-                while (thread_CustomersToReceive != null && thread_CustomersToReceive.ThreadState == ThreadState.Running)
+                while (thread_CustomersToReceive != null && thread_CustomersToReceive.IsAlive)
                 {System.Windows.Forms.Application.DoEvents();}
             }    
 
@@ -1265,7 +1265,7 @@ namespace Elvotor.Base.Backoffice
                 thread_Statistics = new Thread(new ThreadStart(Statistics));
                 thread_Statistics.Start();
                 
-                while (thread_Statistics != null && thread_Statistics.ThreadState == ThreadState.Running)
+                while (thread_Statistics != null && thread_Statistics.IsAlive)
                 {System.Windows.Forms.Application.DoEvents();}
             }
             
@@ -1344,7 +1344,7 @@ namespace Elvotor.Base.Backoffice
                 thread_IncomeExpense = new Thread(new ThreadStart(IncomeExpense));
                 thread_IncomeExpense.Start();
                 
-                while (thread_IncomeExpense != null && thread_IncomeExpense.ThreadState == ThreadState.Running)
+                while (thread_IncomeExpense != null && thread_IncomeExpense.IsAlive)
                 {System.Windows.Forms.Application.DoEvents();}
             }
             
