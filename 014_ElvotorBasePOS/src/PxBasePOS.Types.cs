@@ -123,14 +123,15 @@ namespace Elvotor.App.Branch.Setting
     public static class PxBranchSetting
     {
         /// <summary>
-        /// The client profile's BranchSetting/BranchId; until one is set, the branch last logged on to.
+        /// The client profile's BranchSetting/BranchId; until one is set, the branch last logged on to,
+        /// and on a machine that has logged on to none, the head office.
         /// </summary>
         public static int BranchId
         {
             get
             {
                 Xml fi = new Xml(PxFile.File.ClientProfile);
-                int lastLogOnBH_Id = fi.GetValue("LogOn", "LastLogOnBH_Id", 1);
+                int lastLogOnBH_Id = fi.GetValue("LogOn", "LastLogOnBH_Id", Elvotor.Base.Master.PxBaseMas.Company.HeadOffice.Id);
                 return fi.GetValue("BranchSetting", "BranchId", lastLogOnBH_Id);
             }
         }

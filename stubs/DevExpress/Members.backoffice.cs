@@ -201,3 +201,11 @@ namespace DevExpress.XtraBars
         }
     }
 }
+
+namespace DevExpress.XtraBars
+{
+    /// <summary>The Designer brackets a popup menu's set-up with BeginInit/EndInit.</summary>
+    public partial class PopupMenu : System.ComponentModel.ISupportInitialize
+    {
+    }
+}
