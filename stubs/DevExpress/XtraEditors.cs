@@ -1341,8 +1341,19 @@ namespace DevExpress.XtraEditors.Controls
         public int Count { get { return buttons.Count; } }
         public EditorButton this[int index] { get { return buttons[index]; } }
 
+        /// <summary>True while the collection holds only the button a new editor starts with.</summary>
+        private bool onlyDefault;
+
+        /// <summary>The one button a new button editor has until its buttons are set.</summary>
+        internal void AddDefaultButton()
+        {
+            Add(new EditorButton());
+            onlyDefault = true;
+        }
+
         public int Add(EditorButton button)
         {
+            onlyDefault = false;
             button.Collection = this;
             buttons.Add(button);
             OnChanged();
@@ -1351,6 +1362,10 @@ namespace DevExpress.XtraEditors.Controls
 
         public void AddRange(EditorButton[] range)
         {
+            // A whole list (as the Designer writes it) replaces the starting button.
+            if (onlyDefault)
+                buttons.Clear();
+            onlyDefault = false;
             foreach (EditorButton button in range)
             {
                 button.Collection = this;
@@ -1361,6 +1376,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public void Insert(int index, EditorButton button)
         {
+            onlyDefault = false;
             button.Collection = this;
             buttons.Insert(index, button);
             OnChanged();
@@ -1380,6 +1396,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public void Clear()
         {
+            onlyDefault = false;
             buttons.Clear();
             OnChanged();
         }
@@ -1723,6 +1740,7 @@ namespace DevExpress.XtraEditors.Repository
                 if (edit != null)
                     edit.ShowButtons();
             };
+            buttons.AddDefaultButton();
         }
 
         public event ButtonPressedEventHandler ButtonClick;

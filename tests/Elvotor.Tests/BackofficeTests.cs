@@ -1,0 +1,159 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Elvotor.App.Database.Connection;
+using Elvotor.Base.Backoffice;
+using Elvotor.Base.Document;
+using Elvotor.Garmenix.LicenseServer;
+using Elvotor.User;
+using Elvotor.Util;
+using Xunit;
+
+namespace Elvotor.Tests
+{
+    /// <summary>
+    /// The back office's start as Program.Main runs it: libraries, log-on through frmLogOn, the
+    /// licence step, and the main window's menus. PxBaseBackoffice opens its database once per
+    /// process (its static PxDb), so every test here shares the one database made first.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class BackofficeTests
+    {
+        private static bool libraryReady;
+        private readonly SqlServerFixture server;
+
+        public BackofficeTests(SqlServerFixture server)
+        {
+            this.server = server;
+            if (!libraryReady)
+            {
+                SqlConnectionStringBuilder target = new SqlConnectionStringBuilder(server.NewDatabase());
+                PxFile.File.DatabaseConnection = Path.Combine(Path.GetTempPath(), "Elvotor.Backoffice." + Guid.NewGuid().ToString("N") + ".xml");
+                PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
+                profile.Server = target.DataSource;
+                profile.Database = target.InitialCatalog;
+                profile.Login = target.UserID;
+                profile.Password = target.Password;
+                profile.SaveProfile();
+                PxShare.IsBackApplication = true;
+                PxBaseBackoffice.SetLibrary();
+                libraryReady = true;
+            }
+        }
+
+        /// <summary>A field of the object, declared by its class or a base class.</summary>
+        private static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return field.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Types the user name and password into the log-on window once it shows, presses Log on,
+        /// and closes the window when it stays open (a refused log-on); returns its error text.
+        /// </summary>
+        private static Func<string> TypeLogOn(string userName, string password)
+        {
+            string errMsg = null;
+            EventHandler idle = null;
+            idle = delegate
+            {
+                frmLogOn form = Application.OpenForms.OfType<frmLogOn>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                ((Control)Field(form, "te_UserName")).Text = userName;
+                ((Control)Field(form, "te_Password")).Text = password;
+                ((Button)Field(form, "sbLogOn")).PerformClick();
+                if (form.Visible)
+                {
+                    errMsg = ((Control)Field(form, "lc_ErrMsg")).Text;
+                    form.Close();
+                }
+            };
+            Application.Idle += idle;
+            return delegate { return errMsg; };
+        }
+
+        [Fact]
+        public void The_seeded_administrator_logs_on_at_the_head_office()
+        {
+            TypeLogOn("Admin", "elvotor");
+
+            Assert.True(PxBaseBackoffice.LogOn());
+
+            Assert.Equal(PxUser.Admin.Id, PxUser.CurrentUser.US_Id);
+            Assert.Equal(100, PxUser.CurrentUser.BH_Id);
+            Assert.Equal(DateTime.Today, PxUser.CurrentUser.WorkDate.Date);
+        }
+
+        [Fact]
+        public void A_wrong_password_is_refused_and_logs_nobody_on()
+        {
+            Func<string> errMsg = TypeLogOn("Admin", "not-the-password");
+
+            Assert.False(PxBaseBackoffice.LogOn());
+
+            Assert.Equal("Invalid user name or password", errMsg());
+        }
+
+        /// <summary>
+        /// A new database has no licence row: the back office runs as the trial (Express), so its
+        /// document menus hold the Express lists, and a purchase entry opens the purchase list,
+        /// whose New opens the document form.
+        /// </summary>
+        [Fact]
+        public void Without_a_licence_the_main_window_shows_the_express_menus_and_a_document_entry_opens_its_list()
+        {
+            TypeLogOn("Admin", "elvotor");
+            Assert.True(PxBaseBackoffice.LogOn());
+            PxBaseBackoffice.InitializeElvotorLicense(PxUser.CurrentUser.BH_Id);
+            Assert.Null(PxBaseBackoffice.LicenseInfo);
+            Assert.True(PxLicenseInfo.ProductEdition.IsExpress);
+
+            Type program = Assembly.Load("Elvotor.App.Backoffice").GetType("Elvotor.App.Backoffice.Program");
+            Form main = (Form)program.GetMethod("CreateMainForm").Invoke(null, null);
+            try
+            {
+                main.Show();
+                Application.DoEvents();
+
+                BarSubItem suppliers = (BarSubItem)Field(main, "bsi_Supplier");
+                BarItem[] docItems = suppliers.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Where(i => i.Tag is DocParams).ToArray();
+                Assert.Equal(new[] { "AP_HP", "AP_OE", "AP_GR" }, docItems.Select(i => ((DocParams)i.Tag).DocType).ToArray());
+
+                docItems[0].PerformClick();
+                Form list = main.MdiChildren.Single(f => f.GetType() == PxBaseDocAP.TypeOfFormList);
+                Assert.Equal("AP_HP", ((DocParams)list.GetType().GetProperty("DocParam").GetValue(list, null)).DocType);
+
+                // New asks for the purchase kind and the document number; both are accepted as offered.
+                EventHandler accept = delegate
+                {
+                    Form prompt = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.AcceptButton != null);
+                    if (prompt != null)
+                        prompt.AcceptButton.PerformClick();
+                };
+                Application.Idle += accept;
+                BarItem newItem = ((BarManager)Field(list, "barManager")).Items.Cast<BarItem>().Single(i => "%New".Equals(i.Tag));
+                newItem.PerformClick();
+                Application.Idle -= accept;
+                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType() == PxBaseDocAP_HP.TypeOfFormItem);
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                    f.Close();
+                main.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Elvotor.App.Database.Connection;
+using Elvotor.Base.POS;
+using Elvotor.Util;
+using Xunit;
+
+namespace Elvotor.Tests
+{
+    /// <summary>
+    /// The POS start (022) as Program.Main runs it: its library set-up, then the cashier's
+    /// log-on through frmLogOnPOS.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class PosStartTests
+    {
+        private readonly SqlServerFixture server;
+
+        public PosStartTests(SqlServerFixture server)
+        {
+            this.server = server;
+        }
+
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        [Fact]
+        public void The_cashier_logs_on_to_the_head_office_terminal_and_opens_a_shift()
+        {
+            SqlConnectionStringBuilder target = new SqlConnectionStringBuilder(this.server.NewDatabase());
+            string saved = PxFile.File.DatabaseConnection;
+            PxFile.File.DatabaseConnection = Path.Combine(Path.GetTempPath(), "Elvotor.PosStart." + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
+                profile.Server = target.DataSource;
+                profile.Database = target.InitialCatalog;
+                profile.Login = target.UserID;
+                profile.Password = target.Password;
+                profile.SaveProfile();
+
+                Type program = Assembly.Load("Elvotor.App.POS").GetType("Elvotor.App.POS.Program");
+                program.GetMethod("SetLibrary").Invoke(null, null);
+
+                EventHandler idle = null;
+                idle = delegate
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(frmLogOnPOS) && f.Visible);
+                    if (form == null)
+                        return;
+                    Application.Idle -= idle;
+                    ((Control)Field(form, "te_STCode")).Text = "001";
+                    ((Control)Field(form, "te_Password")).Text = "001";
+                    ((Button)Field(form, "sbLogOn")).PerformClick();
+                    if (form.Visible)
+                        form.Close();
+                };
+                Application.Idle += idle;
+
+                Assert.True(PxBasePOS.LogOnPOS());
+
+                Assert.Equal(100, PxBasePOS.CurrentSession.BH_Id);
+                Assert.Equal("001", PxBasePOS.CurrentSession.TMCode);
+                Assert.Equal(100000001, PxBasePOS.CurrentSession.CashierId);
+                Assert.Equal(1, PxBasePOS.CurrentSession.ShiftNo);
+                Assert.Equal("True", Convert.ToString(PxBasePOS.Db.GetScalar("SELECT LogStatus FROM POS_TM WHERE BH_Id = 100 AND TMCode = '001'")));
+            }
+            finally
+            {
+                PxFile.File.DatabaseConnection = saved;
+            }
+        }
+    }
+}
