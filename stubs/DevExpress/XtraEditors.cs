@@ -181,7 +181,7 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public AppearanceObject Appearance { get { return appearance; } }
-        public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
+        public ButtonStyles ButtonStyle { get; set; }
         public bool AllowFocus { get; set; }
         public StyleController StyleController { get; set; }
         public ImageLocation ImageLocation { get; set; }
@@ -537,7 +537,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowEditValue(object value)
         {
             if (InnerControl != null)
-                InnerControl.Text = RaiseCustomDisplayText(value, FormatValue(value));
+                InnerControl.Text = FormatValue(value);
         }
 
         protected virtual string FormatValue(object value)
@@ -1221,8 +1221,7 @@ namespace DevExpress.XtraEditors.Controls
         Delete,
         DropDown,
         Search,
-        Clear,
-        Calendar
+        Clear
     }
 
     public enum TextEditStyles
@@ -1341,19 +1340,8 @@ namespace DevExpress.XtraEditors.Controls
         public int Count { get { return buttons.Count; } }
         public EditorButton this[int index] { get { return buttons[index]; } }
 
-        /// <summary>True while the collection holds only the button a new editor starts with.</summary>
-        private bool onlyDefault;
-
-        /// <summary>The one button a new button editor has until its buttons are set.</summary>
-        internal void AddDefaultButton()
-        {
-            Add(new EditorButton());
-            onlyDefault = true;
-        }
-
         public int Add(EditorButton button)
         {
-            onlyDefault = false;
             button.Collection = this;
             buttons.Add(button);
             OnChanged();
@@ -1362,10 +1350,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public void AddRange(EditorButton[] range)
         {
-            // A whole list (as the Designer writes it) replaces the starting button.
-            if (onlyDefault)
-                buttons.Clear();
-            onlyDefault = false;
+            RemoveUntouchedDefault();
             foreach (EditorButton button in range)
             {
                 button.Collection = this;
@@ -1376,7 +1361,6 @@ namespace DevExpress.XtraEditors.Controls
 
         public void Insert(int index, EditorButton button)
         {
-            onlyDefault = false;
             button.Collection = this;
             buttons.Insert(index, button);
             OnChanged();
@@ -1396,7 +1380,6 @@ namespace DevExpress.XtraEditors.Controls
 
         public void Clear()
         {
-            onlyDefault = false;
             buttons.Clear();
             OnChanged();
         }
@@ -1734,13 +1717,14 @@ namespace DevExpress.XtraEditors.Repository
 
         public RepositoryItemButtonEdit()
         {
+            if (GetType() == typeof(RepositoryItemButtonEdit))
+                buttons.AddDefault(new EditorButton(ButtonPredefines.Ellipsis));
             buttons.CollectionChanged += delegate
             {
                 DevExpress.XtraEditors.ButtonEdit edit = OwnerEdit as DevExpress.XtraEditors.ButtonEdit;
                 if (edit != null)
                     edit.ShowButtons();
             };
-            buttons.AddDefaultButton();
         }
 
         public event ButtonPressedEventHandler ButtonClick;
@@ -1862,7 +1846,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemPictureEdit : RepositoryItem
     {
-        public DevExpress.XtraEditors.Controls.PictureSizeMode SizeMode { get; set; }
+        public PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; }
         public ContentAlignment PictureAlignment { get; set; }
     }
