@@ -65,7 +65,6 @@ namespace DevExpress.XtraTreeList
 
 namespace DevExpress.Utils.Drawing
 {
-
     /// <summary>What a painter draws an element with.</summary>
     public partial class ObjectInfoArgs
     {

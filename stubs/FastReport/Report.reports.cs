@@ -1,6 +1,6 @@
 // Stand-in for the FastReport report renderer (a plain stand-in written from the callers of the reports module, 009):
-// the object collection of a layout, table cells, data components, object styles, and the export namespaces the
-// report screens import.
+// the object collection of a layout, table cells, object styles, and the export namespaces the report screens
+// import.
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
