@@ -508,6 +508,16 @@ namespace DevExpress.XtraLayout
         public int TextToControlDistance { get; set; }
     }
 
+    public partial class BaseLayoutItem
+    {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
 }
 
 namespace DevExpress.XtraBars
