@@ -181,7 +181,7 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public AppearanceObject Appearance { get { return appearance; } }
-        public ButtonStyles ButtonStyle { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
         public bool AllowFocus { get; set; }
         public StyleController StyleController { get; set; }
         public ImageLocation ImageLocation { get; set; }
@@ -537,7 +537,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowEditValue(object value)
         {
             if (InnerControl != null)
-                InnerControl.Text = FormatValue(value);
+                InnerControl.Text = RaiseCustomDisplayText(value, FormatValue(value));
         }
 
         protected virtual string FormatValue(object value)
@@ -1221,7 +1221,8 @@ namespace DevExpress.XtraEditors.Controls
         Delete,
         DropDown,
         Search,
-        Clear
+        Clear,
+        Calendar
     }
 
     public enum TextEditStyles
@@ -1846,7 +1847,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemPictureEdit : RepositoryItem
     {
-        public PictureSizeMode SizeMode { get; set; }
+        public DevExpress.XtraEditors.Controls.PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; }
         public ContentAlignment PictureAlignment { get; set; }
     }
