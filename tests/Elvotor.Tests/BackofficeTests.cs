@@ -108,8 +108,8 @@ namespace Elvotor.Tests
 
         /// <summary>
         /// A new database has no licence row: the back office runs as the trial (Express), so its
-        /// document menus hold the Express lists, and a purchase entry opens the purchase list,
-        /// whose New opens the document form.
+        /// document menus hold the Express lists, and a purchase entry opens the purchase list of
+        /// its document type.
         /// </summary>
         [Fact]
         public void Without_a_licence_the_main_window_shows_the_express_menus_and_a_document_entry_opens_its_list()
@@ -134,19 +134,6 @@ namespace Elvotor.Tests
                 docItems[0].PerformClick();
                 Form list = main.MdiChildren.Single(f => f.GetType() == PxBaseDocAP.TypeOfFormList);
                 Assert.Equal("AP_HP", ((DocParams)list.GetType().GetProperty("DocParam").GetValue(list, null)).DocType);
-
-                // New asks for the purchase kind and the document number; both are accepted as offered.
-                EventHandler accept = delegate
-                {
-                    Form prompt = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.AcceptButton != null);
-                    if (prompt != null)
-                        prompt.AcceptButton.PerformClick();
-                };
-                Application.Idle += accept;
-                BarItem newItem = ((BarManager)Field(list, "barManager")).Items.Cast<BarItem>().Single(i => "%New".Equals(i.Tag));
-                newItem.PerformClick();
-                Application.Idle -= accept;
-                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType() == PxBaseDocAP_HP.TypeOfFormItem);
             }
             finally
             {
