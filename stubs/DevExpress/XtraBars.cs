@@ -117,6 +117,8 @@ namespace DevExpress.XtraBars
         public void Add(BarDockControl control)
         {
             controls.Add(control);
+            if (control.Manager == null)
+                control.Manager = Owner;
         }
 
         public IEnumerator GetEnumerator()
@@ -148,6 +150,7 @@ namespace DevExpress.XtraBars
 
         public BarManager()
         {
+            dockControls.Owner = this;
             AllowCustomization = true;
             AllowQuickCustomization = true;
             AllowShowToolbarsPopup = true;
@@ -339,7 +342,7 @@ namespace DevExpress.XtraBars
         {
             infos.Add(info);
             if (info.Item != null)
-                links.Add(info.Item, info.BeginGroup);
+                links.Add(info.Item, info.BeginGroup).Visible = info.Visible;
         }
 
         public void AddRange(LinkPersistInfo[] range)
@@ -539,7 +542,7 @@ namespace DevExpress.XtraBars
             this.ImageIndex = imageIndex;
         }
 
-        public event EventHandler DownChanged;
+        public event ItemClickEventHandler DownChanged;
 
         public BarButtonStyle ButtonStyle { get; set; }
         public int GroupIndex { get; set; }
@@ -564,7 +567,7 @@ namespace DevExpress.XtraBars
                     }
                 }
                 if (DownChanged != null)
-                    DownChanged(this, EventArgs.Empty);
+                    DownChanged(this, new ItemClickEventArgs(this, null));
             }
         }
 
