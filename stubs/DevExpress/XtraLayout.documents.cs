@@ -13,14 +13,6 @@ namespace DevExpress.XtraLayout
 
         /// <summary>The hint of the item (shown on the item's control).</summary>
         public BaseLayoutItemOptionsToolTip OptionsToolTip { get { return optionsToolTip; } }
-
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-        }
     }
 
     public partial class LayoutControlItem
