@@ -52,6 +52,9 @@ namespace Elvotor.Stubs.SqlServer
                 sql = "SELECT * FROM (" + sql + ") LIMIT 0";
             }
             var result = this.Query(sql, tr.Parameters, hints, out List<object[]> data);
+            // SQLite names a repeated column of the wrapped query "Id:1"; SQL Server repeats the name.
+            if (this.FmtOnly && sel.Into == null)
+                foreach (var c in result) c.Name = System.Text.RegularExpressions.Regex.Replace(c.Name, @":\d+$", "");
             f.RowCount = data.Count;
             if (sel.Into != null)
             {

@@ -25,7 +25,12 @@ namespace Elvotor.Tests
 
         private PxData NewData()
         {
-            PxData data = new PxData(new PxDb(this.server.NewDatabase()));
+            return NewData(this.server.NewDatabase());
+        }
+
+        internal static PxData NewData(string connection)
+        {
+            PxData data = new PxData(new PxDb(connection));
             PxConfigPolicy.SetData(data);
             PxConfigPolicy.LoadData();
             PxUser.SetData(data);
@@ -34,6 +39,7 @@ namespace Elvotor.Tests
             PxUser.CurrentUser.BH_Id = 100;
             PxBaseMas.SetData(data);
             Elvotor.Base.Stock.PxBaseStock.SetData(data);
+            Elvotor.Base.Document.PxBaseDoc.SetData(data);
             PxBasePOS.SetData(data);
             PxBasePOS.CurrentSession.BH_Id = 100;
             PxBasePOS.CurrentSession.WorkDate = DateTime.Today;
@@ -67,7 +73,7 @@ namespace Elvotor.Tests
         /// Logs terminal 001 of the head office on as the POS log-on does, without devices, and
         /// opens its bills as the sale screen does.
         /// </summary>
-        private PxBasePOS.BaseAbb LogOn(PxData data)
+        internal static PxBasePOS.BaseAbb LogOn(PxData data)
         {
             PxBasePOS.CheckPOS_TM(100);
             PxBasePOS.CurrentSession.TMCode = "001";
@@ -98,7 +104,7 @@ namespace Elvotor.Tests
         /// <summary>
         /// A product and its bar code selling at price 1, as the sale screen reads it.
         /// </summary>
-        private static DataRow Product(PxData data, int id, decimal price, bool vatable)
+        internal static DataRow Product(PxData data, int id, decimal price, bool vatable)
         {
             Assert.Null(data.Db.ExecQuery("INSERT MAS_MP(Id, MPCode, TMPName, EMPName, MPType, Vatable, Active) VALUES(" + id + ", 'P" + id + "', N'สินค้า', 'Product', 0, '" + vatable + "', 'True')"));
             Assert.Null(data.Db.ExecQuery("INSERT MAS_MP_BC(Id, MP_Id, BCCode, Price1, Selling) VALUES(" + id + ", " + id + ", 'BC" + id + "', " + price + ", 'True')"));
@@ -136,7 +142,7 @@ namespace Elvotor.Tests
         /// Runs the call on a background thread: a failing post shows a message box, which would
         /// wait for a click forever, so the test gives up after the time given.
         /// </summary>
-        private static void RunWithin(TimeSpan time, Action action)
+        internal static void RunWithin(TimeSpan time, Action action)
         {
             Exception error = null;
             System.Threading.Thread thread = new System.Threading.Thread(() =>
@@ -152,6 +158,32 @@ namespace Elvotor.Tests
                 throw new Exception("The call failed.", error);
         }
 
+        /// <summary>
+        /// Opens a bill on the logged-on terminal, sells the products, pays in cash (the amount
+        /// given and the change) and ends the bill as the sale screen does; returns its number.
+        /// </summary>
+        internal static string Sell(PxBasePOS.BaseAbb abb, decimal given, decimal change, params DataRow[] products)
+        {
+            abb.Tran.NewTran();
+            foreach (DataRow product in products)
+                abb.Items.NewItem(product);
+            string abbNo = abb.Tran.AbbNo;
+            DataRow cash = abb.Tran.TablePayment.NewRow();
+            cash["BH_Id"] = 100;
+            cash["TMCode"] = "001";
+            cash["AbbNo"] = abbNo;
+            cash["AbbDate"] = DateTime.Today;
+            cash["ItemNo"] = 1;
+            cash["PayType"] = 'C';
+            cash["PayAmount"] = given;
+            cash["Cash_Tender"] = change;
+            cash["CurFrom"] = "THB";
+            abb.Tran.TablePayment.Rows.Add(cash);
+
+            RunWithin(TimeSpan.FromSeconds(60), () => abb.Tran.EndTran());
+            return abbNo;
+        }
+
         [Fact]
         public void Paid_sale_posts_its_header_lines_and_cash_payment()
         {
@@ -161,22 +193,7 @@ namespace Elvotor.Tests
             string abbNo = null;
             try
             {
-                abb.Tran.NewTran();
-                abb.Items.NewItem(soap);
-                abbNo = abb.Tran.AbbNo;
-                DataRow cash = abb.Tran.TablePayment.NewRow();
-                cash["BH_Id"] = 100;
-                cash["TMCode"] = "001";
-                cash["AbbNo"] = abbNo;
-                cash["AbbDate"] = DateTime.Today;
-                cash["ItemNo"] = 1;
-                cash["PayType"] = 'C';
-                cash["PayAmount"] = 200m;
-                cash["Cash_Tender"] = 93m;
-                cash["CurFrom"] = "THB";
-                abb.Tran.TablePayment.Rows.Add(cash);
-
-                RunWithin(TimeSpan.FromSeconds(60), () => abb.Tran.EndTran());
+                abbNo = Sell(abb, 200m, 93m, soap);
             }
             finally
             {

@@ -10,6 +10,7 @@ using DevExpress.XtraTreeList.Nodes;
 using Elvotor.Base.Document;
 using Elvotor.App.Database.Connection;
 using Elvotor.Base.Master;
+using Elvotor.Base.POS;
 using Elvotor.Data;
 using Elvotor.Garmenix.Report;
 using Elvotor.User;
@@ -80,12 +81,12 @@ namespace Elvotor.Tests
             profile.SaveProfile();
         }
 
-        /// <summary>Sets a screen's date-range editor (a private field of the screen) to 1-31 March 2026.</summary>
-        private static void SetMarch(frmReportUI form)
+        /// <summary>Sets a screen's date-range editor (a private field of the screen) to the days given.</summary>
+        private static void SetDates(frmReportUI form, DateTime start, DateTime end)
         {
             BarEditItem editDate = (BarEditItem)form.GetType().GetField("editDate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            form.SetStartDate(editDate, new DateTime(2026, 3, 1));
-            form.SetEndDate(editDate, new DateTime(2026, 3, 31));
+            form.SetStartDate(editDate, start);
+            form.SetEndDate(editDate, end);
         }
 
         /// <summary>Runs the screen's query worker on this thread, as ExecuteReport's worker thread runs it.</summary>
@@ -95,24 +96,43 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void Daily_sales_report_totals_the_posted_bills_of_each_day()
+        public void Daily_sales_report_totals_the_sales_the_pos_posted_and_not_the_voided_one()
         {
-            this.NewDatabaseWithBills();
+            string connection = this.server.NewDatabase();
+            SaveConnectionProfile(connection);
+            PxData data = PosTests.NewData(connection);
+            PxReport.SetData(data);
+            Assert.Null(data.Db.ExecQuery("UPDATE ConfigPolicy SET VatType = 0, VatRate = 7"));
+            PxConfigPolicy.LoadData();
+            PxBasePOS.BaseAbb abb = PosTests.LogOn(data);
+            DataRow soap = PosTests.Product(data, 1, 107m, true);
+            DataRow rice = PosTests.Product(data, 2, 50m, false);
+            try
+            {
+                PosTests.Sell(abb, 200m, 43m, soap, rice);
+                PosTests.Sell(abb, 107m, 0m, soap);
+                string voided = PosTests.Sell(abb, 50m, 0m, rice);
+                PosTests.RunWithin(TimeSpan.FromSeconds(60), () => Assert.True(PxBasePOS.BaseAbb.VoidTran(100, "001", voided, DateTime.Today, "", 100000001)));
+            }
+            finally
+            {
+                PxShare.IsPOSApplication = false;
+            }
+
             using (frmRepSales_DailyReport form = new frmRepSales_DailyReport())
             {
-                SetMarch(form);
+                SetDates(form, DateTime.Today, DateTime.Today);
                 RunQueryData(form);
 
-                // The layout the screen names is shipped and loaded, and MASTER holds one row per day.
+                // The layout the screen names is shipped and loaded; MASTER holds the day's row: net
+                // 157 (soap and rice) + 107 (soap), 7 VAT in each soap, two bills (the voided one left out).
                 Assert.True(File.Exists(form.FR_ReportFormFileName), form.FR_ReportFormFileName);
-                DataTable master = form.report.GetDataSource("MASTER").Table;
                 Assert.True(form.report.GetDataSource("MASTER").Enabled);
-                Assert.Equal(2, master.Rows.Count);
-                DataRow day1 = master.Select("WorkDate = #2026-03-02#").Single();
-                DataRow day2 = master.Select("WorkDate = #2026-03-03#").Single();
-                Assert.Equal(150m, Convert.ToDecimal(day1["Net"]));
-                Assert.Equal(2m, Convert.ToDecimal(day1["TransSales"]));
-                Assert.Equal(70m, Convert.ToDecimal(day2["Net"]));
+                DataRow day = form.report.GetDataSource("MASTER").Table.Rows.Cast<DataRow>().Single();
+                Assert.Equal(264m, Convert.ToDecimal(day["Net"]));
+                Assert.Equal(14m, Convert.ToDecimal(day["VatAmt"]));
+                Assert.Equal(250m, Convert.ToDecimal(day["Val"]));
+                Assert.Equal(2m, Convert.ToDecimal(day["TransSales"]));
             }
         }
 
@@ -124,7 +144,7 @@ namespace Elvotor.Tests
             DateTime before = DateTime.Now.AddSeconds(-1);
             using (frmExRepSales_DailyReport form = new frmExRepSales_DailyReport())
             {
-                SetMarch(form);
+                SetDates(form, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
                 RunQueryData(form);
             }
 
