@@ -192,6 +192,32 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Held_bill_is_stored_as_held_and_logged()
+        {
+            PxData data = NewData();
+            PxBasePOS.BaseAbb abb = LogOn(data);
+            DataRow soap = Product(data, 1, 107m, true);
+            string abbNo = null;
+            try
+            {
+                abb.Tran.NewTran();
+                abb.Items.NewItem(soap);
+                abbNo = abb.Tran.AbbNo;
+                RunWithin(TimeSpan.FromSeconds(60), () => abb.Tran.HoldTran());
+
+                string bill = " WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + abbNo + "'";
+                Assert.Equal("H", Convert.ToString(data.Db.GetScalar("SELECT AbbStatus FROM POS_PT" + bill)));
+                Assert.Equal("H", Convert.ToString(data.Db.GetScalar("SELECT Action FROM POS_LG" + bill)));
+                Assert.Equal(1, Convert.ToInt32(data.Db.GetScalar("SELECT COUNT(*) FROM POS_PI" + bill)));
+                Assert.Equal(0, abb.Items.Table.Rows.Count);
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+            }
+        }
+
+        [Fact]
         public void Journal_keeps_the_days_lines_in_its_file()
         {
             DateTime day = new DateTime(2026, 3, 14);
