@@ -6,16 +6,16 @@ using Elvotor.Util;
 using Elvotor.Garmenix.Report;
 using Elvotor.User;
 using Elvotor.Resource;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.App.LicenseServer;
+using Elvotor.Garmenix.LicenseServer;
 
 using DevExpress.XtraBars;
 
 namespace Elvotor.Garmenix.Report
 {
-    public partial class frmRepSales_DayOfWeekReport : Elvotor.Form.frmReportUI_Fx
+    public partial class frmRepSales_DayOfWeekReport : frmReportUI_Fx
     {
         /// <summary>
         /// Used both as the resource key for the window and report title and as the base name of

@@ -7,9 +7,9 @@ using Elvotor.Garmenix.Report;
 using Elvotor.User;
 using Elvotor.Resource;
 using Elvotor.Data;
-using Elvotor.Form;
+using Elvotor.Forms;
 using Elvotor.Controls;
-using Elvotor.App.LicenseServer;
+using Elvotor.Garmenix.LicenseServer;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
@@ -17,7 +17,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace Elvotor.Garmenix.Report
 {
-    public partial class frmRepSales_EmployeeReport : Elvotor.Form.frmReportUI_Fx
+    public partial class frmRepSales_EmployeeReport : frmReportUI_Fx
     {
         /// <summary>
         /// Used as the resource key for the title and as the base of the form file name, which gets
