@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -178,6 +179,38 @@ namespace Elvotor.Tests
 
             Elvotor.App.LicenseService.PxDb db = new Elvotor.App.LicenseService.PxDb(connectionString);
             Assert.Equal(0, Convert.ToInt32(db.GetScalar("SELECT COUNT(*) FROM SYS_LCC")));
+        }
+
+        [Fact]
+        public void DbSynchronizeCopiesMasterRowsFromTheCentralDatabaseThroughTheLinkedServer()
+        {
+            SqlConnectionStringBuilder central = new SqlConnectionStringBuilder(this.server.NewDatabase());
+            Elvotor.Data.PxDb centralDb = new Elvotor.Data.PxDb(central.ConnectionString);
+            Elvotor.Data.PxDb localDb = new Elvotor.Data.PxDb(this.server.NewDatabase());
+            Assert.Null(localDb.ExecQuery("UPDATE ConfigDb SET BH_Id = 1"));
+            Assert.Null(centralDb.ExecQuery("INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000999, N'Sync', N'Sync', 'Sync', 'Sync', 5003, 5)"));
+            Assert.Null(centralDb.ExecQuery("UPDATE MAS_LU SET ELUName = 'Day (central)', UpdateDt = DATEADD(mi, 5, UpdateDt) WHERE Id = 100000045"));
+            Assert.Null(localDb.ExecQuery("INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000998, N'Gone', N'Gone', 'Gone', 'Gone', 5003, 5)"));
+
+            Elvotor.Garmenix.LicenseServer.PxTrialVersion.SetData(localDb);
+            Elvotor.Data.PxConfigDb.SetData(new Elvotor.Data.PxData(localDb));
+            Elvotor.Data.PxConfigDb.LoadData();
+            using (Elvotor.App.Database.Synchronize.frmDBSync form = new Elvotor.App.Database.Synchronize.frmDBSync())
+            {
+                IntPtr handle = form.Handle;
+                Elvotor.App.Database.Synchronize.PxDBSynchronize.CentralDB_ServerName = central.DataSource;
+                Elvotor.App.Database.Synchronize.PxDBSynchronize.CentralDB_DatabaseName = central.InitialCatalog;
+                Elvotor.App.Database.Synchronize.PxDBSynchronize.Synchronize.Db = localDb;
+                Elvotor.App.Database.Synchronize.PxDBSynchronize.Synchronize.CentralDb = centralDb;
+                Elvotor.App.Database.Synchronize.PxDBSynchronize.Synchronize.SyncForm = form;
+                Elvotor.App.Database.Synchronize.PxDBSynchronize.AddLinkedServer(central.DataSource);
+
+                Assert.Null(Elvotor.App.Database.Synchronize.PxDBSynchronize.Synchronize.UpdateMaster(-1, "MAS_LU"));
+            }
+
+            Assert.Equal(1, Convert.ToInt32(localDb.GetScalar("SELECT COUNT(*) FROM MAS_LU WHERE Id = 100000999")));
+            Assert.Equal(0, Convert.ToInt32(localDb.GetScalar("SELECT COUNT(*) FROM MAS_LU WHERE Id = 100000998")));
+            Assert.Equal("Day (central)", localDb.GetScalar("SELECT ELUName FROM MAS_LU WHERE Id = 100000045"));
         }
     }
 }
