@@ -17,11 +17,9 @@ using Elvotor.Resource;
 using Elvotor.Base.Document;
 using PxBaseDoc = Elvotor.Base.Document.PxBaseDoc;
 
-using Elvotor.Base.Master.PxBaseMas;
+using static Elvotor.Base.Master.PxBaseMas;
 using PxCustomer = Elvotor.Base.Master.PxBaseMas.Customer;
 using PxBranchs = Elvotor.Base.Master.PxBaseMas.Customer.Branchs;
-using PxProductPriceNo = Elvotor.Base.Master.PxBaseMas.Product.PriceNo;
-using PxProduct = Elvotor.Base.Master.PxBaseMas.Product.Product;
 using PxBarcode = Elvotor.Base.Master.PxBaseMas.Product.Barcode;
 
 namespace Elvotor.Garmenix.Document
@@ -54,7 +52,7 @@ namespace Elvotor.Garmenix.Document
                     // doubled to keep the literal closed.
                     string sqlName = CTName.Replace("'", "''");
                     bool top = false;
-                    PxCustomer.MemberCardAppearances memberCardAppearances = PxCustomer.MemberCardAppearances.First;
+                    PxCustomer.MemberCardAppearances memberCardAppearances = PxCustomer.MemberCardAppearances.Columns;
                     string filterString = "1=1";
                     string searchCriteria = "(TCTName = '" + sqlName + "' OR ECTName = '" + sqlName + "'              OR      TFullName = '" + sqlName + "' OR EFullName = '" + sqlName + "')";
                     // The exact-match criteria goes first and the Like criteria is passed

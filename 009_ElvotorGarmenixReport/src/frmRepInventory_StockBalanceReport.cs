@@ -10,7 +10,6 @@ using Elvotor.User;
 using Elvotor.Util;
 using FastReport;
 using FastReport.Data;
-using FastReport.DevComponents.DotNetBar.Controls;
 using FastReport.Format;
 using FastReport.Table;
 using ReportCell=FastReport.Table.TableCell;
@@ -76,7 +75,7 @@ namespace Elvotor.Garmenix.Report
 
             BarEditItem editBranch_ = new BarEditItem(barManager);
             RepositoryItemPxGridLookUpEdit ri1 = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(ri1);
+            PxBaseMas.Company.Branch.SetRepositoryItemPxGridLookUpEdit(ri1, PxBaseMas.Company.Branch.ActiveViews.Active);
             editBranch_.Edit = ri1;
             editBranch_.Tag = "%Branch";
             editBranch_.PaintStyle = BarItemPaintStyle.Caption;

@@ -6,7 +6,7 @@ using Elvotor.Resource;
 using Elvotor.Controls;
 using Elvotor.Data;
 using Elvotor.Util;
-using Elvotor.Form;
+using Elvotor.Forms;
 using System.Threading;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
@@ -16,7 +16,7 @@ using Elvotor.User;
 
 namespace Elvotor.Garmenix.Report
 {
-    public partial class frmRepPurchase_DailyReport : Elvotor.Garmenix.Report.frmReportUI_Fx
+    public partial class frmRepPurchase_DailyReport : frmReportUI_Fx
     {
         #region Language
 

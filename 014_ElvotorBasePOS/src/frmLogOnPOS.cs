@@ -13,7 +13,7 @@ using System.Data.SqlClient;
 using DevExpress.Utils.Menu;
 using Elvotor.Base.Document;
 
-using PxBaseDevice;
+using static Elvotor.Base.POS.PxBaseDevice;
 
 namespace Elvotor.Base.POS
 {
@@ -134,8 +134,6 @@ namespace Elvotor.Base.POS
             {
                 te_Password.Focus();
             }
-            te_STCode.Text = "001";
-            te_Password.Text = "001";
         }
 
 
@@ -299,9 +297,9 @@ namespace Elvotor.Base.POS
                 cashierName = PxConvert.ToString(dr[prefix + "FullName"]);
                 dr.Close();
 
-                if (!PxBaseMas.POSFunctionLock.HasRight(LogOnST_Id, PxBaseMas.POSFunctionLock.Functions.ChangeCashier))
+                if (!PxBaseMas.POSFunctionLock.HasRight(LogOnST_Id, PxBaseMas.POSFunctionLock.Functions.LogOnPOS))
                 {
-                    PxBaseMas.POSFunctionLock.AlertNoPermission(PxBaseMas.POSFunctionLock.Functions.ChangeCashier);
+                    PxBaseMas.POSFunctionLock.AlertNoPermission(PxBaseMas.POSFunctionLock.Functions.LogOnPOS);
                     te_STCode.Focus();
                     te_STCode.SelectAll();
                     return false;
@@ -379,9 +377,9 @@ namespace Elvotor.Base.POS
                 var lastSoldDate = PxBasePOS.GetLastSoldDate(bh_id, tmcode);
                 if (workdate < lastSoldDate)
                 {
-                    if (!PxBaseMas.POSFunctionLock.HasRight(LogOnST_Id, PxBaseMas.POSFunctionLock.Functions.PastDateBill))
+                    if (!PxBaseMas.POSFunctionLock.HasRight(LogOnST_Id, PxBaseMas.POSFunctionLock.Functions.LogOnBackDate))
                     {
-                        PxBaseMas.POSFunctionLock.AlertNoPermission(PxBaseMas.POSFunctionLock.Functions.PastDateBill);
+                        PxBaseMas.POSFunctionLock.AlertNoPermission(PxBaseMas.POSFunctionLock.Functions.LogOnBackDate);
                         de_WorkDate.Focus();
                         return false;
                     }
@@ -457,7 +455,7 @@ namespace Elvotor.Base.POS
             {
                 if (terminal.CashDrawer == null)
                 {
-                    if (terminal.CashDrawerType == PosTerminal.CashDrawerTypes.Installed)
+                    if (terminal.CashDrawerType == PxBaseDevice.CashDrawer.DrawerTypes.ServiceObject)
                     {
                         terminal.CashDrawer = new PxBaseDevice.CashDrawer(terminal.CashDrawerName);
                     }
@@ -505,7 +503,7 @@ namespace Elvotor.Base.POS
                 }
             }
 
-            if (terminal.PosPrinterInstalled && terminal.PosPrinterType == PosTerminal.PosPrinterTypes.Installed)
+            if (terminal.PosPrinterInstalled && terminal.PosPrinterType == PxBaseDevice.PrinterType.PosPrinter)
             {
                 if (terminal.PosPrinter == null) terminal.PosPrinter = new PxBaseDevice.PosPrinter(terminal.PosPrinterName, terminal.PosPrinterCharSet, terminal.PosPrinterIsUnicode);
                 if (terminal.PosPrinter != null)
@@ -547,7 +545,7 @@ namespace Elvotor.Base.POS
 
             if (terminal.PosPrinterInstalled || PxBasePOS.EJournal != null)
             {
-                if (terminal.PosPrinterType == PosTerminal.PosPrinterTypes.Installed)
+                if (terminal.PosPrinterType == PxBaseDevice.PrinterType.PosPrinter)
                 {
                     terminal.PosPrinter.Print(terminal.LangStr("Date:     ", "วันที่:    ") + DateTime.Now.ToString("dd/MM/yyyy HH:mm"));
                     terminal.PosPrinter.Print(terminal.LangStr("Terminal: ", "จุดขาย:  ") + terminal.TMCode);

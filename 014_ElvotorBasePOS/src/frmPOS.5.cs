@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Blending;
 using DevExpress.XtraBars;
 using DevExpress.XtraPrinting;
 using DevExpress.Utils;
@@ -27,7 +26,7 @@ using Elvotor.Data;
 using Elvotor.Util;
 using Elvotor.Resource;
 using Elvotor.Controls;
-using Elvotor.Form;
+using Elvotor.Forms;
 
 namespace Elvotor.Base.POS
 {

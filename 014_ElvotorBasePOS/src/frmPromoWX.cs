@@ -31,7 +31,7 @@ namespace Elvotor.Base.POS
         public void GetAppearanceLanguage()
         {
             PxAppearanceLanguage.ChangeControlText(this);
-            pxProductList.Language = Resource.PxResource.Language;
+            pxProductList.Language = (Elvotor.Controls.PxProductList.Languages)Resource.PxResource.Language;
             pxProductList.LabelText = Resource.PxResource.SetText_TH_EN("สินค้าจัดรายการ", "Promotion Items");
             btnImportMP.Text = Resource.PxResource.SetText_TH_EN("นำเข้าสินค้า..", "Import..");
         }
@@ -329,6 +329,7 @@ namespace Elvotor.Base.POS
                     if (error != null)
                     {
                         error.ShowError();
+                        Db.RollbackTransaction();
                         return;
                     }
                     Db.CommitTransaction();
@@ -523,7 +524,7 @@ namespace Elvotor.Base.POS
             this.pxProductList.Button.VisibleEntireButton = true;
             this.pxProductList.DataSource = null;
             this.pxProductList.LabelText = "รายการสินค้า";
-            this.pxProductList.Language = Elvotor.Controls.PxProductList.Languages.TH;
+            this.pxProductList.Language = Elvotor.Controls.PxProductList.Languages.Thai;
             this.pxProductList.Location = new System.Drawing.Point(23, 22);
             this.pxProductList.Name = "pxProductList";
             this.pxProductList.ReadOnly = false;

@@ -2,7 +2,7 @@ using System;
 using Elvotor.Util;
 using Elvotor.Controls;
 using Elvotor.Data;
-using Elvotor.Base.Master.PxBaseMas;
+using Elvotor.Base.Master;
 using System.Data;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
@@ -51,7 +51,7 @@ namespace Elvotor.Base.POS
             (column_BCCode.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit).Validating += new System.ComponentModel.CancelEventHandler(BCCode_Validating);
 
             column_UM_Id.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
-            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(column_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.Normal);
+            PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(column_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.FullName);
             (column_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             DevExpress.XtraEditors.Repository.RepositoryItemTextEdit rTextNumber = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();

@@ -109,6 +109,12 @@ namespace Elvotor.Stubs.SqlServer
                     {
                         var v = f.Get(vr.Name);
                         if (v == null) throw new SqlError(137, 15, "Must declare the scalar variable \"" + vr.Name + "\".") { AbortBatch = true };
+                        if (v.TableName != null)
+                        {
+                            // A table variable handed to a procedure or function (a table-valued parameter): its rows.
+                            this.Query("SELECT * FROM temp." + Translator.Quote(v.TableName), new List<SqliteParameter>(), null, out List<object[]> rows);
+                            return rows;
+                        }
                         return v.Value;
                     }
             }
@@ -445,16 +451,6 @@ namespace Elvotor.Stubs.SqlServer
             }
             if (kind == "TT") return null;
             return SqlType.Parse(name);
-        }
-
-        /// <summary>The value of an argument; a table variable hands on its rows (a table-valued parameter).</summary>
-        private object ArgumentValue(ScalarExpression e, Frame f)
-        {
-            string table = e is VariableReference vr ? f.Get(vr.Name)?.TableName : null;
-            if (table == null) return this.Eval(e, f);
-            var names = this.tempMeta[table].Columns.Select(c => Translator.Quote(c.Name));
-            this.Query("SELECT " + string.Join(", ", names) + " FROM temp." + Translator.Quote(table), new List<SqliteParameter>(), new Dictionary<string, SqlType>(), out List<object[]> rows);
-            return rows;
         }
 
         private TableDefinition TableTypeDefinition(string name)

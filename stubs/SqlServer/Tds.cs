@@ -368,7 +368,10 @@ namespace Elvotor.Stubs.SqlServer
                 this.UInt(0);
                 // Updatability is read by SqlClient through the mask 0x0b: 0x08 (unknown) is what marks a column
                 // writable there; 0x04 alone would read as read-only.
-                int flags = (c.Nullable ? 0x01 : 0) | (c.Identity ? 0x10 : 0) | (c.Identity ? 0 : 0x08);
+                // A date/time column is sent as DATETIMN (it has no fixed form here); Mono's SqlClient
+                // breaks off reading such a column flagged not-null, so it goes out as nullable.
+                bool nullable = c.Nullable || (c.Type.IsDate && FixedType(c.Type) == 0);
+                int flags = (nullable ? 0x01 : 0) | (c.Identity ? 0x10 : 0) | (c.Identity ? 0 : 0x08);
                 this.UShort(flags);
                 if (!c.Nullable && FixedType(c.Type) != 0) this.Byte(FixedType(c.Type));
                 else this.TypeInfo(c.Type);
@@ -389,7 +392,9 @@ namespace Elvotor.Stubs.SqlServer
                     w.Byte((byte)(i + 1));
                     w.Byte((byte)(c.Table == null ? 0 : tables.IndexOf(c.Table) + 1));
                     bool diff = c.BaseColumn != null && !string.Equals(c.BaseColumn, c.Name, StringComparison.Ordinal);
-                    byte status = (byte)((c.Table == null ? 0x04 : 0) | (c.Key ? 0x08 : 0) | (diff ? 0x20 : 0));
+                    // A column of a table variable or #temp table has a base column but no table name to hand on:
+                    // it is not an expression, so the client keeps it writable.
+                    byte status = (byte)((c.Table == null && c.BaseColumn == null ? 0x04 : 0) | (c.Key ? 0x08 : 0) | (diff ? 0x20 : 0));
                     w.Byte(status);
                     if (diff) w.BVarChar(c.BaseColumn);
                 }
