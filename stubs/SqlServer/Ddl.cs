@@ -439,12 +439,59 @@ namespace Elvotor.Stubs.SqlServer
         /// <summary>A table-valued function in FROM: its rows go to a temp table, which the query reads.</summary>
         public string MaterializeTableFunction(SchemaObjectFunctionTableReference tvf, Frame f, Translator tr)
         {
+            return this.MaterializeTableFunction(tvf.SchemaObject.BaseIdentifier.Value, tvf.Parameters.Select(p => this.Eval(p, f)).ToArray(), f);
+        }
+
+        /// <summary>
+        /// A table-valued function whose arguments name columns of the outer query (correlated): called
+        /// for each outer row through t_tvf, which hands its rows back as a JSON array, read as a derived table.
+        /// </summary>
+        public string CorrelatedTableFunction(SchemaObjectFunctionTableReference tvf, Frame f, Translator tr)
+        {
             string name = tvf.SchemaObject.BaseIdentifier.Value;
             string def = this.ObjectDefinition(name);
             if (def == null) throw new SqlError(208, 16, "Invalid object name '" + name + "'.");
             var body = (FunctionStatementBody)ParseOrThrow(def).Batches[0].Statements[0];
+            List<string> columns;
+            if (body.ReturnType is TableValuedFunctionReturnType tfr)
+                columns = tfr.DeclareTableVariableBody.Definition.ColumnDefinitions.Select(c => c.ColumnIdentifier.Value).ToList();
+            else
+            {
+                // An inline function: its columns are those of its query (run once with NULL arguments).
+                var scratch = new Frame { Nested = true };
+                string table = this.MaterializeTableFunction(name, new object[tvf.Parameters.Count], scratch);
+                columns = this.tempMeta[table].Columns.Select(c => c.Name).ToList();
+                this.DropFrameTables(scratch);
+            }
+            string call = "t_tvf(" + string.Join(", ", new[] { "'" + name.Replace("'", "''") + "'" }.Concat(tvf.Parameters.Select(tr.Emit))) + ")";
+            return "(SELECT " + string.Join(", ", columns.Select((c, i) => "json_extract(\"__tvf\".value, '$[" + i + "]') AS " + Translator.Quote(c)))
+                + " FROM json_each(" + call + ") AS \"__tvf\") AS " + Translator.Quote(tvf.Alias?.Value ?? name);
+        }
+
+        /// <summary>The rows of a table-valued function for the given arguments, as a JSON array of arrays (for t_tvf).</summary>
+        public string TableFunctionRows(string name, object[] args)
+        {
+            var frame = new Frame { Nested = true };
+            try
+            {
+                string table = this.MaterializeTableFunction(name, args.Select(a => a is string s && StoredDate.IsMatch(s) ? Values.ToDateTime(s) : a).ToArray(), frame);
+                string values = string.Join(", ", this.tempMeta[table].Columns.Select(c => Translator.Quote(c.Name)));
+                this.Query("SELECT json_group_array(json_array(" + values + ")) FROM temp." + Translator.Quote(table), null, null, out List<object[]> rows);
+                return Values.ToText(rows[0][0]);
+            }
+            finally
+            {
+                this.DropFrameTables(frame);
+            }
+        }
+
+        private string MaterializeTableFunction(string name, object[] args, Frame f)
+        {
+            string def = this.ObjectDefinition(name);
+            if (def == null) throw new SqlError(208, 16, "Invalid object name '" + name + "'.");
+            var body = (FunctionStatementBody)ParseOrThrow(def).Batches[0].Statements[0];
             var frame = new Frame { Nested = true, InProc = true, ProcName = name };
-            this.BindParameters(body.Parameters, tvf.Parameters.Select(p => new ProcArg { Value = this.Eval(p, f) }).ToList(), frame, name);
+            this.BindParameters(body.Parameters, args.Select(a => new ProcArg { Value = a }).ToList(), frame, name);
             string table = "#tvf_" + (++this.tempCounter);
             var savedOut = this.Out;
             this.Out = new Output();

@@ -164,6 +164,8 @@ namespace Elvotor.Stubs.SqlServer
             // A double-quoted name that is no column is an error, as in SQL Server, not a string.
             SQLitePCL.raw.sqlite3_db_config(this.Conn.Handle, 1013, 0, out int _);
             SQLitePCL.raw.sqlite3_db_config(this.Conn.Handle, 1014, 0, out int _);
+            // Lets DropFrameTables see whether a statement is running.
+            this.Conn.Handle.enable_sqlite3_next_stmt(true);
             Functions.Register(this);
             this.Exec("PRAGMA busy_timeout=30000; PRAGMA journal_mode=WAL; PRAGMA case_sensitive_like=OFF;");
             this.Database = Path.GetFileNameWithoutExtension(this.FileOf(db));

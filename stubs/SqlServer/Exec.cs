@@ -82,14 +82,28 @@ namespace Elvotor.Stubs.SqlServer
             }
         }
 
+        /// <summary>Tables of functions called from a running query: SQLite drops no table until it ends.</summary>
+        private readonly List<string> dropLater = new List<string>();
+
         private void DropFrameTables(Frame f)
         {
-            foreach (var t in f.TempTables)
+            bool running = false;
+            for (var st = SQLitePCL.raw.sqlite3_next_stmt(this.Conn.Handle, null); st != null && !running; st = SQLitePCL.raw.sqlite3_next_stmt(this.Conn.Handle, st))
+                running = SQLitePCL.raw.sqlite3_stmt_busy(st) != 0;
+            if (running)
+            {
+                this.dropLater.AddRange(f.TempTables);
+                foreach (var t in f.TempTables) this.tempMeta.Remove(t);
+                f.TempTables.Clear();
+                return;
+            }
+            foreach (var t in f.TempTables.Concat(this.dropLater))
             {
                 try { this.Exec("DROP TABLE IF EXISTS temp." + Translator.Quote(t)); } catch (SqliteException) { }
                 this.tempMeta.Remove(t);
             }
             f.TempTables.Clear();
+            this.dropLater.Clear();
         }
 
         #endregion

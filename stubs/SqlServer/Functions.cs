@@ -233,6 +233,11 @@ namespace Elvotor.Stubs.SqlServer
                 try { return e.CallFunction(T(a[0]), a.Skip(1).Select(x => N(x) ? null : x).ToArray()); }
                 catch (SqlError err) { throw new SqliteException(err.Message, 1) { }; }
             }, false);
+            F(c, "t_tvf", a =>
+            {
+                try { return e.TableFunctionRows(T(a[0]), a.Skip(1).Select(x => N(x) ? null : x).ToArray()); }
+                catch (SqlError err) { throw new SqliteException(err.Message, 1) { }; }
+            }, false);
         }
 
         private static System.Xml.Linq.XElement[] Elements(string xml)

@@ -51,6 +51,14 @@ namespace Elvotor.Stubs.SqlServer
             return result;
         }
 
+        /// <summary>Whether an expression names a column (of an outer query, where it is a function's argument).</summary>
+        private static bool HasColumn(TSqlFragment node)
+        {
+            var c = new Collector();
+            node.Accept(c);
+            return c.All.Any(x => x is ColumnReferenceExpression);
+        }
+
         #endregion
 
         private readonly HashSet<int> skipTokens = new HashSet<int>();
@@ -186,6 +194,8 @@ namespace Elvotor.Stubs.SqlServer
                         string table = this.engine.TempRows(new[] { col }, rows, this.frame);
                         return Quote(table) + (vm.Alias != null ? " AS " + Quote(vm.Alias.Value) : "");
                     }
+                case SchemaObjectFunctionTableReference tvf when tvf.Parameters.Any(HasColumn):
+                    return this.engine.CorrelatedTableFunction(tvf, this.frame, this);
                 case SchemaObjectFunctionTableReference tvf:
                     {
                         string table = this.engine.MaterializeTableFunction(tvf, this.frame, this);
