@@ -191,6 +191,8 @@ namespace Elvotor.Tests
             Assert.Null(centralDb.ExecQuery("INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000999, N'Sync', N'Sync', 'Sync', 'Sync', 5003, 5)"));
             Assert.Null(centralDb.ExecQuery("UPDATE MAS_LU SET ELUName = 'Day (central)', UpdateDt = DATEADD(mi, 5, UpdateDt) WHERE Id = 100000045"));
             Assert.Null(localDb.ExecQuery("INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000998, N'Gone', N'Gone', 'Gone', 'Gone', 5003, 5)"));
+            Assert.Null(localDb.ExecQuery("INSERT MAS_CT (Id, CTCode) VALUES (100000501, 'C501')"));
+            Assert.Null(centralDb.ExecQuery("INSERT REC_MRG (ATable, Id_From, Id_To, SQLParams) VALUES ('MAS_CT', '100000901,100000902', '100000903', 'Table=MAS_CT;Id_From=100000901,100000902;Id_To=100000903')"));
 
             Elvotor.Garmenix.LicenseServer.PxTrialVersion.SetData(localDb);
             Elvotor.Data.PxConfigDb.SetData(new Elvotor.Data.PxData(localDb));
@@ -206,6 +208,8 @@ namespace Elvotor.Tests
                 Elvotor.App.Database.Synchronize.PxDBSynchronize.AddLinkedServer(central.DataSource);
 
                 Assert.Null(Elvotor.App.Database.Synchronize.PxDBSynchronize.Synchronize.UpdateMaster(-1, "MAS_LU"));
+                // The merges listed centrally are matched with local customers through tv_SplitValue (none here).
+                Assert.Null(Elvotor.App.Database.Synchronize.PxDBSynchronize.Synchronize.MergeCustomerRecord());
             }
 
             Assert.Equal(1, Convert.ToInt32(localDb.GetScalar("SELECT COUNT(*) FROM MAS_LU WHERE Id = 100000999")));
