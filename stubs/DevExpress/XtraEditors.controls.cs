@@ -569,8 +569,8 @@ namespace DevExpress.XtraEditors
                 popupForm.Hide();
             if (e.AcceptValue)
             {
-                EditValue = e.Value;
                 IsModified = true;
+                EditValue = e.Value;
                 UpdateInner(delegate { ShowEditValue(EditValue); });
             }
             RaiseClosed();

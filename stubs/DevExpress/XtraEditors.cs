@@ -415,7 +415,8 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// Stores a new value; showValue puts it into the inner control (false when the value came from it).
+        /// Stores a new value; showValue puts it into the inner control (false when the value came from it,
+        /// that is from the user, which alone marks the editor modified).
         /// </summary>
         protected void SetEditValue(object value, bool showValue)
         {
@@ -439,6 +440,8 @@ namespace DevExpress.XtraEditors
             editValue = value;
             if (showValue)
                 UpdateInner(delegate { ShowEditValue(value); });
+            else
+                IsModified = true;
             OnEditValueChanged();
         }
 
@@ -448,7 +451,6 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnEditValueChanged()
         {
-            IsModified = true;
             if (EditValueChanged != null)
                 EditValueChanged(this, EventArgs.Empty);
             foreach (Binding binding in DataBindings)
