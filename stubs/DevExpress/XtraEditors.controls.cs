@@ -1216,7 +1216,13 @@ namespace DevExpress.XtraEditors.Repository
                 }
                 return this.view;
             }
-            set { this.view = value; }
+            set
+            {
+                this.view = value;
+                // A view handed in (by a designer) joins the popup's grid the same way.
+                if (value != null)
+                    CreateGrid().MainView = value;
+            }
         }
 
         protected virtual DevExpress.XtraGrid.Views.Grid.GridView CreateViewInstance()
