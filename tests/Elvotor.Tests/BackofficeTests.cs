@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using Elvotor.App.Database.Connection;
@@ -108,11 +110,12 @@ namespace Elvotor.Tests
 
         /// <summary>
         /// A new database has no licence row: the back office runs as the trial (Express), so its
-        /// document menus hold the Express lists, and a purchase entry opens the purchase list of
-        /// its document type.
+        /// document menus hold the Express lists, a purchase entry opens the purchase list of its
+        /// document type, and New there (the purchase type asked for, then accepted) opens the new
+        /// purchase form without an exception.
         /// </summary>
         [Fact]
-        public void Without_a_licence_the_main_window_shows_the_express_menus_and_a_document_entry_opens_its_list()
+        public void Without_a_licence_the_main_window_shows_the_express_menus_and_new_in_a_document_list_opens_the_document()
         {
             TypeLogOn("Admin", "elvotor");
             Assert.True(PxBaseBackoffice.LogOn());
@@ -134,6 +137,28 @@ namespace Elvotor.Tests
                 docItems[0].PerformClick();
                 Form list = main.MdiChildren.Single(f => f.GetType() == PxBaseDocAP.TypeOfFormList);
                 Assert.Equal("AP_HP", ((DocParams)list.GetType().GetProperty("DocParam").GetValue(list, null)).DocType);
+
+                List<Exception> errors = new List<Exception>();
+                ThreadExceptionEventHandler collect = delegate(object sender, ThreadExceptionEventArgs e) { errors.Add(e.Exception); };
+                EventHandler accept = delegate
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                        dialog.DialogResult = DialogResult.OK;
+                };
+                Application.ThreadException += collect;
+                Application.Idle += accept;
+                try
+                {
+                    ((BarItem)Field(list, "bbiNew")).PerformClick();
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    Application.Idle -= accept;
+                    Application.ThreadException -= collect;
+                }
+                Assert.Empty(errors);
+                Assert.Single(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "frmDocAP_HP" && f.Visible);
             }
             finally
             {
