@@ -340,9 +340,9 @@ CREATE TABLE POS_TCH_PG
 (
     Id                  int             NOT NULL,
     TH_Id               int             NOT NULL,
-    PageIndex           int             NULL,
     Text                nvarchar(100)    NULL,
     Image               varbinary(max)  NULL,
+    PageIndex           int             NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     CONSTRAINT PK_POS_TCH_PG PRIMARY KEY (Id)
