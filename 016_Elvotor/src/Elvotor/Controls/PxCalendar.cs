@@ -113,7 +113,11 @@ namespace Elvotor.Controls
             set
             {
                 this.singleDate = value;
-                this.monthCalendar.MaxSelectionCount = value ? 1 : 3650;
+                // Mono refuses a count below the days already selected: a single date cuts the
+                // selection to its first day, and a range keeps a count UpdateCalendar has raised.
+                if (value)
+                    this.monthCalendar.SelectionEnd = this.monthCalendar.SelectionStart;
+                this.monthCalendar.MaxSelectionCount = value ? 1 : Math.Max(3650, this.monthCalendar.MaxSelectionCount);
                 if (value && this.endDate != this.startDate)
                 {
                     this.EndDate = this.startDate;
