@@ -34,7 +34,6 @@ CREATE TABLE MAS_BH (
     WH_Id_DF            int             NULL,
     IsPool              bit             NULL DEFAULT 0,
     Active              bit             NULL DEFAULT 1,
-    BHType              int             NULL DEFAULT 0,
     UseHOAddrOnInvoice  bit             NULL DEFAULT 0,
     OpeningDate         datetime        NULL,
     Remark              nvarchar(500)   NULL,

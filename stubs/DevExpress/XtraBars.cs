@@ -417,7 +417,9 @@ namespace DevExpress.XtraBars
                 caption = value ?? "";
                 foreach (ToolStripItem shown in shownItems)
                 {
-                    shown.Text = caption;
+                    // An edit item's caption is not its editor's text (a host's Text is the control's).
+                    if (!(shown is ToolStripControlHost))
+                        shown.Text = caption;
                 }
                 if (CaptionChanged != null)
                     CaptionChanged(this, EventArgs.Empty);
