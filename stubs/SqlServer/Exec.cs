@@ -360,7 +360,8 @@ namespace Elvotor.Stubs.SqlServer
 
         public void BeginTran()
         {
-            if (this.TranCount == 0) this.Exec("BEGIN IMMEDIATE");
+            // IMMEDIATE locks every attached database too; with linked ones attached the locks wait for the first write.
+            if (this.TranCount == 0) this.Exec(this.attached.Count == 0 ? "BEGIN IMMEDIATE" : "BEGIN");
             this.TranCount++;
         }
 
