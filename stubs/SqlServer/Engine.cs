@@ -236,6 +236,13 @@ namespace Elvotor.Stubs.SqlServer
             return db;
         }
 
+        /// <summary>Lets go of an attached database (before its file is replaced), and marks its schema changed.</summary>
+        public void Detach(string db)
+        {
+            if (this.attached.Remove(db)) this.Exec("DETACH DATABASE " + Translator.Quote(db));
+            SchemaVersions.AddOrUpdate(db, 1, (k, v) => v + 1);
+        }
+
         public TableMeta Meta(string table)
         {
             if (table == null) return null;

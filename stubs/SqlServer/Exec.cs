@@ -315,6 +315,26 @@ namespace Elvotor.Stubs.SqlServer
                         this.Out.Info("BACKUP DATABASE successfully processed.", f);
                         return;
                     }
+                case RestoreStatement rs when rs.Kind == RestoreStatementKind.Database:
+                    {
+                        // The backup file (a database file made by BACKUP) becomes the named database's file.
+                        string db = rs.DatabaseName.Identifier?.Value ?? Values.ToText(this.Eval(rs.DatabaseName.ValueExpression, f));
+                        var device = rs.Devices.FirstOrDefault(d => d.PhysicalDevice != null);
+                        if (device == null) throw new SqlError(3201, 16, "Cannot open backup device. Only backups to a file are supported by this server.");
+                        string path = (Values.ToText(this.Eval(device.PhysicalDevice, f)) ?? "").Replace('\\', '/');
+                        if (this.TranCount > 0) throw new SqlError(3021, 16, "Cannot perform a backup or restore operation within a transaction.");
+                        if (!System.IO.File.Exists(path)) throw new SqlError(3201, 16, "Cannot open backup device '" + path + "'. Operating system error 2(The system cannot find the file specified.).");
+                        if (db.Equals(this.Database, StringComparison.OrdinalIgnoreCase)) throw new SqlError(3101, 16, "Exclusive access could not be obtained because the database is in use.");
+                        bool replace = rs.Options.Any(o => o.OptionKind == RestoreOptionKind.Replace);
+                        if (this.DatabaseExists(db) && !replace) throw new SqlError(3154, 16, "The backup set holds a backup of a database other than the existing '" + db + "' database.");
+                        string file = this.FileOf(db);
+                        this.Detach(db);
+                        Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+                        foreach (var suffix in new[] { "-wal", "-shm" }) System.IO.File.Delete(file + suffix);
+                        System.IO.File.Copy(path, file, true);
+                        this.Out.Info("RESTORE DATABASE successfully processed.", f);
+                        return;
+                    }
                 case CreateTableStatement ct: this.CreateTable(ct, f); return;
                 case AlterTableAddTableElementStatement at: this.AlterTableAdd(at, f); return;
                 case AlterTableStatement _: return;
