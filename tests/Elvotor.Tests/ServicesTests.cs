@@ -6,7 +6,10 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Windows.Forms;
+using Elvotor.App.Database.Connection;
 using Elvotor.App.WebUpdate;
+using Elvotor.Util;
 using Ionic.Zip;
 using WebUpdateServer;
 using Xunit;
@@ -182,39 +185,66 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void DbSynchronizeCopiesMasterRowsFromTheCentralDatabaseThroughTheLinkedServer()
+        public void DbSynchronizePassCopiesRowsBetweenTheBranchAndTheCentralDatabase()
         {
             SqlConnectionStringBuilder central = new SqlConnectionStringBuilder(this.server.NewDatabase());
+            SqlConnectionStringBuilder local = new SqlConnectionStringBuilder(this.server.NewDatabase());
             Elvotor.Data.PxDb centralDb = new Elvotor.Data.PxDb(central.ConnectionString);
-            Elvotor.Data.PxDb localDb = new Elvotor.Data.PxDb(this.server.NewDatabase());
+            Elvotor.Data.PxDb localDb = new Elvotor.Data.PxDb(local.ConnectionString);
+            // The branch and its warehouse as the back office adds them centrally; the local database is that branch's.
+            Assert.Null(centralDb.ExecQuery("INSERT MAS_BH (Id, BHCode, TBHName, EBHName) VALUES (1, '001', N'Branch', 'Branch') INSERT MAS_WH (Id, WHCode, AbbName, FullName, BH_Id) VALUES (1000001, '001-1', '001-1', '001-1', 1)"));
             Assert.Null(localDb.ExecQuery("UPDATE ConfigDb SET BH_Id = 1"));
             Assert.Null(centralDb.ExecQuery("INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000999, N'Sync', N'Sync', 'Sync', 'Sync', 5003, 5)"));
             Assert.Null(centralDb.ExecQuery("UPDATE MAS_LU SET ELUName = 'Day (central)', UpdateDt = DATEADD(mi, 5, UpdateDt) WHERE Id = 100000045"));
             Assert.Null(localDb.ExecQuery("INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000998, N'Gone', N'Gone', 'Gone', 'Gone', 5003, 5)"));
             Assert.Null(localDb.ExecQuery("INSERT MAS_CT (Id, CTCode) VALUES (100000501, 'C501')"));
+            // The merges listed centrally are matched with local customers through tv_SplitValue (none here).
             Assert.Null(centralDb.ExecQuery("INSERT REC_MRG (ATable, Id_From, Id_To, SQLParams) VALUES ('MAS_CT', '100000901,100000902', '100000903', 'Table=MAS_CT;Id_From=100000901,100000902;Id_To=100000903')"));
 
-            Elvotor.Garmenix.LicenseServer.PxTrialVersion.SetData(localDb);
-            Elvotor.Data.PxConfigDb.SetData(new Elvotor.Data.PxData(localDb));
-            Elvotor.Data.PxConfigDb.LoadData();
+            // The local connection (the connection tool's profile) and the central one (Open Setting).
+            PxFile.File.DatabaseConnection = Path.Combine(Path.GetTempPath(), "Elvotor.DbSync." + Guid.NewGuid().ToString("N") + ".xml");
+            PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
+            profile.Server = local.DataSource;
+            profile.Database = local.InitialCatalog;
+            profile.Login = local.UserID;
+            profile.Password = local.Password;
+            profile.SaveProfile();
+            Elvotor.App.Database.Synchronize.PxDBSynchronize.FilePath = frmDbConnection.CentralDB_FilePath = Path.ChangeExtension(PxFile.File.DatabaseConnection, ".central.xml");
+            Elvotor.App.Database.Synchronize.PxDBSynchronize.SaveSetting(central.DataSource, central.InitialCatalog, central.UserID, central.Password, false, false, 0, "M");
+
+            DataTable steps;
             using (Elvotor.App.Database.Synchronize.frmDBSync form = new Elvotor.App.Database.Synchronize.frmDBSync())
             {
-                IntPtr handle = form.Handle;
-                Elvotor.App.Database.Synchronize.PxDBSynchronize.CentralDB_ServerName = central.DataSource;
-                Elvotor.App.Database.Synchronize.PxDBSynchronize.CentralDB_DatabaseName = central.InitialCatalog;
-                Elvotor.App.Database.Synchronize.PxDBSynchronize.Synchronize.Db = localDb;
-                Elvotor.App.Database.Synchronize.PxDBSynchronize.Synchronize.CentralDb = centralDb;
-                Elvotor.App.Database.Synchronize.PxDBSynchronize.Synchronize.SyncForm = form;
-                Elvotor.App.Database.Synchronize.PxDBSynchronize.AddLinkedServer(central.DataSource);
-
-                Assert.Null(Elvotor.App.Database.Synchronize.PxDBSynchronize.Synchronize.UpdateMaster(-1, "MAS_LU"));
-                // The merges listed centrally are matched with local customers through tv_SplitValue (none here).
-                Assert.Null(Elvotor.App.Database.Synchronize.PxDBSynchronize.Synchronize.MergeCustomerRecord());
+                // With no licence row the program says so in a message box; it is closed as the user would.
+                Timer closer = new Timer { Interval = 200 };
+                closer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open != form && open.Modal)
+                        {
+                            open.BeginInvoke((MethodInvoker)open.Close);
+                        }
+                    }
+                };
+                closer.Start();
+                form.Show();
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                form.GetType().GetMethod("sbSynchronize_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                closer.Stop();
+                steps = (DataTable)form.GetType().GetField("dtProcess", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
             }
 
+            foreach (DataRow step in steps.Rows)
+            {
+                Assert.True(Convert.ToInt32(step["ProcessStatus"]) == 2, step["ProcessName"] + ": " + step["ErrorText"] + " " + step["SQLCommand"]);
+            }
+            Assert.Equal(1, Convert.ToInt32(localDb.GetScalar("SELECT COUNT(*) FROM MAS_WH WHERE BH_Id = 1")));
             Assert.Equal(1, Convert.ToInt32(localDb.GetScalar("SELECT COUNT(*) FROM MAS_LU WHERE Id = 100000999")));
             Assert.Equal(0, Convert.ToInt32(localDb.GetScalar("SELECT COUNT(*) FROM MAS_LU WHERE Id = 100000998")));
             Assert.Equal("Day (central)", localDb.GetScalar("SELECT ELUName FROM MAS_LU WHERE Id = 100000045"));
+            Assert.Equal(1, Convert.ToInt32(centralDb.GetScalar("SELECT COUNT(*) FROM MAS_CT WHERE Id = 100000501")));
+            Assert.Equal("  Complete", centralDb.GetScalar("SELECT Process FROM SYS_SITE WHERE BH_Id = 1"));
         }
     }
 }
