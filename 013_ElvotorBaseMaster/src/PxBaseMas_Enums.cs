@@ -260,11 +260,6 @@ namespace Elvotor.Base.Master
             Inclusive,
             Exclusive,
             NonVat,
-
-            // Other names callers use: the VAT-in-price type (its VAT is taken out of the amount,
-            // PxConvert.GetVat type 1) and the no-VAT type.
-            Normal = Exclusive, Inent_Vat = Exclusive, VatInc = Exclusive,
-            No_Vat = NonVat, None = NonVat,
         }
 
 

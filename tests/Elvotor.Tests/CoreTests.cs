@@ -144,11 +144,11 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void VatIsTakenOutOfExclusiveAmountsAndAddedToInclusiveOnes()
+        public void VatIsTakenOutOfInclusiveAmountsAndAddedToExclusiveOnes()
         {
-            Assert.Equal(7.00m, PxConvert.GetVat(107.00m, 1, 7));
-            Assert.Equal(100.00m, PxConvert.GetVal(107.00m, 1, 7));
-            Assert.Equal(7.00m, PxConvert.GetVat(100.00m, 0, 7));
+            Assert.Equal(7.00m, PxConvert.GetVat(107.00m, 0, 7));
+            Assert.Equal(100.00m, PxConvert.GetVal(107.00m, 0, 7));
+            Assert.Equal(7.00m, PxConvert.GetVat(100.00m, 1, 7));
             Assert.Equal(0m, PxConvert.GetVat(100.00m, 2, 7));
         }
 

@@ -201,38 +201,51 @@ namespace Elvotor.Tests
             // The merges listed centrally are matched with local customers through tv_SplitValue (none here).
             Assert.Null(centralDb.ExecQuery("INSERT REC_MRG (ATable, Id_From, Id_To, SQLParams) VALUES ('MAS_CT', '100000901,100000902', '100000903', 'Table=MAS_CT;Id_From=100000901,100000902;Id_To=100000903')"));
 
-            // The local connection (the connection tool's profile) and the central one (Open Setting).
-            PxFile.File.DatabaseConnection = Path.Combine(Path.GetTempPath(), "Elvotor.DbSync." + Guid.NewGuid().ToString("N") + ".xml");
-            PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
-            profile.Server = local.DataSource;
-            profile.Database = local.InitialCatalog;
-            profile.Login = local.UserID;
-            profile.Password = local.Password;
-            profile.SaveProfile();
-            Elvotor.App.Database.Synchronize.PxDBSynchronize.FilePath = frmDbConnection.CentralDB_FilePath = Path.ChangeExtension(PxFile.File.DatabaseConnection, ".central.xml");
-            Elvotor.App.Database.Synchronize.PxDBSynchronize.SaveSetting(central.DataSource, central.InitialCatalog, central.UserID, central.Password, false, false, 0, "M");
-
+            // The pass points the program's connection and ConfigDb at the branch; both are put back for the other tests.
+            string savedConnection = PxFile.File.DatabaseConnection;
+            FieldInfo[] configDb = { typeof(Elvotor.Data.PxConfigDb).GetField("data", BindingFlags.Static | BindingFlags.NonPublic), typeof(Elvotor.Data.PxConfigDb).GetField("row", BindingFlags.Static | BindingFlags.NonPublic) };
+            object[] savedConfigDb = Array.ConvertAll(configDb, f => f.GetValue(null));
             DataTable steps;
-            using (Elvotor.App.Database.Synchronize.frmDBSync form = new Elvotor.App.Database.Synchronize.frmDBSync())
+            try
             {
-                // With no licence row the program says so in a message box; it is closed as the user would.
-                Timer closer = new Timer { Interval = 200 };
-                closer.Tick += delegate
+                // The local connection (the connection tool's profile) and the central one (Open Setting).
+                PxFile.File.DatabaseConnection = Path.Combine(Path.GetTempPath(), "Elvotor.DbSync." + Guid.NewGuid().ToString("N") + ".xml");
+                PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
+                profile.Server = local.DataSource;
+                profile.Database = local.InitialCatalog;
+                profile.Login = local.UserID;
+                profile.Password = local.Password;
+                profile.SaveProfile();
+                Elvotor.App.Database.Synchronize.PxDBSynchronize.FilePath = frmDbConnection.CentralDB_FilePath = Path.ChangeExtension(PxFile.File.DatabaseConnection, ".central.xml");
+                Elvotor.App.Database.Synchronize.PxDBSynchronize.SaveSetting(central.DataSource, central.InitialCatalog, central.UserID, central.Password, false, false, 0, "M");
+
+                using (Elvotor.App.Database.Synchronize.frmDBSync form = new Elvotor.App.Database.Synchronize.frmDBSync())
                 {
-                    foreach (Form open in Application.OpenForms)
+                    // With no licence row the program says so in a message box; it is closed as the user would.
+                    Timer closer = new Timer { Interval = 200 };
+                    closer.Tick += delegate
                     {
-                        if (open != form && open.Modal)
+                        foreach (Form open in Application.OpenForms)
                         {
-                            open.BeginInvoke((MethodInvoker)open.Close);
+                            if (open != form && open.Modal)
+                            {
+                                open.BeginInvoke((MethodInvoker)open.Close);
+                            }
                         }
-                    }
-                };
-                closer.Start();
-                form.Show();
-                Assert.NotEqual(IntPtr.Zero, form.Handle);
-                form.GetType().GetMethod("sbSynchronize_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-                closer.Stop();
-                steps = (DataTable)form.GetType().GetField("dtProcess", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    };
+                    closer.Start();
+                    // The program shows the window hidden in the tray; its handle is what the steps post their log to.
+                    Assert.NotEqual(IntPtr.Zero, form.Handle);
+                    form.GetType().GetMethod("sbSynchronize_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    closer.Stop();
+                    steps = (DataTable)form.GetType().GetField("dtProcess", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                }
+            }
+            finally
+            {
+                PxFile.File.DatabaseConnection = savedConnection;
+                configDb[0].SetValue(null, savedConfigDb[0]);
+                configDb[1].SetValue(null, savedConfigDb[1]);
             }
 
             foreach (DataRow step in steps.Rows)

@@ -298,8 +298,8 @@ namespace Elvotor.Util
         #region VAT and display
 
         /// <summary>
-        /// The VAT in an amount, rounded to 2 places. vatType is PxBaseMas.VatTypes: 0 Inclusive adds
-        /// the rate on top (7 % of 100.00 is 7.00), 1 Exclusive takes it out of the amount (107.00 holds
+        /// The VAT in an amount, rounded to 2 places. vatType is PxBaseMas.VatTypes: 0 Inclusive takes
+        /// it out of the amount (107.00 holds 7.00), 1 Exclusive adds the rate on top (7 % of 100.00 is
         /// 7.00), 2 NonVat has none. vatRate is a percentage.
         /// </summary>
         public static decimal GetVat(decimal amount, int vatType, decimal vatRate)
@@ -307,21 +307,21 @@ namespace Elvotor.Util
             switch (vatType)
             {
                 case 0:
-                    return decimal.Round(amount * vatRate / 100, 2);
-                case 1:
                     return decimal.Round(amount * vatRate / (100 + vatRate), 2);
+                case 1:
+                    return decimal.Round(amount * vatRate / 100, 2);
                 default:
                     return 0;
             }
         }
 
         /// <summary>
-        /// The value before VAT of an amount: with vatType 1 (Exclusive) the VAT is taken out
+        /// The value before VAT of an amount: with vatType 0 (Inclusive) the VAT is taken out
         /// (107.00 at 7 % gives 100.00); otherwise the amount already is the value.
         /// </summary>
         public static decimal GetVal(decimal amount, int vatType, decimal vatRate)
         {
-            return vatType == 1 ? amount - GetVat(amount, vatType, vatRate) : amount;
+            return vatType == 0 ? amount - GetVat(amount, vatType, vatRate) : amount;
         }
 
         /// <summary>
