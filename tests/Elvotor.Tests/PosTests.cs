@@ -209,7 +209,7 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void Held_bill_is_stored_as_held_and_logged()
+        public void Held_bill_is_stored_as_held_and_logged_and_is_recalled()
         {
             PxData data = NewData();
             PxBasePOS.BaseAbb abb = LogOn(data);
@@ -219,14 +219,26 @@ namespace Elvotor.Tests
             {
                 abb.Tran.NewTran();
                 abb.Items.NewItem(soap);
+                abb.Items.NewItem(soap);
                 abbNo = abb.Tran.AbbNo;
                 RunWithin(TimeSpan.FromSeconds(60), () => abb.Tran.HoldTran());
 
                 string bill = " WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + abbNo + "'";
                 Assert.Equal("H", Convert.ToString(data.Db.GetScalar("SELECT AbbStatus FROM POS_PT" + bill)));
                 Assert.Equal("H", Convert.ToString(data.Db.GetScalar("SELECT Action FROM POS_LG" + bill)));
-                Assert.Equal(1, Convert.ToInt32(data.Db.GetScalar("SELECT COUNT(*) FROM POS_PI" + bill)));
+                Assert.Equal(2, Convert.ToInt32(data.Db.GetScalar("SELECT COUNT(*) FROM POS_PI" + bill)));
                 Assert.Equal(0, abb.Items.Table.Rows.Count);
+
+                // Recall as the sale screen does: the recall list's button on the held bill, then
+                // RecallTran (its lines come back through the three-table join of POS_PI, MAS_MP, MAS_MP_BC).
+                frmTranRecall recall = new frmTranRecall();
+                typeof(frmTranRecall).GetMethod("rButtonEdit_Recall_ButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(recall, new object[] { null, null });
+                Assert.True(recall.HasRecall);
+                Assert.Equal(abbNo, recall.AbbNo);
+                RunWithin(TimeSpan.FromSeconds(60), () => abb.Tran.RecallTran(recall.AbbNo, recall.AbbDate));
+                recall.Dispose();
+                Assert.Equal(2, abb.Items.Table.Rows.Count);
+                Assert.Equal("N", Convert.ToString(data.Db.GetScalar("SELECT AbbStatus FROM POS_PT" + bill)));
             }
             finally
             {
