@@ -234,8 +234,10 @@ namespace Elvotor.Tests
                         }
                     };
                     closer.Start();
-                    // The program shows the window hidden in the tray; its handle is what the steps post their log to.
+                    // The program shows the window hidden in the tray (its Load reads the settings); its handle is what the
+                    // steps post their log to. A shown window would outlive the test under Mono.
                     Assert.NotEqual(IntPtr.Zero, form.Handle);
+                    form.GetType().GetMethod("frmDBSync_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
                     form.GetType().GetMethod("sbSynchronize_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                     closer.Stop();
                     steps = (DataTable)form.GetType().GetField("dtProcess", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
