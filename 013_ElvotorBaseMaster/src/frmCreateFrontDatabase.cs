@@ -68,7 +68,7 @@ namespace Elvotor.Base.Master
                     return false;
                 }
             }
-            MessageBox.Show(PxResource.GetStringMessages("Completed"), PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(PxResource.GetStringControls("Completed"), PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return true;
         }
     }

@@ -32,7 +32,8 @@ namespace Elvotor.Base.Master
             labelTitle.Dock = DockStyle.Top;
             labelTitle.Padding = new Padding(8);
             panelButtons.Dock = DockStyle.Bottom;
-            panelButtons.Height = 38;
+            // As wide as the form before the buttons are placed: their right anchor then keeps them on it.
+            panelButtons.Size = new Size(this.ClientSize.Width, 38);
             sbOK.Text = PxResource.GetStringControls("OK");
             sbOK.Anchor = AnchorStyles.Right | AnchorStyles.Top;
             sbOK.Location = new Point(192, 7);

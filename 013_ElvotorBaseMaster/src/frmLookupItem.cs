@@ -60,6 +60,8 @@ namespace Elvotor.Base.Master
             sbCancel.Text = PxResource.GetStringControls("Cancel");
             sbCancel.Location = new Point(293, top + 4);
             sbCancel.DialogResult = DialogResult.Cancel;
+            // A branch form is shown modeless, where a dialog result closes nothing.
+            sbCancel.Click += delegate { if (!this.Modal) this.Close(); };
             this.Controls.Add(sbOK);
             this.Controls.Add(sbCancel);
             this.AcceptButton = sbOK;

@@ -44,11 +44,15 @@ namespace Elvotor.Base.Master
     }
 
     /// <summary>
-    /// A branch (MAS_BH row) opened from the branch list: codes, names, tax id, address and phones. Saving a new
-    /// branch gives it the next branch Id; the open branch list shows the saved row.
+    /// A branch (MAS_BH row) opened from the branch list: codes, names, tax id, address and phones, and its
+    /// warehouses (MAS_WH lines: a new line is a new warehouse of the branch). Saving a new branch gives it the
+    /// next branch Id; the open branch list shows the saved row.
     /// </summary>
     public class frmSetBH_Form : frmLookupItem
     {
+        private readonly DataTable warehouses;
+        private int newWarehouseId;
+
         public frmSetBH_Form(DataRow row)
             : base(row.Table, null, "BHCode", "TBHName", "EBHName", "TFullName", "EFullName", "TaxId", "Addr_Row1", "Addr_Row2", "Addr_Province", "Addr_ZipCode", "Phone", "Fax")
         {
@@ -56,6 +60,36 @@ namespace Elvotor.Base.Master
             this.Text = PxResource.GetStringControls("Branch") + " " + PxConvert.ToString(row["BHCode"]);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             FillEditors(row);
+
+            // A new warehouse line has a negative Id (as a new branch has -1) until the branch is saved.
+            warehouses = PxBaseMas.Company.Warehouse.GetDataTable(this.BranchId);
+            warehouses.TableNewRow += delegate(object sender, DataTableNewRowEventArgs e) { e.Row["Id"] = --newWarehouseId; };
+            DataGridView grid = new DataGridView();
+            grid.AutoGenerateColumns = false;
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "WHCode", HeaderText = PxResource.GetStringControls("Code") });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "TWHName", HeaderText = PxResource.GetStringControls("TName") });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "EWHName", HeaderText = PxResource.GetStringControls("EName") });
+            grid.DataSource = warehouses;
+            grid.AllowUserToAddRows = false;
+            grid.AllowUserToDeleteRows = false;
+            grid.KeyDown += delegate(object sender, KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Delete && grid.CurrentRow != null)
+                    PxBaseMas.Company.Warehouse.Delete(new DataRow[] { ((DataRowView)grid.CurrentRow.DataBoundItem).Row }, true);
+            };
+            LabelControl label = new LabelControl();
+            label.Text = PxResource.GetStringControls("Warehouse");
+            label.Location = new Point(12, this.ClientSize.Height + 4);
+            SimpleButton sbAddWarehouse = new SimpleButton();
+            sbAddWarehouse.Text = PxResource.GetStringControls("Add");
+            sbAddWarehouse.Location = new Point(293, this.ClientSize.Height);
+            sbAddWarehouse.Click += delegate { warehouses.Rows.Add(warehouses.NewRow()); };
+            grid.Location = new Point(12, this.ClientSize.Height + 28);
+            grid.Size = new Size(356, 140);
+            this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height + 180);
+            this.Controls.Add(label);
+            this.Controls.Add(sbAddWarehouse);
+            this.Controls.Add(grid);
         }
 
         /// <summary>Id of the branch shown (-1 until a new branch is saved).</summary>
@@ -72,6 +106,18 @@ namespace Elvotor.Base.Master
             if (!Save(this.Row))
                 return false;
             HasChanged = true;
+            this.BindingContext[warehouses].EndCurrentEdit();
+            foreach (DataRow warehouse in warehouses.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent))
+            {
+                if (warehouse.RowState == DataRowState.Added)
+                {
+                    warehouse["Id"] = PxBaseMas.Company.Warehouse.GetNewId(this.BranchId);
+                    warehouse["BH_Id"] = this.BranchId;
+                    warehouse["Active"] = true;
+                }
+                if (!Save(warehouse))
+                    return false;
+            }
             if (PxBaseMas.Company.Branch.FormItems != null)
                 PxBaseMas.Company.Branch.FormItems.UpdateItem(this.Row);
             this.Close();

@@ -563,6 +563,8 @@ namespace Elvotor.Stubs.SqlServer
                 var p = fc.Parameters[i];
                 if (i == 0 && DateParts.Contains(upper) && p.FirstTokenIndex == p.LastTokenIndex)
                     args.Add("'" + Unquote(p.ScriptTokenStream[p.FirstTokenIndex].Text).Replace("'", "") + "'");
+                else if (i == 1 && upper == "ISNULL")
+                    args.Add(this.Operand(p, fc.Parameters[0]));   // the replacement takes the first argument's type ('False' for a bit is 0)
                 else
                     args.Add(this.Emit(p));
             }
