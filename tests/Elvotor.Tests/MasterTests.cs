@@ -1,11 +1,16 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Elvotor.App.Database.Connection;
 using Elvotor.Base.DataCollector;
 using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
 using Elvotor.Data;
+using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;
 using Xunit;
@@ -158,6 +163,48 @@ namespace Elvotor.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("ELVOTOR_CIPHER_TERMINAL", null);
+            }
+        }
+
+        /// <summary>
+        /// Company > Branch And Warehouse, Ctrl+N: a new branch typed into its form with a warehouse line added
+        /// there is saved with that warehouse, and it takes the trial's one branch (the count NewItem checks).
+        /// </summary>
+        [Fact]
+        public void A_new_branch_is_saved_with_its_warehouse_and_takes_the_trials_one_branch()
+        {
+            PxData data = NewData();
+            DataTable table = PxBaseMas.Data.GetMetaTable(PxBaseMas.Company.TableName).Copy();
+            DataRow row = table.NewRow();
+            PxBaseMas.Company.Branch.SetDefaultRowColumnValue(row);
+            table.Rows.Add(row);
+            using (frmSetBH_Form form = new frmSetBH_Form(row))
+            {
+                form.Show();
+                ((TextEdit)form.Controls["te_BHCode"]).EditValue = "B01";
+                form.Controls.OfType<SimpleButton>().Single(b => b.Text == PxResource.GetStringControls("Add")).PerformClick();
+                form.Controls.OfType<DataGridView>().Single().Rows[0].Cells[0].Value = "B01-01";
+                form.AcceptButton.PerformClick();
+            }
+
+            Assert.Equal(101, Convert.ToInt32(Scalar(data, "SELECT Id FROM MAS_BH WHERE BHCode = 'B01'")));
+            Assert.Equal("B01-01", Scalar(data, "SELECT WHCode FROM MAS_WH WHERE BH_Id = 101"));
+            string saved = PxFile.File.DatabaseConnection;
+            try
+            {
+                PxFile.File.DatabaseConnection = Path.Combine(Path.GetTempPath(), "Elvotor.Master." + Guid.NewGuid().ToString("N") + ".xml");
+                PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
+                profile.Server = data.Db.Connection.DataSource;
+                profile.Database = data.Db.Connection.Database;
+                profile.Login = "sa";
+                profile.Password = "sa";
+                profile.SaveProfile();
+                Assert.Equal(1, PxBaseMas.Company.Branch.GetNumberOfBranch(false, PxBaseMas.Company.Branch.BranchLicenseTypes.Real));
+            }
+            finally
+            {
+                File.Delete(PxFile.File.DatabaseConnection);
+                PxFile.File.DatabaseConnection = saved;
             }
         }
 
