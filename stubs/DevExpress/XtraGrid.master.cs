@@ -229,6 +229,11 @@ namespace DevExpress.XtraGrid
             DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit link = column == null ? null : column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit;
             if (link != null)
                 shown = link.RaiseCustomDisplayText(link, e.Value, shown);
+            // An image combo editor shows its item's description for the value.
+            DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox imageCombo = column == null ? null : column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox;
+            DevExpress.XtraEditors.Controls.ImageComboBoxItem imageItem = imageCombo == null ? null : imageCombo.Items.GetItem(e.Value);
+            if (imageItem != null)
+                shown = imageItem.Description;
             if (shown != text)
             {
                 e.Value = shown;
