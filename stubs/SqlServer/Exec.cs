@@ -303,10 +303,7 @@ namespace Elvotor.Stubs.SqlServer
                     {
                         // A copy of the database file (SQLite VACUUM INTO) at the path asked for.
                         string db = bd.DatabaseName.Identifier?.Value ?? Values.ToText(this.Eval(bd.DatabaseName.ValueExpression, f));
-                        var device = bd.Devices.FirstOrDefault(d => d.PhysicalDevice != null);
-                        if (device == null) throw new SqlError(3201, 16, "Cannot open backup device. Only backups to a file are supported by this server.");
-                        string path = (Values.ToText(this.Eval(device.PhysicalDevice, f)) ?? "").Replace('\\', '/');
-                        if (this.TranCount > 0) throw new SqlError(3021, 16, "Cannot perform a backup or restore operation within a transaction.");
+                        string path = this.BackupFile(bd.Devices, f);
                         string dir = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path));
                         if (!string.IsNullOrEmpty(dir)) System.IO.Directory.CreateDirectory(dir);
                         if (System.IO.File.Exists(path)) System.IO.File.Delete(path);
@@ -319,10 +316,7 @@ namespace Elvotor.Stubs.SqlServer
                     {
                         // The backup file (a database file made by BACKUP) becomes the named database's file.
                         string db = rs.DatabaseName.Identifier?.Value ?? Values.ToText(this.Eval(rs.DatabaseName.ValueExpression, f));
-                        var device = rs.Devices.FirstOrDefault(d => d.PhysicalDevice != null);
-                        if (device == null) throw new SqlError(3201, 16, "Cannot open backup device. Only backups to a file are supported by this server.");
-                        string path = (Values.ToText(this.Eval(device.PhysicalDevice, f)) ?? "").Replace('\\', '/');
-                        if (this.TranCount > 0) throw new SqlError(3021, 16, "Cannot perform a backup or restore operation within a transaction.");
+                        string path = this.BackupFile(rs.Devices, f);
                         if (!System.IO.File.Exists(path)) throw new SqlError(3201, 16, "Cannot open backup device '" + path + "'. Operating system error 2(The system cannot find the file specified.).");
                         if (db.Equals(this.Database, StringComparison.OrdinalIgnoreCase)) throw new SqlError(3101, 16, "Exclusive access could not be obtained because the database is in use.");
                         bool replace = rs.Options.Any(o => o.OptionKind == RestoreOptionKind.Replace);
@@ -373,6 +367,16 @@ namespace Elvotor.Stubs.SqlServer
                 case MergeStatement ms: this.Merge(ms, f); return;
             }
             throw new SqlError(40000, 16, "The statement " + s.GetType().Name + " is not supported by this server.");
+        }
+
+        /// <summary>The file a BACKUP or RESTORE names (only files are served); neither runs inside a transaction.</summary>
+        private string BackupFile(IList<DeviceInfo> devices, Frame f)
+        {
+            var device = devices.FirstOrDefault(d => d.PhysicalDevice != null);
+            if (device == null) throw new SqlError(3201, 16, "Cannot open backup device. Only backups to a file are supported by this server.");
+            string path = (Values.ToText(this.Eval(device.PhysicalDevice, f)) ?? "").Replace('\\', '/');
+            if (this.TranCount > 0) throw new SqlError(3021, 16, "Cannot perform a backup or restore operation within a transaction.");
+            return path;
         }
 
         private readonly List<string> savepoints = new List<string>();
