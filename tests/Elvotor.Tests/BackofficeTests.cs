@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using Elvotor.App.Database.Connection;
 using Elvotor.Base.Backoffice;
 using Elvotor.Base.Document;
 using Elvotor.Garmenix.LicenseServer;
@@ -33,14 +31,7 @@ namespace Elvotor.Tests
             this.server = server;
             if (!libraryReady)
             {
-                SqlConnectionStringBuilder target = new SqlConnectionStringBuilder(server.NewDatabase());
-                PxFile.File.DatabaseConnection = Path.Combine(Path.GetTempPath(), "Elvotor.Backoffice." + Guid.NewGuid().ToString("N") + ".xml");
-                PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
-                profile.Server = target.DataSource;
-                profile.Database = target.InitialCatalog;
-                profile.Login = target.UserID;
-                profile.Password = target.Password;
-                profile.SaveProfile();
+                SqlServerFixture.SaveConnectionProfile(server.NewDatabase());
                 PxShare.IsBackApplication = true;
                 PxBaseBackoffice.SetLibrary();
                 libraryReady = true;

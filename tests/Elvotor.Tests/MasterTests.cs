@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Elvotor.App.Database.Connection;
 using Elvotor.Base.DataCollector;
 using Elvotor.Base.Master;
 using Elvotor.Base.Stock;
@@ -192,13 +191,7 @@ namespace Elvotor.Tests
             string saved = PxFile.File.DatabaseConnection;
             try
             {
-                PxFile.File.DatabaseConnection = Path.Combine(Path.GetTempPath(), "Elvotor.Master." + Guid.NewGuid().ToString("N") + ".xml");
-                PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
-                profile.Server = data.Db.Connection.DataSource;
-                profile.Database = data.Db.Connection.Database;
-                profile.Login = "sa";
-                profile.Password = "sa";
-                profile.SaveProfile();
+                SqlServerFixture.SaveConnectionProfile(this.server.ConnectionStringOf(data.Db.Connection.Database));
                 Assert.Equal(1, PxBaseMas.Company.Branch.GetNumberOfBranch(false, PxBaseMas.Company.Branch.BranchLicenseTypes.Real));
             }
             finally

@@ -1,10 +1,8 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Elvotor.App.Database.Connection;
 using Elvotor.Base.POS;
 using Elvotor.Util;
 using Xunit;
@@ -33,17 +31,10 @@ namespace Elvotor.Tests
         [Fact]
         public void The_cashier_logs_on_to_the_head_office_terminal_and_opens_a_shift()
         {
-            SqlConnectionStringBuilder target = new SqlConnectionStringBuilder(this.server.NewDatabase());
             string saved = PxFile.File.DatabaseConnection;
-            PxFile.File.DatabaseConnection = Path.Combine(Path.GetTempPath(), "Elvotor.PosStart." + Guid.NewGuid().ToString("N") + ".xml");
             try
             {
-                PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
-                profile.Server = target.DataSource;
-                profile.Database = target.InitialCatalog;
-                profile.Login = target.UserID;
-                profile.Password = target.Password;
-                profile.SaveProfile();
+                SqlServerFixture.SaveConnectionProfile(this.server.NewDatabase());
 
                 Type program = Assembly.Load("Elvotor.App.POS").GetType("Elvotor.App.POS.Program");
                 program.GetMethod("SetLibrary").Invoke(null, null);

@@ -8,7 +8,6 @@ using ClosedXML.Excel;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
 using Elvotor.Base.Document;
-using Elvotor.App.Database.Connection;
 using Elvotor.Base.Master;
 using Elvotor.Base.POS;
 using Elvotor.Data;
@@ -41,7 +40,7 @@ namespace Elvotor.Tests
         private PxData NewDatabaseWithBills()
         {
             string connection = this.server.NewDatabase();
-            SaveConnectionProfile(connection);
+            SqlServerFixture.SaveConnectionProfile(connection);
 
             PxData data = new PxData(new PxDb(connection));
             PxConfigPolicy.SetData(data);
@@ -65,22 +64,6 @@ namespace Elvotor.Tests
             return data;
         }
 
-        /// <summary>
-        /// Saves the connection as the profile PxDb() opens (the file the database connection
-        /// tool writes), in a file of this test run.
-        /// </summary>
-        private static void SaveConnectionProfile(string connection)
-        {
-            System.Data.SqlClient.SqlConnectionStringBuilder target = new System.Data.SqlClient.SqlConnectionStringBuilder(connection);
-            PxFile.File.DatabaseConnection = Path.Combine(Path.GetTempPath(), "Elvotor.Reports." + Guid.NewGuid().ToString("N") + ".xml");
-            PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
-            profile.Server = target.DataSource;
-            profile.Database = target.InitialCatalog;
-            profile.Login = target.UserID;
-            profile.Password = target.Password;
-            profile.SaveProfile();
-        }
-
         /// <summary>Sets a screen's date-range editor (a private field of the screen) to the days given.</summary>
         private static void SetDates(frmReportUI form, DateTime start, DateTime end)
         {
@@ -99,7 +82,7 @@ namespace Elvotor.Tests
         public void Daily_sales_report_totals_the_sales_the_pos_posted_and_not_the_voided_one()
         {
             string connection = this.server.NewDatabase();
-            SaveConnectionProfile(connection);
+            SqlServerFixture.SaveConnectionProfile(connection);
             PxData data = PosTests.NewData(connection);
             PxReport.SetData(data);
             Assert.Null(data.Db.ExecQuery("UPDATE ConfigPolicy SET VatType = 0, VatRate = 7"));

@@ -209,13 +209,7 @@ namespace Elvotor.Tests
             try
             {
                 // The local connection (the connection tool's profile) and the central one (Open Setting).
-                PxFile.File.DatabaseConnection = Path.Combine(Path.GetTempPath(), "Elvotor.DbSync." + Guid.NewGuid().ToString("N") + ".xml");
-                PxDatabaseConnection.Profiles profile = new PxDatabaseConnection.Profiles(PxDatabaseConnection.Profiles.DefaultFilePath);
-                profile.Server = local.DataSource;
-                profile.Database = local.InitialCatalog;
-                profile.Login = local.UserID;
-                profile.Password = local.Password;
-                profile.SaveProfile();
+                SqlServerFixture.SaveConnectionProfile(local.ConnectionString);
                 Elvotor.App.Database.Synchronize.PxDBSynchronize.FilePath = frmDbConnection.CentralDB_FilePath = Path.ChangeExtension(PxFile.File.DatabaseConnection, ".central.xml");
                 Elvotor.App.Database.Synchronize.PxDBSynchronize.SaveSetting(central.DataSource, central.InitialCatalog, central.UserID, central.Password, false, false, 0, "M");
 
