@@ -327,6 +327,21 @@ namespace DevExpress.XtraGrid
                 editorKeyDown(this, e);
         }
 
+        /// <summary>
+        /// Enter in an open editor is a key of the grid (it ends the edit); it reaches EditorKeyDown first.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData & Keys.KeyCode) == Keys.Enter && this.IsCurrentCellInEditMode && editorKeyDown != null)
+            {
+                KeyEventArgs e = new KeyEventArgs(keyData);
+                editorKeyDown(this, e);
+                if (e.Handled || this.IsDisposed || !this.IsCurrentCellInEditMode)
+                    return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
         private void EditingControl_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (editorKeyPress != null)

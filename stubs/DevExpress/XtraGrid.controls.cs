@@ -801,12 +801,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 case DataGridViewHitTestType.Cell:
                     info.HitTest = GridHitTest.RowCell;
-                    info.RowHandle = hit.RowIndex;
+                    info.RowHandle = GridControl.ToRowHandle(hit.RowIndex);
                     info.Column = column;
                     break;
                 case DataGridViewHitTestType.RowHeader:
                     info.HitTest = GridHitTest.RowIndicator;
-                    info.RowHandle = hit.RowIndex;
+                    info.RowHandle = GridControl.ToRowHandle(hit.RowIndex);
                     break;
                 case DataGridViewHitTestType.ColumnHeader:
                     info.HitTest = GridHitTest.Column;

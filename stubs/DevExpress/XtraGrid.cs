@@ -187,6 +187,8 @@ namespace DevExpress.XtraGrid
             ColumnView view = mainView as ColumnView;
             if (view != null)
                 view.OnListChanged(e);
+            if (e.ListChangedType == ListChangedType.ItemAdded)
+                ResyncRowsLater();
         }
 
         private void OnDataChanged()
@@ -230,16 +232,138 @@ namespace DevExpress.XtraGrid
                 shown.Width = column.Width > 0 ? column.Width : 75;
                 shown.ReadOnly = !view.IsColumnEditable(column);
                 shown.Tag = column;
-                if (!string.IsNullOrEmpty(column.DisplayFormat.FormatString))
+                // A composite format ("{0:...}") is filled in as the cell is formatted.
+                if (!string.IsNullOrEmpty(column.DisplayFormat.FormatString) && !column.DisplayFormat.FormatString.Contains("{"))
                     shown.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
                 this.Columns.Add(shown);
             }
+            view.ApplyBehavior();
         }
 
         public void ForceInitialize()
         {
             OnDataChanged();
         }
+
+        /// <summary>
+        /// The view's handle of a grid row: NewItemRowHandle for the new-item row, else the row's index.
+        /// </summary>
+        internal int ToRowHandle(int rowIndex)
+        {
+            return rowIndex >= 0 && rowIndex < this.Rows.Count && this.Rows[rowIndex].IsNewRow ? NewItemRowHandle : rowIndex;
+        }
+
+        /// <summary>
+        /// Moves the current cell to the column in the current row (after the running event, as a
+        /// cell may not move while it is being validated).
+        /// </summary>
+        internal void FocusColumn(GridColumn column)
+        {
+            DataGridViewColumn shown = this.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
+            if (shown == null || this.CurrentCell == null || this.CurrentCell.ColumnIndex == shown.Index)
+                return;
+            MethodInvoker move = delegate
+            {
+                if (!this.IsDisposed && this.CurrentCell != null && shown.Index >= 0 && shown.DataGridView == this)
+                    this.CurrentCell = this.Rows[this.CurrentCell.RowIndex].Cells[shown.Index];
+            };
+            if (this.IsHandleCreated)
+                this.BeginInvoke(move);
+            else
+                move();
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            ColumnView view = mainView as ColumnView;
+            if (view != null && this.CurrentCell != null)
+                view.SetFocusedColumn(this.Columns[this.CurrentCell.ColumnIndex].Tag as GridColumn);
+        }
+
+        /// <summary>
+        /// Typing in the new-item row has added a row to the list (the one above the new new-item row).
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            // Mono's grid moves onto the added row while adding it, which would add a second one; a
+            // view that may not be edited adds nothing (its new-item row is clicked, RowClick).
+            ColumnView view = mainView as ColumnView;
+            if (addingRow || view == null || !view.OptionsBehavior.Editable || view.OptionsBehavior.ReadOnly)
+                return;
+            addingRow = true;
+            try
+            {
+                base.OnUserAddedRow(e);
+            }
+            finally
+            {
+                addingRow = false;
+            }
+            view.RaiseInitNewRow(view.FocusedRowHandle);
+        }
+
+        /// <summary>
+        /// Mono's grid adds a second row when a row added to a DataView is committed; the grid's rows
+        /// are read again from the list once the running event is over.
+        /// </summary>
+        private void ResyncRowsLater()
+        {
+            if (!rowsResyncPending && this.IsHandleCreated)
+            {
+                rowsResyncPending = true;
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    rowsResyncPending = false;
+                    CurrencyManager manager = this.CurrencyManager;
+                    if (!this.IsDisposed && manager != null && HasExtraRows() && !this.IsCurrentCellInEditMode)
+                        manager.Refresh();
+                });
+            }
+        }
+
+        private bool rowsResyncPending;
+
+        private bool HasExtraRows()
+        {
+            CurrencyManager manager = this.DataSource == null ? null : this.CurrencyManager;
+            int shown = this.Rows.Count - (this.AllowUserToAddRows && this.Rows.Count > 0 && this.Rows[this.Rows.Count - 1].IsNewRow ? 1 : 0);
+            return manager != null && shown > manager.Count;
+        }
+
+        /// <summary>
+        /// True while a cell's editor value is checked by its repository item's Validating handlers.
+        /// </summary>
+        internal bool ValidatingCell { get; private set; }
+
+        /// <summary>
+        /// The value typed into a cell goes, in an editor of the column's repository item, to the
+        /// item's Validating handlers; a cancel keeps the cell in edit.
+        /// </summary>
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            base.OnCellValidating(e);
+            GridColumn column = e.ColumnIndex >= 0 ? this.Columns[e.ColumnIndex].Tag as GridColumn : null;
+            if (e.Cancel || ValidatingCell || column == null || column.ColumnEdit == null || !this.IsCurrentCellInEditMode)
+                return;
+            using (DevExpress.XtraEditors.TextEdit editor = column.ColumnEdit is RepositoryItemButtonEdit ? new DevExpress.XtraEditors.ButtonEdit() : new DevExpress.XtraEditors.TextEdit())
+            {
+                editor.EditValue = e.FormattedValue;
+                CancelEventArgs cancel = new CancelEventArgs();
+                ValidatingCell = true;
+                try
+                {
+                    column.ColumnEdit.RaiseValidating(editor, cancel);
+                }
+                finally
+                {
+                    ValidatingCell = false;
+                }
+                e.Cancel = cancel.Cancel;
+            }
+        }
+
+        private bool addingRow;
 
         public void RefreshDataSource()
         {
@@ -366,18 +490,46 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn FocusedColumn { get; private set; }
     }
 
+    /// <summary>
+    /// What the user may do in a view; a change reaches the grid at once (Changed).
+    /// </summary>
     public partial class ColumnViewOptionsBehavior
     {
+        private bool editable = true;
+        private bool readOnly;
+        private DefaultBoolean allowAddRows = DefaultBoolean.Default;
+
         public ColumnViewOptionsBehavior()
         {
-            Editable = true;
             AllowDeleteRows = DefaultBoolean.Default;
-            AllowAddRows = DefaultBoolean.Default;
         }
 
-        public bool Editable { get; set; }
-        public bool ReadOnly { get; set; }
-        public DefaultBoolean AllowAddRows { get; set; }
+        internal event EventHandler Changed;
+
+        public bool Editable
+        {
+            get { return editable; }
+            set { editable = value; OnChanged(); }
+        }
+
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set { readOnly = value; OnChanged(); }
+        }
+
+        public DefaultBoolean AllowAddRows
+        {
+            get { return allowAddRows; }
+            set { allowAddRows = value; OnChanged(); }
+        }
+
+        private void OnChanged()
+        {
+            if (Changed != null)
+                Changed(this, EventArgs.Empty);
+        }
+
         public DefaultBoolean AllowDeleteRows { get; set; }
         public bool AutoSelectAllInEditor { get; set; }
         public bool ImmediateUpdateRowPosition { get; set; }
@@ -388,13 +540,26 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public partial class ColumnViewOptionsSelection
     {
+        private bool multiSelect;
+
         public ColumnViewOptionsSelection()
         {
             EnableAppearanceFocusedCell = true;
             EnableAppearanceFocusedRow = true;
         }
 
-        public bool MultiSelect { get; set; }
+        internal event EventHandler Changed;
+
+        public bool MultiSelect
+        {
+            get { return multiSelect; }
+            set
+            {
+                multiSelect = value;
+                if (Changed != null)
+                    Changed(this, EventArgs.Empty);
+            }
+        }
         public bool EnableAppearanceFocusedCell { get; set; }
         public bool EnableAppearanceFocusedRow { get; set; }
         public bool EnableAppearanceHideSelection { get; set; }
@@ -472,6 +637,35 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView()
         {
             columns = new GridColumnCollection(this);
+            optionsBehavior.Changed += delegate { ApplyBehavior(); };
+            optionsSelection.Changed += delegate { ApplyBehavior(); };
+        }
+
+        /// <summary>
+        /// Puts the view's editing, adding and selection options into the grid showing it.
+        /// </summary>
+        internal void ApplyBehavior()
+        {
+            GridControl grid = GridControl;
+            if (grid == null || grid.MainView != this)
+                return;
+            foreach (DataGridViewColumn shown in grid.Columns)
+            {
+                GridColumn column = shown.Tag as GridColumn;
+                if (column != null)
+                    shown.ReadOnly = !IsColumnEditable(column);
+            }
+            IBindingList list = List as IBindingList;
+            grid.AllowUserToAddRows = ShowsNewItemRow && list != null && list.AllowNew;
+            grid.MultiSelect = optionsSelection.MultiSelect;
+        }
+
+        /// <summary>
+        /// True where the view shows a new-item row (a grid view whose NewItemRowPosition is not None).
+        /// </summary>
+        internal virtual bool ShowsNewItemRow
+        {
+            get { return false; }
         }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -559,16 +753,26 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        /// <summary>
+        /// The column of the grid's current cell; setting it moves the current cell to the column.
+        /// </summary>
         public GridColumn FocusedColumn
         {
             get { return focusedColumn; }
             set
             {
-                GridColumn previous = focusedColumn;
-                focusedColumn = value;
-                if (previous != value && FocusedColumnChanged != null)
-                    FocusedColumnChanged(this, new FocusedColumnChangedEventArgs(previous, value));
+                SetFocusedColumn(value);
+                if (GridControl != null && value != null)
+                    GridControl.FocusColumn(value);
             }
+        }
+
+        internal void SetFocusedColumn(GridColumn value)
+        {
+            GridColumn previous = focusedColumn;
+            focusedColumn = value;
+            if (previous != value && FocusedColumnChanged != null)
+                FocusedColumnChanged(this, new FocusedColumnChangedEventArgs(previous, value));
         }
 
         internal void OnPositionChanged()
@@ -693,6 +897,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             object value = GetRowCellValue(rowHandle, column);
             IFormattable formattable = value as IFormattable;
+            if (formattable != null && column != null && (column.DisplayFormat.FormatString ?? "").Contains("{"))
+                return string.Format(column.DisplayFormat.FormatString, value);
             if (formattable != null && column != null && !string.IsNullOrEmpty(column.DisplayFormat.FormatString))
                 return formattable.ToString(column.DisplayFormat.FormatString, null);
             return value == null || value == DBNull.Value ? "" : Convert.ToString(value);
@@ -792,10 +998,28 @@ namespace DevExpress.XtraGrid.Views.Base
             CurrencyManager manager = CurrencyManager;
             if (manager == null)
                 return;
-            manager.AddNew();
-            int handle = manager.Position;
+            // The grid's new-item row is kept out while the row is added, so that the grid does not
+            // take the added row for one the user began in it.
+            GridControl grid = GridControl;
+            bool newItemRow = grid != null && grid.AllowUserToAddRows;
+            if (newItemRow)
+                grid.AllowUserToAddRows = false;
+            try
+            {
+                manager.AddNew();
+            }
+            finally
+            {
+                if (newItemRow)
+                    grid.AllowUserToAddRows = true;
+            }
+            RaiseInitNewRow(manager.Position);
+        }
+
+        internal void RaiseInitNewRow(int rowHandle)
+        {
             if (InitNewRow != null)
-                InitNewRow(this, new InitNewRowEventArgs(handle));
+                InitNewRow(this, new InitNewRowEventArgs(rowHandle));
         }
 
         public virtual void DeleteRow(int rowHandle)
@@ -819,7 +1043,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// </summary>
         public virtual bool UpdateCurrentRow()
         {
-            if (GridControl != null && GridControl.IsCurrentCellInEditMode)
+            if (GridControl != null && GridControl.IsCurrentCellInEditMode && !GridControl.ValidatingCell)
                 GridControl.EndEdit();
             CurrencyManager manager = CurrencyManager;
             if (manager != null && manager.Count > 0)
@@ -840,7 +1064,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool PostEditor()
         {
-            if (GridControl != null && GridControl.IsCurrentCellInEditMode)
+            if (GridControl != null && GridControl.IsCurrentCellInEditMode && !GridControl.ValidatingCell)
                 return GridControl.EndEdit();
             return true;
         }
@@ -862,9 +1086,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 GridControl.BeginEdit(true);
         }
 
+        /// <summary>
+        /// Checks the open editor's value with the ValidatingEditor handlers; the value stays in the editor.
+        /// </summary>
         public bool ValidateEditor()
         {
-            return PostEditor();
+            if (GridControl == null || !GridControl.IsCurrentCellInEditMode)
+                return true;
+            string errorText;
+            return RaiseValidatingEditor(GridControl.CurrentCell.EditedFormattedValue, out errorText);
         }
 
         public bool IsEditing
@@ -878,7 +1108,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>
-        /// The selected rows; without multi-select, the focused row.
+        /// The selected rows as the grid shows them (the rows selected from code while the grid
+        /// shows none); without multi-select, the focused row.
         /// </summary>
         public int[] GetSelectedRows()
         {
@@ -887,14 +1118,18 @@ namespace DevExpress.XtraGrid.Views.Base
                 int focused = FocusedRowHandle;
                 return IsValidRowHandle(focused) ? new[] { focused } : new int[0];
             }
-            List<int> handles = new List<int>(selectedRows);
-            if (GridControl != null)
+            List<int> handles = new List<int>();
+            if (GridControl != null && GridControl.Rows.Count >= RowCount)
             {
                 foreach (DataGridViewRow row in GridControl.SelectedRows)
                 {
-                    if (!handles.Contains(row.Index))
+                    if (!row.IsNewRow && IsValidRowHandle(row.Index))
                         handles.Add(row.Index);
                 }
+            }
+            else
+            {
+                handles.AddRange(selectedRows);
             }
             handles.Sort();
             return handles.ToArray();
@@ -930,6 +1165,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (!selectedRows.Contains(i))
                     selectedRows.Add(i);
+                if (GridControl != null && i < GridControl.Rows.Count)
+                    GridControl.Rows[i].Selected = true;
             }
             OnSelectionChanged();
         }
@@ -1143,8 +1380,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool RowAutoHeight { get; set; }
         public DefaultBoolean ShowHorizontalLines { get; set; }
         public DefaultBoolean ShowVerticalLines { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
         public bool ShowBands { get; set; }
+
+        private NewItemRowPosition newItemRowPosition;
+
+        /// <summary>
+        /// Where the new-item row shows (the stand-in grid shows it under the rows for Top and Bottom alike).
+        /// </summary>
+        public NewItemRowPosition NewItemRowPosition
+        {
+            get { return newItemRowPosition; }
+            set { newItemRowPosition = value; OnChanged(); }
+        }
 
         public bool ShowColumnHeaders
         {
@@ -1235,6 +1482,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl.ColumnHeadersVisible = optionsView.ShowColumnHeaders;
             GridControl.RowHeadersVisible = optionsView.ShowIndicator;
             GridControl.AutoSizeColumnsMode = optionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            ApplyBehavior();
+        }
+
+        internal override bool ShowsNewItemRow
+        {
+            get { return optionsView.NewItemRowPosition != NewItemRowPosition.None; }
         }
 
         /// <summary>

@@ -224,8 +224,26 @@ namespace DevExpress.XtraGrid
             if (columnView == null || e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
             GridColumn column = this.Columns[e.ColumnIndex].Tag as GridColumn;
+            if (this.Columns[e.ColumnIndex] is DataGridViewImageColumn && e.Value == DBNull.Value)
+            {
+                // An empty image cell shows no picture.
+                e.Value = null;
+                e.FormattingApplied = true;
+                return;
+            }
+            if (this.Rows[e.RowIndex].IsNewRow)
+            {
+                // The new-item row shows the view's text in its first cell.
+                GridView newRowView = mainView as GridView;
+                if (newRowView != null && !string.IsNullOrEmpty(newRowView.NewItemRowText) && this.Columns[e.ColumnIndex].DisplayIndex == 0)
+                {
+                    e.Value = newRowView.NewItemRowText;
+                    e.FormattingApplied = true;
+                }
+                return;
+            }
             string text = Convert.ToString(e.Value);
-            string shown = columnView.RaiseCustomColumnDisplayText(e.RowIndex, column, e.Value, text);
+            string shown = columnView.RaiseCustomColumnDisplayText(e.RowIndex, column, e.Value, FormatDisplayText(column, e.Value, text));
             DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit link = column == null ? null : column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit;
             if (link != null)
                 shown = link.RaiseCustomDisplayText(link, e.Value, shown);
@@ -261,19 +279,63 @@ namespace DevExpress.XtraGrid
                 e.CellStyle.BackColor = cellArgs.Appearance.BackColor;
         }
 
+        /// <summary>
+        /// The text of a cell before the view's handlers see it: a lookup's display member for its key,
+        /// a composite display format ("{0:...}") filled in.
+        /// </summary>
+        private static string FormatDisplayText(GridColumn column, object value, string text)
+        {
+            if (column == null || value == null || value == DBNull.Value)
+                return text;
+            DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUp = column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit;
+            if (lookUp != null && !string.IsNullOrEmpty(lookUp.DisplayMember))
+            {
+                object row = lookUp.FindRow(value);
+                return row == null ? text : Convert.ToString(lookUp.GetRowValue(row, lookUp.DisplayMember));
+            }
+            DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit gridLookUp = column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit;
+            if (gridLookUp != null && !string.IsNullOrEmpty(gridLookUp.DisplayMember))
+            {
+                object row = gridLookUp.GetRowByKeyValue(value);
+                return row == null ? text : Convert.ToString(gridLookUp.GetRowValue(row, gridLookUp.DisplayMember));
+            }
+            string format = column.DisplayFormat.FormatString;
+            return !string.IsNullOrEmpty(format) && format.Contains("{") ? string.Format(format, value) : text;
+        }
+
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
         {
             base.OnCellMouseClick(e);
             GridView view = mainView as GridView;
             if (view == null || e.RowIndex < 0)
                 return;
+            int handle = ToRowHandle(e.RowIndex);
             MouseEventArgs me = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
             if (e.ColumnIndex >= 0)
             {
                 GridColumn column = this.Columns[e.ColumnIndex].Tag as GridColumn;
-                view.RaiseRowCellClick(new RowCellClickEventArgs(me, e.RowIndex, column, view.GetRowCellValue(e.RowIndex, column)));
+                view.RaiseRowCellClick(new RowCellClickEventArgs(me, handle, column, view.GetRowCellValue(handle, column)));
+                PressCellButton(column, e);
             }
-            view.RaiseRowClick(new RowClickEventArgs(me, e.RowIndex));
+            view.RaiseRowClick(new RowClickEventArgs(me, handle));
+        }
+
+        /// <summary>
+        /// A click on a button editor's cell presses its first button: anywhere in the cell when the
+        /// item shows no text editor, else on the button at the cell's right end.
+        /// </summary>
+        private void PressCellButton(GridColumn column, DataGridViewCellMouseEventArgs e)
+        {
+            DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit item = column == null ? null : column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit;
+            if (item == null || item is DevExpress.XtraEditors.Repository.RepositoryItemPopupBase || item.Buttons.Count == 0 || e.Button != MouseButtons.Left)
+                return;
+            int width = this.Columns[e.ColumnIndex].Width;
+            if (item.TextEditStyle == DevExpress.XtraEditors.Controls.TextEditStyles.Standard && e.X < width - 20)
+                return;
+            using (DevExpress.XtraEditors.ButtonEdit editor = new DevExpress.XtraEditors.ButtonEdit())
+            {
+                item.RaiseButtonClick(editor, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(item.Buttons[0]));
+            }
         }
 
         protected override void OnCellMouseDoubleClick(DataGridViewCellMouseEventArgs e)
@@ -282,7 +344,7 @@ namespace DevExpress.XtraGrid
             GridView view = mainView as GridView;
             if (view == null || e.RowIndex < 0)
                 return;
-            view.RaiseRowClick(new RowClickEventArgs(new MouseEventArgs(e.Button, 2, e.X, e.Y, e.Delta), e.RowIndex));
+            view.RaiseRowClick(new RowClickEventArgs(new MouseEventArgs(e.Button, 2, e.X, e.Y, e.Delta), ToRowHandle(e.RowIndex)));
         }
 
         protected override void OnRowValidating(DataGridViewCellCancelEventArgs e)
