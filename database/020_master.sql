@@ -123,6 +123,7 @@ CREATE TABLE MAS_IE (
     BCCode      varchar(50)     NULL,
     GX_Id       int             NULL,
     Vatable     bit             NULL DEFAULT 1,
+    Amount      money           NULL DEFAULT 0,
     Active      bit             NULL DEFAULT 1,
     Remark      nvarchar(500)   NULL,
     CreateDt    datetime        NULL DEFAULT GETDATE(),

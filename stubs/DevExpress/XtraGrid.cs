@@ -292,9 +292,13 @@ namespace DevExpress.XtraGrid
             if (addingRow || view == null || !view.OptionsBehavior.Editable || view.OptionsBehavior.ReadOnly)
                 return;
             addingRow = true;
+            int columnIndex = this.CurrentCell == null ? -1 : this.CurrentCell.ColumnIndex;
             try
             {
                 base.OnUserAddedRow(e);
+                // Mono's grid moves to the first column of the added row; the user stays in the cell clicked.
+                if (columnIndex >= 0 && this.CurrentCell != null && this.CurrentCell.ColumnIndex != columnIndex)
+                    this.CurrentCell = this.Rows[this.CurrentCell.RowIndex].Cells[columnIndex];
             }
             finally
             {
@@ -323,6 +327,34 @@ namespace DevExpress.XtraGrid
         }
 
         private bool rowsResyncPending;
+
+        /// <summary>
+        /// A row begun in the new-item row and saved from code leaves Mono's grid without a new-item
+        /// row until the row is left; the grid gets it back (and its rows from the list) after the
+        /// running event.
+        /// </summary>
+        internal void RestoreNewItemRowLater()
+        {
+            if (!this.AllowUserToAddRows || !this.IsHandleCreated || newItemRowPending || (this.Rows.Count > 0 && this.Rows[this.Rows.Count - 1].IsNewRow))
+                return;
+            newItemRowPending = true;
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                newItemRowPending = false;
+                CurrencyManager manager = this.CurrencyManager;
+                if (this.IsDisposed || manager == null || this.IsCurrentCellInEditMode || !this.AllowUserToAddRows
+                    || (this.Rows.Count > 0 && this.Rows[this.Rows.Count - 1].IsNewRow))
+                    return;
+                int position = manager.Position;
+                this.AllowUserToAddRows = false;
+                this.AllowUserToAddRows = true;
+                manager.Refresh();
+                if (position >= 0 && position < manager.Count)
+                    manager.Position = position;
+            });
+        }
+
+        private bool newItemRowPending;
 
         private bool HasExtraRows()
         {
@@ -1049,6 +1081,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (manager != null && manager.Count > 0)
             {
                 manager.EndCurrentEdit();
+                if (GridControl != null)
+                    GridControl.RestoreNewItemRowLater();
                 if (RowUpdated != null)
                     RowUpdated(this, new RowObjectEventArgs(FocusedRowHandle, GetFocusedRow()));
             }

@@ -233,9 +233,12 @@ namespace DevExpress.XtraGrid
             }
             if (this.Rows[e.RowIndex].IsNewRow)
             {
-                // The new-item row shows the view's text in its first cell.
+                // The new-item row shows the view's text in its first text cell.
                 GridView newRowView = mainView as GridView;
-                if (newRowView != null && !string.IsNullOrEmpty(newRowView.NewItemRowText) && this.Columns[e.ColumnIndex].DisplayIndex == 0)
+                DataGridViewColumn firstText = this.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                while (firstText != null && !(firstText is DataGridViewTextBoxColumn))
+                    firstText = this.Columns.GetNextColumn(firstText, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                if (newRowView != null && !string.IsNullOrEmpty(newRowView.NewItemRowText) && firstText == this.Columns[e.ColumnIndex])
                 {
                     e.Value = newRowView.NewItemRowText;
                     e.FormattingApplied = true;

@@ -92,7 +92,7 @@ namespace Elvotor.Tests
 
         /// <summary>Makes a document with the class's own constructor while its dialogs
         /// (frmItemType, frmNewDoc) are answered with OK.</summary>
-        private static T NewDocument<T>(Func<T> create)
+        internal static T NewDocument<T>(Func<T> create)
         {
             using (Timer timer = new Timer())
             {

@@ -28,7 +28,7 @@ namespace Elvotor.Tests
         }
 
         /// <summary>A new database handed to the libraries as PxBaseBackoffice.SetLibrary does, the admin logged on at the head office.</summary>
-        private void NewDatabase()
+        internal void NewDatabase()
         {
             PxData data = new PxData(new PxDb(this.server.NewDatabase()));
             PxBaseMas.SetData(data);
@@ -51,7 +51,7 @@ namespace Elvotor.Tests
         }
 
         /// <summary>A product of the type given with one barcode at the price given; returns its ids.</summary>
-        private static void NewProduct(int mpType, string name, string barcode, decimal price, out int mp_id, out int bc_id)
+        internal static void NewProduct(int mpType, string name, string barcode, decimal price, out int mp_id, out int bc_id)
         {
             DataTable products = PxBaseMas.Data.GetMetaTable("MAS_MP").Copy();
             DataRow product = products.NewRow();
