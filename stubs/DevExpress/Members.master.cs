@@ -792,14 +792,6 @@ namespace DevExpress.XtraVerticalGrid
         public TreeButtonStyle TreeButtonStyle { get; set; }
         public ScrollVisibility ScrollVisibility { get; set; }
 
-        private DevExpress.XtraEditors.TextEdit activeEditor;
-
-        /// <summary>The editor of the focused row's value.</summary>
-        public DevExpress.XtraEditors.BaseEdit ActiveEditor
-        {
-            get { return activeEditor ?? (activeEditor = new DevExpress.XtraEditors.TextEdit()); }
-        }
-
         public DevExpress.XtraVerticalGrid.Rows.BaseRow FocusedRow
         {
             get { return SelectedItems.Count == 0 ? null : SelectedItems[0].Tag as DevExpress.XtraVerticalGrid.Rows.BaseRow; }
@@ -849,17 +841,10 @@ namespace DevExpress.XtraVerticalGrid
             get { return rowErrors.Values.Any(t => !string.IsNullOrEmpty(t)); }
         }
 
-        public void ShowEditor()
-        {
-        }
-
-        public void CloseEditor()
-        {
-        }
-
-        /// <summary>Ends the edit of the focused record: ValidateRecord decides whether it may be left.</summary>
+        /// <summary>Writes the open editor's value into the record, then ValidateRecord decides whether it may be left.</summary>
         public bool PostEditor()
         {
+            PostActiveEditor();
             if (ValidateRecord == null)
                 return true;
             DevExpress.XtraVerticalGrid.Events.ValidateRecordEventArgs e = new DevExpress.XtraVerticalGrid.Events.ValidateRecordEventArgs(FocusedRecord);

@@ -798,6 +798,11 @@ namespace DevExpress.XtraEditors
             ImageComboBoxItem imageItem = item as ImageComboBoxItem;
             return imageItem == null ? item : imageItem.Value;
         }
+
+        protected override IEnumerable ListItems
+        {
+            get { return Properties.Items; }
+        }
     }
 
     /// <summary>

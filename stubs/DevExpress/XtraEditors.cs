@@ -804,6 +804,12 @@ namespace DevExpress.XtraEditors
             return item;
         }
 
+        /// <summary>The items the drop-down lists.</summary>
+        protected virtual IEnumerable ListItems
+        {
+            get { return Properties.Items; }
+        }
+
         /// <summary>
         /// Refills the inner combo box from Properties.Items, keeping the value shown.
         /// </summary>
@@ -816,7 +822,7 @@ namespace DevExpress.XtraEditors
             {
                 box.BeginUpdate();
                 box.Items.Clear();
-                foreach (object item in Properties.Items)
+                foreach (object item in ListItems)
                 {
                     box.Items.Add(item);
                 }
@@ -1796,6 +1802,9 @@ namespace DevExpress.XtraEditors.Repository
                 box.MaxDropDownItems = Math.Max(1, Math.Min(100, DropDownRows));
                 box.DropDownStyle = TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
             }
+            DevExpress.XtraEditors.ComboBoxEdit combo = edit as DevExpress.XtraEditors.ComboBoxEdit;
+            if (combo != null)
+                combo.RefreshItems();
         }
     }
 

@@ -298,6 +298,18 @@ namespace DevExpress.XtraEditors.Repository
     {
         private readonly ImageComboBoxItemCollection items = new ImageComboBoxItemCollection();
 
+        public RepositoryItemImageComboBox()
+        {
+            // The editor picks one of the items; no text is typed into it.
+            this.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            items.CollectionChanged += delegate
+            {
+                DevExpress.XtraEditors.ComboBoxEdit edit = OwnerEdit as DevExpress.XtraEditors.ComboBoxEdit;
+                if (edit != null)
+                    edit.RefreshItems();
+            };
+        }
+
         public new ImageComboBoxItemCollection Items { get { return items; } }
 
         /// <summary>An ImageCollection or ImageList with the items' images (ImageIndex).</summary>

@@ -70,20 +70,37 @@ namespace DevExpress.XtraVerticalGrid.Rows
             get { return rows.Find(r => r.Name == name || r.Properties.FieldName == name); }
         }
 
+        /// <summary>Raised when a row is added here or among the child rows of one of these rows.</summary>
+        internal event EventHandler Changed;
+
         public BaseRow Add(BaseRow row)
         {
             rows.Add(row);
+            row.ChildRows.Changed += OnChanged;
+            OnChanged(this, EventArgs.Empty);
             return row;
         }
 
         public void AddRange(BaseRow[] range)
         {
-            rows.AddRange(range);
+            foreach (BaseRow row in range)
+            {
+                rows.Add(row);
+                row.ChildRows.Changed += OnChanged;
+            }
+            OnChanged(this, EventArgs.Empty);
         }
 
         public void Clear()
         {
             rows.Clear();
+            OnChanged(this, EventArgs.Empty);
+        }
+
+        private void OnChanged(object sender, EventArgs e)
+        {
+            if (Changed != null)
+                Changed(this, e);
         }
 
         public IEnumerator GetEnumerator()
@@ -96,12 +113,18 @@ namespace DevExpress.XtraVerticalGrid.Rows
 namespace DevExpress.XtraVerticalGrid
 {
     /// <summary>
-    /// Lists its rows as caption/value pairs of the focused record of DataSource.
+    /// Lists its rows (category rows with their child rows under them) as caption/value pairs of the
+    /// focused record of DataSource. A click on a value, Enter or F2 opens the row's editor over the
+    /// value; closing it writes the value into the record.
     /// </summary>
     public partial class VGridControl : ListView, ISupportInitialize
     {
         private readonly VGridRows rows = new VGridRows();
         private object dataSource;
+        private int focusedRecord;
+        private bool refreshing;
+        private DevExpress.XtraEditors.BaseEdit editor;
+        private BaseRow editorRow;
 
         public VGridControl()
         {
@@ -109,18 +132,53 @@ namespace DevExpress.XtraVerticalGrid
             this.Columns.Add("", 140);
             this.Columns.Add("", 200);
             this.HeaderStyle = ColumnHeaderStyle.None;
+            this.FullRowSelect = true;
+            this.MultiSelect = false;
+            this.HideSelection = false;
+            // The rows are as high as an editor, so that an opened editor covers one row only.
+            this.SmallImageList = new ImageList();
+            this.SmallImageList.ImageSize = new Size(1, 22);
+            rows.Changed += delegate { RefreshView(); };
         }
 
         public VGridRows Rows { get { return rows; } }
         public int RecordWidth { get; set; }
         public int RowHeaderWidth { get; set; }
         public object LayoutStyle { get; set; }
-        public int FocusedRecord { get; set; }
+
+        public int FocusedRecord
+        {
+            get { return focusedRecord; }
+            set
+            {
+                CloseEditor();
+                focusedRecord = value;
+                RefreshView();
+            }
+        }
 
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; RefreshView(); }
+            set
+            {
+                HideEditor();
+                IBindingList bound = ListOf(dataSource) as IBindingList;
+                if (bound != null)
+                    bound.ListChanged -= DataSource_ListChanged;
+                dataSource = value;
+                bound = ListOf(dataSource) as IBindingList;
+                if (bound != null)
+                    bound.ListChanged += DataSource_ListChanged;
+                RefreshView();
+            }
+        }
+
+        /// <summary>A value changed in the record shows at once.</summary>
+        private void DataSource_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (!refreshing)
+                RefreshView();
         }
 
         public object GetCellValue(BaseRow row, int recordIndex)
@@ -145,19 +203,191 @@ namespace DevExpress.XtraVerticalGrid
 
         public void RefreshView()
         {
+            BaseRow focused = FocusedRow;
+            refreshing = true;
             this.BeginUpdate();
             this.Items.Clear();
-            foreach (BaseRow row in rows)
+            AddItems(rows, 0);
+            this.EndUpdate();
+            refreshing = false;
+            if (focused != null)
+                FocusedRow = focused;
+            PlaceEditor();
+        }
+
+        /// <summary>Lists the visible rows and, under each, its child rows indented.</summary>
+        private void AddItems(VGridRows list, int level)
+        {
+            foreach (BaseRow row in list)
             {
                 if (!row.Visible)
                     continue;
-                ListViewItem item = new ListViewItem(row.Properties.Caption ?? row.Properties.FieldName ?? "");
-                item.SubItems.Add(Convert.ToString(GetCellValue(row, FocusedRecord)));
+                ListViewItem item = new ListViewItem(new string(' ', 4 * level) + (row.Properties.Caption ?? row.Properties.FieldName ?? ""));
+                item.SubItems.Add(row is CategoryRow ? "" : DisplayText(row, GetCellValue(row, FocusedRecord)));
                 item.Tag = row;
+                if (row is CategoryRow)
+                    item.Font = new Font(this.Font, FontStyle.Bold);
                 ApplyCustomDraw(row, item);
                 this.Items.Add(item);
+                AddItems(row.ChildRows, level + 1);
             }
-            this.EndUpdate();
+        }
+
+        /// <summary>A value as the row shows it: an image combo item's description, else through the row's format.</summary>
+        private static string DisplayText(BaseRow row, object value)
+        {
+            DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox imageCombo = row.Properties.RowEdit as DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox;
+            DevExpress.XtraEditors.Controls.ImageComboBoxItem imageItem = imageCombo == null ? null : imageCombo.Items.GetItem(value);
+            if (imageItem != null)
+                return imageItem.Description;
+            string format = row.Properties.Format.FormatString;
+            if (string.IsNullOrEmpty(format) && row.Properties.RowEdit != null)
+                format = row.Properties.RowEdit.DisplayFormat.FormatString;
+            if (string.IsNullOrEmpty(format) || value == null || value == DBNull.Value)
+                return Convert.ToString(value);
+            return format.Contains("{") ? string.Format(format, value) : string.Format("{0:" + format + "}", value);
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            int width = this.ClientSize.Width;
+            this.Columns[0].Width = RowHeaderWidth > 0 && RecordWidth > 0 ? width * RowHeaderWidth / (RowHeaderWidth + RecordWidth) : Math.Min(140, width / 2);
+            this.Columns[1].Width = Math.Max(20, width - this.Columns[0].Width - 4);
+            PlaceEditor();
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (!refreshing && editor != null && FocusedRow != editorRow)
+                CloseEditor();
+            base.OnSelectedIndexChanged(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            ListViewHitTestInfo hit = this.HitTest(e.Location);
+            if (e.Button == MouseButtons.Left && hit.Item != null && e.X >= this.Columns[0].Width)
+            {
+                FocusedRow = hit.Item.Tag as BaseRow;
+                ShowEditor();
+            }
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled && (e.KeyCode == Keys.Enter || e.KeyCode == Keys.F2))
+            {
+                ShowEditor();
+                e.Handled = editor != null;
+            }
+        }
+
+        /// <summary>The editor of the focused row's value while one is open.</summary>
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor
+        {
+            get { return editor; }
+        }
+
+        /// <summary>Opens the focused row's editor over its value, showing the record's value.</summary>
+        public void ShowEditor()
+        {
+            BaseRow row = FocusedRow;
+            if (row == editorRow && editor != null)
+                return;
+            CloseEditor();
+            if (row == null || row is CategoryRow || row.Properties.ReadOnly || !OptionsBehavior.Editable)
+                return;
+            DevExpress.XtraEditors.BaseEdit edit = row.Properties.RowEdit == null ? new DevExpress.XtraEditors.TextEdit() : DevExpress.XtraEditors.BaseEdit.CreateEditor(row.Properties.RowEdit);
+            edit.Font = this.Font;
+            edit.EditValue = GetCellValue(row, FocusedRecord);
+            edit.IsModified = false;
+            edit.KeyDown += Editor_KeyDown;
+            editor = edit;
+            editorRow = row;
+            this.Controls.Add(edit);
+            PlaceEditor();
+            edit.BringToFront();
+            edit.Focus();
+        }
+
+        private void Editor_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                HideEditor();
+                this.Focus();
+                e.Handled = true;
+            }
+            else if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab)
+            {
+                // Enter moves on to the next row's editor, as UseEnterAsTab asks.
+                int index = FocusedRow == null ? -1 : Items.IndexOf(SelectedItems[0]);
+                CloseEditor();
+                e.Handled = true;
+                if (index >= 0 && index + 1 < Items.Count && OptionsBehavior.UseEnterAsTab)
+                {
+                    FocusedRow = Items[index + 1].Tag as BaseRow;
+                    ShowEditor();
+                }
+                else
+                {
+                    this.Focus();
+                }
+            }
+        }
+
+        /// <summary>Puts the open editor over its row's value cell.</summary>
+        private void PlaceEditor()
+        {
+            if (editor == null)
+                return;
+            foreach (ListViewItem item in Items)
+            {
+                if (item.Tag == editorRow)
+                {
+                    Rectangle bounds = item.GetBounds(ItemBoundsPortion.Entire);
+                    editor.Bounds = new Rectangle(this.Columns[0].Width, bounds.Top, Math.Max(20, this.ClientSize.Width - this.Columns[0].Width), Math.Max(bounds.Height, editor.Height));
+                    return;
+                }
+            }
+            HideEditor();
+        }
+
+        /// <summary>Writes the open editor's value into the record when the user changed it.</summary>
+        private void PostActiveEditor()
+        {
+            if (editor == null || !editor.IsModified)
+                return;
+            editor.IsModified = false;
+            SetCellValue(editorRow, FocusedRecord, editor.EditValue);
+        }
+
+        /// <summary>Writes the editor's value into the record and closes the editor.</summary>
+        public void CloseEditor()
+        {
+            PostActiveEditor();
+            HideEditor();
+        }
+
+        /// <summary>Closes the editor, leaving the record as it is.</summary>
+        public void HideEditor()
+        {
+            DevExpress.XtraEditors.BaseEdit edit = editor;
+            if (edit == null)
+                return;
+            editor = null;
+            editorRow = null;
+            edit.KeyDown -= Editor_KeyDown;
+            edit.Visible = false;
+            this.Controls.Remove(edit);
+            // It may be closed from one of its own handlers: it goes once they have run.
+            if (this.IsHandleCreated)
+                this.BeginInvoke(new MethodInvoker(edit.Dispose));
+            else
+                edit.Dispose();
         }
 
         public void BeginInit()
