@@ -472,8 +472,8 @@ namespace Elvotor.Base.POS
             PxAppearanceLanguage.ChangeMenuBarCaption(barManager1);
             PxAppearanceLanguage.ChangeGridColumnCaption(gridItems);
             PxAppearanceLanguage.ChangeNavBarCaption(navBar);
-            // This replaces whatever is in the input box with the prompt for the current language.
-            te_Input.Text = PxResource.SetText_TH_EN(
+            // The input box's prompt for the current language.
+            te_Input.Properties.NullValuePrompt = PxResource.SetText_TH_EN(
                 "<สแกนบาร์โค้ด, รหัสสินค้า หรือ ชื่อสินค้าที่ต้องการ>",
                 "<Scan Barcode, SKU or Items Name>");
 

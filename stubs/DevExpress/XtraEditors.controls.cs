@@ -867,6 +867,20 @@ namespace DevExpress.XtraEditors
             return SelectedRowValue;
         }
 
+        /// <summary>Typed text picks no row; a cleared box is no value (null).</summary>
+        protected override void OnTextTyped(string text)
+        {
+            if (text.Length == 0)
+                SetEditValue(null, false);
+        }
+
+        /// <summary>On leaving, the box shows the chosen row's text again.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            ShowEditValueAgain();
+        }
+
         protected override string FormatValue(object value)
         {
             if (value == null || value == DBNull.Value)
@@ -1060,6 +1074,13 @@ namespace DevExpress.XtraEditors.Repository
         {
         }
 
+        /// <summary>The owner editor shows its value again by the changed settings.</summary>
+        protected void ShowOwnerValue()
+        {
+            if (OwnerEdit != null)
+                OwnerEdit.ShowEditValueAgain();
+        }
+
         internal void RaiseValidating(object sender, CancelEventArgs e)
         {
             if (Validating != null)
@@ -1075,9 +1096,24 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemTextEdit
     {
+        private string nullValuePrompt;
+        private bool nullValuePromptShowForEmptyValue;
+
+        /// <summary>Enter validates the editor (its Validating and Validated handlers run).</summary>
         public bool ValidateOnEnterKey { get; set; }
-        public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
+
+        /// <summary>The grey text shown in place of an empty value while the editor is not focused.</summary>
+        public string NullValuePrompt
+        {
+            get { return nullValuePrompt; }
+            set { nullValuePrompt = value; ShowOwnerValue(); }
+        }
+
+        public bool NullValuePromptShowForEmptyValue
+        {
+            get { return nullValuePromptShowForEmptyValue; }
+            set { nullValuePromptShowForEmptyValue = value; ShowOwnerValue(); }
+        }
     }
 
     public partial class FormatInfo
@@ -1096,9 +1132,27 @@ namespace DevExpress.XtraEditors.Repository
     /// </summary>
     public partial class RepositoryItemLookUpEdit : RepositoryItemPopupBase
     {
-        public object DataSource { get; set; }
-        public string ValueMember { get; set; }
-        public string DisplayMember { get; set; }
+        private object dataSource;
+        private string valueMember;
+        private string displayMember;
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; ShowOwnerValue(); }
+        }
+
+        public string ValueMember
+        {
+            get { return valueMember; }
+            set { valueMember = value; ShowOwnerValue(); }
+        }
+
+        public string DisplayMember
+        {
+            get { return displayMember; }
+            set { displayMember = value; ShowOwnerValue(); }
+        }
     }
 
     public partial class RepositoryItemPopupBase
@@ -1198,9 +1252,28 @@ namespace DevExpress.XtraEditors.Repository
         private DevExpress.XtraGrid.Views.Grid.GridView view;
         private TextEditStyles textEditStyle;
 
-        public object DataSource { get; set; }
-        public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
+        private object dataSource;
+        private string valueMember;
+        private string displayMember;
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; ShowOwnerValue(); }
+        }
+
+        public string DisplayMember
+        {
+            get { return displayMember; }
+            set { displayMember = value; ShowOwnerValue(); }
+        }
+
+        public string ValueMember
+        {
+            get { return valueMember; }
+            set { valueMember = value; ShowOwnerValue(); }
+        }
+
         public bool AutoComplete { get; set; }
 
         public new virtual TextEditStyles TextEditStyle

@@ -449,6 +449,13 @@ namespace DevExpress.XtraEditors
         {
         }
 
+        /// <summary>Shows the value again (after the settings it is shown by changed).</summary>
+        internal void ShowEditValueAgain()
+        {
+            if (inner != null)
+                UpdateInner(delegate { ShowEditValue(editValue); });
+        }
+
         protected virtual void OnEditValueChanged()
         {
             if (EditValueChanged != null)
@@ -526,20 +533,70 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateInnerControl()
         {
-            TextBox box = new TextBox();
+            TextBox box = new TextBoxMaskBox();
             box.TextChanged += delegate
             {
                 if (!IsUpdatingInner)
-                    SetEditValue(box.Text, false);
+                    OnTextTyped(box.Text);
                 this.OnTextChanged(EventArgs.Empty);
             };
+            box.GotFocus += delegate { ShowNullValuePrompt(); };
+            box.LostFocus += delegate { ShowNullValuePrompt(); };
+            box.SizeChanged += delegate { ShowNullValuePrompt(); };
             return box;
+        }
+
+        private Label promptLabel;
+
+        /// <summary>
+        /// Shows Properties.NullValuePrompt in grey over the text box while the value is empty and
+        /// the box is not focused.
+        /// </summary>
+        private void ShowNullValuePrompt()
+        {
+            TextBoxBase box = InnerControl as TextBoxBase;
+            object value = EditValue;
+            bool empty = value == null || value == DBNull.Value || (Properties.NullValuePromptShowForEmptyValue && Convert.ToString(value).Length == 0);
+            if (box == null || string.IsNullOrEmpty(Properties.NullValuePrompt) || !empty || box.Focused)
+            {
+                if (promptLabel != null)
+                    promptLabel.Visible = false;
+                return;
+            }
+            if (promptLabel == null)
+            {
+                promptLabel = new Label();
+                promptLabel.ForeColor = SystemColors.GrayText;
+                promptLabel.TextAlign = ContentAlignment.MiddleLeft;
+                promptLabel.Click += delegate { box.Focus(); };
+                this.Controls.Add(promptLabel);
+            }
+            promptLabel.Text = Properties.NullValuePrompt;
+            promptLabel.Font = this.Font;
+            promptLabel.BackColor = box.BackColor;
+            promptLabel.Bounds = Rectangle.Inflate(box.Bounds, -2, -2);
+            promptLabel.Visible = true;
+            promptLabel.BringToFront();
+        }
+
+        /// <summary>The user changed the text: it becomes the value.</summary>
+        protected virtual void OnTextTyped(string text)
+        {
+            SetEditValue(text, false);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.Enter && Properties.ValidateOnEnterKey)
+                DoValidate();
         }
 
         protected override void ShowEditValue(object value)
         {
             if (InnerControl != null)
                 InnerControl.Text = RaiseCustomDisplayText(value, FormatValue(value));
+            ShowNullValuePrompt();
         }
 
         protected virtual string FormatValue(object value)

@@ -243,6 +243,8 @@ namespace DevExpress.XtraVerticalGrid
             string format = row.Properties.Format.FormatString;
             if (string.IsNullOrEmpty(format) && row.Properties.RowEdit != null)
                 format = row.Properties.RowEdit.DisplayFormat.FormatString;
+            if (string.IsNullOrEmpty(format) && value is DateTime)
+                format = "d";
             if (string.IsNullOrEmpty(format) || value == null || value == DBNull.Value)
                 return Convert.ToString(value);
             return format.Contains("{") ? string.Format(format, value) : string.Format("{0:" + format + "}", value);
