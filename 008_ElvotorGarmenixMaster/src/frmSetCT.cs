@@ -560,7 +560,7 @@ namespace Elvotor.Garmenix.Master
 
         private void ExportToExcel()
         {
-            if (!new PxBaseMas.Customer.UserRights().CurrentUserHasRight(PxBaseMas.Customer.UserRights.ActionValue.OpenOrExportToExcel))
+            if (!new PxBaseMas.Customer.UserRights().CurrentUserHasRight(PxBaseMas.Customer.UserRights.ActionValue.Export))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
             }

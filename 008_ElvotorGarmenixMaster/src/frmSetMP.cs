@@ -660,7 +660,7 @@ namespace Elvotor.Garmenix.Master
 
         private void MoveToGroup_ButtonNew_Click(object sender, System.EventArgs e)
         {
-            if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.NewGroup))
+            if (!new PxBaseMas.Product.UserRights().CurrentUserHasRight(PxBaseMas.Product.UserRights.ActionValue.GroupSetting))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission); return;
             }

@@ -632,7 +632,7 @@ namespace Elvotor.Garmenix.Master
         private void MoveToGroup()
         {
             // ตรวจสอบสิทธิ์ผู้ใช้ระดับ Action
-            if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.UpdateRecord))
+            if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.Edit))
             {
                 // Without the UpdateRecord right, the user gets an alert and the group dialog
                 // never opens.
@@ -668,7 +668,7 @@ namespace Elvotor.Garmenix.Master
         private void MoveToGroup_ButtonNew_Click(object sender, EventArgs e)
         {
             // ตรวจสอบสิทธิ์ผู้ใช้ระดับ Action
-            if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.UpdateRecord))
+            if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.Edit))
             {
                 // The same UpdateRecord check applies here, because this button is reached from
                 // inside the open dialog.
@@ -691,7 +691,7 @@ namespace Elvotor.Garmenix.Master
         private void EnrollFingerprint()
         {
             // ตรวจสอบสิทธิ์ผู้ใช้ระดับ Action
-            if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.UpdateRecord))
+            if (!new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.Edit))
             {
                 PxUser.Alert(PxUser.AlertMessage.NoPermission);
                 return;
@@ -805,7 +805,7 @@ namespace Elvotor.Garmenix.Master
         private void ExportToExcel()
         {
             // The export needs the ExportFile right. Without it the user gets an alert.
-            if (new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.ExportFile))
+            if (new PxBaseMas.Employee.UserRights().CurrentUserHasRight(PxBaseMas.Employee.UserRights.ActionValue.Export))
             {
                 string title = this.Text;
                 string fileName;

@@ -492,8 +492,7 @@ namespace Elvotor.Base.Master {
                     GroupSetting = 8,
                     Import = 16,
                     Export = 32,
-                    Read = 2048,
-                    UpdateRecord = Edit, ExportFile = Export // other names callers use
+                    Read = 2048
                 }
 
                 public UserRights() {

@@ -121,8 +121,6 @@ namespace Elvotor.Base.Master
                     Edit = 1,
 
                     Read = 524288,
-
-                    CreateBankEntryCR = Edit, // other name callers use
                 }
 
                 #endregion

@@ -139,8 +139,7 @@ namespace Elvotor.Base.Master
                     ProductModel = 0x000100,
                     ColorNSize = 0x000200,
                     Export = 0x000400,                    
-                    Read = 0x002000,
-                    NewGroup = GroupSetting // other name callers use
+                    Read = 0x002000                                         
                 }
 
                 public UserRights()

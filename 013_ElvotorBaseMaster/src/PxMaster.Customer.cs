@@ -50,8 +50,7 @@ namespace Elvotor.Base.Master
                     /// Each value is a distinct power of two so they can be OR-ed into one right
                     /// value. A new action needs an unused bit and a matching ActionTable row.
                     /// </summary>
-                    Read = 2048, MemberCardTypeSetting = 32, CoProCardTypeSetting = 64, PointPeriodSetting = 128, PointPromotionSetting = 512, PointForGiftNDiscountSetting = 1024, // custom
-                    OpenOrExportToExcel = Export, UpdatePoint = Edit // other names callers use
+                    Read = 2048, MemberCardTypeSetting = 32, CoProCardTypeSetting = 64, PointPeriodSetting = 128, PointPromotionSetting = 512, PointForGiftNDiscountSetting = 1024 // custom
                 }
 
                 public UserRights()
