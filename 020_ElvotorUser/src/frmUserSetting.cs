@@ -144,6 +144,10 @@ namespace Elvotor.User
             row["Name"] = PxResource.SetText_TH_EN("ผู้ใช้ใหม่", "New user") + " " + row["Id"];
             row["USType"] = (int)PxUser.UserTypes.User;
             row["BuildIn"] = false;
+            // The table's schema makes these NOT NULL; a new user starts with the schema's defaults.
+            row["CostVisible"] = false;
+            row["UserCanNotChangePassword"] = false;
+            row["AccountIsDisabled"] = false;
             dtUser.Rows.Add(row);
 
             PxErrorMsg errMsg = data.PostDataRow(row);
