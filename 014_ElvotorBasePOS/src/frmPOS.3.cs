@@ -715,6 +715,8 @@ namespace Elvotor.Base.POS
                         gridItems.Focus();
                     }
                     te_Input.Text = "";
+                    if (r == null)
+                        ShowInputMessage(string.Format(PxResource.GetStringMessages("NotExistsInDatabase"), value));
                     // The flag is reset after each item entry so a leftover value cannot block
                     // ending the sale.
                     InProcessEndTran = false;

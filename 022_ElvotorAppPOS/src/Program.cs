@@ -6,6 +6,7 @@ using Elvotor.Base.Master;
 using Elvotor.Base.POS;
 using Elvotor.Base.Stock;
 using Elvotor.Data;
+using Elvotor.Garmenix.Master;
 using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;
@@ -43,7 +44,8 @@ namespace Elvotor.App.POS
 
         /// <summary>
         /// The part of the back office's PxBaseBackoffice.SetLibrary that the POS libraries read:
-        /// master data, policy and database settings, users, stock, documents and the POS.
+        /// master data with its list, item and picker forms, policy and database settings, users,
+        /// stock, documents and the POS.
         /// </summary>
         public static void SetLibrary()
         {
@@ -52,6 +54,22 @@ namespace Elvotor.App.POS
             PxBaseMas.SetData(data);
             PxBaseMas.Customer.GetProfile();
             PxBaseMas.Product.GetProfile();
+
+            PxBaseMas.Employee.TypeOfFormItems = typeof(frmSetST);
+            PxBaseMas.Employee.TypeOfFormItem = typeof(frmSetST_Form);
+            PxBaseMas.Employee.TypeOfFormGetEmployees = typeof(frmGetST);
+
+            PxBaseMas.Supplier.TypeOfFormItems = typeof(frmSetSP);
+            PxBaseMas.Supplier.TypeOfFormItem = typeof(frmSetSP_Form);
+            PxBaseMas.Supplier.TypeOfFormGetItems = typeof(frmGetSP);
+
+            PxBaseMas.Customer.TypeOfFormItems = typeof(frmSetCT);
+            PxBaseMas.Customer.TypeOfFormItem = typeof(frmSetCT_Form);
+            PxBaseMas.Customer.TypeOfFormGetItems = typeof(frmGetCT);
+
+            PxBaseMas.Product.TypeOfFormItems = typeof(frmSetMP);
+            PxBaseMas.Product.TypeOfFormItem = typeof(frmSetMP_Form);
+            PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(frmGetBC);
 
             PxShare.ApplicationName = "ELVOTOR.net V12";
 
