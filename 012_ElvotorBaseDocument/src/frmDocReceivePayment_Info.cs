@@ -62,8 +62,8 @@ namespace Elvotor.Base.Document
             this.SuspendLayout();
             string[][] labels = new string[][]
             {
-                new string[] { "ประเภทบัตร", "%CardType" }, new string[] { "เลขที่บัตร", "%CardNo" },
-                new string[] { "ชื่อผู้ถือบัตร", "%CardHolder" }, new string[] { "จำนวนเงิน", "%Amount" }
+                new string[] { "ประเภทบัตร", "%CreditCardType" }, new string[] { "เลขที่บัตร", "%CardNo" },
+                new string[] { "ชื่อผู้ถือบัตร", "%CardHolderName" }, new string[] { "จำนวนเงิน", "%Amount" }
             };
             Control[] edits = new Control[] { this.cb_CardType, this.te_CardNo, this.te_CardHolder, this.ne_Amount };
             for (int i = 0; i < edits.Length; i++)

@@ -11,7 +11,8 @@ namespace Elvotor.Base.POS
 {
     /// <summary>
     /// The settlement slip of the session: the card payments of this terminal's work day on bills
-    /// still valid (status N), counted and summed per card issuer and batch. Print sends it to
+    /// still valid (status N), counted and summed per card issuer (a card typed in by hand, with
+    /// no EDC terminal, counts under its card type) and batch. Print sends it to
     /// the receipt printer (and the e-journal).
     /// </summary>
     public partial class frmPrintSettleSlip : XtraForm
@@ -31,11 +32,11 @@ namespace Elvotor.Base.POS
         private void LoadData()
         {
             table = PxBasePOS.GetDataTable(
-                "SELECT ISNULL(PY.CreditCard_CardIssuerName, '') Issuer, ISNULL(PY.CreditCard_BatchNumber, '') Batch, COUNT(*) Cnt, SUM(PY.PayAmount) Amount " +
-                "FROM POS_PY PY, POS_PT PT " +
-                "WHERE PY.PayType = 'D' AND PY.BH_Id = @BH_Id AND PY.AbbDate = @WorkDate AND PY.TMCode = @TMCode AND " +
-                "PT.BH_Id = PY.BH_Id AND PT.AbbDate = PY.AbbDate AND PT.TMCode = PY.TMCode AND PT.AbbNo = PY.AbbNo AND PT.AbbStatus = 'N' " +
-                "GROUP BY ISNULL(PY.CreditCard_CardIssuerName, ''), ISNULL(PY.CreditCard_BatchNumber, '') " +
+                "SELECT ISNULL(PY.CreditCard_CardIssuerName, ISNULL(LU.TLUName, '')) Issuer, ISNULL(PY.CreditCard_BatchNumber, '') Batch, COUNT(*) Cnt, SUM(PY.PayAmount) Amount " +
+                "FROM POS_PY PY INNER JOIN POS_PT PT ON PT.BH_Id = PY.BH_Id AND PT.AbbDate = PY.AbbDate AND PT.TMCode = PY.TMCode AND PT.AbbNo = PY.AbbNo " +
+                "LEFT OUTER JOIN MAS_LU LU ON LU.Id = PY.CreditCard_CR_Id " +
+                "WHERE PY.PayType = 'D' AND PY.BH_Id = @BH_Id AND PY.AbbDate = @WorkDate AND PY.TMCode = @TMCode AND PT.AbbStatus = 'N' " +
+                "GROUP BY ISNULL(PY.CreditCard_CardIssuerName, ISNULL(LU.TLUName, '')), ISNULL(PY.CreditCard_BatchNumber, '') " +
                 "ORDER BY 1, 2",
                 new SqlParameter("@BH_Id", PxBasePOS.CurrentSession.BH_Id),
                 new SqlParameter("@WorkDate", PxBasePOS.CurrentSession.WorkDate.Date),
