@@ -85,9 +85,9 @@ namespace Elvotor.Garmenix.Report
       newThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
       newThread.Start();
 
-      // The loop ends, and StopReport runs, as soon as the worker's state is anything other than
-      // Running.
-      while (newThread.ThreadState == ThreadState.Running)
+      // The loop ends, and StopReport runs, as soon as the worker has
+      // ended.
+      while (newThread.IsAlive)
       {
         Application.DoEvents();
       }				

@@ -130,7 +130,7 @@ namespace Elvotor.Garmenix.Report
             // The action travels as the thread argument; QueryData casts it back to Actions.
             thread.Start(action);
             // This loop pumps messages until QueryData has finished.
-            while (thread.ThreadState == System.Threading.ThreadState.Running)
+            while (thread.IsAlive)
             {
                 Application.DoEvents();
             }

@@ -138,8 +138,8 @@ namespace Elvotor.Garmenix.Report
             thread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             thread.Start();
             // Pumps messages so the form keeps repainting while the worker runs. The loop ends as
-            // soon as the worker is no longer in the Running state.
-            while (thread.ThreadState == ThreadState.Running)
+            // soon as the worker has ended.
+            while (thread.IsAlive)
             {
                 Application.DoEvents();
             }

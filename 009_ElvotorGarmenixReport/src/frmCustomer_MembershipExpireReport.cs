@@ -116,7 +116,7 @@ namespace Elvotor.Garmenix.Report
             thread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             // The action is boxed into the thread argument, and QueryData casts it back.
             thread.Start(action);
-            while (thread.ThreadState == ThreadState.Running)
+            while (thread.IsAlive)
             {
                 Application.DoEvents();
             }

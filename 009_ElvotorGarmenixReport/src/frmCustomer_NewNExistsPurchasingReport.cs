@@ -105,7 +105,7 @@ namespace Elvotor.Garmenix.Report
             
             thread.Start();
             // This loop pumps messages until the worker has finished.
-            while (thread.ThreadState == System.Threading.ThreadState.Running)
+            while (thread.IsAlive)
             {
                 Application.DoEvents();
             }

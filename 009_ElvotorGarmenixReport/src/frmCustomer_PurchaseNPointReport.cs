@@ -98,7 +98,7 @@ namespace Elvotor.Garmenix.Report
             thread.Start(actionOption);
             // The UI thread pumps messages while the worker runs. dt_Data is read only after this
             // loop ends.
-            while (thread.ThreadState == ThreadState.Running)
+            while (thread.IsAlive)
             {
                 System.Windows.Forms.Application.DoEvents();
             }

@@ -181,7 +181,7 @@ namespace Elvotor.Garmenix.Report
             thrQuery.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             thrQuery.Start(action);
 
-            while (thrQuery.ThreadState == ThreadState.Running)
+            while (thrQuery.IsAlive)
                 System.Windows.Forms.Application.DoEvents();
 
             StopReport();

@@ -106,7 +106,7 @@ namespace Elvotor.Garmenix.Report
 		#region Excecute Report
 			/// <summary>
 			/// Runs QueryData on a worker thread. DoEvents keeps the form painting while the
-			/// worker's state stays Running, and StopReport runs only after that loop ends.
+			/// worker is alive, and StopReport runs only after that loop ends.
 			/// </summary>
 			private void ExecuteReport(object sender, ItemClickEventArgs e)
 			{
@@ -117,7 +117,7 @@ namespace Elvotor.Garmenix.Report
 				// match the form.
 				oThread.CurrentUICulture =  Thread.CurrentThread.CurrentUICulture;
 				oThread.Start();
-				while (oThread.ThreadState == ThreadState.Running)
+				while (oThread.IsAlive)
 					System.Windows.Forms.Application.DoEvents();
 
 				StopReport();

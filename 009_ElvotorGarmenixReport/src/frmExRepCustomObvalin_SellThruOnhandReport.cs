@@ -148,7 +148,7 @@ namespace Elvotor.Garmenix.Report
             thrQuery.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             thrQuery.Start();
 
-            while (thrQuery.ThreadState == ThreadState.Running)
+            while (thrQuery.IsAlive)
                 Application.DoEvents();
 
             StopReport();

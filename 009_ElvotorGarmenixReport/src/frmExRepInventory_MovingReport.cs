@@ -98,7 +98,7 @@ namespace Elvotor.Garmenix.Report
             newThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             newThread.Start();
 
-            while (newThread.ThreadState == System.Threading.ThreadState.Running)
+            while (newThread.IsAlive)
                 System.Windows.Forms.Application.DoEvents();
 
             StopReport();

@@ -70,13 +70,13 @@ using System;
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             this.StartReport();
             // QueryData runs on a worker thread. The UI thread keeps pumping messages until that
-            // thread leaves the Running state, then ends the report.
+            // thread has ended, then ends the report.
             System.Threading.Thread thread = new System.Threading.Thread(QueryData);
             // Copies the UI culture so resource lookups on the worker thread use the form's
             // language.
             thread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             thread.Start();
-            while (thread.ThreadState == System.Threading.ThreadState.Running) {
+            while (thread.IsAlive) {
                 System.Windows.Forms.Application.DoEvents();
             }
             this.StopReport();

@@ -119,7 +119,7 @@ namespace Elvotor.Garmenix.Report
       t.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
       t.Start();
 
-      while (t.ThreadState == System.Threading.ThreadState.Running)
+      while (t.IsAlive)
       {
         Application.DoEvents();
       }

@@ -130,7 +130,7 @@ using System;
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(QueryData));
             thread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             thread.Start();
-            while (thread.ThreadState == System.Threading.ThreadState.Running) {
+            while (thread.IsAlive) {
                 System.Windows.Forms.Application.DoEvents();
             }
             this.StopReport();

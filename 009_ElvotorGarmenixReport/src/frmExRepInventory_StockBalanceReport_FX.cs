@@ -148,9 +148,9 @@ namespace Elvotor.Garmenix.Report
             newThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             newThread.Start();
 
-            // Pumps window messages while the worker is Running, so the form keeps repainting.
-            // StopReport runs once the worker's state is anything other than Running.
-            while (newThread.ThreadState == System.Threading.ThreadState.Running)
+            // Pumps window messages while the worker is alive, so the form keeps repainting.
+            // StopReport runs once the worker has ended.
+            while (newThread.IsAlive)
                 System.Windows.Forms.Application.DoEvents();
 
             StopReport();

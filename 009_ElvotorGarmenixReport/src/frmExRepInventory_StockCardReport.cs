@@ -222,8 +222,8 @@ namespace Elvotor.Garmenix.Report
         #region Button Execute report
 
         /// <summary>
-        /// The query runs on a worker thread. Messages are pumped until it leaves the Running
-        /// state, then StopReport is called.
+        /// The query runs on a worker thread. Messages are pumped until it has ended,
+        /// then StopReport is called.
         /// </summary>
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
@@ -234,7 +234,7 @@ namespace Elvotor.Garmenix.Report
             th.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             th.Start();
 
-            while (th.ThreadState == ThreadState.Running)
+            while (th.IsAlive)
             {
                 Application.DoEvents();
             }
@@ -254,7 +254,7 @@ namespace Elvotor.Garmenix.Report
         /// </summary>
         private void QueryData()
         {
-            string sql = PxReportSheet.BranchSql(GetBranchIsEmpty(editBranch), GetBranchSelectedIds(editBranch)) + @"
+            string sql = PxReportSheet.BranchSql(false, new[] { PxConvert.ToInt32(editBranch.EditValue) }) + @"
                 DECLARE @TableU_MP TableTypeU_MP
                 INSERT  @TableU_MP(GX_Id,MP_Id,UseField) SELECT -1, MP_Id, 'MP' FROM MAS_MP_BC WHERE MP_Id IN (SELECT Id FROM MAS_MP WHERE MPCode = " + PxSQL.ToValues(Convert.ToString(editMPCode.EditValue)) + @")
                 DECLARE @TableWH_Id TableTypeWH_Id

@@ -87,8 +87,8 @@ namespace Elvotor.Garmenix.Report
         #region Button Execute report
 
         /// <summary>
-        /// The query runs on a worker thread. Messages are pumped until it leaves the Running
-        /// state, then StopReport is called.
+        /// The query runs on a worker thread. Messages are pumped until it has ended,
+        /// then StopReport is called.
         /// </summary>
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
@@ -99,7 +99,7 @@ namespace Elvotor.Garmenix.Report
             th.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             th.Start();
 
-            while (th.ThreadState == ThreadState.Running)
+            while (th.IsAlive)
             {
                 Application.DoEvents();
             }

@@ -96,7 +96,7 @@ namespace Elvotor.Garmenix.Report
             Thread threadShowDytFX = new Thread(new ThreadStart(QueryData));
             threadShowDytFX.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             threadShowDytFX.Start();
-            while (threadShowDytFX.ThreadState == System.Threading.ThreadState.Running) Application.DoEvents();
+            while (threadShowDytFX.IsAlive) Application.DoEvents();
             StopReport();
         }
 

@@ -100,7 +100,7 @@ namespace Elvotor.Garmenix.Report
             // thread follow the screen language.
             threadShowDytFX.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             threadShowDytFX.Start();
-            while (threadShowDytFX.ThreadState == System.Threading.ThreadState.Running) Application.DoEvents();
+            while (threadShowDytFX.IsAlive) Application.DoEvents();
             StopReport();
         }
 

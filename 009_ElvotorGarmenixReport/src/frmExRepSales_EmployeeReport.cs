@@ -83,7 +83,7 @@ namespace Elvotor.Garmenix.Report
             Thread th = new Thread(this.QueryData);
             th.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             th.Start();
-            while (th.ThreadState == ThreadState.Running)
+            while (th.IsAlive)
             {
                 Application.DoEvents();
             }

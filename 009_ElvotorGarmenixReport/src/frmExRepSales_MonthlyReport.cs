@@ -80,7 +80,7 @@ namespace Elvotor.Garmenix.Report
             // resolved there match the form's language.
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             t.Start();
-            while (t.ThreadState == ThreadState.Running) Application.DoEvents();            
+            while (t.IsAlive) Application.DoEvents();            
             this.StopReport();
         }
         private void QueryData_WithTreatment()

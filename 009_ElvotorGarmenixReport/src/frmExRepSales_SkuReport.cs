@@ -90,7 +90,7 @@ namespace Elvotor.Garmenix.Report
             // formatting follow the form's language.
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             t.Start();
-            while (t.ThreadState == ThreadState.Running) Application.DoEvents();            
+            while (t.IsAlive) Application.DoEvents();            
             this.StopReport();
         }
 

@@ -98,7 +98,7 @@ namespace Elvotor.Garmenix.Report
             th.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             th.Start();
 
-            while (th.ThreadState == ThreadState.Running)
+            while (th.IsAlive)
             {
                 Application.DoEvents();
             }

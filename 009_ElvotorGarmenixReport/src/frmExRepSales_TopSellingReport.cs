@@ -101,7 +101,7 @@ namespace Elvotor.Garmenix.Report
 		#region Execute Report
 		/// <summary>
 		/// Runs QueryData on a worker thread and pumps the message loop with DoEvents until it
-		/// leaves the Running state, so StopReport runs only after the query and the Excel output
+		/// has ended, so StopReport runs only after the query and the Excel output
 		/// finish.
 		/// </summary>
 		private void ExecuteReport(object sender, ItemClickEventArgs e)
@@ -130,7 +130,7 @@ namespace Elvotor.Garmenix.Report
 			// and Excel output match the screen.
 			thread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
 			thread.Start();
-			while (thread.ThreadState == System.Threading.ThreadState.Running) System.Windows.Forms.Application.DoEvents();
+			while (thread.IsAlive) System.Windows.Forms.Application.DoEvents();
 
 			// Stop Execute Report
 			StopReport();
@@ -283,7 +283,7 @@ namespace Elvotor.Garmenix.Report
                     if (ds == null)
                     {
                         // Ending the thread here also releases ExecuteReport, whose wait loop runs
-                        // only while this thread's state is Running.
+                        // only while this thread is alive.
                         System.Threading.Thread.CurrentThread.Abort();
                         return;
                     }

@@ -80,9 +80,9 @@ namespace Elvotor.Garmenix.Report
 
             repThread.Start();
 
-            // Pumps messages so the form stays responsive until the worker leaves the Running
-            // state. StopReport runs only after that.
-            while (repThread.ThreadState == System.Threading.ThreadState.Running)
+            // Pumps messages so the form stays responsive until the worker has
+            // ended. StopReport runs only after that.
+            while (repThread.IsAlive)
             {
                 Application.DoEvents();
             }

@@ -105,7 +105,7 @@ namespace Elvotor.Garmenix.Report
 			oThread.Start();
 
 			// Wait for the thread to terminate.
-			while (oThread.ThreadState == ThreadState.Running)
+			while (oThread.IsAlive)
 			{
 				// Give the GUI thread a chance to execute.
 				Application.DoEvents();

@@ -77,7 +77,7 @@ namespace Elvotor.Garmenix.Report
 				Thread oThread = new Thread(new ThreadStart(QueryData));
 				oThread.CurrentUICulture =  Thread.CurrentThread.CurrentUICulture;
 				oThread.Start();
-				while (oThread.ThreadState == ThreadState.Running)
+				while (oThread.IsAlive)
 					System.Windows.Forms.Application.DoEvents();
 
 				StopReport();

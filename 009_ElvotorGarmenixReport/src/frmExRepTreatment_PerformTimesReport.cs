@@ -87,8 +87,8 @@ namespace Elvotor.Garmenix.Report
 
             repThread.Start();
 
-            // Pumps messages until the worker leaves the Running state, then StopReport runs.
-            while (repThread.ThreadState == System.Threading.ThreadState.Running)
+            // Pumps messages until the worker has ended, then StopReport runs.
+            while (repThread.IsAlive)
             {
                 Application.DoEvents();
             }

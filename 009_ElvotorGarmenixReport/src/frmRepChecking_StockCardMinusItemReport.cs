@@ -78,7 +78,7 @@ namespace Elvotor.Garmenix.Report
             Thread t = new Thread(new ThreadStart(QueryData));
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             t.Start();
-            while (t.ThreadState == ThreadState.Running) { Application.DoEvents(); }
+            while (t.IsAlive) { Application.DoEvents(); }
 
             StopReport();
 

@@ -114,7 +114,7 @@ namespace Elvotor.Garmenix.Report
             thread.CurrentUICulture                         = Thread.CurrentThread.CurrentUICulture;
             thread.Start();
 
-            while (thread.ThreadState == ThreadState.Running) Application.DoEvents();
+            while (thread.IsAlive) Application.DoEvents();
 
             // Display report      
             StopReport();

@@ -92,8 +92,8 @@ namespace Elvotor.Garmenix.Report
             t.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             t.Start();
             // Pumps messages while the query runs, so StopReport and the preview start only after
-            // the worker leaves the Running state.
-            while (t.ThreadState == System.Threading.ThreadState.Running)
+            // the worker has ended.
+            while (t.IsAlive)
             {
                 Application.DoEvents();
             }

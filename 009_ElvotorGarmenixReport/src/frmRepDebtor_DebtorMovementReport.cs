@@ -92,9 +92,9 @@ namespace Elvotor.Garmenix.Report
             var t = new System.Threading.Thread(QueryData);
             t.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             t.Start();
-            // Keeps the form responsive until the worker leaves the Running state; only then is
+            // Keeps the form responsive until the worker has ended; only then is
             // the preview built.
-            while (t.ThreadState == System.Threading.ThreadState.Running)
+            while (t.IsAlive)
             {
                 Application.DoEvents();
             }

@@ -83,7 +83,7 @@ namespace Elvotor.Garmenix.Report
 			System.Threading.Thread t = new System.Threading.Thread(QueryData);
 			t.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
 			t.Start();
-			while (t.ThreadState == System.Threading.ThreadState.Running)
+			while (t.IsAlive)
 			{
 				Application.DoEvents();
 			}

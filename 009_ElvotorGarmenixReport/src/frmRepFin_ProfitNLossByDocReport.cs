@@ -112,7 +112,7 @@ namespace Elvotor.Garmenix.Report
             // fetched there match the form's language.
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture; // record as thread current
             t.Start();
-            while (t.ThreadState == System.Threading.ThreadState.Running)
+            while (t.IsAlive)
             { Application.DoEvents(); }
 
             StopReport();

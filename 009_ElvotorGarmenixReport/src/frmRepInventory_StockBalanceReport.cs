@@ -134,9 +134,9 @@ namespace Elvotor.Garmenix.Report
             Thread query = new Thread(QueryData);
             query.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             query.Start();
-            // The loop ends once the worker leaves Running, including when QueryData aborts it on
+            // The loop ends once the worker has ended, including when QueryData aborts it on
             // empty data.
-            while (query.ThreadState == ThreadState.Running)
+            while (query.IsAlive)
                 Application.DoEvents();
             StopReport();
 

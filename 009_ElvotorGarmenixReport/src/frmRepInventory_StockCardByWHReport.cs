@@ -104,9 +104,9 @@ namespace Elvotor.Garmenix.Report {
 
             // Start Thread
             thStart.Start() ;
-            // This keeps the form pumping messages while QueryData runs. The loop only spins while
-            // the thread state is exactly Running.
-            while(thStart.ThreadState == System.Threading.ThreadState.Running) {System.Windows.Forms.Application.DoEvents() ;}
+            // This keeps the form pumping messages while QueryData runs. The loop spins until
+            // the thread has ended.
+            while(thStart.IsAlive) {System.Windows.Forms.Application.DoEvents() ;}
 
             // Stop Thread , Stop Timer .........
 

@@ -124,7 +124,7 @@ namespace Elvotor.Garmenix.Report
             Thread t = new Thread(new ThreadStart(QueryData));
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             t.Start();
-            while (t.ThreadState == ThreadState.Running)
+            while (t.IsAlive)
                 System.Windows.Forms.Application.DoEvents();
 
             StopReport();

@@ -87,7 +87,7 @@ namespace Elvotor.Garmenix.Report
             queryDataThread.Start();
             // Pumps UI messages while the worker runs. The loop also ends when QueryData aborts
             // itself on a failed query or on empty data.
-            while (queryDataThread.ThreadState == System.Threading.ThreadState.Running) // wait until QueryData finish
+            while (queryDataThread.IsAlive) // wait until QueryData finish
                 System.Windows.Forms.Application.DoEvents();
 
             StopReport();

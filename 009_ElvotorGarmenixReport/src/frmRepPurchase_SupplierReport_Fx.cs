@@ -105,7 +105,7 @@ namespace Elvotor.Garmenix.Report {
             t.Start();            
             // Pumps window messages so the form keeps repainting while the worker queries and
             // fills the report.
-            while (t.ThreadState == ThreadState.Running) {
+            while (t.IsAlive) {
                 Application.DoEvents();
             }
             this.StopReport();

@@ -130,9 +130,9 @@ namespace Elvotor.Garmenix.Report
             
             worker.Start();
 
-            // Messages are pumped until the worker leaves the Running state, so the form keeps
+            // Messages are pumped until the worker has ended, so the form keeps
             // repainting while the query runs.
-            while (worker.ThreadState == ThreadState.Running)
+            while (worker.IsAlive)
             {
                 Application.DoEvents();
             }

@@ -112,7 +112,7 @@ namespace Elvotor.Garmenix.Report
             System.Threading.Thread thd = new System.Threading.Thread(this.QueryData);
             thd.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             thd.Start();
-            while (thd.ThreadState == System.Threading.ThreadState.Running) { Application.DoEvents(); }
+            while (thd.IsAlive) { Application.DoEvents(); }
             StopReport();
 
             try

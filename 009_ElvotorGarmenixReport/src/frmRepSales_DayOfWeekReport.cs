@@ -85,8 +85,8 @@ namespace Elvotor.Garmenix.Report
             th.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             th.Start();
             // Pumps messages while waiting so the form keeps repainting. The loop ends as soon as
-            // the worker leaves the Running state.
-            while (th.ThreadState == ThreadState.Running)
+            // the worker has ended.
+            while (th.IsAlive)
             { 
                 System.Windows.Forms.Application.DoEvents();
             }

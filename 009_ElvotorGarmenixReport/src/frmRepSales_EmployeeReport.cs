@@ -117,8 +117,8 @@ namespace Elvotor.Garmenix.Report
             Thread th = new Thread(new ThreadStart(QueryData));
             th.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             th.Start();
-            // Pumps messages while waiting, and ends once the worker leaves the Running state.
-            while (th.ThreadState == ThreadState.Running)
+            // Pumps messages while waiting, and ends once the worker has ended.
+            while (th.IsAlive)
             {
                 System.Windows.Forms.Application.DoEvents();
             }

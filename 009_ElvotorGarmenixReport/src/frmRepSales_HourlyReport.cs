@@ -93,11 +93,11 @@ namespace Elvotor.Garmenix.Report
 
             // The query runs on a worker thread that takes this thread's UI culture, so resource
             // text matches the user's language. The loop keeps the form pumping messages until
-            // that thread leaves the Running state.
+            // that thread has ended.
             System.Threading.Thread newThread = new System.Threading.Thread(new System.Threading.ThreadStart(QueryData));
             newThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             newThread.Start();
-            while (newThread.ThreadState == ThreadState.Running)
+            while (newThread.IsAlive)
             {
                 System.Windows.Forms.Application.DoEvents();
             }

@@ -79,12 +79,12 @@ namespace Elvotor.Garmenix.Report
             StartReport();
 
             // The worker thread copies the UI culture so localized text built during the query
-            // matches the form. DoEvents keeps the window responsive until the thread is no longer
-            // Running.
+            // matches the form. DoEvents keeps the window responsive until the thread has
+            // ended.
             System.Threading.Thread newThread = new System.Threading.Thread(new System.Threading.ThreadStart(QueryData));
             newThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             newThread.Start();
-            while (newThread.ThreadState == ThreadState.Running)
+            while (newThread.IsAlive)
             {
                 System.Windows.Forms.Application.DoEvents();
             }

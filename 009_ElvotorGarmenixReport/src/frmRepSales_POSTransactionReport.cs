@@ -146,12 +146,12 @@ namespace Elvotor.Garmenix.Report
             if (report != null) { report.Dispose(); report = new FastReport.Report(); }
             StartReport();
             // The query runs on a worker thread that takes the UI culture, so resource strings
-            // resolve in the same language. The loop pumps messages until the worker leaves the
-            // Running state, so StopReport follows the data load.
+            // resolve in the same language. The loop pumps messages until the worker has
+            // ended, so StopReport follows the data load.
             System.Threading.Thread thd = new System.Threading.Thread(this.QueryData);
             thd.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             thd.Start();
-            while (thd.ThreadState == System.Threading.ThreadState.Running) { Application.DoEvents(); }
+            while (thd.IsAlive) { Application.DoEvents(); }
             StopReport();
             
             try

@@ -79,11 +79,11 @@ namespace Elvotor.Garmenix.Report
             StartReport();
 
             // The worker thread inherits the UI culture so resource strings match. The loop pumps
-            // messages until the thread is no longer in the Running state.
+            // messages until the thread has ended.
             System.Threading.Thread newThread = new System.Threading.Thread(new System.Threading.ThreadStart(QueryData));
             newThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             newThread.Start();
-            while (newThread.ThreadState == ThreadState.Running)
+            while (newThread.IsAlive)
             {
                 System.Windows.Forms.Application.DoEvents();
             }

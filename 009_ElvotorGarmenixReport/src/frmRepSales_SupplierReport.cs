@@ -127,9 +127,9 @@ namespace Elvotor.Garmenix.Report
             // the form.
             t.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             t.Start();
-            // Window messages are pumped while the worker is Running, so the wait message keeps
+            // Window messages are pumped while the worker is alive, so the wait message keeps
             // repainting until the worker finishes or is aborted.
-            while (t.ThreadState == System.Threading.ThreadState.Running)// next statement after start
+            while (t.IsAlive)// next statement after start
             {
                 // process message window's event
                 System.Windows.Forms.Application.DoEvents();

@@ -108,7 +108,7 @@ namespace Elvotor.Garmenix.Report
             Thread runThread = new Thread(QueryData);
             runThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             runThread.Start();
-            while (runThread.ThreadState == ThreadState.Running) Application.DoEvents();
+            while (runThread.IsAlive) Application.DoEvents();
             StopReport();
 
             try

@@ -99,7 +99,7 @@ namespace Elvotor.Garmenix.Report
             t.Start();
 
             // This waits until the query finishes.
-            while (t.ThreadState == System.Threading.ThreadState.Running)
+            while (t.IsAlive)
             {
                 Application.DoEvents();
             }

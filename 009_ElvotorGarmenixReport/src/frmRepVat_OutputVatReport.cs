@@ -87,8 +87,8 @@ namespace Elvotor.Garmenix.Report
             threadReport.CurrentUICulture   = Thread.CurrentThread.CurrentUICulture;
             threadReport.Start();
             // This pumps window messages while QueryData runs, so the form keeps repainting until
-            // the thread leaves the Running state.
-            while (threadReport.ThreadState == System.Threading.ThreadState.Running)
+            // the thread has ended.
+            while (threadReport.IsAlive)
                 Application.DoEvents();
             StopReport();
             try
