@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using Elvotor.Base.Backoffice;
 using Elvotor.Base.Document;
+using Elvotor.Data;
 using Elvotor.Garmenix.LicenseServer;
 using Elvotor.User;
 using Elvotor.Util;
@@ -157,6 +158,46 @@ namespace Elvotor.Tests
                     f.Close();
                 main.Close();
             }
+        }
+
+        /// <summary>
+        /// Day end is offered by the Ixrenex main window only (ConfigDb.CustomizeVersion, a setting,
+        /// not the licence): a bill's day is listed open, and POS > POS Day End closes the ticked day.
+        /// </summary>
+        [Fact]
+        public void The_ixrenex_main_window_closes_the_open_pos_day()
+        {
+            TypeLogOn("Admin", "elvotor");
+            Assert.True(PxBaseBackoffice.LogOn());
+            PxBaseBackoffice.InitializeElvotorLicense(PxUser.CurrentUser.BH_Id);
+            Assert.Null(PxBaseBackoffice.Db.ExecQuery("UPDATE ConfigDb SET CustomizeVersion = 'Ixrenex' "
+                + "INSERT POS_DE (BH_Id, WorkDate, Status) VALUES (100, '20260105', 0)"));
+            PxConfigDb.LoadData();
+            Type program = Assembly.Load("Elvotor.App.Backoffice").GetType("Elvotor.App.Backoffice.Program");
+            Form main = (Form)program.GetMethod("CreateMainForm").Invoke(null, null);
+            EventHandler process = delegate
+            {
+                Form dayEnd = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "frmDayEnd" && f.Visible);
+                if (dayEnd != null)
+                    ((Button)Field(dayEnd, "sbProcess")).PerformClick();
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.AcceptButton != null).ToList())
+                    box.AcceptButton.PerformClick();
+            };
+            try
+            {
+                Assert.Equal("frmMain_Ixrenex", main.GetType().Name);
+                main.Show();
+                Application.Idle += process;
+                ((BarItem)Field(main, "bbi_POS_DayEnd")).PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= process;
+                main.Close();
+                PxBaseBackoffice.Db.ExecQuery("UPDATE ConfigDb SET CustomizeVersion = NULL");
+                PxConfigDb.LoadData();
+            }
+            Assert.Equal(1, Convert.ToInt32(PxBaseBackoffice.Db.GetScalar("SELECT Status FROM POS_DE WHERE BH_Id = 100 AND WorkDate = '20260105'")));
         }
     }
 }
