@@ -193,11 +193,12 @@ namespace DevExpress.XtraBars
 {
     public partial class LinkPersistInfo
     {
-        /// <summary>A link kept in the menu but not shown (visible false).</summary>
+        /// <summary>A link with a user-defined value; with BarLinkUserDefines.None no user-defined value applies.</summary>
         public LinkPersistInfo(BarLinkUserDefines userDefine, bool visible, BarItem item, bool beginGroup) : this(item, beginGroup)
         {
             this.UserDefine = userDefine;
-            this.Visible = visible;
+            if (userDefine != BarLinkUserDefines.None)
+                this.Visible = visible;
         }
     }
 }

@@ -150,7 +150,7 @@ namespace DevExpress.XtraBars
                 return;
             if (strip == null || strip.IsDisposed)
             {
-                strip = IsMainMenu ? new MenuStrip() : new ToolStrip();
+                strip = IsMainMenu ? new BarMenuStrip() : new ToolStrip();
                 strip.Dock = System.Windows.Forms.DockStyle.Top;
                 strip.GripStyle = ToolStripGripStyle.Hidden;
                 strip.Tag = this;
@@ -162,6 +162,20 @@ namespace DevExpress.XtraBars
             BarItem.FillMenuItems(strip.Items, itemLinks);
             strip.Visible = visible;
             Manager.LayoutDockHost(host);
+        }
+
+        /// <summary>
+        /// The main menu's strip. A menu closed with Escape leaves its strip in menu mode (Mono sends the
+        /// application's keys and clicks to it); a strip being disposed (its form closed) ends that mode first.
+        /// </summary>
+        private sealed class BarMenuStrip : MenuStrip
+        {
+            protected override void Dispose(bool disposing)
+            {
+                if (disposing && !IsDisposed)
+                    ProcessDialogKey(Keys.Escape);
+                base.Dispose(disposing);
+            }
         }
     }
 

@@ -147,6 +147,7 @@ namespace DevExpress.XtraBars
     {
         private readonly BarItems items = new BarItems();
         private readonly BarDockControls dockControls = new BarDockControls();
+        private Control form;
 
         public BarManager()
         {
@@ -164,7 +165,25 @@ namespace DevExpress.XtraBars
 
         public BarItems Items { get { return items; } }
         public BarDockControls DockControls { get { return dockControls; } }
-        public Control Form { get; set; }
+
+        /// <summary>
+        /// The form the bars show on: without dock controls they show on it once its handle is made.
+        /// </summary>
+        public Control Form
+        {
+            get { return form; }
+            set
+            {
+                form = value;
+                if (form != null)
+                    form.HandleCreated += delegate(object sender, EventArgs e)
+                    {
+                        if (sender == form && dockControls.Count == 0)
+                            ShowBars();
+                    };
+            }
+        }
+
         public int MaxItemId { get; set; }
         public object Images { get; set; }
         public object LargeImages { get; set; }
@@ -373,6 +392,7 @@ namespace DevExpress.XtraBars
     {
         private string caption = "";
         private bool enabled = true;
+        private BarManager manager;
         private readonly BarItemAppearance itemAppearance = new BarItemAppearance();
         private readonly List<ToolStripItem> shownItems = new List<ToolStripItem>();
 
@@ -385,7 +405,6 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler ItemPress;
         public event EventHandler CaptionChanged;
 
-        public BarManager Manager { get; set; }
         public string Name { get; set; }
         public int Id { get; set; }
         public object Tag { get; set; }
@@ -398,6 +417,20 @@ namespace DevExpress.XtraBars
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarShortcut ItemShortcut { get; set; }
         public BarItemVisibility Visibility { get; set; }
+
+        /// <summary>
+        /// The manager that owns the item; setting it joins the item to the manager's items.
+        /// </summary>
+        public BarManager Manager
+        {
+            get { return manager; }
+            set
+            {
+                manager = value;
+                if (manager != null)
+                    manager.Items.Add(this);
+            }
+        }
 
         public BarItemAppearance ItemAppearance
         {
@@ -444,10 +477,7 @@ namespace DevExpress.XtraBars
             this.Manager = manager;
             this.Caption = caption;
             if (manager != null)
-            {
                 this.Id = manager.GetNewItemId();
-                manager.Items.Add(this);
-            }
         }
 
         /// <summary>

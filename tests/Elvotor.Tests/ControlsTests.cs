@@ -302,7 +302,7 @@ namespace Elvotor.Tests
             mainMenu.LinksPersistInfo.AddRange(new LinkPersistInfo[] { new LinkPersistInfo(menu.MenuFile), new LinkPersistInfo(menu.MenuEdit) });
             form.Show();
 
-            Assert.IsType<MenuStrip>(mainMenu.Strip);
+            Assert.IsAssignableFrom<MenuStrip>(mainMenu.Strip);
             Assert.Equal("File", mainMenu.Strip.Items[0].Text);
             Assert.Equal("%File", menu.MenuFile.Tag);
 
