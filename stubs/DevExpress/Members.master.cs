@@ -721,14 +721,6 @@ namespace DevExpress.XtraTab
     }
 }
 
-namespace DevExpress.XtraLayout
-{
-    public partial class LayoutControlItem
-    {
-        public ContentAlignment ImageAlignment { get; set; }
-    }
-}
-
 namespace DevExpress.XtraVerticalGrid
 {
     public enum LayoutViewStyle

@@ -182,6 +182,8 @@ namespace DevExpress.XtraLayout
     public partial class LayoutControlItem : BaseLayoutItem
     {
         private Control control;
+        private Image image;
+        private ContentAlignment imageAlignment = ContentAlignment.MiddleLeft;
 
         public LayoutControlItem()
         {
@@ -201,6 +203,19 @@ namespace DevExpress.XtraLayout
         }
 
         public Label CaptionLabel { get; internal set; }
+
+        /// <summary>An image shown in the caption (at ImageAlignment).</summary>
+        public Image Image
+        {
+            get { return image; }
+            set { image = value; Owner_Changed(); }
+        }
+
+        public ContentAlignment ImageAlignment
+        {
+            get { return imageAlignment; }
+            set { imageAlignment = value; Owner_Changed(); }
+        }
     }
 
     public partial class EmptySpaceItem : BaseLayoutItem
@@ -607,6 +622,8 @@ namespace DevExpress.XtraLayout
                         caption.Text = item.Text;
                         caption.AutoSize = false;
                         caption.TextAlign = ContentAlignment.MiddleLeft;
+                        caption.Image = controlItem.Image;
+                        caption.ImageAlign = controlItem.ImageAlignment;
                         caption.Bounds = new Rectangle(bounds.X + 2, bounds.Y, captionWidth, Math.Max(16, Math.Min(bounds.Height, 22)));
                         if (item.AppearanceItemCaption.HasFont)
                             caption.Font = item.AppearanceItemCaption.Font;
