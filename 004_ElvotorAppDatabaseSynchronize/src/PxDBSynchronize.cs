@@ -976,8 +976,6 @@ namespace Elvotor.App.Database.Synchronize
 
                 for (int i = -1; i < 60; i++)
                 {
-                    System.Windows.Forms.Application.DoEvents();
-
                     if (i == -1)
                     {
                         whereCaluse = " UpdateDt > cast(convert(varchar(10), getdate(), 110) as datetime)- 2";

@@ -898,6 +898,26 @@ namespace DevExpress.XtraEditors
             return box;
         }
 
+        /// <summary>
+        /// Mono's TextBox lays all of its text out again when Text is set (seconds for a long log),
+        /// so a text that starts as the shown one does replaces only the part after that start.
+        /// </summary>
+        protected override void ShowEditValue(object value)
+        {
+            TextBox box = (TextBox)InnerControl;
+            string text = RaiseCustomDisplayText(value, FormatValue(value)), shown = box.Text;
+            int same = 0;
+            while (same < shown.Length && same < text.Length && shown[same] == text[same])
+                same++;
+            if (same < 1000)
+            {
+                base.ShowEditValue(value);
+                return;
+            }
+            box.Select(same, shown.Length - same);
+            box.SelectedText = text.Substring(same);
+        }
+
         public string[] Lines
         {
             get { return ((TextBox)InnerControl).Lines; }
