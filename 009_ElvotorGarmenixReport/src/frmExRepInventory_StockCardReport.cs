@@ -256,7 +256,7 @@ namespace Elvotor.Garmenix.Report
         {
             string sql = PxReportSheet.BranchSql(false, new[] { PxConvert.ToInt32(editBranch.EditValue) }) + @"
                 DECLARE @TableU_MP TableTypeU_MP
-                INSERT  @TableU_MP(GX_Id,MP_Id,UseField) SELECT -1, MP_Id, 'MP' FROM MAS_MP_BC WHERE MP_Id IN (SELECT Id FROM MAS_MP WHERE MPCode = " + PxSQL.ToValues(Convert.ToString(editMPCode.EditValue)) + @")
+                INSERT  @TableU_MP(GX_Id,MP_Id,UseField) SELECT -1, Id, 'MP' FROM MAS_MP WHERE MPCode = " + PxSQL.ToValues(Convert.ToString(editMPCode.EditValue)) + @"
                 DECLARE @TableWH_Id TableTypeWH_Id
                 INSERT  @TableWH_Id SELECT Id FROM MAS_WH WHERE BH_Id IN (SELECT BH_Id FROM @TableBH_Id)
 
