@@ -38,7 +38,8 @@ namespace Elvotor.Base.Master
             grid.AllowUserToDeleteRows = true;
             grid.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             panelButtons.Dock = DockStyle.Bottom;
-            panelButtons.Height = 38;
+            // Sized to the form before the buttons are anchored to its right edge.
+            panelButtons.Size = new Size(this.ClientSize.Width, 38);
             sbDelete.Text = PxResource.GetStringControls("Delete");
             sbDelete.Location = new Point(8, 7);
             sbDelete.Click += delegate { DeleteFocusedRow(); };
