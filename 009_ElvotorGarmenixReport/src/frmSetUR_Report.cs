@@ -242,6 +242,7 @@ namespace Elvotor.Garmenix.Report
         private void LoadCheckListRightValue()
         {
             DataRow dr = data.GetCurrentDataRow(bs_UR);
+            if (dr == null) return;  // no row focused yet (Mono reports position -1 while binding)
 
             string actionValues = PxConvert.ToString(dr["RightValueText"]);
 

@@ -175,6 +175,7 @@ namespace Elvotor.Stubs.SqlServer
                 if (n.Equals(db, StringComparison.OrdinalIgnoreCase)) this.Database = n;
             }
             this.TranCount = 0;
+            this.TranPending = false;
             this.attached.Clear();
             this.tempMeta.Clear();
             this.metaCache.Clear();
@@ -189,14 +190,14 @@ namespace Elvotor.Stubs.SqlServer
 
         public void Dispose()
         {
-            try { if (this.TranCount > 0) this.Exec("ROLLBACK"); } catch (Exception) { }
+            try { if (this.TranCount > 0) this.EndTran("ROLLBACK"); } catch (Exception) { }
             this.Conn?.Dispose();
         }
 
         /// <summary>What sp_reset_connection does when a pooled connection is taken again.</summary>
         public void Reset()
         {
-            if (this.TranCount > 0) { try { this.Exec("ROLLBACK"); } catch (SqliteException) { } this.TranCount = 0; }
+            if (this.TranCount > 0) { try { this.EndTran("ROLLBACK"); } catch (SqliteException) { } this.TranCount = 0; }
             foreach (var t in this.tempMeta.Keys.ToList()) { try { this.Exec("DROP TABLE IF EXISTS temp." + Translator.Quote(t)); } catch (SqliteException) { } }
             this.tempMeta.Clear();
             this.NoCount = this.FmtOnly = this.Browse = false;
@@ -373,8 +374,27 @@ namespace Elvotor.Stubs.SqlServer
         public static readonly bool TraceAll = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "2";
         public string LastSql;
 
+        /// <summary>A BEGIN TRANSACTION not yet begun on SQLite: as in SQL Server, no lock is taken before the first write.</summary>
+        public bool TranPending;
+
+        /// <summary>Begins the pending transaction before a statement that may write.</summary>
+        private void BeginPending(string sql)
+        {
+            if (!this.TranPending || sql.StartsWith("SELECT", StringComparison.OrdinalIgnoreCase) || sql.StartsWith("PRAGMA", StringComparison.OrdinalIgnoreCase)) return;
+            this.TranPending = false;
+            this.Exec("BEGIN IMMEDIATE");
+        }
+
+        /// <summary>Ends the transaction with COMMIT or ROLLBACK (nothing to end when it never wrote).</summary>
+        public void EndTran(string verb)
+        {
+            if (this.TranPending) this.TranPending = false;
+            else this.Exec(verb);
+        }
+
         public int Exec(string sql, List<SqliteParameter> ps = null)
         {
+            this.BeginPending(sql);
             this.LastSql = sql;
             using (var cmd = this.Conn.CreateCommand())
             {
@@ -403,6 +423,7 @@ namespace Elvotor.Stubs.SqlServer
         public List<ResultColumn> Query(string sql, List<SqliteParameter> ps, Dictionary<string, SqlType> hints, out List<object[]> rows)
         {
             rows = new List<object[]>();
+            this.BeginPending(sql.TrimStart().StartsWith("WITH", StringComparison.OrdinalIgnoreCase) ? "SELECT" : sql.TrimStart());
             this.LastSql = sql;
             if (TraceAll) Console.Error.WriteLine("query: " + sql);
             using (var cmd = this.Conn.CreateCommand())

@@ -244,7 +244,7 @@ namespace Elvotor.Stubs.SqlServer
                 case CommitTransactionStatement _:
                     if (this.TranCount == 0) throw new SqlError(3902, 16, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
                     this.TranCount--;
-                    if (this.TranCount == 0) { this.Exec("COMMIT"); this.savepoints.Clear(); }
+                    if (this.TranCount == 0) { this.EndTran("COMMIT"); this.savepoints.Clear(); }
                     return;
                 case RollbackTransactionStatement rb: this.RollbackTran(rb.Name?.Identifier?.Value); return;
                 case SaveTransactionStatement st: this.SaveTran(st.Name?.Identifier?.Value); return;
@@ -384,15 +384,17 @@ namespace Elvotor.Stubs.SqlServer
 
         public void BeginTran()
         {
-            // IMMEDIATE locks every attached database too; with linked ones attached the locks wait for the first write.
-            if (this.TranCount == 0) this.Exec(this.attached.Count == 0 ? "BEGIN IMMEDIATE" : "BEGIN");
+            // The first write begins it (BEGIN IMMEDIATE, see BeginPending); with linked ones attached, whose locks
+            // IMMEDIATE would take too, SQLite's deferred BEGIN waits for the first write itself.
+            if (this.TranCount == 0 && this.attached.Count == 0) this.TranPending = true;
+            else if (this.TranCount == 0) this.Exec("BEGIN");
             this.TranCount++;
         }
 
         public void CommitAll()
         {
             if (this.TranCount == 0) throw new SqlError(3902, 16, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
-            this.Exec("COMMIT");
+            this.EndTran("COMMIT");
             this.TranCount = 0;
             this.savepoints.Clear();
         }
@@ -405,7 +407,7 @@ namespace Elvotor.Stubs.SqlServer
                 this.Exec("ROLLBACK TO " + Translator.Quote(name));
                 return;
             }
-            this.Exec("ROLLBACK");
+            this.EndTran("ROLLBACK");
             this.savepoints.Clear();
             this.TranCount = 0;
             this.RollbackCount++;
