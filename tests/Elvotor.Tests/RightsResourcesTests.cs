@@ -42,14 +42,17 @@ namespace Elvotor.Tests
         [Fact]
         public void Every_caption_key_the_code_reads_has_its_caption()
         {
-            // Literal keys of PxResource.GetString*, the rights' action names and the designers' %Tag keys.
+            // Literal keys of PxResource.GetString*, the report trees' names, the rights' action names and the
+            // designers' %Tag keys.
             Regex read = new Regex("GetString(?<r>Controls|Menu|Messages|Report)\\(\\s*\"(?<k>[^\"]+)\"" +
+                                   "|(?:CreateNodeCore\\([^;\"]*|[rR]eportName\\s*=\\s*)\"(?<rep>[^\"]+)\"" +
                                    "|ActionTable\\.Rows\\.Add\\((?:new object\\[\\]\\s*\\{)?\\s*\"(?<k>[^\"]+)\"" +
                                    "|\\.Tag\\s*=\\s*\"%(?<k>[^\"]+)\"");
             string[] missing = Directory.GetDirectories(this.server.RepoRoot, "0*")
                 .SelectMany(d => Directory.GetFiles(d, "*.cs", SearchOption.AllDirectories))
                 .SelectMany(f => read.Matches(File.ReadAllText(f)).Cast<Match>())
-                .Select(m => (m.Groups["r"].Success ? m.Groups["r"].Value : "Controls") + ":" + m.Groups["k"].Value)
+                .Select(m => m.Groups["rep"].Success ? "Report:" + m.Groups["rep"].Value
+                                                     : (m.Groups["r"].Success ? m.Groups["r"].Value : "Controls") + ":" + m.Groups["k"].Value)
                 .Distinct()
                 .Where(k => Caption(k.Substring(0, k.IndexOf(':')), k.Substring(k.IndexOf(':') + 1)) == null)
                 .ToArray();
