@@ -338,7 +338,8 @@ namespace DevExpress.XtraTreeList
             if (nodeData is object[])
                 node.UnboundValues = (object[])nodeData;
             tn.Tag = node;
-            tn.Text = node.UnboundValues != null && node.UnboundValues.Length > 0 ? Convert.ToString(node.UnboundValues[0]) : string.Empty;
+            // The node shows its value of the first visible column.
+            tn.Text = node.UnboundValues != null ? node.GetDisplayText((object)columns.FirstVisible ?? 0) : string.Empty;
             if (parentNode == null)
                 base.Nodes.Add(tn);
             else
