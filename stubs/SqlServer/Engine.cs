@@ -382,7 +382,8 @@ namespace Elvotor.Stubs.SqlServer
         {
             if (!this.TranPending || sql.StartsWith("SELECT", StringComparison.OrdinalIgnoreCase) || sql.StartsWith("PRAGMA", StringComparison.OrdinalIgnoreCase)) return;
             this.TranPending = false;
-            this.Exec("BEGIN IMMEDIATE");
+            try { this.Exec("BEGIN IMMEDIATE"); }
+            catch (SqliteException) { this.TranPending = true; throw; }
         }
 
         /// <summary>Ends the transaction with COMMIT or ROLLBACK (nothing to end when it never wrote).</summary>
