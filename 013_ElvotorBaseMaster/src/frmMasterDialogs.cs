@@ -21,7 +21,8 @@ namespace Elvotor.Base.Master
     {
         public frmCompanyInfo()
             : base(PxBaseMas.Company.HeadOffice.GetDataTable(), null,
-                   "TFullName", "EFullName", "TBHName", "EBHName", "TaxId", "Addr_Row1", "Addr_Row2", "Addr_Province", "Addr_ZipCode", "Phone", "Fax")
+                   "TFullName", "EFullName", "TBHName", "EBHName", "TaxId", "TAddr_Row1", "TAddr_Row2", "TAddr_Province",
+                   "EAddr_Row1", "EAddr_Row2", "EAddr_Province", "Addr_ZipCode", "Phone", "Fax")
         {
             this.Text = PxResource.GetStringControls("CompanyInfo");
             if (table.Rows.Count > 0)
@@ -54,7 +55,8 @@ namespace Elvotor.Base.Master
         private int newWarehouseId;
 
         public frmSetBH_Form(DataRow row)
-            : base(row.Table, null, "BHCode", "TBHName", "EBHName", "TFullName", "EFullName", "TaxId", "Addr_Row1", "Addr_Row2", "Addr_Province", "Addr_ZipCode", "Phone", "Fax")
+            : base(row.Table, null, "BHCode", "TBHName", "EBHName", "TFullName", "EFullName", "TaxId", "TAddr_Row1", "TAddr_Row2", "TAddr_Province",
+                   "EAddr_Row1", "EAddr_Row2", "EAddr_Province", "Addr_ZipCode", "Phone", "Fax")
         {
             this.Row = row;
             this.Text = PxResource.GetStringControls("Branch") + " " + PxConvert.ToString(row["BHCode"]);
