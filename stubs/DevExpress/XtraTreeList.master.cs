@@ -529,6 +529,10 @@ namespace DevExpress.XtraTreeList
             TreeListNode node = e.Node == null ? null : e.Node.Tag as TreeListNode;
             TreeListNode old = lastFocused;
             lastFocused = node;
+            // As the real tree does, the bound BindingSource follows the focused node's record.
+            BindingSource source = dataSource as BindingSource;
+            if (source != null && node != null && node.Id >= 0 && node.Id < source.Count)
+                source.Position = node.Id;
             if (FocusedNodeChanged != null)
                 FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(old, node));
         }
