@@ -129,7 +129,11 @@ namespace AMS.Profile
     {
         public string RootName = "profile";
 
-        public Xml(string fileName) : base(fileName)
+        /// <summary>
+        /// '\' separates folders in the name, as on Windows (MONO_IOMAP maps it when a file is opened, but File.Exists
+        /// of a relative name does not, so such a profile was written at one path and looked for at another).
+        /// </summary>
+        public Xml(string fileName) : base(fileName.Replace('\\', Path.DirectorySeparatorChar))
         {
         }
 
