@@ -1,0 +1,53 @@
+// Stand-in for DevExpress XtraForm (a small working replacement on Windows Forms): the activation Windows (as any
+// window manager) gives a form. When a window closes the next one is activated, and a click activates the window
+// clicked. Mono with no window manager does neither, so after a dialog, a branch form or a message box closed no key
+// (Ctrl+N, Enter, typing) reached any window of the program.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public partial class XtraForm
+    {
+        static XtraForm()
+        {
+            Application.AddMessageFilter(new ClickActivation());
+        }
+
+        /// <summary>A closed top-level form hands activation to its owner, else to the last other open top-level form.</summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (this.IsMdiChild)
+                return;
+            Form next = this.Owner;
+            for (int i = Application.OpenForms.Count - 1; next == null && i >= 0; i--)
+            {
+                Form form = Application.OpenForms[i];
+                if (form != this && form.Visible && !form.IsMdiChild)
+                    next = form;
+            }
+            if (next != null && next.Visible)
+                next.Activate();
+        }
+
+        /// <summary>A mouse button pressed in a top-level form that holds no focus activates it.</summary>
+        private sealed class ClickActivation : IMessageFilter
+        {
+            private const int WM_LBUTTONDOWN = 0x201;
+            private const int WM_RBUTTONDOWN = 0x204;
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg != WM_LBUTTONDOWN && m.Msg != WM_RBUTTONDOWN)
+                    return false;
+                Control control = Control.FromHandle(m.HWnd);
+                Form form = control == null ? null : control.FindForm();
+                while (form != null && form.IsMdiChild)
+                    form = form.MdiParent;
+                if (form != null && form.Enabled && !form.ContainsFocus)
+                    form.Activate();
+                return false;
+            }
+        }
+    }
+}
