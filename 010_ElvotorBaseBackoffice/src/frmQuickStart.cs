@@ -30,7 +30,7 @@ namespace Elvotor.Base.Backoffice
         {
             this.barManager = barManager;
             this.Text = PxResource.GetStringMenu("QuickStart");
-            this.ClientSize = new Size(320, 380);
+            this.ClientSize = new Size(320, 420);
             this.StartPosition = FormStartPosition.CenterParent;
 
             panelSteps.Dock = DockStyle.Fill;
@@ -46,6 +46,14 @@ namespace Elvotor.Base.Backoffice
             AddStep("bbi_Suppliers", "Suppliers", delegate { PxBaseMas.Supplier.ShowSuppliers(null); });
             AddStep("bbi_Products", "Products", delegate { PxBaseMas.Product.ShowProducts(null); });
             AddStep("bbi_DocumentSetting", "DocumentSetting", delegate { PxBaseDoc.ShowDocumentSetting(null); });
+
+            // Without a window manager a dialog has no title bar to close it by.
+            SimpleButton sbClose = new SimpleButton();
+            sbClose.Text = PxResource.GetStringControls("Close");
+            sbClose.Size = new Size(280, 36);
+            sbClose.Click += delegate { this.Close(); };
+            panelSteps.Controls.Add(sbClose);
+            this.CancelButton = sbClose;
         }
 
         private void AddStep(string itemName, string captionKey, Action open)
