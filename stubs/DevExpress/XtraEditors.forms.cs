@@ -2,6 +2,7 @@
 // window manager) gives a form. When a window closes the next one is activated, and a click activates the window
 // clicked. Mono with no window manager does neither, so after a dialog, a branch form or a message box closed no key
 // (Ctrl+N, Enter, typing) reached any window of the program.
+using System;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
@@ -13,21 +14,44 @@ namespace DevExpress.XtraEditors
             Application.AddMessageFilter(new ClickActivation());
         }
 
-        /// <summary>A closed top-level form hands activation to its owner, else to the last other open top-level form.</summary>
+        /// <summary>The top-level form that held the focus when this one was loaded.</summary>
+        private Form previousForm;
+
+        protected override void OnLoad(EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form != this && !form.IsMdiChild && form.ContainsFocus)
+                    previousForm = form;
+            }
+            base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// A closed top-level form hands activation to its owner, else to the form that held the focus before it, else
+        /// to the last other open top-level form.
+        /// </summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
             if (this.IsMdiChild)
                 return;
-            Form next = this.Owner;
-            for (int i = Application.OpenForms.Count - 1; next == null && i >= 0; i--)
+            Form next = this.Owner ?? previousForm;
+            for (int i = Application.OpenForms.Count - 1; (next == null || !next.Visible) && i >= 0; i--)
             {
                 Form form = Application.OpenForms[i];
                 if (form != this && form.Visible && !form.IsMdiChild)
                     next = form;
             }
             if (next != null && next.Visible)
-                next.Activate();
+                ActivateAndFocus(next);
+        }
+
+        /// <summary>Activates the form and gives its active control the focus (Activate alone sets no focus here).</summary>
+        private static void ActivateAndFocus(Form form)
+        {
+            form.Activate();
+            (form.ActiveControl ?? form).Focus();
         }
 
         /// <summary>A mouse button pressed in a top-level form that holds no focus activates it.</summary>
@@ -45,7 +69,7 @@ namespace DevExpress.XtraEditors
                 while (form != null && form.IsMdiChild)
                     form = form.MdiParent;
                 if (form != null && form.Enabled && !form.ContainsFocus)
-                    form.Activate();
+                    ActivateAndFocus(form);
                 return false;
             }
         }
