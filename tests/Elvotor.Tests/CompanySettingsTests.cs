@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
-using Elvotor.Base.Stock;
 using Elvotor.Data;
 using Elvotor.Resource;
 using Elvotor.User;
@@ -30,18 +29,11 @@ namespace Elvotor.Tests
             this.server = server;
         }
 
+        /// <summary>A new database handed to the libraries as the back office does, Admin at the head office.</summary>
         private PxData NewData()
         {
-            PxData data = new PxData(new PxDb(this.server.NewDatabase()));
-            PxConfigPolicy.SetData(data);
-            PxConfigPolicy.LoadData();
-            PxUser.SetData(data);
-            PxUser.LoadData();
-            PxBaseMas.SetData(data);
-            PxBaseStock.SetData(data);
-            PxBaseDoc.SetData(data);
+            PxData data = PosTests.NewData(this.server.NewDatabase());
             PxUser.CurrentUser.US_Id = PxUser.GetUserId("Admin");
-            PxUser.CurrentUser.BH_Id = 100;
             return data;
         }
 
