@@ -54,7 +54,7 @@ namespace DevExpress.XtraEditors
             (form.ActiveControl ?? form).Focus();
         }
 
-        /// <summary>A mouse button pressed in a top-level form that holds no focus activates it.</summary>
+        /// <summary>A mouse button pressed in a top-level form that holds no focus raises and activates it.</summary>
         private sealed class ClickActivation : IMessageFilter
         {
             private const int WM_LBUTTONDOWN = 0x201;
@@ -69,7 +69,10 @@ namespace DevExpress.XtraEditors
                 while (form != null && form.IsMdiChild)
                     form = form.MdiParent;
                 if (form != null && form.Enabled && !form.ContainsFocus)
+                {
+                    form.BringToFront();
                     ActivateAndFocus(form);
+                }
                 return false;
             }
         }
