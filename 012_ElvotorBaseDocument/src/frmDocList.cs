@@ -10,7 +10,7 @@ namespace Elvotor.Base.Document
     /// <summary>
     /// A picker of documents or document lines: the caller fills GridControl (DataSource) and View
     /// (columns), sets Caption (window text), Title and Description (heading and hint), and handles
-    /// ButtonOK.Click; ButtonOpenSelected is the grid's right-click entry that opens the focused row.
+    /// ButtonOK.Click (OK then closes the picker); ButtonOpenSelected is the grid's right-click entry that opens the focused row.
     /// </summary>
     public class frmDocList : XtraForm
     {
@@ -87,6 +87,7 @@ namespace Elvotor.Base.Document
             this.panelTop.Height = 58;
             this.panelTop.Name = "panelTop";
             this.sbOK.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.sbOK.DialogResult = DialogResult.OK;
             this.sbOK.Location = new Point(420, 10);
             this.sbOK.Name = "sbOK";
             this.sbOK.Size = new Size(87, 28);

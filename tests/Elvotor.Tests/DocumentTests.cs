@@ -21,8 +21,8 @@ namespace Elvotor.Tests
     [Collection("SqlServer")]
     public class DocumentTests
     {
-        private const int HeadOffice = 100;
-        private const int MainWarehouse = 100000001;
+        internal const int HeadOffice = 100;
+        internal const int MainWarehouse = 100000001;
         private readonly SqlServerFixture server;
 
         public DocumentTests(SqlServerFixture server)
@@ -32,9 +32,9 @@ namespace Elvotor.Tests
 
         /// <summary>A new database handed to the libraries as PxBaseBackoffice.SetLibrary does, the
         /// built-in admin logged on at the head office.</summary>
-        private void NewDatabase()
+        internal static void NewDatabase(SqlServerFixture server)
         {
-            PxData data = new PxData(new PxDb(this.server.NewDatabase()));
+            PxData data = new PxData(new PxDb(server.NewDatabase()));
             PxConfigPolicy.SetData(data);
             PxConfigPolicy.LoadData();
             PxUser.SetData(data);
@@ -48,7 +48,7 @@ namespace Elvotor.Tests
         }
 
         /// <summary>A product with one barcode; returns the product id (and the barcode id).</summary>
-        private static int NewProduct(string barcodeText, out int bc_id)
+        internal static int NewProduct(string barcodeText, out int bc_id)
         {
             DataTable products = PxBaseMas.Data.GetMetaTable("MAS_MP").Copy();
             DataRow product = products.NewRow();
@@ -117,7 +117,7 @@ namespace Elvotor.Tests
 
         /// <summary>A document line as the item grid makes it from a barcode (the product's name as
         /// its description; a line without one is dropped as blank when saved).</summary>
-        private static DataRow AddItem(DataTable items, long docId, string docType, int mp_id, int bc_id, int wh_id, decimal qty, decimal unitPrice)
+        internal static DataRow AddItem(DataTable items, long docId, string docType, int mp_id, int bc_id, int wh_id, decimal qty, decimal unitPrice)
         {
             DataRow row = items.NewRow();
             row["DocId"] = docId;
@@ -138,7 +138,7 @@ namespace Elvotor.Tests
             return row;
         }
 
-        private static DataTable LoadItems(string detailTable, long docId, string docType)
+        internal static DataTable LoadItems(string detailTable, long docId, string docType)
         {
             return PxBaseDoc.Data.GetDataTable("SELECT * FROM " + detailTable + " WHERE DocId = " + docId + " AND DocType = '" + docType + "'", detailTable);
         }
@@ -146,7 +146,7 @@ namespace Elvotor.Tests
         [Fact]
         public void Purchase_is_numbered_saved_applied_into_stock_and_voided_out_of_it()
         {
-            this.NewDatabase();
+            NewDatabase(this.server);
             int bc_id;
             int mp_id = NewProduct("8850000000024", out bc_id);
             DocParams docParam = new DocParams("141000");
@@ -187,7 +187,7 @@ namespace Elvotor.Tests
         [Fact]
         public void Stock_transfer_moves_the_balance_to_the_other_warehouse_and_back_when_voided()
         {
-            this.NewDatabase();
+            NewDatabase(this.server);
             int bc_id;
             int mp_id = NewProduct("8850000000031", out bc_id);
             int store = NewWarehouse("HO-02");
@@ -235,7 +235,7 @@ namespace Elvotor.Tests
         [Fact]
         public void Purchase_list_window_lists_the_document_and_takes_its_saved_status()
         {
-            this.NewDatabase();
+            NewDatabase(this.server);
             PxBaseDocAP.TypeOfFormList = typeof(frmDocPurchase);
             DocParams docParam = new DocParams("141000");
             PxBaseDocAP_HP doc = NewDocument(() => new PxBaseDocAP_HP(HeadOffice, docParam));
@@ -275,7 +275,7 @@ namespace Elvotor.Tests
         [Fact]
         public void New_supplier_typed_in_its_record_window_is_saved_with_a_new_id()
         {
-            this.NewDatabase();
+            NewDatabase(this.server);
             PxBaseMas.Supplier.TypeOfFormItem = typeof(frmSetSP_Form);
             DataRow saved;
             using (Timer timer = new Timer())
