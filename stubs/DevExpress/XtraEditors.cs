@@ -182,7 +182,7 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public AppearanceObject Appearance { get { return appearance; } }
         public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
-        public bool AllowFocus { get; set; }
+        public bool AllowFocus { get { return this.GetStyle(ControlStyles.Selectable); } set { this.SetStyle(ControlStyles.Selectable, value); } }
         public StyleController StyleController { get; set; }
         public ImageLocation ImageLocation { get; set; }
         public object ImageList { get; set; }
