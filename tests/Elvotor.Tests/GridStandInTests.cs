@@ -51,7 +51,17 @@ namespace Elvotor.Tests
                 form.Show();
                 Application.DoEvents();
                 typeof(frmDocAP_HP).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                // The barcode is no product's: where the product picker is handed on, the screen opens
+                // it on the code, and the user closes it.
+                EventHandler cancelPicker = delegate
+                {
+                    Form picker = Application.OpenForms.OfType<Elvotor.Garmenix.Master.frmGetBC>().FirstOrDefault(f => f.Visible);
+                    if (picker != null)
+                        picker.Close();
+                };
+                Application.Idle += cancelPicker;
                 TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000201");
+                Application.Idle -= cancelPicker;
 
                 // The line is the purchase's own (its InitNewRow defaults) and the barcode cell, the one
                 // clicked, is the focused column the screen's handlers read.

@@ -47,6 +47,10 @@ namespace Elvotor.Tests
             finally
             {
                 PxFile.File.DatabaseConnection = saved;
+                if (PxBaseMas.Product.Barcode.FormGetItems != null)
+                    PxBaseMas.Product.Barcode.FormGetItems.Dispose();
+                PxBaseMas.Product.Barcode.FormGetItems = null;
+                PxBaseMas.Product.Barcode.TypeOfFormGetItems = null;
             }
         }
 
