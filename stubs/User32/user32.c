@@ -3,7 +3,7 @@
  * calls the on-screen keyboard (018 frmKeyboard) makes, done on the X server the program shows
  * on ($DISPLAY): GetKeyState reads the Caps Lock state and keybd_event presses or releases a key
  * through the XTEST extension. Mono loads it for user32.dll through the dllmap of
- * Elvotor.Forms.dll.config. Built by User32.csproj (gcc, libX11, libXtst).
+ * Elvotor.Forms.dll.config. Built by 018's Elvotor.Forms.csproj (gcc, libX11, libXtst).
  */
 #include <X11/Xlib.h>
 #include <X11/XKBlib.h>
