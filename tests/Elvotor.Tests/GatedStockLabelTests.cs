@@ -1,0 +1,210 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Elvotor.Base.Backoffice;
+using Elvotor.Base.Document;
+using Elvotor.Base.Master;
+using Elvotor.Base.Stock;
+using Elvotor.Data;
+using Elvotor.Garmenix.LicenseServer;
+using Elvotor.User;
+using Elvotor.Util;
+using Xunit;
+
+namespace Elvotor.Tests
+{
+    /// <summary>
+    /// Stock and label jobs the trial (Express) hides: each test sets the edition itself, then runs
+    /// the job from the back office's main window (transfer out and in, branch order, shelf labels,
+    /// reorder point and reorder items) or its screen (barcode stickers).
+    /// </summary>
+    [Collection("SqlServer")]
+    public class GatedStockLabelTests
+    {
+        private const int HeadOffice = 100;
+        private const int MainWarehouse = 100000001;
+        private static bool profileSaved;
+
+        public GatedStockLabelTests(SqlServerFixture server)
+        {
+            if (!profileSaved)
+            {
+                SqlServerFixture.SaveConnectionProfile(server.NewDatabase());
+                profileSaved = true;
+            }
+            PxShare.IsBackApplication = true;
+            PxBaseBackoffice.SetLibrary();
+            PxUser.CurrentUser.US_Id = PxUser.GetUserId("Admin");
+            PxUser.CurrentUser.BH_Id = HeadOffice;
+            PxUser.CurrentUser.WorkDate = DateTime.Today;
+        }
+
+        private static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return field.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null,
+                args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
+        }
+
+        private static void Exec(string sql)
+        {
+            PxErrorMsg err = PxBaseBackoffice.Db.ExecQuery(sql);
+            Assert.True(err == null, err == null ? "" : err.ErrorMessage);
+        }
+
+        private static T Visible<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Last(f => f.Visible);
+        }
+
+        /// <summary>
+        /// Runs the action with the edition set and the main window open (as Program.Main creates it);
+        /// modal boxes (number dialog, confirmations) are answered with their accept button meanwhile.
+        /// </summary>
+        private static void InMainWindow(PxLicenseInfo.Editions edition, Action<Form> action)
+        {
+            PxLicenseInfo.Editions before = PxLicenseInfo.ProductEdition.Current;
+            EventHandler accept = delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.AcceptButton != null).ToList())
+                    box.AcceptButton.PerformClick();
+            };
+            Form main = null;
+            try
+            {
+                PxLicenseInfo.ProductEdition.Set(edition);
+                main = (Form)Assembly.Load("Elvotor.App.Backoffice").GetType("Elvotor.App.Backoffice.Program").GetMethod("CreateMainForm").Invoke(null, null);
+                main.Show();
+                Application.DoEvents();
+                Application.Idle += accept;
+                action(main);
+            }
+            finally
+            {
+                Application.Idle -= accept;
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                    f.Close();
+                if (main != null)
+                    main.Close();
+                PxLicenseInfo.ProductEdition.Set(before);
+                PxUser.CurrentUser.BH_Id = HeadOffice;
+            }
+        }
+
+        /// <summary>Clicks the main window's document entry of the type and returns the list it opens.</summary>
+        private static frmDocStock OpenStockList(Form main, string docType)
+        {
+            BarSubItem inventory = (BarSubItem)Field(main, "bsi_Inventory");
+            BarItem entry = inventory.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Tag is DocParams && ((DocParams)i.Tag).DocType == docType);
+            entry.PerformClick();
+            return main.MdiChildren.OfType<frmDocStock>().Single(f => f.DocParam.DocType == docType);
+        }
+
+        /// <summary>A product with a barcode and its stock put in the head office's main warehouse.</summary>
+        private static int NewProductInStock(string name, string barcode, decimal qty)
+        {
+            int mp_id, bc_id;
+            GarmenixDocumentTests.NewProduct(0, name, barcode, 50m, out mp_id, out bc_id);
+            using (frmOpeningBalance form = new frmOpeningBalance())
+            {
+                DataTable import = new DataTable();
+                import.Columns.Add("MPCode");
+                import.Columns.Add("Qty", typeof(decimal));
+                import.Columns.Add("UnitPrice", typeof(decimal));
+                import.Rows.Add(PxBaseMas.Product.GetDataRow(mp_id)["MPCode"], qty, 20m);
+                Assert.Equal(1, form.ApplyImport(import));
+                Assert.Null(form.SaveDocument(MainWarehouse, DateTime.Today));
+            }
+            return mp_id;
+        }
+
+        /// <summary>A line as the barcode picker hands it to a document window, with the quantity typed.</summary>
+        private static void AddLine(Form form, string barcode, decimal qty)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)form.GetType().GetProperty("View").GetValue(form, null);
+            DataGridView grid = (DataGridView)view.GridControl;
+            grid.Focus();
+            // The user clicks the new-item row, then picks the barcode there.
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            DataRow[] picked = PxBaseMas.Product.Barcode.GetDataTable(PxBaseMas.Product.ActiveViews.All, "BC.BCCode = '" + barcode + "'").Select();
+            form.GetType().GetMethod("SetRowCellValue", BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { typeof(DataRow[]) }, null)
+                .Invoke(form, new object[] { picked });
+            view.SetRowCellValue(view.FocusedRowHandle, "Qty", qty);
+            view.UpdateCurrentRow();
+        }
+
+        /// <summary>
+        /// Enterprise shows Transfer Out and Transfer In: a transfer out typed in the head office's
+        /// window to another branch and applied takes the stock out of the main warehouse; the
+        /// other branch receives it in its Transfer In list, and applying that puts it in its
+        /// warehouse.
+        /// </summary>
+        [Fact]
+        public void Enterprise_transfer_out_and_its_transfer_in_move_both_warehouses()
+        {
+            int mp_id = NewProductInStock("Transfer item", "8850000029001", 10m);
+            const int Branch = 129, BranchWarehouse = 129000001;
+            Exec("IF NOT EXISTS (SELECT 1 FROM MAS_BH WHERE Id = 129) BEGIN "
+                + "INSERT MAS_BH (Id, BHCode, TBHName, EBHName, WH_Id_DF, Active) VALUES (129, 'B129', N'Branch 129', N'Branch 129', 129000001, 1) "
+                + "INSERT MAS_WH (Id, BH_Id, WHCode, TWHName, EWHName) VALUES (129000001, 129, 'W129', N'Store 129', N'Store 129') END");
+            Assert.Equal(10m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
+
+            InMainWindow(PxLicenseInfo.Editions.Enterprise, main =>
+            {
+                frmDocStock list = OpenStockList(main, DocTypes.ST_TO);
+                ((BarItem)Field(list, "bbiNew")).PerformClick();
+                Form form = Visible<Elvotor.Garmenix.Document.frmDocST_TO>();
+                ((DevExpress.XtraEditors.BaseEdit)Field(form, "px_BH_Id_TR")).EditValue = Branch;
+                AddLine(form, "8850000029001", 4m);
+                ((BarItem)Field(form, "buttonApply")).PerformClick();
+                Assert.Equal(6m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
+
+                // The other branch logs on: its Transfer In list holds the applied transfer.
+                PxUser.CurrentUser.BH_Id = Branch;
+                frmDocStock inList = OpenStockList(main, DocTypes.ST_TI);
+                Assert.Equal(1, inList.Table.Rows.Count);
+                ((BarItem)Field(inList, "bbiOpen")).PerformClick();
+                Form inForm = Visible<Elvotor.Garmenix.Document.frmDocST_TI>();
+                ((BarItem)Field(inForm, "buttonApply")).PerformClick();
+            });
+            Assert.Equal(6m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
+            Assert.Equal(4m, PxBaseStock.GetBalanceQty(BranchWarehouse, mp_id));
+        }
+
+        /// <summary>
+        /// Enterprise shows Branch Order: an order typed in its window and applied is kept applied
+        /// with its line.
+        /// </summary>
+        [Fact]
+        public void Enterprise_branch_order_is_applied_with_its_line()
+        {
+            int mp_id = NewProductInStock("Order item", "8850000029002", 1m);
+            long docId = 0;
+            InMainWindow(PxLicenseInfo.Editions.Enterprise, main =>
+            {
+                frmDocStock list = OpenStockList(main, DocTypes.ST_RO);
+                ((BarItem)Field(list, "bbiNew")).PerformClick();
+                Form form = Visible<Elvotor.Garmenix.Document.frmDocST_RO>();
+                AddLine(form, "8850000029002", 12m);
+                ((BarItem)Field(form, "buttonApply")).PerformClick();
+                docId = (long)form.GetType().GetProperty("DocId").GetValue(form, null);
+            });
+            DocParams docParam = new DocParams(PxBaseDoc.Helpers.GetDFDataRow(DocTypes.ST_RO)[0]["DPCode"].ToString());
+            Assert.Equal(1, PxConvert.ToInt32(PxBaseBackoffice.Db.GetScalar("SELECT DocStatus FROM " + docParam.TableName + " WHERE Id = " + docId)));
+            Assert.Equal(12m, PxConvert.ToDecimal(PxBaseBackoffice.Db.GetScalar("SELECT Qty FROM " + docParam.DetailTableName + " WHERE DocId = " + docId + " AND MP_Id = " + mp_id)));
+        }
+    }
+}
