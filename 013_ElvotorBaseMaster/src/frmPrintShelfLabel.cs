@@ -95,6 +95,8 @@ namespace Elvotor.Base.Master {
                     SELECT  R.*,BC.Price1,BC.Price2,BC.Price3,BC.Price4,BC.Price5,BC.Price6,BC.Price7,BC.Price8,BC.Price9,BC.Price10 
                     FROM    REC_SF_BC R LEFT OUTER JOIN MAS_MP_BC BC ON BC.BCCode = R.BCCode ";
             tableBC = PxBaseMas.Data.GetDataTable(sql, "REC_SF_BC");
+            // The outer join gives the list no key of its own; its rows are found by barcode.
+            tableBC.PrimaryKey = new DataColumn[] { tableBC.Columns["BCCode"] };
             gridBC.DataSource = tableBC;
             gridBC.ForceInitialize();
         }

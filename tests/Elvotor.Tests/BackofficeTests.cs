@@ -40,7 +40,7 @@ namespace Elvotor.Tests
         }
 
         /// <summary>A field of the object, declared by its class or a base class.</summary>
-        private static object Field(object o, string name)
+        internal static object Field(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
             {

@@ -44,19 +44,7 @@ namespace Elvotor.Tests
 
         private static object Field(object o, string name)
         {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (field != null)
-                    return field.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        private static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null,
-                args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
+            return BackofficeTests.Field(o, name);
         }
 
         private static void Exec(string sql)
@@ -76,11 +64,21 @@ namespace Elvotor.Tests
         /// </summary>
         private static void InMainWindow(PxLicenseInfo.Editions edition, Action<Form> action)
         {
+            InMainWindow(edition, action, box => { });
+        }
+
+        /// <summary>As above; a modal window is first handed to answer (which may close it).</summary>
+        private static void InMainWindow(PxLicenseInfo.Editions edition, Action<Form> action, Action<Form> answer)
+        {
             PxLicenseInfo.Editions before = PxLicenseInfo.ProductEdition.Current;
             EventHandler accept = delegate
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.AcceptButton != null).ToList())
-                    box.AcceptButton.PerformClick();
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    answer(box);
+                    if (box.Visible && box.AcceptButton != null)
+                        box.AcceptButton.PerformClick();
+                }
             };
             Form main = null;
             try
@@ -131,17 +129,26 @@ namespace Elvotor.Tests
             return mp_id;
         }
 
-        /// <summary>A line as the barcode picker hands it to a document window, with the quantity typed.</summary>
+        /// <summary>
+        /// The user clicks the grid's new-item row and picks the barcodes there: the picker hands the
+        /// window the barcode rows (its SetRowCellValue(DataRow[])).
+        /// </summary>
+        private static void Pick(Form form, DevExpress.XtraGrid.Views.Grid.GridView view, params string[] barcodes)
+        {
+            DataGridView grid = (DataGridView)view.GridControl;
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            DataRow[] picked = PxBaseMas.Product.Barcode.GetDataTable(PxBaseMas.Product.ActiveViews.All, "BC.BCCode IN ('" + string.Join("','", barcodes) + "')").Select();
+            Assert.Equal(barcodes.Length, picked.Length);
+            form.GetType().GetMethod("SetRowCellValue", BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { typeof(DataRow[]) }, null)
+                .Invoke(form, new object[] { picked });
+        }
+
+        /// <summary>A document line picked in the document window, with the quantity typed.</summary>
         private static void AddLine(Form form, string barcode, decimal qty)
         {
             DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)form.GetType().GetProperty("View").GetValue(form, null);
-            DataGridView grid = (DataGridView)view.GridControl;
-            grid.Focus();
-            // The user clicks the new-item row, then picks the barcode there.
-            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
-            DataRow[] picked = PxBaseMas.Product.Barcode.GetDataTable(PxBaseMas.Product.ActiveViews.All, "BC.BCCode = '" + barcode + "'").Select();
-            form.GetType().GetMethod("SetRowCellValue", BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { typeof(DataRow[]) }, null)
-                .Invoke(form, new object[] { picked });
+            Pick(form, view, barcode);
             view.SetRowCellValue(view.FocusedRowHandle, "Qty", qty);
             view.UpdateCurrentRow();
         }
@@ -205,6 +212,71 @@ namespace Elvotor.Tests
             DocParams docParam = new DocParams(PxBaseDoc.Helpers.GetDFDataRow(DocTypes.ST_RO)[0]["DPCode"].ToString());
             Assert.Equal(1, PxConvert.ToInt32(PxBaseBackoffice.Db.GetScalar("SELECT DocStatus FROM " + docParam.TableName + " WHERE Id = " + docId)));
             Assert.Equal(12m, PxConvert.ToDecimal(PxBaseBackoffice.Db.GetScalar("SELECT Qty FROM " + docParam.DetailTableName + " WHERE DocId = " + docId + " AND MP_Id = " + mp_id)));
+        }
+
+        /// <summary>
+        /// Standard shows Print Shelf Label: two products picked into the label list, a new layout
+        /// made and saved, and Print shows the labels of both.
+        /// </summary>
+        [Fact]
+        public void Standard_shelf_labels_of_two_picked_products_are_printed_through_a_new_layout()
+        {
+            NewProductInStock("Shelf tea", "8850000029011", 1m);
+            NewProductInStock("Shelf rice", "8850000029012", 1m);
+            string[] printed = null;
+            InMainWindow(PxLicenseInfo.Editions.Standard, main =>
+            {
+                BarItem entry = (BarItem)Field(main, "bbi_PrintShelfLabel");
+                Assert.Equal(BarItemVisibility.Always, entry.Visibility);
+                entry.PerformClick();
+                frmPrintShelfLabel form = Visible<frmPrintShelfLabel>();
+                Pick(form, (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "viewBC"), "8850000029011", "8850000029012");
+                ((Button)Field(form, "sbNew")).PerformClick();
+                ((Button)Field(form, "sbPrint")).PerformClick();
+            }, box =>
+            {
+                if (box.Text == "New Layout")
+                    box.Controls.OfType<TextBox>().Single().Text = "Shelf 29";
+                DataGridView shown = box.Controls.OfType<TabControl>().SelectMany(t => t.TabPages.Cast<TabPage>()).SelectMany(p => p.Controls.OfType<DataGridView>()).FirstOrDefault();
+                if (shown == null)
+                    return;
+                // The layout designer is closed as it is; the printed labels are read off the report window.
+                if (box.Text != "Report layout")
+                    printed = shown.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["BCCode"].Value)).ToArray();
+                box.Close();
+            });
+            Assert.NotNull(PxBaseBackoffice.Db.GetScalar("SELECT FormData FROM REC_LB_FX WHERE FormName = 'Shelf 29'"));
+            Assert.Contains("8850000029011", printed);
+            Assert.Contains("8850000029012", printed);
+        }
+
+        /// <summary>
+        /// Print Barcode Sticker: two products picked into the sticker list, a new sticker layout
+        /// saved, and Print sends both to the label printer (its stand-in's file).
+        /// </summary>
+        [Fact]
+        public void Barcode_stickers_of_two_picked_products_go_to_the_label_printer()
+        {
+            NewProductInStock("Sticker soap", "8850000029021", 1m);
+            NewProductInStock("Sticker salt", "8850000029022", 1m);
+            // The label printer's stand-in writes to label-printer.txt in the program's folder.
+            string labelPrinter = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "label-printer.txt");
+            System.IO.File.Delete(labelPrinter);
+            InMainWindow(PxLicenseInfo.Editions.Standard, main =>
+            {
+                ((BarItem)Field(main, "bbi_PrintBarcodeSticker")).PerformClick();
+                frmPrintBarcodeSticker form = Visible<frmPrintBarcodeSticker>();
+                Pick(form, (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "viewBC"), "8850000029021", "8850000029022");
+                ((Button)Field(form, "sbNew")).PerformClick();
+                ((Button)Field(form, "sbPrint")).PerformClick();
+            }, box =>
+            {
+                if (box is frmPrintBarcodeStickerConfig)
+                    ((Button)Field(box, "sb_OK")).PerformClick();
+            });
+            string printed = System.IO.File.ReadAllText(labelPrinter);
+            Assert.Contains("8850000029021", printed);
+            Assert.Contains("8850000029022", printed);
         }
     }
 }
