@@ -278,5 +278,43 @@ namespace Elvotor.Tests
             Assert.Contains("8850000029021", printed);
             Assert.Contains("8850000029022", printed);
         }
+
+        /// <summary>
+        /// Standard shows the reorder point setting and Reorder Items: a reorder point typed for a
+        /// product (least 5, up to 20) with 2 in stock and saved makes Reorder Items list it with
+        /// the 18 to order.
+        /// </summary>
+        [Fact]
+        public void Standard_reorder_point_typed_in_its_screen_lists_the_product_in_reorder_items()
+        {
+            NewProductInStock("Reorder milk", "8850000029031", 2m);
+            string code = PxConvert.ToString(PxBaseBackoffice.Db.GetScalar("SELECT MPCode FROM MAS_MP MP JOIN MAS_MP_BC BC ON BC.MP_Id = MP.Id WHERE BC.BCCode = '8850000029031'"));
+            DataRow listed = null;
+            InMainWindow(PxLicenseInfo.Editions.Standard, main =>
+            {
+                BarItem setting = (BarItem)Field(main, "bbi_ReorderPointSetting");
+                Assert.Equal(BarItemVisibility.Always, setting.Visibility);
+                setting.PerformClick();
+                frmReorderPoint form = Visible<frmReorderPoint>();
+                ((DevExpress.XtraEditors.TextEdit)Field(form, "te_Find")).EditValue = code;
+                ((Button)Field(form, "sbFind")).PerformClick();
+                DataGridView grid = (DataGridView)Field(form, "grid");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["MPCode"].Value) == code);
+                grid.CurrentCell = row.Cells["MinQty"];
+                row.Cells["MinQty"].Value = 5m;
+                row.Cells["MaxQty"].Value = 20m;
+                ((Button)Field(form, "sbSave")).PerformClick();
+                Assert.Equal(5m, PxConvert.ToDecimal(PxBaseBackoffice.Db.GetScalar("SELECT MinQty FROM MAS_MP WHERE MPCode = '" + code + "'")));
+
+                BarItem reorder = (BarItem)Field(main, "bbi_ReorderItems");
+                Assert.Equal(BarItemVisibility.Always, reorder.Visibility);
+                reorder.PerformClick();
+                Application.DoEvents();
+                listed = Visible<Elvotor.Garmenix.Document.frmReorderItems>().Table.Select("MPCode = '" + code + "'").SingleOrDefault();
+            });
+            Assert.NotNull(listed);
+            Assert.Equal(2m, PxConvert.ToDecimal(listed["BalQty"]));
+            Assert.Equal(18m, PxConvert.ToDecimal(listed["OrdQty"]));
+        }
     }
 }
