@@ -268,7 +268,7 @@ namespace Elvotor.Base.Master
                 public static DataRow[] GetItems(bool multiSelect, string filter, string immediateReadFilter_EqualOp, string immediateReadFilter_LikeOp, bool useOnScreenKeyboard)
                 {
                     if (FormGetItems == null)
-                        FormGetItems = (System.Windows.Forms.Form)Activator.CreateInstance(TypeOfFormGetItems, useOnScreenKeyboard);
+                        FormGetItems = (System.Windows.Forms.Form)Activator.CreateInstance(TypeOfFormGetItems, new object[] { useOnScreenKeyboard });
                     if (immediateReadFilter_EqualOp != string.Empty)
                     {
                         System.Reflection.MethodInfo method = FormGetItems.GetType().GetMethod("ImmediateRead");

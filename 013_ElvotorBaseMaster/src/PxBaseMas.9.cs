@@ -158,7 +158,7 @@ namespace Elvotor.Base.Master
                         if (FormGetItems == null)
                         {
                             TypeOfFormGetItems = typeof(frmGetFS_MD);
-                            FormGetItems = (Form)Activator.CreateInstance(TypeOfFormGetItems, useOnScreenKeyboard);
+                            FormGetItems = (Form)Activator.CreateInstance(TypeOfFormGetItems, new object[] { useOnScreenKeyboard });
                         }
 
                         // A non-empty equal-op filter runs ImmediateRead, which takes both

@@ -262,10 +262,12 @@ namespace DevExpress.XtraGrid
             DataGridViewColumn shown = this.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
             if (shown == null || this.CurrentCell == null || this.CurrentCell.ColumnIndex == shown.Index)
                 return;
+            // The cell of the row focused now (Mono's grid goes on to its new-item row when a new row's edit ends).
+            int rowIndex = this.CurrentCell.RowIndex;
             MethodInvoker move = delegate
             {
-                if (!this.IsDisposed && this.CurrentCell != null && shown.Index >= 0 && shown.DataGridView == this)
-                    this.CurrentCell = this.Rows[this.CurrentCell.RowIndex].Cells[shown.Index];
+                if (!this.IsDisposed && shown.Index >= 0 && shown.DataGridView == this && rowIndex < this.Rows.Count && !this.Rows[rowIndex].IsNewRow)
+                    this.CurrentCell = this.Rows[rowIndex].Cells[shown.Index];
             };
             if (this.IsHandleCreated)
                 this.BeginInvoke(move);
@@ -289,6 +291,12 @@ namespace DevExpress.XtraGrid
             // Mono's grid moves onto the added row while adding it, which would add a second one; a
             // view that may not be edited adds nothing (its new-item row is clicked, RowClick).
             ColumnView view = mainView as ColumnView;
+            if (newRowEditEnded)
+            {
+                // Mono's grid moves on to its new-item row when a new row's edit ends; that starts no row.
+                newRowEditEnded = false;
+                return;
+            }
             if (addingRow || view == null || !view.OptionsBehavior.Editable || view.OptionsBehavior.ReadOnly)
                 return;
             addingRow = true;
@@ -396,6 +404,13 @@ namespace DevExpress.XtraGrid
         }
 
         private bool addingRow;
+        private bool newRowEditEnded;
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            base.OnCellEndEdit(e);
+            newRowEditEnded = this.AllowUserToAddRows && e.RowIndex == this.NewRowIndex;
+        }
 
         public void RefreshDataSource()
         {

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using Elvotor.Base.Document;
+using Elvotor.Base.Master;
+using Elvotor.Garmenix.Master;
 using Elvotor.Garmenix.Document;
 using Elvotor.User;
 using Elvotor.Util;
@@ -40,29 +42,35 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void A_purchase_line_begun_in_the_new_item_row_is_initialised_by_the_screen_in_the_cell_clicked()
+        public void Purchase_lines_typed_by_barcode_into_the_new_item_row_are_filled_in_and_saved()
         {
             new GarmenixDocumentTests(this.server).NewDatabase();
             PxUser.CurrentUser.WorkDate = DateTime.Today;
+            PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(frmGetBC);
+            int pen_mp, pen_bc, ink_mp, ink_bc;
+            GarmenixDocumentTests.NewProduct(0, "Pen", "8850000000201", 10m, out pen_mp, out pen_bc);
+            GarmenixDocumentTests.NewProduct(0, "Ink", "8850000000202", 5m, out ink_mp, out ink_bc);
+            // Barcodes the purchase may buy, as the product window saves them.
+            Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP_BC SET Buying = 1"));
+            // Made and opened as the back office does: the form registered for the type, shown by OpenDoc.
+            PxBaseDocAP_HP.TypeOfFormItem = typeof(frmDocAP_HP);
             PxDocAP_HP doc = DocumentTests.NewDocument(() => new PxDocAP_HP(100, new DocParams("141000")));
-
-            using (frmDocAP_HP form = new frmDocAP_HP(doc))
+            doc.OpenDoc();
+            using (frmDocAP_HP form = Application.OpenForms.OfType<frmDocAP_HP>().Single())
             {
-                form.Show();
                 Application.DoEvents();
                 typeof(frmDocAP_HP).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                 TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000201");
-
-                // The line is the purchase's own (its InitNewRow defaults) and the barcode cell, the one
-                // clicked, is the focused column the screen's handlers read.
-                Assert.Equal(1, form.View.RowCount);
-                DataRow line = form.View.GetDataRow(0);
-                Assert.Equal(doc.DocId, PxConvert.ToInt64(line["DocId"]));
-                Assert.Equal(-1, PxConvert.ToInt32(line["MP_Id"]));
-                Assert.Equal(1m, PxConvert.ToDecimal(line["Qty"]));
-                Assert.Equal("BCCode", form.View.FocusedColumn.FieldName);
+                // The screen moves on to the line's warehouse, as the user then sees.
+                Assert.Equal("WH_Id", form.View.FocusedColumn.FieldName);
+                TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000202");
+                Assert.Equal(2, form.View.RowCount);
                 form.Close();
             }
+
+            DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId + " ORDER BY ItemId", "lines");
+            Assert.Equal(new[] { pen_mp, ink_mp }, lines.Rows.Cast<DataRow>().Select(r => PxConvert.ToInt32(r["MP_Id"])).ToArray());
+            Assert.Equal(1m, PxConvert.ToDecimal(lines.Rows[1]["Qty"]));
         }
     }
 }
