@@ -7,6 +7,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
+using Elvotor.Base.POS;
+using Elvotor.Data;
 using Elvotor.Garmenix.Master;
 using Elvotor.Garmenix.Document;
 using Elvotor.User;
@@ -71,6 +73,65 @@ namespace Elvotor.Tests
             DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId + " ORDER BY ItemId", "lines");
             Assert.Equal(new[] { pen_mp, ink_mp }, lines.Rows.Cast<DataRow>().Select(r => PxConvert.ToInt32(r["MP_Id"])).ToArray());
             Assert.Equal(1m, PxConvert.ToDecimal(lines.Rows[1]["Qty"]));
+        }
+
+        [Fact]
+        public void Cash_typed_into_the_payment_window_and_Enter_pay_a_two_item_sale()
+        {
+            // The POS program's saved connection (the payment window's controls read it).
+            string connection = this.server.NewDatabase();
+            SqlServerFixture.SaveConnectionProfile(connection);
+            PxData data = PosTests.NewData(connection);
+            PxBasePOS.BaseAbb abb = PosTests.LogOn(data);
+            frmTranPayment payment = new frmTranPayment();
+            Exception error = null;
+            try
+            {
+                abb.Tran.NewTran();
+                abb.Items.NewItem(PosTests.Product(data, 1, 107m, true));
+                abb.Items.NewItem(PosTests.Product(data, 2, 50m, false));
+                abb.Items.UpdateItemNet();
+                using (Timer timer = new Timer())
+                {
+                    // The cashier types 200 into the cash line's amount and presses Enter.
+                    timer.Interval = 100;
+                    timer.Tick += delegate
+                    {
+                        if (!payment.Visible)
+                            return;
+                        timer.Stop();
+                        try
+                        {
+                        GridControl grid = (GridControl)typeof(frmTranPayment).GetField("gridPY", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(payment);
+                        DataGridViewColumn amount = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == "PayAmount");
+                        int cash = abb.Tran.TablePayment.Rows.IndexOf(abb.Tran.TablePayment.Select("PayType = 'C' AND CurFrom = 'THB'")[0]);
+                        grid.CurrentCell = grid.Rows[cash].Cells[amount.Index];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = "200";
+                        typeof(GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
+                        }
+                        catch (Exception ex)
+                        {
+                            error = ex;
+                        }
+                        if (payment.Visible)
+                            payment.Close();
+                    };
+                    timer.Start();
+                    payment.ShowDialog(abb.Tran);
+                }
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+                payment.Dispose();
+            }
+
+            Assert.Null(error);
+            Assert.Equal(DialogResult.OK, payment.DialogResult);
+            Assert.Equal(200m, abb.Tran.CashReceive);
+            // 107 before 7% VAT and 50 without: 164.49, paid as 164.50 at the till's rounding.
+            Assert.Equal(35.5m, abb.Tran.CashTender);
         }
     }
 }
