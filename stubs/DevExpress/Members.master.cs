@@ -726,6 +726,7 @@ namespace DevExpress.XtraLayout
     public partial class LayoutControlItem
     {
         public ContentAlignment ImageAlignment { get; set; }
+        public Image Image { get; set; }
     }
 }
 

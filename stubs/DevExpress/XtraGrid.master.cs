@@ -233,14 +233,14 @@ namespace DevExpress.XtraGrid
             }
             if (this.Rows[e.RowIndex].IsNewRow)
             {
-                // The new-item row shows the view's text in its first text cell.
+                // The new-item row shows its text (the view's, else the usual one) in its first text cell.
                 GridView newRowView = mainView as GridView;
                 DataGridViewColumn firstText = this.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
                 while (firstText != null && !(firstText is DataGridViewTextBoxColumn))
                     firstText = this.Columns.GetNextColumn(firstText, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-                if (newRowView != null && !string.IsNullOrEmpty(newRowView.NewItemRowText) && firstText == this.Columns[e.ColumnIndex])
+                if (newRowView != null && firstText == this.Columns[e.ColumnIndex])
                 {
-                    e.Value = newRowView.NewItemRowText;
+                    e.Value = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo(newRowView).GetNewItemRowText();
                     e.FormattingApplied = true;
                 }
                 return;
