@@ -389,6 +389,7 @@ namespace DevExpress.XtraGrid
             using (DevExpress.XtraEditors.TextEdit editor = column.ColumnEdit is RepositoryItemButtonEdit ? new DevExpress.XtraEditors.ButtonEdit() : new DevExpress.XtraEditors.TextEdit())
             {
                 editor.EditValue = e.FormattedValue;
+                editor.IsModified = Convert.ToString(e.FormattedValue) != Convert.ToString(this.CurrentCell.FormattedValue);
                 CancelEventArgs cancel = new CancelEventArgs();
                 ValidatingCell = true;
                 try

@@ -133,5 +133,27 @@ namespace Elvotor.Tests
             // 107 before 7% VAT and 50 without: 164.49, paid as 164.50 at the till's rounding.
             Assert.Equal(35.5m, abb.Tran.CashTender);
         }
+
+        [Fact]
+        public void A_month_target_typed_after_Edit_is_saved_for_each_day_of_the_month()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            using (frmSaleTarget form = new frmSaleTarget(frmSaleTarget.TargetFor.Branch))
+            {
+                form.Show();
+                Application.DoEvents();
+                // Edit (the window's button), then January's target typed into the month grid.
+                typeof(frmSaleTarget).GetMethod("SetEditable", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { true });
+                GridControl months = ((DevExpress.XtraGrid.Views.Base.ColumnView)typeof(frmSaleTarget).GetField("viewMonthSum", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).GridControl;
+                DataGridViewColumn target = months.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == "Target");
+                months.CurrentCell = months.Rows[0].Cells[target.Index];
+                Assert.True(months.BeginEdit(true));
+                months.EditingControl.Text = "31000";
+                Assert.True(months.EndEdit());
+                form.Close();
+            }
+
+            Assert.Equal(31000m, PxConvert.ToDecimal(PxBaseDoc.Db.GetScalar("SELECT SUM(TGValue) FROM MAS_TG_BH WHERE BH_Id = 100 AND ADate < '" + new DateTime(DateTime.Today.Year, 2, 1).ToString("yyyy-MM-dd") + "'")));
+        }
     }
 }
