@@ -155,5 +155,37 @@ namespace Elvotor.Tests
 
             Assert.Equal(31000m, PxConvert.ToDecimal(PxBaseDoc.Db.GetScalar("SELECT SUM(TGValue) FROM MAS_TG_BH WHERE BH_Id = 100 AND ADate < '" + new DateTime(DateTime.Today.Year, 2, 1).ToString("yyyy-MM-dd") + "'")));
         }
+
+        [Fact]
+        public void A_held_bill_is_recalled_by_clicking_its_button_in_the_recall_list()
+        {
+            PxData data = PosTests.NewData(this.server.NewDatabase());
+            PxBasePOS.BaseAbb abb = PosTests.LogOn(data);
+            string abbNo;
+            try
+            {
+                abb.Tran.NewTran();
+                abb.Items.NewItem(PosTests.Product(data, 1, 107m, true));
+                abbNo = abb.Tran.AbbNo;
+                PosTests.RunWithin(TimeSpan.FromSeconds(60), () => abb.Tran.HoldTran());
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+            }
+
+            using (frmTranRecall recall = new frmTranRecall())
+            {
+                recall.Show();
+                Application.DoEvents();
+                GridControl grid = (GridControl)typeof(frmTranRecall).GetField("gridControlTran", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(recall);
+                DataGridViewColumn button = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit);
+                // The cashier clicks the bill's recall button.
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(button.Index, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                Assert.True(recall.HasRecall);
+                Assert.Equal(abbNo, recall.AbbNo);
+            }
+        }
     }
 }
