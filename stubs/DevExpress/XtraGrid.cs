@@ -372,6 +372,22 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
+        /// A check box ticked in a cell is taken at once, as the real grid's check editor does.
+        /// </summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellContentClick(e);
+            if (e.ColumnIndex < 0 || !(this.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) || !this.IsHandleCreated)
+                return;
+            // After the click has ticked the box (Mono's check box cell does it after this event).
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                if (!this.IsDisposed && this.CurrentCell is DataGridViewCheckBoxCell && this.IsCurrentCellInEditMode)
+                    this.EndEdit();
+            });
+        }
+
+        /// <summary>
         /// True while a cell's editor value is checked by its repository item's Validating handlers.
         /// </summary>
         internal bool ValidatingCell { get; private set; }

@@ -187,5 +187,43 @@ namespace Elvotor.Tests
                 Assert.Equal(abbNo, recall.AbbNo);
             }
         }
+
+        [Fact]
+        public void Lines_ticked_in_a_check_mark_column_are_the_selection_in_the_order_ticked()
+        {
+            // The item chooser of "Create Item From": the lines still open on an order, a check-mark column before them.
+            DataTable lines = new DataTable();
+            lines.Columns.Add("ItemId", typeof(int));
+            lines.Rows.Add(1);
+            lines.Rows.Add(2);
+            lines.Rows.Add(3);
+            using (Form form = new Form())
+            {
+                CustomGrid.PxGridControl grid = new CustomGrid.PxGridControl();
+                form.Controls.Add(grid);
+                grid.DataSource = lines;
+                CustomGrid.PxGridView view = (CustomGrid.PxGridView)grid.MainView;
+                view.OptionsSelection.MultiSelect = true;
+                view.Columns.Clear();
+                Elvotor.Util.GridCheckMarksSelection selection = new Elvotor.Util.GridCheckMarksSelection(view);
+                selection.CheckMarkColumn.Visible = true;
+                view.Columns.AddVisible("ItemId");
+                form.Show();
+                Application.DoEvents();
+
+                // The user ticks the third line, then the first (Space on the box).
+                DataGridViewColumn check = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == selection.CheckMarkColumn);
+                foreach (int row in new[] { 2, 0 })
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells[check.Index];
+                    typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
+                    Application.DoEvents();
+                }
+
+                Assert.Equal(2, selection.SelectedCount);
+                Assert.Equal(3, (int)((DataRowView)selection.GetSelectedRow(0))["ItemId"]);
+                Assert.Equal(1, (int)((DataRowView)selection.GetSelectedRow(1))["ItemId"]);
+            }
+        }
     }
 }
