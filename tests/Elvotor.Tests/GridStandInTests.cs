@@ -67,6 +67,15 @@ namespace Elvotor.Tests
                 Assert.Equal("WH_Id", form.View.FocusedColumn.FieldName);
                 TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000202");
                 Assert.Equal(2, form.View.RowCount);
+
+                // The line's warehouse shows by its name, as the warehouse lookup displays it.
+                GridControl grid = form.View.GridControl;
+                DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit warehouses = (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit)form.View.Columns["WH_Id"].ColumnEdit;
+                object wh_id = form.View.GetRowCellValue(0, "WH_Id");
+                DataGridViewColumn whColumn = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == form.View.Columns["WH_Id"]);
+                Assert.Equal(PxConvert.ToString(PxBaseDoc.Db.GetScalar("SELECT " + warehouses.DisplayMember + " FROM MAS_WH WHERE Id = " + wh_id)),
+                    PxConvert.ToString(grid.Rows[0].Cells[whColumn.Index].FormattedValue));
+                Assert.NotEqual(PxConvert.ToString(wh_id), PxConvert.ToString(grid.Rows[0].Cells[whColumn.Index].FormattedValue));
                 form.Close();
             }
 
