@@ -1916,3 +1916,29 @@ namespace DevExpress.Data.Linq
         public string KeyExpression { get; set; }
     }
 }
+
+namespace DevExpress.XtraEditors
+{
+    public partial class XtraForm
+    {
+        /// <summary>
+        /// Validates the focused control and the controls holding it (an editor's Validating, a grid
+        /// posting its row), as Windows does; Mono's ContainerControl.Validate does nothing.
+        /// </summary>
+        public new bool Validate()
+        {
+            Control control = this.ActiveControl;
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+                control = ((ContainerControl)control).ActiveControl;
+            System.Reflection.MethodInfo onValidating = typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            for (; control != null && control != this; control = control.Parent)
+            {
+                CancelEventArgs e = new CancelEventArgs();
+                onValidating.Invoke(control, new object[] { e });
+                if (e.Cancel)
+                    return false;
+            }
+            return true;
+        }
+    }
+}

@@ -388,6 +388,18 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
+        /// Validating the grid (focus leaving it, or the form's Validate) posts the open editor and
+        /// the focused row, a row begun in the new-item row included.
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            ColumnView view = mainView as ColumnView;
+            if (!e.Cancel && view != null && this.CurrentCell != null && !this.Rows[this.CurrentCell.RowIndex].IsNewRow)
+                view.UpdateCurrentRow();
+        }
+
+        /// <summary>
         /// True while a cell's editor value is checked by its repository item's Validating handlers.
         /// </summary>
         internal bool ValidatingCell { get; private set; }
