@@ -1,9 +1,9 @@
 // Stand-in for DevExpress.XtraGrid (grid control, grid/banded views, columns): a small working replacement on the
 // WinForms DataGridView, written from the project's callers. The grid shows the bound DataTable/DataView/list with the
 // main view's visible columns. A row handle is the row's index in the bound list (after the list's own sort); the
-// focused row follows the grid's CurrencyManager. Get/set of cell values, new and deleted rows, selection and the
-// events FocusedRowChanged, CellValueChanged, InitNewRow and RowCountChanged work for real. Appearance and paint
-// options are plain settings.
+// focused row follows the grid's CurrencyManager. Get/set of cell values, new and deleted rows, the new-item row
+// (the grid's own new row, shown under the rows), selection and the events FocusedRowChanged, CellValueChanged,
+// InitNewRow and RowCountChanged work for real. Appearance and paint options are plain settings.
 using System;
 using System.Collections;
 using System.Collections.Generic;
