@@ -293,8 +293,12 @@ namespace DevExpress.XtraGrid
             ColumnView view = mainView as ColumnView;
             if (newRowEditEnded)
             {
-                // Mono's grid moves on to its new-item row when a new row's edit ends; that starts no row.
+                // Mono's grid moves on to its new-item row when a new row's edit ends; that starts no
+                // row, and the row left is posted (as leaving a row does).
                 newRowEditEnded = false;
+                DataRowView left = view == null ? null : view.GetFocusedRow() as DataRowView;
+                if (left != null && left.IsNew)
+                    view.UpdateCurrentRow();
                 return;
             }
             if (addingRow || view == null || !view.OptionsBehavior.Editable || view.OptionsBehavior.ReadOnly)
@@ -395,7 +399,12 @@ namespace DevExpress.XtraGrid
         {
             base.OnValidating(e);
             ColumnView view = mainView as ColumnView;
-            if (!e.Cancel && view != null && this.CurrentCell != null && !this.Rows[this.CurrentCell.RowIndex].IsNewRow)
+            if (e.Cancel || view == null || this.CurrentCell == null || this.Rows[this.CurrentCell.RowIndex].IsNewRow)
+                return;
+            if (this.IsCurrentCellInEditMode)
+                this.EndEdit();
+            DataRowView row = view.GetFocusedRow() as DataRowView;
+            if (row != null && (row.IsNew || row.IsEdit))
                 view.UpdateCurrentRow();
         }
 

@@ -234,5 +234,30 @@ namespace Elvotor.Tests
                 Assert.Equal(1, (int)((DataRowView)selection.GetSelectedRow(1))["ItemId"]);
             }
         }
+
+        [Fact]
+        public void A_barcode_typed_into_a_new_products_barcode_grid_is_saved_with_the_product()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            DataRow product = PxBaseMas.Data.GetMetaTable("MAS_MP").Copy().NewRow();
+            product["MPType"] = 0;
+            PxBaseMas.Product.SetDefaultRowColumnValue(product);
+            product.Table.Rows.Add(product);
+            using (frmSetMP_Form form = new frmSetMP_Form(product))
+            {
+                form.Show();
+                Application.DoEvents();
+                ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("te_TMPName", true)[0]).EditValue = "Milk";
+                ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("te_EMPName", true)[0]).EditValue = "Milk";
+                GridControl barcodes = (GridControl)form.Controls.Find("gridBC", true)[0];
+                barcodes.Focus();
+                TypeIntoNewItemRow(barcodes, "BCCode", "8850000000035");
+                // Save And Close, with the typed line still the grid's current row.
+                Assert.True((bool)typeof(frmSetMP_Form).GetMethod("Save", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                form.Close();
+            }
+
+            Assert.Equal("8850000000035", PxConvert.ToString(PxBaseDoc.Db.GetScalar("SELECT BC.BCCode FROM MAS_MP_BC BC, MAS_MP MP WHERE MP.Id = BC.MP_Id AND MP.TMPName = 'Milk'")));
+        }
     }
 }
