@@ -31,12 +31,12 @@ namespace Elvotor.Tests
             this.server = server;
         }
 
-        /// <summary>The user clicks the column's cell in the grid's new-item row, types the text and ends the edit.</summary>
-        private static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text)
+        /// <summary>The user clicks the column's cell in the row (the grid's new-item row when none is given), types the text and ends the edit.</summary>
+        private static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text, int row = -1)
         {
             DataGridViewColumn column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == fieldName);
-            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[column.Index];
-            grid.BeginEdit(true);
+            grid.CurrentCell = grid.Rows[row < 0 ? grid.NewRowIndex : row].Cells[column.Index];
+            Assert.True(grid.BeginEdit(true));
             grid.EditingControl.Text = text;
             grid.NotifyCurrentCellDirty(true);
             grid.EndEdit();
@@ -258,6 +258,30 @@ namespace Elvotor.Tests
             }
 
             Assert.Equal("8850000000035", PxConvert.ToString(PxBaseDoc.Db.GetScalar("SELECT BC.BCCode FROM MAS_MP_BC BC, MAS_MP MP WHERE MP.Id = BC.MP_Id AND MP.TMPName = 'Milk'")));
+        }
+
+        [Fact]
+        public void A_stock_adjustment_lines_quantity_is_typed_into_its_cell()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            PxUser.CurrentUser.WorkDate = DateTime.Today;
+            PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(frmGetBC);
+            int mp_id, bc_id;
+            GarmenixDocumentTests.NewProduct(0, "Pen", "8850000000201", 10m, out mp_id, out bc_id);
+            PxBaseDocST_AJ.TypeOfFormItem = typeof(frmDocST_AJ);
+            PxDocST_AJ doc = DocumentTests.NewDocument(() => new PxDocST_AJ(100, new DocParams("321000")));
+            doc.OpenDoc();
+            using (frmDocST_AJ form = Application.OpenForms.OfType<frmDocST_AJ>().Single())
+            {
+                Application.DoEvents();
+                typeof(frmDocST_AJ).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000201");
+                // The Qty cell opens (the screen's ShowingEditor reads the focused column) and takes the count.
+                TypeIntoNewItemRow(form.View.GridControl, "Qty", "5", 0);
+                Assert.Equal(mp_id, PxConvert.ToInt32(form.View.GetRowCellValue(0, "MP_Id")));
+                Assert.Equal(5m, PxConvert.ToDecimal(form.View.GetRowCellValue(0, "Qty")));
+                form.Close();
+            }
         }
     }
 }
