@@ -392,6 +392,34 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
+        /// A row left with pending edits is posted (RowUpdated), as the real grid does when the focus
+        /// moves to another row.
+        /// </summary>
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            base.OnRowLeave(e);
+            ColumnView view = mainView as ColumnView;
+            if (view == null || e.RowIndex != editedRowIndex || ValidatingCell)
+                return;
+            editedRowIndex = -1;
+            DataRowView row = view.GetRow(e.RowIndex) as DataRowView;
+            if (row != null && !row.IsNew)
+                view.RaiseRowUpdated(e.RowIndex);
+        }
+
+        /// <summary>
+        /// The row whose cell the user last changed (-1 when none since it was left).
+        /// </summary>
+        internal int editedRowIndex = -1;
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                editedRowIndex = e.RowIndex;
+            base.OnCellValueChanged(e);
+        }
+
+        /// <summary>
         /// Validating the grid (focus leaving it, or the form's Validate) posts the open editor and
         /// the focused row, a row begun in the new-item row included.
         /// </summary>
@@ -1136,10 +1164,17 @@ namespace DevExpress.XtraGrid.Views.Base
                 manager.EndCurrentEdit();
                 if (GridControl != null)
                     GridControl.RestoreNewItemRowLater();
-                if (RowUpdated != null)
-                    RowUpdated(this, new RowObjectEventArgs(FocusedRowHandle, GetFocusedRow()));
+                RaiseRowUpdated(FocusedRowHandle);
             }
             return true;
+        }
+
+        internal void RaiseRowUpdated(int rowHandle)
+        {
+            if (GridControl != null && GridControl.editedRowIndex == rowHandle)
+                GridControl.editedRowIndex = -1;
+            if (RowUpdated != null)
+                RowUpdated(this, new RowObjectEventArgs(rowHandle, GetRow(rowHandle)));
         }
 
         public virtual void CancelUpdateCurrentRow()
