@@ -1,9 +1,9 @@
 // Stand-in for DevExpress.XtraGrid (grid control, grid/banded views, columns): a small working replacement on the
 // WinForms DataGridView, written from the project's callers. The grid shows the bound DataTable/DataView/list with the
 // main view's visible columns. A row handle is the row's index in the bound list (after the list's own sort); the
-// focused row follows the grid's CurrencyManager. Get/set of cell values, new and deleted rows, selection and the
-// events FocusedRowChanged, CellValueChanged, InitNewRow and RowCountChanged work for real. Appearance and paint
-// options are plain settings.
+// focused row follows the grid's CurrencyManager. Get/set of cell values, new and deleted rows, the new-item row
+// (the grid's own new row, shown under the rows), selection and the events FocusedRowChanged, CellValueChanged,
+// InitNewRow and RowCountChanged work for real. Appearance and paint options are plain settings.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -262,10 +262,12 @@ namespace DevExpress.XtraGrid
             DataGridViewColumn shown = this.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
             if (shown == null || this.CurrentCell == null || this.CurrentCell.ColumnIndex == shown.Index)
                 return;
+            // The cell of the row focused now (Mono's grid goes on to its new-item row when a new row's edit ends).
+            int rowIndex = this.CurrentCell.RowIndex;
             MethodInvoker move = delegate
             {
-                if (!this.IsDisposed && this.CurrentCell != null && shown.Index >= 0 && shown.DataGridView == this)
-                    this.CurrentCell = this.Rows[this.CurrentCell.RowIndex].Cells[shown.Index];
+                if (!this.IsDisposed && shown.Index >= 0 && shown.DataGridView == this && rowIndex < this.Rows.Count && !this.Rows[rowIndex].IsNewRow)
+                    this.CurrentCell = this.Rows[rowIndex].Cells[shown.Index];
             };
             if (this.IsHandleCreated)
                 this.BeginInvoke(move);
@@ -289,6 +291,16 @@ namespace DevExpress.XtraGrid
             // Mono's grid moves onto the added row while adding it, which would add a second one; a
             // view that may not be edited adds nothing (its new-item row is clicked, RowClick).
             ColumnView view = mainView as ColumnView;
+            if (newRowEditEnded)
+            {
+                // Mono's grid moves on to its new-item row when a new row's edit ends; that starts no
+                // row, and the row left is posted (as leaving a row does).
+                newRowEditEnded = false;
+                DataRowView left = view == null ? null : view.GetFocusedRow() as DataRowView;
+                if (left != null && left.IsNew)
+                    view.UpdateCurrentRow();
+                return;
+            }
             if (addingRow || view == null || !view.OptionsBehavior.Editable || view.OptionsBehavior.ReadOnly)
                 return;
             addingRow = true;
@@ -364,6 +376,67 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
+        /// A check box ticked in a cell is taken at once, as the real grid's check editor does.
+        /// </summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellContentClick(e);
+            if (e.ColumnIndex < 0 || !(this.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) || !this.IsHandleCreated)
+                return;
+            // After the click has ticked the box (Mono's check box cell does it after this event).
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                if (!this.IsDisposed && this.CurrentCell is DataGridViewCheckBoxCell && this.IsCurrentCellInEditMode)
+                    this.EndEdit();
+            });
+        }
+
+        /// <summary>
+        /// A row left with pending edits is posted (RowUpdated), as the real grid does when the focus
+        /// moves to another row.
+        /// </summary>
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            base.OnRowLeave(e);
+            ColumnView view = mainView as ColumnView;
+            if (view == null || e.RowIndex != editedRowIndex || ValidatingCell)
+                return;
+            editedRowIndex = -1;
+            DataRowView row = view.GetRow(e.RowIndex) as DataRowView;
+            if (row != null && !row.IsNew)
+                view.RaiseRowUpdated(e.RowIndex);
+        }
+
+        /// <summary>
+        /// The row whose cell the user last changed (-1 when none since it was left).
+        /// </summary>
+        internal int editedRowIndex = -1;
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                editedRowIndex = e.RowIndex;
+            base.OnCellValueChanged(e);
+        }
+
+        /// <summary>
+        /// Validating the grid (focus leaving it, or the form's Validate) posts the open editor and
+        /// the focused row, a row begun in the new-item row included.
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            ColumnView view = mainView as ColumnView;
+            if (e.Cancel || view == null || this.CurrentCell == null || this.Rows[this.CurrentCell.RowIndex].IsNewRow)
+                return;
+            if (this.IsCurrentCellInEditMode)
+                this.EndEdit();
+            DataRowView row = view.GetFocusedRow() as DataRowView;
+            if (row != null && (row.IsNew || row.IsEdit))
+                view.UpdateCurrentRow();
+        }
+
+        /// <summary>
         /// True while a cell's editor value is checked by its repository item's Validating handlers.
         /// </summary>
         internal bool ValidatingCell { get; private set; }
@@ -381,6 +454,7 @@ namespace DevExpress.XtraGrid
             using (DevExpress.XtraEditors.TextEdit editor = column.ColumnEdit is RepositoryItemButtonEdit ? new DevExpress.XtraEditors.ButtonEdit() : new DevExpress.XtraEditors.TextEdit())
             {
                 editor.EditValue = e.FormattedValue;
+                editor.IsModified = Convert.ToString(e.FormattedValue) != Convert.ToString(this.CurrentCell.FormattedValue);
                 CancelEventArgs cancel = new CancelEventArgs();
                 ValidatingCell = true;
                 try
@@ -396,6 +470,13 @@ namespace DevExpress.XtraGrid
         }
 
         private bool addingRow;
+        private bool newRowEditEnded;
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            base.OnCellEndEdit(e);
+            newRowEditEnded = this.AllowUserToAddRows && e.RowIndex == this.NewRowIndex;
+        }
 
         public void RefreshDataSource()
         {
@@ -1083,10 +1164,17 @@ namespace DevExpress.XtraGrid.Views.Base
                 manager.EndCurrentEdit();
                 if (GridControl != null)
                     GridControl.RestoreNewItemRowLater();
-                if (RowUpdated != null)
-                    RowUpdated(this, new RowObjectEventArgs(FocusedRowHandle, GetFocusedRow()));
+                RaiseRowUpdated(FocusedRowHandle);
             }
             return true;
+        }
+
+        internal void RaiseRowUpdated(int rowHandle)
+        {
+            if (GridControl != null && GridControl.editedRowIndex == rowHandle)
+                GridControl.editedRowIndex = -1;
+            if (RowUpdated != null)
+                RowUpdated(this, new RowObjectEventArgs(rowHandle, GetRow(rowHandle)));
         }
 
         public virtual void CancelUpdateCurrentRow()

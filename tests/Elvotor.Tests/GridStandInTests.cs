@@ -6,6 +6,10 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using Elvotor.Base.Document;
+using Elvotor.Base.Master;
+using Elvotor.Base.POS;
+using Elvotor.Data;
+using Elvotor.Garmenix.Master;
 using Elvotor.Garmenix.Document;
 using Elvotor.User;
 using Elvotor.Util;
@@ -27,12 +31,12 @@ namespace Elvotor.Tests
             this.server = server;
         }
 
-        /// <summary>The user clicks the column's cell in the grid's new-item row, types the text and ends the edit.</summary>
-        private static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text)
+        /// <summary>The user clicks the column's cell in the row (the grid's new-item row when none is given), types the text and ends the edit.</summary>
+        private static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text, int row = -1)
         {
             DataGridViewColumn column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == fieldName);
-            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[column.Index];
-            grid.BeginEdit(true);
+            grid.CurrentCell = grid.Rows[row < 0 ? grid.NewRowIndex : row].Cells[column.Index];
+            Assert.True(grid.BeginEdit(true));
             grid.EditingControl.Text = text;
             grid.NotifyCurrentCellDirty(true);
             grid.EndEdit();
@@ -40,37 +44,242 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void A_purchase_line_begun_in_the_new_item_row_is_initialised_by_the_screen_in_the_cell_clicked()
+        public void Purchase_lines_typed_by_barcode_into_the_new_item_row_are_filled_in_and_saved()
         {
             new GarmenixDocumentTests(this.server).NewDatabase();
             PxUser.CurrentUser.WorkDate = DateTime.Today;
+            PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(frmGetBC);
+            int pen_mp, pen_bc, ink_mp, ink_bc;
+            GarmenixDocumentTests.NewProduct(0, "Pen", "8850000000201", 10m, out pen_mp, out pen_bc);
+            GarmenixDocumentTests.NewProduct(0, "Ink", "8850000000202", 5m, out ink_mp, out ink_bc);
+            // Barcodes the purchase may buy, as the product window saves them.
+            Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP_BC SET Buying = 1"));
+            // Made and opened as the back office does: the form registered for the type, shown by OpenDoc.
+            PxBaseDocAP_HP.TypeOfFormItem = typeof(frmDocAP_HP);
             PxDocAP_HP doc = DocumentTests.NewDocument(() => new PxDocAP_HP(100, new DocParams("141000")));
+            doc.OpenDoc();
+            using (frmDocAP_HP form = Application.OpenForms.OfType<frmDocAP_HP>().Single())
+            {
+                Application.DoEvents();
+                typeof(frmDocAP_HP).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000201");
+                // The screen moves on to the line's warehouse, as the user then sees.
+                Assert.Equal("WH_Id", form.View.FocusedColumn.FieldName);
+                TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000202");
+                Assert.Equal(2, form.View.RowCount);
 
-            using (frmDocAP_HP form = new frmDocAP_HP(doc))
+                // The line's warehouse shows by its name, as the warehouse lookup displays it.
+                GridControl grid = form.View.GridControl;
+                DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit warehouses = (DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit)form.View.Columns["WH_Id"].ColumnEdit;
+                object wh_id = form.View.GetRowCellValue(0, "WH_Id");
+                DataGridViewColumn whColumn = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == form.View.Columns["WH_Id"]);
+                Assert.Equal(PxConvert.ToString(PxBaseDoc.Db.GetScalar("SELECT " + warehouses.DisplayMember + " FROM MAS_WH WHERE Id = " + wh_id)),
+                    PxConvert.ToString(grid.Rows[0].Cells[whColumn.Index].FormattedValue));
+                Assert.NotEqual(PxConvert.ToString(wh_id), PxConvert.ToString(grid.Rows[0].Cells[whColumn.Index].FormattedValue));
+                form.Close();
+            }
+
+            DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId + " ORDER BY ItemId", "lines");
+            Assert.Equal(new[] { pen_mp, ink_mp }, lines.Rows.Cast<DataRow>().Select(r => PxConvert.ToInt32(r["MP_Id"])).ToArray());
+            Assert.Equal(1m, PxConvert.ToDecimal(lines.Rows[1]["Qty"]));
+        }
+
+        [Fact]
+        public void Cash_typed_into_the_payment_window_and_Enter_pay_a_two_item_sale()
+        {
+            // The POS program's saved connection (the payment window's controls read it).
+            string connection = this.server.NewDatabase();
+            SqlServerFixture.SaveConnectionProfile(connection);
+            PxData data = PosTests.NewData(connection);
+            PxBasePOS.BaseAbb abb = PosTests.LogOn(data);
+            frmTranPayment payment = new frmTranPayment();
+            Exception error = null;
+            try
+            {
+                abb.Tran.NewTran();
+                abb.Items.NewItem(PosTests.Product(data, 1, 107m, true));
+                abb.Items.NewItem(PosTests.Product(data, 2, 50m, false));
+                abb.Items.UpdateItemNet();
+                using (Timer timer = new Timer())
+                {
+                    // The cashier types 200 into the cash line's amount and presses Enter.
+                    timer.Interval = 100;
+                    timer.Tick += delegate
+                    {
+                        if (!payment.Visible)
+                            return;
+                        timer.Stop();
+                        try
+                        {
+                        GridControl grid = (GridControl)typeof(frmTranPayment).GetField("gridPY", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(payment);
+                        DataGridViewColumn amount = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == "PayAmount");
+                        int cash = abb.Tran.TablePayment.Rows.IndexOf(abb.Tran.TablePayment.Select("PayType = 'C' AND CurFrom = 'THB'")[0]);
+                        grid.CurrentCell = grid.Rows[cash].Cells[amount.Index];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = "200";
+                        typeof(GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
+                        }
+                        catch (Exception ex)
+                        {
+                            error = ex;
+                        }
+                        if (payment.Visible)
+                            payment.Close();
+                    };
+                    timer.Start();
+                    payment.ShowDialog(abb.Tran);
+                }
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+                payment.Dispose();
+            }
+
+            Assert.Null(error);
+            Assert.Equal(DialogResult.OK, payment.DialogResult);
+            Assert.Equal(200m, abb.Tran.CashReceive);
+            // 107 before 7% VAT and 50 without: 164.49, paid as 164.50 at the till's rounding.
+            Assert.Equal(35.5m, abb.Tran.CashTender);
+        }
+
+        [Fact]
+        public void A_month_target_typed_after_Edit_is_saved_for_each_day_of_the_month()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            using (frmSaleTarget form = new frmSaleTarget(frmSaleTarget.TargetFor.Branch))
             {
                 form.Show();
                 Application.DoEvents();
-                typeof(frmDocAP_HP).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-                // The barcode is no product's: where the product picker is handed on, the screen opens
-                // it on the code, and the user closes it.
-                EventHandler cancelPicker = delegate
-                {
-                    Form picker = Application.OpenForms.OfType<Elvotor.Garmenix.Master.frmGetBC>().FirstOrDefault(f => f.Visible);
-                    if (picker != null)
-                        picker.Close();
-                };
-                Application.Idle += cancelPicker;
-                TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000201");
-                Application.Idle -= cancelPicker;
+                // Edit (the window's button), then January's target typed into the month grid.
+                typeof(frmSaleTarget).GetMethod("SetEditable", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { true });
+                GridControl months = ((DevExpress.XtraGrid.Views.Base.ColumnView)typeof(frmSaleTarget).GetField("viewMonthSum", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).GridControl;
+                DataGridViewColumn target = months.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == "Target");
+                months.CurrentCell = months.Rows[0].Cells[target.Index];
+                Assert.True(months.BeginEdit(true));
+                months.EditingControl.Text = "31000";
+                Assert.True(months.EndEdit());
+                form.Close();
+            }
 
-                // The line is the purchase's own (its InitNewRow defaults) and the barcode cell, the one
-                // clicked, is the focused column the screen's handlers read.
-                Assert.Equal(1, form.View.RowCount);
-                DataRow line = form.View.GetDataRow(0);
-                Assert.Equal(doc.DocId, PxConvert.ToInt64(line["DocId"]));
-                Assert.Equal(-1, PxConvert.ToInt32(line["MP_Id"]));
-                Assert.Equal(1m, PxConvert.ToDecimal(line["Qty"]));
-                Assert.Equal("BCCode", form.View.FocusedColumn.FieldName);
+            Assert.Equal(31000m, PxConvert.ToDecimal(PxBaseDoc.Db.GetScalar("SELECT SUM(TGValue) FROM MAS_TG_BH WHERE BH_Id = 100 AND ADate < '" + new DateTime(DateTime.Today.Year, 2, 1).ToString("yyyy-MM-dd") + "'")));
+        }
+
+        [Fact]
+        public void A_held_bill_is_recalled_by_clicking_its_button_in_the_recall_list()
+        {
+            PxData data = PosTests.NewData(this.server.NewDatabase());
+            PxBasePOS.BaseAbb abb = PosTests.LogOn(data);
+            string abbNo;
+            try
+            {
+                abb.Tran.NewTran();
+                abb.Items.NewItem(PosTests.Product(data, 1, 107m, true));
+                abbNo = abb.Tran.AbbNo;
+                PosTests.RunWithin(TimeSpan.FromSeconds(60), () => abb.Tran.HoldTran());
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+            }
+
+            using (frmTranRecall recall = new frmTranRecall())
+            {
+                recall.Show();
+                Application.DoEvents();
+                GridControl grid = (GridControl)typeof(frmTranRecall).GetField("gridControlTran", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(recall);
+                DataGridViewColumn button = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit);
+                // The cashier clicks the bill's recall button.
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(button.Index, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                Assert.True(recall.HasRecall);
+                Assert.Equal(abbNo, recall.AbbNo);
+            }
+        }
+
+        [Fact]
+        public void Lines_ticked_in_a_check_mark_column_are_the_selection_in_the_order_ticked()
+        {
+            // The item chooser of "Create Item From": the lines still open on an order, a check-mark column before them.
+            DataTable lines = new DataTable();
+            lines.Columns.Add("ItemId", typeof(int));
+            lines.Rows.Add(1);
+            lines.Rows.Add(2);
+            lines.Rows.Add(3);
+            using (Form form = new Form())
+            {
+                CustomGrid.PxGridControl grid = new CustomGrid.PxGridControl();
+                form.Controls.Add(grid);
+                grid.DataSource = lines;
+                CustomGrid.PxGridView view = (CustomGrid.PxGridView)grid.MainView;
+                view.OptionsSelection.MultiSelect = true;
+                view.Columns.Clear();
+                Elvotor.Util.GridCheckMarksSelection selection = new Elvotor.Util.GridCheckMarksSelection(view);
+                selection.CheckMarkColumn.Visible = true;
+                view.Columns.AddVisible("ItemId");
+                form.Show();
+                Application.DoEvents();
+
+                // The user ticks the third line, then the first (Space on the box).
+                DataGridViewColumn check = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == selection.CheckMarkColumn);
+                foreach (int row in new[] { 2, 0 })
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells[check.Index];
+                    typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
+                    Application.DoEvents();
+                }
+
+                Assert.Equal(2, selection.SelectedCount);
+                Assert.Equal(3, (int)((DataRowView)selection.GetSelectedRow(0))["ItemId"]);
+                Assert.Equal(1, (int)((DataRowView)selection.GetSelectedRow(1))["ItemId"]);
+            }
+        }
+
+        [Fact]
+        public void A_barcode_typed_into_a_new_products_barcode_grid_is_saved_with_the_product()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            DataRow product = PxBaseMas.Data.GetMetaTable("MAS_MP").Copy().NewRow();
+            product["MPType"] = 0;
+            PxBaseMas.Product.SetDefaultRowColumnValue(product);
+            product.Table.Rows.Add(product);
+            using (frmSetMP_Form form = new frmSetMP_Form(product))
+            {
+                form.Show();
+                Application.DoEvents();
+                ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("te_TMPName", true)[0]).EditValue = "Milk";
+                ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("te_EMPName", true)[0]).EditValue = "Milk";
+                GridControl barcodes = (GridControl)form.Controls.Find("gridBC", true)[0];
+                barcodes.Focus();
+                TypeIntoNewItemRow(barcodes, "BCCode", "8850000000035");
+                // Save And Close, with the typed line still the grid's current row.
+                Assert.True((bool)typeof(frmSetMP_Form).GetMethod("Save", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                form.Close();
+            }
+
+            Assert.Equal("8850000000035", PxConvert.ToString(PxBaseDoc.Db.GetScalar("SELECT BC.BCCode FROM MAS_MP_BC BC, MAS_MP MP WHERE MP.Id = BC.MP_Id AND MP.TMPName = 'Milk'")));
+        }
+
+        [Fact]
+        public void A_stock_adjustment_lines_quantity_is_typed_into_its_cell()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            PxUser.CurrentUser.WorkDate = DateTime.Today;
+            PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(frmGetBC);
+            int mp_id, bc_id;
+            GarmenixDocumentTests.NewProduct(0, "Pen", "8850000000201", 10m, out mp_id, out bc_id);
+            PxBaseDocST_AJ.TypeOfFormItem = typeof(frmDocST_AJ);
+            PxDocST_AJ doc = DocumentTests.NewDocument(() => new PxDocST_AJ(100, new DocParams("321000")));
+            doc.OpenDoc();
+            using (frmDocST_AJ form = Application.OpenForms.OfType<frmDocST_AJ>().Single())
+            {
+                Application.DoEvents();
+                typeof(frmDocST_AJ).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000201");
+                // The Qty cell opens (the screen's ShowingEditor reads the focused column) and takes the count.
+                TypeIntoNewItemRow(form.View.GridControl, "Qty", "5", 0);
+                Assert.Equal(mp_id, PxConvert.ToInt32(form.View.GetRowCellValue(0, "MP_Id")));
+                Assert.Equal(5m, PxConvert.ToDecimal(form.View.GetRowCellValue(0, "Qty")));
                 form.Close();
             }
         }
