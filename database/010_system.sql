@@ -85,6 +85,14 @@ CREATE TABLE SYS_MOD (
 )
 GO
 
+-- One row of shared data: DocCancelledImage is the mark the document prints show on a voided
+-- document (012 PxBaseDoc.Printing reads it with SELECT DocCancelledImage FROM SYS_DATA).
+CREATE TABLE SYS_DATA (
+    Id                  int             NOT NULL PRIMARY KEY,
+    DocCancelledImage   varbinary(max)  NULL
+)
+GO
+
 -- Commands queued on the central database for one branch, run by 004 in RunIndex order.
 CREATE TABLE SQL_RUN (
     BH_Id       int             NOT NULL,

@@ -1316,6 +1316,8 @@ CREATE TABLE DOC_SX_I
     X_Bal_Qty           decimal(19,6)   NULL,
     X_Bal_UnitPrice     decimal(19,6)   NULL,
     X_Bal_Val           decimal(19,6)   NULL,
+    X_Lot_Bal_Qty       decimal(19,6)   NULL,
+    X_Lot_Bal_Val       decimal(19,6)   NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE(),
     PRIMARY KEY (DocId, DocType, ItemId)

@@ -93,9 +93,9 @@ GO
 -- Balances
 -- ------------------------------------------------------------------------------------
 
--- Balance of the given warehouses and products: the current balance (STK_BAL) when @Date is
--- NULL, else the balance at the end of @Date from the stock cards. Pairs with no stock
--- movement give no row.
+-- Balance of the given warehouses and products (an empty product list: every product, as the
+-- stock balance reports send it): the current balance (STK_BAL) when @Date is NULL, else the
+-- balance at the end of @Date from the stock cards. Pairs with no stock movement give no row.
 CREATE FUNCTION tv_StockBalance(@Date date, @TableWH_Id TableTypeWH_Id READONLY, @TableMP_Id TableTypeMP_Id READONLY)
 RETURNS TABLE
 AS
@@ -104,7 +104,7 @@ RETURN
     FROM    STK_BAL B
     WHERE   @Date IS NULL AND
             B.WH_Id IN (SELECT WH_Id FROM @TableWH_Id) AND
-            B.MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
+            (B.MP_Id IN (SELECT MP_Id FROM @TableMP_Id) OR NOT EXISTS (SELECT 1 FROM @TableMP_Id))
 
     UNION ALL
 
@@ -116,7 +116,7 @@ RETURN
     WHERE   @Date IS NOT NULL AND
             CAST(C.DocDate AS date) <= @Date AND
             C.WH_Id IN (SELECT WH_Id FROM @TableWH_Id) AND
-            C.MP_Id IN (SELECT MP_Id FROM @TableMP_Id)
+            (C.MP_Id IN (SELECT MP_Id FROM @TableMP_Id) OR NOT EXISTS (SELECT 1 FROM @TableMP_Id))
     GROUP   BY C.WH_Id, C.MP_Id
 GO
 
@@ -436,12 +436,18 @@ BEGIN
 END
 GO
 
--- Runs the cards of the queued pairs of the given products, before their balances are read.
+-- Runs the cards of the queued pairs of the given products (an empty list: of every product),
+-- before their balances are read.
 CREATE PROCEDURE sp_StockCardProcessPartialPending
     @TableMP_Id TableTypeMP_Id READONLY
 AS
 BEGIN
     SET NOCOUNT ON
+    IF NOT EXISTS (SELECT 1 FROM @TableMP_Id)
+    BEGIN
+        EXEC sp_StockCardProcessAllPending
+        RETURN
+    END
     DELETE  STK_PPC WHERE WH_Id IS NULL OR MP_Id IS NULL
 
     DECLARE @WH_Id int

@@ -1321,7 +1321,8 @@ BEGIN
     IF EXISTS (SELECT 1 FROM @TableU_MP)
         INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM dbo.tv_TTU_MP2MP(@TableU_MP)
     ELSE
-        INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM STK_CRD WHERE WH_Id IN (SELECT WH_Id FROM @WH)
+        INSERT @TableMP_Id SELECT MP_Id FROM STK_CRD WHERE WH_Id IN (SELECT WH_Id FROM @WH)
+                           UNION SELECT MP_Id FROM STK_PPC WHERE WH_Id IN (SELECT WH_Id FROM @WH)
     EXEC sp_StockCardProcessPartialPending @TableMP_Id
 
     DECLARE @R TABLE
@@ -1392,7 +1393,8 @@ BEGIN
     IF EXISTS (SELECT 1 FROM @TableU_MP)
         INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM dbo.tv_TTU_MP2MP(@TableU_MP)
     ELSE
-        INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM STK_CRD WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+        INSERT @TableMP_Id SELECT MP_Id FROM STK_CRD WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+                           UNION SELECT MP_Id FROM STK_PPC WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
     EXEC sp_StockCardProcessPartialPending @TableMP_Id
 
     DECLARE @C TABLE (WH_Id int, MP_Id int, Kind varchar(2), Qty decimal(19,6), Val decimal(19,6))
@@ -1428,10 +1430,9 @@ BEGIN
 END
 GO
 
--- Reorder settings per warehouse and product, in base units: reorder when stock plus what is on
--- order falls to ROPQty, filling up to MaxQty (MinQty is the least to keep); BC_Id is the barcode
--- ordered. The setting screen (015 PxBaseStock.ReorderPoint, frmReorderPoint) is not in the code;
--- sp_Rep_ReorderPoint reads them.
+-- Reorder settings per warehouse and product, in base units (ROPQty the reorder point, up to
+-- MaxQty, BC_Id the barcode ordered). Nothing writes them: the reorder point screen (015
+-- frmReorderPoint) keeps MinQty/MaxQty on MAS_MP, and sp_Rep_ReorderPoint reads those.
 IF OBJECT_ID('STK_ROP') IS NULL
 CREATE TABLE STK_ROP
 (
@@ -1447,9 +1448,10 @@ CREATE TABLE STK_ROP
 )
 GO
 
--- Products to reorder in the given warehouses (STK_ROP): those whose stock plus what is still on
--- order (applied purchase orders, Qty - Qty_Rev) has fallen to the reorder point. OrdQty is what
--- fills them up to MaxQty, in the unit of the barcode ordered.
+-- Products to reorder in the given warehouses: those with a reorder point (MAS_MP.MinQty/MaxQty, set
+-- in 015 frmReorderPoint) whose stock plus what is still on order (applied purchase orders,
+-- Qty - Qty_Rev) has fallen to MinQty. OrdQty is what fills them up to MaxQty, in the unit of the
+-- product's default barcode; BalQty is in that unit too (the callers multiply it by UMRatio).
 CREATE PROCEDURE sp_Rep_ReorderPoint
     @TableWH_Id     TableTypeWH_Id READONLY
 AS
@@ -1457,7 +1459,7 @@ BEGIN
     SET NOCOUNT ON
 
     DECLARE @TableMP_Id TableTypeMP_Id
-    INSERT  @TableMP_Id SELECT DISTINCT MP_Id FROM STK_ROP WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+    INSERT  @TableMP_Id SELECT Id FROM MAS_MP WHERE ISNULL(MinQty, 0) > 0 OR ISNULL(MaxQty, 0) > 0
     EXEC sp_StockCardProcessPartialPending @TableMP_Id
 
     DECLARE @R TABLE
@@ -1466,24 +1468,24 @@ BEGIN
         MaxQty decimal(19,6), ROPQty decimal(19,6), In_Stock decimal(19,6), On_Ordered decimal(19,6)
     )
     INSERT  @R
-    SELECT  R.MP_Id, R.WH_Id, MP.SP_Id, ISNULL(R.BC_Id, MP.BC_Id_DF), BC.UM_Id,
-            ISNULL(NULLIF(BC.UMRatio, 0), 1), ISNULL(R.MinQty, 0), ISNULL(R.MaxQty, 0), ISNULL(R.ROPQty, 0),
+    SELECT  MP.Id, W.WH_Id, MP.SP_Id, MP.BC_Id_DF, BC.UM_Id,
+            ISNULL(NULLIF(BC.UMRatio, 0), 1), ISNULL(MP.MinQty, 0), ISNULL(MP.MaxQty, 0), ISNULL(MP.MinQty, 0),
             ISNULL(B.Bal_Qty, 0),
             ISNULL((SELECT SUM((I.Qty - ISNULL(I.Qty_Rev, 0)) * ISNULL(I.UMRatio, 1))
                     FROM DOC_AP_PO_I I, DOC_AP_PO H
-                    WHERE H.Id = I.DocId AND H.DocStatus NOT IN (0, -1) AND I.MP_Id = R.MP_Id AND I.WH_Id = R.WH_Id
+                    WHERE H.Id = I.DocId AND H.DocStatus NOT IN (0, -1) AND I.MP_Id = MP.Id AND I.WH_Id = W.WH_Id
                           AND I.Qty > ISNULL(I.Qty_Rev, 0)), 0)
-    FROM    STK_ROP R
-            LEFT OUTER JOIN MAS_MP MP ON MP.Id = R.MP_Id
-            LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = ISNULL(R.BC_Id, MP.BC_Id_DF)
-            LEFT OUTER JOIN STK_BAL B ON B.WH_Id = R.WH_Id AND B.MP_Id = R.MP_Id
-    WHERE   R.WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+    FROM    MAS_MP MP
+            CROSS JOIN @TableWH_Id W
+            LEFT OUTER JOIN MAS_MP_BC BC ON BC.Id = MP.BC_Id_DF
+            LEFT OUTER JOIN STK_BAL B ON B.WH_Id = W.WH_Id AND B.MP_Id = MP.Id
+    WHERE   MP.Id IN (SELECT MP_Id FROM @TableMP_Id)
 
     DELETE  @R WHERE In_Stock + On_Ordered > ROPQty OR MaxQty - In_Stock - On_Ordered <= 0
 
     SELECT  R.MP_Id, R.WH_Id, R.UM_Id, R.UMRatio, R.MinQty, R.MaxQty, R.ROPQty, R.UM_Id UM_Id_Ord,
             CEILING((R.MaxQty - R.In_Stock - R.On_Ordered) / R.UMRatio) OrdQty,
-            R.In_Stock, R.On_Ordered, R.In_Stock + R.On_Ordered BalQty,
+            R.In_Stock, R.On_Ordered, (R.In_Stock + R.On_Ordered) / R.UMRatio BalQty,
             MP.MPCode, MP.TMPName, MP.EMPName, MP.MPType, MP.Vatable, R.SP_Id, SP.TSPName, SP.ESPName,
             UM.TLUName, UM.ELUName, R.BC_Id, BC.BCCode, BC.Price1 ListPrice
     FROM    @R R

@@ -21,6 +21,11 @@ INSERT ConfigPolicy (Id, Work_SDate, Work_EDate, CalendarType, ActiveMPType, Def
 VALUES (1, '2000-01-01', '2099-12-31', 1, '0,100,101,102,103', 0, 0, 0, 1, 7, 10, 0, 0)
 GO
 
+-- The voided-document mark of the prints: a blank placeholder image (a 1x1 transparent PNG).
+INSERT SYS_DATA (Id, DocCancelledImage)
+VALUES (1, 0x89504E470D0A1A0A0000000D49484452000000010000000108060000001F15C4890000000B49444154789C6360000200000500017A5EAB3F0000000049454E44AE426082)
+GO
+
 -- ---------------------------------------------------------------- lookups
 -- Branch group of the head office (SystemId PxBaseMas.SytemId.BranchGroups_HeadOffice).
 INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, SystemId, LUType)

@@ -20,6 +20,12 @@ namespace Elvotor.Garmenix.Master
             this.Name = "frmSetST_Form";
             this.Tag = "%Employee";
             this.Text = "พนักงาน";
+            // The window has no branch field: a new employee belongs to the user's branch, as the
+            // seeded and imported ones belong to theirs.
+            if (this.RecordId == -1 && row["BH_Id"] == System.DBNull.Value)
+            {
+                row["BH_Id"] = PxUser.CurrentUser.BH_Id;
+            }
             this.AddField("STCode", "EmployeeCode", "รหัส");
             this.AddField("TSTName", "ThaiName", "ชื่อ (ไทย)");
             this.AddField("ESTName", "EnglishName", "ชื่อ (อังกฤษ)");

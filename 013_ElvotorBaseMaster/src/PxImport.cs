@@ -79,7 +79,7 @@ namespace Elvotor.Util
                     DataRow row = table.NewRow();
                     for (int c = 0; c < columns.Length && c < line.Length; c++)
                     {
-                        if (columns[c] == null || columns[c].ReadOnly)
+                        if (columns[c] == null)
                             continue;
                         string text = line[c];
                         if (string.IsNullOrEmpty(text))

@@ -185,9 +185,10 @@ namespace FastReport
         private readonly Report report;
         internal PageCollection(Report report) { this.report = report; }
         public void Add(ReportPage page) { report.AddChild(page); }
-        public int Count { get { return report.ChildObjects.Count; } }
-        public ReportPage this[int index] { get { return (ReportPage)report.ChildObjects[index]; } }
-        public IEnumerator GetEnumerator() { return report.ChildObjects.GetEnumerator(); }
+        // Only the pages among the report's children (a loaded layout also holds its <Dictionary/>).
+        public int Count { get { return report.ChildObjects.OfType<ReportPage>().Count(); } }
+        public ReportPage this[int index] { get { return report.ChildObjects.OfType<ReportPage>().ElementAt(index); } }
+        public IEnumerator GetEnumerator() { return report.ChildObjects.OfType<ReportPage>().GetEnumerator(); }
     }
 
     /// <summary>A registered table the bands read.</summary>

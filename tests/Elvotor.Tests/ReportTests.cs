@@ -65,7 +65,7 @@ namespace Elvotor.Tests
         }
 
         /// <summary>Sets a screen's date-range editor (a private field of the screen) to the days given.</summary>
-        private static void SetDates(frmReportUI form, DateTime start, DateTime end)
+        internal static void SetDates(frmReportUI form, DateTime start, DateTime end)
         {
             BarEditItem editDate = (BarEditItem)form.GetType().GetField("editDate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
             form.SetStartDate(editDate, start);
@@ -73,7 +73,7 @@ namespace Elvotor.Tests
         }
 
         /// <summary>Runs the screen's query worker on this thread, as ExecuteReport's worker thread runs it.</summary>
-        private static void RunQueryData(frmReportUI form)
+        internal static void RunQueryData(frmReportUI form)
         {
             form.GetType().GetMethod("QueryData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
         }
