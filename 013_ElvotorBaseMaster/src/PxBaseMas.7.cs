@@ -139,8 +139,7 @@ namespace Elvotor.Base.Master
                     ProductModel = 0x000100,
                     ColorNSize = 0x000200,
                     Export = 0x000400,                    
-                    Read = 0x002000,
-                    NewGroup = GroupSetting // other name callers use
+                    Read = 0x002000                                         
                 }
 
                 public UserRights()
@@ -268,7 +267,7 @@ namespace Elvotor.Base.Master
                 public static DataRow[] GetItems(bool multiSelect, string filter, string immediateReadFilter_EqualOp, string immediateReadFilter_LikeOp, bool useOnScreenKeyboard)
                 {
                     if (FormGetItems == null)
-                        FormGetItems = (System.Windows.Forms.Form)Activator.CreateInstance(TypeOfFormGetItems, useOnScreenKeyboard);
+                        FormGetItems = (System.Windows.Forms.Form)Activator.CreateInstance(TypeOfFormGetItems, new object[] { useOnScreenKeyboard });
                     if (immediateReadFilter_EqualOp != string.Empty)
                     {
                         System.Reflection.MethodInfo method = FormGetItems.GetType().GetMethod("ImmediateRead");
