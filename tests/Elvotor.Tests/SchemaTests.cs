@@ -93,7 +93,9 @@ namespace Elvotor.Tests
 
             DataTable doc = report.GetDataSource("Doc").Table;
             Assert.NotEmpty((byte[])doc.Rows.Cast<DataRow>().Single()["DocStatusVoidedImage"]);
-            Assert.Equal("Drinking water", report.GetDataSource("Items").Table.Rows.Cast<DataRow>().Single()["Description"]);
+            Assert.True(report.Prepare());
+            report.Print();
+            Assert.Contains("Drinking water", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "report-print.txt")));
         }
 
         [Fact]
