@@ -1321,7 +1321,8 @@ BEGIN
     IF EXISTS (SELECT 1 FROM @TableU_MP)
         INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM dbo.tv_TTU_MP2MP(@TableU_MP)
     ELSE
-        INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM STK_CRD WHERE WH_Id IN (SELECT WH_Id FROM @WH)
+        INSERT @TableMP_Id SELECT MP_Id FROM STK_CRD WHERE WH_Id IN (SELECT WH_Id FROM @WH)
+                           UNION SELECT MP_Id FROM STK_PPC WHERE WH_Id IN (SELECT WH_Id FROM @WH)
     EXEC sp_StockCardProcessPartialPending @TableMP_Id
 
     DECLARE @R TABLE
@@ -1392,7 +1393,8 @@ BEGIN
     IF EXISTS (SELECT 1 FROM @TableU_MP)
         INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM dbo.tv_TTU_MP2MP(@TableU_MP)
     ELSE
-        INSERT @TableMP_Id SELECT DISTINCT MP_Id FROM STK_CRD WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+        INSERT @TableMP_Id SELECT MP_Id FROM STK_CRD WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
+                           UNION SELECT MP_Id FROM STK_PPC WHERE WH_Id IN (SELECT WH_Id FROM @TableWH_Id)
     EXEC sp_StockCardProcessPartialPending @TableMP_Id
 
     DECLARE @C TABLE (WH_Id int, MP_Id int, Kind varchar(2), Qty decimal(19,6), Val decimal(19,6))
