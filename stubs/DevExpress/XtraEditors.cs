@@ -107,6 +107,24 @@ namespace DevExpress.XtraEditors
             get { return base.AutoScaleMode; }
             set { base.AutoScaleMode = value == AutoScaleMode.Font ? AutoScaleMode.None : value; }
         }
+
+        /// <summary>
+        /// Closing validates the focused editor first, as a form closed on Windows does, so that
+        /// what was typed into it is taken.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            for (Control control = this.ActiveControl; control != null && control != this; control = control.Parent)
+            {
+                BaseEdit edit = control as BaseEdit;
+                if (edit != null)
+                {
+                    edit.DoValidate();
+                    break;
+                }
+            }
+            base.OnFormClosing(e);
+        }
     }
 
     public partial class XtraUserControl : UserControl
@@ -950,6 +968,14 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem()
         {
             return new RepositoryItemMemoEdit();
+        }
+
+        /// <summary>The text box fills the memo (Mono's docking leaves it one line high).</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (InnerControl != null)
+                InnerControl.Size = this.ClientSize;
         }
 
         protected override Control CreateInnerControl()

@@ -89,5 +89,20 @@ namespace DevExpress.XtraTab
         public bool PageVisible { get; set; }
         public bool PageEnabled { get; set; }
         public string Tooltip { get; set; }
+
+        /// <summary>
+        /// When the page shows, its controls are stacked again in the order of Controls (the first
+        /// on top): Mono stacks a control whose window is made late above the others.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!this.Visible || !this.IsHandleCreated)
+                return;
+            Control[] children = new Control[this.Controls.Count];
+            this.Controls.CopyTo(children, 0);
+            for (int i = children.Length - 1; i >= 0; i--)
+                children[i].BringToFront();
+        }
     }
 }
