@@ -867,18 +867,9 @@ namespace DevExpress.XtraEditors
             return SelectedRowValue;
         }
 
-        /// <summary>Typed text picks no row; a cleared box is no value (null).</summary>
-        protected override void OnTextTyped(string text)
+        protected override bool LooksUpRows
         {
-            if (text.Length == 0)
-                SetEditValue(null, false);
-        }
-
-        /// <summary>On leaving, the box shows the chosen row's text again.</summary>
-        protected override void OnLeave(EventArgs e)
-        {
-            base.OnLeave(e);
-            ShowEditValueAgain();
+            get { return true; }
         }
 
         protected override string FormatValue(object value)
@@ -1130,7 +1121,14 @@ namespace DevExpress.XtraEditors.Repository
     /// Settings of a lookup over a list: the row whose ValueMember equals the value shows its
     /// DisplayMember.
     /// </summary>
-    public partial class RepositoryItemLookUpEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
+    {
+    }
+
+    /// <summary>
+    /// The data of a lookup: a change of it shows the owner's value again by it.
+    /// </summary>
+    public partial class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
     {
         private object dataSource;
         private string valueMember;
@@ -1247,32 +1245,10 @@ namespace DevExpress.XtraEditors.Repository
     /// Settings of a grid lookup: its data, the value and display fields, and the grid view the
     /// popup shows (made by CreateViewInstance on a grid made by CreateGrid).
     /// </summary>
-    public partial class RepositoryItemGridLookUpEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
     {
         private DevExpress.XtraGrid.Views.Grid.GridView view;
         private TextEditStyles textEditStyle;
-
-        private object dataSource;
-        private string valueMember;
-        private string displayMember;
-
-        public object DataSource
-        {
-            get { return dataSource; }
-            set { dataSource = value; ShowOwnerValue(); }
-        }
-
-        public string DisplayMember
-        {
-            get { return displayMember; }
-            set { displayMember = value; ShowOwnerValue(); }
-        }
-
-        public string ValueMember
-        {
-            get { return valueMember; }
-            set { valueMember = value; ShowOwnerValue(); }
-        }
 
         public bool AutoComplete { get; set; }
 

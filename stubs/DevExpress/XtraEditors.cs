@@ -807,6 +807,28 @@ namespace DevExpress.XtraEditors
         }
 
         public bool IsPopupOpen { get; protected set; }
+
+        /// <summary>A lookup: typed text picks no row, a cleared box is no value (null).</summary>
+        protected virtual bool LooksUpRows
+        {
+            get { return false; }
+        }
+
+        protected override void OnTextTyped(string text)
+        {
+            if (!LooksUpRows)
+                base.OnTextTyped(text);
+            else if (text.Length == 0)
+                SetEditValue(null, false);
+        }
+
+        /// <summary>On leaving, a lookup shows the chosen row's text again.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (LooksUpRows)
+                ShowEditValueAgain();
+        }
     }
 
     /// <summary>

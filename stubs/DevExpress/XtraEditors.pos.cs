@@ -115,18 +115,9 @@ namespace DevExpress.XtraEditors
             return new RepositoryItemLookUpEdit();
         }
 
-        /// <summary>Typed text picks no row; a cleared box is no value (null).</summary>
-        protected override void OnTextTyped(string text)
+        protected override bool LooksUpRows
         {
-            if (text.Length == 0)
-                SetEditValue(null, false);
-        }
-
-        /// <summary>On leaving, the box shows the chosen row's text again.</summary>
-        protected override void OnLeave(EventArgs e)
-        {
-            base.OnLeave(e);
-            ShowEditValueAgain();
+            get { return true; }
         }
 
         /// <summary>The data row (or list item) whose ValueMember equals the value.</summary>
