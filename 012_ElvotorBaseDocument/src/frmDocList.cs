@@ -30,6 +30,7 @@ namespace Elvotor.Base.Document
         {
             this.InitializeComponent();
             this.view.MouseUp += new MouseEventHandler(this.view_MouseUp);
+            this.grid.KeyDown += new KeyEventHandler(this.grid_KeyDown);
         }
 
         /// <summary>The window text.</summary>
@@ -99,6 +100,9 @@ namespace Elvotor.Base.Document
             this.sbCancel.Size = new Size(87, 28);
             this.sbCancel.Tag = "%Cancel";
             this.sbCancel.Text = "ยกเลิก";
+            this.sbOK.DialogResult = DialogResult.OK;
+            // The panel has the window's width before its buttons are anchored to its right edge.
+            this.panelBottom.Size = new Size(614, 48);
             this.panelBottom.Controls.Add(this.sbOK);
             this.panelBottom.Controls.Add(this.sbCancel);
             this.panelBottom.Dock = DockStyle.Bottom;
@@ -109,6 +113,7 @@ namespace Elvotor.Base.Document
             this.grid.Name = "grid";
             this.view.Name = "view";
             this.view.OptionsBehavior.Editable = false;
+            this.AcceptButton = this.sbOK;
             this.CancelButton = this.sbCancel;
             this.ClientSize = new Size(614, 460);
             this.Controls.Add(this.grid);
@@ -117,6 +122,16 @@ namespace Elvotor.Base.Document
             this.Name = "frmDocList";
             this.StartPosition = FormStartPosition.CenterParent;
             this.ResumeLayout(false);
+        }
+
+        /// <summary>Enter in the list takes the focused row, as OK does.</summary>
+        private void grid_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                e.Handled = true;
+                this.sbOK.PerformClick();
+            }
         }
 
         private void view_MouseUp(object sender, MouseEventArgs e)
