@@ -107,6 +107,24 @@ namespace DevExpress.XtraEditors
             get { return base.AutoScaleMode; }
             set { base.AutoScaleMode = value == AutoScaleMode.Font ? AutoScaleMode.None : value; }
         }
+
+        /// <summary>
+        /// Closing validates the focused editor first, as a form closed on Windows does, so that
+        /// what was typed into it is taken.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            for (Control control = this.ActiveControl; control != null && control != this; control = control.Parent)
+            {
+                BaseEdit edit = control as BaseEdit;
+                if (edit != null)
+                {
+                    edit.DoValidate();
+                    break;
+                }
+            }
+            base.OnFormClosing(e);
+        }
     }
 
     public partial class XtraUserControl : UserControl
@@ -789,6 +807,28 @@ namespace DevExpress.XtraEditors
         }
 
         public bool IsPopupOpen { get; protected set; }
+
+        /// <summary>A lookup: typed text picks no row, a cleared box is no value (null).</summary>
+        protected virtual bool LooksUpRows
+        {
+            get { return false; }
+        }
+
+        protected override void OnTextTyped(string text)
+        {
+            if (!LooksUpRows)
+                base.OnTextTyped(text);
+            else if (text.Length == 0)
+                SetEditValue(null, false);
+        }
+
+        /// <summary>On leaving, a lookup shows the chosen row's text again.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (LooksUpRows)
+                ShowEditValueAgain();
+        }
     }
 
     /// <summary>
@@ -950,6 +990,14 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem()
         {
             return new RepositoryItemMemoEdit();
+        }
+
+        /// <summary>The text box fills the memo (Mono's docking leaves it one line high).</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (InnerControl != null)
+                InnerControl.Size = this.ClientSize;
         }
 
         protected override Control CreateInnerControl()
