@@ -515,8 +515,8 @@ namespace Elvotor.Garmenix.Document
       DocParams hrParam = new DocParams(PxBaseDoc.Helpers.GetDFDataRow(DocTypes.AR_HS)[0]["DPCode"].ToString());
       PxDocAR_HS hrInvoice = new PxDocAR_HS(Doc.BH_Id, hrParam);
       if (!hrInvoice.Created) { return; }
-      // Copy Header Data
-      PxBaseMas.Data.CopyRowData(hrInvoice.HRow, Doc.HRow, "Id", "DocNo", "DocDate", "DPCode", "DocStatus");
+      // Copy Header Data (the invoice keeps its own document type in the shared DOC_AR_AR)
+      PxBaseMas.Data.CopyRowData(hrInvoice.HRow, Doc.HRow, "Id", "DocNo", "DocDate", "DPCode", "DocStatus", "DocType");
 
       long hs_id = hrInvoice.DocId;
       long so_id = Doc.DocId;

@@ -32,7 +32,7 @@ namespace Elvotor.Tests
 
         /// <summary>A new database handed to the libraries as PxBaseBackoffice.SetLibrary does, the
         /// built-in admin logged on at the head office.</summary>
-        private void NewDatabase()
+        internal void NewDatabase()
         {
             PxData data = new PxData(new PxDb(this.server.NewDatabase()));
             PxConfigPolicy.SetData(data);
@@ -48,7 +48,7 @@ namespace Elvotor.Tests
         }
 
         /// <summary>A product with one barcode; returns the product id (and the barcode id).</summary>
-        private static int NewProduct(string barcodeText, out int bc_id)
+        internal static int NewProduct(string barcodeText, out int bc_id)
         {
             DataTable products = PxBaseMas.Data.GetMetaTable("MAS_MP").Copy();
             DataRow product = products.NewRow();
@@ -117,7 +117,7 @@ namespace Elvotor.Tests
 
         /// <summary>A document line as the item grid makes it from a barcode (the product's name as
         /// its description; a line without one is dropped as blank when saved).</summary>
-        private static DataRow AddItem(DataTable items, long docId, string docType, int mp_id, int bc_id, int wh_id, decimal qty, decimal unitPrice)
+        internal static DataRow AddItem(DataTable items, long docId, string docType, int mp_id, int bc_id, int wh_id, decimal qty, decimal unitPrice)
         {
             DataRow row = items.NewRow();
             row["DocId"] = docId;
@@ -138,7 +138,7 @@ namespace Elvotor.Tests
             return row;
         }
 
-        private static DataTable LoadItems(string detailTable, long docId, string docType)
+        internal static DataTable LoadItems(string detailTable, long docId, string docType)
         {
             return PxBaseDoc.Data.GetDataTable("SELECT * FROM " + detailTable + " WHERE DocId = " + docId + " AND DocType = '" + docType + "'", detailTable);
         }
