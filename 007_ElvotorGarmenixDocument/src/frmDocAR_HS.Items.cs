@@ -50,6 +50,9 @@ namespace Elvotor.Garmenix.Document
 
             DataTable items, members;
             PxDocItemsSet.SplitItems(ds, tableName, out items, out members);
+            // Returned quantities are written by the returns; a new line starts with none (a
+            // NULL would keep the line out of the credit and debit notes made from the invoice).
+            items.Columns["Qty_Ret"].DefaultValue = 0;
             this.dTable = members;
             this.iTable = items;
 

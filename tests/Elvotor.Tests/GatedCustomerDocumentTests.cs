@@ -49,26 +49,19 @@ namespace Elvotor.Tests
         {
             PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.None);
             PxBaseDocAR_HS.Default_IsCredit = false;
+            PxBaseDocAR_QT.TypeOfFormItem = null;
             PxBaseDocAR_SO.TypeOfFormItem = null;
             PxBaseDocAR_HS.TypeOfFormItem = null;
         }
 
-        /// <summary>Create Invoice pressed in the sales order's window (the order opened as the back
-        /// office opens it), the cash/credit question answered "credit": returns the invoice the
-        /// window then shows.</summary>
-        private static PxDocAR_HS CreateInvoiceInTheOrderWindow(long orderId)
+        /// <summary>Presses a document window's own action (the method its bar button calls) while
+        /// the new document's dialogs are answered with OK (the cash/credit question: credit).</summary>
+        private static void Press<TWindow>(string action) where TWindow : Form
         {
-            PxBaseDocAR_SO.TypeOfFormItem = typeof(frmDocAR_SO);
-            PxBaseDocAR_HS.TypeOfFormItem = typeof(frmDocAR_HS);
+            TWindow window = Application.OpenForms.OfType<TWindow>().Single();
             PxBaseDocAR_HS.Default_IsCredit = true;
-            new PxDocAR_SO(orderId).OpenDoc();
-            frmDocAR_SO orderWindow = Application.OpenForms.OfType<frmDocAR_SO>().Single();
-            DocumentTests.NewDocument(() => typeof(frmDocAR_SO).GetMethod("CreateInvoice", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(orderWindow, null));
-            Assert.True(orderWindow.IsDisposed || !orderWindow.Visible);
-            frmDocAR_HS invoiceWindow = Application.OpenForms.OfType<frmDocAR_HS>().Single();
-            PxDocAR_HS invoice = invoiceWindow.Doc;
-            invoiceWindow.Dispose();
-            return invoice;
+            DocumentTests.NewDocument(() => typeof(TWindow).GetMethod(action, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, null));
+            Assert.True(window.IsDisposed || !window.Visible);
         }
 
         /// <summary>Apply, as the sales invoice window does.</summary>
@@ -82,6 +75,32 @@ namespace Elvotor.Tests
             invoice.UpdateLastPurchaseInfo();
             PxBaseStock.StockCardPendingProcess(invoice.DocId, invoice.DocParam.DocType);
             PxBaseMas.Customer.UpdatePurchaseNPoint(invoice.CT_Id, invoice.BH_Id);
+        }
+
+        /// <summary>A credit sale of one line to the customer, made in its window's way and applied.</summary>
+        private static PxDocAR_HS NewAppliedCreditSale(int ct_id, string barcode, decimal price, long ai_docId, decimal ai_amount)
+        {
+            int bc_id;
+            int mp_id = DocumentTests.NewProduct(barcode, out bc_id);
+            PxBaseDocAR_HS.Default_IsCredit = true;
+            PxBaseDocAR_HS.TypeOfFormItem = typeof(frmDocAR_HS);
+            DocParams param = new DocParams("241000");
+            PxDocAR_HS invoice = DocumentTests.NewDocument(() => new PxDocAR_HS(HeadOffice, param));
+            invoice.CT_Id = ct_id;
+            invoice.SetCustomerInfo();
+            // The line goes into the item table of the invoice's window.
+            invoice.OpenDoc();
+            Application.OpenForms.OfType<frmDocAR_HS>().Single().Dispose();
+            DocumentTests.AddItem(invoice.ITable, invoice.DocId, DocTypes.AR_HS, mp_id, bc_id, MainWarehouse, 1, price);
+            Assert.True(invoice.SaveDoc());
+            if (ai_docId != 0)
+            {
+                // The deposit picked on the invoice, then the amount typed that it takes.
+                invoice.AI_DocId = ai_docId;
+                invoice.AI_Amount = ai_amount;
+            }
+            ApplyInvoice(invoice);
+            return invoice;
         }
 
         private static DataRow Stored(string table, long id)
@@ -98,6 +117,9 @@ namespace Elvotor.Tests
                 int bc_id;
                 int mp_id = DocumentTests.NewProduct("8850000000291", out bc_id);
 
+                PxBaseDocAR_QT.TypeOfFormItem = typeof(frmDocAR_QT);
+                PxBaseDocAR_SO.TypeOfFormItem = typeof(frmDocAR_SO);
+                PxBaseDocAR_HS.TypeOfFormItem = typeof(frmDocAR_HS);
                 PxBaseDocAR_QT quote = DocumentTests.NewDocument(() => new PxBaseDocAR_QT(HeadOffice, new DocParams("221000")));
                 Assert.True(quote.Created);
                 quote.CT_Id = ct_id;
@@ -108,19 +130,21 @@ namespace Elvotor.Tests
                 quote.UpdateDocTotal();
                 Assert.True(quote.SaveDoc());
 
-                // Create Sale Order (quotation window): a new order with the quotation's header, its lines converted.
-                PxDocAR_SO order = DocumentTests.NewDocument(() => new PxDocAR_SO(HeadOffice, new DocParams("231000")));
-                Assert.True(order.Created);
-                PxBaseMas.Data.CopyRowData(order.HRow, quote.HRow, "Id", "DocNo", "DocDate", "DPCode", "DocStatus");
-                Assert.Equal(0, PxBaseDocAR.Converter.CreateSO_Items_From_QT(quote.DocId, order.DocId));
-                order.ITable = DocumentTests.LoadItems(order.DocParam.DetailTableName, order.DocId, DocTypes.AR_SO);
-                order.UpdateDocTotal();
-                Assert.True(order.SaveDoc());
+                // Create Sale Order in the quotation's window, then the new order saved in the window it opens.
+                new PxDocAR_QT(quote.DocId).OpenDoc();
+                Press<frmDocAR_QT>("CreateOrder");
+                frmDocAR_SO orderWindow = Application.OpenForms.OfType<frmDocAR_SO>().Single();
+                PxDocAR_SO order = orderWindow.Doc;
+                Assert.Equal(ct_id, order.CT_Id);
+                Assert.True(orderWindow.Save());
                 Assert.Equal(4m, PxConvert.ToDecimal(Stored("DOC_AR_SO", order.DocId)["Qty"]));
                 Assert.Equal(4m, PxConvert.ToDecimal(PxBaseDoc.Db.GetScalar("SELECT Qty_Ord FROM DOC_AR_QT_I WHERE DocId = " + quote.DocId)));
 
-                // Create Invoice (sales order window): a credit sale with the order's header and lines.
-                PxDocAR_HS invoice = CreateInvoiceInTheOrderWindow(order.DocId);
+                // Create Invoice in the order's window: a credit sale with the order's customer and lines, applied.
+                Press<frmDocAR_SO>("CreateInvoice");
+                frmDocAR_HS invoiceWindow = Application.OpenForms.OfType<frmDocAR_HS>().Single();
+                PxDocAR_HS invoice = invoiceWindow.Doc;
+                invoiceWindow.Dispose();
                 Assert.True(invoice.IsCredit);
                 ApplyInvoice(invoice);
                 DataRow sale = Stored("DOC_AR_AR", invoice.DocId);
@@ -147,6 +171,103 @@ namespace Elvotor.Tests
                 Assert.Equal(0m, PxConvert.ToDecimal(sale["Net"]) - PxConvert.ToDecimal(sale["PaidAmount"]));
                 Assert.Equal((int)PxBaseDocAR_HS.DocState.Paid, PxConvert.ToInt32(sale["DocStatus"]));
                 Assert.Equal(0m, PxBaseDocAR_HS.GetOutStandingAmount(invoice.DocId));
+            }
+            finally
+            {
+                ResetEdition();
+            }
+        }
+
+        [Fact]
+        public void Debit_note_on_a_credit_invoice_is_kept_at_payments_and_a_billing_note_bills_both()
+        {
+            int ct_id = this.NewDatabaseBehindTheGate(PxLicenseInfo.Editions.Enterprise);
+            try
+            {
+                PxDocAR_HS invoice = NewAppliedCreditSale(ct_id, "8850000000292", 200m, 0, 0m);
+                decimal invoiceVal = PxConvert.ToDecimal(Stored("DOC_AR_AR", invoice.DocId)["Val"]);
+
+                // The debit note names the invoice (its remaining value), takes its line from it and charges 50 more.
+                PxBaseDocAR_DR debit = DocumentTests.NewDocument(() => new PxBaseDocAR_DR(HeadOffice, new DocParams("271000")));
+                Assert.True(debit.Created);
+                debit.CT_Id = ct_id;
+                debit.SetCustomerInfo();
+                debit.ITable = DocumentTests.LoadItems(debit.DocParam.DetailTableName, debit.DocId, DocTypes.AR_DR);
+                debit.AR_RmValue = invoiceVal;
+                debit.AR_DocId = invoice.DocId;
+                Assert.Equal(0, PxBaseDocAR.Converter.CreateDR_Items_From_HS(invoice.DocId, new int[] { 1 }, debit.DocId));
+                debit.ITable = DocumentTests.LoadItems(debit.DocParam.DetailTableName, debit.DocId, DocTypes.AR_DR);
+                DataRow charge = debit.ITable.Rows[0];
+                charge["UnitPrice"] = 50m;
+                charge["Total"] = 50m;
+                debit.RDebtMethod = PxBaseDocAR_DR.RDebtMethods.KeepAtPayments;
+                debit.UpdateDocTotal();
+
+                // Apply, as the debit note window does: kept at payments it is left to be paid (1).
+                debit.DocStatus = debit.RDebtMethod == PxBaseDocAR_DR.RDebtMethods.KeepAtPayments ? 1 : 3;
+                Assert.True(debit.SaveDoc());
+                PxBaseDoc.UpdateItemNetVal(debit.DocParam, debit.DocId);
+                PxBaseStock.StockCardPendingProcess(debit.DocId, debit.DocParam.DocType);
+                PxBaseMas.Customer.UpdatePurchaseNPoint(debit.CT_Id, debit.BH_Id);
+
+                DataRow note = Stored("DOC_AR_AR", debit.DocId);
+                Assert.Equal(DocTypes.AR_DR, note["DocType"]);
+                Assert.Equal((int)PxBaseDocAR_DR.DocState.NotPaid, PxConvert.ToInt32(note["DocStatus"]));
+                Assert.Equal(invoice.DocId, PxConvert.ToInt64(note["AR_DocId"]));
+                Assert.Equal(50m, PxConvert.ToDecimal(note["Val"]));
+                Assert.Equal(invoiceVal + 50m, PxConvert.ToDecimal(note["RightAmt"]));
+                Assert.True(PxConvert.ToDecimal(note["Net"]) - PxConvert.ToDecimal(note["PaidAmount"]) >= 50m);
+
+                // The billing note is issued to the customer for the invoice and the debit note.
+                PxBaseDocAR_BI bill = DocumentTests.NewDocument(() => new PxBaseDocAR_BI(HeadOffice, new DocParams("261000")));
+                Assert.True(bill.Created);
+                bill.CT_Id = ct_id;
+                bill.SetCustomerInfo();
+                Assert.True(bill.SaveDoc());
+                DataTable billed = PxBaseDoc.Data.GetDataTable("SELECT * FROM DOC_AR_BI_I WHERE DocId = " + bill.DocId, "DOC_AR_BI_I");
+                billed.Rows.Add(bill.DocId, invoice.DocId);
+                billed.Rows.Add(bill.DocId, debit.DocId);
+                Assert.Null(PxBaseDoc.Data.PostDataTable(billed));
+                DataRow issued = Stored("DOC_AR_BI", bill.DocId);
+                Assert.Equal((int)PxBaseDocAR_BI.DocState.Issued, PxConvert.ToInt32(issued["DocStatus"]));
+                Assert.Equal(ct_id, PxConvert.ToInt32(issued["CT_Id"]));
+                Assert.Equal("Somchai", issued["CT_Company"]);
+                Assert.Equal(2, PxConvert.ToInt32(PxBaseDoc.Db.GetScalar("SELECT COUNT(*) FROM DOC_AR_BI_I WHERE DocId = " + bill.DocId)));
+            }
+            finally
+            {
+                ResetEdition();
+            }
+        }
+
+        [Fact]
+        public void Deposit_receipt_applied_keeps_its_value_until_an_invoice_takes_it()
+        {
+            int ct_id = this.NewDatabaseBehindTheGate(PxLicenseInfo.Editions.Standard);
+            try
+            {
+                int bc_id;
+                int mp_id = DocumentTests.NewProduct("8850000000293", out bc_id);
+                PxBaseDocAR_AI deposit = DocumentTests.NewDocument(() => new PxBaseDocAR_AI(HeadOffice, new DocParams("211000")));
+                Assert.True(deposit.Created);
+                deposit.CT_Id = ct_id;
+                deposit.SetCustomerInfo();
+                deposit.ITable = DocumentTests.LoadItems(deposit.DocParam.DetailTableName, deposit.DocId, DocTypes.AR_AI);
+                DocumentTests.AddItem(deposit.ITable, deposit.DocId, DocTypes.AR_AI, mp_id, bc_id, MainWarehouse, 1, 100m);
+                deposit.UpdateDocTotal();
+                Assert.True(deposit.SaveDoc());
+
+                // Apply, as the deposit window does.
+                deposit.DocStatus = (int)PxBaseDocAR_AI.DocState.Applied;
+                Assert.True(deposit.SaveDoc());
+                PxBaseDoc.UpdateItemNetVal(deposit.DocParam, deposit.DocId);
+                decimal val = PxConvert.ToDecimal(Stored("DOC_AR_AI", deposit.DocId)["Val"]);
+                Assert.Equal(100m, val);
+                Assert.Equal(val, PxBaseDocAR_AI.GetBalanceValue(deposit.DocId));
+
+                PxDocAR_HS invoice = NewAppliedCreditSale(ct_id, "8850000000294", 300m, deposit.DocId, val);
+                Assert.Equal(200m, PxConvert.ToDecimal(Stored("DOC_AR_AR", invoice.DocId)["Total"]));
+                Assert.Equal(0m, PxBaseDocAR_AI.GetBalanceValue(deposit.DocId));
             }
             finally
             {
