@@ -10,7 +10,8 @@ namespace Elvotor.Base.Document
     /// <summary>
     /// A picker of documents or document lines: the caller fills GridControl (DataSource) and View
     /// (columns), sets Caption (window text), Title and Description (heading and hint), and handles
-    /// ButtonOK.Click; ButtonOpenSelected is the grid's right-click entry that opens the focused row.
+    /// ButtonOK.Click (then the picker closes); ButtonOpenSelected is the grid's right-click entry
+    /// that opens the focused row.
     /// </summary>
     public class frmDocList : XtraForm
     {
@@ -92,6 +93,8 @@ namespace Elvotor.Base.Document
             this.sbOK.Size = new Size(87, 28);
             this.sbOK.Tag = "%OK";
             this.sbOK.Text = "ตกลง";
+            // OK closes the picker once the caller's Click handler has taken the chosen rows.
+            this.sbOK.DialogResult = DialogResult.OK;
             this.sbCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.sbCancel.DialogResult = DialogResult.Cancel;
             this.sbCancel.Location = new Point(515, 10);

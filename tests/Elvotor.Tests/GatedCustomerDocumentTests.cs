@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -38,6 +39,12 @@ namespace Elvotor.Tests
         {
             new DocumentTests(this.server).NewDatabase();
             PxLicenseInfo.ProductEdition.Set(edition);
+            // The document windows registered as the back office registers them.
+            PxBaseDocAR_QT.TypeOfFormItem = typeof(frmDocAR_QT);
+            PxBaseDocAR_SO.TypeOfFormItem = typeof(frmDocAR_SO);
+            PxBaseDocAR_HS.TypeOfFormItem = typeof(frmDocAR_HS);
+            PxBaseDocAR_BI.TypeOfFormItem = typeof(frmDocAR_BI);
+            PxBaseDocAR_RE.TypeOfFormItem = typeof(frmDocAR_RE);
             Hashtable values = new Hashtable();
             values["BH_Id"] = HeadOffice;
             values["CTName"] = "Somchai";
@@ -52,15 +59,73 @@ namespace Elvotor.Tests
             PxBaseDocAR_QT.TypeOfFormItem = null;
             PxBaseDocAR_SO.TypeOfFormItem = null;
             PxBaseDocAR_HS.TypeOfFormItem = null;
+            PxBaseDocAR_BI.TypeOfFormItem = null;
+            PxBaseDocAR_RE.TypeOfFormItem = null;
         }
 
-        /// <summary>Presses a document window's own action (the method its bar button calls) while
-        /// the new document's dialogs are answered with OK (the cash/credit question: credit).</summary>
+        /// <summary>Runs a window's action while each dialog it shows is answered as the user does:
+        /// OK in a document picker (on its focused row), otherwise its Yes, OK or accept button.</summary>
+        private static void Answer(Action action)
+        {
+            List<Form> answered = new List<Form>();
+            List<string> leftOpen = new List<string>();
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form.Modal && form.Visible && !form.InvokeRequired)
+                        {
+                            // A dialog still open after its answer is closed, and the test fails.
+                            if (answered.Contains(form))
+                            {
+                                leftOpen.Add(form.Text);
+                                form.Close();
+                                break;
+                            }
+                            IButtonControl button = form is frmDocList ? ((frmDocList)form).ButtonOK
+                                : Buttons(form).FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK) ?? form.AcceptButton;
+                            if (button != null)
+                            {
+                                answered.Add(form);
+                                button.PerformClick();
+                                break;
+                            }
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            Assert.Empty(leftOpen);
+        }
+
+        private static IEnumerable<Button> Buttons(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is Button)
+                    yield return (Button)child;
+                foreach (Button button in Buttons(child))
+                    yield return button;
+            }
+        }
+
+        /// <summary>Calls a document window's own action, the method its bar button or editor calls.</summary>
+        private static object Call(Form window, string action, params object[] args)
+        {
+            return window.GetType().GetMethod(action, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, args);
+        }
+
+        /// <summary>Presses an action in the open window of the type given (the new document's
+        /// cash/credit question answered "credit"); the window closes after it.</summary>
         private static void Press<TWindow>(string action) where TWindow : Form
         {
             TWindow window = Application.OpenForms.OfType<TWindow>().Single();
             PxBaseDocAR_HS.Default_IsCredit = true;
-            DocumentTests.NewDocument(() => typeof(TWindow).GetMethod(action, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, null));
+            Answer(() => Call(window, action));
             Assert.True(window.IsDisposed || !window.Visible);
         }
 
@@ -83,7 +148,6 @@ namespace Elvotor.Tests
             int bc_id;
             int mp_id = DocumentTests.NewProduct(barcode, out bc_id);
             PxBaseDocAR_HS.Default_IsCredit = true;
-            PxBaseDocAR_HS.TypeOfFormItem = typeof(frmDocAR_HS);
             DocParams param = new DocParams("241000");
             PxDocAR_HS invoice = DocumentTests.NewDocument(() => new PxDocAR_HS(HeadOffice, param));
             invoice.CT_Id = ct_id;
@@ -117,16 +181,14 @@ namespace Elvotor.Tests
                 int bc_id;
                 int mp_id = DocumentTests.NewProduct("8850000000291", out bc_id);
 
-                PxBaseDocAR_QT.TypeOfFormItem = typeof(frmDocAR_QT);
-                PxBaseDocAR_SO.TypeOfFormItem = typeof(frmDocAR_SO);
-                PxBaseDocAR_HS.TypeOfFormItem = typeof(frmDocAR_HS);
-                PxBaseDocAR_QT quote = DocumentTests.NewDocument(() => new PxBaseDocAR_QT(HeadOffice, new DocParams("221000")));
+                PxDocAR_QT quote = DocumentTests.NewDocument(() => new PxDocAR_QT(HeadOffice, new DocParams("221000")));
                 Assert.True(quote.Created);
                 quote.CT_Id = ct_id;
                 quote.SetCustomerInfo();
-                quote.ITable = DocumentTests.LoadItems(quote.DocParam.DetailTableName, quote.DocId, DocTypes.AR_QT);
-                // The quotation window's new lines start with nothing ordered.
-                DocumentTests.AddItem(quote.ITable, quote.DocId, DocTypes.AR_QT, mp_id, bc_id, MainWarehouse, 4, 100m)["Qty_Ord"] = 0;
+                // The line goes into the item table of the quotation's window.
+                quote.OpenDoc();
+                Application.OpenForms.OfType<frmDocAR_QT>().Single().Dispose();
+                DocumentTests.AddItem(quote.ITable, quote.DocId, DocTypes.AR_QT, mp_id, bc_id, MainWarehouse, 4, 100m);
                 quote.UpdateDocTotal();
                 Assert.True(quote.SaveDoc());
 
@@ -155,17 +217,17 @@ namespace Elvotor.Tests
                 Assert.Equal(-4m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
                 Assert.Equal(4m, PxConvert.ToDecimal(PxBaseDoc.Db.GetScalar("SELECT Qty_Inv FROM DOC_AR_SO_I WHERE DocId = " + order.DocId)));
 
-                // The receipt picks the customer's open credit invoice for its unpaid amount, then is marked paid.
+                // The customer chosen in a new receipt's window offers its open credit invoice (OK takes
+                // it for its unpaid amount); then Paided.
                 PxDocAR_RE receipt = DocumentTests.NewDocument(() => new PxDocAR_RE(HeadOffice, new DocParams("291000")));
                 Assert.True(receipt.Created);
-                receipt.CT_Id = ct_id;
-                receipt.SetCustomerInfo();
-                Assert.True(receipt.SaveDoc());
-                DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM DOC_AR_RE_I WHERE DocId = " + receipt.DocId, "DOC_AR_RE_I");
-                lines.Rows.Add(receipt.DocId, 1, 1, invoice.DocId, net);
-                Assert.Null(PxBaseDoc.Data.PostDataTable(lines));
-                receipt.DocStatus = (int)PxBaseDocAR_RE.DocState.Paided;
-                Assert.True(receipt.SaveDoc());
+                receipt.OpenDoc();
+                frmDocAR_RE receiptWindow = Application.OpenForms.OfType<frmDocAR_RE>().Single();
+                Answer(() => Call(receiptWindow, "SetCT_Id", ct_id));
+                Assert.Equal(net, PxConvert.ToDecimal(PxBaseDoc.Db.GetScalar("SELECT SUM(AmountPaid) FROM DOC_AR_RE_I WHERE DocId = " + receipt.DocId)));
+                Answer(() => Call(receiptWindow, "Paided"));
+                receiptWindow.Dispose();
+                Assert.Equal((int)PxBaseDocAR_RE.DocState.Paided, PxConvert.ToInt32(Stored("DOC_AR_RE", receipt.DocId)["DocStatus"]));
 
                 sale = Stored("DOC_AR_AR", invoice.DocId);
                 Assert.Equal(0m, PxConvert.ToDecimal(sale["Net"]) - PxConvert.ToDecimal(sale["PaidAmount"]));
@@ -218,21 +280,24 @@ namespace Elvotor.Tests
                 Assert.Equal(invoiceVal + 50m, PxConvert.ToDecimal(note["RightAmt"]));
                 Assert.True(PxConvert.ToDecimal(note["Net"]) - PxConvert.ToDecimal(note["PaidAmount"]) >= 50m);
 
-                // The billing note is issued to the customer for the invoice and the debit note.
-                PxBaseDocAR_BI bill = DocumentTests.NewDocument(() => new PxBaseDocAR_BI(HeadOffice, new DocParams("261000")));
+                // A billing note for the customer: its window's picker offers the open invoice and debit
+                // note, OK takes the focused one each time; then none is left to bill.
+                PxDocAR_BI bill = DocumentTests.NewDocument(() => new PxDocAR_BI(HeadOffice, new DocParams("261000")));
                 Assert.True(bill.Created);
-                bill.CT_Id = ct_id;
-                bill.SetCustomerInfo();
-                Assert.True(bill.SaveDoc());
-                DataTable billed = PxBaseDoc.Data.GetDataTable("SELECT * FROM DOC_AR_BI_I WHERE DocId = " + bill.DocId, "DOC_AR_BI_I");
-                billed.Rows.Add(bill.DocId, invoice.DocId);
-                billed.Rows.Add(bill.DocId, debit.DocId);
-                Assert.Null(PxBaseDoc.Data.PostDataTable(billed));
+                bill.OpenDoc();
+                frmDocAR_BI billWindow = Application.OpenForms.OfType<frmDocAR_BI>().Single();
+                Call(billWindow, "SetCT_Id", ct_id);
+                Assert.True(billWindow.Save());
+                Answer(() => Call(billWindow, "GetDoc"));
+                Answer(() => Call(billWindow, "GetDoc"));
+                Assert.Null(Call(billWindow, "GetDocDataTable"));
+                billWindow.Dispose();
                 DataRow issued = Stored("DOC_AR_BI", bill.DocId);
                 Assert.Equal((int)PxBaseDocAR_BI.DocState.Issued, PxConvert.ToInt32(issued["DocStatus"]));
                 Assert.Equal(ct_id, PxConvert.ToInt32(issued["CT_Id"]));
                 Assert.Equal("Somchai", issued["CT_Company"]);
-                Assert.Equal(2, PxConvert.ToInt32(PxBaseDoc.Db.GetScalar("SELECT COUNT(*) FROM DOC_AR_BI_I WHERE DocId = " + bill.DocId)));
+                DataTable billed = PxBaseDoc.Data.GetDataTable("SELECT AR_DocId FROM DOC_AR_BI_I WHERE DocId = " + bill.DocId + " ORDER BY AR_DocId");
+                Assert.Equal(new long[] { invoice.DocId, debit.DocId }.OrderBy(i => i), billed.Rows.Cast<DataRow>().Select(r => PxConvert.ToInt64(r["AR_DocId"])));
             }
             finally
             {
