@@ -18,9 +18,9 @@ namespace Elvotor.Tests
     /// <summary>
     /// The customer documents the trial (Express) leaves out of the Customer menu: quotation,
     /// sales order, deposit, billing note, debit note and receipt. Each test sets a licensed
-    /// edition itself, then runs the documents through their classes (012/007) as the document
-    /// windows join them: the "create from" conversions, apply (status, save, net values, stock)
-    /// and the receipt's paid state.
+    /// edition itself, then runs the documents through their classes (012/007) and the windows'
+    /// own actions (Create Sale Order, Create Invoice, the receipt's and billing note's pickers,
+    /// Paided), applying them as the windows do (status, save, net values, stock).
     /// </summary>
     [Collection("SqlServer")]
     public class GatedCustomerDocumentTests
@@ -61,6 +61,8 @@ namespace Elvotor.Tests
             PxBaseDocAR_HS.TypeOfFormItem = null;
             PxBaseDocAR_BI.TypeOfFormItem = null;
             PxBaseDocAR_RE.TypeOfFormItem = null;
+            foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.GetType().Namespace == typeof(frmDocAR_SO).Namespace).ToList())
+                window.Dispose();
         }
 
         /// <summary>Runs a window's action while each dialog it shows is answered as the user does:
@@ -213,7 +215,7 @@ namespace Elvotor.Tests
                 Assert.Equal(DocTypes.AR_HS, sale["DocType"]);
                 Assert.Equal(ct_id, PxConvert.ToInt32(sale["CT_Id"]));
                 decimal net = PxConvert.ToDecimal(sale["Net"]);
-                Assert.True(net >= 400m);
+                Assert.Equal(428m, net);
                 Assert.Equal(-4m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
                 Assert.Equal(4m, PxConvert.ToDecimal(PxBaseDoc.Db.GetScalar("SELECT Qty_Inv FROM DOC_AR_SO_I WHERE DocId = " + order.DocId)));
 
