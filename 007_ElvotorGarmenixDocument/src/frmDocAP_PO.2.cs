@@ -436,9 +436,9 @@ namespace Elvotor.Garmenix.Document {
 
             if (!newDoc.Created) { return; }
 
-            // DocDate and DPCode are excluded along with the identity fields, so the receipt keeps
-            // its own date and format.
-            PxBaseMas.Data.CopyRowData(newDoc.HRow, Doc.HRow, "Id", "DocNo", "DocDate", "DPCode", "DocStatus");
+            // DocDate, DPCode and DocType are excluded along with the identity fields, so the receipt
+            // keeps its own date, format and type in the shared DOC_AP_AP.
+            PxBaseMas.Data.CopyRowData(newDoc.HRow, Doc.HRow, "Id", "DocNo", "DocDate", "DPCode", "DocStatus", "DocType");
 
             long newDocId = newDoc.DocId;
             long poDocId = Doc.DocId;
