@@ -159,10 +159,10 @@ namespace Elvotor.Base.Document
 			te_PayAmount.EditValue = amount;
 			
 			DataRow drow = PxBaseMas.Currency.Table.Rows.Find(CurFrom);
-			this.lc_CurFrom.Appearance.Image = PxConvert.ByteArrayToImage((byte[])drow["Image"]);
+			this.lc_CurFrom.Appearance.Image = PxConvert.ByteArrayToImage(drow["Image"] as byte[]);
 			this.lc_CurFrom.Text = PxResource.GetStringControls("Amount") + " (" + drow[PxResource.Prefix + "CurName"].ToString() + ")";
 			drow = PxBaseMas.Currency.Table.Rows.Find(CurTo);
-			this.lc_CurTo.Appearance.Image = PxConvert.ByteArrayToImage((byte[])drow["Image"]);
+			this.lc_CurTo.Appearance.Image = PxConvert.ByteArrayToImage(drow["Image"] as byte[]);
 			this.lc_CurTo.Text = PxResource.GetStringControls("Amount") + " (" + drow[PxResource.Prefix + "CurName"].ToString() + ")";
 
 			CurAmount = amount;

@@ -13,7 +13,7 @@ namespace Elvotor.Base.POS
 {
     public partial class frmPOSReceivePayment_CurrencyButtonIndex : XtraForm
     {
-        frmCurrency_CashButtonSetting setting = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.DOC);
+        frmCurrency_CashButtonSetting setting = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.POS);
         List<SimpleButton> cashBtns = new List<SimpleButton>();
 
         public frmPOSReceivePayment_CurrencyButtonIndex()
@@ -38,7 +38,7 @@ namespace Elvotor.Base.POS
 
         private void InitCashButton()
         {
-            DataTable dt = PxBaseMas.Currency.GetDataTableCurrencyButton(PxBaseMas.Currency.CurrencyButtonTypes.DOC);
+            DataTable dt = PxBaseMas.Currency.GetDataTableCurrencyButton(PxBaseMas.Currency.CurrencyButtonTypes.POS);
 
             for (int i = 1; i <= 15; i++)
             {
@@ -141,7 +141,7 @@ namespace Elvotor.Base.POS
             // The list window is recreated if the user closed it, since closing disposes it.
             if (this.setting == null || this.setting.IsDisposed)
             {
-                this.setting = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.DOC);
+                this.setting = new frmCurrency_CashButtonSetting(PxBaseMas.Currency.CurrencyButtonTypes.POS);
             }
             this.setting.Show();
         }
@@ -160,11 +160,11 @@ namespace Elvotor.Base.POS
                         // saved with an empty code.
                         if (row.RowState == DataRowState.Modified)
                             PxBaseMas.Currency.SaveCurrencyButton(
-                                PxBaseMas.Currency.CurrencyButtonTypes.DOC, i, row["Code"].ToString());
+                                PxBaseMas.Currency.CurrencyButtonTypes.POS, i, row["Code"].ToString());
                     }
                     else
                         PxBaseMas.Currency.SaveCurrencyButton(
-                                PxBaseMas.Currency.CurrencyButtonTypes.DOC, i, string.Empty);
+                                PxBaseMas.Currency.CurrencyButtonTypes.POS, i, string.Empty);
                 }
             }
 

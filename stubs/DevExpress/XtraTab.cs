@@ -38,6 +38,13 @@ namespace DevExpress.XtraTab
                     SelectedPageChanged(this, new TabPageChangedEventArgs(lastPage, page));
                 lastPage = page;
             };
+            // A hidden page is never selected.
+            this.Selecting += delegate(object sender, TabControlCancelEventArgs e)
+            {
+                XtraTabPage page = e.TabPage as XtraTabPage;
+                if (page != null && !page.PageVisible)
+                    e.Cancel = true;
+            };
         }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
@@ -86,7 +93,29 @@ namespace DevExpress.XtraTab
 
         public XtraTabPageAppearance Appearance { get { return appearance; } }
         public Image Image { get; set; }
-        public bool PageVisible { get; set; }
+        private bool pageVisible = true;
+
+        /// <summary>A hidden page is not shown: its control moves to the first page still visible.</summary>
+        public bool PageVisible
+        {
+            get { return pageVisible; }
+            set
+            {
+                pageVisible = value;
+                TabControl owner = this.Parent as TabControl;
+                if (value || owner == null || owner.SelectedTab != this)
+                    return;
+                foreach (TabPage page in owner.TabPages)
+                {
+                    XtraTabPage other = page as XtraTabPage;
+                    if (other == null || other.PageVisible)
+                    {
+                        owner.SelectedTab = page;
+                        return;
+                    }
+                }
+            }
+        }
         public bool PageEnabled { get; set; }
         public string Tooltip { get; set; }
     }

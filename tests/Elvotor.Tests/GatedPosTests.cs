@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Elvotor.Base.Document;
 using Elvotor.Base.POS;
 using Elvotor.Data;
 using Elvotor.Garmenix.LicenseServer;
@@ -36,18 +37,25 @@ namespace Elvotor.Tests
         }
 
         /// <summary>Runs the action on the first shown form of the type, once, as a user would.</summary>
-        private static void WhenShown<T>(Action<T> action) where T : Form
+        private static void WhenShown<T>(Action<T> action, Func<T, bool> ready = null) where T : Form
         {
             EventHandler idle = null;
             idle = delegate
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (ready == null || ready(f)));
                 if (form == null)
                     return;
                 Application.Idle -= idle;
                 action(form);
             };
             Application.Idle += idle;
+        }
+
+        /// <summary>Types the text into the editor's box, as the user's keys do.</summary>
+        private static void Type(Control edit, string text)
+        {
+            Control box = edit.Controls.OfType<TextBoxBase>().FirstOrDefault();
+            (box ?? edit).Text = text;
         }
 
         /// <summary>Types the customer's name and tax id into the invoice customer dialog and confirms.</summary>
@@ -83,6 +91,43 @@ namespace Elvotor.Tests
                 PxFile.File.DatabaseConnection = savedProfile;
                 PxShare.IsPOSApplication = false;
             }
+        }
+
+        /// <summary>
+        /// Opens the sale screen on the logged-on terminal with the licence given; its start sets
+        /// the trial's edition, so the licence comes back after it, as a licensed log-on leaves it.
+        /// </summary>
+        private static frmPOS OpenScreen(PxLicenseInfo.Editions edition, string features)
+        {
+            frmPOS pos = new frmPOS();
+            PxLicenseInfo.ProductEdition.Set(edition);
+            PxLicenseInfo.Features.Set(features);
+            pos.Show();
+            return pos;
+        }
+
+        /// <summary>
+        /// Sells the product on the sale screen: the line, then the end of the bill (Enter on an
+        /// empty input), where the payment window opens and the payment is made as given.
+        /// </summary>
+        private static string SellOnScreen(frmPOS pos, DataRow product, Action<frmTranPayment> pay)
+        {
+            PxBasePOS.BaseAbb screen = (PxBasePOS.BaseAbb)Field(pos, "abb");
+            screen.Tran.NewTran();
+            screen.Items.NewItem(product);
+            string abbNo = screen.Tran.AbbNo;
+            WhenShown(pay);
+            Call(pos, "EndTran");
+            return abbNo;
+        }
+
+        /// <summary>The cashier moves to the local cash line and presses Enter: the rest is paid in cash.</summary>
+        private static void PayRestInCash(frmTranPayment payment)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(payment, "viewPY");
+            DataTable lines = (DataTable)Field(payment, "dtPY");
+            view.FocusedRowHandle = lines.Rows.IndexOf((DataRow)Field(payment, "localCashDataRow"));
+            Call(payment, "gridPY_EditorKeyDown", null, new KeyEventArgs(Keys.Enter));
         }
 
         /// <summary>
@@ -157,6 +202,85 @@ namespace Elvotor.Tests
                 Assert.StartsWith("HO-CN", Convert.ToString(data.Db.GetScalar("SELECT CN_DocNo" + bill)));
                 Assert.Equal(1, notes.Rows.Count);
                 Assert.Equal("0105551234567", Convert.ToString(data.Db.GetScalar("SELECT CT_TaxId" + bill)));
+            });
+        }
+
+        [Fact]
+        public void Foreign_notes_are_taken_at_the_payment_by_the_currency_buttons_set_in_the_back_office()
+        {
+            Gated(PxLicenseInfo.Editions.Standard, "HasCurrency=True", (data, abb) =>
+            {
+                DataRow soap = PosTests.Product(data, 1, 107m, true);
+                // Button 1 of the POS payment gets the US dollar: dragged from the currency list and saved.
+                using (frmPOSReceivePayment_CurrencyButtonIndex buttons = new frmPOSReceivePayment_CurrencyButtonIndex())
+                {
+                    DataRow usd = Elvotor.Base.Master.PxBaseMas.Currency.Table.Rows.Find("USD");
+                    Control button1 = buttons.Controls["sb_Cash1"];
+                    Call(buttons, "cBtn_DragDrop", button1, new DragEventArgs(new DataObject(typeof(DataRow).FullName, usd), 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
+                    Call(buttons, "sbOK_Click", null, EventArgs.Empty);
+                }
+
+                frmPOS pos = OpenScreen(PxLicenseInfo.Editions.Standard, "HasCurrency=True");
+                string sale = SellOnScreen(pos, soap, payment =>
+                {
+                    // 3 dollars at the rate of the exchange-rate service (35 baht), the rest in baht.
+                    WhenShown<frmDocReceivePayment_CashAmount>(cash =>
+                    {
+                        ((Control)Field(cash, "te_CurAmount")).Text = "3";
+                        ((Button)Field(cash, "sbOK")).PerformClick();
+                    }, cash => ((Control)Field(cash, "sbOK")).Visible);
+                    ((Button)((Control)Field(payment, "panel_Button")).Controls["sb_Cash1"]).PerformClick();
+                    PayRestInCash(payment);
+                });
+                pos.Dispose();
+
+                string bill = " FROM POS_PY WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + sale + "'";
+                Assert.Equal(105m, Convert.ToDecimal(data.Db.GetScalar("SELECT PayAmount" + bill + " AND CurFrom = 'USD'")));
+                Assert.Equal(3m, Convert.ToDecimal(data.Db.GetScalar("SELECT CurAmount" + bill + " AND CurFrom = 'USD'")));
+                Assert.Equal(9.50m, Convert.ToDecimal(data.Db.GetScalar("SELECT PayAmount" + bill + " AND CurFrom = 'THB'")));
+            });
+        }
+
+        [Fact]
+        public void Prepaid_card_sold_on_the_sale_screen_pays_a_sale_and_its_balance_falls()
+        {
+            Gated(PxLicenseInfo.Editions.Standard, "HasPrepaidCard=True", (data, abb) =>
+            {
+                DataRow soap = PosTests.Product(data, 1, 107m, true);
+                frmPOS pos = OpenScreen(PxLicenseInfo.Editions.Standard, "HasPrepaidCard=True");
+
+                // A new card of 500 baht, sold from the prepaid card group.
+                WhenShown<frmPrepaidCard>(card =>
+                {
+                    ((Control)Field(card, "te_CardNo_New")).Text = "PC-0001";
+                    ((Control)Field(card, "te_Amount_New")).Text = "500";
+                    ((Button)Field(card, "sbOK_New")).PerformClick();
+                });
+                Call(pos, "nbi_PrepaidCard_New_LinkPressed", null, null);
+
+                string sale = SellOnScreen(pos, soap, payment =>
+                {
+                    // The cashier types 100 on the prepaid line and gives the card; the rest in cash.
+                    DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(payment, "viewPY");
+                    DataTable lines = (DataTable)Field(payment, "dtPY");
+                    view.FocusedRowHandle = lines.Rows.IndexOf(lines.Select("PayType = 'P'")[0]);
+                    WhenShown<frmPrepaidCard>(card =>
+                    {
+                        Type((Control)Field(card, "te_CardNo_UseCard"), "PC-0001");
+                        Call(card, "te_CardNo_UseCard_Leave", card, EventArgs.Empty);
+                        ((Button)Field(card, "sbOK_UseCard")).PerformClick();
+                    });
+                    DevExpress.XtraEditors.TextEdit amount = new DevExpress.XtraEditors.TextEdit();
+                    amount.EditValue = 100m;
+                    Call(payment, "rTextEdit_PayAmount_Validating", amount, new System.ComponentModel.CancelEventArgs());
+                    PayRestInCash(payment);
+                });
+                pos.Dispose();
+
+                string bill = " FROM POS_PY WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + sale + "'";
+                Assert.Equal(100m, Convert.ToDecimal(data.Db.GetScalar("SELECT PayAmount" + bill + " AND PayType = 'P' AND PrepaidCard_CardNo = 'PC-0001'")));
+                long card_id = Convert.ToInt64(data.Db.GetScalar("SELECT Id FROM MAS_PC WHERE CardNo = 'PC-0001'"));
+                Assert.Equal(400m, PxBasePOS.PrepaidCard.GetBalance(card_id));
             });
         }
     }
