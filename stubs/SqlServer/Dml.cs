@@ -104,9 +104,11 @@ namespace Elvotor.Stubs.SqlServer
             int unnamed = spec.SelectElements.OfType<SelectScalarExpression>().Count(el => el.ColumnName == null && !(el.Expression is ColumnReferenceExpression));
             foreach (var el in spec.SelectElements.OfType<SelectScalarExpression>())
             {
-                if (el.Expression is ColumnReferenceExpression && el.ColumnName == null) continue;
-                if (el.ColumnName == null && unnamed > 1) continue;
-                string name = el.ColumnName?.Value ?? "";
+                // A plain column of a union takes the type of the union's column too (the other branch may give NULL or nothing).
+                var plain = el.ColumnName == null ? el.Expression as ColumnReferenceExpression : null;
+                if (plain != null && !(q is BinaryQueryExpression)) continue;
+                if (el.ColumnName == null && plain == null && unnamed > 1) continue;
+                string name = el.ColumnName?.Value ?? plain?.MultiPartIdentifier?.Identifiers.Last().Value ?? "";
                 if (hints.ContainsKey(name)) continue;
                 var t = q is BinaryQueryExpression ? this.UnionType(q, spec.SelectElements.IndexOf(el), f) : this.StaticType(el.Expression, f, spec);
                 if (t != null) hints[name] = t;

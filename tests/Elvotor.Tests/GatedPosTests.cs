@@ -283,5 +283,55 @@ namespace Elvotor.Tests
                 Assert.Equal(400m, PxBasePOS.PrepaidCard.GetBalance(card_id));
             });
         }
+
+        [Fact]
+        public void Quantity_promotion_set_in_the_back_office_applies_in_a_sale_on_the_sale_screen()
+        {
+            Gated(PxLicenseInfo.Editions.Standard, "HasPromotion=True", (data, abb) =>
+            {
+                DataRow soap = PosTests.Product(data, 1, 107m, true);
+                Elvotor.Base.Master.PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(Elvotor.Garmenix.Master.frmGetBC);
+                // A new promotion with a quantity offer (Q0): the product picked, 10% off from 1 piece, saved.
+                using (frmPromo promo = new frmPromo())
+                {
+                    promo.Show();
+                    ((Button)Field(promo, "sbNewPromotion")).PerformClick();
+                    Call(promo, "NewOffer", "Q0");
+                    frmPromoQ0 offer = ((System.Collections.Generic.Dictionary<int, Form>)Field(promo, "editors")).Values.OfType<frmPromoQ0>().Single();
+                    WhenShown<Elvotor.Garmenix.Master.frmGetBC>(pick =>
+                    {
+                        DataTable found = (DataTable)pick.GridView.GridControl.DataSource;
+                        pick.GridView.FocusedRowHandle = found.Rows.IndexOf(found.Select("BCCode = 'BC1'")[0]);
+                        ((Button)Field(pick, "sbOK")).PerformClick();
+                    });
+                    Call(offer, "pxProductList_ProductButtonClick", Field(offer, "pxProductList"), EventArgs.Empty);
+                    // The tier as the tier grid's new row takes it (its defaults, then the typed quantity and discount).
+                    DataTable tiers = (DataTable)((DevExpress.XtraGrid.GridControl)Field(offer, "gridControlIC")).DataSource;
+                    DataRow tier = tiers.NewRow();
+                    tier["PX_Id"] = Field(offer, "px_id");
+                    tier["RType"] = 0;
+                    tier["ItemId"] = Field(offer, "std_ic_maxId");
+                    tier["DType"] = "R";
+                    tier["Qty"] = 1;
+                    tier["DVal"] = 10;
+                    tiers.Rows.Add(tier);
+                    ((Button)Field(promo, "sbSave")).PerformClick();
+                }
+
+                frmPOS pos = OpenScreen(PxLicenseInfo.Editions.Standard, "HasPromotion=True");
+                // At the end of the bill the cashier is offered the promotion and takes it.
+                WhenShown<frmPromoSelectOffer>(choice =>
+                {
+                    ((CheckedListBox)Field(choice, "lb_Items")).SetItemChecked(0, true);
+                    ((Button)Field(choice, "sbOK")).PerformClick();
+                });
+                string sale = SellOnScreen(pos, soap, PayRestInCash);
+                pos.Dispose();
+
+                string line = " FROM POS_PI WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + sale + "'";
+                Assert.Equal(Convert.ToInt32(data.Db.GetScalar("SELECT Id FROM PX_PROMO WHERE PXType = 'Q0'")), Convert.ToInt32(data.Db.GetScalar("SELECT PX_Id" + line)));
+                Assert.Equal(96.30m, Convert.ToDecimal(data.Db.GetScalar("SELECT Total" + line)));
+            });
+        }
     }
 }
