@@ -333,5 +333,47 @@ namespace Elvotor.Tests
                 Assert.Equal(96.30m, Convert.ToDecimal(data.Db.GetScalar("SELECT Total" + line)));
             });
         }
+
+        [Fact]
+        public void E_journal_written_at_a_sale_is_read_back_in_the_e_journal_viewer()
+        {
+            Gated(PxLicenseInfo.Editions.Standard, "HasEJournal=True", (data, abb) =>
+            {
+                DataRow soap = PosTests.Product(data, 1, 107m, true);
+                // The day's journal of the terminal, as the log-on opens it with the feature, and
+                // the terminal's receipt printer.
+                PxBasePOS.ElectronicJournals.Journals journal = new PxBasePOS.ElectronicJournals.Journals(100, "001", DateTime.Today);
+                if (System.IO.File.Exists(journal.FilePath))
+                    System.IO.File.Delete(journal.FilePath);
+                PxBasePOS.EJournal = journal;
+                PxBasePOS.Terminal.PosPrinter = new PxBaseDevice.PosPrinter();
+                string sale;
+                try
+                {
+                    sale = PosTests.Sell(abb, 200m, 85.51m, soap);
+                }
+                finally
+                {
+                    PxBasePOS.EJournal = null;
+                }
+
+                // The viewer: all of the day's activity of the branch's terminal, loaded.
+                using (frmEJournal viewer = new frmEJournal())
+                {
+                    viewer.Show();
+                    Elvotor.Controls.PxCalendar days = (Elvotor.Controls.PxCalendar)Field(viewer, "pxCalendar1");
+                    days.StartDate = DateTime.Today;
+                    days.EndDate = DateTime.Today;
+                    ((CheckedListBox)Field(viewer, "terminalList")).SetItemChecked(0, true);
+                    ((RadioButton)Field(viewer, "rbAllTran")).Checked = true;
+                    ((Button)Field(viewer, "sbExecute")).PerformClick();
+                    DataTable table = (DataTable)Field(viewer, "table");
+                    Assert.Equal(1, table.Rows.Count);
+                    Assert.Contains(sale, Convert.ToString(table.Rows[0]["Journal"]));
+                    Assert.Contains("114.49", Convert.ToString(table.Rows[0]["Journal"]));
+                }
+                System.IO.File.Delete(journal.FilePath);
+            });
+        }
     }
 }
