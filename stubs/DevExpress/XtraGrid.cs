@@ -403,7 +403,9 @@ namespace DevExpress.XtraGrid
                 return;
             editedRowIndex = -1;
             DataRowView row = view.GetRow(e.RowIndex) as DataRowView;
-            if (row != null && !row.IsNew)
+            if (row != null && row.IsNew)
+                view.UpdateCurrentRow();
+            else if (row != null)
                 view.RaiseRowUpdated(e.RowIndex);
         }
 
@@ -1161,6 +1163,13 @@ namespace DevExpress.XtraGrid.Views.Base
             CurrencyManager manager = CurrencyManager;
             if (manager != null && manager.Count > 0)
             {
+                // Only a row with pending changes is validated (ValidateRow) and posted (RowUpdated).
+                DataRowView row = manager.Current as DataRowView;
+                string errorText;
+                if (row != null && !row.IsNew && !row.IsEdit)
+                    return true;
+                if (!RaiseValidateRow(FocusedRowHandle, out errorText))
+                    return false;
                 manager.EndCurrentEdit();
                 if (GridControl != null)
                     GridControl.RestoreNewItemRowLater();
