@@ -232,6 +232,8 @@ namespace Elvotor.Base.Document
             SimpleButton sbOK = new SimpleButton();
             SimpleButton sbCancel = new SimpleButton();
             this.SuspendLayout();
+            // Sized first, so that the controls anchored to the bottom right stay where they are placed.
+            this.ClientSize = new Size(484, 410);
             string[][] labels = new string[][]
             {
                 new string[] { "เลขที่เช็ค", "%ChequeNo" }, new string[] { "วันที่เช็ค", "%ChequeDate" }, new string[] { "ธนาคาร", "%Bank" },
@@ -275,7 +277,6 @@ namespace Elvotor.Base.Document
             this.Controls.Add(sbOK);
             this.Controls.Add(sbCancel);
             this.CancelButton = sbCancel;
-            this.ClientSize = new Size(484, 410);
             this.Name = "frmCheque_CQR";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "เช็ครับ";
