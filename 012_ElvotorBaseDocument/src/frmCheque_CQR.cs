@@ -214,6 +214,11 @@ namespace Elvotor.Base.Document
         {
             if (this.Save())
             {
+                // The open cheque lists show the cheque saved.
+                foreach (frmCheque list in Elvotor.Forms.PxForm.GetExistFormInstance(typeof(frmCheque)))
+                {
+                    list.RefreshData();
+                }
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }

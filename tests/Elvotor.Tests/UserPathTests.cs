@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
+using Elvotor.Base.Document;
 using Elvotor.Base.Master;
 using Elvotor.Util;
 using Xunit;
@@ -60,6 +61,26 @@ namespace Elvotor.Tests
 
             DataTable saved = PxBaseMas.Data.GetDataTable("SELECT BKCode, TAbbName, TFullName FROM EAX_MAS_BK", "EAX_MAS_BK");
             Assert.Equal(new[] { "BK9|BBL|Bangkok Bank" }, saved.Rows.Cast<DataRow>().Select(r => r["BKCode"] + "|" + r["TAbbName"] + "|" + r["TFullName"]).ToArray());
+        }
+
+        [Fact]
+        public void A_received_cheque_saved_from_its_window_shows_in_the_open_cheque_list()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            using (frmCheque list = new frmCheque(PxBaseMas.ChequeType.Receivable))
+            {
+                list.Show();
+                Application.DoEvents();
+                // The list's new-item row opens a new cheque; its number typed, then OK.
+                PxBaseDoc.Cheque.Receivable.NewItem();
+                frmCheque_CQR cheque = Application.OpenForms.OfType<frmCheque_CQR>().Single();
+                ((DevExpress.XtraEditors.TextEdit)typeof(frmCheque_CQR).GetField("te_CQ_No", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(cheque)).EditValue = "CQ7";
+                typeof(frmCheque_CQR).GetMethod("sbOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cheque, new object[] { null, EventArgs.Empty });
+
+                GridControl grid = (GridControl)typeof(frmCheque).GetField("grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+                Assert.Equal(new[] { "CQ7" }, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["CQ_No"]).ToArray());
+                list.Close();
+            }
         }
     }
 }
