@@ -32,7 +32,7 @@ namespace Elvotor.Tests
         }
 
         /// <summary>The user clicks the column's cell in the row (the grid's new-item row when none is given), types the text and ends the edit.</summary>
-        private static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text, int row = -1)
+        internal static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text, int row = -1)
         {
             DataGridViewColumn column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == fieldName);
             grid.CurrentCell = grid.Rows[row < 0 ? grid.NewRowIndex : row].Cells[column.Index];

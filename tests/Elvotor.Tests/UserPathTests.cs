@@ -4,10 +4,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
-using Elvotor.Util;
 using Xunit;
 
 namespace Elvotor.Tests
@@ -26,18 +24,6 @@ namespace Elvotor.Tests
             this.server = server;
         }
 
-        /// <summary>The user clicks the column's cell in the row, types the text and ends the edit.</summary>
-        private static void Type(GridControl grid, string fieldName, string text, int row)
-        {
-            DataGridViewColumn column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == fieldName);
-            grid.CurrentCell = grid.Rows[row].Cells[column.Index];
-            Assert.True(grid.BeginEdit(true));
-            grid.EditingControl.Text = text;
-            grid.NotifyCurrentCellDirty(true);
-            grid.EndEdit();
-            Application.DoEvents();
-        }
-
         [Fact]
         public void A_bank_typed_cell_by_cell_into_the_new_item_row_is_saved_whole_when_the_row_is_left()
         {
@@ -50,9 +36,9 @@ namespace Elvotor.Tests
                 GridControl banks = ((DevExpress.XtraGrid.Views.Base.ColumnView)typeof(frmSetBK).GetField("viewBK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).GridControl;
                 int row = banks.NewRowIndex;
                 // The row is not whole (no full name) until the last cell: nothing is saved before.
-                Type(banks, "BKCode", "BK9", row);
-                Type(banks, "TAbbName", "BBL", row);
-                Type(banks, "TFullName", "Bangkok Bank", row);
+                GridStandInTests.TypeIntoNewItemRow(banks, "BKCode", "BK9", row);
+                GridStandInTests.TypeIntoNewItemRow(banks, "TAbbName", "BBL", row);
+                GridStandInTests.TypeIntoNewItemRow(banks, "TFullName", "Bangkok Bank", row);
                 // The row is left for the new-item row.
                 banks.CurrentCell = banks.Rows[banks.NewRowIndex].Cells[banks.CurrentCell.ColumnIndex];
                 Application.DoEvents();
