@@ -470,6 +470,10 @@ namespace Elvotor.Stubs.SqlServer
                         }
                         cols.Add(col);
                     }
+                    // SQL Server gives a table's key only with all its key columns (adding the missing ones hidden): a key selected in part is none.
+                    foreach (var c in cols)
+                        if (c.Key && c.Table != null && this.Meta(c.Table).Columns.Any(k => k.Key && !cols.Any(o => string.Equals(o.Table, c.Table, StringComparison.OrdinalIgnoreCase) && string.Equals(o.BaseColumn, k.Name, StringComparison.OrdinalIgnoreCase))))
+                            c.Key = false;
                     var raw = new List<object[]>();
                     while (r.Read())
                     {

@@ -34,7 +34,7 @@ namespace Elvotor.Tests
 
         /// <summary>A new database saved as the connection profile (the report workers open their own
         /// PxDb), its libraries set up as the back office sets them, Admin at the head office.</summary>
-        private PxData NewData()
+        internal PxData NewData()
         {
             string connection = this.server.NewDatabase();
             SqlServerFixture.SaveConnectionProfile(connection);

@@ -1,11 +1,13 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
+using Elvotor.Data;
 using Xunit;
 
 namespace Elvotor.Tests
@@ -67,6 +69,27 @@ namespace Elvotor.Tests
                 Assert.Equal(new[] { "CQ7" }, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["CQ_No"]).ToArray());
                 list.Close();
             }
+        }
+
+        [Fact]
+        public void A_purchase_of_two_lines_prints_both_lines()
+        {
+            PxData data = new SchemaTests(this.server).NewData();
+            Assert.Null(data.Db.ExecQuery(@"
+                INSERT DOC_AP_AP(Id, DocType, DocNo, DocDate, DPCode, BH_Id, DocStatus, SP_Id, VatType, Qty, Subtotal, Total, Net, Val)
+                VALUES(1000000000001, 'AP_HP', 'HP0001', '2026-03-02', '141000', 100, 1, 1, 1, 30, 80, 80, 85.6, 80)
+                INSERT DOC_SX_I(DocId, DocType, ItemId, ItemNo, Description, Qty, UnitPrice, Total)
+                VALUES(1000000000001, 'AP_HP', 1, 1, N'Pen', 10, 4, 40)
+                INSERT DOC_SX_I(DocId, DocType, ItemId, ItemNo, Description, Qty, UnitPrice, Total)
+                VALUES(1000000000001, 'AP_HP', 2, 2, N'Ink', 20, 2, 40)"));
+
+            FastReport.Report report = new PxBaseDoc.Printing().PreparePrintDoc(new DocParams("141000"), "Goods Receipt / Purchase", "H.Id = 1000000000001");
+
+            Assert.True(report.Prepare());
+            report.Print();
+            string printed = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "report-print.txt"));
+            Assert.Contains("Pen", printed);
+            Assert.Contains("Ink", printed);
         }
     }
 }
