@@ -214,6 +214,11 @@ namespace Elvotor.Base.Document
         {
             if (this.Save())
             {
+                // The open cheque lists show the cheque saved.
+                foreach (frmCheque list in Elvotor.Forms.PxForm.GetExistFormInstance(typeof(frmCheque)))
+                {
+                    list.RefreshData();
+                }
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
@@ -232,6 +237,8 @@ namespace Elvotor.Base.Document
             SimpleButton sbOK = new SimpleButton();
             SimpleButton sbCancel = new SimpleButton();
             this.SuspendLayout();
+            // Sized first, so that the controls anchored to the bottom right stay where they are placed.
+            this.ClientSize = new Size(484, 410);
             string[][] labels = new string[][]
             {
                 new string[] { "เลขที่เช็ค", "%ChequeNo" }, new string[] { "วันที่เช็ค", "%ChequeDate" }, new string[] { "ธนาคาร", "%Bank" },
@@ -275,7 +282,6 @@ namespace Elvotor.Base.Document
             this.Controls.Add(sbOK);
             this.Controls.Add(sbCancel);
             this.CancelButton = sbCancel;
-            this.ClientSize = new Size(484, 410);
             this.Name = "frmCheque_CQR";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "เช็ครับ";
