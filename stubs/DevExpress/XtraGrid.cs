@@ -275,6 +275,19 @@ namespace DevExpress.XtraGrid
                 move();
         }
 
+        /// <summary>
+        /// A column that may not take the focus (OptionsColumn.AllowFocus) hands it to the next one in the row.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            int next = columnIndex;
+            while (next >= 0 && next < this.Columns.Count && this.Columns[next].Tag is GridColumn && !((GridColumn)this.Columns[next].Tag).OptionsColumn.AllowFocus)
+                next++;
+            if (next > columnIndex && next < this.Columns.Count && this.Columns[next].Visible)
+                columnIndex = next;
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             base.OnCurrentCellChanged(e);

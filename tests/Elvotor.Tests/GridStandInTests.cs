@@ -112,9 +112,9 @@ namespace Elvotor.Tests
                         try
                         {
                         GridControl grid = (GridControl)typeof(frmTranPayment).GetField("gridPY", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(payment);
-                        DataGridViewColumn amount = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == "PayAmount");
                         int cash = abb.Tran.TablePayment.Rows.IndexOf(abb.Tran.TablePayment.Select("PayType = 'C' AND CurFrom = 'THB'")[0]);
-                        grid.CurrentCell = grid.Rows[cash].Cells[amount.Index];
+                        // The cash line's pay type may not take the focus: its amount does.
+                        grid.CurrentCell = grid.Rows[cash].Cells[0];
                         grid.BeginEdit(true);
                         grid.EditingControl.Text = "200";
                         typeof(GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
