@@ -26,6 +26,7 @@ namespace Elvotor.Base.Master
         protected readonly SimpleButton sbClose = new SimpleButton();
         protected readonly SimpleButton sbDelete = new SimpleButton();
         private DataTable table;
+        private int newRowId;
         #endregion
 
         public frmTableGrid(string formText)
@@ -69,7 +70,13 @@ namespace Elvotor.Base.Master
         protected void Bind(DataTable table, params string[] visibleColumns)
         {
             this.table = table;
-            table.TableNewRow += delegate(object sender, DataTableNewRowEventArgs e) { InitNewRow(e.Row); };
+            table.TableNewRow += delegate(object sender, DataTableNewRowEventArgs e)
+            {
+                // The key may not be empty while the row is edited: a placeholder below 0 until SaveChanges.
+                if (table.Columns.Contains("Id"))
+                    e.Row["Id"] = --newRowId;
+                InitNewRow(e.Row);
+            };
             grid.DataSource = table;
             if (visibleColumns.Length == 0)
                 return;
@@ -112,9 +119,11 @@ namespace Elvotor.Base.Master
             this.BindingContext[table].EndCurrentEdit();
             if (table.Columns.Contains("Id"))
             {
+                // NewId reads the saved rows only: each further new row takes the next Id.
+                int id = 0;
                 foreach (DataRow row in table.Rows)
                     if (row.RowState == DataRowState.Added && (row["Id"] == DBNull.Value || PxConvert.ToInt32(row["Id"]) <= 0))
-                        row["Id"] = NewId();
+                        row["Id"] = id = Math.Max(NewId(), id + 1);
             }
             PxErrorMsg error = PxBaseMas.Data.PostDataTable(table);
             if (error != null)

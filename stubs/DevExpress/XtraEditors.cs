@@ -294,7 +294,7 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
         public StyleController StyleController { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public string ErrorText { get; set; }
+        public string ErrorText { get; set; } = string.Empty;
         public bool IsModified { get; set; }
         public bool EnterMoveNextControl { get; set; }
 

@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using Elvotor.Base.Backoffice;
+using Elvotor.Base.Master;
+using Elvotor.Data;
+using Elvotor.Garmenix.LicenseServer;
+using Elvotor.User;
+using Elvotor.Util;
+using Xunit;
+
+namespace Elvotor.Tests
+{
+    /// <summary>
+    /// Jobs the trial (Express) hides: the CRM menu and the customer reports. Each test sets the
+    /// Standard edition itself (reset in finally) and runs the job through the back office's own
+    /// menus and screens, on the database the back office's libraries share (PxBaseBackoffice).
+    /// </summary>
+    [Collection("SqlServer")]
+    public class GatedCrmReportTests
+    {
+        private readonly SqlServerFixture server;
+
+        public GatedCrmReportTests(SqlServerFixture server)
+        {
+            this.server = server;
+            // The back office opens its database once per process: a new one when this is the
+            // first use, else the one it has; the report workers' profile points at the same one.
+            SqlServerFixture.SaveConnectionProfile(server.NewDatabase());
+            SqlServerFixture.SaveConnectionProfile(server.ConnectionStringOf(PxBaseBackoffice.Db.Connection.Database));
+            PxShare.IsBackApplication = true;
+            PxBaseBackoffice.SetLibrary();
+            PxUser.CurrentUser.US_Id = PxUser.Admin.Id;
+            PxUser.CurrentUser.BH_Id = 100;
+            PxUser.CurrentUser.WorkDate = DateTime.Today;
+        }
+
+        private static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return field.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Runs the steps in turn while the menu item's screens are open: each step is taken once the
+        /// top visible form is of its type (type name) and the step returns; errors of the screens fail the test.
+        /// </summary>
+        private static void Click(BarItem item, params KeyValuePair<string, Action<Form>>[] steps)
+        {
+            int next = 0;
+            int idles = 0;
+            List<Exception> errors = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler collect = (s, e) => errors.Add(e.Exception);
+            EventHandler idle = delegate
+            {
+                // A screen's error ends the job: its dialogs are closed so that the click returns.
+                if (errors.Count > 0)
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                        dialog.Close();
+                }
+                if (next >= steps.Length)
+                    return;
+                if (++idles > 2000)
+                    errors.Add(new InvalidOperationException("Stuck before step " + next + " (" + steps[next].Key + ")"));
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (top == null || top.GetType().Name != steps[next].Key)
+                    return;
+                idles = 0;
+                steps[next++].Value(top);
+            };
+            Application.ThreadException += collect;
+            Application.Idle += idle;
+            try
+            {
+                item.PerformClick();
+                Application.DoEvents();
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                Application.ThreadException -= collect;
+            }
+            Assert.Empty(errors);
+            Assert.Equal(steps.Length, next);
+        }
+
+        private static KeyValuePair<string, Action<Form>> On(string formType, Action<Form> step)
+        {
+            return new KeyValuePair<string, Action<Form>>(formType, step);
+        }
+
+        private static void Press(Form form, string button)
+        {
+            ((Button)Field(form, button)).PerformClick();
+        }
+
+        /// <summary>The user clicks the cell of the column (field name) in the row, types the text and ends the edit.</summary>
+        private static void TypeIntoCell(DataGridView grid, int row, string fieldName, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == fieldName || (c.OwningColumn.Tag is GridColumn && ((GridColumn)c.OwningColumn.Tag).FieldName == fieldName));
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        private static Form OpenMainWindow()
+        {
+            Type program = Assembly.Load("Elvotor.App.Backoffice").GetType("Elvotor.App.Backoffice.Program");
+            Form main = (Form)program.GetMethod("CreateMainForm").Invoke(null, null);
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        private static object Scalar(string sql)
+        {
+            return PxBaseBackoffice.Db.GetScalar(sql);
+        }
+
+        /// <summary>
+        /// Standard edition: the CRM menu shows; a member card type, a point period and the points for
+        /// a gift and for a cash discount are typed into their screens from it and saved.
+        /// </summary>
+        [Fact]
+        public void Crm_settings_are_saved_from_the_main_windows_crm_menu()
+        {
+            string code = "G" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            int mp_id = 900000 + new Random().Next(99999);
+            PosTests.Product(PxBaseBackoffice.Data, mp_id, 30m, true);
+            PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.Standard);
+            Form main = null;
+            try
+            {
+                main = OpenMainWindow();
+                Assert.Equal(BarItemVisibility.Always, ((BarItem)Field(main, "bsi_CRM")).Visibility);
+
+                Click((BarItem)Field(main, "bbi_MemberCardTypeSetting"),
+                    On("frmSetLU", f => Press(f, "sb_Add")),
+                    On("frmSetLU_MemberCard", f =>
+                    {
+                        ((DevExpress.XtraEditors.TextEdit)Field(f, "te_CDName")).EditValue = code;
+                        Press(f, "sb_OK");
+                    }),
+                    On("frmSetLU", f => Press(f, "sb_Close")));
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM MAS_CD WHERE CDType = 0 AND CDName = '" + code + "'")));
+
+                Click((BarItem)Field(main, "bbi_PointPeriodSetting"),
+                    On("frmSetCT_DT", f =>
+                    {
+                        DataGridView grid = (DataGridView)Field(f, "grid");
+                        TypeIntoCell(grid, grid.NewRowIndex, "E_Date", "2027-12-31");
+                        Press(f, "sbSave");
+                        Press(f, "sbClose");
+                    }));
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM MAS_CT_DT WHERE E_Date = '2027-12-31'")));
+
+                Click((BarItem)Field(main, "bbi_PointForGiftSetting"),
+                    On("frmSetPointForGift", f =>
+                    {
+                        GridControl grid = (GridControl)Field(f, "gridControl");
+                        TypeIntoCell(grid, grid.NewRowIndex, "MPCode", "P" + mp_id);
+                        TypeIntoCell(grid, 0, "Point", "150");
+                        Press(f, "sbOK");
+                    }));
+                Assert.Equal(150m, Convert.ToDecimal(Scalar("SELECT Point FROM MAS_CT_PR WHERE PRType = 0 AND BC_Id = " + mp_id)));
+
+                Click((BarItem)Field(main, "bbi_PointForDiscountSetting"),
+                    On("frmSetPointForDiscount", f =>
+                    {
+                        // A line begun in the new-item row (the screen's InitNewRow gives it the cash type).
+                        DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(f, "viewPR");
+                        view.AddNewRow();
+                        view.SetRowCellValue(view.FocusedRowHandle, "Point", 500);
+                        view.SetRowCellValue(view.FocusedRowHandle, "Discount", 40);
+                        view.UpdateCurrentRow();
+                        Press(f, "sbOK");
+                    }));
+                Assert.Equal(40m, Convert.ToDecimal(Scalar("SELECT Discount FROM MAS_CT_PR WHERE Point = 500 AND PRType = " + (int)PxBaseMas.PointForGiftNDiscountType.CashDiscount)));
+            }
+            finally
+            {
+                PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.None);
+                if (main != null)
+                    main.Close();
+            }
+        }
+    }
+}
