@@ -225,7 +225,8 @@ namespace Elvotor.Base.Master
             string filter = "";
             if (action == Actions.New)
             {
-                filter = "CardNo = '" + card_no_filter + "'";
+                // The new row is in the table (under Mono its bound edit is already in it): not a duplicate of itself.
+                filter = "(Id <> " + row["Id"].ToString() + ") AND (CardNo = '" + card_no_filter + "')";
             }
             else if (action == Actions.Renew || action == Actions.Change)
             {

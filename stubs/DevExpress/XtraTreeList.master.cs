@@ -234,7 +234,13 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNode FocusedNode
         {
-            get { return SelectedNode == null ? null : SelectedNode.Tag as TreeListNode; }
+            get
+            {
+                // Mono's tree forgets its selection with its window; the focused node outlives a closed form.
+                if (SelectedNode == null && !IsHandleCreated)
+                    return lastFocused;
+                return SelectedNode == null ? null : SelectedNode.Tag as TreeListNode;
+            }
             set { SelectedNode = value == null ? null : value.TreeNode; }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -9,6 +10,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using Elvotor.Base.Backoffice;
 using Elvotor.Base.Master;
+using Elvotor.Base.POS;
 using Elvotor.Data;
 using Elvotor.Garmenix.LicenseServer;
 using Elvotor.User;
@@ -58,6 +60,11 @@ namespace Elvotor.Tests
         /// </summary>
         private static void Click(BarItem item, params KeyValuePair<string, Action<Form>>[] steps)
         {
+            Run(item.PerformClick, steps);
+        }
+
+        private static void Run(Action start, params KeyValuePair<string, Action<Form>>[] steps)
+        {
             int next = 0;
             int idles = 0;
             List<Exception> errors = new List<Exception>();
@@ -84,7 +91,7 @@ namespace Elvotor.Tests
             Application.Idle += idle;
             try
             {
-                item.PerformClick();
+                start();
                 Application.DoEvents();
             }
             finally
@@ -196,6 +203,72 @@ namespace Elvotor.Tests
                 PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.None);
                 if (main != null)
                     main.Close();
+            }
+        }
+
+        /// <summary>
+        /// Standard edition: a member card is issued to a customer on the customer window's member card
+        /// tab (the type picked, the number typed) and saved; a POS sale to that member (the customer
+        /// taken as the sale screen's customer search takes it, the points kept as the payment screen
+        /// keeps them) earns the point offer's points: one per full 10 of 107.
+        /// </summary>
+        [Fact]
+        public void A_member_card_issued_in_the_customer_window_earns_points_in_a_pos_sale()
+        {
+            string cardNo = "M" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int mp_id = 900000 + new Random().Next(99999);
+            PxData data = PxBaseBackoffice.Data;
+            Hashtable values = new Hashtable();
+            values["BH_Id"] = 100;
+            values["CTName"] = cardNo;
+            values["Phone"] = "";
+            values["Mobile"] = "";
+            values["CardNo"] = "";
+            DataRow customer = PxBaseMas.CreateNewItem("MAS_CT", values);
+            int ct_id = PxConvert.ToInt32(customer["Id"]);
+            Assert.Null(data.Db.ExecQuery("IF NOT EXISTS (SELECT 1 FROM PX_PROMO WHERE PXType = 'MX') BEGIN "
+                + "INSERT PX_PROMO (Id, PXCode, PXName, PXType) VALUES (1, 'PNT', 'Points', 'MX') "
+                + "INSERT PX_PNT_HD (PX_Id, Amount, Point) VALUES (1, 10, 1) END"));
+            DataRow product = PosTests.Product(data, mp_id, 107m, true);
+            PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.Standard);
+            try
+            {
+                Form form = null;
+                Run(() => PxBaseMas.Customer.OpenItemForManageMemberCard(customer));
+                form = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "frmSetCT_Form");
+                Run(((Button)Field(form, "sb_NewMemberCard")).PerformClick,
+                    On("frmItemList", f =>
+                    {
+                        DevExpress.XtraTreeList.TreeList types = (DevExpress.XtraTreeList.TreeList)f.GetType().GetProperty("TreeList").GetValue(f, null);
+                        types.FocusedNode = types.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().First(n => PxConvert.ToInt32(n["Id"]) == 1);
+                        Press(f, "sbOK");
+                    }),
+                    On("frmSetCT_CD_MemberCard_Info", f =>
+                    {
+                        ((DevExpress.XtraEditors.TextEdit)Field(f, "be_CardNo")).EditValue = cardNo;
+                        Press(f, "sb_OK");
+                    }));
+                Run(((BarItem)Field(form, "buttonSave")).PerformClick);
+                form.Close();
+                Assert.Equal(ct_id, Convert.ToInt32(Scalar("SELECT CT_Id FROM MAS_CT_CD WHERE CD_Id = 1 AND CardNo = '" + cardNo + "'")));
+
+                PxBasePOS.CurrentSession.BH_Id = 100;
+                PxBasePOS.CurrentSession.WorkDate = DateTime.Today;
+                PxBasePOS.BaseAbb abb = PosTests.LogOn(data);
+                DataRow member = new frmTranCT(ct_id.ToString()).SelectedRow;
+                abb.Tran.TranOpened += delegate { abb.Tran.SetCT(member); };
+                abb.Items.ItemsNewItem += delegate { abb.Tran.KeepPoints(); };
+                string abbNo = PosTests.Sell(abb, 107m, 0m, product);
+
+                Assert.Equal(cardNo, Convert.ToString(Scalar("SELECT MB_CardNo FROM POS_PT WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + abbNo + "'")));
+                Assert.Equal(10m, Convert.ToDecimal(Scalar("SELECT Point FROM POS_PT WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + abbNo + "'")));
+                // The customer's points of the day (what the point total sums over its period).
+                Assert.Equal(10m, Convert.ToDecimal(Scalar("SELECT SUM(Point) FROM MAS_CT_PN WHERE CT_Id = " + ct_id)));
+            }
+            finally
+            {
+                PxShare.IsPOSApplication = false;
+                PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.None);
             }
         }
     }
