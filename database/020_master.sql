@@ -479,6 +479,7 @@ CREATE TABLE MAS_CT (
     Sex                 char(1)         NULL,
     BirthDate           datetime        NULL,
     Age                 int             NULL,
+    BirthMonth          int             NULL,       -- month of BirthDate (tg_MAS_CT_BirthMonth)
     RegisDate           datetime        NULL,
     Phone               varchar(80)     NULL,
     Mobile              varchar(80)     NULL,
@@ -1573,6 +1574,16 @@ BEGIN
     UPDATE  T SET UpdateDt = GETDATE()
     FROM    MAS_CT_PR T, inserted I, deleted D
     WHERE   T.Id = I.Id AND D.Id = I.Id AND ISNULL(I.UpdateDt, 0) = ISNULL(D.UpdateDt, 0)
+END
+GO
+
+-- The customer filtering screen filters on the birth month: kept from BirthDate.
+CREATE TRIGGER tg_MAS_CT_BirthMonth ON MAS_CT AFTER INSERT, UPDATE
+AS
+BEGIN
+    UPDATE  T SET BirthMonth = DATEPART(month, I.BirthDate)
+    FROM    MAS_CT T, inserted I
+    WHERE   T.Id = I.Id AND ISNULL(T.BirthMonth, 0) <> ISNULL(DATEPART(month, I.BirthDate), 0)
 END
 GO
 

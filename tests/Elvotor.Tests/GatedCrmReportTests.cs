@@ -271,5 +271,71 @@ namespace Elvotor.Tests
                 PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.None);
             }
         }
+
+        /// <summary>
+        /// Standard edition: Extra Report lists the CustomerReport group; its customer filtering screen
+        /// finds the customer of the filter typed in its filter editor, and Print Label there opens the
+        /// labels of the customers found: a new layout is made (named, designed, saved) and printed,
+        /// showing the customer's row in the report's registered table.
+        /// </summary>
+        [Fact]
+        public void The_customer_filtering_screen_finds_the_typed_customer_and_prints_its_label()
+        {
+            string name = "F" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Hashtable values = new Hashtable();
+            values["BH_Id"] = 100;
+            values["CTName"] = name;
+            values["Phone"] = "";
+            values["Mobile"] = "";
+            values["CardNo"] = "";
+            PxBaseMas.CreateNewItem("MAS_CT", values);
+            PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.Standard);
+            Form main = null;
+            try
+            {
+                main = OpenMainWindow();
+                Run(((BarItem)Field(main, "bbi_ExtraReport")).PerformClick);
+                Elvotor.Garmenix.Report.frmExtraReport menu = Application.OpenForms.OfType<Elvotor.Garmenix.Report.frmExtraReport>().Last();
+                Stack<DevExpress.XtraTreeList.Nodes.TreeListNode> nodes = new Stack<DevExpress.XtraTreeList.Nodes.TreeListNode>(menu.treeList.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>());
+                while (nodes.Count > 0 && !typeof(Elvotor.Garmenix.Report.frmCustomer_CustomerFilteringReport).Equals(nodes.Peek().GetValue(0)))
+                    foreach (DevExpress.XtraTreeList.Nodes.TreeListNode child in nodes.Pop().Nodes)
+                        nodes.Push(child);
+                menu.treeList.FocusedNode = nodes.Peek();
+                Run(((Button)Field(menu, "sbOpen")).PerformClick);
+                Form filtering = Application.OpenForms.OfType<Elvotor.Garmenix.Report.frmCustomer_CustomerFilteringReport>().Last();
+
+                ((DevExpress.XtraEditors.FilterControl)Field(filtering, "filterControl")).Controls[0].Text = "[TCTName] = '" + name + "'";
+                Run(((BarItem)Field(filtering, "buttonApplyFilter")).PerformClick);
+                DataTable found = (DataTable)Field(filtering, "tableCT");
+                Assert.Equal(new[] { name }, found.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["TCTName"])).ToArray());
+
+                Run(((BarItem)Field(filtering, "buttonPrintLabel")).PerformClick);
+                Form labels = Application.OpenForms.OfType<Elvotor.Garmenix.Report.frmCustomer_PrintLabel>().Last();
+                Run(((Button)Field(labels, "sbNew")).PerformClick,
+                    On("Form", f =>
+                    {
+                        f.Controls.OfType<TextBox>().First().Text = "Label " + name;
+                        f.AcceptButton.PerformClick();
+                    }),
+                    On("Form", f => f.Close()),
+                    On("MessageBoxForm", f => f.DialogResult = DialogResult.Yes));
+                DataTable printed = null;
+                Run(((Button)Field(labels, "sbPrint")).PerformClick,
+                    On("Form", f =>
+                    {
+                        printed = (DataTable)f.Controls.OfType<TabControl>().First().TabPages.Cast<TabPage>().First(t => t.Text == "MAS_CT").Controls.OfType<DataGridView>().First().DataSource;
+                        f.Close();
+                    }));
+                Assert.Equal(new[] { name }, printed.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["TCTName"])).ToArray());
+            }
+            finally
+            {
+                PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.None);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                    f.Close();
+                if (main != null)
+                    main.Close();
+            }
+        }
     }
 }
