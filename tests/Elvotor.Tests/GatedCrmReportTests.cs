@@ -133,9 +133,21 @@ namespace Elvotor.Tests
             return main;
         }
 
+        /// <summary>A customer of the head office with the name given, as the master code creates one.</summary>
+        private static DataRow NewCustomer(string name)
+        {
+            Hashtable values = new Hashtable();
+            values["BH_Id"] = 100;
+            values["CTName"] = name;
+            values["Phone"] = "";
+            values["Mobile"] = "";
+            values["CardNo"] = "";
+            return PxBaseMas.CreateNewItem("MAS_CT", values);
+        }
+
         private static object Scalar(string sql)
         {
-            return PxBaseBackoffice.Db.GetScalar(sql);
+            return PxBaseMas.Db.GetScalar(sql);
         }
 
         /// <summary>
@@ -217,18 +229,13 @@ namespace Elvotor.Tests
         {
             string cardNo = "M" + Guid.NewGuid().ToString("N").Substring(0, 8);
             int mp_id = 900000 + new Random().Next(99999);
-            PxData data = PxBaseBackoffice.Data;
-            Hashtable values = new Hashtable();
-            values["BH_Id"] = 100;
-            values["CTName"] = cardNo;
-            values["Phone"] = "";
-            values["Mobile"] = "";
-            values["CardNo"] = "";
-            DataRow customer = PxBaseMas.CreateNewItem("MAS_CT", values);
+            // A database of its own (its POS bill stays out of the back office's shared one).
+            PxData data = PosTests.NewData(this.server.NewDatabase());
+            DataRow customer = NewCustomer(cardNo);
             int ct_id = PxConvert.ToInt32(customer["Id"]);
-            Assert.Null(data.Db.ExecQuery("IF NOT EXISTS (SELECT 1 FROM PX_PROMO WHERE PXType = 'MX') BEGIN "
-                + "INSERT PX_PROMO (Id, PXCode, PXName, PXType) VALUES (1, 'PNT', 'Points', 'MX') "
-                + "INSERT PX_PNT_HD (PX_Id, Amount, Point) VALUES (1, 10, 1) END"));
+            // The member-point offer in force: a point per full 10.
+            Assert.Null(data.Db.ExecQuery("INSERT PX_PROMO (Id, PXCode, PXName, PXType) VALUES (1, 'PNT', 'Points', 'MX') "
+                + "INSERT PX_PNT_HD (PX_Id, Amount, Point) VALUES (1, 10, 1)"));
             DataRow product = PosTests.Product(data, mp_id, 107m, true);
             PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.Standard);
             try
@@ -252,8 +259,6 @@ namespace Elvotor.Tests
                 form.Close();
                 Assert.Equal(ct_id, Convert.ToInt32(Scalar("SELECT CT_Id FROM MAS_CT_CD WHERE CD_Id = 1 AND CardNo = '" + cardNo + "'")));
 
-                PxBasePOS.CurrentSession.BH_Id = 100;
-                PxBasePOS.CurrentSession.WorkDate = DateTime.Today;
                 PxBasePOS.BaseAbb abb = PosTests.LogOn(data);
                 DataRow member = new frmTranCT(ct_id.ToString()).SelectedRow;
                 abb.Tran.TranOpened += delegate { abb.Tran.SetCT(member); };
@@ -262,13 +267,13 @@ namespace Elvotor.Tests
 
                 Assert.Equal(cardNo, Convert.ToString(Scalar("SELECT MB_CardNo FROM POS_PT WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + abbNo + "'")));
                 Assert.Equal(10m, Convert.ToDecimal(Scalar("SELECT Point FROM POS_PT WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + abbNo + "'")));
-                // The customer's points of the day (what the point total sums over its period).
-                Assert.Equal(10m, Convert.ToDecimal(Scalar("SELECT SUM(Point) FROM MAS_CT_PN WHERE CT_Id = " + ct_id)));
+                Assert.Equal(10m, PxBaseMas.CRM.GetPointTotal(ct_id));
             }
             finally
             {
                 PxShare.IsPOSApplication = false;
                 PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.None);
+                PxBaseBackoffice.SetLibrary();
             }
         }
 
@@ -282,13 +287,7 @@ namespace Elvotor.Tests
         public void The_customer_filtering_screen_finds_the_typed_customer_and_prints_its_label()
         {
             string name = "F" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Hashtable values = new Hashtable();
-            values["BH_Id"] = 100;
-            values["CTName"] = name;
-            values["Phone"] = "";
-            values["Mobile"] = "";
-            values["CardNo"] = "";
-            PxBaseMas.CreateNewItem("MAS_CT", values);
+            NewCustomer(name);
             PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.Standard);
             Form main = null;
             try
