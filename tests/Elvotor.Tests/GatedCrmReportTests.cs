@@ -279,7 +279,7 @@ namespace Elvotor.Tests
 
         /// <summary>
         /// Standard edition: Extra Report lists the CustomerReport group; its customer filtering screen
-        /// finds the customer of the filter typed in its filter editor, and Print Label there opens the
+        /// finds the customer of the filter typed in its filter editor (name and birth month), and Print Label there opens the
         /// labels of the customers found: a new layout is made (named, designed, saved) and printed,
         /// showing the customer's row in the report's registered table.
         /// </summary>
@@ -287,7 +287,8 @@ namespace Elvotor.Tests
         public void The_customer_filtering_screen_finds_the_typed_customer_and_prints_its_label()
         {
             string name = "F" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            NewCustomer(name);
+            DataRow customer = NewCustomer(name);
+            Assert.Null(PxBaseMas.Db.ExecQuery("UPDATE MAS_CT SET BirthDate = '1990-05-20' WHERE Id = " + customer["Id"]));
             PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.Standard);
             Form main = null;
             try
@@ -303,7 +304,7 @@ namespace Elvotor.Tests
                 Run(((Button)Field(menu, "sbOpen")).PerformClick);
                 Form filtering = Application.OpenForms.OfType<Elvotor.Garmenix.Report.frmCustomer_CustomerFilteringReport>().Last();
 
-                ((DevExpress.XtraEditors.FilterControl)Field(filtering, "filterControl")).Controls[0].Text = "[TCTName] = '" + name + "'";
+                ((DevExpress.XtraEditors.FilterControl)Field(filtering, "filterControl")).Controls[0].Text = "[TCTName] = '" + name + "' And [BirthMonth] = 5";
                 Run(((BarItem)Field(filtering, "buttonApplyFilter")).PerformClick);
                 DataTable found = (DataTable)Field(filtering, "tableCT");
                 Assert.Equal(new[] { name }, found.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["TCTName"])).ToArray());
