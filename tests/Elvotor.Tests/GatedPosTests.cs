@@ -131,6 +131,31 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
+        /// Makes a new promotion in the promotion window with one offer of the type: the offer's
+        /// product button picks barcode BC1, the edit fills in the rest, then the promotion is saved.
+        /// </summary>
+        private static void MakePromotion<T>(string offerType, Action<T> edit) where T : Form
+        {
+            Elvotor.Base.Master.PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(Elvotor.Garmenix.Master.frmGetBC);
+            using (frmPromo promo = new frmPromo())
+            {
+                promo.Show();
+                ((Button)Field(promo, "sbNewPromotion")).PerformClick();
+                Call(promo, "NewOffer", offerType);
+                T offer = ((System.Collections.Generic.Dictionary<int, Form>)Field(promo, "editors")).Values.OfType<T>().Single();
+                WhenShown<Elvotor.Garmenix.Master.frmGetBC>(pick =>
+                {
+                    DataTable found = (DataTable)pick.GridView.GridControl.DataSource;
+                    pick.GridView.FocusedRowHandle = found.Rows.IndexOf(found.Select("BCCode = 'BC1'")[0]);
+                    ((Button)Field(pick, "sbOK")).PerformClick();
+                });
+                Call(offer, "pxProductList_ProductButtonClick", Field(offer, "pxProductList"), EventArgs.Empty);
+                edit(offer);
+                ((Button)Field(promo, "sbSave")).PerformClick();
+            }
+        }
+
+        /// <summary>
         /// Takes the bill's one line back as the refund screen does (a refund bill with the line's
         /// quantity negated), pays the money back in cash and ends it; returns its number.
         /// </summary>
@@ -290,21 +315,9 @@ namespace Elvotor.Tests
             Gated(PxLicenseInfo.Editions.Standard, "HasPromotion=True", (data, abb) =>
             {
                 DataRow soap = PosTests.Product(data, 1, 107m, true);
-                Elvotor.Base.Master.PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(Elvotor.Garmenix.Master.frmGetBC);
                 // A new promotion with a quantity offer (Q0): the product picked, 10% off from 1 piece, saved.
-                using (frmPromo promo = new frmPromo())
+                MakePromotion<frmPromoQ0>("Q0", offer =>
                 {
-                    promo.Show();
-                    ((Button)Field(promo, "sbNewPromotion")).PerformClick();
-                    Call(promo, "NewOffer", "Q0");
-                    frmPromoQ0 offer = ((System.Collections.Generic.Dictionary<int, Form>)Field(promo, "editors")).Values.OfType<frmPromoQ0>().Single();
-                    WhenShown<Elvotor.Garmenix.Master.frmGetBC>(pick =>
-                    {
-                        DataTable found = (DataTable)pick.GridView.GridControl.DataSource;
-                        pick.GridView.FocusedRowHandle = found.Rows.IndexOf(found.Select("BCCode = 'BC1'")[0]);
-                        ((Button)Field(pick, "sbOK")).PerformClick();
-                    });
-                    Call(offer, "pxProductList_ProductButtonClick", Field(offer, "pxProductList"), EventArgs.Empty);
                     // The tier as the tier grid's new row takes it (its defaults, then the typed quantity and discount).
                     DataTable tiers = (DataTable)((DevExpress.XtraGrid.GridControl)Field(offer, "gridControlIC")).DataSource;
                     DataRow tier = tiers.NewRow();
@@ -315,8 +328,7 @@ namespace Elvotor.Tests
                     tier["Qty"] = 1;
                     tier["DVal"] = 10;
                     tiers.Rows.Add(tier);
-                    ((Button)Field(promo, "sbSave")).PerformClick();
-                }
+                });
 
                 frmPOS pos = OpenScreen(PxLicenseInfo.Editions.Standard, "HasPromotion=True");
                 // At the end of the bill the cashier is offered the promotion and takes it.
@@ -330,6 +342,28 @@ namespace Elvotor.Tests
 
                 string line = " FROM POS_PI WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + sale + "'";
                 Assert.Equal(Convert.ToInt32(data.Db.GetScalar("SELECT Id FROM PX_PROMO WHERE PXType = 'Q0'")), Convert.ToInt32(data.Db.GetScalar("SELECT PX_Id" + line)));
+                Assert.Equal(96.30m, Convert.ToDecimal(data.Db.GetScalar("SELECT Total" + line)));
+            });
+        }
+
+        [Fact]
+        public void Item_discount_promotion_set_in_the_back_office_applies_in_a_sale_on_the_sale_screen()
+        {
+            Gated(PxLicenseInfo.Editions.Standard, "HasPromotion=True", (data, abb) =>
+            {
+                DataRow soap = PosTests.Product(data, 1, 107m, true);
+                // A new promotion with an item discount offer (WX): the product picked, 10% typed as its discount, saved.
+                MakePromotion<frmPromoWX>("WX", offer =>
+                {
+                    ((DataTable)((Elvotor.Controls.PxProductList)Field(offer, "pxProductList")).DataSource).Rows[0]["DiscountStr"] = "10%";
+                });
+
+                frmPOS pos = OpenScreen(PxLicenseInfo.Editions.Standard, "HasPromotion=True");
+                string sale = SellOnScreen(pos, soap, PayRestInCash);
+                pos.Dispose();
+
+                string line = " FROM POS_PI WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + sale + "'";
+                Assert.Equal(Convert.ToInt32(data.Db.GetScalar("SELECT Id FROM PX_PROMO WHERE PXType = 'WX'")), Convert.ToInt32(data.Db.GetScalar("SELECT PX_Id" + line)));
                 Assert.Equal(96.30m, Convert.ToDecimal(data.Db.GetScalar("SELECT Total" + line)));
             });
         }
