@@ -204,6 +204,12 @@ namespace DevExpress.XtraEditors
         public StyleController StyleController { get; set; }
         public ImageLocation ImageLocation { get; set; }
         public object ImageList { get; set; }
+
+        /// <summary>A button that takes no focus (AllowFocus false) is clicked all the same (Mono's clicks only a selectable one).</summary>
+        public new void PerformClick()
+        {
+            this.OnClick(EventArgs.Empty);
+        }
     }
 
     public partial class LabelControl : Label

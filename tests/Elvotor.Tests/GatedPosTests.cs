@@ -208,7 +208,7 @@ namespace Elvotor.Tests
                     Call(invoice, "rButtonEdit_CreateInvoice_ButtonClick", null, null);
                     invoice.Close();
                 });
-                ((Button)Field(pos, "sb_FullTaxInvoice")).PerformClick();
+                ((DevExpress.XtraEditors.SimpleButton)Field(pos, "sb_FullTaxInvoice")).PerformClick();
                 DataTable notes = null;
                 WhenShown<frmCreditNote>(note =>
                 {
@@ -217,7 +217,7 @@ namespace Elvotor.Tests
                     Call(note, "sbEditCustomerInfo_Click", null, null);
                     note.Close();
                 });
-                ((Button)Field(pos, "sb_CreditNote")).PerformClick();
+                ((DevExpress.XtraEditors.SimpleButton)Field(pos, "sb_CreditNote")).PerformClick();
                 pos.Dispose();
 
                 string bill = " FROM POS_PT WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + sale + "'";
@@ -254,7 +254,7 @@ namespace Elvotor.Tests
                         ((Control)Field(cash, "te_CurAmount")).Text = "3";
                         ((Button)Field(cash, "sbOK")).PerformClick();
                     }, cash => ((Control)Field(cash, "sbOK")).Visible);
-                    ((Button)((Control)Field(payment, "panel_Button")).Controls["sb_Cash1"]).PerformClick();
+                    ((DevExpress.XtraEditors.SimpleButton)((Control)Field(payment, "panel_Button")).Controls["sb_Cash1"]).PerformClick();
                     PayRestInCash(payment);
                 });
                 pos.Dispose();
