@@ -2062,7 +2062,7 @@ namespace DevExpress.XtraEditors
     public partial class XtraForm
     {
         /// <summary>
-        /// Validates the focused control and the controls holding it (an editor's Validating, a grid
+        /// Validates the focused control and the controls holding it (a changed editor's Validating, a grid
         /// posting its row), as Windows does; Mono's ContainerControl.Validate does nothing.
         /// </summary>
         public new bool Validate()
@@ -2073,6 +2073,9 @@ namespace DevExpress.XtraEditors
             System.Reflection.MethodInfo onValidating = typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             for (; control != null && control != this; control = control.Parent)
             {
+                BaseEdit edit = control as BaseEdit ?? control.Parent as BaseEdit;
+                if (edit != null && !edit.IsModified)
+                    continue;
                 CancelEventArgs e = new CancelEventArgs();
                 onValidating.Invoke(control, new object[] { e });
                 if (e.Cancel)
