@@ -213,7 +213,7 @@ namespace FastReport
         public object Value { get; set; }
     }
 
-    public partial class Report : Base, IDisposable
+    public partial class Report : Base, IDisposable, System.ComponentModel.ISupportInitialize
     {
         private readonly List<DataSourceBase> dataSources = new List<DataSourceBase>();
         private readonly Dictionary<string, object> parameters = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
@@ -429,6 +429,15 @@ namespace FastReport
         #endregion
 
         public void Dispose()
+        {
+        }
+
+        /// <summary>The designers bracket their settings with these; a stand-in report needs no deferred set-up.</summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
         {
         }
     }
