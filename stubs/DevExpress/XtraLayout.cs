@@ -1,7 +1,8 @@
 // Stand-in for DevExpress.XtraLayout (layout control, groups and items): a small working replacement on Windows
 // Forms, written from the project's callers. The layout control is a panel that places each item's control at the
 // item's Location/Size (relative to its group, as the designer writes them), with the item's caption in a label at
-// its left; a tabbed group shows the items of its selected page. Appearance and customization settings change nothing.
+// its left; a tabbed group shows the items of its selected page under a header of its pages' captions. Appearance
+// and customization settings change nothing.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -488,6 +489,9 @@ namespace DevExpress.XtraLayout
     /// </summary>
     public partial class LayoutControl : Panel, ISupportInitialize
     {
+        /// <summary>The height of a tabbed group's page header; its pages stand below it.</summary>
+        private const int TabHeaderHeight = 26;
+
         private LayoutControlGroup root;
         private readonly List<Label> captions = new List<Label>();
         private readonly OptionsView optionsView = new OptionsView();
@@ -643,10 +647,26 @@ namespace DevExpress.XtraLayout
                 }
                 else if (item is TabbedControlGroup)
                 {
+                    // A header of the shown pages' captions above them; a click selects its page.
                     TabbedControlGroup tabbed = (TabbedControlGroup)item;
+                    int headerX = at.X;
                     foreach (LayoutGroup page in tabbed.TabPages)
                     {
-                        Arrange(page as LayoutControlGroup, new Point(at.X + page.Location.X, at.Y + page.Location.Y), itemShown && page == tabbed.SelectedTabPage);
+                        Label header = new Label();
+                        header.Text = page.Text;
+                        header.AutoSize = false;
+                        header.TextAlign = ContentAlignment.MiddleCenter;
+                        header.BorderStyle = BorderStyle.FixedSingle;
+                        if (page == tabbed.SelectedTabPage)
+                            header.BackColor = SystemColors.Window;
+                        header.Bounds = new Rectangle(headerX, at.Y, TextRenderer.MeasureText(page.Text, this.Font).Width + 16, TabHeaderHeight - 4);
+                        header.Visible = itemShown && page.Visible;
+                        LayoutGroup target = page;
+                        header.Click += delegate { this.BeginInvoke((MethodInvoker)delegate { tabbed.SelectedTabPage = target; }); };
+                        captions.Add(header);
+                        this.Controls.Add(header);
+                        headerX += page.Visible ? header.Width + 2 : 0;
+                        Arrange(page as LayoutControlGroup, new Point(at.X + page.Location.X, at.Y + TabHeaderHeight + page.Location.Y), itemShown && page == tabbed.SelectedTabPage);
                     }
                 }
             }
