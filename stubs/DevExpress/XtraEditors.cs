@@ -109,8 +109,8 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// Closing validates the focused editor first, as a form closed on Windows does, so that
-        /// what was typed into it is taken.
+        /// Closing validates the focused editor first when it was changed, as a form closed on Windows
+        /// does, so that what was typed into it is taken.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
@@ -119,7 +119,8 @@ namespace DevExpress.XtraEditors
                 BaseEdit edit = control as BaseEdit;
                 if (edit != null)
                 {
-                    edit.DoValidate();
+                    if (edit.IsModified)
+                        edit.DoValidate();
                     break;
                 }
             }
@@ -513,7 +514,10 @@ namespace DevExpress.XtraEditors
             CancelEventArgs e = new CancelEventArgs();
             this.OnValidating(e);
             if (!e.Cancel)
+            {
                 this.OnValidated(EventArgs.Empty);
+                IsModified = false;
+            }
             return !e.Cancel;
         }
 
@@ -2063,7 +2067,8 @@ namespace DevExpress.XtraEditors
     {
         /// <summary>
         /// Validates the focused control and the controls holding it (a changed editor's Validating, a grid
-        /// posting its row), as Windows does; Mono's ContainerControl.Validate does nothing.
+        /// posting its row), as Windows does; Mono's ContainerControl.Validate does nothing. An editor
+        /// validated counts as unchanged until it changes again.
         /// </summary>
         public new bool Validate()
         {
@@ -2080,6 +2085,8 @@ namespace DevExpress.XtraEditors
                 onValidating.Invoke(control, new object[] { e });
                 if (e.Cancel)
                     return false;
+                if (control == edit)
+                    edit.IsModified = false;
             }
             return true;
         }
