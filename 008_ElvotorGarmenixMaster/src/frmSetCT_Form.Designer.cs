@@ -381,144 +381,146 @@ namespace Elvotor.Garmenix.Master
             this.layoutControlGroup1.Name = "layoutControlGroup1";
             this.layoutControlGroup1.TextVisible = false;
 
-            this.lcg_Customer = Group("lcg_Customer", "%Customer", "ลูกค้า");
-            this.lci_CTCode = Item(this.te_CTCode, "lci_CTCode", "%CustomerCode", "รหัสลูกค้า");
-            this.lci_ClientType = Item(this.icbe_ClientType, "lci_ClientType", "%ClientType", "ประเภทลูกค้า");
-            this.lci_TitleNameTH = Item(this.ddb_TitleNameTH, "lci_TitleNameTH", "%TitleName", "คำนำหน้า");
-            this.lci_TCTName = Item(this.te_TCTName, "lci_TCTName", "%CustomerName", "ชื่อ");
-            this.lci_TFullName = Item(this.te_TFullName, "lci_TFullName", "%FullName", "ชื่อเต็ม");
-            this.lci_TitleNameEN = Item(this.ddb_TitleNameEN, "lci_TitleNameEN", "%TitleNameEng", "Title");
-            this.lci_ECTName = Item(this.te_ECTName, "lci_ECTName", "%CustomerNameEng", "Name");
-            this.lci_EFullName = Item(this.te_EFullName, "lci_EFullName", "%FullNameEng", "Full name");
-            this.layoutControlItem12 = Item(this.te_TaxId, "layoutControlItem12", "%TaxId", "เลขประจำตัวผู้เสียภาษี");
-            this.layoutControlItem9 = Item(this.te_Keyword, "layoutControlItem9", "%Keyword", "คำค้น");
-            this.lcg_BranchNameThai = Group("lcg_BranchNameThai", "%Thai", "ไทย");
+            this.lcg_Customer = Group("lcg_Customer", "%Customer", "ลูกค้า", 0, 0);
+            this.lci_CTCode = Item(this.te_CTCode, "lci_CTCode", "%CustomerCode", "รหัสลูกค้า", 0, 0, 300);
+            this.lci_ClientType = Item(this.icbe_ClientType, "lci_ClientType", "%ClientType", "ประเภทลูกค้า", 440, 0, 300);
+            this.lci_TitleNameTH = Item(this.ddb_TitleNameTH, "lci_TitleNameTH", "%TitleName", "คำนำหน้า", 0, 0, 435);
+            this.lci_TCTName = Item(this.te_TCTName, "lci_TCTName", "%CustomerName", "ชื่อ", 0, 24, 435);
+            this.lci_TFullName = Item(this.te_TFullName, "lci_TFullName", "%FullName", "ชื่อเต็ม", 0, 48, 435);
+            this.lci_TitleNameEN = Item(this.ddb_TitleNameEN, "lci_TitleNameEN", "%TitleNameEng", "Title", 0, 0, 435);
+            this.lci_ECTName = Item(this.te_ECTName, "lci_ECTName", "%CustomerNameEng", "Name", 0, 24, 435);
+            this.lci_EFullName = Item(this.te_EFullName, "lci_EFullName", "%FullNameEng", "Full name", 0, 48, 435);
+            this.layoutControlItem12 = Item(this.te_TaxId, "layoutControlItem12", "%TaxId", "เลขประจำตัวผู้เสียภาษี", 0, 100, 435);
+            this.layoutControlItem9 = Item(this.te_Keyword, "layoutControlItem9", "%Keyword", "คำค้น", 440, 100, 435);
+            this.lcg_BranchNameThai = Group("lcg_BranchNameThai", "%Thai", "ไทย", 0, 26);
             this.lcg_BranchNameThai.Items.AddRange(new BaseLayoutItem[] { this.lci_TitleNameTH, this.lci_TCTName, this.lci_TFullName });
-            this.lcg_BranchNameEng = Group("lcg_BranchNameEng", "%English", "English");
+            this.lcg_BranchNameEng = Group("lcg_BranchNameEng", "%English", "English", 440, 26);
             this.lcg_BranchNameEng.Items.AddRange(new BaseLayoutItem[] { this.lci_TitleNameEN, this.lci_ECTName, this.lci_EFullName });
             this.emptySpaceItem1 = new EmptySpaceItem();
             this.lcg_Customer.Items.AddRange(new BaseLayoutItem[] { this.lci_CTCode, this.lci_ClientType, this.lcg_BranchNameThai, this.lcg_BranchNameEng,
                 this.layoutControlItem12, this.layoutControlItem9, this.emptySpaceItem1 });
 
             // General: groups, branch, employee, prices and credit
-            this.layoutControlItem3 = Item(this.pxHeadLine1, "layoutControlItem3", null, "");
-            this.lci_GX_Id = Item(this.px_GX_Id, "lci_GX_Id", "%Group", "กลุ่ม");
-            this.lci_ClassId = Item(this.px_Class_Id, "lci_ClassId", "%CustomerClass", "ประเภท");
-            this.lci_BH_Id_BL = Item(this.px_BH_Id_BL, "lci_BH_Id_BL", "%Branch", "สาขา");
-            this.lci_ST_Id = Item(this.px_ST_Id, "lci_ST_Id", "%Employee", "พนักงานขาย");
-            this.layoutControlItem5 = Item(this.pxHeadLine3, "layoutControlItem5", null, "");
-            this.lci_PriceNo = Item(this.icbe_PriceNo, "lci_PriceNo", "%PriceNo", "ราคาขาย");
-            this.lci_Discount = Item(this.te_Discount, "lci_Discount", "%Discount", "ส่วนลด");
-            this.lci_CreditTerm = Item(this.te_CreditTerm, "lci_CreditTerm", "%CreditTerm", "เครดิต (วัน)");
-            this.lci_FinancialAmt = Item(this.te_FinancialAmt, "lci_FinancialAmt", "%FinancialAmt", "วงเงิน");
-            this.lci_PaymentTerm = Item(this.px_PaymentTerm, "lci_PaymentTerm", "%PaymentTerm", "เงื่อนไขการชำระ");
-            this.lci_BillingDate = Item(this.px_BillingDate, "lci_BillingDate", "%BillingDate", "วันวางบิล");
-            this.lci_ReceivePaymentDate = Item(this.px_ReceivePaymentDate, "lci_ReceivePaymentDate", "%ReceivePaymentDate", "วันรับเช็ค");
-            this.lcg_General1 = Group("lcg_General1", null, "");
+            this.layoutControlItem3 = Item(this.pxHeadLine1, "layoutControlItem3", null, "", 0, 0, 435);
+            this.lci_GX_Id = Item(this.px_GX_Id, "lci_GX_Id", "%Group", "กลุ่ม", 0, 24, 435);
+            this.lci_ClassId = Item(this.px_Class_Id, "lci_ClassId", "%CustomerClass", "ประเภท", 0, 48, 435);
+            this.lci_BH_Id_BL = Item(this.px_BH_Id_BL, "lci_BH_Id_BL", "%Branch", "สาขา", 0, 72, 435);
+            this.lci_ST_Id = Item(this.px_ST_Id, "lci_ST_Id", "%Employee", "พนักงานขาย", 0, 96, 435);
+            this.layoutControlItem5 = Item(this.pxHeadLine3, "layoutControlItem5", null, "", 0, 120, 435);
+            this.lci_PriceNo = Item(this.icbe_PriceNo, "lci_PriceNo", "%PriceNo", "ราคาขาย", 0, 144, 435);
+            this.lci_Discount = Item(this.te_Discount, "lci_Discount", "%Discount", "ส่วนลด", 0, 168, 435);
+            this.lci_CreditTerm = Item(this.te_CreditTerm, "lci_CreditTerm", "%CreditTerm", "เครดิต (วัน)", 0, 192, 435);
+            this.lci_FinancialAmt = Item(this.te_FinancialAmt, "lci_FinancialAmt", "%FinancialAmt", "วงเงิน", 440, 0, 435);
+            this.lci_PaymentTerm = Item(this.px_PaymentTerm, "lci_PaymentTerm", "%PaymentTerm", "เงื่อนไขการชำระ", 440, 24, 435);
+            this.lci_BillingDate = Item(this.px_BillingDate, "lci_BillingDate", "%BillingDate", "วันวางบิล", 440, 48, 435);
+            this.lci_ReceivePaymentDate = Item(this.px_ReceivePaymentDate, "lci_ReceivePaymentDate", "%ReceivePaymentDate", "วันรับเช็ค", 440, 72, 435);
+            this.lcg_General1 = Group("lcg_General1", null, "", 0, 0);
             this.lcg_General1.TextVisible = false;
             this.lcg_General1.Items.AddRange(new BaseLayoutItem[] { this.layoutControlItem3, this.lci_GX_Id, this.lci_ClassId, this.lci_BH_Id_BL, this.lci_ST_Id,
                 this.layoutControlItem5, this.lci_PriceNo, this.lci_Discount, this.lci_CreditTerm, this.lci_FinancialAmt, this.lci_PaymentTerm,
                 this.lci_BillingDate, this.lci_ReceivePaymentDate });
 
             // Person (birth date, age, id, sex) or organisation
-            this.layoutControlItem4 = Item(this.pxHeadLine2, "layoutControlItem4", null, "");
-            this.lci_BirthDate = Item(this.px_BirthDate, "lci_BirthDate", "%BirthDate", "วันเกิด");
-            this.lci_Age = Item(this.te_Age, "lci_Age", "%Age", "อายุ");
-            this.lci_PeopleId = Item(this.te_PeopleId, "lci_PeopleId", "%PeopleId", "เลขประจำตัวประชาชน");
-            this.lci_Sex = Item(this.icbe_Sex, "lci_Sex", "%Sex", "เพศ");
-            this.lci_Foreigner = Item(this.ce_Foreigner, "lci_Foreigner", null, "");
+            this.layoutControlItem4 = Item(this.pxHeadLine2, "layoutControlItem4", null, "", 0, 0, 435);
+            this.lci_BirthDate = Item(this.px_BirthDate, "lci_BirthDate", "%BirthDate", "วันเกิด", 0, 24, 435);
+            this.lci_Age = Item(this.te_Age, "lci_Age", "%Age", "อายุ", 0, 48, 435);
+            this.lci_PeopleId = Item(this.te_PeopleId, "lci_PeopleId", "%PeopleId", "เลขประจำตัวประชาชน", 0, 72, 435);
+            this.lci_Sex = Item(this.icbe_Sex, "lci_Sex", "%Sex", "เพศ", 0, 96, 435);
+            this.lci_Foreigner = Item(this.ce_Foreigner, "lci_Foreigner", null, "", 0, 120, 435);
             this.lci_Foreigner.TextVisible = false;
             this.emptySpaceItem3 = new EmptySpaceItem();
-            this.lcg_Person = Group("lcg_Person", null, "");
+            this.lcg_Person = Group("lcg_Person", null, "", 440, 100);
             this.lcg_Person.TextVisible = false;
             this.lcg_Person.Items.AddRange(new BaseLayoutItem[] { this.layoutControlItem4, this.lci_BirthDate, this.lci_Age, this.lci_PeopleId, this.lci_Sex, this.lci_Foreigner, this.emptySpaceItem3 });
-            this.lcg_Organize = Group("lcg_Organize", "%Branchs", "สาขา");
-            this.layoutControlItem15 = Item(this.gridBH, "layoutControlItem15", null, "");
+            this.lcg_Organize = Group("lcg_Organize", "%Branchs", "สาขา", 440, 100);
+            this.layoutControlItem15 = Item(this.gridBH, "layoutControlItem15", null, "", 0, 0, 435, 170);
             this.layoutControlItem15.TextVisible = false;
-            this.lcg_Branchs = Group("lcg_Branchs", "%Branchs", "สาขา");
+            this.lcg_Branchs = Group("lcg_Branchs", "%Branchs", "สาขา", 0, 0);
             this.lcg_Branchs.Items.Add(this.layoutControlItem15);
             this.lcg_Organize.Items.Add(this.lcg_Branchs);
-            this.lcg_General = Group("lcg_General", "%General", "ทั่วไป");
+            this.lcg_General = Group("lcg_General", "%General", "ทั่วไป", 0, 0);
             this.lcg_General.Items.AddRange(new BaseLayoutItem[] { this.lcg_General1, this.lcg_Person, this.lcg_Organize });
 
             // Addresses and phones
-            this.layoutControlItem6 = Item(this.pxHeadLine4, "layoutControlItem6", null, "");
-            this.lci_Addr_Row1 = Item(this.te_Addr_Row1, "lci_Addr_Row1", "%Address", "ที่อยู่");
-            this.lci_Addr_Row2 = Item(this.te_Addr_Row2, "lci_Addr_Row2", "%Address2", "");
-            this.lci_Addr_Province = Item(this.px_Addr_Province, "lci_Addr_Province", "%Province", "จังหวัด");
-            this.layoutControlItem13 = Item(this.px_Addr_ZipCode, "layoutControlItem13", "%ZipCode", "รหัสไปรษณีย์");
-            this.lci_Addr_Trouble = Item(this.ce_Addr_Trouble, "lci_Addr_Trouble", null, "");
+            this.layoutControlItem6 = Item(this.pxHeadLine4, "layoutControlItem6", null, "", 0, 0, 435);
+            this.lci_Addr_Row1 = Item(this.te_Addr_Row1, "lci_Addr_Row1", "%Address", "ที่อยู่", 0, 24, 435);
+            this.lci_Addr_Row2 = Item(this.te_Addr_Row2, "lci_Addr_Row2", "%Address2", "", 0, 48, 435);
+            this.lci_Addr_Province = Item(this.px_Addr_Province, "lci_Addr_Province", "%Province", "จังหวัด", 0, 72, 435);
+            this.layoutControlItem13 = Item(this.px_Addr_ZipCode, "layoutControlItem13", "%ZipCode", "รหัสไปรษณีย์", 0, 96, 435);
+            this.lci_Addr_Trouble = Item(this.ce_Addr_Trouble, "lci_Addr_Trouble", null, "", 0, 120, 435);
             this.lci_Addr_Trouble.TextVisible = false;
-            this.lcg_CurrentAddress = Group("lcg_CurrentAddress", null, "");
+            this.lcg_CurrentAddress = Group("lcg_CurrentAddress", null, "", 0, 0);
             this.lcg_CurrentAddress.TextVisible = false;
             this.lcg_CurrentAddress.Items.AddRange(new BaseLayoutItem[] { this.layoutControlItem6, this.lci_Addr_Row1, this.lci_Addr_Row2, this.lci_Addr_Province, this.layoutControlItem13, this.lci_Addr_Trouble });
-            this.layoutControlItem7 = Item(this.pxHeadLine5, "layoutControlItem7", null, "");
-            this.lci_Bill_To = Item(this.te_Bill_To, "lci_Bill_To", "%BillTo", "ออกใบกำกับในนาม");
-            this.lci_Bill_Row1 = Item(this.te_Bill_Row1, "lci_Bill_Row1", "%Address", "ที่อยู่");
-            this.lci_Bill_Row2 = Item(this.te_Bill_Row2, "lci_Bill_Row2", "%Address2", "");
-            this.lci_Bill_Province = Item(this.px_Bill_Province, "lci_Bill_Province", "%Province", "จังหวัด");
-            this.layoutControlItem14 = Item(this.px_Bill_ZipCode, "layoutControlItem14", "%ZipCode", "รหัสไปรษณีย์");
-            this.lci_Bill_TaxId = Item(this.te_Bill_TaxId, "lci_Bill_TaxId", "%TaxId", "เลขประจำตัวผู้เสียภาษี");
-            this.lci_Bill_BranchNo = Item(this.te_Bill_BranchNo, "lci_Bill_BranchNo", "%BranchNo", "สาขาที่");
+            this.layoutControlItem7 = Item(this.pxHeadLine5, "layoutControlItem7", null, "", 0, 0, 435);
+            this.lci_Bill_To = Item(this.te_Bill_To, "lci_Bill_To", "%BillTo", "ออกใบกำกับในนาม", 0, 24, 435);
+            this.lci_Bill_Row1 = Item(this.te_Bill_Row1, "lci_Bill_Row1", "%Address", "ที่อยู่", 0, 48, 435);
+            this.lci_Bill_Row2 = Item(this.te_Bill_Row2, "lci_Bill_Row2", "%Address2", "", 0, 72, 435);
+            this.lci_Bill_Province = Item(this.px_Bill_Province, "lci_Bill_Province", "%Province", "จังหวัด", 0, 96, 435);
+            this.layoutControlItem14 = Item(this.px_Bill_ZipCode, "layoutControlItem14", "%ZipCode", "รหัสไปรษณีย์", 0, 120, 435);
+            this.lci_Bill_TaxId = Item(this.te_Bill_TaxId, "lci_Bill_TaxId", "%TaxId", "เลขประจำตัวผู้เสียภาษี", 0, 144, 435);
+            this.lci_Bill_BranchNo = Item(this.te_Bill_BranchNo, "lci_Bill_BranchNo", "%BranchNo", "สาขาที่", 0, 168, 435);
             this.emptySpaceItem12 = new EmptySpaceItem();
-            this.lcg_Personal_Bill_Addres = Group("lcg_Personal_Bill_Addres", null, "");
+            this.lcg_Personal_Bill_Addres = Group("lcg_Personal_Bill_Addres", null, "", 440, 0);
             this.lcg_Personal_Bill_Addres.TextVisible = false;
             this.lcg_Personal_Bill_Addres.Items.AddRange(new BaseLayoutItem[] { this.layoutControlItem7, this.lci_Bill_To, this.lci_Bill_Row1, this.lci_Bill_Row2,
                 this.lci_Bill_Province, this.layoutControlItem14, this.lci_Bill_TaxId, this.lci_Bill_BranchNo, this.emptySpaceItem12 });
-            this.layoutControlItem8 = Item(this.pxHeadLine6, "layoutControlItem8", null, "");
-            this.lci_Phone = Item(this.te_Phone, "lci_Phone", "%Phone", "โทรศัพท์");
-            this.lci_Mobile = Item(this.te_Mobile, "lci_Mobile", "%Mobile", "มือถือ");
-            this.lci_Fax = Item(this.te_Fax, "lci_Fax", "%Fax", "โทรสาร");
-            this.lci_Email = Item(this.te_Email, "lci_Email", "%Email", "อีเมล");
+            this.layoutControlItem8 = Item(this.pxHeadLine6, "layoutControlItem8", null, "", 0, 0, 435);
+            this.lci_Phone = Item(this.te_Phone, "lci_Phone", "%Phone", "โทรศัพท์", 0, 24, 435);
+            this.lci_Mobile = Item(this.te_Mobile, "lci_Mobile", "%Mobile", "มือถือ", 0, 48, 435);
+            this.lci_Fax = Item(this.te_Fax, "lci_Fax", "%Fax", "โทรสาร", 0, 72, 435);
+            this.lci_Email = Item(this.te_Email, "lci_Email", "%Email", "อีเมล", 0, 96, 435);
             this.emptySpaceItem2 = new EmptySpaceItem();
-            this.lcg_Telephone = Group("lcg_Telephone", null, "");
+            this.lcg_Telephone = Group("lcg_Telephone", null, "", 0, 148);
             this.lcg_Telephone.TextVisible = false;
             this.lcg_Telephone.Items.AddRange(new BaseLayoutItem[] { this.layoutControlItem8, this.lci_Phone, this.lci_Mobile, this.lci_Fax, this.lci_Email, this.emptySpaceItem2 });
-            this.lcg_Address = Group("lcg_Address", "%Address", "ที่อยู่");
+            this.lcg_Address = Group("lcg_Address", "%Address", "ที่อยู่", 0, 0);
             this.lcg_Address.Items.AddRange(new BaseLayoutItem[] { this.lcg_CurrentAddress, this.lcg_Personal_Bill_Addres, this.lcg_Telephone });
 
             this.tabbedControlGroup2 = new TabbedControlGroup();
             this.tabbedControlGroup2.Name = "tabbedControlGroup2";
-            this.tabbedControlGroup2.TabPages.AddRange(new LayoutGroup[] { this.lcg_General, this.lcg_Address });
+            this.tabbedControlGroup2.Location = new Point(0, 128);
 
             // Member cards, contacts, memo, alert, web user
-            this.layoutControlItem1 = Item(this.gridCD, "layoutControlItem1", null, "");
+            this.layoutControlItem1 = Item(this.gridCD, "layoutControlItem1", null, "", 0, 0, 700, 250);
             this.layoutControlItem1.TextVisible = false;
-            this.layoutControlItem2 = Item(this.sb_NewMemberCard, "layoutControlItem2", null, "");
+            this.layoutControlItem2 = Item(this.sb_NewMemberCard, "layoutControlItem2", null, "", 710, 0, 165, 28);
             this.layoutControlItem2.TextVisible = false;
-            this.layoutControlItem16 = Item(this.simpleButton1, "layoutControlItem16", null, "");
+            this.layoutControlItem16 = Item(this.simpleButton1, "layoutControlItem16", null, "", 710, 30, 165, 28);
             this.layoutControlItem16.TextVisible = false;
-            this.layoutControlItem17 = Item(this.simpleButton2, "layoutControlItem17", null, "");
+            this.layoutControlItem17 = Item(this.simpleButton2, "layoutControlItem17", null, "", 710, 60, 40, 28);
             this.layoutControlItem17.TextVisible = false;
             this.emptySpaceItem4 = new EmptySpaceItem();
             this.emptySpaceItem7 = new EmptySpaceItem();
             this.emptySpaceItem15 = new EmptySpaceItem();
-            this.lcg_MemberCard = Group("lcg_MemberCard", "%MemberCard", "บัตรสมาชิก");
+            this.lcg_MemberCard = Group("lcg_MemberCard", "%MemberCard", "บัตรสมาชิก", 0, 0);
             this.lcg_MemberCard.Items.AddRange(new BaseLayoutItem[] { this.layoutControlItem1, this.layoutControlItem2, this.layoutControlItem16, this.layoutControlItem17,
                 this.emptySpaceItem4, this.emptySpaceItem7, this.emptySpaceItem15 });
-            this.lci_ContactNameList = Item(this.gridCP, "lci_ContactNameList", null, "");
+            this.lci_ContactNameList = Item(this.gridCP, "lci_ContactNameList", null, "", 0, 0, 875, 170);
             this.lci_ContactNameList.TextVisible = false;
-            this.lcg_ContactName = Group("lcg_ContactName", "%ContactName", "ผู้ติดต่อ");
+            this.lcg_ContactName = Group("lcg_ContactName", "%ContactName", "ผู้ติดต่อ", 0, 0);
             this.lcg_ContactName.Items.Add(this.lci_ContactNameList);
-            this.lci_Memo = Item(this.me_Memo, "lci_Memo", null, "");
+            this.lci_Memo = Item(this.me_Memo, "lci_Memo", null, "", 0, 0, 435, 80);
             this.lci_Memo.TextVisible = false;
-            this.lcg_Memo = Group("lcg_Memo", "%Memo", "บันทึก");
+            this.lcg_Memo = Group("lcg_Memo", "%Memo", "บันทึก", 0, 0);
             this.lcg_Memo.Items.Add(this.lci_Memo);
-            this.lci_AlertMsg = Item(this.me_AlertMsg, "lci_AlertMsg", null, "");
+            this.lci_AlertMsg = Item(this.me_AlertMsg, "lci_AlertMsg", null, "", 0, 0, 435, 80);
             this.lci_AlertMsg.TextVisible = false;
-            this.lcg_AlertMsg = Group("lcg_AlertMsg", "%AlertMsg", "ข้อความเตือน");
+            this.lcg_AlertMsg = Group("lcg_AlertMsg", "%AlertMsg", "ข้อความเตือน", 440, 0);
             this.lcg_AlertMsg.Items.Add(this.lci_AlertMsg);
-            this.layoutControlItem10 = Item(this.te_Web_UserName, "layoutControlItem10", "%UserName", "ชื่อผู้ใช้");
-            this.layoutControlItem11 = Item(this.te_Web_Password, "layoutControlItem11", "%Password", "รหัสผ่าน");
+            this.layoutControlItem10 = Item(this.te_Web_UserName, "layoutControlItem10", "%UserName", "ชื่อผู้ใช้", 0, 0, 435);
+            this.layoutControlItem11 = Item(this.te_Web_Password, "layoutControlItem11", "%Password", "รหัสผ่าน", 0, 24, 435);
             this.emptySpaceItem9 = new EmptySpaceItem();
-            this.lcg_WebUser = Group("lcg_WebUser", "%WebUser", "ผู้ใช้เว็บ");
+            this.lcg_WebUser = Group("lcg_WebUser", "%WebUser", "ผู้ใช้เว็บ", 0, 84);
             this.lcg_WebUser.Items.AddRange(new BaseLayoutItem[] { this.layoutControlItem10, this.layoutControlItem11, this.emptySpaceItem9 });
-            this.lcg_Others = Group("lcg_Others", "%Others", "อื่นๆ");
+            this.lcg_Others = Group("lcg_Others", "%Others", "อื่นๆ", 0, 0);
             this.lcg_Others.Items.AddRange(new BaseLayoutItem[] { this.lcg_Memo, this.lcg_AlertMsg, this.lcg_WebUser });
 
+            this.tabbedControlGroup2.TabPages.AddRange(new LayoutGroup[] { this.lcg_General, this.lcg_Address, this.lcg_MemberCard });
             this.tabbedControlGroup3 = new TabbedControlGroup();
             this.tabbedControlGroup3.Name = "tabbedControlGroup3";
-            this.tabbedControlGroup3.TabPages.AddRange(new LayoutGroup[] { this.lcg_MemberCard, this.lcg_ContactName, this.lcg_Others });
+            this.tabbedControlGroup3.Location = new Point(0, 432);
+            this.tabbedControlGroup3.TabPages.AddRange(new LayoutGroup[] { this.lcg_ContactName, this.lcg_Others });
 
             this.emptySpaceItem5 = new EmptySpaceItem();
             this.emptySpaceItem6 = new EmptySpaceItem();
@@ -598,7 +600,7 @@ namespace Elvotor.Garmenix.Master
             // 
             // frmSetCT_Form
             // 
-            this.ClientSize = new Size(820, 640);
+            this.ClientSize = new Size(890, 730);
             this.Controls.Add(this.xtc_Main);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
@@ -634,8 +636,8 @@ namespace Elvotor.Garmenix.Master
             return column;
         }
 
-        /// <summary>A layout item showing the control with its caption.</summary>
-        private LayoutControlItem Item(Control control, string name, string tag, string text)
+        /// <summary>A layout item showing the control with its caption, at its place in its group.</summary>
+        private LayoutControlItem Item(Control control, string name, string tag, string text, int x, int y, int width, int height = 24)
         {
             this.layoutControl1.Controls.Add(control);
             LayoutControlItem item = new LayoutControlItem();
@@ -643,15 +645,19 @@ namespace Elvotor.Garmenix.Master
             item.Name = name;
             item.Tag = tag;
             item.Text = text;
+            item.Location = new Point(x, y);
+            item.Size = new Size(width, height);
+            item.TextSize = new Size(120, 16);
             return item;
         }
 
-        private static LayoutControlGroup Group(string name, string tag, string text)
+        private static LayoutControlGroup Group(string name, string tag, string text, int x, int y)
         {
             LayoutControlGroup group = new LayoutControlGroup();
             group.Name = name;
             group.Tag = tag;
             group.Text = text;
+            group.Location = new Point(x, y);
             return group;
         }
 
