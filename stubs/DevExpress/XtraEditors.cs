@@ -109,7 +109,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// Closing validates the focused editor first, as a form closed on Windows does, so that
+        /// Closing validates the focused editor first when changed, as a form closed on Windows does, so that
         /// what was typed into it is taken.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
@@ -119,7 +119,8 @@ namespace DevExpress.XtraEditors
                 BaseEdit edit = control as BaseEdit;
                 if (edit != null)
                 {
-                    edit.DoValidate();
+                    if (edit.IsModified)
+                        edit.DoValidate();
                     break;
                 }
             }
@@ -513,7 +514,11 @@ namespace DevExpress.XtraEditors
             CancelEventArgs e = new CancelEventArgs();
             this.OnValidating(e);
             if (!e.Cancel)
+            {
+                // A value validated is taken: the editor is no longer modified.
+                IsModified = false;
                 this.OnValidated(EventArgs.Empty);
+            }
             return !e.Cancel;
         }
 
@@ -2080,6 +2085,8 @@ namespace DevExpress.XtraEditors
                 onValidating.Invoke(control, new object[] { e });
                 if (e.Cancel)
                     return false;
+                if (edit == control)
+                    edit.IsModified = false;
             }
             return true;
         }
