@@ -339,7 +339,19 @@ namespace DevExpress.XtraGrid
                 if (e.Handled || this.IsDisposed || !this.IsCurrentCellInEditMode)
                     return true;
             }
-            return base.ProcessDialogKey(keyData);
+            int column = this.CurrentCell != null && this.CurrentCell.RowIndex == this.NewRowIndex ? this.CurrentCell.ColumnIndex : -1;
+            try
+            {
+                return base.ProcessDialogKey(keyData);
+            }
+            catch (NullReferenceException) when ((keyData & Keys.KeyCode) == Keys.Escape && column >= 0 && this.CurrentCell == null && this.NewRowIndex >= 0)
+            {
+                // Escape in a row begun in the new-item row cancels the row; when it was the list's only
+                // row, the emptied list takes Mono's current cell, which its CancelEdit then reads to move
+                // onto the new-item row it has put back. The cell moves there, as it would have.
+                this.CurrentCell = this.Rows[this.NewRowIndex].Cells[column];
+                return true;
+            }
         }
 
         private void EditingControl_KeyPress(object sender, KeyPressEventArgs e)

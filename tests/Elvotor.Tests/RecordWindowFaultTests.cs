@@ -1,13 +1,16 @@
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using Elvotor.Base.Master;
 using Xunit;
 
 namespace Elvotor.Tests
 {
     /// <summary>
-    /// Faults met in the back office's record windows and lists: a record saved and then closed.
+    /// Faults met in the back office's record windows and lists: a row begun in a grid's new-item row
+    /// and cancelled with Escape.
     /// </summary>
     [Collection("SqlServer")]
     public class RecordWindowFaultTests
@@ -17,6 +20,32 @@ namespace Elvotor.Tests
         public RecordWindowFaultTests(SqlServerFixture server)
         {
             this.server = server;
+        }
+
+        [Fact]
+        public void Escape_in_a_bank_begun_in_the_new_item_row_cancels_it_and_the_next_bank_typed_is_saved()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            frmSetBK banks = new frmSetBK();
+            banks.Show();
+            Application.DoEvents();
+            typeof(frmSetBK).GetMethod("Edit_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(banks, new object[] { null, null });
+            GridControl grid = (GridControl)banks.Controls.Find("gridBK", true).Single();
+            // The user types a code into the new-item row and presses Escape in the open editor.
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == "BKCode").Index];
+            Assert.True(grid.BeginEdit(true));
+            grid.EditingControl.Text = "BK8";
+            grid.NotifyCurrentCellDirty(true);
+            Assert.True((bool)typeof(GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Escape }));
+            Application.DoEvents();
+
+            // The next bank is typed into the new-item row, where the focus stays, and saved when the row is left.
+            foreach (string[] cell in new[] { new[] { "BKCode", "BK9" }, new[] { "TAbbName", "BBL" }, new[] { "TFullName", "Bangkok Bank" } })
+                GridStandInTests.TypeIntoNewItemRow(grid, cell[0], cell[1], 0);
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+            Application.DoEvents();
+            banks.Close();
+            Assert.Equal("BK9", string.Join(",", PxBaseMas.Data.GetDataTable("SELECT BKCode FROM EAX_MAS_BK", "EAX_MAS_BK").Rows.Cast<System.Data.DataRow>().Select(r => r["BKCode"])));
         }
 
         [Fact]
