@@ -309,6 +309,19 @@ namespace DevExpress.XtraEditors
         {
             this.SetStyle(ControlStyles.Selectable, false);
             this.Size = new Size(100, 20);
+            // A binding taken off the editor (DataBindings.Clear or Remove) moves no value any more, as on
+            // Windows; Mono's stays joined to the editor and its old list (a record window bound again to
+            // its next record wrote the record shown before into it).
+            this.DataBindings.CollectionChanging += delegate(object sender, CollectionChangeEventArgs e)
+            {
+                if (e.Action == CollectionChangeAction.Add)
+                    return;
+                foreach (Binding binding in e.Action == CollectionChangeAction.Refresh ? new ArrayList(this.DataBindings) : new ArrayList { e.Element })
+                {
+                    binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                    binding.ControlUpdateMode = ControlUpdateMode.Never;
+                }
+            };
         }
 
         public event EventHandler EditValueChanged;

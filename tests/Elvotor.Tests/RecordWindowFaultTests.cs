@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -68,6 +69,49 @@ namespace Elvotor.Tests
             Assert.Equal(System.Data.DataRowState.Unchanged, form.CurrentDataRow.RowState);
             form.Close();
             Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void A_product_saved_with_Save_And_New_leaves_the_next_product_its_own_code_and_names()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            System.Data.DataRow product = PxBaseMas.Data.GetMetaTable("MAS_MP").Copy().NewRow();
+            product["MPType"] = 0;
+            PxBaseMas.Product.SetDefaultRowColumnValue(product);
+            product.Table.Rows.Add(product);
+            // Save And New asks for the next product's kind: the user takes the General Item offered.
+            PxBaseMas.Product.DefaultMPType = PxBaseMas.Product.MPTypes.General;
+            EventHandler pick = delegate
+            {
+                Form kind = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmItemType && f.Visible);
+                if (kind != null)
+                    kind.AcceptButton.PerformClick();
+            };
+            using (Elvotor.Garmenix.Master.frmSetMP_Form form = new Elvotor.Garmenix.Master.frmSetMP_Form(product))
+            {
+                form.Show();
+                Application.DoEvents();
+                foreach (string name in new[] { "Pen", "Ink" })
+                {
+                    if (name == "Ink")
+                    {
+                        Application.Idle += pick;
+                        typeof(Elvotor.Garmenix.Master.frmSetMP_Form).GetMethod("SaveAndNew", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                        Application.Idle -= pick;
+                    }
+                    // The user types both names, one box after the other.
+                    foreach (string box in new[] { "te_TMPName", "te_EMPName" })
+                    {
+                        Control edit = form.Controls.Find(box, true).Single();
+                        edit.Focus();
+                        Application.DoEvents();
+                        edit.Controls[0].Text = name;
+                    }
+                }
+                Assert.True((bool)typeof(Elvotor.Garmenix.Master.frmSetMP_Form).GetMethod("Save", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                form.Close();
+            }
+            Assert.Equal("00001 Pen Pen,00002 Ink Ink", string.Join(",", PxBaseMas.Data.GetDataTable("SELECT MPCode, TMPName, EMPName FROM MAS_MP ORDER BY Id", "MAS_MP").Rows.Cast<System.Data.DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2])));
         }
     }
 }
