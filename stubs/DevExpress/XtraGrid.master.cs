@@ -341,6 +341,27 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        /// <summary>
+        /// A button editor's column shown with its buttons always (ShowButtonMode.ShowAlways) draws its
+        /// first button in each cell, where a click presses it (PressCellButton).
+        /// </summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            GridColumn column = e.ColumnIndex >= 0 ? this.Columns[e.ColumnIndex].Tag as GridColumn : null;
+            DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit item = column == null ? null : column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit;
+            if (e.Handled || e.RowIndex < 0 || item == null || item is DevExpress.XtraEditors.Repository.RepositoryItemPopupBase || item.Buttons.Count == 0
+                || column.ShowButtonMode != DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum.ShowAlways || this.Rows[e.RowIndex].IsNewRow)
+                return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            Rectangle button = Rectangle.Inflate(e.CellBounds, -2, -2);
+            if (item.TextEditStyle == DevExpress.XtraEditors.Controls.TextEditStyles.Standard)
+                button = new Rectangle(button.Right - 18, button.Top, 18, button.Height);
+            ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
+            TextRenderer.DrawText(e.Graphics, item.Buttons[0].Caption, this.Font, button, SystemColors.ControlText);
+            e.Handled = true;
+        }
+
         protected override void OnCellMouseDoubleClick(DataGridViewCellMouseEventArgs e)
         {
             base.OnCellMouseDoubleClick(e);
