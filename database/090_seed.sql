@@ -15,10 +15,11 @@ INSERT ConfigDb (Id, BH_Id, DBVersion, CustomizeVersion, StopAllTriggers, AllowI
 VALUES (1, 100, 1.5, '', 0, 0)
 GO
 
--- The working period covers every date the program may be started with.
+-- The working period covers every date the program may be started with. The calendar is the Gregorian one
+-- (CalendarType 2) the programs' culture here (C locale) takes: Config Policy's OK sets it on the thread.
 INSERT ConfigPolicy (Id, Work_SDate, Work_EDate, CalendarType, ActiveMPType, Default_AG_Id, Option_TRConfirm,
                      Option_TRAllowBH2BH, VatType, VatRate, NumSalePrice, ContinueOnInvalidSN, POS_FunctionLockedMask)
-VALUES (1, '2000-01-01', '2099-12-31', 1, '0,100,101,102,103', 0, 0, 0, 1, 7, 10, 0, 0)
+VALUES (1, '2000-01-01', '2099-12-31', 2, '0,100,101,102,103', 0, 0, 0, 1, 7, 10, 0, 0)
 GO
 
 -- The voided-document mark of the prints: a blank placeholder image (a 1x1 transparent PNG).

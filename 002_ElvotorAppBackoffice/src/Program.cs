@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Skins;
 using Elvotor.Base.Backoffice;
@@ -21,6 +23,9 @@ namespace Elvotor.App.Backoffice
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Windows gives the thread writable cultures, whose calendar Config Policy sets; Mono's are read-only.
+            Thread.CurrentThread.CurrentCulture = (CultureInfo)CultureInfo.CurrentCulture.Clone();
+            Thread.CurrentThread.CurrentUICulture = (CultureInfo)CultureInfo.CurrentUICulture.Clone();
             SkinManager.EnableFormSkins();
 
             PxShare.IsBackApplication = true;

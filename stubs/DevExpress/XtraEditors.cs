@@ -869,6 +869,14 @@ namespace DevExpress.XtraEditors
         {
             ComboBox box = new ComboBox();
             box.DropDownStyle = ComboBoxStyle.DropDown;
+            // Mono draws no item text higher than the item (Thai, with its marks above and below): drawn here.
+            box.DrawMode = DrawMode.OwnerDrawFixed;
+            box.DrawItem += delegate(object sender, DrawItemEventArgs e)
+            {
+                e.DrawBackground();
+                if (e.Index >= 0)
+                    TextRenderer.DrawText(e.Graphics, box.GetItemText(box.Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            };
             box.TextChanged += delegate
             {
                 if (!IsUpdatingInner && box.SelectedIndex < 0)

@@ -261,8 +261,11 @@ namespace DevExpress.XtraVerticalGrid
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
-            if (!refreshing && editor != null && FocusedRow != editorRow)
-                CloseEditor();
+            // Closed once the list has done selecting: the value written lists the rows again,
+            // and Mono's list fails on an item it is still selecting that was taken out.
+            DevExpress.XtraEditors.BaseEdit open = editor;
+            if (!refreshing && open != null && FocusedRow != editorRow)
+                this.BeginInvoke(new MethodInvoker(delegate { if (editor == open) CloseEditor(); }));
             base.OnSelectedIndexChanged(e);
         }
 
