@@ -718,7 +718,7 @@ CREATE TABLE MAS_CT_CD (
 GO
 
 -- ---------------------------------------------------------------- suppliers
--- Id 1 is the general cash supplier.
+-- Id 1 is the general cash supplier. A supplier chosen on a document gives it its VAT type, rate and discount.
 CREATE TABLE MAS_SP (
     Id              int             NOT NULL PRIMARY KEY,
     SPCode          varchar(20)     NULL,
@@ -748,6 +748,9 @@ CREATE TABLE MAS_SP (
     CreditTerm      int             NULL,
     PaymentTerm     int             NULL,
     Discount        decimal(9,2)    NULL,
+    DiscountStr     nvarchar(50)    NULL,
+    VatType         int             NULL DEFAULT 1,
+    VatRate         decimal(9,2)    NULL DEFAULT 7,
     FinancialAmt    decimal(18,2)   NULL,
     Active          bit             NULL DEFAULT 1,
     Remark          nvarchar(500)   NULL,

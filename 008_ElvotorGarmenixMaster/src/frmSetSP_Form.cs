@@ -9,8 +9,9 @@ namespace Elvotor.Garmenix.Master
 
     /// <summary>
     /// The record window of a supplier (MAS_SP), opened by PxBaseMas.Supplier.NewItem/OpenItem:
-    /// code, names, tax id and branch, contact, address, phones, credit and payment terms, group,
-    /// active. A supplier needs a code and a Thai name; the list window takes the saved row.
+    /// code, names, tax id and branch, contact, address, phones, credit and payment terms, VAT and
+    /// discount (a document takes them with the supplier), group, active. A supplier needs a code
+    /// and a Thai name; the list window takes the saved row.
     /// </summary>
     public class frmSetSP_Form : frmSetRecordForm
     {
@@ -43,6 +44,9 @@ namespace Elvotor.Garmenix.Master
             this.AddField("Email", "Email", "อีเมล");
             this.AddField("CreditTerm", "CreditTerm", "เครดิต (วัน)");
             this.AddField("PaymentTerm", "PaymentTerm", "เงื่อนไขการชำระ");
+            this.AddField("VatType", "VatType", "ประเภทภาษี");
+            this.AddField("VatRate", "VatRate", "อัตราภาษี");
+            this.AddField("DiscountStr", "DiscountStr", "ส่วนลด");
             this.AddField("Active", "Active", "ใช้งาน");
             this.AddField("Remark", "Remark", "หมายเหตุ");
         }

@@ -814,7 +814,8 @@ namespace DevExpress.XtraEditors
 
         public bool IsPopupOpen { get; protected set; }
 
-        /// <summary>A lookup: typed text picks no row, a cleared box is no value (null).</summary>
+        /// <summary>A lookup: typed text picks no row, a cleared box is no value unless AllowNullInput is False:
+        /// DBNull.Value where it is bound to a data column (the callers' document handlers test for it), else null.</summary>
         protected virtual bool LooksUpRows
         {
             get { return false; }
@@ -824,8 +825,8 @@ namespace DevExpress.XtraEditors
         {
             if (!LooksUpRows)
                 base.OnTextTyped(text);
-            else if (text.Length == 0)
-                SetEditValue(null, false);
+            else if (text.Length == 0 && Properties.AllowNullInput != DevExpress.Utils.DefaultBoolean.False)
+                SetEditValue(DataBindings.Count > 0 ? DBNull.Value : null, false);
         }
 
         /// <summary>On leaving, a lookup shows the chosen row's text again.</summary>
