@@ -1297,7 +1297,7 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>
         /// The rows of DataSource (a DataTable gives its DataRowViews).
         /// </summary>
-        private IList GetList()
+        internal IList GetList()
         {
             object source = DataSource;
             System.Data.DataTable table = source as System.Data.DataTable;

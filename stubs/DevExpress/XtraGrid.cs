@@ -468,7 +468,9 @@ namespace DevExpress.XtraGrid
                 return;
             using (DevExpress.XtraEditors.TextEdit editor = column.ColumnEdit is RepositoryItemButtonEdit ? new DevExpress.XtraEditors.ButtonEdit() : new DevExpress.XtraEditors.TextEdit())
             {
-                editor.EditValue = e.FormattedValue;
+                // Mono hands the value parsed for the cell's type: the lookup reads the text typed.
+                object typed = this.EditingControl != null ? this.EditingControl.Text : e.FormattedValue;
+                editor.EditValue = ParseDisplayText(column, typed);
                 editor.IsModified = Convert.ToString(e.FormattedValue) != Convert.ToString(this.CurrentCell.FormattedValue);
                 CancelEventArgs cancel = new CancelEventArgs();
                 ValidatingCell = true;
@@ -481,14 +483,22 @@ namespace DevExpress.XtraGrid
                     ValidatingCell = false;
                 }
                 e.Cancel = cancel.Cancel;
+                // A code typed into a lookup cell is kept as its row's key (set again once the cell took the text: Mono raises no CellParsing).
+                lookupKey = !e.Cancel && !ReferenceEquals(editor.EditValue, typed) ? editor.EditValue : null;
             }
         }
+
+        private object lookupKey;
 
         private bool addingRow;
         private bool newRowEditEnded;
 
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {
+            object key = lookupKey;
+            lookupKey = null;
+            if (key != null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+                this.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = key;
             base.OnCellEndEdit(e);
             newRowEditEnded = this.AllowUserToAddRows && e.RowIndex == this.NewRowIndex;
         }

@@ -306,6 +306,22 @@ namespace DevExpress.XtraGrid
             return !string.IsNullOrEmpty(format) && format.Contains("{") ? string.Format(format, value) : text;
         }
 
+        /// <summary>
+        /// The key of the grid lookup row whose display member is the typed text (a code typed into
+        /// the cell picks its row, as the lookup's popup does), else the text.
+        /// </summary>
+        internal static object ParseDisplayText(GridColumn column, object text)
+        {
+            DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit gridLookUp = column == null ? null : column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit;
+            System.Collections.IList rows = gridLookUp == null || string.IsNullOrEmpty(gridLookUp.DisplayMember) ? null : gridLookUp.GetList();
+            foreach (object row in rows ?? new object[0])
+            {
+                if (string.Equals(Convert.ToString(gridLookUp.GetRowValue(row, gridLookUp.DisplayMember)), Convert.ToString(text).Trim(), StringComparison.OrdinalIgnoreCase))
+                    return gridLookUp.GetKeyValue(row);
+            }
+            return text;
+        }
+
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
         {
             base.OnCellMouseClick(e);
