@@ -831,7 +831,8 @@ namespace DevExpress.XtraEditors
 
         public bool IsPopupOpen { get; protected set; }
 
-        /// <summary>A lookup: typed text picks no row, a cleared box is no value (null).</summary>
+        /// <summary>A lookup: typed text picks no row, a cleared box is no value unless AllowNullInput is False:
+        /// DBNull.Value where it is bound to a data column (the callers' document handlers test for it), else null.</summary>
         protected virtual bool LooksUpRows
         {
             get { return false; }
@@ -841,8 +842,8 @@ namespace DevExpress.XtraEditors
         {
             if (!LooksUpRows)
                 base.OnTextTyped(text);
-            else if (text.Length == 0)
-                SetEditValue(null, false);
+            else if (text.Length == 0 && Properties.AllowNullInput != DevExpress.Utils.DefaultBoolean.False)
+                SetEditValue(DataBindings.Count > 0 ? DBNull.Value : null, false);
         }
 
         /// <summary>On leaving, a lookup shows the chosen row's text again.</summary>
@@ -886,6 +887,14 @@ namespace DevExpress.XtraEditors
         {
             ComboBox box = new ComboBox();
             box.DropDownStyle = ComboBoxStyle.DropDown;
+            // Mono draws no item text higher than the item (Thai, with its marks above and below): drawn here.
+            box.DrawMode = DrawMode.OwnerDrawFixed;
+            box.DrawItem += delegate(object sender, DrawItemEventArgs e)
+            {
+                e.DrawBackground();
+                if (e.Index >= 0)
+                    TextRenderer.DrawText(e.Graphics, box.GetItemText(box.Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            };
             box.TextChanged += delegate
             {
                 if (!IsUpdatingInner && box.SelectedIndex < 0)
