@@ -314,7 +314,10 @@ namespace DevExpress.XtraGrid
                     view.UpdateCurrentRow();
                 return;
             }
-            if (addingRow || view == null || !view.OptionsBehavior.Editable || view.OptionsBehavior.ReadOnly)
+            // Mono's grid, having lost its new-item row while adding one, takes the row begun there for
+            // it: a click on another of its cells starts no second row.
+            CurrencyManager manager = this.CurrencyManager;
+            if (addingRow || view == null || !view.OptionsBehavior.Editable || view.OptionsBehavior.ReadOnly || (manager != null && e.Row.Index < manager.Count))
                 return;
             addingRow = true;
             int columnIndex = this.CurrentCell == null ? -1 : this.CurrentCell.ColumnIndex;

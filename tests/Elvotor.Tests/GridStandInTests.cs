@@ -43,25 +43,34 @@ namespace Elvotor.Tests
             Application.DoEvents();
         }
 
-        [Fact]
-        public void Purchase_lines_typed_by_barcode_into_the_new_item_row_are_filled_in_and_saved()
+        /// <summary>A new database with Pen (barcode ...201) and Ink (...202) to buy, and a new purchase open for editing.</summary>
+        internal static frmDocAP_HP OpenNewPurchase(SqlServerFixture server, out PxDocAP_HP doc, out int pen_mp, out int ink_mp)
         {
-            new GarmenixDocumentTests(this.server).NewDatabase();
+            new GarmenixDocumentTests(server).NewDatabase();
             PxUser.CurrentUser.WorkDate = DateTime.Today;
             PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(frmGetBC);
-            int pen_mp, pen_bc, ink_mp, ink_bc;
+            int pen_bc, ink_bc;
             GarmenixDocumentTests.NewProduct(0, "Pen", "8850000000201", 10m, out pen_mp, out pen_bc);
             GarmenixDocumentTests.NewProduct(0, "Ink", "8850000000202", 5m, out ink_mp, out ink_bc);
             // Barcodes the purchase may buy, as the product window saves them.
             Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP_BC SET Buying = 1"));
             // Made and opened as the back office does: the form registered for the type, shown by OpenDoc.
             PxBaseDocAP_HP.TypeOfFormItem = typeof(frmDocAP_HP);
-            PxDocAP_HP doc = DocumentTests.NewDocument(() => new PxDocAP_HP(100, new DocParams("141000")));
+            doc = DocumentTests.NewDocument(() => new PxDocAP_HP(100, new DocParams("141000")));
             doc.OpenDoc();
-            using (frmDocAP_HP form = Application.OpenForms.OfType<frmDocAP_HP>().Single())
+            frmDocAP_HP form = Application.OpenForms.OfType<frmDocAP_HP>().Single();
+            Application.DoEvents();
+            typeof(frmDocAP_HP).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            return form;
+        }
+
+        [Fact]
+        public void Purchase_lines_typed_by_barcode_into_the_new_item_row_are_filled_in_and_saved()
+        {
+            PxDocAP_HP doc;
+            int pen_mp, ink_mp;
+            using (frmDocAP_HP form = OpenNewPurchase(this.server, out doc, out pen_mp, out ink_mp))
             {
-                Application.DoEvents();
-                typeof(frmDocAP_HP).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                 TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000201");
                 // The screen moves on to the line's warehouse, as the user then sees.
                 Assert.Equal("WH_Id", form.View.FocusedColumn.FieldName);
