@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -339,6 +340,8 @@ namespace DevExpress.XtraGrid
                 if (e.Handled || this.IsDisposed || !this.IsCurrentCellInEditMode)
                     return true;
             }
+            if (ProcessEnterMoveNextColumn(keyData))
+                return true;
             int column = this.CurrentCell != null && this.CurrentCell.RowIndex == this.NewRowIndex ? this.CurrentCell.ColumnIndex : -1;
             try
             {
@@ -352,6 +355,28 @@ namespace DevExpress.XtraGrid
                 this.CurrentCell = this.Rows[this.NewRowIndex].Cells[column];
                 return true;
             }
+        }
+
+        /// <summary>
+        /// Enter in a view whose OptionsNavigation.EnterMoveNextColumn is set ends the edit and goes on to the
+        /// row's next cell (the last cell's next is the next row's first, short of the new-item row), where typing
+        /// edits it; Mono's grid went down a row (into the new-item row, which it makes a row of defaults).
+        /// </summary>
+        internal bool ProcessEnterMoveNextColumn(Keys keyData)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView grid = mainView as DevExpress.XtraGrid.Views.Grid.GridView;
+            if (keyData != Keys.Enter || this.CurrentCell == null || grid == null || !grid.OptionsNavigation.EnterMoveNextColumn)
+                return false;
+            if (!this.EndEdit() || this.IsDisposed || this.CurrentCell == null)
+                return true;
+            int shownAt = this.CurrentCell.OwningColumn.DisplayIndex;
+            IEnumerable<DataGridViewColumn> shown = this.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
+            DataGridViewColumn next = shown.FirstOrDefault(c => c.DisplayIndex > shownAt);
+            int row = this.CurrentCell.RowIndex + (next == null ? 1 : 0);
+            next = next ?? shown.FirstOrDefault();
+            if (next != null && row < this.Rows.Count && !this.Rows[row].IsNewRow)
+                this.CurrentCell = this.Rows[row].Cells[next.Index];
+            return true;
         }
 
         private void EditingControl_KeyPress(object sender, KeyPressEventArgs e)

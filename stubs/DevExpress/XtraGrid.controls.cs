@@ -996,6 +996,8 @@ namespace DevExpress.XtraGrid
             GridView view = mainView as GridView;
             if (view != null)
                 view.RaiseKeyDown(e);
+            if (!e.Handled && ProcessEnterMoveNextColumn(e.KeyData))
+                e.Handled = true;
             if (!e.Handled)
                 base.OnKeyDown(e);
         }

@@ -444,8 +444,12 @@ namespace DevExpress.XtraGrid
             ColumnView view = mainView as ColumnView;
             if (e.Cancel || view == null || this.CurrentCell == null || this.Rows[this.CurrentCell.RowIndex].IsNewRow)
                 return;
-            if (this.IsCurrentCellInEditMode)
-                this.EndEdit();
+            if (this.IsCurrentCellInEditMode && !this.EndEdit() && valueRefused)
+            {
+                // A value its column's Validating refused keeps the focus in the cell, as the real grid's editor does.
+                e.Cancel = true;
+                return;
+            }
             DataRowView row = view.GetFocusedRow() as DataRowView;
             if (row != null && (row.IsNew || row.IsEdit))
                 view.UpdateCurrentRow();
@@ -466,6 +470,13 @@ namespace DevExpress.XtraGrid
             GridColumn column = e.ColumnIndex >= 0 ? this.Columns[e.ColumnIndex].Tag as GridColumn : null;
             if (e.Cancel || ValidatingCell || column == null || column.ColumnEdit == null || !this.IsCurrentCellInEditMode)
                 return;
+            // Mono's grid ends the edit on Leave and again on Validating, and a click on a text box moves the
+            // focus twice: a value refused is checked once for each thing the user does.
+            if (valueRefused)
+            {
+                e.Cancel = true;
+                return;
+            }
             using (DevExpress.XtraEditors.TextEdit editor = column.ColumnEdit is RepositoryItemButtonEdit ? new DevExpress.XtraEditors.ButtonEdit() : new DevExpress.XtraEditors.TextEdit())
             {
                 // Mono hands the value parsed for the cell's type: the lookup reads the text typed.
@@ -476,19 +487,27 @@ namespace DevExpress.XtraGrid
                 ValidatingCell = true;
                 try
                 {
-                    column.ColumnEdit.RaiseValidating(editor, cancel);
+                    // The item's Validating is raised for a changed value only (BaseEdit.IsModified).
+                    if (editor.IsModified)
+                        column.ColumnEdit.RaiseValidating(editor, cancel);
                 }
                 finally
                 {
                     ValidatingCell = false;
                 }
                 e.Cancel = cancel.Cancel;
+                if (e.Cancel && this.IsHandleCreated)
+                {
+                    valueRefused = true;
+                    this.BeginInvoke((MethodInvoker)delegate { valueRefused = false; });
+                }
                 // A code typed into a lookup cell is kept as its row's key (set again once the cell took the text: Mono raises no CellParsing).
                 lookupKey = !e.Cancel && !ReferenceEquals(editor.EditValue, typed) ? editor.EditValue : null;
             }
         }
 
         private object lookupKey;
+        private bool valueRefused;
 
         private bool addingRow;
         private bool newRowEditEnded;
