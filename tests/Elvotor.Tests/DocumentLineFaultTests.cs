@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using Elvotor.Base.Document;
-using Elvotor.Base.Master;
 using Elvotor.Garmenix.Document;
-using Elvotor.Garmenix.Master;
-using Elvotor.User;
 using Elvotor.Util;
 using Xunit;
 
@@ -31,19 +28,10 @@ namespace Elvotor.Tests
         [Fact]
         public void Enter_on_a_purchase_line_price_goes_on_to_its_discount_and_starts_no_blank_line()
         {
-            new GarmenixDocumentTests(this.server).NewDatabase();
-            PxUser.CurrentUser.WorkDate = DateTime.Today;
-            PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(frmGetBC);
-            int pen_mp, pen_bc;
-            GarmenixDocumentTests.NewProduct(0, "Pen", "8850000000201", 10m, out pen_mp, out pen_bc);
-            Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP_BC SET Buying = 1"));
-            PxBaseDocAP_HP.TypeOfFormItem = typeof(frmDocAP_HP);
-            PxDocAP_HP doc = DocumentTests.NewDocument(() => new PxDocAP_HP(100, new DocParams("141000")));
-            doc.OpenDoc();
-            using (frmDocAP_HP form = Application.OpenForms.OfType<frmDocAP_HP>().Single())
+            PxDocAP_HP doc;
+            int pen_mp, ink_mp;
+            using (frmDocAP_HP form = GridStandInTests.OpenNewPurchase(this.server, out doc, out pen_mp, out ink_mp))
             {
-                Application.DoEvents();
-                typeof(frmDocAP_HP).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                 GridControl grid = form.View.GridControl;
                 GridStandInTests.TypeIntoNewItemRow(grid, "BCCode", "8850000000201");
 
