@@ -922,10 +922,28 @@ namespace DevExpress.XtraEditors
             return box;
         }
 
+        /// <summary>
+        /// Shows the description of each item whose value is in the value, joined by the separator and a space.
+        /// </summary>
         protected override void ShowEditValue(object value)
         {
-            if (InnerControl != null)
-                InnerControl.Text = value == null || value == DBNull.Value ? "" : Convert.ToString(value);
+            if (InnerControl == null)
+                return;
+            List<string> texts = new List<string>();
+            foreach (string part in (value == null || value == DBNull.Value ? "" : Convert.ToString(value)).Split(new char[] { Properties.SeparatorChar }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string text = part.Trim();
+                foreach (CheckedListBoxItem item in Properties.Items)
+                {
+                    if (Convert.ToString(item.Value) == text)
+                    {
+                        text = item.ToString();
+                        break;
+                    }
+                }
+                texts.Add(text);
+            }
+            InnerControl.Text = string.Join(Properties.SeparatorChar + " ", texts.ToArray());
         }
 
         public override void ShowPopup()
