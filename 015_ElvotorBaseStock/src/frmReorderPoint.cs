@@ -226,7 +226,7 @@ namespace Elvotor.Base.Stock
     /// </summary>
     public class frmOpeningBalance : frmStockSettingBase
     {
-        private readonly ComboBox cb_Warehouse = new ComboBox();
+        private readonly LookUpEdit cb_Warehouse = new LookUpEdit();
         private readonly DateTimePicker dt_Date = new DateTimePicker();
         private DataTable warehouses;
 
@@ -236,10 +236,11 @@ namespace Elvotor.Base.Stock
                    new PxBaseStock.OpeningBalance.UserRights().CurrentUserHasRight(PxBaseStock.OpeningBalance.UserRights.ActionValue.Import))
         {
             warehouses = PxBaseStock.Data.GetDataTable("SELECT Id, BH_Id, WHCode + ' ' + ISNULL(" + PxResource.Prefix + "WHName,'') WHName FROM MAS_WH ORDER BY WHCode");
-            cb_Warehouse.DropDownStyle = ComboBoxStyle.DropDownList;
-            cb_Warehouse.DisplayMember = "WHName";
-            cb_Warehouse.ValueMember = "Id";
-            cb_Warehouse.DataSource = warehouses;
+            cb_Warehouse.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            cb_Warehouse.Properties.DisplayMember = "WHName";
+            cb_Warehouse.Properties.ValueMember = "Id";
+            cb_Warehouse.Properties.DataSource = warehouses;
+            cb_Warehouse.EditValue = warehouses.Rows.Count > 0 ? warehouses.Rows[0]["Id"] : null;
             cb_Warehouse.Location = new Point(510, 7);
             cb_Warehouse.Width = 160;
             dt_Date.Format = DateTimePickerFormat.Short;
@@ -327,9 +328,9 @@ namespace Elvotor.Base.Stock
 
         public override bool SaveChanges()
         {
-            if (table == null || cb_Warehouse.SelectedValue == null)
+            if (table == null || cb_Warehouse.EditValue == null)
                 return true;
-            PxErrorMsg error = SaveDocument(Convert.ToInt32(cb_Warehouse.SelectedValue), dt_Date.Value);
+            PxErrorMsg error = SaveDocument(Convert.ToInt32(cb_Warehouse.EditValue), dt_Date.Value);
             if (error != null)
             {
                 error.ShowError();

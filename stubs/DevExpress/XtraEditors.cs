@@ -697,6 +697,12 @@ namespace DevExpress.XtraEditors
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
 
+        /// <summary>Shows the buttons its Properties start with (a lookup made in code has its combo button).</summary>
+        public ButtonEdit()
+        {
+            ShowButtons();
+        }
+
         public new RepositoryItemButtonEdit Properties
         {
             get { return (RepositoryItemButtonEdit)base.Properties; }
