@@ -31,11 +31,16 @@ namespace Elvotor.Tests
             this.server = server;
         }
 
+        /// <summary>The index of the grid column that shows the field.</summary>
+        internal static int ColumnIndex(GridControl grid, string fieldName)
+        {
+            return grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == fieldName).Index;
+        }
+
         /// <summary>The user clicks the column's cell in the row (the grid's new-item row when none is given), types the text and ends the edit.</summary>
         internal static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text, int row = -1)
         {
-            DataGridViewColumn column = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == fieldName);
-            grid.CurrentCell = grid.Rows[row < 0 ? grid.NewRowIndex : row].Cells[column.Index];
+            grid.CurrentCell = grid.Rows[row < 0 ? grid.NewRowIndex : row].Cells[ColumnIndex(grid, fieldName)];
             Assert.True(grid.BeginEdit(true));
             grid.EditingControl.Text = text;
             grid.NotifyCurrentCellDirty(true);
@@ -91,6 +96,58 @@ namespace Elvotor.Tests
             DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId + " ORDER BY ItemId", "lines");
             Assert.Equal(new[] { pen_mp, ink_mp }, lines.Rows.Cast<DataRow>().Select(r => PxConvert.ToInt32(r["MP_Id"])).ToArray());
             Assert.Equal(1m, PxConvert.ToDecimal(lines.Rows[1]["Qty"]));
+        }
+
+        [Fact]
+        public void A_second_cell_clicked_in_a_row_begun_in_the_new_item_row_starts_no_second_row()
+        {
+            PxDocAP_HP doc;
+            int pen_mp, ink_mp;
+            using (frmDocAP_HP form = OpenNewPurchase(this.server, out doc, out pen_mp, out ink_mp))
+            {
+                GridControl grid = form.View.GridControl;
+                // The user clicks the new-item row's barcode cell, then its Qty cell, typing nothing.
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[ColumnIndex(grid, "BCCode")];
+                grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells[ColumnIndex(grid, "Qty")];
+                Application.DoEvents();
+                Assert.Equal(1, form.View.RowCount);
+
+                TypeIntoNewItemRow(grid, "BCCode", "8850000000201", 0);
+                TypeIntoNewItemRow(grid, "Qty", "3", 0);
+                form.Close();
+            }
+
+            DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId, "lines");
+            Assert.Equal(new[] { pen_mp }, lines.Rows.Cast<DataRow>().Select(r => PxConvert.ToInt32(r["MP_Id"])).ToArray());
+            Assert.Equal(3m, PxConvert.ToDecimal(lines.Rows[0]["Qty"]));
+        }
+
+        [Fact]
+        public void Enter_on_a_purchase_line_price_goes_on_to_its_discount_and_starts_no_blank_line()
+        {
+            PxDocAP_HP doc;
+            int pen_mp, ink_mp;
+            using (frmDocAP_HP form = OpenNewPurchase(this.server, out doc, out pen_mp, out ink_mp))
+            {
+                GridControl grid = form.View.GridControl;
+                TypeIntoNewItemRow(grid, "BCCode", "8850000000201");
+
+                // The user types a price into the line and presses Enter (the window sets EnterMoveNextColumn).
+                grid.CurrentCell = grid.Rows[0].Cells[ColumnIndex(grid, "UnitPrice")];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "12";
+                grid.NotifyCurrentCellDirty(true);
+                Assert.True((bool)typeof(GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter }));
+                Application.DoEvents();
+
+                Assert.Equal("DiscountStr", form.View.FocusedColumn.FieldName);
+                Assert.Equal(1, form.View.RowCount);
+                form.Close();
+            }
+
+            DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId, "lines");
+            Assert.Equal(new[] { pen_mp }, lines.Rows.Cast<DataRow>().Select(r => PxConvert.ToInt32(r["MP_Id"])).ToArray());
+            Assert.Equal(12m, PxConvert.ToDecimal(lines.Rows[0]["UnitPrice"]));
         }
 
         [Fact]
@@ -163,8 +220,7 @@ namespace Elvotor.Tests
                 // Edit (the window's button), then January's target typed into the month grid.
                 typeof(frmSaleTarget).GetMethod("SetEditable", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { true });
                 GridControl months = ((DevExpress.XtraGrid.Views.Base.ColumnView)typeof(frmSaleTarget).GetField("viewMonthSum", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).GridControl;
-                DataGridViewColumn target = months.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == "Target");
-                months.CurrentCell = months.Rows[0].Cells[target.Index];
+                months.CurrentCell = months.Rows[0].Cells[ColumnIndex(months, "Target")];
                 Assert.True(months.BeginEdit(true));
                 months.EditingControl.Text = "31000";
                 Assert.True(months.EndEdit());

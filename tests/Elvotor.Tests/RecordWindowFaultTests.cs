@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using Elvotor.Base.Master;
 using Xunit;
 
@@ -33,7 +32,7 @@ namespace Elvotor.Tests
             typeof(frmSetBK).GetMethod("Edit_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(banks, new object[] { null, null });
             GridControl grid = (GridControl)banks.Controls.Find("gridBK", true).Single();
             // The user types a code into the new-item row and presses Escape in the open editor.
-            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == "BKCode").Index];
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[GridStandInTests.ColumnIndex(grid, "BKCode")];
             Assert.True(grid.BeginEdit(true));
             grid.EditingControl.Text = "BK8";
             grid.NotifyCurrentCellDirty(true);
