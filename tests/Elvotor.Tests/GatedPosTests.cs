@@ -155,6 +155,14 @@ namespace Elvotor.Tests
             }
         }
 
+        /// <summary>The sale's line is sold under the promotion of the offer type, at 96.30 (107 less its 10%).</summary>
+        private static void AssertSoldUnderPromotion(PxData data, string sale, string offerType)
+        {
+            string line = " FROM POS_PI WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + sale + "'";
+            Assert.Equal(Convert.ToInt32(data.Db.GetScalar("SELECT Id FROM PX_PROMO WHERE PXType = '" + offerType + "'")), Convert.ToInt32(data.Db.GetScalar("SELECT PX_Id" + line)));
+            Assert.Equal(96.30m, Convert.ToDecimal(data.Db.GetScalar("SELECT Total" + line)));
+        }
+
         /// <summary>
         /// Takes the bill's one line back as the refund screen does (a refund bill with the line's
         /// quantity negated), pays the money back in cash and ends it; returns its number.
@@ -167,20 +175,7 @@ namespace Elvotor.Tests
             item["Qty"] = -1m;
             abb.Items.UpdateItemTotal(item);
             abb.Tran.UpdateTotal();
-            string abbNo = abb.Tran.AbbNo;
-            DataRow cash = abb.Tran.TablePayment.NewRow();
-            cash["BH_Id"] = 100;
-            cash["TMCode"] = "001";
-            cash["AbbNo"] = abbNo;
-            cash["AbbDate"] = DateTime.Today;
-            cash["ItemNo"] = 1;
-            cash["PayType"] = 'C';
-            cash["PayAmount"] = -114.49m;
-            cash["Cash_Tender"] = 0m;
-            cash["CurFrom"] = "THB";
-            abb.Tran.TablePayment.Rows.Add(cash);
-            PosTests.RunWithin(TimeSpan.FromSeconds(60), () => abb.Tran.EndTran());
-            return abbNo;
+            return PosTests.PayInCashAndEnd(abb, -114.49m, 0m);
         }
 
         [Fact]
@@ -340,9 +335,7 @@ namespace Elvotor.Tests
                 string sale = SellOnScreen(pos, soap, PayRestInCash);
                 pos.Dispose();
 
-                string line = " FROM POS_PI WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + sale + "'";
-                Assert.Equal(Convert.ToInt32(data.Db.GetScalar("SELECT Id FROM PX_PROMO WHERE PXType = 'Q0'")), Convert.ToInt32(data.Db.GetScalar("SELECT PX_Id" + line)));
-                Assert.Equal(96.30m, Convert.ToDecimal(data.Db.GetScalar("SELECT Total" + line)));
+                AssertSoldUnderPromotion(data, sale, "Q0");
             });
         }
 
@@ -362,9 +355,7 @@ namespace Elvotor.Tests
                 string sale = SellOnScreen(pos, soap, PayRestInCash);
                 pos.Dispose();
 
-                string line = " FROM POS_PI WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + sale + "'";
-                Assert.Equal(Convert.ToInt32(data.Db.GetScalar("SELECT Id FROM PX_PROMO WHERE PXType = 'WX'")), Convert.ToInt32(data.Db.GetScalar("SELECT PX_Id" + line)));
-                Assert.Equal(96.30m, Convert.ToDecimal(data.Db.GetScalar("SELECT Total" + line)));
+                AssertSoldUnderPromotion(data, sale, "WX");
             });
         }
 

@@ -167,6 +167,15 @@ namespace Elvotor.Tests
             abb.Tran.NewTran();
             foreach (DataRow product in products)
                 abb.Items.NewItem(product);
+            return PayInCashAndEnd(abb, given, change);
+        }
+
+        /// <summary>
+        /// Pays the open bill with one cash line (the amount and the change) and ends it as the sale
+        /// screen does; returns its number.
+        /// </summary>
+        internal static string PayInCashAndEnd(PxBasePOS.BaseAbb abb, decimal amount, decimal change)
+        {
             string abbNo = abb.Tran.AbbNo;
             DataRow cash = abb.Tran.TablePayment.NewRow();
             cash["BH_Id"] = 100;
@@ -175,7 +184,7 @@ namespace Elvotor.Tests
             cash["AbbDate"] = DateTime.Today;
             cash["ItemNo"] = 1;
             cash["PayType"] = 'C';
-            cash["PayAmount"] = given;
+            cash["PayAmount"] = amount;
             cash["Cash_Tender"] = change;
             cash["CurFrom"] = "THB";
             abb.Tran.TablePayment.Rows.Add(cash);
