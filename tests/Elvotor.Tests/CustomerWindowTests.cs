@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using Elvotor.Base.Backoffice;
 using Elvotor.Base.Master;
-using Elvotor.Data;
-using Elvotor.User;
 using Elvotor.Util;
 using Xunit;
 
@@ -22,14 +19,7 @@ namespace Elvotor.Tests
     {
         public CustomerWindowTests(SqlServerFixture server)
         {
-            // The back office's libraries on the database they share (a new one at their first use).
-            SqlServerFixture.SaveConnectionProfile(server.NewDatabase());
-            SqlServerFixture.SaveConnectionProfile(server.ConnectionStringOf(PxBaseBackoffice.Db.Connection.Database));
-            PxShare.IsBackApplication = true;
-            PxBaseBackoffice.SetLibrary();
-            PxUser.CurrentUser.US_Id = PxUser.Admin.Id;
-            PxUser.CurrentUser.BH_Id = 100;
-            PxUser.CurrentUser.WorkDate = DateTime.Today;
+            GatedCrmReportTests.OpenBackofficeDatabase(server);
         }
 
         /// <summary>Types the text into the editor's box as the user's keys do, the box holding the focus.</summary>

@@ -32,8 +32,16 @@ namespace Elvotor.Tests
         public GatedCrmReportTests(SqlServerFixture server)
         {
             this.server = server;
-            // The back office opens its database once per process: a new one when this is the
-            // first use, else the one it has; the report workers' profile points at the same one.
+            OpenBackofficeDatabase(server);
+        }
+
+        /// <summary>
+        /// The back office's libraries as Program.Main sets them up, the administrator at the head office.
+        /// The back office opens its database once per process: a new one when this is the first use,
+        /// else the one it has; the saved profile (the report workers') points at the same one.
+        /// </summary>
+        internal static void OpenBackofficeDatabase(SqlServerFixture server)
+        {
             SqlServerFixture.SaveConnectionProfile(server.NewDatabase());
             SqlServerFixture.SaveConnectionProfile(server.ConnectionStringOf(PxBaseBackoffice.Db.Connection.Database));
             PxShare.IsBackApplication = true;
@@ -41,17 +49,6 @@ namespace Elvotor.Tests
             PxUser.CurrentUser.US_Id = PxUser.Admin.Id;
             PxUser.CurrentUser.BH_Id = 100;
             PxUser.CurrentUser.WorkDate = DateTime.Today;
-        }
-
-        private static object Field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (field != null)
-                    return field.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
         }
 
         /// <summary>
@@ -110,7 +107,7 @@ namespace Elvotor.Tests
 
         private static void Press(Form form, string button)
         {
-            ((Button)Field(form, button)).PerformClick();
+            ((Button)BackofficeTests.Field(form, button)).PerformClick();
         }
 
         /// <summary>The user clicks the cell of the column (field name) in the row, types the text and ends the edit.</summary>
@@ -165,43 +162,43 @@ namespace Elvotor.Tests
             try
             {
                 main = OpenMainWindow();
-                Assert.Equal(BarItemVisibility.Always, ((BarItem)Field(main, "bsi_CRM")).Visibility);
+                Assert.Equal(BarItemVisibility.Always, ((BarItem)BackofficeTests.Field(main, "bsi_CRM")).Visibility);
 
-                Click((BarItem)Field(main, "bbi_MemberCardTypeSetting"),
+                Click((BarItem)BackofficeTests.Field(main, "bbi_MemberCardTypeSetting"),
                     On("frmSetLU", f => Press(f, "sb_Add")),
                     On("frmSetLU_MemberCard", f =>
                     {
-                        ((DevExpress.XtraEditors.TextEdit)Field(f, "te_CDName")).EditValue = code;
+                        ((DevExpress.XtraEditors.TextEdit)BackofficeTests.Field(f, "te_CDName")).EditValue = code;
                         Press(f, "sb_OK");
                     }),
                     On("frmSetLU", f => Press(f, "sb_Close")));
                 Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM MAS_CD WHERE CDType = 0 AND CDName = '" + code + "'")));
 
-                Click((BarItem)Field(main, "bbi_PointPeriodSetting"),
+                Click((BarItem)BackofficeTests.Field(main, "bbi_PointPeriodSetting"),
                     On("frmSetCT_DT", f =>
                     {
-                        DataGridView grid = (DataGridView)Field(f, "grid");
+                        DataGridView grid = (DataGridView)BackofficeTests.Field(f, "grid");
                         TypeIntoCell(grid, grid.NewRowIndex, "E_Date", "2027-12-31");
                         Press(f, "sbSave");
                         Press(f, "sbClose");
                     }));
                 Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM MAS_CT_DT WHERE E_Date = '2027-12-31'")));
 
-                Click((BarItem)Field(main, "bbi_PointForGiftSetting"),
+                Click((BarItem)BackofficeTests.Field(main, "bbi_PointForGiftSetting"),
                     On("frmSetPointForGift", f =>
                     {
-                        GridControl grid = (GridControl)Field(f, "gridControl");
+                        GridControl grid = (GridControl)BackofficeTests.Field(f, "gridControl");
                         TypeIntoCell(grid, grid.NewRowIndex, "MPCode", "P" + mp_id);
                         TypeIntoCell(grid, 0, "Point", "150");
                         Press(f, "sbOK");
                     }));
                 Assert.Equal(150m, Convert.ToDecimal(Scalar("SELECT Point FROM MAS_CT_PR WHERE PRType = 0 AND BC_Id = " + mp_id)));
 
-                Click((BarItem)Field(main, "bbi_PointForDiscountSetting"),
+                Click((BarItem)BackofficeTests.Field(main, "bbi_PointForDiscountSetting"),
                     On("frmSetPointForDiscount", f =>
                     {
                         // A line begun in the new-item row (the screen's InitNewRow gives it the cash type).
-                        DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(f, "viewPR");
+                        DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)BackofficeTests.Field(f, "viewPR");
                         view.AddNewRow();
                         view.SetRowCellValue(view.FocusedRowHandle, "Point", 500);
                         view.SetRowCellValue(view.FocusedRowHandle, "Discount", 40);
@@ -243,7 +240,7 @@ namespace Elvotor.Tests
                 Form form = null;
                 Run(() => PxBaseMas.Customer.OpenItemForManageMemberCard(customer));
                 form = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "frmSetCT_Form");
-                Run(((Button)Field(form, "sb_NewMemberCard")).PerformClick,
+                Run(((Button)BackofficeTests.Field(form, "sb_NewMemberCard")).PerformClick,
                     On("frmItemList", f =>
                     {
                         DevExpress.XtraTreeList.TreeList types = (DevExpress.XtraTreeList.TreeList)f.GetType().GetProperty("TreeList").GetValue(f, null);
@@ -252,10 +249,10 @@ namespace Elvotor.Tests
                     }),
                     On("frmSetCT_CD_MemberCard_Info", f =>
                     {
-                        ((DevExpress.XtraEditors.TextEdit)Field(f, "be_CardNo")).EditValue = cardNo;
+                        ((DevExpress.XtraEditors.TextEdit)BackofficeTests.Field(f, "be_CardNo")).EditValue = cardNo;
                         Press(f, "sb_OK");
                     }));
-                Run(((BarItem)Field(form, "buttonSave")).PerformClick);
+                Run(((BarItem)BackofficeTests.Field(form, "buttonSave")).PerformClick);
                 form.Close();
                 Assert.Equal(ct_id, Convert.ToInt32(Scalar("SELECT CT_Id FROM MAS_CT_CD WHERE CD_Id = 1 AND CardNo = '" + cardNo + "'")));
 
@@ -294,24 +291,24 @@ namespace Elvotor.Tests
             try
             {
                 main = OpenMainWindow();
-                Run(((BarItem)Field(main, "bbi_ExtraReport")).PerformClick);
+                Run(((BarItem)BackofficeTests.Field(main, "bbi_ExtraReport")).PerformClick);
                 Elvotor.Garmenix.Report.frmExtraReport menu = Application.OpenForms.OfType<Elvotor.Garmenix.Report.frmExtraReport>().Last();
                 Stack<DevExpress.XtraTreeList.Nodes.TreeListNode> nodes = new Stack<DevExpress.XtraTreeList.Nodes.TreeListNode>(menu.treeList.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>());
                 while (nodes.Count > 0 && !typeof(Elvotor.Garmenix.Report.frmCustomer_CustomerFilteringReport).Equals(nodes.Peek().GetValue(0)))
                     foreach (DevExpress.XtraTreeList.Nodes.TreeListNode child in nodes.Pop().Nodes)
                         nodes.Push(child);
                 menu.treeList.FocusedNode = nodes.Peek();
-                Run(((Button)Field(menu, "sbOpen")).PerformClick);
+                Run(((Button)BackofficeTests.Field(menu, "sbOpen")).PerformClick);
                 Form filtering = Application.OpenForms.OfType<Elvotor.Garmenix.Report.frmCustomer_CustomerFilteringReport>().Last();
 
-                ((DevExpress.XtraEditors.FilterControl)Field(filtering, "filterControl")).Controls[0].Text = "[TCTName] = '" + name + "' And [BirthMonth] = 5";
-                Run(((BarItem)Field(filtering, "buttonApplyFilter")).PerformClick);
-                DataTable found = (DataTable)Field(filtering, "tableCT");
+                ((DevExpress.XtraEditors.FilterControl)BackofficeTests.Field(filtering, "filterControl")).Controls[0].Text = "[TCTName] = '" + name + "' And [BirthMonth] = 5";
+                Run(((BarItem)BackofficeTests.Field(filtering, "buttonApplyFilter")).PerformClick);
+                DataTable found = (DataTable)BackofficeTests.Field(filtering, "tableCT");
                 Assert.Equal(new[] { name }, found.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["TCTName"])).ToArray());
 
-                Run(((BarItem)Field(filtering, "buttonPrintLabel")).PerformClick);
+                Run(((BarItem)BackofficeTests.Field(filtering, "buttonPrintLabel")).PerformClick);
                 Form labels = Application.OpenForms.OfType<Elvotor.Garmenix.Report.frmCustomer_PrintLabel>().Last();
-                Run(((Button)Field(labels, "sbNew")).PerformClick,
+                Run(((Button)BackofficeTests.Field(labels, "sbNew")).PerformClick,
                     On("Form", f =>
                     {
                         f.Controls.OfType<TextBox>().First().Text = "Label " + name;
@@ -320,7 +317,7 @@ namespace Elvotor.Tests
                     On("Form", f => f.Close()),
                     On("MessageBoxForm", f => f.DialogResult = DialogResult.Yes));
                 DataTable printed = null;
-                Run(((Button)Field(labels, "sbPrint")).PerformClick,
+                Run(((Button)BackofficeTests.Field(labels, "sbPrint")).PerformClick,
                     On("Form", f =>
                     {
                         printed = (DataTable)f.Controls.OfType<TabControl>().First().TabPages.Cast<TabPage>().First(t => t.Text == "MAS_CT").Controls.OfType<DataGridView>().First().DataSource;
