@@ -351,9 +351,9 @@ namespace Elvotor.Stubs.SqlServer
                 var el = inner?.SelectElements.OfType<SelectScalarExpression>().FirstOrDefault(e => (e.ColumnName?.Value ?? (e.Expression as ColumnReferenceExpression)?.MultiPartIdentifier?.Identifiers.Last().Value ?? "").Equals(col, StringComparison.OrdinalIgnoreCase));
                 if (el != null) return this.StaticType(el.Expression, f, inner);
             }
-            var tables = new List<(string alias, string table)>();
+            var tables = new List<(string alias, string table, string db)>();
             foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-            foreach (var (alias, table) in tables)
+            foreach (var (alias, table, _) in tables)
             {
                 if (qualifier != null && !qualifier.Equals(alias, StringComparison.OrdinalIgnoreCase)) continue;
                 string t = table.StartsWith("@") ? f?.Get(table)?.TableName : table;
@@ -370,14 +370,24 @@ namespace Elvotor.Stubs.SqlServer
 
         /// <summary>
         /// The FROM table an UPDATE/DELETE target names: by alias, else the one instance of that
-        /// table (UPDATE T ... FROM T L binds T to L); (null, null) when FROM does not hold it.
+        /// table in the target's database (UPDATE T ... FROM T L, db2.dbo.T C binds T to L); the
+        /// table as the stand-in names it, or (null, null) when FROM does not hold it.
         /// </summary>
-        private static (string alias, string table) FindTarget(List<(string alias, string table)> tables, string targetName)
+        private (string alias, string table) FindTarget(List<(string alias, string table, string db)> tables, string targetName, string targetDb)
         {
-            var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase));
-            if (match.table != null) return match;
-            var same = tables.Where(t => t.table.Equals(targetName, StringComparison.OrdinalIgnoreCase)).ToList();
-            return same.Count == 1 ? same[0] : (null, null);
+            var match = tables.FirstOrDefault(t => t.alias.Equals(targetName, StringComparison.OrdinalIgnoreCase) && (!t.alias.Equals(t.table, StringComparison.OrdinalIgnoreCase) || this.SameDatabase(t.db, targetDb)));
+            if (match.table == null)
+            {
+                var same = tables.Where(t => t.table.Equals(targetName, StringComparison.OrdinalIgnoreCase) && this.SameDatabase(t.db, targetDb)).ToList();
+                if (same.Count != 1) return (null, null);
+                match = same[0];
+            }
+            return (match.alias, this.TableOf(match.db, match.table));
+        }
+
+        private bool SameDatabase(string a, string b)
+        {
+            return string.Equals(a ?? this.Database, b ?? this.Database, StringComparison.OrdinalIgnoreCase);
         }
 
         private static void CollectDerived(TableReference tref, List<QueryDerivedTable> found)
@@ -390,15 +400,15 @@ namespace Elvotor.Stubs.SqlServer
             }
         }
 
-        private static void CollectTables(TableReference tref, List<(string, string)> tables)
+        private static void CollectTables(TableReference tref, List<(string, string, string)> tables)
         {
             switch (tref)
             {
                 case NamedTableReference nt:
-                    tables.Add((nt.Alias?.Value ?? nt.SchemaObject.BaseIdentifier.Value, nt.SchemaObject.BaseIdentifier.Value));
+                    tables.Add((nt.Alias?.Value ?? nt.SchemaObject.BaseIdentifier.Value, nt.SchemaObject.BaseIdentifier.Value, nt.SchemaObject.DatabaseIdentifier?.Value));
                     break;
                 case VariableTableReference vt:
-                    tables.Add((vt.Alias?.Value ?? vt.Variable.Name, vt.Variable.Name));
+                    tables.Add((vt.Alias?.Value ?? vt.Variable.Name, vt.Variable.Name, null));
                     break;
                 case JoinTableReference jt:
                     CollectTables(jt.FirstTableReference, tables);
@@ -419,10 +429,7 @@ namespace Elvotor.Stubs.SqlServer
             string name;
             if (target is NamedTableReference nt)
             {
-                name = nt.SchemaObject.BaseIdentifier.Value;
-                string db = nt.SchemaObject.DatabaseIdentifier?.Value;
-                if (db != null && !name.StartsWith("#") && !db.Equals(this.Database, StringComparison.OrdinalIgnoreCase) && !db.Equals("tempdb", StringComparison.OrdinalIgnoreCase))
-                    name = this.Attach(db) + "\u0001" + name;
+                name = this.TableOf(nt.SchemaObject.DatabaseIdentifier?.Value, nt.SchemaObject.BaseIdentifier.Value);
             }
             else if (target is VariableTableReference vt)
             {
@@ -432,6 +439,14 @@ namespace Elvotor.Stubs.SqlServer
             }
             else throw new SqlError(40000, 16, "Unsupported target " + target.GetType().Name);
             meta = this.MetaSafe(name);
+            return name;
+        }
+
+        /// <summary>A table of the named database (null: the current one); another database's through its attached schema.</summary>
+        private string TableOf(string db, string name)
+        {
+            if (db != null && !name.StartsWith("#") && !db.Equals(this.Database, StringComparison.OrdinalIgnoreCase) && !db.Equals("tempdb", StringComparison.OrdinalIgnoreCase))
+                return this.Attach(db) + "\u0001" + name;
             return name;
         }
 
@@ -545,9 +560,9 @@ namespace Elvotor.Stubs.SqlServer
             {
                 // The target is an alias of a table in FROM, or a table named there, or else joins it.
                 string key = targetName ?? (spec.Target as VariableTableReference)?.Variable.Name;
-                var tables = new List<(string alias, string table)>();
+                var tables = new List<(string alias, string table, string db)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = FindTarget(tables, key);
+                var match = this.FindTarget(tables, key, (spec.Target as NamedTableReference)?.SchemaObject.DatabaseIdentifier?.Value);
                 if (match.alias != null)
                 {
                     rowidOf = match.alias;
@@ -619,9 +634,9 @@ namespace Elvotor.Stubs.SqlServer
             if (spec.FromClause != null)
             {
                 string key = targetName ?? (spec.Target as VariableTableReference)?.Variable.Name;
-                var tables = new List<(string alias, string table)>();
+                var tables = new List<(string alias, string table, string db)>();
                 foreach (var tref in spec.FromClause.TableReferences) CollectTables(tref, tables);
-                var match = FindTarget(tables, key);
+                var match = this.FindTarget(tables, key, (spec.Target as NamedTableReference)?.SchemaObject.DatabaseIdentifier?.Value);
                 string table = match.table ?? this.TargetTable(spec.Target, f, out TableMeta _);
                 if (table.StartsWith("@")) table = f.Get(table)?.TableName;
                 string alias = match.alias ?? table;

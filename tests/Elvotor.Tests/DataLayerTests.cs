@@ -195,6 +195,20 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Update_from_the_same_table_of_the_central_database_changes_the_local_joined_row_only()
+        {
+            SqlConnectionStringBuilder central = new SqlConnectionStringBuilder(this.server.NewDatabase());
+            PxDb db = new PxDb(this.server.NewDatabase());
+            Assert.Null(db.ExecQuery("INSERT MAS_BH (Id, BHCode, TBHName, EBHName) VALUES (101, '001', N'Branch', 'Branch')"));
+
+            // As the synchronizer updates a master table from the central one (UpdateMaster).
+            Assert.Null(db.ExecQuery("UPDATE MAS_BH SET TBHName = C.TBHName + '*' FROM MAS_BH L, [" + central.DataSource + "].[" + central.InitialCatalog + "].dbo.MAS_BH C WHERE L.Id = C.Id AND L.Id = 100"));
+
+            Assert.Equal(1, (int)db.GetScalar("SELECT COUNT(*) FROM MAS_BH WHERE TBHName LIKE '%*'"));
+            Assert.Equal("Branch", db.GetScalar("SELECT TBHName FROM MAS_BH WHERE Id = 101"));
+        }
+
+        [Fact]
         public void The_saved_connection_profile_is_what_PxDb_connects_to()
         {
             SqlConnectionStringBuilder target = new SqlConnectionStringBuilder(this.server.NewDatabase());
