@@ -50,6 +50,9 @@ namespace Elvotor.Base.Document
             this.docType = GetDocumentClass(this.baseDocType);
             this.InitializeComponent();
             this.Text = docParam.GetDocDescByCurrentLanguage();
+            // A type with no (branch, DocParams) constructor is only made from another document
+            // (a transfer in is its transfer out, applied): New makes none.
+            this.bbiNew.Enabled = this.docType.GetConstructor(new Type[] { typeof(int), typeof(DocParams) }) != null;
 
             this.CreateListColumns();
             InvokeStatic(this.baseDocType, "CreateTreeListNodes", new object[] { this.treeList });
@@ -233,11 +236,14 @@ namespace Elvotor.Base.Document
             this.split.Dock = DockStyle.Fill;
             this.split.Panel1.Controls.Add(this.treeList);
             this.split.Panel2.Controls.Add(this.grid);
-            this.split.SplitterDistance = 180;
             this.ClientSize = new Size(900, 560);
             this.Controls.Add(this.split);
             this.Name = "frmDocListWindow";
             this.ResumeLayout(false);
+            // Set once the split has the window's width: set on its first 150 pixels, the tree kept
+            // that share as the split grew and left the grid a strip.
+            this.PerformLayout();
+            this.split.SplitterDistance = 180;
         }
     }
 

@@ -183,6 +183,8 @@ namespace Elvotor.Tests
                 PxUser.CurrentUser.BH_Id = Branch;
                 frmDocStock inList = OpenStockList(main, DocTypes.ST_TI);
                 Assert.Equal(1, inList.Table.Rows.Count);
+                // A transfer in is only made by its transfer out: the list's New makes none.
+                ((BarItem)Field(inList, "bbiNew")).PerformClick();
                 ((BarItem)Field(inList, "bbiOpen")).PerformClick();
                 Form inForm = Visible<Elvotor.Garmenix.Document.frmDocST_TI>();
                 ((BarItem)Field(inForm, "buttonApply")).PerformClick();
