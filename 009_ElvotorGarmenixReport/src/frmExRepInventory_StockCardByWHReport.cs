@@ -89,8 +89,7 @@ namespace Elvotor.Garmenix.Report
             ibeMPCode.Tag = "%MPCode";
             ibeMPCode.PaintStyle = BarItemPaintStyle.CaptionGlyph;
             ibeMPCode.Width = 80;
-            // The Shown handler sends F8, so this shortcut activates the item editor as soon as
-            // the form appears.
+            // F8 activates the item editor; the Shown handler opens it as soon as the form appears.
             ibeMPCode.ItemShortcut = new BarShortcut(Keys.F8);
             // Typed codes are upper-cased as entered, so the exact-match search on MPCode receives
             // upper-case text.
@@ -151,7 +150,8 @@ namespace Elvotor.Garmenix.Report
             // the user's branch.
             this.editBranch.EditValue = PxUser.CurrentUser.BH_Id;
            
-            SendKeys.Send("{F8}");
+            // SendKeys sends F8 under Mono as the key W, which the date box took as typed text.
+            ((BarEditItemLink)this.editMPCode.Links[0]).ShowEditor();
         }
 
         /// <summary>

@@ -82,8 +82,7 @@ namespace Elvotor.Garmenix.Report
             ibeMPCode.Tag = "%MPCode";
             ibeMPCode.PaintStyle = BarItemPaintStyle.CaptionGlyph;
             ibeMPCode.Width = 80;
-            // The Shown handler sends F8, so this shortcut activates the item editor when the form
-            // appears.
+            // F8 activates the item editor; the Shown handler opens it when the form appears.
             ibeMPCode.ItemShortcut = new BarShortcut(Keys.F8);
             // Typed codes are upper-cased as entered, matching the exact search on MPCode.
             ribeMPCode.CharacterCasing = CharacterCasing.Upper;
@@ -135,7 +134,8 @@ namespace Elvotor.Garmenix.Report
         {
             // The branch default is already set in CreateMenuBar, so Shown only needs to move to
             // the item editor.
-            SendKeys.Send("{F8}");
+            // SendKeys sends F8 under Mono as the key W, which the date box took as typed text.
+            ((BarEditItemLink)this.editMPCode.Links[0]).ShowEditor();
         }
 
         /// <summary>
