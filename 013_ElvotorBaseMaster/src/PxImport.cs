@@ -48,7 +48,8 @@ namespace Elvotor.Util
             bool any = false;
             for (int c = 0; c < header.Length; c++)
             {
-                string name = (header[c] ?? string.Empty).Trim();
+                // The sample files (PxExport.CreateExcelFile) mark a required column's name with "*".
+                string name = (header[c] ?? string.Empty).Trim().TrimStart('*');
                 foreach (DataColumn column in table.Columns)
                 {
                     if (string.Equals(column.ColumnName, name, StringComparison.OrdinalIgnoreCase) || string.Equals(column.Caption, name, StringComparison.OrdinalIgnoreCase))
@@ -103,7 +104,15 @@ namespace Elvotor.Util
             }
             finally
             {
-                table.EndLoadData();
+                try
+                {
+                    table.EndLoadData();
+                }
+                catch (ConstraintException)
+                {
+                    // The table has marked each row that breaks a constraint (an empty required value) with its error;
+                    // the import's own check of each row refuses them.
+                }
             }
             return true;
         }

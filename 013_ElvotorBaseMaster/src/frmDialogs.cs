@@ -313,6 +313,7 @@ namespace Elvotor.Forms
             grid.ReadOnly = true;
             grid.AllowUserToAddRows = false;
             grid.DataSource = table;
+            grid.DataBindingComplete += (sender, e) => this.ShowRowErrors();
             Panel bottom = new Panel();
             bottom.Dock = DockStyle.Bottom;
             bottom.Height = 38;
@@ -334,7 +335,19 @@ namespace Elvotor.Forms
             {
                 hasError = value;
                 Import.Enabled = !value;
+                this.ShowRowErrors();
                 grid.Refresh();
+            }
+        }
+
+        /// <summary>Shows each row's error in its row header (Mono's grid does not show a bound row's error itself).</summary>
+        private void ShowRowErrors()
+        {
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                DataRowView item = row.DataBoundItem as DataRowView;
+                if (item != null)
+                    row.ErrorText = item.Row.RowError;
             }
         }
     }

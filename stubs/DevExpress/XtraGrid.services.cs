@@ -1,7 +1,7 @@
 // Stand-in for DevExpress XtraGrid (see DevExpress.csproj): what the DB synchronize program (004)
-// uses: the cell custom-draw event (the handler's font and colours are applied to the cell as the
-// stand-in grid formats it), the view's MouseUp (a right press focuses the row under it first, as
-// the grid does), and the customization and menu options (plain settings).
+// uses: the cell custom-draw event (raised as the stand-in grid paints each cell: the handler draws
+// the cell, or its font and colours are applied to it), the view's MouseUp (a right press focuses
+// the row under it first, as the grid does), and the customization and menu options (plain settings).
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -66,21 +66,26 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// Each cell the grid formats goes through the main view's CustomDrawCell handlers.
+        /// Each cell the grid paints goes through the main view's CustomDrawCell handlers, with the cell's
+        /// graphics, bounds and display text; a handler that sets Handled has drawn the cell itself.
         /// </summary>
         internal void HookCustomDrawCell()
         {
             if (customDrawCellHooked)
                 return;
             customDrawCellHooked = true;
-            this.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
+            this.CellPainting += delegate(object sender, DataGridViewCellPaintingEventArgs e)
             {
                 GridView view = mainView as GridView;
                 if (view == null || e.RowIndex < 0 || e.ColumnIndex < 0)
                     return;
                 Font font = e.CellStyle.Font ?? this.Font;
                 RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(e.RowIndex, this.Columns[e.ColumnIndex].Tag as GridColumn, e.Value, font);
+                args.Graphics = e.Graphics;
+                args.Bounds = e.CellBounds;
+                args.DisplayText = Convert.ToString(e.FormattedValue);
                 view.RaiseCustomDrawCell(args);
+                e.Handled = args.Handled;
                 if (args.Appearance.Font != font)
                     e.CellStyle.Font = args.Appearance.Font;
                 if (!args.Appearance.ForeColor.IsEmpty)

@@ -437,8 +437,10 @@ namespace Elvotor.Stubs.SqlServer
                 using (var r = reader)
                 {
                     var cols = new List<ResultColumn>();
-                    // Columns of a query with an outer join may be null whatever their tables say, as SQL Server reports them.
+                    // Columns of a query with an outer join may be null whatever their tables say, as SQL Server reports them,
+                    // but for the table the joins keep whole (its NOT NULL key stays the result's key).
                     bool outerJoin = System.Text.RegularExpressions.Regex.IsMatch(sql, @"\b(LEFT|RIGHT|FULL)\s+(OUTER\s+)?JOIN\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    string kept = outerJoin ? PreservedTable(sql) : null;
                     DataTable schema = null;
                     try { schema = r.FieldCount > 0 ? r.GetSchemaTable() : null; } catch (Exception) { }
                     for (int i = 0; i < r.FieldCount; i++)
@@ -454,7 +456,7 @@ namespace Elvotor.Stubs.SqlServer
                             {
                                 if (col.Type == null) col.Type = cm.Type;
                                 col.Identity = cm.Identity;
-                                col.Nullable = cm.Nullable || outerJoin;
+                                col.Nullable = cm.Nullable || (outerJoin && !string.Equals(baseTable, kept, StringComparison.OrdinalIgnoreCase));
                                 col.Key = cm.Key;
                                 col.Table = baseTable.StartsWith("#") || baseTable.StartsWith("@") ? null : baseTable;
                                 col.BaseColumn = cm.Name;
@@ -504,6 +506,36 @@ namespace Elvotor.Stubs.SqlServer
                     return cols;
                 }
             }
+        }
+
+        /// <summary>
+        /// The table a query of LEFT joins keeps whole: the first one of its outermost FROM (through derived tables), when
+        /// the query names it once; null when there is none to be sure of (RIGHT or FULL joins, unions).
+        /// </summary>
+        private static string PreservedTable(string sql)
+        {
+            if (Regex.IsMatch(sql, @"\b(RIGHT|FULL)\s+(OUTER\s+)?JOIN\b|\b(UNION|EXCEPT|INTERSECT)\b", RegexOptions.IgnoreCase)) return null;
+            int depth = 0, target = 0;
+            for (int i = 0; i < sql.Length; i++)
+            {
+                char ch = sql[i];
+                if (ch == '\'' || ch == '"')
+                {
+                    i = sql.IndexOf(ch, i + 1);
+                    if (i < 0) return null;
+                }
+                else if (ch == '(') depth++;
+                else if (ch == ')') depth--;
+                else if (depth == target && Regex.IsMatch(sql.Substring(i, Math.Min(5, sql.Length - i)), @"^FROM\s", RegexOptions.IgnoreCase) && (i == 0 || !char.IsLetterOrDigit(sql[i - 1])))
+                {
+                    var m = Regex.Match(sql.Substring(i + 4), @"^\s*(\(|""([^""]+)""(?!\.))");
+                    if (!m.Success) return null;
+                    if (!m.Groups[2].Success) { target++; continue; }
+                    string name = m.Groups[2].Value;
+                    return Regex.Matches(sql, "\"" + Regex.Escape(name) + "\"(?!\\s*\\.)", RegexOptions.IgnoreCase).Count == 1 ? name : null;
+                }
+            }
+            return null;
         }
 
         /// <summary>The column names a query gives (it is prepared, not run).</summary>

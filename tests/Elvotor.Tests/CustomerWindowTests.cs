@@ -1,18 +1,25 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using ClosedXML.Excel;
 using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
 using Elvotor.Base.Master;
+using Elvotor.Forms;
 using Elvotor.Util;
 using Xunit;
 
 namespace Elvotor.Tests
 {
     /// <summary>
-    /// The customer record window (frmSetCT_Form) as the back office's New Customer opens it.
+    /// The customer record window (frmSetCT_Form) as the back office's New Customer opens it, the
+    /// customer import and Merge Customer.
     /// </summary>
     [Collection("SqlServer")]
     public class CustomerWindowTests
@@ -97,6 +104,114 @@ namespace Elvotor.Tests
                     form.Close();
                 }
             }
+        }
+
+        /// <summary>
+        /// Customers > File > Import.., Sample File: the sheet it writes, its sample rows replaced by two
+        /// customers and a row without names, is read into the import window; Import marks that row.
+        /// </summary>
+        [Fact]
+        public void The_import_window_takes_the_sample_files_sheet_and_marks_its_row_without_names()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "elvotor-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            GatedCrmReportTests.Run(PxBaseMas.Customer.Import,
+                GatedCrmReportTests.On("frmImportFrom", f =>
+                {
+                    DateTime before = DateTime.Now.AddSeconds(-1);
+                    ((Button)BackofficeTests.Field(f, "sbSample")).PerformClick();
+                    // The Excel stand-in writes the workbook it shows.
+                    FileInfo sample = new DirectoryInfo(Path.Combine(Path.GetTempPath(), "Elvotor.Excel")).GetFiles("*.xlsx").Where(x => x.LastWriteTime >= before).OrderByDescending(x => x.LastWriteTime).First();
+                    using (XLWorkbook book = new XLWorkbook(sample.FullName))
+                    {
+                        IXLWorksheet sheet = book.Worksheet(1);
+                        if (sheet.LastRowUsed().RowNumber() > 1)
+                            sheet.Rows(2, sheet.LastRowUsed().RowNumber()).Delete();
+                        string[] header = sheet.Row(1).Cells(1, sheet.LastColumnUsed().ColumnNumber()).Select(c => c.GetString()).ToArray();
+                        string[][] rows = { new[] { "0", "Anong", "Anong Dee" }, new[] { "0", "Boon", "Boon Mee" }, new[] { "0", "", "" } };
+                        for (int r = 0; r < rows.Length; r++)
+                        {
+                            sheet.Cell(r + 2, Array.IndexOf(header, "CustomerType") + 1).Value = rows[r][0];
+                            sheet.Cell(r + 2, Array.IndexOf(header, "*ThaiCustomerName") + 1).Value = rows[r][1];
+                            sheet.Cell(r + 2, Array.IndexOf(header, "*ThaiCustomerFullName") + 1).Value = rows[r][2];
+                        }
+                        book.SaveAs(file);
+                    }
+                    ((Button)BackofficeTests.Field(f, "sbOK")).PerformClick();
+                }),
+                GatedCrmReportTests.On("DialogForm", f =>
+                {
+                    f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
+                    f.AcceptButton.PerformClick();
+                }));
+            frmImportData window = Application.OpenForms.OfType<frmImportData>().Last();
+            try
+            {
+                window.Import.PerformClick();
+                Application.DoEvents();
+
+                DataGridView grid = window.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(new[] { false, false, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.ErrorText != string.Empty).ToArray());
+            }
+            finally
+            {
+                window.Close();
+            }
+        }
+
+        /// <summary>The user finds the customer in the customer picker and takes it (OK).</summary>
+        private static void Pick(Form picker, string text)
+        {
+            PxForm.MenuBar menu = (PxForm.MenuBar)BackofficeTests.Field(picker, "menu");
+            menu.FindBar.FindText.EditValue = text;
+            menu.FindBar.FindNow.PerformClick();
+            ((Button)BackofficeTests.Field(picker, "sbOK")).PerformClick();
+        }
+
+        /// <summary>
+        /// Company > Merge Data > Merge Customer: two customers added (each found in the picker), the first
+        /// one kept (its Selected cell clicked), OK and Yes: the other is gone, its sale is the kept one's
+        /// and REC_MRG holds the merge.
+        /// </summary>
+        [Fact]
+        public void Two_customers_merged_in_merge_customer_leave_the_one_kept_with_the_others_sale()
+        {
+            string name = "M" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int[] ids = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                Hashtable values = new Hashtable();
+                values["BH_Id"] = 100;
+                values["CTName"] = name + i;
+                values["Phone"] = "";
+                values["Mobile"] = "";
+                values["CardNo"] = "";
+                ids[i] = PxConvert.ToInt32(PxBaseMas.CreateNewItem("MAS_CT", values)["Id"]);
+            }
+            Assert.Null(PxBaseMas.Db.ExecQuery("INSERT DOC_AR_AR(Id, DocType, DocNo, BH_Id, CT_Id) VALUES (" + ids[1] + ", 'AR_HS', '" + name + "', 100, " + ids[1] + ")"));
+            Form main = GatedCrmReportTests.OpenMainWindow();
+            try
+            {
+                GatedCrmReportTests.Run(((BarItem)BackofficeTests.Field(main, "bbi_MergeCustomer")).PerformClick,
+                    GatedCrmReportTests.On("frmMergeRecord", f =>
+                    {
+                        for (int i = 0; i < 2; i++)
+                            GatedCrmReportTests.Run(((Button)BackofficeTests.Field(f, "sbAddItems")).PerformClick, GatedCrmReportTests.On("frmGetCT", picker => Pick(picker, name + i)));
+                        GridControl grid = (GridControl)BackofficeTests.Field(f, "gridCT");
+                        typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(GridStandInTests.ColumnIndex(grid, "Selected"), 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                        ((Button)BackofficeTests.Field(f, "sbOK")).PerformClick();
+                    }),
+                    GatedCrmReportTests.On("MessageBoxForm", f => f.DialogResult = DialogResult.Yes),
+                    GatedCrmReportTests.On("MessageBoxForm", f => f.DialogResult = DialogResult.OK));
+            }
+            finally
+            {
+                main.Close();
+            }
+
+            Assert.Equal(0, PxConvert.ToInt32(PxBaseMas.Db.GetScalar("SELECT COUNT(*) FROM MAS_CT WHERE Id = " + ids[1])));
+            Assert.Equal(ids[0], PxConvert.ToInt32(PxBaseMas.Db.GetScalar("SELECT CT_Id FROM DOC_AR_AR WHERE Id = " + ids[1])));
+            Assert.Equal(ids[1].ToString(), PxBaseMas.Db.GetScalar("SELECT Id_From FROM REC_MRG WHERE Id_To = '" + ids[0] + "'"));
         }
     }
 }

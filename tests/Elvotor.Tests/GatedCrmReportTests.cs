@@ -60,7 +60,7 @@ namespace Elvotor.Tests
             Run(item.PerformClick, steps);
         }
 
-        private static void Run(Action start, params KeyValuePair<string, Action<Form>>[] steps)
+        internal static void Run(Action start, params KeyValuePair<string, Action<Form>>[] steps)
         {
             int next = 0;
             int idles = 0;
@@ -100,7 +100,7 @@ namespace Elvotor.Tests
             Assert.Equal(steps.Length, next);
         }
 
-        private static KeyValuePair<string, Action<Form>> On(string formType, Action<Form> step)
+        internal static KeyValuePair<string, Action<Form>> On(string formType, Action<Form> step)
         {
             return new KeyValuePair<string, Action<Form>>(formType, step);
         }
@@ -121,7 +121,7 @@ namespace Elvotor.Tests
             Application.DoEvents();
         }
 
-        private static Form OpenMainWindow()
+        internal static Form OpenMainWindow()
         {
             Type program = Assembly.Load("Elvotor.App.Backoffice").GetType("Elvotor.App.Backoffice.Program");
             Form main = (Form)program.GetMethod("CreateMainForm").Invoke(null, null);
