@@ -1305,6 +1305,14 @@ BEGIN
 
         -- Documents and receipts of the merged customers.
         UPDATE  DOC_AR_AR SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
+        UPDATE  DOC_AR_AI SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
+        UPDATE  DOC_AR_OI SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
+        UPDATE  DOC_AR_QT SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
+        UPDATE  DOC_AR_SO SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
+        UPDATE  DOC_AR_BI SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
+        UPDATE  DOC_AR_RE SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
+        UPDATE  EAX_MAS_CQR SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
+        UPDATE  SN_ACC SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
         UPDATE  POS_PT SET CT_Id = @IdTo WHERE CT_Id IN (SELECT Id FROM @From)
 
         DELETE  MAS_CT WHERE Id IN (SELECT Id FROM @From)
