@@ -224,6 +224,8 @@ namespace DevExpress.XtraGrid
                     shown = new DataGridViewCheckBoxColumn();
                 else if (type == typeof(byte[]) || type == typeof(Image))
                     shown = new DataGridViewImageColumn();
+                else if (column.ColumnEdit is RepositoryItemGridLookUpEdit)
+                    shown = new DataGridViewTextBoxColumn { CellTemplate = new LookupCell() };
                 else
                     shown = new DataGridViewTextBoxColumn();
                 shown.Name = string.IsNullOrEmpty(column.Name) ? column.FieldName : column.Name;
@@ -285,6 +287,8 @@ namespace DevExpress.XtraGrid
                 next++;
             if (next > columnIndex && next < this.Columns.Count && this.Columns[next].Visible)
                 columnIndex = next;
+            if (!LeaveRow(rowIndex))
+                return false;
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 
@@ -408,21 +412,51 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// A row left with pending edits is posted (RowUpdated), as the real grid does when the focus
-        /// moves to another row.
+        /// Mono's grid moving on to its new-item row as a new row's first edit ends posts the row when it
+        /// is whole (Mono raises RowLeave for a cell of the same row too: a row left for another is
+        /// validated and posted by LeaveRow).
         /// </summary>
         protected override void OnRowLeave(DataGridViewCellEventArgs e)
         {
             base.OnRowLeave(e);
             ColumnView view = mainView as ColumnView;
-            if (view == null || e.RowIndex != editedRowIndex || ValidatingCell)
+            if (view == null || e.RowIndex != editedRowIndex || ValidatingCell || !newRowEditEnded)
                 return;
             editedRowIndex = -1;
             DataRowView row = view.GetRow(e.RowIndex) as DataRowView;
             if (row != null && row.IsNew)
                 view.UpdateCurrentRow();
-            else if (row != null)
-                view.RaiseRowUpdated(e.RowIndex);
+        }
+
+        /// <summary>
+        /// The row the user leaves for another (the view's focused row while Mono's grid stands in its
+        /// new-item row), changed or begun there and typed into, is validated (ValidateRow), ended and
+        /// posted (RowUpdated) first, as the real grid does; a refused row keeps the focus
+        /// (InvalidRowException). A row begun and not typed into is dropped by Mono's grid.
+        /// </summary>
+        private bool LeaveRow(int rowIndex)
+        {
+            ColumnView view = mainView as ColumnView;
+            if (view == null || this.CurrentCell == null || rowIndex < 0 || ValidatingCell || addingRow || (newRowEditEnded && rowIndex == this.NewRowIndex)
+                || rowIndex == RowLeft(view))
+                return true;
+            if (this.IsCurrentCellInEditMode && !this.EndEdit())
+                return false;
+            int left = RowLeft(view);
+            DataRowView row = view.GetRow(left) as DataRowView;
+            string errorText;
+            // The focus moved from code (the list's position) is not held back.
+            if (left == rowIndex || row == null || (left != editedRowIndex && !(row.IsNew && left != this.NewRowIndex)) || view.PostRow(left, out errorText)
+                || view.FocusedRowHandle != left || !view.RaiseInvalidRowException(left, errorText))
+                return true;
+            if (this.CurrentCell.RowIndex != left)
+                this.CurrentCell = this.Rows[left].Cells[this.CurrentCell.ColumnIndex];
+            return false;
+        }
+
+        private int RowLeft(ColumnView view)
+        {
+            return this.Rows[this.CurrentCell.RowIndex].IsNewRow ? view.FocusedRowHandle : this.CurrentCell.RowIndex;
         }
 
         /// <summary>
@@ -1205,20 +1239,32 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (GridControl != null && GridControl.IsCurrentCellInEditMode && !GridControl.ValidatingCell)
                 GridControl.EndEdit();
+            string errorText;
+            return PostRow(FocusedRowHandle, out errorText);
+        }
+
+        /// <summary>
+        /// Validates a row with pending changes (ValidateRow), ends its edit and posts it (RowUpdated).
+        /// </summary>
+        internal bool PostRow(int rowHandle, out string errorText)
+        {
+            errorText = null;
             CurrencyManager manager = CurrencyManager;
             if (manager != null && manager.Count > 0)
             {
-                // Only a row with pending changes is validated (ValidateRow) and posted (RowUpdated).
-                DataRowView row = manager.Current as DataRowView;
-                string errorText;
-                if (row != null && !row.IsNew && !row.IsEdit)
+                // Only a row with pending changes (values set outside an edit included) is validated and posted.
+                DataRowView row = GetRow(rowHandle) as DataRowView;
+                if (row != null && !row.IsNew && !row.IsEdit && row.Row.RowState != DataRowState.Modified)
                     return true;
-                if (!RaiseValidateRow(FocusedRowHandle, out errorText))
+                if (!RaiseValidateRow(rowHandle, out errorText))
                     return false;
-                manager.EndCurrentEdit();
+                if (rowHandle == FocusedRowHandle)
+                    manager.EndCurrentEdit();
+                else if (row != null)
+                    row.EndEdit();
                 if (GridControl != null)
                     GridControl.RestoreNewItemRowLater();
-                RaiseRowUpdated(FocusedRowHandle);
+                RaiseRowUpdated(rowHandle);
             }
             return true;
         }

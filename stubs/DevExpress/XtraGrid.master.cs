@@ -307,6 +307,19 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
+        /// A grid lookup column's cell: the text typed is a row's display text, taken as that row's key
+        /// (Mono's grid parses the text as the key's type first, and refused a name for a number key).
+        /// </summary>
+        internal sealed class LookupCell : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            {
+                object key = ParseDisplayText(this.OwningColumn == null ? null : this.OwningColumn.Tag as GridColumn, formattedValue);
+                return ReferenceEquals(key, formattedValue) ? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter) : key;
+            }
+        }
+
+        /// <summary>
         /// The key of the grid lookup row whose display member is the typed text (a code typed into
         /// the cell picks its row, as the lookup's popup does), else the text.
         /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using Elvotor.Base.Document;
 using Elvotor.Base.Master;
@@ -151,6 +152,41 @@ namespace Elvotor.Tests
             Assert.Equal(set_mp, PxConvert.ToInt32(cup["MP_Id_PS"]));
             Assert.Equal(PxConvert.ToInt32(setLine["ItemId"]), PxConvert.ToInt32(cup["ItemId_PS"]));
             Assert.Equal(2m, PxConvert.ToDecimal(cup["Qty"]));
+        }
+
+        [Fact]
+        public void A_goods_return_line_changed_from_5_to_2_is_saved_with_2_and_takes_2_out_of_stock()
+        {
+            this.NewDatabase();
+            PxUser.CurrentUser.WorkDate = DateTime.Today;
+            int mp_id, bc_id;
+            NewProduct(0, "Pen", "8850000000201", 120m, out mp_id, out bc_id);
+            // An applied purchase of 5 pens, as the purchase window applies it.
+            PxBaseDocAP_HP purchase = DocumentTests.NewDocument(() => new PxBaseDocAP_HP(100, new DocParams("141000")));
+            purchase.ITable = DocumentTests.LoadItems(purchase.DocParam.DetailTableName, purchase.DocId, DocTypes.AP_HP);
+            purchase.ITable.Columns["Qty_Ret"].DefaultValue = 0;
+            DocumentTests.AddItem(purchase.ITable, purchase.DocId, DocTypes.AP_HP, mp_id, bc_id, DocumentTests.MainWarehouse, 5, 120m);
+            purchase.UpdateDocTotal();
+            purchase.DocStatus = (int)PxBaseDocAP_HP.DocState.NotPaid;
+            Assert.True(purchase.SaveDoc());
+            PxBaseDoc.UpdateItemNetVal(purchase.DocParam, purchase.DocId);
+            PxBaseStock.StockCardPendingProcess(purchase.DocId, purchase.DocParam.DocType);
+
+            // The return refers the purchase, takes its line (Create Item From), 2 typed over its 5, then Apply.
+            PxBaseDocAP_GR.TypeOfFormItem = typeof(frmDocAP_GR);
+            PxDocAP_GR doc = DocumentTests.NewDocument(() => new PxDocAP_GR(100, new DocParams("181000")));
+            doc.OpenDoc();
+            using (frmDocAP_GR form = System.Windows.Forms.Application.OpenForms.OfType<frmDocAP_GR>().Single())
+            {
+                foreach (string action in new[] { "Edit", "AP_SetValue", "Show_ReceiveItems" })
+                    GatedCustomerDocumentTests.Answer(() => typeof(frmDocAP_GR).GetMethod(action, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                GridStandInTests.TypeIntoNewItemRow(form.View.GridControl, "Qty", "2", 0);
+                form.View.GridControl.CurrentCell = form.View.GridControl.Rows[0].Cells[GridStandInTests.ColumnIndex(form.View.GridControl, "UnitPrice")];
+                GatedCustomerDocumentTests.Answer(() => typeof(frmDocAP_GR).GetMethod("Apply", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+            }
+
+            Assert.Equal(2m, PxConvert.ToDecimal(DocumentTests.LoadItems(doc.DocParam.DetailTableName, doc.DocId, DocTypes.AP_GR).Rows[0]["Qty"]));
+            Assert.Equal(3m, PxBaseStock.GetBalanceQty(DocumentTests.MainWarehouse, mp_id));
         }
 
         [Theory]

@@ -67,7 +67,7 @@ namespace Elvotor.Tests
 
         /// <summary>Runs a window's action while each dialog it shows is answered as the user does:
         /// OK in a document picker (on its focused row), otherwise its Yes, OK or accept button.</summary>
-        private static void Answer(Action action)
+        internal static void Answer(Action action)
         {
             List<Form> answered = new List<Form>();
             List<string> leftOpen = new List<string>();

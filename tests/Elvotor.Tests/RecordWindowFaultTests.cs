@@ -49,6 +49,32 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void A_bank_left_without_its_abbreviation_keeps_the_focus_and_an_account_takes_a_bank_typed_by_abbreviation()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            Assert.Null(PxBaseMas.Data.Db.ExecQuery("INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(1, 'KBANK', N'Kasikorn Bank', 1)"));
+            using (frmSetBK form = new frmSetBK())
+            {
+                form.Show();
+                Application.DoEvents();
+                typeof(frmSetBK).GetMethod("Edit_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+                // A bank with no Thai abbreviation, then Down: the row is refused, keeps the focus and marks the cell.
+                GridStandInTests.TypeIntoNewItemRow(form.gridBK, "BKCode", "BK9");
+                GridStandInTests.TypeIntoNewItemRow(form.gridBK, "TFullName", "Bangkok Bank", 1);
+                typeof(DataGridView).GetMethod("ProcessDownKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.gridBK, new object[] { Keys.Down });
+                Assert.Equal(1, form.gridBK.CurrentCell.RowIndex);
+                Assert.NotEmpty(form.gridBK.Rows[1].Cells[GridStandInTests.ColumnIndex(form.gridBK, "TAbbName")].ErrorText);
+
+                // An account typed with its bank's abbreviation, saved as the row is left.
+                foreach (string[] cell in new[] { new[] { "BK_Id", "KBANK" }, new[] { "AC_No", "123-4" }, new[] { "AbbName", "KB" }, new[] { "FullName", "Main" } })
+                    GridStandInTests.TypeIntoNewItemRow(form.gridAC, cell[0], cell[1], 0);
+                form.gridAC.CurrentCell = form.gridAC.Rows[form.gridAC.NewRowIndex].Cells[0];
+            }
+            Assert.Equal("0 1|123-4", PxBaseMas.Data.GetDataTable("SELECT COUNT(*) FROM EAX_MAS_BK WHERE BKCode = 'BK9'").Rows[0][0]
+                + " " + string.Join(",", PxBaseMas.Data.GetDataTable("SELECT BK_Id, AC_No FROM EAX_MAS_AC").Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[1])));
+        }
+
+        [Fact]
         public void An_income_code_typed_and_saved_is_left_unchanged_by_the_close_that_follows()
         {
             new GarmenixDocumentTests(this.server).NewDatabase();
