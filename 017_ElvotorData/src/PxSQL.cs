@@ -209,22 +209,20 @@ namespace Elvotor.Data
             }
 
             /// <summary>
-            /// "UPDATE tableName SET [A]={{A}} WHERE ([K]={{=K}})": every writable non-key column
-            /// the DataTable has, keyed by the primary key (the DataTable's, else the database's).
+            /// "UPDATE tableName SET [A]={{A}} WHERE ([K]={{=K}})": every writable column the
+            /// DataTable has (a changed key included), keyed by the primary key's original values
+            /// (the DataTable's key, else the database's).
             /// </summary>
             public string GetSQL_UPDATE_Template(DataTable table, string tableName, bool post_CreateDt_UpdateDt_From_DataRowValue)
             {
                 DataTable meta = GetMetaTable(tableName, post_CreateDt_UpdateDt_From_DataRowValue);
                 DataColumn[] keys = GetKeys(table, meta);
-                List<string> keyNames = new List<string>();
-                foreach (DataColumn key in keys) keyNames.Add(key.ColumnName.ToLowerInvariant());
 
                 StringBuilder set = new StringBuilder();
                 foreach (DataColumn metaCol in meta.Columns)
                 {
                     int idx = table.Columns.IndexOf(metaCol.ColumnName);
                     if (idx == -1 || !IsWritable(metaCol) || table.Columns[idx].AutoIncrement) continue;
-                    if (keyNames.Contains(metaCol.ColumnName.ToLowerInvariant())) continue;
 
                     string col = table.Columns[idx].ColumnName;
                     if (set.Length > 0) set.Append(",");
