@@ -1666,6 +1666,7 @@ GO
 -- =============================================================================================
 -- Day-end checks (frmTranChecking): 3 result sets since @SDate for one branch
 --   0 bills whose Net differs from their lines' Net: BHCode, TMCode, AbbNo, AbbDate, PTNet, PINet
+--     (the POS's bill Net is its lines' Net with VatAmt added on top unless VatType is 0, inclusive)
 --   1 bills whose payments differ from Net + charge + rounding: ..., NetNCharge, PayAmount
 --   2 bill numbers missing between a terminal's first and last bill of a year: BHCode, TMCode, Lost_AbbNo
 -- =============================================================================================
@@ -1684,7 +1685,7 @@ BEGIN
                 ON I.BH_Id = PT.BH_Id AND I.TMCode = PT.TMCode AND I.AbbNo = PT.AbbNo AND I.AbbDate = PT.AbbDate
             LEFT OUTER JOIN MAS_BH BH ON BH.Id = PT.BH_Id
     WHERE   PT.BH_Id = @BH_Id AND PT.AbbDate >= @SDate AND PT.AbbStatus = 'N'
-            AND ABS(ISNULL(PT.Net, 0) - ISNULL(I.Net, 0)) >= 0.01
+            AND ABS(ISNULL(PT.Net, 0) - CASE WHEN ISNULL(PT.VatType, 0) = 0 THEN 0 ELSE ISNULL(PT.VatAmt, 0) END - ISNULL(I.Net, 0)) >= 0.01
     ORDER   BY PT.TMCode, PT.AbbDate, PT.AbbNo
 
     SELECT  BH.BHCode, PT.TMCode, PT.AbbNo, PT.AbbDate,

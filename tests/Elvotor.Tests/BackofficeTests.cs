@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using Elvotor.Base.Backoffice;
 using Elvotor.Base.Document;
+using Elvotor.Base.POS;
 using Elvotor.Data;
 using Elvotor.Garmenix.LicenseServer;
 using Elvotor.User;
@@ -162,16 +163,27 @@ namespace Elvotor.Tests
 
         /// <summary>
         /// Day end is offered by the Ixrenex main window only (ConfigDb.CustomizeVersion, a setting,
-        /// not the licence): a bill's day is listed open, and POS > POS Day End closes the ticked day.
+        /// not the licence): the day of a POS cash sale under the seeded policy (VAT added on top) is
+        /// listed open, its bill passes the bill check, and POS > POS Day End closes the ticked day.
         /// </summary>
         [Fact]
         public void The_ixrenex_main_window_closes_the_open_pos_day()
         {
+            PxBaseBackoffice.SetLibrary();
             TypeLogOn("Admin", "elvotor");
             Assert.True(PxBaseBackoffice.LogOn());
             PxBaseBackoffice.InitializeElvotorLicense(PxUser.CurrentUser.BH_Id);
-            Assert.Null(PxBaseBackoffice.Db.ExecQuery("UPDATE ConfigDb SET CustomizeVersion = 'Ixrenex' "
-                + "INSERT POS_DE (BH_Id, WorkDate, Status) VALUES (100, '20260105', 0)"));
+            PxBasePOS.CurrentSession.BH_Id = 100;
+            PxBasePOS.CurrentSession.WorkDate = DateTime.Today;
+            try
+            {
+                PosTests.Sell(PosTests.LogOn(PxBasePOS.Data), 107m, 0m, PosTests.Product(PxBasePOS.Data, 39, 100m, true));
+            }
+            finally
+            {
+                PxShare.IsPOSApplication = false;
+            }
+            Assert.Null(PxBaseBackoffice.Db.ExecQuery("UPDATE ConfigDb SET CustomizeVersion = 'Ixrenex'"));
             PxConfigDb.LoadData();
             Type program = Assembly.Load("Elvotor.App.Backoffice").GetType("Elvotor.App.Backoffice.Program");
             Form main = (Form)program.GetMethod("CreateMainForm").Invoke(null, null);
@@ -180,6 +192,8 @@ namespace Elvotor.Tests
                 Form dayEnd = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "frmDayEnd" && f.Visible);
                 if (dayEnd != null)
                     ((Button)Field(dayEnd, "sbProcess")).PerformClick();
+                foreach (Form check in Application.OpenForms.OfType<frmTranChecking>().Where(f => f.Visible).ToList())
+                    check.Close();
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.AcceptButton != null).ToList())
                     box.AcceptButton.PerformClick();
             };
@@ -197,7 +211,7 @@ namespace Elvotor.Tests
                 PxBaseBackoffice.Db.ExecQuery("UPDATE ConfigDb SET CustomizeVersion = NULL");
                 PxConfigDb.LoadData();
             }
-            Assert.Equal(1, Convert.ToInt32(PxBaseBackoffice.Db.GetScalar("SELECT Status FROM POS_DE WHERE BH_Id = 100 AND WorkDate = '20260105'")));
+            Assert.Equal(1, Convert.ToInt32(PxBaseBackoffice.Db.GetScalar("SELECT Status FROM POS_DE WHERE BH_Id = 100 AND WorkDate = " + PxSQL.ToDate(DateTime.Today))));
         }
     }
 }
