@@ -97,6 +97,10 @@ namespace Elvotor.Tests
                     f.Close();
                 if (main != null)
                     main.Close();
+                // A product picker the job opened is kept for its next use; the next job starts without it.
+                if (PxBaseMas.Product.Barcode.FormGetItems != null)
+                    PxBaseMas.Product.Barcode.FormGetItems.Dispose();
+                PxBaseMas.Product.Barcode.FormGetItems = null;
                 PxLicenseInfo.ProductEdition.Set(before);
                 PxUser.CurrentUser.BH_Id = HeadOffice;
             }
@@ -251,8 +255,9 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
-        /// Print Barcode Sticker: two products picked into the sticker list, a new sticker layout
-        /// saved, and Print sends both to the label printer (its stand-in's file).
+        /// Print Barcode Sticker: Add opens the product picker, where a click on the check column
+        /// ticks each of two products, and OK lists both; a new sticker layout saved, and Print
+        /// sends both to the label printer (its stand-in's file).
         /// </summary>
         [Fact]
         public void Barcode_stickers_of_two_picked_products_go_to_the_label_printer()
@@ -266,11 +271,21 @@ namespace Elvotor.Tests
             {
                 ((BarItem)Field(main, "bbi_PrintBarcodeSticker")).PerformClick();
                 frmPrintBarcodeSticker form = Visible<frmPrintBarcodeSticker>();
-                Pick(form, (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "viewBC"), "8850000029021", "8850000029022");
+                ((Button)Field(form, "sbAddItems")).PerformClick();
                 ((Button)Field(form, "sbNew")).PerformClick();
                 ((Button)Field(form, "sbPrint")).PerformClick();
             }, box =>
             {
+                Elvotor.Garmenix.Master.frmGetBC picker = box as Elvotor.Garmenix.Master.frmGetBC;
+                if (picker != null)
+                {
+                    for (int row = 0; row < picker.GridView.RowCount; row++)
+                    {
+                        if (new[] { "8850000029021", "8850000029022" }.Contains(Convert.ToString(picker.GridView.GetRowCellValue(row, "BCCode"))))
+                            GridStandInTests.ClickCell((DevExpress.XtraGrid.GridControl)picker.GridView.GridControl, "CheckMarkSelection", row);
+                    }
+                    ((Button)Field(picker, "sbOK")).PerformClick();
+                }
                 if (box is frmPrintBarcodeStickerConfig)
                     ((Button)Field(box, "sb_OK")).PerformClick();
             });

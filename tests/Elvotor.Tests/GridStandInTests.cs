@@ -37,6 +37,15 @@ namespace Elvotor.Tests
             return grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == fieldName).Index;
         }
 
+        /// <summary>The user clicks the column's cell in the row with the left mouse button.</summary>
+        internal static void ClickCell(GridControl grid, string fieldName, int row)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(ColumnIndex(grid, fieldName), row, false);
+            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { press });
+        }
+
         /// <summary>The user clicks the column's cell in the row (the grid's new-item row when none is given), types the text and ends the edit.</summary>
         internal static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text, int row = -1)
         {
@@ -290,7 +299,7 @@ namespace Elvotor.Tests
                 foreach (int row in new[] { 2, 0 })
                 {
                     grid.CurrentCell = grid.Rows[row].Cells[check.Index];
-                    typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
                     Application.DoEvents();
                 }
 

@@ -217,6 +217,47 @@ namespace Elvotor.Tests
             Assert.Equal("000002", Convert.ToString(data.Db.GetScalar("SELECT DocNextNo FROM POS_TM WHERE BH_Id = 100 AND TMCode = '001'")));
         }
 
+        /// <summary>
+        /// Reprint Ticket (Shift+F8 on the sale screen): a click on a paid bill's box in the check
+        /// column ticks it, and Print prints the bill again on the receipt printer (its stand-in's file).
+        /// </summary>
+        [Fact]
+        public void Bill_ticked_in_reprint_ticket_is_printed_again_on_the_receipt_printer()
+        {
+            // The POS program's saved connection (the reprint reads it).
+            string connection = this.server.NewDatabase();
+            SqlServerFixture.SaveConnectionProfile(connection);
+            PxData data = NewData(connection);
+            PxBasePOS.BaseAbb abb = LogOn(data);
+            string abbNo;
+            try
+            {
+                abbNo = Sell(abb, 200m, 85.51m, Product(data, 1, 107m, true));
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+            }
+            // The terminal's receipt printer, as the log-on opens it where Device is ticked.
+            PxBasePOS.Terminal.PosPrinterInstalled = true;
+            PxBasePOS.Terminal.PosPrinter = new PxBaseDevice.PosPrinter("PosPrinter Stand-in", 0, false);
+            PxBasePOS.Terminal.PosPrinter.DeviceOpen();
+            string printer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PosPrinter Stand-in.txt");
+            File.Delete(printer);
+            using (frmTranReprint reprint = new frmTranReprint(100, "001"))
+            {
+                reprint.Show();
+                System.Windows.Forms.Application.DoEvents();
+                GridStandInTests.ClickCell((DevExpress.XtraGrid.GridControl)BackofficeTests.Field(reprint, "gridControlTran"), "CheckMarkSelection", 0);
+                ((DevExpress.XtraBars.BarItem)BackofficeTests.Field(reprint, "bbi_Print")).PerformClick();
+            }
+            PxBasePOS.Terminal.PosPrinter.DeviceClose();
+            Assert.True(File.Exists(printer), "Nothing was printed.");
+            string printed = File.ReadAllText(printer);
+            Assert.Contains("001" + abbNo, printed);
+            Assert.Contains("114.49", printed);
+        }
+
         [Fact]
         public void Held_bill_is_stored_as_held_and_logged_and_is_recalled()
         {
