@@ -183,7 +183,16 @@ namespace Elvotor.Garmenix.Document
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            // handlers the form's code defines
+            this.te_DocNo.Properties.Validating += new System.ComponentModel.CancelEventHandler(this.te_DocNo_Validating);
+            this.px_SP_Id.EditValueChanged += new System.EventHandler(this.px_SP_Id_EditValueChanged);
+            this.px_SP_Id.Validating += new System.ComponentModel.CancelEventHandler(this.px_SP_Id_Validating);
+            this.be_AP_DocNo.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.be_AP_DocNo_ButtonClick);
+            this.be_AP_DocNo.DoubleClick += new System.EventHandler(this.be_AP_DocNo_DoubleClick);
+            this.sbCreateFromHP.Click += new System.EventHandler(this.sbCreateFromHP_Click);
             // layoutControl1
+            this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.layoutControl1.Height = 135;
             this.layoutControl1.Name = "layoutControl1";
             this.layoutControl1.Root = this.layoutControlGroup1;
             this.layoutControlGroup1.GroupBordersVisible = false;

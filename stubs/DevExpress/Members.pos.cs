@@ -342,6 +342,8 @@ namespace DevExpress.XtraGrid
             }
             if (ProcessEnterMoveNextColumn(keyData))
                 return true;
+            if (ProcessEnterEndsEdit(keyData))
+                return true;
             int column = this.CurrentCell != null && this.CurrentCell.RowIndex == this.NewRowIndex ? this.CurrentCell.ColumnIndex : -1;
             try
             {
@@ -376,6 +378,19 @@ namespace DevExpress.XtraGrid
             next = next ?? shown.FirstOrDefault();
             if (next != null && row < this.Rows.Count && !this.Rows[row].IsNewRow)
                 this.CurrentCell = this.Rows[row].Cells[next.Index];
+            return true;
+        }
+
+        /// <summary>
+        /// Enter in an open editor of a saved row, where EnterMoveNextColumn is not set, ends the edit and keeps the
+        /// cell; Mono's grid went down a row (from the last row into the new-item row, which it makes a row of defaults).
+        /// </summary>
+        private bool ProcessEnterEndsEdit(Keys keyData)
+        {
+            System.Data.DataRowView item = this.CurrentCell == null || this.CurrentCell.RowIndex == this.NewRowIndex ? null : this.Rows[this.CurrentCell.RowIndex].DataBoundItem as System.Data.DataRowView;
+            if (keyData != Keys.Enter || !this.IsCurrentCellInEditMode || item == null || item.IsNew || !(mainView is DevExpress.XtraGrid.Views.Grid.GridView))
+                return false;
+            this.EndEdit();
             return true;
         }
 

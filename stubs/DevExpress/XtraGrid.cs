@@ -409,7 +409,8 @@ namespace DevExpress.XtraGrid
 
         /// <summary>
         /// A row left with pending edits is posted (RowUpdated), as the real grid does when the focus
-        /// moves to another row.
+        /// moves to another row; one whose table has taken its changes (AcceptChanges, which makes Mono's
+        /// grid read its rows again and move off the row) has none.
         /// </summary>
         protected override void OnRowLeave(DataGridViewCellEventArgs e)
         {
@@ -421,7 +422,7 @@ namespace DevExpress.XtraGrid
             DataRowView row = view.GetRow(e.RowIndex) as DataRowView;
             if (row != null && row.IsNew)
                 view.UpdateCurrentRow();
-            else if (row != null)
+            else if (row != null && (row.IsEdit || row.Row.RowState != DataRowState.Unchanged))
                 view.RaiseRowUpdated(e.RowIndex);
         }
 

@@ -40,6 +40,7 @@ namespace Elvotor.Tests
             DocumentTests.NewDatabase(this.server);
             PxLicenseInfo.ProductEdition.Set(edition);
             // The document windows registered as the back office registers them.
+            PxBaseDocAR_AI.TypeOfFormItem = typeof(frmDocAR_AI);
             PxBaseDocAR_QT.TypeOfFormItem = typeof(frmDocAR_QT);
             PxBaseDocAR_SO.TypeOfFormItem = typeof(frmDocAR_SO);
             PxBaseDocAR_HS.TypeOfFormItem = typeof(frmDocAR_HS);
@@ -56,6 +57,7 @@ namespace Elvotor.Tests
         {
             PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.None);
             PxBaseDocAR_HS.Default_IsCredit = false;
+            PxBaseDocAR_AI.TypeOfFormItem = null;
             PxBaseDocAR_QT.TypeOfFormItem = null;
             PxBaseDocAR_SO.TypeOfFormItem = null;
             PxBaseDocAR_HS.TypeOfFormItem = null;
@@ -67,7 +69,7 @@ namespace Elvotor.Tests
 
         /// <summary>Runs a window's action while each dialog it shows is answered as the user does:
         /// OK in a document picker (on its focused row), otherwise its Yes, OK or accept button.</summary>
-        private static void Answer(Action action)
+        internal static void Answer(Action action)
         {
             List<Form> answered = new List<Form>();
             List<string> leftOpen = new List<string>();
@@ -116,7 +118,7 @@ namespace Elvotor.Tests
         }
 
         /// <summary>Calls a document window's own action, the method its bar button or editor calls.</summary>
-        private static object Call(Form window, string action, params object[] args)
+        internal static object Call(Form window, string action, params object[] args)
         {
             return window.GetType().GetMethod(action, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, args);
         }
@@ -308,26 +310,22 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void Deposit_receipt_applied_keeps_its_value_until_an_invoice_takes_it()
+        public void Deposit_receipt_of_one_line_typed_and_applied_in_its_window_keeps_its_value_until_an_invoice_takes_it()
         {
             int ct_id = this.NewDatabaseBehindTheGate(PxLicenseInfo.Editions.Standard);
             try
             {
-                int bc_id;
-                int mp_id = DocumentTests.NewProduct("8850000000293", out bc_id);
-                PxBaseDocAR_AI deposit = DocumentTests.NewDocument(() => new PxBaseDocAR_AI(HeadOffice, new DocParams("211000")));
+                PxDocAR_AI deposit = DocumentTests.NewDocument(() => new PxDocAR_AI(HeadOffice, new DocParams("211000")));
                 Assert.True(deposit.Created);
-                deposit.CT_Id = ct_id;
-                deposit.SetCustomerInfo();
-                deposit.ITable = DocumentTests.LoadItems(deposit.DocParam.DetailTableName, deposit.DocId, DocTypes.AR_AI);
-                DocumentTests.AddItem(deposit.ITable, deposit.DocId, DocTypes.AR_AI, mp_id, bc_id, MainWarehouse, 1, 100m);
-                deposit.UpdateDocTotal();
-                Assert.True(deposit.SaveDoc());
-
-                // Apply, as the deposit window does.
-                deposit.DocStatus = (int)PxBaseDocAR_AI.DocState.Applied;
-                Assert.True(deposit.SaveDoc());
-                PxBaseDoc.UpdateItemNetVal(deposit.DocParam, deposit.DocId);
+                deposit.OpenDoc();
+                frmDocAR_AI window = Application.OpenForms.OfType<frmDocAR_AI>().Single();
+                // The customer chosen, one line typed, then the window's Apply.
+                Call(window, "SetCT_Id", ct_id);
+                GridStandInTests.TypeIntoNewItemRow(window.View.GridControl, "Description", "Deposit");
+                GridStandInTests.TypeIntoNewItemRow(window.View.GridControl, "Total", "100", 0, true);
+                Answer(() => ((DevExpress.XtraBars.BarItem)BackofficeTests.Field(window, "buttonApply")).PerformClick());
+                window.Dispose();
+                Assert.Equal((int)PxBaseDocAR_AI.DocState.Applied, PxConvert.ToInt32(Stored("DOC_AR_AI", deposit.DocId)["DocStatus"]));
                 decimal val = PxConvert.ToDecimal(Stored("DOC_AR_AI", deposit.DocId)["Val"]);
                 Assert.Equal(100m, val);
                 Assert.Equal(val, PxBaseDocAR_AI.GetBalanceValue(deposit.DocId));

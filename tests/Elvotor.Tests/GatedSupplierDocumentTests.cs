@@ -1,7 +1,10 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
 using Elvotor.Controls;
 using Elvotor.Garmenix.Document;
 using Elvotor.Base.Document;
@@ -15,8 +18,10 @@ namespace Elvotor.Tests
 {
     /// <summary>
     /// The supplier documents the trial (Express) hides from the Supplier menu (purchase request,
-    /// order, deposit, debit note, bill received, payment): each test sets the Standard edition
-    /// itself and runs the job through the document classes as the document windows join them.
+    /// order, receipt, deposit, debit note, bill received, payment): each test sets the Standard
+    /// edition itself, makes each document with New in its list window and runs it through the
+    /// window's own steps (lines typed, Approve, Create Purchase Order, Create Receive Item, the
+    /// pickers, Apply), every dialog answered as the user answers it.
     /// </summary>
     [Collection("SqlServer")]
     public class GatedSupplierDocumentTests
@@ -30,7 +35,7 @@ namespace Elvotor.Tests
             this.server = server;
         }
 
-        /// <summary>A supplier that may buy on credit (the cash supplier may not).</summary>
+        /// <summary>A supplier that may buy on credit (the cash supplier may not), its prices before 7% VAT.</summary>
         private static int NewSupplier()
         {
             DataTable suppliers = PxBaseMas.Data.GetMetaTable(PxBaseMas.Supplier.TableName).Copy();
@@ -39,6 +44,8 @@ namespace Elvotor.Tests
             supplier["Id"] = PxBaseMas.Supplier.GetNewId(HeadOffice);
             supplier["TSPName"] = "Supplier " + supplier["SPCode"];
             supplier["ESPName"] = supplier["TSPName"];
+            supplier["VatType"] = (int)PxBaseMas.VatTypes.Exclusive;
+            supplier["VatRate"] = 7m;
             suppliers.Rows.Add(supplier);
             Assert.Null(PxBaseMas.Data.PostDataRow(supplier));
             return PxConvert.ToInt32(supplier["Id"]);
@@ -46,7 +53,7 @@ namespace Elvotor.Tests
 
         /// <summary>An applied credit purchase of qty units at 100 from the supplier, as the
         /// purchase window applies it.</summary>
-        private static PxBaseDocAP_HP NewCreditPurchase(int sp_id, int mp_id, int bc_id, decimal qty)
+        private static PxBaseDocAP_HP NewCreditPurchase(int sp_id, int mp_id, int bc_id, decimal qty, long ae_docId = 0)
         {
             PxBaseDocAP_HP.Default_IsCredit = true;
             PxBaseDocAP_HP purchase = DocumentTests.NewDocument(() => new PxBaseDocAP_HP(HeadOffice, new DocParams("141000")));
@@ -57,31 +64,66 @@ namespace Elvotor.Tests
             purchase.ITable.Columns["Qty_Ret"].DefaultValue = 0;
             DocumentTests.AddItem(purchase.ITable, purchase.DocId, DocTypes.AP_HP, mp_id, bc_id, MainWarehouse, qty, 100m);
             purchase.UpdateDocTotal();
-            Apply(purchase);
-            return purchase;
-        }
-
-        private static void Apply(PxBaseDocAP_HP purchase)
-        {
+            if (ae_docId != 0)
+                purchase.AE_DocId = ae_docId;
             purchase.DocStatus = (int)PxBaseDocAP_HP.DocState.NotPaid;
             Assert.True(purchase.SaveDoc());
             PxBaseDoc.UpdateItemNetVal(purchase.DocParam, purchase.DocId);
             PxBaseStock.StockCardPendingProcess(purchase.DocId, purchase.DocParam.DocType);
+            return purchase;
         }
 
-        private static T Gated<T>(Func<T> job)
+        /// <summary>A new database behind the gate (Standard), the supplier windows registered as the
+        /// back office registers them; the job runs, then the edition and windows are put back.</summary>
+        private void Gated(Action job)
         {
-            PxLicenseInfo.Editions edition = PxLicenseInfo.ProductEdition.Current;
+            DocumentTests.NewDatabase(this.server);
             PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.Standard);
+            PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(Elvotor.Garmenix.Master.frmGetBC);
+            PxBaseDocAP.TypeOfFormList = typeof(frmDocPurchase);
+            PxBaseDocAP_PR.TypeOfFormItem = typeof(frmDocAP_PR);
+            PxBaseDocAP_PO.TypeOfFormItem = typeof(frmDocAP_PO);
+            PxBaseDocAP_HP.TypeOfFormItem = typeof(frmDocAP_HP);
+            PxBaseDocAP_AE.TypeOfFormItem = typeof(frmDocAP_AE);
+            PxBaseDocAP_CP.TypeOfFormItem = typeof(frmDocAP_CP);
+            PxBaseDocAP_BR.TypeOfFormItem = typeof(frmDocAP_BR);
+            PxBaseDocAP_PS.TypeOfFormItem = typeof(frmDocAP_PS);
             try
             {
-                return job();
+                job();
             }
             finally
             {
-                PxLicenseInfo.ProductEdition.Set(edition);
+                PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.None);
                 PxBaseDocAP_HP.Default_IsCredit = false;
+                foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && (f is frmDocListWindow || f.GetType().Namespace == typeof(frmDocAP_PR).Namespace)).ToList())
+                    window.Dispose();
+                PxBaseDocAP.TypeOfFormList = PxBaseDocAP_PR.TypeOfFormItem = PxBaseDocAP_PO.TypeOfFormItem = PxBaseDocAP_HP.TypeOfFormItem = null;
+                PxBaseDocAP_AE.TypeOfFormItem = PxBaseDocAP_CP.TypeOfFormItem = PxBaseDocAP_BR.TypeOfFormItem = PxBaseDocAP_PS.TypeOfFormItem = null;
             }
+        }
+
+        /// <summary>New in the list window of the document file (DPCode), as the Suppliers menu opens it,
+        /// its dialogs answered with OK; returns the window of the new document.</summary>
+        private static TWindow NewInList<TWindow>(string dpCode) where TWindow : Form
+        {
+            PxBaseDocAP.ShowList(null, dpCode);
+            frmDocPurchase list = Application.OpenForms.OfType<frmDocPurchase>().Single(f => f.DocParam.DPCode == dpCode);
+            GatedCustomerDocumentTests.Answer(() => ((BarItem)BackofficeTests.Field(list, "bbiNew")).PerformClick());
+            list.Close();
+            return Application.OpenForms.OfType<TWindow>().Single(f => f.Visible);
+        }
+
+        /// <summary>Clicks the window's bar button (its field named), the dialogs answered.</summary>
+        private static void Press(Form window, string button)
+        {
+            GatedCustomerDocumentTests.Answer(() => ((BarItem)BackofficeTests.Field(window, button)).PerformClick());
+        }
+
+        /// <summary>The supplier chosen in the window's supplier box.</summary>
+        private static void ChooseSupplier(Form window, int sp_id)
+        {
+            ((PxGridLookUpEdit)BackofficeTests.Field(window, "px_SP_Id")).EditValue = sp_id;
         }
 
         /// <summary>Runs the window's step that shows its document picker, ticks every listed
@@ -127,166 +169,115 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void Request_becomes_an_order_and_the_order_a_receipt_by_create_from_purchase_order()
+        public void Request_typed_in_its_window_is_approved_ordered_and_received_into_stock()
         {
-            DocumentTests.NewDatabase(this.server);
             Gated(() =>
             {
-                int bc_id;
-                int mp_id = DocumentTests.NewProduct("8850000000413", out bc_id);
-                int sp_id = NewSupplier();
+                int pen_bc, ink_bc;
+                int pen = DocumentTests.NewProduct("8850000000413", out pen_bc);
+                int ink = DocumentTests.NewProduct("8850000000420", out ink_bc);
+                Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP_BC SET Buying = 1"));
 
-                // A purchase request, approved as its window approves it.
-                PxBaseDocAP_PR request = DocumentTests.NewDocument(() => new PxBaseDocAP_PR(HeadOffice, new DocParams("121000")));
-                Assert.True(request.Created);
-                request.SP_Id = sp_id;
-                request.ITable = DocumentTests.LoadItems(request.DocParam.DetailTableName, request.DocId, DocTypes.AP_PR);
-                request.ITable.Columns["Qty_Ord"].DefaultValue = 0;
-                DocumentTests.AddItem(request.ITable, request.DocId, DocTypes.AP_PR, mp_id, bc_id, MainWarehouse, 12, 40m);
-                request.UpdateDocTotal();
-                request.DocStatus = (int)PxBaseDocAP_PR.DocState.Approved;
-                Assert.True(request.SaveDoc());
+                // Two lines typed into the request's window (each price and quantity ended with Enter), then Approve.
+                frmDocAP_PR request = NewInList<frmDocAP_PR>("121000");
+                GridControl grid = request.View.GridControl;
+                foreach (string[] line in new[] { new[] { "8850000000413", "40", "12" }, new[] { "8850000000420", "30", "5" } })
+                {
+                    GridStandInTests.TypeIntoNewItemRow(grid, "BCCode", line[0]);
+                    int row = request.View.RowCount - 1;
+                    GridStandInTests.TypeIntoNewItemRow(grid, "UnitPrice", line[1], row, true);
+                    GridStandInTests.TypeIntoNewItemRow(grid, "Qty", line[2], row, true);
+                }
+                Assert.Equal(2, request.View.RowCount);
+                Assert.True(grid.Rows[1].Displayed);
+                Press(request, "buttonApprove");
+                long requestId = request.Doc.DocId;
+                Assert.Equal((int)PxBaseDocAP_PR.DocState.Approved, new PxBaseDocAP_PR(requestId).DocStatus);
 
-                // The order window's Create From Purchase Request.
-                PxBaseDocAP_PO order = DocumentTests.NewDocument(() => new PxBaseDocAP_PO(HeadOffice, new DocParams("131000")));
-                Assert.True(order.Created);
-                order.SP_Id = sp_id;
-                Assert.Equal(0, PxBaseDocAP.Converter.CreatePO_Items_From_PR(request.DocId, order.DocId));
-                order.ITable = DocumentTests.LoadItems(order.DocParam.DetailTableName, order.DocId, DocTypes.AP_PO);
-                order.UpdateDocTotal();
-                Assert.True(order.SaveDoc());
-                Assert.Equal(480m, PxConvert.ToDecimal(new PxBaseDocAP_PO(order.DocId).HRow["Subtotal"]));
-                Assert.Equal(12m, PxConvert.ToDecimal(Scalar("SELECT Qty_Ord FROM DOC_AP_PR_I WHERE DocId = " + request.DocId)));
+                // Create Purchase Order in the request, then Create Receive Item in the order, then Apply in the receipt.
+                Press(request, "buttonCreateOrder");
+                frmDocAP_PO order = Application.OpenForms.OfType<frmDocAP_PO>().Single(f => f.Visible);
+                Press(order, "buttonCreateReceiveItem");
+                frmDocAP_HP receipt = Application.OpenForms.OfType<frmDocAP_HP>().Single(f => f.Visible);
+                Press(receipt, "buttonApply");
 
-                // The receipt window's Create From Purchase Order takes the order's open line.
-                PxBaseDocAP_HP receipt = DocumentTests.NewDocument(() => new PxBaseDocAP_HP(HeadOffice, new DocParams("141000")));
-                receipt.SP_Id = sp_id;
-                receipt.ITable = DocumentTests.LoadItems(receipt.DocParam.DetailTableName, receipt.DocId, DocTypes.AP_HP);
-                Assert.True(receipt.SaveDoc());
-                Assert.Equal(0, PxBaseDocAP.Converter.CreateHP_Items_From_PO(order.DocId, "1", receipt.DocId));
-                receipt.ITable = DocumentTests.LoadItems(receipt.DocParam.DetailTableName, receipt.DocId, DocTypes.AP_HP);
-                receipt.UpdateDocTotal();
-                Apply(receipt);
-
-                Assert.Equal(12m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
-                Assert.Equal(480m, PxConvert.ToDecimal(new PxBaseDocAP_HP(receipt.DocId).HRow["Subtotal"]));
-                Assert.Equal(12m, PxConvert.ToDecimal(Scalar("SELECT Qty_Rev FROM DOC_AP_PO_I WHERE DocId = " + order.DocId)));
-                return 0;
+                Assert.Equal(12m, PxBaseStock.GetBalanceQty(MainWarehouse, pen));
+                Assert.Equal(5m, PxBaseStock.GetBalanceQty(MainWarehouse, ink));
+                Assert.Equal(630m, PxConvert.ToDecimal(new PxBaseDocAP_HP(receipt.Doc.DocId).HRow["Subtotal"]));
+                Assert.Equal(17m, PxConvert.ToDecimal(Scalar("SELECT SUM(Qty_Ord) FROM DOC_AP_PR_I WHERE DocId = " + requestId)));
+                Assert.Equal(17m, PxConvert.ToDecimal(Scalar("SELECT SUM(Qty_Rev) FROM DOC_AP_PO_I WHERE DocId = " + order.Doc.DocId)));
             });
         }
 
         [Fact]
-        public void Deposit_payment_is_applied_and_a_credit_purchase_naming_it_uses_its_balance()
+        public void Deposit_payment_of_one_line_is_applied_and_a_credit_purchase_naming_it_uses_its_balance()
         {
-            DocumentTests.NewDatabase(this.server);
-            Gated(() =>
-            {
-                int bc_id;
-                int mp_id = DocumentTests.NewProduct("8850000000420", out bc_id);
-                int sp_id = NewSupplier();
-
-                PxBaseDocAP_AE deposit = DocumentTests.NewDocument(() => new PxBaseDocAP_AE(HeadOffice, new DocParams("111000")));
-                Assert.True(deposit.Created);
-                deposit.SP_Id = sp_id;
-                deposit.VatType = (int)PxBaseMas.VatTypes.NonVat;
-                deposit.ITable = DocumentTests.LoadItems(deposit.DocParam.DetailTableName, deposit.DocId, DocTypes.AP_AE);
-                DocumentTests.AddItem(deposit.ITable, deposit.DocId, DocTypes.AP_AE, mp_id, bc_id, MainWarehouse, 1, 300m);
-                deposit.UpdateDocTotal();
-                deposit.DocStatus = (int)PxBaseDocAP_AE.DocState.Applied;
-                Assert.True(deposit.SaveDoc());
-                PxBaseDoc.UpdateItemNetVal(deposit.DocParam, deposit.DocId);
-                Assert.Equal(300m, PxBaseDocAP_AE.GetBalanceValue(deposit.DocId));
-
-                // A purchase of 500 before VAT deducts the whole deposit.
-                PxBaseDocAP_HP.Default_IsCredit = true;
-                PxBaseDocAP_HP purchase = DocumentTests.NewDocument(() => new PxBaseDocAP_HP(HeadOffice, new DocParams("141000")));
-                purchase.SP_Id = sp_id;
-                purchase.VatType = (int)PxBaseMas.VatTypes.NonVat;
-                purchase.ITable = DocumentTests.LoadItems(purchase.DocParam.DetailTableName, purchase.DocId, DocTypes.AP_HP);
-                DocumentTests.AddItem(purchase.ITable, purchase.DocId, DocTypes.AP_HP, mp_id, bc_id, MainWarehouse, 5, 100m);
-                purchase.UpdateDocTotal();
-                purchase.AE_DocId = deposit.DocId;
-                Assert.Equal(300m, purchase.AE_Amount);
-                Apply(purchase);
-
-                Assert.Equal(200m, PxConvert.ToDecimal(new PxBaseDocAP_HP(purchase.DocId).HRow["Net"]));
-                Assert.Equal(0m, PxBaseDocAP_AE.GetBalanceValue(deposit.DocId));
-                return 0;
-            });
-        }
-
-        [Fact]
-        public void Bill_and_payment_settle_a_credit_purchase_and_its_debit_note()
-        {
-            DocumentTests.NewDatabase(this.server);
             Gated(() =>
             {
                 int bc_id;
                 int mp_id = DocumentTests.NewProduct("8850000000437", out bc_id);
                 int sp_id = NewSupplier();
+
+                frmDocAP_AE deposit = NewInList<frmDocAP_AE>("111000");
+                ChooseSupplier(deposit, sp_id);
+                GridStandInTests.TypeIntoNewItemRow(deposit.View.GridControl, "Description", "Deposit");
+                GridStandInTests.TypeIntoNewItemRow(deposit.View.GridControl, "Total", "300", 0, true);
+                Press(deposit, "buttonApply");
+                long depositId = deposit.Doc.DocId;
+                Assert.Equal((int)PxBaseDocAP_AE.DocState.Applied, new PxBaseDocAP_AE(depositId).DocStatus);
+                Assert.Equal(300m, PxBaseDocAP_AE.GetBalanceValue(depositId));
+
+                // A purchase of 500 before VAT deducts the whole deposit: 200 and its 7% VAT are left to pay.
+                PxBaseDocAP_HP purchase = NewCreditPurchase(sp_id, mp_id, bc_id, 5, depositId);
+                Assert.Equal(300m, purchase.AE_Amount);
+                Assert.Equal(214m, PxConvert.ToDecimal(new PxBaseDocAP_HP(purchase.DocId).HRow["Net"]));
+                Assert.Equal(0m, PxBaseDocAP_AE.GetBalanceValue(depositId));
+            });
+        }
+
+        [Fact]
+        public void Debit_note_applied_in_its_window_is_billed_and_paid_with_its_credit_purchase()
+        {
+            Gated(() =>
+            {
+                int bc_id;
+                int mp_id = DocumentTests.NewProduct("8850000000444", out bc_id);
+                int sp_id = NewSupplier();
                 PxBaseDocAP_HP purchase = NewCreditPurchase(sp_id, mp_id, bc_id, 4);
                 decimal purchaseNet = purchase.Net;
                 Assert.Equal(4m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
 
-                // A debit note on the purchase, its line taken from the purchase and priced, kept
-                // for the payments.
-                PxBaseDocAP_CP debit = DocumentTests.NewDocument(() => new PxBaseDocAP_CP(HeadOffice, new DocParams("171000")));
-                Assert.True(debit.Created);
-                debit.SP_Id = sp_id;
-                debit.ITable = DocumentTests.LoadItems(debit.DocParam.DetailTableName, debit.DocId, DocTypes.AP_CP);
-                debit.AP_DocId = purchase.DocId;
-                Assert.Equal(0, PxBaseDocAP.Converter.CreateCP_Items_From_HP(purchase.DocId, new[] { 1 }, debit.DocId));
-                debit.ITable = DocumentTests.LoadItems(debit.DocParam.DetailTableName, debit.DocId, DocTypes.AP_CP);
-                debit.ITable.Rows[0]["UnitPrice"] = 50m;
-                debit.ITable.Rows[0]["Total"] = 50m;
-                debit.UpdateDocTotal();
-                debit.RDebtMethod = PxBaseDocAP_CP.RDebtMethods.KeepAtPayments;
-                debit.DocStatus = (int)PxBaseDocAP_CP.DocState.NotPaid;
-                Assert.True(debit.SaveDoc());
-                PxBaseDoc.UpdateItemNetVal(debit.DocParam, debit.DocId);
-                PxBaseStock.StockCardPendingProcess(debit.DocId, debit.DocParam.DocType);
-                Assert.Equal(50m, PxConvert.ToDecimal(new PxBaseDocAP_CP(debit.DocId).HRow["Subtotal"]));
+                // The debit note names the purchase (its picker), takes its line (Create From) at 50,
+                // is kept for the payments and applied.
+                frmDocAP_CP debit = NewInList<frmDocAP_CP>("171000");
+                ChooseSupplier(debit, sp_id);
+                GatedCustomerDocumentTests.Answer(() => GatedCustomerDocumentTests.Call(debit, "AP_SetValue"));
+                GatedCustomerDocumentTests.Answer(() => ((Button)BackofficeTests.Field(debit, "sbCreateFromHP")).PerformClick());
+                GridStandInTests.TypeIntoNewItemRow(debit.View.GridControl, "UnitPrice", "50", 0, true);
+                ((DevExpress.XtraEditors.BaseEdit)BackofficeTests.Field(debit, "icbe_RdebtMethod")).EditValue = (int)PxBaseDocAP_CP.RDebtMethods.KeepAtPayments;
+                Press(debit, "buttonApply");
+                long debitId = debit.Doc.DocId;
+                Assert.Equal((int)PxBaseDocAP_CP.DocState.NotPaid, new PxBaseDocAP_CP(debitId).DocStatus);
+                Assert.Equal(50m, PxConvert.ToDecimal(new PxBaseDocAP_CP(debitId).HRow["Subtotal"]));
 
                 // The bill window: picking the supplier lists both, taken with OK.
-                PxDocAP_BR bill = DocumentTests.NewDocument(() => new PxDocAP_BR(HeadOffice, new DocParams("161000")));
-                Assert.True(bill.Created);
-                frmDocAP_BR billWindow = new frmDocAP_BR(bill);
-                try
-                {
-                    billWindow.Show();
-                    Assert.True(PickAll(billWindow, "Show_Doc_selection", () => ((PxGridLookUpEdit)billWindow.Controls.Find("px_SP_Id", true)[0]).EditValue = sp_id));
-                    Assert.True(billWindow.Save());
-                }
-                finally
-                {
-                    billWindow.Close();
-                }
-                Assert.Equal(2, PxConvert.ToInt32(Scalar("SELECT COUNT(*) FROM DOC_AP_BR_I WHERE DocId = " + bill.DocId)));
-                Assert.Equal((int)PxBaseDocAP_BR.DocState.Issued, new PxBaseDocAP_BR(bill.DocId).DocStatus);
+                frmDocAP_BR bill = NewInList<frmDocAP_BR>("161000");
+                Assert.True(PickAll(bill, "Show_Doc_selection", () => ChooseSupplier(bill, sp_id)));
+                Assert.True(bill.Save());
+                Assert.Equal(2, PxConvert.ToInt32(Scalar("SELECT COUNT(*) FROM DOC_AP_BR_I WHERE DocId = " + bill.Doc.DocId)));
 
                 // The payment window: picking the supplier lists its unpaid documents; both are
                 // ticked and taken with OK, then the payment is marked paid.
-                PxDocAP_PS payment = DocumentTests.NewDocument(() => new PxDocAP_PS(HeadOffice, new DocParams("191000")));
-                Assert.True(payment.Created);
-                frmDocAP_PS window = new frmDocAP_PS(payment);
-                try
-                {
-                    window.Show();
-                    Assert.True(PickAll(window, "Show_Doc_selection", () => ((PxGridLookUpEdit)window.Controls.Find("px_SP_Id", true)[0]).EditValue = sp_id));
-                    Assert.Equal(2, window.View.RowCount);
-                    payment.DocStatus = (int)PxBaseDocAP_PS.DocState.Paided;
-                    Assert.True(window.Save());
-                }
-                finally
-                {
-                    window.Close();
-                }
+                frmDocAP_PS payment = NewInList<frmDocAP_PS>("191000");
+                Assert.True(PickAll(payment, "Show_Doc_selection", () => ChooseSupplier(payment, sp_id)));
+                Assert.Equal(2, payment.View.RowCount);
+                payment.Doc.DocStatus = (int)PxBaseDocAP_PS.DocState.Paided;
+                Assert.True(payment.Save());
 
                 Assert.Equal(purchaseNet, PxConvert.ToDecimal(Scalar("SELECT PaidAmount FROM DOC_AP_AP WHERE Id = " + purchase.DocId)));
                 Assert.Equal((int)PxBaseDocAP_HP.DocState.Paid, new PxBaseDocAP_HP(purchase.DocId).DocStatus);
-                Assert.Equal((int)PxBaseDocAP_CP.DocState.Paid, new PxBaseDocAP_CP(debit.DocId).DocStatus);
+                Assert.Equal((int)PxBaseDocAP_CP.DocState.Paid, new PxBaseDocAP_CP(debitId).DocStatus);
                 Assert.Equal(0m, PxConvert.ToDecimal(Scalar("SELECT SUM(Net - PaidAmount) FROM DOC_AP_AP WHERE SP_Id = " + sp_id)));
-                return 0;
             });
         }
     }

@@ -37,14 +37,17 @@ namespace Elvotor.Tests
             return grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == fieldName).Index;
         }
 
-        /// <summary>The user clicks the column's cell in the row (the grid's new-item row when none is given), types the text and ends the edit.</summary>
-        internal static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text, int row = -1)
+        /// <summary>The user clicks the column's cell in the row (the grid's new-item row when none is given), types the text and ends the edit (or presses Enter).</summary>
+        internal static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text, int row = -1, bool enter = false)
         {
             grid.CurrentCell = grid.Rows[row < 0 ? grid.NewRowIndex : row].Cells[ColumnIndex(grid, fieldName)];
             Assert.True(grid.BeginEdit(true));
             grid.EditingControl.Text = text;
             grid.NotifyCurrentCellDirty(true);
-            grid.EndEdit();
+            if (enter)
+                typeof(GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
+            else
+                grid.EndEdit();
             Application.DoEvents();
         }
 
