@@ -190,6 +190,8 @@ namespace Elvotor.Garmenix.Document
             this.be_AP_DocNo.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.be_AP_DocNo_ButtonClick);
             this.be_AP_DocNo.DoubleClick += new System.EventHandler(this.be_AP_DocNo_DoubleClick);
             this.sbCreateFromHP.Click += new System.EventHandler(this.sbCreateFromHP_Click);
+            this.sbCreateFromHP.Tag = "%CreateItemFromReceived";
+            this.sbCreateFromHP.Text = "สร้างรายการจากใบรับ";
             // layoutControl1
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.layoutControl1.Height = 135;
