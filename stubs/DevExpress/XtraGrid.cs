@@ -215,6 +215,13 @@ namespace DevExpress.XtraGrid
             ColumnView view = mainView as ColumnView;
             if (view == null || initializing > 0)
                 return;
+            if (ValidatingCell && this.IsHandleCreated)
+            {
+                // A column shown from a cell's Validating (a serial-numbered product typed on a document line) is
+                // shown after it: Mono's grid, cleared of its columns while it ends the row's edit, lost its rows.
+                this.BeginInvoke((MethodInvoker)RefreshColumns);
+                return;
+            }
             this.Columns.Clear();
             foreach (GridColumn column in view.Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
@@ -349,7 +356,13 @@ namespace DevExpress.XtraGrid
                     rowsResyncPending = false;
                     CurrencyManager manager = this.CurrencyManager;
                     if (!this.IsDisposed && manager != null && HasExtraRows() && !this.IsCurrentCellInEditMode)
+                    {
+                        // The user stays in the cell clicked or tabbed to (which ended the added row's edit).
+                        int column = this.CurrentCell == null ? -1 : this.CurrentCell.ColumnIndex;
                         manager.Refresh();
+                        if (column >= 0 && this.CurrentCell != null && this.CurrentCell.ColumnIndex != column)
+                            this.CurrentCell = this.Rows[this.CurrentCell.RowIndex].Cells[column];
+                    }
                 });
             }
         }

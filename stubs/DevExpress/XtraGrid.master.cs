@@ -322,6 +322,33 @@ namespace DevExpress.XtraGrid
             return text;
         }
 
+        private Point pressedCell = new Point(-1, -1);
+        private Point pressedPoint;
+
+        /// <summary>
+        /// The cell pressed and the point in it: Mono's grid scrolls a cell clicked in another row into view as
+        /// it moves there, then hit-tests the click again at the pointer (a first click on a cell button only
+        /// focused and scrolled its row); the click goes to the cell pressed, as on Windows.
+        /// </summary>
+        private void NotePressedCell(MouseEventArgs e)
+        {
+            HitTestInfo hit = this.HitTest(e.X, e.Y);
+            Rectangle bounds = hit.Type == DataGridViewHitTestType.Cell ? this.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false) : Rectangle.Empty;
+            pressedCell = hit.Type == DataGridViewHitTestType.Cell ? new Point(hit.ColumnIndex, hit.RowIndex) : new Point(-1, -1);
+            pressedPoint = new Point(e.X - bounds.X, e.Y - bounds.Y);
+        }
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            HitTestInfo hit = this.HitTest(e.X, e.Y);
+            if (pressedCell.X >= 0 && pressedCell.X < this.Columns.Count && pressedCell.Y < this.Rows.Count && (hit.ColumnIndex != pressedCell.X || hit.RowIndex != pressedCell.Y))
+            {
+                Rectangle bounds = this.GetCellDisplayRectangle(pressedCell.X, pressedCell.Y, false);
+                e = new MouseEventArgs(e.Button, e.Clicks, bounds.X + pressedPoint.X, bounds.Y + pressedPoint.Y, e.Delta);
+            }
+            base.OnMouseClick(e);
+        }
+
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
         {
             base.OnCellMouseClick(e);
@@ -351,10 +378,14 @@ namespace DevExpress.XtraGrid
             int width = this.Columns[e.ColumnIndex].Width;
             if (item.TextEditStyle == DevExpress.XtraEditors.Controls.TextEditStyles.Standard && e.X < width - 20)
                 return;
-            using (DevExpress.XtraEditors.ButtonEdit editor = new DevExpress.XtraEditors.ButtonEdit())
+            // After the grid's own mouse handling, as a check box's click (the button's handler may remove the row clicked).
+            this.BeginInvoke((MethodInvoker)delegate
             {
-                item.RaiseButtonClick(editor, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(item.Buttons[0]));
-            }
+                using (DevExpress.XtraEditors.ButtonEdit editor = new DevExpress.XtraEditors.ButtonEdit())
+                {
+                    item.RaiseButtonClick(editor, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(item.Buttons[0]));
+                }
+            });
         }
 
         /// <summary>

@@ -52,6 +52,7 @@ namespace DevExpress.XtraGrid
                 if (hit.RowIndex >= 0)
                     view.FocusedRowHandle = hit.RowIndex;
             }
+            NotePressedCell(e);
             base.OnMouseDown(e);
             if (view != null)
                 view.RaiseMouseDown(e);

@@ -151,6 +151,72 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void A_serial_numbered_product_typed_on_a_purchase_line_keeps_the_line_under_its_SN_column()
+        {
+            PxDocAP_HP doc;
+            int pen_mp, ink_mp;
+            using (frmDocAP_HP form = OpenNewPurchase(this.server, out doc, out pen_mp, out ink_mp))
+            {
+                Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP SET ControlSN = 1 WHERE Id = " + pen_mp));
+                GridControl grid = form.View.GridControl;
+                TypeIntoNewItemRow(grid, "BCCode", "8850000000201");
+                // The window shows the S/N column (where the line's serial numbers are given); the line stays, and the user clicks its price.
+                Assert.Contains(grid.Columns.Cast<DataGridViewColumn>(), c => c.Tag == form.View.Columns["ControlSN"]);
+                Assert.Equal("8850000000201", grid.Rows[0].Cells[ColumnIndex(grid, "BCCode")].Value);
+                grid.CurrentCell = grid.Rows[0].Cells[ColumnIndex(grid, "UnitPrice")];
+                form.Close();
+            }
+
+            DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId, "lines");
+            Assert.True(PxConvert.ToBoolean(lines.Rows.Cast<DataRow>().Single(r => PxConvert.ToInt32(r["MP_Id"]) == pen_mp)["ControlSN"]));
+        }
+
+        [Fact]
+        public void A_bill_voided_with_its_Cancel_button_in_the_void_list_is_voided_with_one_click()
+        {
+            PxData data = PosTests.NewData(this.server.NewDatabase());
+            PxBasePOS.BaseAbb abb = PosTests.LogOn(data);
+            string second;
+            try
+            {
+                DataRow soap = PosTests.Product(data, 1, 107m, true);
+                PosTests.Sell(abb, 200m, 93m, soap);
+                second = PosTests.Sell(abb, 200m, 93m, soap);
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+            }
+
+            using (frmTranVoid voids = new frmTranVoid(100000001))
+            {
+                voids.Show();
+                Application.DoEvents();
+                GridControl grid = (GridControl)BackofficeTests.Field(voids, "gridControlTran");
+                DataGridViewColumn button = grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit);
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(button.Index, 1, false);
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+                // The cashier presses the second bill's Cancel button once and answers Yes.
+                using (Timer yes = new Timer { Interval = 50 })
+                {
+                    yes.Tick += delegate
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                        if (box != null)
+                            box.DialogResult = DialogResult.Yes;
+                    };
+                    yes.Start();
+                    typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+                    typeof(DataGridView).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+                    Application.DoEvents();
+                }
+                Assert.True(voids.Visible);
+                Assert.Equal(1, grid.Rows.Count);
+            }
+            Assert.Equal("V", data.Db.GetScalar("SELECT AbbStatus FROM POS_PT WHERE BH_Id = 100 AND TMCode = '001' AND AbbNo = '" + second + "'"));
+        }
+
+        [Fact]
         public void Cash_typed_into_the_payment_window_and_Enter_pay_a_two_item_sale()
         {
             // The POS program's saved connection (the payment window's controls read it).
@@ -257,6 +323,7 @@ namespace Elvotor.Tests
                 // The cashier clicks the bill's recall button.
                 typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(button.Index, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                Application.DoEvents();
                 Assert.True(recall.HasRecall);
                 Assert.Equal(abbNo, recall.AbbNo);
             }
