@@ -200,6 +200,12 @@ namespace Elvotor.Garmenix.Document
             this.gridColumn_I_ItemNo.FieldName = "ItemNo";
             this.gridColumn_I_ItemNo.Name = "gridColumn_I_ItemNo";
             this.gridColumn_I_ItemNo.Tag = "%ItemNo";
+            // handlers the form's code defines
+            this.te_DocNo.Properties.Validating += new System.ComponentModel.CancelEventHandler(this.te_DocNo_Validating);
+            this.px_SP_Id.EditValueChanged += new System.EventHandler(this.px_SP_Id_EditValueChanged);
+            this.px_SP_Id.Validating += new System.ComponentModel.CancelEventHandler(this.px_SP_Id_Validating);
+            this.be_AE_DocNo.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.be_AE_DocNo_ButtonClick);
+            this.te_AE_Amount.Validating += new System.ComponentModel.CancelEventHandler(this.te_AE_Amount_Validating);
             // layoutControl1
             this.layoutControl1.Name = "layoutControl1";
             this.layoutControl1.Root = this.layoutControlGroup1;

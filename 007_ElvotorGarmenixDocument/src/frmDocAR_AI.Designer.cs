@@ -442,7 +442,8 @@ namespace Elvotor.Garmenix.Document
             this.lci_Reference.Text = "อ้างอิง";
             this.lci_Reference.Location = new System.Drawing.Point(0, 62);
             this.lci_Reference.Size = new System.Drawing.Size(300, 24);
-            // layoutControl4
+            // layoutControl4: its items placed once all are set
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl4)).BeginInit();
             this.layoutControl4.Name = "layoutControl4";
             this.layoutControl4.Root = this.layoutControlGroup6;
             this.layoutControlGroup6.GroupBordersVisible = false;
@@ -462,6 +463,7 @@ namespace Elvotor.Garmenix.Document
             this.lci_ST_Id_Rev.Text = "ผู้รับเงิน";
             this.lci_ST_Id_Rev.Location = new System.Drawing.Point(0, 26);
             this.lci_ST_Id_Rev.Size = new System.Drawing.Size(300, 24);
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl4)).EndInit();
             // xtraTabControl1
             this.xtraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xtraTabControl1.Name = "xtraTabControl1";

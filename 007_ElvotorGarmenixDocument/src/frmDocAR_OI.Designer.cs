@@ -209,6 +209,11 @@ namespace Elvotor.Garmenix.Document
             this.gridColumn_I_ItemNo.FieldName = "ItemNo";
             this.gridColumn_I_ItemNo.Name = "gridColumn_I_ItemNo";
             this.gridColumn_I_ItemNo.Tag = "%ItemNo";
+            // handlers the form's code defines
+            this.te_DocNo.Properties.Validating += new System.ComponentModel.CancelEventHandler(this.te_DocNo_Validating);
+            this.be_AI_DocNo.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.be_AI_DocNo_ButtonClick);
+            this.te_AI_Amount.Validating += new System.ComponentModel.CancelEventHandler(this.te_AI_Amount_Validating);
+            this.xtraTabControl1.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.xtraTabControl1_SelectedPageChanged);
             // layoutControl1
             this.layoutControl1.Name = "layoutControl1";
             this.layoutControl1.Root = this.layoutControlGroup1;
@@ -449,7 +454,8 @@ namespace Elvotor.Garmenix.Document
             this.lci_Reference.Text = "อ้างอิง";
             this.lci_Reference.Location = new System.Drawing.Point(0, 62);
             this.lci_Reference.Size = new System.Drawing.Size(300, 24);
-            // layoutControl4
+            // layoutControl4: its items placed once all are set
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl4)).BeginInit();
             this.layoutControl4.Name = "layoutControl4";
             this.layoutControl4.Root = this.layoutControlGroup6;
             this.layoutControlGroup6.GroupBordersVisible = false;
@@ -469,6 +475,7 @@ namespace Elvotor.Garmenix.Document
             this.lci_ST_Id_Rev.Text = "ผู้รับเงิน";
             this.lci_ST_Id_Rev.Location = new System.Drawing.Point(0, 26);
             this.lci_ST_Id_Rev.Size = new System.Drawing.Size(300, 24);
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl4)).EndInit();
             // xtraTabControl1
             this.xtraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xtraTabControl1.Name = "xtraTabControl1";

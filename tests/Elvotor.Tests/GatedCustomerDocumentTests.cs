@@ -41,6 +41,7 @@ namespace Elvotor.Tests
             PxLicenseInfo.ProductEdition.Set(edition);
             // The document windows registered as the back office registers them.
             PxBaseDocAR_AI.TypeOfFormItem = typeof(frmDocAR_AI);
+            PxBaseDocAR_OI.TypeOfFormItem = typeof(frmDocAR_OI);
             PxBaseDocAR_QT.TypeOfFormItem = typeof(frmDocAR_QT);
             PxBaseDocAR_SO.TypeOfFormItem = typeof(frmDocAR_SO);
             PxBaseDocAR_HS.TypeOfFormItem = typeof(frmDocAR_HS);
@@ -58,6 +59,7 @@ namespace Elvotor.Tests
             PxLicenseInfo.ProductEdition.Set(PxLicenseInfo.Editions.None);
             PxBaseDocAR_HS.Default_IsCredit = false;
             PxBaseDocAR_AI.TypeOfFormItem = null;
+            PxBaseDocAR_OI.TypeOfFormItem = null;
             PxBaseDocAR_QT.TypeOfFormItem = null;
             PxBaseDocAR_SO.TypeOfFormItem = null;
             PxBaseDocAR_HS.TypeOfFormItem = null;
@@ -169,6 +171,22 @@ namespace Elvotor.Tests
             }
             ApplyInvoice(invoice);
             return invoice;
+        }
+
+        /// <summary>A deposit receipt to the customer: one line of 100 typed and applied in its window.</summary>
+        private static PxDocAR_AI NewAppliedDeposit(int ct_id)
+        {
+            PxDocAR_AI deposit = DocumentTests.NewDocument(() => new PxDocAR_AI(HeadOffice, new DocParams("211000")));
+            Assert.True(deposit.Created);
+            deposit.OpenDoc();
+            frmDocAR_AI window = Application.OpenForms.OfType<frmDocAR_AI>().Single();
+            // The customer chosen, one line typed, then the window's Apply.
+            Call(window, "SetCT_Id", ct_id);
+            GridStandInTests.TypeIntoNewItemRow(window.View.GridControl, "Description", "Deposit");
+            GridStandInTests.TypeIntoNewItemRow(window.View.GridControl, "Total", "100", 0, true);
+            Answer(() => ((DevExpress.XtraBars.BarItem)BackofficeTests.Field(window, "buttonApply")).PerformClick());
+            window.Dispose();
+            return deposit;
         }
 
         private static DataRow Stored(string table, long id)
@@ -315,16 +333,7 @@ namespace Elvotor.Tests
             int ct_id = this.NewDatabaseBehindTheGate(PxLicenseInfo.Editions.Standard);
             try
             {
-                PxDocAR_AI deposit = DocumentTests.NewDocument(() => new PxDocAR_AI(HeadOffice, new DocParams("211000")));
-                Assert.True(deposit.Created);
-                deposit.OpenDoc();
-                frmDocAR_AI window = Application.OpenForms.OfType<frmDocAR_AI>().Single();
-                // The customer chosen, one line typed, then the window's Apply.
-                Call(window, "SetCT_Id", ct_id);
-                GridStandInTests.TypeIntoNewItemRow(window.View.GridControl, "Description", "Deposit");
-                GridStandInTests.TypeIntoNewItemRow(window.View.GridControl, "Total", "100", 0, true);
-                Answer(() => ((DevExpress.XtraBars.BarItem)BackofficeTests.Field(window, "buttonApply")).PerformClick());
-                window.Dispose();
+                PxDocAR_AI deposit = NewAppliedDeposit(ct_id);
                 Assert.Equal((int)PxBaseDocAR_AI.DocState.Applied, PxConvert.ToInt32(Stored("DOC_AR_AI", deposit.DocId)["DocStatus"]));
                 decimal val = PxConvert.ToDecimal(Stored("DOC_AR_AI", deposit.DocId)["Val"]);
                 Assert.Equal(100m, val);
@@ -333,6 +342,30 @@ namespace Elvotor.Tests
                 PxDocAR_HS invoice = NewAppliedCreditSale(ct_id, "8850000000294", 300m, deposit.DocId, val);
                 Assert.Equal(200m, PxConvert.ToDecimal(Stored("DOC_AR_AR", invoice.DocId)["Total"]));
                 Assert.Equal(0m, PxBaseDocAR_AI.GetBalanceValue(deposit.DocId));
+            }
+            finally
+            {
+                ResetEdition();
+            }
+        }
+
+        [Fact]
+        public void Other_income_takes_the_customers_deposit_picked_with_its_deposit_button()
+        {
+            int ct_id = this.NewDatabaseBehindTheGate(PxLicenseInfo.Editions.Enterprise);
+            try
+            {
+                PxDocAR_AI deposit = NewAppliedDeposit(ct_id);
+                PxDocAR_OI income = DocumentTests.NewDocument(() => new PxDocAR_OI(HeadOffice, new DocParams("251000")));
+                income.OpenDoc();
+                frmDocAR_OI window = Application.OpenForms.OfType<frmDocAR_OI>().Single();
+                Call(window, "SetCT_Id", ct_id);
+                // The deposit box's browse button lists the customer's deposits; OK takes the one shown.
+                DevExpress.XtraEditors.ButtonEdit depositBox = (DevExpress.XtraEditors.ButtonEdit)BackofficeTests.Field(window, "be_AI_DocNo");
+                Answer(() => depositBox.PerformClick(depositBox.Properties.Buttons[0]));
+                Answer(() => window.Close());
+                Assert.Equal(deposit.DocId, PxConvert.ToInt64(Stored("DOC_AR_OI", income.DocId)["AI_DocId"]));
+                Assert.Equal(Stored("DOC_AR_AI", deposit.DocId)["DocNo"], Stored("DOC_AR_OI", income.DocId)["AI_DocNo"]);
             }
             finally
             {

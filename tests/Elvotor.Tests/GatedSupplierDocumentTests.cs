@@ -85,6 +85,7 @@ namespace Elvotor.Tests
             PxBaseDocAP_PO.TypeOfFormItem = typeof(frmDocAP_PO);
             PxBaseDocAP_HP.TypeOfFormItem = typeof(frmDocAP_HP);
             PxBaseDocAP_AE.TypeOfFormItem = typeof(frmDocAP_AE);
+            PxBaseDocAP_OE.TypeOfFormItem = typeof(frmDocAP_OE);
             PxBaseDocAP_CP.TypeOfFormItem = typeof(frmDocAP_CP);
             PxBaseDocAP_BR.TypeOfFormItem = typeof(frmDocAP_BR);
             PxBaseDocAP_PS.TypeOfFormItem = typeof(frmDocAP_PS);
@@ -99,7 +100,7 @@ namespace Elvotor.Tests
                 foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && (f is frmDocListWindow || f.GetType().Namespace == typeof(frmDocAP_PR).Namespace)).ToList())
                     window.Dispose();
                 PxBaseDocAP.TypeOfFormList = PxBaseDocAP_PR.TypeOfFormItem = PxBaseDocAP_PO.TypeOfFormItem = PxBaseDocAP_HP.TypeOfFormItem = null;
-                PxBaseDocAP_AE.TypeOfFormItem = PxBaseDocAP_CP.TypeOfFormItem = PxBaseDocAP_BR.TypeOfFormItem = PxBaseDocAP_PS.TypeOfFormItem = null;
+                PxBaseDocAP_AE.TypeOfFormItem = PxBaseDocAP_OE.TypeOfFormItem = PxBaseDocAP_CP.TypeOfFormItem = PxBaseDocAP_BR.TypeOfFormItem = PxBaseDocAP_PS.TypeOfFormItem = null;
             }
         }
 
@@ -232,6 +233,27 @@ namespace Elvotor.Tests
                 Assert.Equal(300m, purchase.AE_Amount);
                 Assert.Equal(214m, PxConvert.ToDecimal(new PxBaseDocAP_HP(purchase.DocId).HRow["Net"]));
                 Assert.Equal(0m, PxBaseDocAP_AE.GetBalanceValue(depositId));
+            });
+        }
+
+        [Fact]
+        public void Expense_whose_supplier_is_chosen_in_its_window_is_applied_with_the_suppliers_tax_id_and_name()
+        {
+            Gated(() =>
+            {
+                int sp_id = NewSupplier();
+                Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_SP SET TaxId = '0105551234567', TFullName = N'Supplier Co., Ltd.' WHERE Id = " + sp_id));
+                Assert.Null(PxBaseDoc.Db.ExecQuery("INSERT MAS_IE (Id, IECode, IEType, TIEName, EIEName, Amount) VALUES (100000001, '00001', 1, N'Transport', N'Transport', 0)"));
+
+                frmDocAP_OE expense = NewInList<frmDocAP_OE>("151000");
+                ChooseSupplier(expense, sp_id);
+                GridStandInTests.TypeIntoNewItemRow(expense.View.GridControl, "IE_Id", "00001");
+                GridStandInTests.TypeIntoNewItemRow(expense.View.GridControl, "UnitPrice", "100", 0, true);
+                Press(expense, "buttonApply");
+                DataRow stored = PxBaseDoc.Data.GetDataTable("SELECT * FROM DOC_AP_OE WHERE Id = " + expense.Doc.DocId).Rows[0];
+                Assert.Equal((int)PxBaseDocAP_OE.DocState.NotPaid, PxConvert.ToInt32(stored["DocStatus"]));
+                Assert.Equal("0105551234567", stored["SP_TaxId"]);
+                Assert.Equal("Supplier Co., Ltd.", stored["SP_Company"]);
             });
         }
 
