@@ -294,8 +294,12 @@ namespace DevExpress.XtraGrid
                 next++;
             if (next > columnIndex && next < this.Columns.Count && this.Columns[next].Visible)
                 columnIndex = next;
+            // A click on the new-item row goes to it, wherever posting the row left put it (Mono's grid then begins a row there).
+            bool toNewRow = rowIndex >= 0 && rowIndex == this.NewRowIndex;
             if (!LeaveRow(rowIndex))
                 return false;
+            if (toNewRow && this.NewRowIndex >= 0)
+                rowIndex = this.NewRowIndex;
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 

@@ -184,6 +184,34 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void A_second_bank_account_typed_after_a_click_on_the_new_item_row_is_saved_beside_the_first()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            Assert.Null(PxBaseMas.Data.Db.ExecQuery("INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(1, 'SCB', N'Siam', 1) INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(2, 'KB', N'Kasikorn', 1)"));
+            using (frmSetBK form = new frmSetBK())
+            {
+                form.Show();
+                Application.DoEvents();
+                typeof(frmSetBK).GetMethod("Edit_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+                GridControl grid = form.gridAC;
+                // The first account, its last cell still in edit when the user clicks the new-item row's bank cell.
+                foreach (string[] cell in new[] { new[] { "BK_Id", "KB" }, new[] { "AC_No", "1111" }, new[] { "FullName", "Shop" } })
+                    TypeIntoNewItemRow(grid, cell[0], cell[1], 0);
+                grid.CurrentCell = grid.Rows[0].Cells[ColumnIndex(grid, "AbbName")];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "S1";
+                ClickCell(grid, "BK_Id", grid.NewRowIndex);
+                Application.DoEvents();
+                // The second account goes into the row the click began, then the first row is clicked.
+                int row = grid.CurrentCell.RowIndex;
+                foreach (string[] cell in new[] { new[] { "BK_Id", "SCB" }, new[] { "AC_No", "2222" }, new[] { "FullName", "Shop2" }, new[] { "AbbName", "S2" } })
+                    TypeIntoNewItemRow(grid, cell[0], cell[1], row);
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+            }
+            Assert.Equal("2|1111,1|2222", string.Join(",", PxBaseMas.Data.GetDataTable("SELECT BK_Id, AC_No FROM EAX_MAS_AC ORDER BY AC_No").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1])));
+        }
+
+        [Fact]
         public void A_bill_voided_with_its_Cancel_button_in_the_void_list_is_voided_with_one_click()
         {
             PxData data = PosTests.NewData(this.server.NewDatabase());
