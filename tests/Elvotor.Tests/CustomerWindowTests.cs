@@ -114,6 +114,8 @@ namespace Elvotor.Tests
         public void The_import_window_takes_the_sample_files_sheet_and_marks_its_row_without_names()
         {
             string file = Path.Combine(Path.GetTempPath(), "elvotor-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            // Mono's file dialog opens on the Desktop and stops on a message box where the home has none.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             GatedCrmReportTests.Run(PxBaseMas.Customer.Import,
                 GatedCrmReportTests.On("frmImportFrom", f =>
                 {
