@@ -227,7 +227,8 @@ namespace DevExpress.XtraGrid
             {
                 DataGridViewColumn shown;
                 Type type = view.GetColumnType(column);
-                if (type == typeof(bool) || column.ColumnEdit is RepositoryItemCheckEdit)
+                // A bool field under a hyperlink editor shows the link's text (the S/N of a serial-numbered line), not a box a click ticks.
+                if ((type == typeof(bool) && !(column.ColumnEdit is RepositoryItemHyperLinkEdit)) || column.ColumnEdit is RepositoryItemCheckEdit)
                     shown = new DataGridViewCheckBoxColumn();
                 else if (type == typeof(byte[]) || type == typeof(Image))
                     shown = new DataGridViewImageColumn();

@@ -42,7 +42,7 @@ namespace Elvotor.Tests
         {
             System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(ColumnIndex(grid, fieldName), row, false);
             MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-            foreach (string step in new[] { "OnMouseDown", "OnMouseUp" })
+            foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
                 typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { press });
         }
 
@@ -181,6 +181,29 @@ namespace Elvotor.Tests
 
             DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId, "lines");
             Assert.True(PxConvert.ToBoolean(lines.Rows.Cast<DataRow>().Single(r => PxConvert.ToInt32(r["MP_Id"]) == pen_mp)["ControlSN"]));
+        }
+
+        [Fact]
+        public void A_click_on_the_SN_cell_of_a_line_without_serial_numbers_leaves_it_without()
+        {
+            PxDocAP_HP doc;
+            int pen_mp, ink_mp;
+            using (frmDocAP_HP form = OpenNewPurchase(this.server, out doc, out pen_mp, out ink_mp))
+            {
+                Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP SET ControlSN = 1 WHERE Id = " + pen_mp));
+                GridControl grid = form.View.GridControl;
+                TypeIntoNewItemRow(grid, "BCCode", "8850000000201");
+                TypeIntoNewItemRow(grid, "BCCode", "8850000000202");
+                Application.DoEvents();
+                // The S/N link shows on the serial-numbered line only; the user clicks the cell of Ink's line.
+                Assert.Equal("S/N", grid.Rows[0].Cells[ColumnIndex(grid, "ControlSN")].FormattedValue);
+                ClickCell(grid, "ControlSN", 1);
+                Application.DoEvents();
+                form.Close();
+            }
+
+            DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId, "lines");
+            Assert.False(PxConvert.ToBoolean(lines.Rows.Cast<DataRow>().Single(r => PxConvert.ToInt32(r["MP_Id"]) == ink_mp)["ControlSN"]));
         }
 
         [Fact]
