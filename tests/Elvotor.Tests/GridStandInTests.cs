@@ -176,26 +176,8 @@ namespace Elvotor.Tests
                 Assert.Contains(grid.Columns.Cast<DataGridViewColumn>(), c => c.Tag == form.View.Columns["ControlSN"]);
                 Assert.Equal("8850000000201", grid.Rows[0].Cells[ColumnIndex(grid, "BCCode")].Value);
                 grid.CurrentCell = grid.Rows[0].Cells[ColumnIndex(grid, "UnitPrice")];
-                form.Close();
-            }
-
-            DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId, "lines");
-            Assert.True(PxConvert.ToBoolean(lines.Rows.Cast<DataRow>().Single(r => PxConvert.ToInt32(r["MP_Id"]) == pen_mp)["ControlSN"]));
-        }
-
-        [Fact]
-        public void A_click_on_the_SN_cell_of_a_line_without_serial_numbers_leaves_it_without()
-        {
-            PxDocAP_HP doc;
-            int pen_mp, ink_mp;
-            using (frmDocAP_HP form = OpenNewPurchase(this.server, out doc, out pen_mp, out ink_mp))
-            {
-                Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP SET ControlSN = 1 WHERE Id = " + pen_mp));
-                GridControl grid = form.View.GridControl;
-                TypeIntoNewItemRow(grid, "BCCode", "8850000000201");
+                // The S/N link shows on that line only; the user clicks the S/N cell of Ink's line, which has no serial numbers.
                 TypeIntoNewItemRow(grid, "BCCode", "8850000000202");
-                Application.DoEvents();
-                // The S/N link shows on the serial-numbered line only; the user clicks the cell of Ink's line.
                 Assert.Equal("S/N", grid.Rows[0].Cells[ColumnIndex(grid, "ControlSN")].FormattedValue);
                 ClickCell(grid, "ControlSN", 1);
                 Application.DoEvents();
@@ -203,6 +185,7 @@ namespace Elvotor.Tests
             }
 
             DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId, "lines");
+            Assert.True(PxConvert.ToBoolean(lines.Rows.Cast<DataRow>().Single(r => PxConvert.ToInt32(r["MP_Id"]) == pen_mp)["ControlSN"]));
             Assert.False(PxConvert.ToBoolean(lines.Rows.Cast<DataRow>().Single(r => PxConvert.ToInt32(r["MP_Id"]) == ink_mp)["ControlSN"]));
         }
 
