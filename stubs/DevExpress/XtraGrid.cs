@@ -348,7 +348,13 @@ namespace DevExpress.XtraGrid
                 addingRow = false;
             }
             view.RaiseInitNewRow(view.FocusedRowHandle);
+            untypedRow = view.GetFocusedRow() as DataRowView;
         }
+
+        /// <summary>
+        /// The row begun in the new-item row while nothing is typed into it (null once a cell changes).
+        /// </summary>
+        private DataRowView untypedRow;
 
         /// <summary>
         /// Mono's grid adds a second row when a row added to a DataView is committed; the grid's rows
@@ -449,7 +455,7 @@ namespace DevExpress.XtraGrid
         /// The row the user leaves for another (the view's focused row while Mono's grid stands in its
         /// new-item row), changed or begun there and typed into, is validated (ValidateRow), ended and
         /// posted (RowUpdated) first, as the real grid does; a refused row keeps the focus
-        /// (InvalidRowException). A row begun and not typed into is dropped by Mono's grid.
+        /// (InvalidRowException). A row begun in the new-item row and not typed into is dropped unvalidated.
         /// </summary>
         private bool LeaveRow(int rowIndex)
         {
@@ -462,6 +468,12 @@ namespace DevExpress.XtraGrid
             int left = RowLeft(view);
             DataRowView row = view.GetRow(left) as DataRowView;
             string errorText;
+            if (row != null && row == untypedRow && left == view.FocusedRowHandle)
+            {
+                view.CancelUpdateCurrentRow();
+                RestoreNewItemRowLater();
+                return true;
+            }
             // The focus moved from code (the list's position) is not held back.
             if (left == rowIndex || row == null || (left != editedRowIndex && !(row.IsNew && left != this.NewRowIndex)) || view.PostRow(left, out errorText)
                 || view.FocusedRowHandle != left || !view.RaiseInvalidRowException(left, errorText))
@@ -485,6 +497,7 @@ namespace DevExpress.XtraGrid
         {
             if (e.RowIndex >= 0)
                 editedRowIndex = e.RowIndex;
+            untypedRow = null;
             base.OnCellValueChanged(e);
         }
 

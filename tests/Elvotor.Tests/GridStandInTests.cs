@@ -212,6 +212,29 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void A_bank_row_begun_by_a_click_on_the_new_item_row_and_left_untyped_is_dropped()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            Assert.Null(PxBaseMas.Data.Db.ExecQuery("INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(1, 'KB', N'Kasikorn', 1)"));
+            using (frmSetBK form = new frmSetBK())
+            {
+                form.Show();
+                Application.DoEvents();
+                typeof(frmSetBK).GetMethod("Edit_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+                typeof(frmSetBK).GetMethod("frmSetBK_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.B) });
+                Application.DoEvents();
+                // The user clicks the new-item row's code cell, types nothing and clicks the saved bank.
+                ClickCell(form.gridBK, "BKCode", form.gridBK.NewRowIndex);
+                Application.DoEvents();
+                ClickCell(form.gridBK, "TFullName", 0);
+                Application.DoEvents();
+                Assert.Equal(0, form.gridBK.CurrentCell.RowIndex);
+                Assert.Equal(1, ((DevExpress.XtraGrid.Views.Base.ColumnView)form.gridBK.MainView).RowCount);
+            }
+            Assert.Equal(1, PxConvert.ToInt32(PxBaseMas.Data.GetDataTable("SELECT COUNT(*) FROM EAX_MAS_BK").Rows[0][0]));
+        }
+
+        [Fact]
         public void A_bill_voided_with_its_Cancel_button_in_the_void_list_is_voided_with_one_click()
         {
             PxData data = PosTests.NewData(this.server.NewDatabase());
