@@ -470,8 +470,14 @@ namespace DevExpress.XtraGrid
             string errorText;
             if (row != null && row == untypedRow && left == view.FocusedRowHandle)
             {
+                // The row leaves the list; Mono's grid, which took it for its new-item row, gets that row back.
+                untypedRow = null;
                 view.CancelUpdateCurrentRow();
-                RestoreNewItemRowLater();
+                if (this.Rows.Count > 0 && this.Rows[this.Rows.Count - 1].DataBoundItem != null)
+                {
+                    this.AllowUserToAddRows = false;
+                    this.AllowUserToAddRows = true;
+                }
                 return true;
             }
             // The focus moved from code (the list's position) is not held back.

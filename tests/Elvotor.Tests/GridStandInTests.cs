@@ -230,6 +230,7 @@ namespace Elvotor.Tests
                 Application.DoEvents();
                 Assert.Equal(0, form.gridBK.CurrentCell.RowIndex);
                 Assert.Equal(1, ((DevExpress.XtraGrid.Views.Base.ColumnView)form.gridBK.MainView).RowCount);
+                Assert.Equal("Kasikorn|2", form.gridBK.Rows[0].Cells[ColumnIndex(form.gridBK, "TFullName")].FormattedValue + "|" + form.gridBK.Rows.Count);
             }
             Assert.Equal(1, PxConvert.ToInt32(PxBaseMas.Data.GetDataTable("SELECT COUNT(*) FROM EAX_MAS_BK").Rows[0][0]));
         }
