@@ -470,13 +470,20 @@ namespace DevExpress.XtraGrid
             string errorText;
             if (row != null && row == untypedRow && left == view.FocusedRowHandle)
             {
-                // The row leaves the list; Mono's grid, which took it for its new-item row, gets that row back.
+                // Mono's grid cancels the row standing in its new-item row, as Escape does, and begins none
+                // as it goes back to that row.
                 untypedRow = null;
-                view.CancelUpdateCurrentRow();
-                if (this.Rows.Count > 0 && this.Rows[this.Rows.Count - 1].DataBoundItem != null)
+                addingRow = true;
+                try
                 {
-                    this.AllowUserToAddRows = false;
-                    this.AllowUserToAddRows = true;
+                    if (this.CurrentCell.RowIndex == this.NewRowIndex)
+                        this.CancelEdit();
+                    else
+                        view.CancelUpdateCurrentRow();
+                }
+                finally
+                {
+                    addingRow = false;
                 }
                 return true;
             }

@@ -215,24 +215,28 @@ namespace Elvotor.Tests
         public void A_bank_row_begun_by_a_click_on_the_new_item_row_and_left_untyped_is_dropped()
         {
             new GarmenixDocumentTests(this.server).NewDatabase();
-            Assert.Null(PxBaseMas.Data.Db.ExecQuery("INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(1, 'KB', N'Kasikorn', 1)"));
+            Assert.Null(PxBaseMas.Data.Db.ExecQuery("INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(1, 'SCB', N'Siam', 1) INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(2, 'KB', N'Kasikorn', 1)"));
             using (frmSetBK form = new frmSetBK())
             {
                 form.Show();
                 Application.DoEvents();
                 typeof(frmSetBK).GetMethod("Edit_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
                 typeof(frmSetBK).GetMethod("frmSetBK_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.B) });
-                Application.DoEvents();
-                // The user clicks the new-item row's code cell, types nothing and clicks the saved bank.
-                ClickCell(form.gridBK, "BKCode", form.gridBK.NewRowIndex);
-                Application.DoEvents();
-                ClickCell(form.gridBK, "TFullName", 0);
-                Application.DoEvents();
-                Assert.Equal(0, form.gridBK.CurrentCell.RowIndex);
-                Assert.Equal(1, ((DevExpress.XtraGrid.Views.Base.ColumnView)form.gridBK.MainView).RowCount);
-                Assert.Equal("Kasikorn|2", form.gridBK.Rows[0].Cells[ColumnIndex(form.gridBK, "TFullName")].FormattedValue + "|" + form.gridBK.Rows.Count);
+                GridControl grid = form.gridBK;
+                // The user clicks the new-item row's code cell, types nothing and presses Up; then again, and clicks the first bank.
+                foreach (int row in new[] { 1, 0 })
+                {
+                    ClickCell(grid, "BKCode", grid.NewRowIndex);
+                    Application.DoEvents();
+                    if (row == 1)
+                        typeof(DataGridView).GetMethod("ProcessUpKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Up });
+                    else
+                        ClickCell(grid, "TFullName", 0);
+                    Application.DoEvents();
+                    Assert.Equal(row + "|Siam|3", grid.CurrentCell.RowIndex + "|" + grid.Rows[1].Cells[ColumnIndex(grid, "TFullName")].FormattedValue + "|" + grid.Rows.Count);
+                }
             }
-            Assert.Equal(1, PxConvert.ToInt32(PxBaseMas.Data.GetDataTable("SELECT COUNT(*) FROM EAX_MAS_BK").Rows[0][0]));
+            Assert.Equal(2, PxConvert.ToInt32(PxBaseMas.Data.GetDataTable("SELECT COUNT(*) FROM EAX_MAS_BK").Rows[0][0]));
         }
 
         [Fact]
