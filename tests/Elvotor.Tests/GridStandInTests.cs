@@ -183,16 +183,23 @@ namespace Elvotor.Tests
             Assert.True(PxConvert.ToBoolean(lines.Rows.Cast<DataRow>().Single(r => PxConvert.ToInt32(r["MP_Id"]) == pen_mp)["ControlSN"]));
         }
 
+        /// <summary>A new database with the banks SCB and KB, and the bank window open for editing.</summary>
+        internal static frmSetBK OpenBankWindow(SqlServerFixture server)
+        {
+            new GarmenixDocumentTests(server).NewDatabase();
+            Assert.Null(PxBaseMas.Data.Db.ExecQuery("INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(1, 'SCB', N'Siam', 1) INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(2, 'KB', N'Kasikorn', 1)"));
+            frmSetBK form = new frmSetBK();
+            form.Show();
+            Application.DoEvents();
+            typeof(frmSetBK).GetMethod("Edit_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+            return form;
+        }
+
         [Fact]
         public void A_second_bank_account_typed_after_a_click_on_the_new_item_row_is_saved_beside_the_first()
         {
-            new GarmenixDocumentTests(this.server).NewDatabase();
-            Assert.Null(PxBaseMas.Data.Db.ExecQuery("INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(1, 'SCB', N'Siam', 1) INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(2, 'KB', N'Kasikorn', 1)"));
-            using (frmSetBK form = new frmSetBK())
+            using (frmSetBK form = OpenBankWindow(this.server))
             {
-                form.Show();
-                Application.DoEvents();
-                typeof(frmSetBK).GetMethod("Edit_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
                 GridControl grid = form.gridAC;
                 // The first account, its last cell still in edit when the user clicks the new-item row's bank cell.
                 foreach (string[] cell in new[] { new[] { "BK_Id", "KB" }, new[] { "AC_No", "1111" }, new[] { "FullName", "Shop" } })
@@ -214,13 +221,8 @@ namespace Elvotor.Tests
         [Fact]
         public void A_bank_row_begun_by_a_click_on_the_new_item_row_and_left_untyped_is_dropped()
         {
-            new GarmenixDocumentTests(this.server).NewDatabase();
-            Assert.Null(PxBaseMas.Data.Db.ExecQuery("INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(1, 'SCB', N'Siam', 1) INSERT EAX_MAS_BK(Id, TAbbName, TFullName, Active) VALUES(2, 'KB', N'Kasikorn', 1)"));
-            using (frmSetBK form = new frmSetBK())
+            using (frmSetBK form = OpenBankWindow(this.server))
             {
-                form.Show();
-                Application.DoEvents();
-                typeof(frmSetBK).GetMethod("Edit_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
                 typeof(frmSetBK).GetMethod("frmSetBK_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.B) });
                 GridControl grid = form.gridBK;
                 // The user clicks the new-item row's code cell, types nothing and presses Up; then again, and clicks the first bank.
