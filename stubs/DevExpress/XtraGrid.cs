@@ -349,7 +349,13 @@ namespace DevExpress.XtraGrid
                 addingRow = false;
             }
             view.RaiseInitNewRow(view.FocusedRowHandle);
+            untypedRow = view.GetFocusedRow() as DataRowView;
         }
+
+        /// <summary>
+        /// The row begun in the new-item row while nothing is typed into it (null once a cell changes).
+        /// </summary>
+        private DataRowView untypedRow;
 
         /// <summary>
         /// Mono's grid adds a second row when a row added to a DataView is committed; the grid's rows
@@ -450,7 +456,7 @@ namespace DevExpress.XtraGrid
         /// The row the user leaves for another (the view's focused row while Mono's grid stands in its
         /// new-item row), changed or begun there and typed into, is validated (ValidateRow), ended and
         /// posted (RowUpdated) first, as the real grid does; a refused row keeps the focus
-        /// (InvalidRowException). A row begun and not typed into is dropped by Mono's grid.
+        /// (InvalidRowException). A row begun in the new-item row and not typed into is dropped unvalidated.
         /// </summary>
         private bool LeaveRow(int rowIndex)
         {
@@ -463,6 +469,25 @@ namespace DevExpress.XtraGrid
             int left = RowLeft(view);
             DataRowView row = view.GetRow(left) as DataRowView;
             string errorText;
+            if (row != null && row == untypedRow && left == view.FocusedRowHandle)
+            {
+                // Mono's grid cancels the row standing in its new-item row, as Escape does, and begins none
+                // as it goes back to that row.
+                untypedRow = null;
+                addingRow = true;
+                try
+                {
+                    if (this.CurrentCell.RowIndex == this.NewRowIndex)
+                        this.CancelEdit();
+                    else
+                        view.CancelUpdateCurrentRow();
+                }
+                finally
+                {
+                    addingRow = false;
+                }
+                return true;
+            }
             // The focus moved from code (the list's position) is not held back.
             if (left == rowIndex || row == null || (left != editedRowIndex && !(row.IsNew && left != this.NewRowIndex)) || view.PostRow(left, out errorText)
                 || view.FocusedRowHandle != left || !view.RaiseInvalidRowException(left, errorText))
@@ -486,6 +511,7 @@ namespace DevExpress.XtraGrid
         {
             if (e.RowIndex >= 0)
                 editedRowIndex = e.RowIndex;
+            untypedRow = null;
             base.OnCellValueChanged(e);
         }
 
