@@ -536,7 +536,7 @@ namespace DevExpress.XtraGrid
                 // Mono hands the value parsed for the cell's type: the lookup reads the text typed.
                 object typed = this.EditingControl != null ? this.EditingControl.Text : e.FormattedValue;
                 editor.EditValue = ParseDisplayText(column, typed);
-                editor.IsModified = Convert.ToString(e.FormattedValue) != Convert.ToString(this.CurrentCell.FormattedValue);
+                editor.IsModified = Convert.ToString(e.FormattedValue) != Convert.ToString(this.CurrentCell.FormattedValue) && !Equals(typed, textSetFromCode);
                 CancelEventArgs cancel = new CancelEventArgs();
                 ValidatingCell = true;
                 try
@@ -566,8 +566,24 @@ namespace DevExpress.XtraGrid
         private bool addingRow;
         private bool newRowEditEnded;
 
+        /// <summary>
+        /// A value set from code into the cell in edit shows in its editor, as in the real grid, and counts as
+        /// unchanged there (Mono's grid, ending the edit, wrote the editor's old text back: the first line filled
+        /// from the documents' item picker, pressed on its code cell's button, lost its code).
+        /// </summary>
+        internal void ShowInEditor(GridColumn column, object value)
+        {
+            if (!this.IsCurrentCellInEditMode || this.EditingControl == null || ValidatingCell || this.CurrentCell.OwningColumn.Tag != column)
+                return;
+            textSetFromCode = FormatDisplayText(column, value, Convert.ToString(value));
+            this.EditingControl.Text = textSetFromCode;
+        }
+
+        private string textSetFromCode;
+
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {
+            textSetFromCode = null;
             object key = lookupKey;
             lookupKey = null;
             if (key != null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
@@ -1154,6 +1170,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!(row is DataRowView) && stored == DBNull.Value)
                 stored = null;
             property.SetValue(row, stored);
+            if (GridControl != null && rowHandle >= 0 && GridControl.CurrentCell != null && GridControl.CurrentCell.RowIndex == rowHandle)
+                GridControl.ShowInEditor(column, stored);
             RaiseCellValueChanged(rowHandle, column, value);
             // A row just added to the list may not be shown by the grid yet.
             if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count)

@@ -184,6 +184,54 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Two_products_ticked_in_the_picker_of_a_purchase_lines_code_button_keep_their_codes()
+        {
+            PxDocAP_HP doc;
+            int pen_mp, ink_mp;
+            using (frmDocAP_HP form = OpenNewPurchase(this.server, out doc, out pen_mp, out ink_mp))
+            using (Timer pick = new Timer { Interval = 50 })
+            {
+                GridControl grid = form.View.GridControl;
+                // The user clicks the new-item row's Product Code cell, then the button at the cell's right end (its editor opens).
+                grid.Focus();
+                ClickCell(grid, "MPCode", grid.NewRowIndex);
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(ColumnIndex(grid, "MPCode"), grid.CurrentCell.RowIndex, false);
+                MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, cell.Right - 5, cell.Y + cell.Height / 2, 0);
+                // In the picker (a timer: Mono raises no Idle in a dialog shown from DoEvents) both products are found, ticked
+                // and taken with OK; any other dialog is closed, so that the test cannot wait on it.
+                bool picked = false;
+                pick.Tick += delegate
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (top == null)
+                        return;
+                    if (picked || !(top is frmGetBC))
+                    {
+                        top.Close();
+                        return;
+                    }
+                    picked = true;
+                    Elvotor.Forms.PxForm.MenuBar menu = (Elvotor.Forms.PxForm.MenuBar)BackofficeTests.Field(top, "menu");
+                    menu.FindBar.FindText.EditValue = "n";
+                    menu.FindBar.FindNow.PerformClick();
+                    GridControl list = ((frmGetBC)top).GridView.GridControl;
+                    for (int row = 0; row < list.Rows.Count; row++)
+                        ClickCell(list, "CheckMarkSelection", row);
+                    ((Button)BackofficeTests.Field(top, "sbOK")).PerformClick();
+                };
+                pick.Start();
+                foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    typeof(DataGridView).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { press });
+                Application.DoEvents();
+                pick.Stop();
+                Assert.True(picked);
+                string codes = PxConvert.ToString(PxBaseDoc.Db.GetScalar("SELECT MPCode FROM MAS_MP WHERE Id = " + pen_mp)) + "," + PxConvert.ToString(PxBaseDoc.Db.GetScalar("SELECT MPCode FROM MAS_MP WHERE Id = " + ink_mp));
+                Assert.Equal(codes, string.Join(",", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[ColumnIndex(grid, "MPCode")].Value))));
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void A_second_bank_account_typed_after_a_click_on_the_new_item_row_is_saved_beside_the_first()
         {
             new GarmenixDocumentTests(this.server).NewDatabase();
