@@ -604,9 +604,15 @@ namespace DevExpress.XtraGrid.Views.Base
             return column != null && columnErrors.TryGetValue(column, out text) ? text : null;
         }
 
+        /// <summary>Removes the focused row's column errors and the marks they show in the grid's cells.</summary>
         public void ClearColumnErrors()
         {
             columnErrors.Clear();
+            if (GridControl != null)
+                foreach (DataGridViewRow row in GridControl.Rows)
+                    foreach (DataGridViewCell cell in row.Cells)
+                        if (!string.IsNullOrEmpty(cell.ErrorText))
+                            cell.ErrorText = string.Empty;
         }
 
         public Control ActiveEditor

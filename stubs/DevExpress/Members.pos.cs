@@ -344,6 +344,18 @@ namespace DevExpress.XtraGrid
                 return true;
             if (ProcessEnterEndsEdit(keyData))
                 return true;
+            System.Data.DataRowView changed = this.CurrentCell == null || this.CurrentCell.RowIndex == this.NewRowIndex ? null : this.Rows[this.CurrentCell.RowIndex].DataBoundItem as System.Data.DataRowView;
+            DevExpress.XtraGrid.Views.Base.ColumnView view = mainView as DevExpress.XtraGrid.Views.Base.ColumnView;
+            if (keyData == Keys.Escape && !this.IsCurrentCellInEditMode && view != null && changed != null && (changed.IsNew || changed.IsEdit))
+            {
+                // Escape with no editor open cancels the row's changes (a new row is dropped), as the real grid's does;
+                // Mono's grid would keep its current cell on a row dropped.
+                if (changed.IsNew)
+                    this.CurrentCell = null;
+                view.CancelUpdateCurrentRow();
+                view.ClearColumnErrors();
+                return true;
+            }
             int column = this.CurrentCell != null && this.CurrentCell.RowIndex == this.NewRowIndex ? this.CurrentCell.ColumnIndex : -1;
             try
             {

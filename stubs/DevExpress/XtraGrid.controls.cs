@@ -880,6 +880,9 @@ namespace DevExpress.XtraGrid.Views.Base
             ValidateRowEventArgs e = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
             validateRow(this, e);
             errorText = e.ErrorText;
+            // The errors set on the row go once it is valid.
+            if (e.Valid)
+                ClearColumnErrors();
             return e.Valid;
         }
     }

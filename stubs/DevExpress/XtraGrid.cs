@@ -323,11 +323,12 @@ namespace DevExpress.XtraGrid
             if (newRowEditEnded)
             {
                 // Mono's grid moves on to its new-item row when a new row's edit ends; that starts no
-                // row, and the row left is posted (as leaving a row does).
+                // row, and the row left is posted when whole (a row refused there is still being typed:
+                // its errors show once the user leaves it).
                 newRowEditEnded = false;
                 DataRowView left = view == null ? null : view.GetFocusedRow() as DataRowView;
-                if (left != null && left.IsNew)
-                    view.UpdateCurrentRow();
+                if (left != null && left.IsNew && !view.UpdateCurrentRow())
+                    view.ClearColumnErrors();
                 return;
             }
             // Mono's grid, having lost its new-item row while adding one, takes the row begun there for
@@ -437,8 +438,8 @@ namespace DevExpress.XtraGrid
 
         /// <summary>
         /// Mono's grid moving on to its new-item row as a new row's first edit ends posts the row when it
-        /// is whole (Mono raises RowLeave for a cell of the same row too: a row left for another is
-        /// validated and posted by LeaveRow).
+        /// is whole, and shows no error while it is not (Mono raises RowLeave for a cell of the same row
+        /// too: a row left for another is validated and posted by LeaveRow).
         /// </summary>
         protected override void OnRowLeave(DataGridViewCellEventArgs e)
         {
@@ -448,8 +449,8 @@ namespace DevExpress.XtraGrid
                 return;
             editedRowIndex = -1;
             DataRowView row = view.GetRow(e.RowIndex) as DataRowView;
-            if (row != null && row.IsNew)
-                view.UpdateCurrentRow();
+            if (row != null && row.IsNew && !view.UpdateCurrentRow())
+                view.ClearColumnErrors();
         }
 
         /// <summary>
@@ -1036,6 +1037,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             int previous = lastFocusedRowHandle;
             lastFocusedRowHandle = handle;
+            // Column errors belong to the focused row: they go when another row is focused.
+            ClearColumnErrors();
             if (FocusedRowChanged != null)
                 FocusedRowChanged(this, new FocusedRowChangedEventArgs(previous, handle));
         }

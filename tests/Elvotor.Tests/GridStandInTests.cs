@@ -296,6 +296,28 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void A_bank_typed_cell_by_cell_shows_its_error_only_once_left_and_Escape_then_drops_it()
+        {
+            using (frmSetBK form = OpenBankWindow(this.server))
+            {
+                GridControl grid = form.gridBK;
+                // A code, then a full name, typed in a new bank: no error shows while the row is typed.
+                TypeIntoNewItemRow(grid, "BKCode", "B03");
+                TypeIntoNewItemRow(grid, "TFullName", "No abbreviation", 2);
+                Assert.Empty(grid.Rows[2].Cells[ColumnIndex(grid, "TAbbName")].ErrorText);
+                // The user clicks the first bank: the row is refused and marked; Escape drops it, and the first bank is clicked.
+                ClickCell(grid, "TFullName", 0);
+                Assert.NotEmpty(grid.Rows[2].Cells[ColumnIndex(grid, "TAbbName")].ErrorText);
+                Assert.True((bool)typeof(GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Escape }));
+                Application.DoEvents();
+                ClickCell(grid, "TFullName", 0);
+                Application.DoEvents();
+                Assert.Equal("0|3", grid.CurrentCell.RowIndex + "|" + grid.Rows.Count);
+            }
+            Assert.Equal(2, PxConvert.ToInt32(PxBaseMas.Data.GetDataTable("SELECT COUNT(*) FROM EAX_MAS_BK").Rows[0][0]));
+        }
+
+        [Fact]
         public void A_bill_voided_with_its_Cancel_button_in_the_void_list_is_voided_with_one_click()
         {
             PxData data = PosTests.NewData(this.server.NewDatabase());
