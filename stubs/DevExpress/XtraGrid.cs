@@ -376,6 +376,10 @@ namespace DevExpress.XtraGrid
                         // The user stays in the cell clicked or tabbed to (which ended the added row's edit).
                         int column = this.CurrentCell == null ? -1 : this.CurrentCell.ColumnIndex;
                         manager.Refresh();
+                        // After a row committed as a click leaves it for another (the second bank account), Mono's grid
+                        // keeps its rows at the first reset, showing a blank row above the new-item row: once more.
+                        if (HasExtraRows())
+                            manager.Refresh();
                         if (column >= 0 && this.CurrentCell != null && this.CurrentCell.ColumnIndex != column)
                             this.CurrentCell = this.Rows[this.CurrentCell.RowIndex].Cells[column];
                     }

@@ -263,11 +263,18 @@ namespace Elvotor.Tests
                 grid.EditingControl.Text = "S1";
                 ClickCell(grid, "BK_Id", grid.NewRowIndex);
                 Application.DoEvents();
-                // The second account goes into the row the click began, then the first row is clicked.
+                // The second account goes into the row the click began, then the first row is clicked from its last cell in edit.
                 int row = grid.CurrentCell.RowIndex;
-                foreach (string[] cell in new[] { new[] { "BK_Id", "SCB" }, new[] { "AC_No", "2222" }, new[] { "FullName", "Shop2" }, new[] { "AbbName", "S2" } })
+                foreach (string[] cell in new[] { new[] { "BK_Id", "SCB" }, new[] { "AC_No", "2222" }, new[] { "FullName", "Shop2" } })
                     TypeIntoNewItemRow(grid, cell[0], cell[1], row);
-                grid.CurrentCell = grid.Rows[0].Cells[0];
+                grid.CurrentCell = grid.Rows[row].Cells[ColumnIndex(grid, "AbbName")];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "S2";
+                grid.NotifyCurrentCellDirty(true);
+                ClickCell(grid, "Branch", 0);
+                Application.DoEvents();
+                // No blank row shows above the new-item row.
+                Assert.Equal(3, grid.Rows.Count);
             }
             Assert.Equal("2|1111,1|2222", string.Join(",", PxBaseMas.Data.GetDataTable("SELECT BK_Id, AC_No FROM EAX_MAS_AC ORDER BY AC_No").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1])));
         }
