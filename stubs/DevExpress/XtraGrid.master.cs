@@ -224,9 +224,10 @@ namespace DevExpress.XtraGrid
             if (columnView == null || e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
             GridColumn column = this.Columns[e.ColumnIndex].Tag as GridColumn;
-            if (this.Columns[e.ColumnIndex] is DataGridViewImageColumn && e.Value == DBNull.Value)
+            if (this.Columns[e.ColumnIndex] is DataGridViewImageColumn && (e.Value == null || e.Value == DBNull.Value))
             {
-                // An empty image cell shows no picture.
+                // An empty image cell shows no picture (null where Mono's grid shows a row the list has not, as it may for
+                // a moment after a row is committed: its image converter, given null, ended the program).
                 e.Value = null;
                 e.FormattingApplied = true;
                 return;
