@@ -482,10 +482,16 @@ namespace DevExpress.XtraGrid
                 addingRow = true;
                 try
                 {
-                    if (this.CurrentCell.RowIndex == this.NewRowIndex)
-                        this.CancelEdit();
-                    else
+                    if (this.CurrentCell.RowIndex != this.NewRowIndex)
+                    {
+                        // A row begun by a click on the new-item row from a row posted there stands above Mono's new-item
+                        // row. Cancelled, it leaves Mono's grid in its new-item row still adding a row: the grid cancels that
+                        // here, as it began another row there when the click moved on (a blank bank row, kept once another
+                        // row was focused); the place-holder row it adds goes as its rows are read again.
                         view.CancelUpdateCurrentRow();
+                        ResyncRowsLater();
+                    }
+                    this.CancelEdit();
                 }
                 finally
                 {

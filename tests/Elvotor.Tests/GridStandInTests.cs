@@ -303,6 +303,31 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Banks_saved_by_clicks_on_the_new_item_row_leave_no_blank_row_once_the_first_bank_is_clicked()
+        {
+            using (frmSetBK form = OpenBankWindow(this.server))
+            {
+                typeof(frmSetBK).GetMethod("frmSetBK_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.B) });
+                GridControl grid = form.gridBK;
+                // Each bank, its abbreviation typed last, is saved by a click on the new-item row's code cell, which begins the
+                // row the next bank is typed into; the row begun after the second is left untyped for the first bank.
+                int row = grid.NewRowIndex;
+                foreach (string code in new[] { "B03", "B04" })
+                {
+                    foreach (string[] cell in new[] { new[] { "BKCode", code }, new[] { "TFullName", "Bank " + code }, new[] { "TAbbName", code } })
+                        TypeIntoNewItemRow(grid, cell[0], cell[1], row);
+                    ClickCell(grid, "BKCode", grid.NewRowIndex);
+                    Application.DoEvents();
+                    row = grid.CurrentCell.RowIndex;
+                }
+                ClickCell(grid, "TFullName", 0);
+                Application.DoEvents();
+                Assert.Equal("0|5", grid.CurrentCell.RowIndex + "|" + grid.Rows.Count);
+            }
+            Assert.Equal(4, PxConvert.ToInt32(PxBaseMas.Data.GetDataTable("SELECT COUNT(*) FROM EAX_MAS_BK").Rows[0][0]));
+        }
+
+        [Fact]
         public void A_bank_typed_cell_by_cell_shows_its_error_only_once_left_and_Escape_then_drops_it()
         {
             using (frmSetBK form = OpenBankWindow(this.server))
