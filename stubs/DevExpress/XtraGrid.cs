@@ -295,6 +295,12 @@ namespace DevExpress.XtraGrid
                 next++;
             if (next > columnIndex && next < this.Columns.Count && this.Columns[next].Visible)
                 columnIndex = next;
+            // A move to another cell of the row ends its edit first: the column's Validating may post the row
+            // and the list's reset make the grid's rows anew, and Mono's grid entered the cell of the old row
+            // it took before ending the edit (a code typed into the sticker list and Tab ended the program).
+            if (this.CurrentCell != null && rowIndex == this.CurrentCell.RowIndex && columnIndex != this.CurrentCell.ColumnIndex
+                && this.IsCurrentCellInEditMode && !ValidatingCell && !this.EndEdit())
+                return false;
             // A click on the new-item row goes to it, wherever posting the row left put it (Mono's grid then begins a row there).
             bool toNewRow = rowIndex >= 0 && rowIndex == this.NewRowIndex;
             if (!LeaveRow(rowIndex))

@@ -297,6 +297,26 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
+        /// Print Barcode Sticker: a product code typed into the list's new-item row and ended with Tab
+        /// lists the product (its code's validating fills the row in and saves it) and leaves the
+        /// window open.
+        /// </summary>
+        [Fact]
+        public void Sticker_product_code_typed_into_the_new_item_row_and_ended_with_Tab_is_saved()
+        {
+            NewProductInStock("Sticker tea", "8850000029025", 1m);
+            string code = PxConvert.ToString(PxBaseBackoffice.Db.GetScalar("SELECT MP.MPCode FROM MAS_MP MP JOIN MAS_MP_BC BC ON BC.MP_Id = MP.Id WHERE BC.BCCode = '8850000029025'"));
+            InMainWindow(PxLicenseInfo.Editions.Standard, main =>
+            {
+                ((BarItem)Field(main, "bbi_PrintBarcodeSticker")).PerformClick();
+                DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)Field(Visible<frmPrintBarcodeSticker>(), "gridBC");
+                GridStandInTests.TypeIntoNewItemRow(grid, "MPCode", code, -1, true, Keys.Tab);
+                Assert.True(Visible<frmPrintBarcodeSticker>().Visible);
+            });
+            Assert.Equal(code, PxConvert.ToString(PxBaseBackoffice.Db.GetScalar("SELECT MPCode FROM REC_BP_BC WHERE BCCode = '8850000029025'")));
+        }
+
+        /// <summary>
         /// Standard shows the reorder point setting and Reorder Items: a reorder point typed for a
         /// product (least 5, up to 20) with 2 in stock and saved makes Reorder Items list it with
         /// the 18 to order.

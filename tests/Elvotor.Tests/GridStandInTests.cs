@@ -46,15 +46,15 @@ namespace Elvotor.Tests
                 typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { press });
         }
 
-        /// <summary>The user clicks the column's cell in the row (the grid's new-item row when none is given), types the text and ends the edit (or presses Enter).</summary>
-        internal static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text, int row = -1, bool enter = false)
+        /// <summary>The user clicks the column's cell in the row (the grid's new-item row when none is given), types the text and ends the edit (or presses the key, Enter unless another is given).</summary>
+        internal static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text, int row = -1, bool enter = false, Keys key = Keys.Enter)
         {
             grid.CurrentCell = grid.Rows[row < 0 ? grid.NewRowIndex : row].Cells[ColumnIndex(grid, fieldName)];
             Assert.True(grid.BeginEdit(true));
             grid.EditingControl.Text = text;
             grid.NotifyCurrentCellDirty(true);
             if (enter)
-                typeof(GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
+                typeof(GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { key });
             else
                 grid.EndEdit();
             Application.DoEvents();
