@@ -299,7 +299,7 @@ namespace DevExpress.XtraGrid
             // and the list's reset make the grid's rows anew, and Mono's grid entered the cell of the old row
             // it took before ending the edit (a code typed into the sticker list and Tab ended the program).
             if (this.CurrentCell != null && rowIndex == this.CurrentCell.RowIndex && columnIndex != this.CurrentCell.ColumnIndex
-                && this.IsCurrentCellInEditMode && !ValidatingCell && !this.EndEdit())
+                && this.IsCurrentCellInEditMode && !ValidatingCell && !EndCellEdit())
                 return false;
             // A click on the new-item row goes to it, wherever posting the row left put it (Mono's grid then begins a row there).
             bool toNewRow = rowIndex >= 0 && rowIndex == this.NewRowIndex;
@@ -475,7 +475,7 @@ namespace DevExpress.XtraGrid
             if (view == null || this.CurrentCell == null || rowIndex < 0 || ValidatingCell || addingRow || (newRowEditEnded && rowIndex == this.NewRowIndex)
                 || rowIndex == RowLeft(view))
                 return true;
-            if (this.IsCurrentCellInEditMode && !this.EndEdit())
+            if (this.IsCurrentCellInEditMode && !EndCellEdit())
                 return false;
             int left = RowLeft(view);
             DataRowView row = view.GetRow(left) as DataRowView;
@@ -514,6 +514,16 @@ namespace DevExpress.XtraGrid
             return false;
         }
 
+        /// <summary>
+        /// Ends the cell's edit; a value refused (one its cell cannot take, or its column's Validating refuses) keeps
+        /// the cell in edit and the row's edit open: Mono's grid, its commit failing, ended the row's edit, and a new
+        /// row went into the list unvalidated (a bank account type typed as no choice of its cell left a blank row).
+        /// </summary>
+        private bool EndCellEdit()
+        {
+            return this.CommitEdit(DataGridViewDataErrorContexts.Commit) && this.EndEdit();
+        }
+
         private int RowLeft(ColumnView view)
         {
             return this.Rows[this.CurrentCell.RowIndex].IsNewRow ? view.FocusedRowHandle : this.CurrentCell.RowIndex;
@@ -542,7 +552,7 @@ namespace DevExpress.XtraGrid
             ColumnView view = mainView as ColumnView;
             if (e.Cancel || view == null || this.CurrentCell == null || this.Rows[this.CurrentCell.RowIndex].IsNewRow)
                 return;
-            if (this.IsCurrentCellInEditMode && !this.EndEdit() && valueRefused)
+            if (this.IsCurrentCellInEditMode && !EndCellEdit() && valueRefused)
             {
                 // A value its column's Validating refused keeps the focus in the cell, as the real grid's editor does.
                 e.Cancel = true;

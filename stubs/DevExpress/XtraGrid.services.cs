@@ -53,6 +53,12 @@ namespace DevExpress.XtraGrid
                     view.FocusedRowHandle = hit.RowIndex;
             }
             NotePressedCell(e);
+            // A value refused in the cell in edit keeps it there when another cell is pressed (Mono's grid, ending the edit
+            // there, ends the row's too: EndCellEdit).
+            HitTestInfo pressed = this.HitTest(e.X, e.Y);
+            if (this.IsCurrentCellInEditMode && (pressed.ColumnIndex != this.CurrentCell.ColumnIndex || pressed.RowIndex != this.CurrentCell.RowIndex)
+                && !this.CommitEdit(DataGridViewDataErrorContexts.Commit))
+                return;
             base.OnMouseDown(e);
             if (view != null)
                 view.RaiseMouseDown(e);

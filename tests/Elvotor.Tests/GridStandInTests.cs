@@ -350,6 +350,21 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void A_bank_account_type_no_choice_of_its_cell_keeps_the_focus_and_adds_no_row()
+        {
+            using (frmSetBK form = OpenBankWindow(this.server))
+            {
+                GridControl grid = form.gridAC;
+                // A branch typed into the new-item row, then Tab; a type that is none of the cell's choices, Tab, and a click below.
+                TypeIntoNewItemRow(grid, "Branch", "Lat", enter: true, key: Keys.Tab);
+                TypeIntoNewItemRow(grid, "ACType", "Siam", 0, true, Keys.Tab);
+                ClickCell(grid, "Branch", grid.NewRowIndex);
+                Application.DoEvents();
+                Assert.Equal("0|ACType|2", grid.CurrentCell.RowIndex + "|" + ((GridColumn)grid.CurrentCell.OwningColumn.Tag).FieldName + "|" + grid.Rows.Count);
+            }
+        }
+
+        [Fact]
         public void A_bill_voided_with_its_Cancel_button_in_the_void_list_is_voided_with_one_click()
         {
             PxData data = PosTests.NewData(this.server.NewDatabase());
