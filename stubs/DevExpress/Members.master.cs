@@ -607,6 +607,10 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Removes the focused row's column errors and the marks they show in the grid's cells.</summary>
         public void ClearColumnErrors()
         {
+            // Every mark in the cells is one of these errors: with none set there is nothing to look for (this runs as
+            // each row is focused).
+            if (columnErrors.Count == 0)
+                return;
             columnErrors.Clear();
             if (GridControl != null)
                 foreach (DataGridViewRow row in GridControl.Rows)

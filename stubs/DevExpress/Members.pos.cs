@@ -344,9 +344,10 @@ namespace DevExpress.XtraGrid
                 return true;
             if (ProcessEnterEndsEdit(keyData))
                 return true;
-            System.Data.DataRowView changed = this.CurrentCell == null || this.CurrentCell.RowIndex == this.NewRowIndex ? null : this.Rows[this.CurrentCell.RowIndex].DataBoundItem as System.Data.DataRowView;
+            System.Data.DataRowView changed = keyData != Keys.Escape || this.IsCurrentCellInEditMode || this.CurrentCell == null || this.CurrentCell.RowIndex == this.NewRowIndex
+                ? null : this.Rows[this.CurrentCell.RowIndex].DataBoundItem as System.Data.DataRowView;
             DevExpress.XtraGrid.Views.Base.ColumnView view = mainView as DevExpress.XtraGrid.Views.Base.ColumnView;
-            if (keyData == Keys.Escape && !this.IsCurrentCellInEditMode && view != null && changed != null && (changed.IsNew || changed.IsEdit))
+            if (view != null && changed != null && (changed.IsNew || changed.IsEdit))
             {
                 // Escape with no editor open cancels the row's changes (a new row is dropped), as the real grid's does;
                 // Mono's grid would keep its current cell on a row dropped.

@@ -46,17 +46,16 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseDown(MouseEventArgs e)
         {
             GridView view = mainView as GridView;
+            HitTestInfo hit = this.HitTest(e.X, e.Y);
             if (view != null && e.Button == MouseButtons.Right)
             {
-                HitTestInfo hit = this.HitTest(e.X, e.Y);
                 if (hit.RowIndex >= 0)
                     view.FocusedRowHandle = hit.RowIndex;
             }
             NotePressedCell(e);
             // A value refused in the cell in edit keeps it there when another cell is pressed (Mono's grid, ending the edit
             // there, ends the row's too: EndCellEdit).
-            HitTestInfo pressed = this.HitTest(e.X, e.Y);
-            if (this.IsCurrentCellInEditMode && (pressed.ColumnIndex != this.CurrentCell.ColumnIndex || pressed.RowIndex != this.CurrentCell.RowIndex)
+            if (this.IsCurrentCellInEditMode && (hit.ColumnIndex != this.CurrentCell.ColumnIndex || hit.RowIndex != this.CurrentCell.RowIndex)
                 && !this.CommitEdit(DataGridViewDataErrorContexts.Commit))
                 return;
             base.OnMouseDown(e);
