@@ -364,7 +364,7 @@ namespace DevExpress.XtraTreeList
             base.Nodes.Clear();
         }
 
-        /// <summary>Rebuilds the nodes from the bound table, keeping the focused record when it is still there.</summary>
+        /// <summary>Rebuilds the nodes from the bound table, keeping the focused record when it is still there (else the first).</summary>
         public void RefreshDataSource()
         {
             object focusedKey = FocusedNode == null ? null : FocusedNode.GetValue(KeyFieldName);
@@ -411,12 +411,13 @@ namespace DevExpress.XtraTreeList
             {
                 base.EndUpdate();
             }
-            if (focusedKey != null)
-            {
-                TreeListNode node = FindNodeByFieldValue(KeyFieldName, focusedKey);
-                if (node != null)
-                    FocusedNode = node;
-            }
+            TreeListNode focused = focusedKey == null ? null : FindNodeByFieldValue(KeyFieldName, focusedKey);
+            // As the real tree does once its data is loaded, the first node takes the focus (and raises
+            // FocusedNodeChanged) when no record was focused or the focused one is gone.
+            if (focused == null)
+                focused = nodes.FirstNode;
+            if (focused != null)
+                FocusedNode = focused;
         }
 
         public void ExpandAll(TreeListNode node)

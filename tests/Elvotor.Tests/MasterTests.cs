@@ -201,6 +201,25 @@ namespace Elvotor.Tests
             }
         }
 
+        /// <summary>
+        /// Select Branch (the back office's POS browse): OK waits for a branch to be focused (the tree focuses its
+        /// first node, a branch group, once loaded), then answers that branch.
+        /// </summary>
+        [Fact]
+        public void Select_branch_ok_waits_for_a_focused_branch()
+        {
+            NewData();
+            using (frmGetBH form = new frmGetBH(false, null))
+            {
+                form.Show();
+                Assert.False(form.sbOK.Enabled);
+                DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(form, "treeList");
+                tree.FocusedNode = tree.FindNodeByFieldValue("Id", 100);
+                form.sbOK.PerformClick();
+                Assert.Equal(100, Convert.ToInt32(form.Row["Id"]));
+            }
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
