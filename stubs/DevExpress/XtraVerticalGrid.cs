@@ -114,13 +114,15 @@ namespace DevExpress.XtraVerticalGrid
 {
     /// <summary>
     /// Lists its rows (category rows with their child rows under them) as caption/value pairs of the
-    /// focused record of DataSource. A click on a value, Enter or F2 opens the row's editor over the
+    /// focused record of DataSource, which follows the position of DataSource's CurrencyManager (as
+    /// other controls bound to the same list in the same binding context do). A click on a value, Enter or F2 opens the row's editor over the
     /// value; closing it writes the value into the record.
     /// </summary>
     public partial class VGridControl : ListView, ISupportInitialize
     {
         private readonly VGridRows rows = new VGridRows();
         private object dataSource;
+        private CurrencyManager currencyManager;
         private int focusedRecord;
         private bool refreshing;
         private DevExpress.XtraEditors.BaseEdit editor;
@@ -139,6 +141,7 @@ namespace DevExpress.XtraVerticalGrid
             this.SmallImageList = new ImageList();
             this.SmallImageList.ImageSize = new Size(1, 22);
             rows.Changed += delegate { RefreshView(); };
+            this.BindingContextChanged += delegate { AttachCurrencyManager(); RefreshView(); };
         }
 
         public VGridRows Rows { get { return rows; } }
@@ -153,6 +156,8 @@ namespace DevExpress.XtraVerticalGrid
             {
                 CloseEditor();
                 focusedRecord = value;
+                if (currencyManager != null && value >= 0 && value < currencyManager.Count)
+                    currencyManager.Position = value;
                 RefreshView();
             }
         }
@@ -170,8 +175,43 @@ namespace DevExpress.XtraVerticalGrid
                 bound = ListOf(dataSource) as IBindingList;
                 if (bound != null)
                     bound.ListChanged += DataSource_ListChanged;
+                AttachCurrencyManager();
                 RefreshView();
             }
+        }
+
+        /// <summary>Listens to the position of DataSource's CurrencyManager in the control's binding context.</summary>
+        private void AttachCurrencyManager()
+        {
+            CurrencyManager manager = null;
+            if (dataSource != null && this.BindingContext != null)
+            {
+                try
+                {
+                    manager = this.BindingContext[dataSource] as CurrencyManager;
+                }
+                catch (ArgumentException)
+                {
+                }
+            }
+            if (manager == currencyManager)
+                return;
+            if (currencyManager != null)
+                currencyManager.PositionChanged -= CurrencyManager_PositionChanged;
+            currencyManager = manager;
+            if (manager != null)
+            {
+                manager.PositionChanged += CurrencyManager_PositionChanged;
+                focusedRecord = manager.Position;
+            }
+        }
+
+        /// <summary>Another control bound to the list moved its position: that record is shown.</summary>
+        private void CurrencyManager_PositionChanged(object sender, EventArgs e)
+        {
+            CloseEditor();
+            focusedRecord = currencyManager.Position;
+            RefreshView();
         }
 
         /// <summary>A value changed in the record shows at once.</summary>

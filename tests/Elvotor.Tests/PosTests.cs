@@ -258,6 +258,41 @@ namespace Elvotor.Tests
             Assert.Contains("114.49", printed);
         }
 
+        /// <summary>
+        /// The bill browser (POS Browse Receive): a click on the second bill of the list shows that
+        /// bill's own figures in the totals panel beside it.
+        /// </summary>
+        [Fact]
+        public void Bill_browser_totals_follow_the_bill_clicked()
+        {
+            PxData data = NewData();
+            PxBasePOS.BaseAbb abb = LogOn(data);
+            try
+            {
+                Sell(abb, 107m, 0m, Product(data, 1, 107m, true));
+                Sell(abb, 50m, 0m, Product(data, 2, 50m, false));
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+            }
+            using (frmTranView view = new frmTranView(100, "001", true))
+            {
+                view.Show();
+                System.Windows.Forms.Application.DoEvents();
+                GridStandInTests.ClickCell((DevExpress.XtraGrid.GridControl)BackofficeTests.Field(view, "gridControlTran"), "Net", 1);
+                System.Windows.Forms.ListView totals = (System.Windows.Forms.ListView)BackofficeTests.Field(view, "vGridControlPT");
+                object net = BackofficeTests.Field(view, "er_Net");
+                string shown = null;
+                foreach (System.Windows.Forms.ListViewItem item in totals.Items)
+                {
+                    if (item.Tag == net)
+                        shown = item.SubItems[1].Text.Trim();
+                }
+                Assert.Equal("50.00", shown);
+            }
+        }
+
         [Fact]
         public void Held_bill_is_stored_as_held_and_logged_and_is_recalled()
         {
