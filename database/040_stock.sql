@@ -254,10 +254,11 @@ BEGIN
         X_Trn_Qty decimal(19,6), X_Trn_UnitPrice decimal(19,6), X_Trn_Val decimal(19,6),
         X_Bal_Qty decimal(19,6), X_Bal_UnitPrice decimal(19,6), X_Bal_Val decimal(19,6))
 
-    -- Date order; within a day receipts first, then issues, then counts.
+    -- Date order; within a day receipts first, then value-only lines (notes on them), then issues,
+    -- then counts.
     INSERT  @Mv(RowNo, DocId, DocType, SrcDocType, ItemId, DocNo, DocDate, Qty, BaseQty, LineVal, Kind, Side, PosBH_Id, PosTMCode)
     SELECT  ROW_NUMBER() OVER(ORDER BY CAST(DocDate AS date),
-                                       CASE Kind WHEN 5 THEN 3 WHEN 2 THEN 2 WHEN 6 THEN 2 ELSE 1 END,
+                                       CASE Kind WHEN 5 THEN 4 WHEN 2 THEN 3 WHEN 6 THEN 3 WHEN 3 THEN 2 ELSE 1 END,
                                        DocDate, DocType, DocId, ItemId),
             DocId, DocType, SrcDocType, ItemId, DocNo, DocDate, Qty, BaseQty, LineVal, Kind, Side, PosBH_Id, PosTMCode
     FROM    @Raw

@@ -18,8 +18,8 @@ namespace Elvotor.Tests
 {
     /// <summary>
     /// Stock and label jobs the trial (Express) hides: each test sets the edition itself, then runs
-    /// the job from the back office's main window (transfer out and in, branch order, shelf labels,
-    /// reorder point and reorder items) or its screen (barcode stickers).
+    /// the job from the back office's main window (transfer out and in, branch order, a purchase and
+    /// its debit note, shelf labels, reorder point and reorder items) or its screen (barcode stickers).
     /// </summary>
     [Collection("SqlServer")]
     public class GatedStockLabelTests
@@ -314,6 +314,41 @@ namespace Elvotor.Tests
                 Assert.True(Visible<frmPrintBarcodeSticker>().Visible);
             });
             Assert.Equal(code, PxConvert.ToString(PxBaseBackoffice.Db.GetScalar("SELECT MPCode FROM REC_BP_BC WHERE BCCode = '8850000029025'")));
+        }
+
+        /// <summary>
+        /// A debit note made in its window from a cash purchase of the same day (6 at 100; Create Item
+        /// From, 10 more) and applied adds its value to the stock the purchase put in: 610 after Apply
+        /// and after Stock Reprocess alike.
+        /// </summary>
+        [Fact]
+        public void Enterprise_debit_note_applied_on_its_purchase_day_adds_its_value_to_the_stock()
+        {
+            int mp_id, bc_id;
+            GarmenixDocumentTests.NewProduct(0, "Noted item", "8850000029041", 50m, out mp_id, out bc_id);
+            InMainWindow(PxLicenseInfo.Editions.Enterprise, main =>
+            {
+                foreach (string docType in new[] { DocTypes.AP_HP, DocTypes.AP_CP })
+                {
+                    BarSubItem supplier = (BarSubItem)Field(main, "bsi_Supplier");
+                    supplier.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Single(i => i.Tag is DocParams && ((DocParams)i.Tag).DocType == docType).PerformClick();
+                    ((BarItem)Field(main.MdiChildren.OfType<frmDocPurchase>().Single(f => f.DocParam.DocType == docType), "bbiNew")).PerformClick();
+                    Form form = Application.OpenForms.Cast<Form>().Last(f => f.Visible && f.GetType().Name == "frmDoc" + docType);
+                    if (docType == DocTypes.AP_HP)
+                        AddLine(form, "8850000029041", 6m);
+                    else
+                    {
+                        GatedCustomerDocumentTests.Call(form, "AP_SetValue");
+                        ((Button)Field(form, "sbCreateFromHP")).PerformClick();
+                    }
+                    DevExpress.XtraGrid.GridControl grid = ((DevExpress.XtraGrid.Views.Grid.GridView)form.GetType().GetProperty("View").GetValue(form, null)).GridControl;
+                    GridStandInTests.TypeIntoNewItemRow(grid, "UnitPrice", docType == DocTypes.AP_HP ? "100" : "10", 0, true);
+                    ((BarItem)Field(form, "buttonApply")).PerformClick();
+                }
+            });
+            Assert.Equal(610m, PxBaseStock.GetBalanceVal(MainWarehouse, mp_id));
+            PxBaseStock.StockCardProcess(MainWarehouse, mp_id);
+            Assert.Equal(610m, PxBaseStock.GetBalanceVal(MainWarehouse, mp_id));
         }
 
         /// <summary>
