@@ -471,6 +471,13 @@ namespace DevExpress.XtraBars
                 if (Manager != null)
                     Manager.ActiveEditItemLink = editLink;
             };
+            // The editor keeps the focus once its link's CloseEditor has run (a search's Enter): a key
+            // pressed in it makes its link the active one again, before the item's KeyDown handlers run.
+            editor.KeyDown += delegate
+            {
+                if (Manager != null)
+                    Manager.ActiveEditItemLink = editLink;
+            };
             editors.Add(editor);
             editor.Disposed += delegate { editors.Remove(editor); };
             if (editLink != null)

@@ -77,10 +77,17 @@ namespace DevExpress.XtraBars
             get { return items.Find(i => i.Name == name); }
         }
 
+        /// <summary>
+        /// The manager that owns the items (it becomes the manager of each item added without one).
+        /// </summary>
+        internal BarManager Owner { get; set; }
+
         public void Add(BarItem item)
         {
             if (!items.Contains(item))
                 items.Add(item);
+            if (item.Manager == null)
+                item.Manager = Owner;
         }
 
         public void AddRange(BarItem[] range)
@@ -151,6 +158,7 @@ namespace DevExpress.XtraBars
 
         public BarManager()
         {
+            items.Owner = this;
             dockControls.Owner = this;
             AllowCustomization = true;
             AllowQuickCustomization = true;

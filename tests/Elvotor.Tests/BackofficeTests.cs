@@ -213,5 +213,28 @@ namespace Elvotor.Tests
             }
             Assert.Equal(1, Convert.ToInt32(PxBaseBackoffice.Db.GetScalar("SELECT Status FROM POS_DE WHERE BH_Id = 100 AND WorkDate = " + PxSQL.ToDate(DateTime.Today))));
         }
+
+        /// <summary>
+        /// Inventory > Account SN: the start of a serial number typed into the find box and Enter
+        /// lists the serials it starts, as Find Now does, and so does a second search typed there.
+        /// </summary>
+        [Fact]
+        public void Enter_in_the_account_SN_find_box_lists_the_serials_typed()
+        {
+            Assert.Null(PxBaseBackoffice.Db.ExecQuery("INSERT SN_ACC(MP_Id, SNCode) VALUES(1, 'AS43-01') INSERT SN_ACC(MP_Id, SNCode) VALUES(1, 'ZZ43-01')"));
+            using (frmAccountSN form = new frmAccountSN())
+            {
+                form.Show();
+                Application.DoEvents();
+                Control box = ((BarEditItemLink)((BarEditItem)Field(form, "bei_SN")).Links[0]).Editor;
+                foreach (string serial in new[] { "AS43", "ZZ43" })
+                {
+                    box.Text = serial;
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+                    System.Data.DataTable found = (System.Data.DataTable)((DevExpress.XtraGrid.GridControl)Field(form, "gridACC")).DataSource;
+                    Assert.Equal(new object[] { serial + "-01" }, found.Rows.Cast<System.Data.DataRow>().Select(r => r["SNCode"]).ToArray());
+                }
+            }
+        }
     }
 }
