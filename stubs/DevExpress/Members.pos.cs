@@ -395,13 +395,14 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// Enter in an open editor of a saved row, where EnterMoveNextColumn is not set, ends the edit and keeps the
-        /// cell; Mono's grid went down a row (from the last row into the new-item row, which it makes a row of defaults).
+        /// Enter in an open editor of a row (a saved one, or one begun in the new-item row), where EnterMoveNextColumn is
+        /// not set, ends the edit and keeps the cell; Mono's grid went down a row (from the last row into the new-item
+        /// row, which it makes a row of defaults: a code ended with Enter in the new-item row added a line of defaults).
         /// </summary>
         private bool ProcessEnterEndsEdit(Keys keyData)
         {
             System.Data.DataRowView item = this.CurrentCell == null || this.CurrentCell.RowIndex == this.NewRowIndex ? null : this.Rows[this.CurrentCell.RowIndex].DataBoundItem as System.Data.DataRowView;
-            if (keyData != Keys.Enter || !this.IsCurrentCellInEditMode || item == null || item.IsNew || !(mainView is DevExpress.XtraGrid.Views.Grid.GridView))
+            if (keyData != Keys.Enter || !this.IsCurrentCellInEditMode || item == null || !(mainView is DevExpress.XtraGrid.Views.Grid.GridView))
                 return false;
             this.EndEdit();
             return true;

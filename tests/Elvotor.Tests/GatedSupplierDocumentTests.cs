@@ -211,6 +211,28 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Request_lines_whose_codes_are_ended_with_Enter_add_no_line_of_defaults()
+        {
+            Gated(() =>
+            {
+                int bc_id;
+                DocumentTests.NewProduct("8850000000451", out bc_id);
+                DocumentTests.NewProduct("8850000000468", out bc_id);
+                Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP_BC SET Buying = 1"));
+
+                // Each code typed into the new-item row and ended with Enter, the first line's quantity 6.
+                frmDocAP_PR request = NewInList<frmDocAP_PR>("121000");
+                GridControl grid = request.View.GridControl;
+                GridStandInTests.TypeIntoNewItemRow(grid, "BCCode", "8850000000451", -1, true);
+                GridStandInTests.TypeIntoNewItemRow(grid, "Qty", "6", 0, true);
+                GridStandInTests.TypeIntoNewItemRow(grid, "BCCode", "8850000000468", -1, true);
+                Assert.Equal(2, request.View.RowCount);
+                Assert.True(request.Save());
+                Assert.Equal(7m, PxConvert.ToDecimal(Scalar("SELECT SUM(Qty) FROM DOC_AP_PR_I WHERE DocId = " + request.Doc.DocId)));
+            });
+        }
+
+        [Fact]
         public void Deposit_payment_of_one_line_is_applied_and_a_credit_purchase_naming_it_uses_its_balance()
         {
             Gated(() =>
