@@ -189,6 +189,35 @@ namespace DevExpress.XtraGrid
                 view.OnListChanged(e);
             if (e.ListChangedType == ListChangedType.ItemAdded)
                 ResyncRowsLater();
+            else if (e.ListChangedType == ListChangedType.ItemDeleted && this.IsHandleCreated)
+                this.BeginInvoke((MethodInvoker)DropDeletedNewRow);
+        }
+
+        /// <summary>
+        /// A row begun in the new-item row and deleted from its table while Mono's grid still holds it as the row
+        /// being added (posted from code, the cell kept) is dropped by the grid: Mono's grid, put in its new-item row,
+        /// cancelled the row as the user left there and began a row of defaults (a purchase request's line deleted left
+        /// a blank line, and the line posted when left ended the program). Mono cancels it here and begins none.
+        /// </summary>
+        private void DropDeletedNewRow()
+        {
+            ColumnView view = mainView as ColumnView;
+            if (this.IsDisposed || view == null || this.CurrentCell == null || !this.Rows[this.CurrentCell.RowIndex].IsNewRow || this.IsCurrentCellInEditMode)
+                return;
+            // A row begun in the new-item row since is the user's.
+            DataRowView last = view.GetRow(view.RowCount - 1) as DataRowView;
+            if (last != null && last.IsNew)
+                return;
+            addingRow = true;
+            try
+            {
+                this.CancelEdit();
+            }
+            finally
+            {
+                addingRow = false;
+            }
+            ResyncRowsLater();
         }
 
         private void OnDataChanged()
