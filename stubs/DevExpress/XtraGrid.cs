@@ -164,15 +164,43 @@ namespace DevExpress.XtraGrid
                         currencyManager.PositionChanged -= CurrencyManager_PositionChanged;
                         currencyManager.ListChanged -= CurrencyManager_ListChanged;
                     }
+                    if (rowsTable != null)
+                    {
+                        rowsTable.RowDeleting -= RowsTable_RowDeleting;
+                        rowsTable.RowDeleted -= RowsTable_RowDeleted;
+                    }
                     currencyManager = manager;
+                    rowsTable = manager != null && manager.List is DataView ? ((DataView)manager.List).Table : null;
                     if (manager != null)
                     {
                         manager.PositionChanged += CurrencyManager_PositionChanged;
                         manager.ListChanged += CurrencyManager_ListChanged;
                     }
+                    if (rowsTable != null)
+                    {
+                        rowsTable.RowDeleting += RowsTable_RowDeleting;
+                        rowsTable.RowDeleted += RowsTable_RowDeleted;
+                    }
                 }
                 return manager;
             }
+        }
+
+        /// <summary>
+        /// True while a row goes from the table: Mono's grid, whose current row goes, is put in its new-item row
+        /// before its row goes and begins no row there (a line of defaults stood in place of a deleted last line).
+        /// </summary>
+        private bool rowDeleting;
+        private DataTable rowsTable;
+
+        private void RowsTable_RowDeleting(object sender, DataRowChangeEventArgs e)
+        {
+            rowDeleting = true;
+        }
+
+        private void RowsTable_RowDeleted(object sender, DataRowChangeEventArgs e)
+        {
+            rowDeleting = false;
         }
 
         private void CurrencyManager_PositionChanged(object sender, EventArgs e)
@@ -197,7 +225,8 @@ namespace DevExpress.XtraGrid
         /// A row begun in the new-item row and deleted from its table while Mono's grid still holds it as the row
         /// being added (posted from code, the cell kept) is dropped by the grid: Mono's grid, put in its new-item row,
         /// cancelled the row as the user left there and began a row of defaults (a purchase request's line deleted left
-        /// a blank line, and the line posted when left ended the program). Mono cancels it here and begins none.
+        /// a blank line, and the line posted when left ended the program). Mono cancels it here and begins none, and
+        /// the row above is focused.
         /// </summary>
         private void DropDeletedNewRow()
         {
@@ -208,16 +237,20 @@ namespace DevExpress.XtraGrid
             DataRowView last = view.GetRow(view.RowCount - 1) as DataRowView;
             if (last != null && last.IsNew)
                 return;
+            int column = this.CurrentCell.ColumnIndex;
             addingRow = true;
             try
             {
                 this.CancelEdit();
+                ResyncRows();
+                // The row above is focused, as the real grid focuses it when the last row is deleted.
+                if (view.RowCount > 0 && this.CurrentCell != null && this.Rows[this.CurrentCell.RowIndex].IsNewRow)
+                    this.CurrentCell = this.Rows[view.RowCount - 1].Cells[column];
             }
             finally
             {
                 addingRow = false;
             }
-            ResyncRowsLater();
         }
 
         private void OnDataChanged()
@@ -334,6 +367,8 @@ namespace DevExpress.XtraGrid
             bool toNewRow = rowIndex >= 0 && rowIndex == this.NewRowIndex;
             if (!LeaveRow(rowIndex))
                 return false;
+            if (toNewRow && !HasExtraRows())
+                EndAdding();
             if (toNewRow && this.NewRowIndex >= 0)
                 rowIndex = this.NewRowIndex;
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
@@ -369,7 +404,7 @@ namespace DevExpress.XtraGrid
             // Mono's grid, having lost its new-item row while adding one, takes the row begun there for
             // it: a click on another of its cells starts no second row.
             CurrencyManager manager = this.CurrencyManager;
-            if (addingRow || view == null || !view.OptionsBehavior.Editable || view.OptionsBehavior.ReadOnly || (manager != null && e.Row.Index < manager.Count))
+            if (addingRow || rowDeleting || view == null || !view.OptionsBehavior.Editable || view.OptionsBehavior.ReadOnly || (manager != null && e.Row.Index < manager.Count))
                 return;
             addingRow = true;
             int columnIndex = this.CurrentCell == null ? -1 : this.CurrentCell.ColumnIndex;
@@ -405,20 +440,25 @@ namespace DevExpress.XtraGrid
                 this.BeginInvoke((MethodInvoker)delegate
                 {
                     rowsResyncPending = false;
-                    CurrencyManager manager = this.CurrencyManager;
-                    if (!this.IsDisposed && manager != null && HasExtraRows() && !this.IsCurrentCellInEditMode)
-                    {
-                        // The user stays in the cell clicked or tabbed to (which ended the added row's edit).
-                        int column = this.CurrentCell == null ? -1 : this.CurrentCell.ColumnIndex;
-                        manager.Refresh();
-                        // After a row committed as a click leaves it for another (the second bank account), Mono's grid
-                        // keeps its rows at the first reset, showing a blank row above the new-item row: once more.
-                        if (HasExtraRows())
-                            manager.Refresh();
-                        if (column >= 0 && this.CurrentCell != null && this.CurrentCell.ColumnIndex != column)
-                            this.CurrentCell = this.Rows[this.CurrentCell.RowIndex].Cells[column];
-                    }
+                    ResyncRows();
                 });
+            }
+        }
+
+        private void ResyncRows()
+        {
+            CurrencyManager manager = this.CurrencyManager;
+            if (!this.IsDisposed && manager != null && HasExtraRows() && !this.IsCurrentCellInEditMode)
+            {
+                // The user stays in the cell clicked or tabbed to (which ended the added row's edit).
+                int column = this.CurrentCell == null ? -1 : this.CurrentCell.ColumnIndex;
+                manager.Refresh();
+                // After a row committed as a click leaves it for another (the second bank account), Mono's grid
+                // keeps its rows at the first reset, showing a blank row above the new-item row: once more.
+                if (HasExtraRows())
+                    manager.Refresh();
+                if (column >= 0 && this.CurrentCell != null && this.CurrentCell.ColumnIndex != column)
+                    this.CurrentCell = this.Rows[this.CurrentCell.RowIndex].Cells[column];
             }
         }
 
@@ -451,6 +491,21 @@ namespace DevExpress.XtraGrid
         }
 
         private bool newItemRowPending;
+
+        /// <summary>
+        /// A row begun in the new-item row and posted from code while its cell was kept is no longer being added when
+        /// the user comes into the new-item row: Mono's grid, which ends its adding only as it cancels a row in its
+        /// new-item row, began no row there, and what was typed went to the row focused (a quantity typed into a
+        /// purchase request's new-item row changed the line above).
+        /// </summary>
+        private void EndAdding()
+        {
+            ColumnView view = mainView as ColumnView;
+            DataRowView last = view == null ? null : view.GetRow(view.RowCount - 1) as DataRowView;
+            System.Reflection.FieldInfo adding = typeof(DataGridView).GetField("new_row_editing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (adding != null && (last == null || !last.IsNew))
+                adding.SetValue(this, false);
+        }
 
         private bool HasExtraRows()
         {

@@ -211,7 +211,7 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void Request_lines_whose_codes_are_ended_with_Enter_add_no_line_of_defaults_and_a_line_deleted_leaves_none()
+        public void Request_lines_ended_with_Enter_add_no_line_of_defaults_and_a_line_deleted_or_typed_after_leaves_the_others()
         {
             Gated(() =>
             {
@@ -228,13 +228,19 @@ namespace Elvotor.Tests
                 GridStandInTests.TypeIntoNewItemRow(grid, "BCCode", "8850000000468", -1, true);
                 Assert.Equal(2, request.View.RowCount);
 
-                // The second line, deleted where it was begun, is gone once the first line is clicked.
+                // A quantity typed into the new-item row then begins a third line; its code typed last.
+                GridStandInTests.ClickCell(grid, "Qty", grid.NewRowIndex);
+                GridStandInTests.TypeIntoNewItemRow(grid, "Qty", "3", grid.CurrentCell.RowIndex, true);
+                Assert.Equal(1m, PxConvert.ToDecimal(request.View.GetRowCellValue(1, "Qty")));
+                GridStandInTests.TypeIntoNewItemRow(grid, "BCCode", "8850000000451", 2, true);
+
+                // That line, deleted where it was begun, is gone once the first line is clicked.
                 Press(request, "docItemsButtonDelete");
                 Application.DoEvents();
                 GridStandInTests.ClickCell(grid, "Qty", 0);
-                Assert.Equal(1, request.View.RowCount);
+                Assert.Equal(2, request.View.RowCount);
                 Assert.True(request.Save());
-                Assert.Equal(6m, PxConvert.ToDecimal(Scalar("SELECT SUM(Qty) FROM DOC_AP_PR_I WHERE DocId = " + request.Doc.DocId)));
+                Assert.Equal(7m, PxConvert.ToDecimal(Scalar("SELECT SUM(Qty) FROM DOC_AP_PR_I WHERE DocId = " + request.Doc.DocId)));
             });
         }
 
