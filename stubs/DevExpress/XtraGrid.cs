@@ -1140,6 +1140,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 FocusedColumnChanged(this, new FocusedColumnChangedEventArgs(previous, value));
         }
 
+        /// <summary>Values were set in the focused row since it was focused.</summary>
+        private bool focusedRowModified;
+
         internal void OnPositionChanged()
         {
             int handle = FocusedRowHandle;
@@ -1147,6 +1150,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             int previous = lastFocusedRowHandle;
             lastFocusedRowHandle = handle;
+            focusedRowModified = false;
             // Column errors belong to the focused row: they go when another row is focused.
             ClearColumnErrors();
             if (FocusedRowChanged != null)
@@ -1310,6 +1314,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!(row is DataRowView) && stored == DBNull.Value)
                 stored = null;
             property.SetValue(row, stored);
+            if (rowHandle == FocusedRowHandle)
+                focusedRowModified = true;
             if (GridControl != null && rowHandle >= 0 && GridControl.CurrentCell != null && GridControl.CurrentCell.RowIndex == rowHandle)
                 GridControl.ShowInEditor(column, stored);
             RaiseCellValueChanged(rowHandle, column, value);
@@ -1427,10 +1433,13 @@ namespace DevExpress.XtraGrid.Views.Base
             CurrencyManager manager = CurrencyManager;
             if (manager != null && manager.Count > 0)
             {
-                // Only a row with pending changes (values set outside an edit included) is validated and posted.
+                // Only a row with pending changes is validated and posted: values set outside an edit included, and values
+                // set in the focused row since it was focused (the real grid's FocusedRowModified), as in a row code posted
+                // and left Added.
                 DataRowView row = GetRow(rowHandle) as DataRowView;
-                if (row != null && !row.IsNew && !row.IsEdit && row.Row.RowState != DataRowState.Modified)
+                if (row != null && !row.IsNew && !row.IsEdit && row.Row.RowState != DataRowState.Modified && !(focusedRowModified && rowHandle == FocusedRowHandle))
                     return true;
+                focusedRowModified = false;
                 if (!RaiseValidateRow(rowHandle, out errorText))
                     return false;
                 if (rowHandle == FocusedRowHandle)

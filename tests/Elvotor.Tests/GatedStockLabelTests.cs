@@ -198,6 +198,30 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
+        /// A transfer out's line begun by its quantity is stored at once with no product (the window prices it, and the
+        /// price lookup posts the line); the code typed into it then changes the focused line, which the grid posts, and
+        /// the window's insert of it fails on the key stored and is reported, as with the real grid.
+        /// </summary>
+        [Fact]
+        public void Enterprise_transfer_out_line_begun_by_its_quantity_reports_the_save_of_its_code()
+        {
+            NewProductInStock("Quantity first", "8850000029003", 1m);
+            Exec("IF NOT EXISTS (SELECT 1 FROM MAS_BH WHERE Id = 129) BEGIN "
+                + "INSERT MAS_BH (Id, BHCode, TBHName, EBHName, WH_Id_DF, Active) VALUES (129, 'B129', N'Branch 129', N'Branch 129', 129000001, 1) "
+                + "INSERT MAS_WH (Id, BH_Id, WHCode, TWHName, EWHName) VALUES (129000001, 129, 'W129', N'Store 129', N'Store 129') END");
+            int reported = 0;
+            InMainWindow(PxLicenseInfo.Editions.Enterprise, main =>
+            {
+                ((BarItem)Field(OpenStockList(main, DocTypes.ST_TO), "bbiNew")).PerformClick();
+                Elvotor.Garmenix.Document.frmDocST_TO form = Visible<Elvotor.Garmenix.Document.frmDocST_TO>();
+                ((DevExpress.XtraEditors.BaseEdit)Field(form, "px_BH_Id_TR")).EditValue = 129;
+                GridStandInTests.TypeIntoNewItemRow(form.View.GridControl, "Qty", "2", -1, true);
+                GridStandInTests.TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000029003", 0, true);
+            }, box => reported += box.Text == "Db Error" ? 1 : 0);
+            Assert.NotEqual(0, reported);
+        }
+
+        /// <summary>
         /// Enterprise shows Branch Order: an order typed in its window and applied is kept applied
         /// with its line.
         /// </summary>
