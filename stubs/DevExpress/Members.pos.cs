@@ -375,14 +375,16 @@ namespace DevExpress.XtraGrid
         /// <summary>
         /// Enter in a view whose OptionsNavigation.EnterMoveNextColumn is set ends the edit and goes on to the
         /// row's next cell (the last cell's next is the next row's first, short of the new-item row), where typing
-        /// edits it; Mono's grid went down a row (into the new-item row, which it makes a row of defaults).
+        /// edits it; Mono's grid went down a row (into the new-item row, which it makes a row of defaults). A value refused
+        /// keeps the cell in edit and a row begun in the new-item row still being added (Mono's grid, ending the edit, put the
+        /// row into the list: a code no product has, ended with Enter in a transfer out, left a line of defaults).
         /// </summary>
         internal bool ProcessEnterMoveNextColumn(Keys keyData)
         {
             DevExpress.XtraGrid.Views.Grid.GridView grid = mainView as DevExpress.XtraGrid.Views.Grid.GridView;
             if (keyData != Keys.Enter || this.CurrentCell == null || grid == null || !grid.OptionsNavigation.EnterMoveNextColumn)
                 return false;
-            if (!this.EndEdit() || this.IsDisposed || this.CurrentCell == null)
+            if (!EndCellEdit() || this.IsDisposed || this.CurrentCell == null)
                 return true;
             int shownAt = this.CurrentCell.OwningColumn.DisplayIndex;
             IEnumerable<DataGridViewColumn> shown = this.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);

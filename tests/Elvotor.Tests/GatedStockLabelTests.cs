@@ -222,6 +222,28 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
+        /// A code no product has, typed into a transfer out's new-item row and ended with Enter (the product search it
+        /// opens cancelled), keeps the row being added, and Escape twice leaves no line.
+        /// </summary>
+        [Fact]
+        public void Enterprise_transfer_out_unknown_code_ended_with_Enter_and_Escape_twice_leaves_no_line()
+        {
+            int shown = 0, lines = -1;
+            InMainWindow(PxLicenseInfo.Editions.Enterprise, main =>
+            {
+                ((BarItem)Field(OpenStockList(main, DocTypes.ST_TO), "bbiNew")).PerformClick();
+                DevExpress.XtraGrid.GridControl grid = Visible<Elvotor.Garmenix.Document.frmDocST_TO>().View.GridControl;
+                GridStandInTests.TypeIntoNewItemRow(grid, "MPCode", "ZZZ", -1, true);
+                for (int i = 0; i < 2; i++)
+                    typeof(DevExpress.XtraGrid.GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Escape });
+                Application.DoEvents();
+                shown = grid.Rows.Count;
+                lines = ((DataTable)grid.DataSource).Rows.Count;
+            }, box => box.DialogResult = box.Text == "Find Product" ? DialogResult.Cancel : box.DialogResult);
+            Assert.Equal(new[] { 1, 0 }, new[] { shown, lines });
+        }
+
+        /// <summary>
         /// Enterprise shows Branch Order: an order typed in its window and applied is kept applied
         /// with its line.
         /// </summary>
