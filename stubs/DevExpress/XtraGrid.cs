@@ -234,8 +234,7 @@ namespace DevExpress.XtraGrid
             if (this.IsDisposed || view == null || this.CurrentCell == null || !this.Rows[this.CurrentCell.RowIndex].IsNewRow || this.IsCurrentCellInEditMode)
                 return;
             // A row begun in the new-item row since is the user's.
-            DataRowView last = view.GetRow(view.RowCount - 1) as DataRowView;
-            if (last != null && last.IsNew)
+            if (NewRowInList(view))
                 return;
             int column = this.CurrentCell.ColumnIndex;
             addingRow = true;
@@ -501,10 +500,18 @@ namespace DevExpress.XtraGrid
         private void EndAdding()
         {
             ColumnView view = mainView as ColumnView;
-            DataRowView last = view == null ? null : view.GetRow(view.RowCount - 1) as DataRowView;
-            System.Reflection.FieldInfo adding = typeof(DataGridView).GetField("new_row_editing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            if (adding != null && (last == null || !last.IsNew))
-                adding.SetValue(this, false);
+            if (MonoNewRowEditing != null && (view == null || !NewRowInList(view)))
+                MonoNewRowEditing.SetValue(this, false);
+        }
+
+        private static readonly System.Reflection.FieldInfo MonoNewRowEditing =
+            typeof(DataGridView).GetField("new_row_editing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        /// <summary>The list's last row is one begun in the new-item row and not yet ended.</summary>
+        private static bool NewRowInList(ColumnView view)
+        {
+            DataRowView last = view.GetRow(view.RowCount - 1) as DataRowView;
+            return last != null && last.IsNew;
         }
 
         private bool HasExtraRows()

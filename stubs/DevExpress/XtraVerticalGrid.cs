@@ -156,9 +156,11 @@ namespace DevExpress.XtraVerticalGrid
             {
                 CloseEditor();
                 focusedRecord = value;
-                if (currencyManager != null && value >= 0 && value < currencyManager.Count)
+                // A position moved shows the record through the manager's PositionChanged.
+                if (currencyManager != null && value >= 0 && value < currencyManager.Count && currencyManager.Position != value)
                     currencyManager.Position = value;
-                RefreshView();
+                else
+                    RefreshView();
             }
         }
 
