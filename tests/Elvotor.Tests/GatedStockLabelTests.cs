@@ -106,6 +106,26 @@ namespace Elvotor.Tests
             }
         }
 
+        private const int Branch = 129, BranchWarehouse = 129000001;
+
+        /// <summary>A new transfer out, opened from the main window's Inventory list; to Branch where toBranch is set.</summary>
+        private static Elvotor.Garmenix.Document.frmDocST_TO NewTransferOut(Form main, bool toBranch)
+        {
+            ((BarItem)Field(OpenStockList(main, DocTypes.ST_TO), "bbiNew")).PerformClick();
+            Elvotor.Garmenix.Document.frmDocST_TO form = Visible<Elvotor.Garmenix.Document.frmDocST_TO>();
+            if (toBranch)
+                ((DevExpress.XtraEditors.BaseEdit)Field(form, "px_BH_Id_TR")).EditValue = Branch;
+            return form;
+        }
+
+        /// <summary>Branch (129) and its warehouse, made where the database has none.</summary>
+        private static void NewBranch()
+        {
+            Exec("IF NOT EXISTS (SELECT 1 FROM MAS_BH WHERE Id = 129) BEGIN "
+                + "INSERT MAS_BH (Id, BHCode, TBHName, EBHName, WH_Id_DF, Active) VALUES (129, 'B129', N'Branch 129', N'Branch 129', 129000001, 1) "
+                + "INSERT MAS_WH (Id, BH_Id, WHCode, TWHName, EWHName) VALUES (129000001, 129, 'W129', N'Store 129', N'Store 129') END");
+        }
+
         /// <summary>Clicks the main window's document entry of the type and returns the list it opens.</summary>
         private static frmDocStock OpenStockList(Form main, string docType)
         {
@@ -167,18 +187,12 @@ namespace Elvotor.Tests
         public void Enterprise_transfer_out_and_its_transfer_in_move_both_warehouses()
         {
             int mp_id = NewProductInStock("Transfer item", "8850000029001", 10m);
-            const int Branch = 129, BranchWarehouse = 129000001;
-            Exec("IF NOT EXISTS (SELECT 1 FROM MAS_BH WHERE Id = 129) BEGIN "
-                + "INSERT MAS_BH (Id, BHCode, TBHName, EBHName, WH_Id_DF, Active) VALUES (129, 'B129', N'Branch 129', N'Branch 129', 129000001, 1) "
-                + "INSERT MAS_WH (Id, BH_Id, WHCode, TWHName, EWHName) VALUES (129000001, 129, 'W129', N'Store 129', N'Store 129') END");
+            NewBranch();
             Assert.Equal(10m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
 
             InMainWindow(PxLicenseInfo.Editions.Enterprise, main =>
             {
-                frmDocStock list = OpenStockList(main, DocTypes.ST_TO);
-                ((BarItem)Field(list, "bbiNew")).PerformClick();
-                Form form = Visible<Elvotor.Garmenix.Document.frmDocST_TO>();
-                ((DevExpress.XtraEditors.BaseEdit)Field(form, "px_BH_Id_TR")).EditValue = Branch;
+                Form form = NewTransferOut(main, true);
                 AddLine(form, "8850000029001", 4m);
                 ((BarItem)Field(form, "buttonApply")).PerformClick();
                 Assert.Equal(6m, PxBaseStock.GetBalanceQty(MainWarehouse, mp_id));
@@ -206,15 +220,11 @@ namespace Elvotor.Tests
         public void Enterprise_transfer_out_line_begun_by_its_quantity_reports_the_save_of_its_code()
         {
             NewProductInStock("Quantity first", "8850000029003", 1m);
-            Exec("IF NOT EXISTS (SELECT 1 FROM MAS_BH WHERE Id = 129) BEGIN "
-                + "INSERT MAS_BH (Id, BHCode, TBHName, EBHName, WH_Id_DF, Active) VALUES (129, 'B129', N'Branch 129', N'Branch 129', 129000001, 1) "
-                + "INSERT MAS_WH (Id, BH_Id, WHCode, TWHName, EWHName) VALUES (129000001, 129, 'W129', N'Store 129', N'Store 129') END");
+            NewBranch();
             int reported = 0;
             InMainWindow(PxLicenseInfo.Editions.Enterprise, main =>
             {
-                ((BarItem)Field(OpenStockList(main, DocTypes.ST_TO), "bbiNew")).PerformClick();
-                Elvotor.Garmenix.Document.frmDocST_TO form = Visible<Elvotor.Garmenix.Document.frmDocST_TO>();
-                ((DevExpress.XtraEditors.BaseEdit)Field(form, "px_BH_Id_TR")).EditValue = 129;
+                Elvotor.Garmenix.Document.frmDocST_TO form = NewTransferOut(main, true);
                 GridStandInTests.TypeIntoNewItemRow(form.View.GridControl, "Qty", "2", -1, true);
                 GridStandInTests.TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000029003", 0, true);
             }, box => reported += box.Text == "Db Error" ? 1 : 0);
@@ -231,8 +241,7 @@ namespace Elvotor.Tests
             int shown = 0, lines = -1;
             InMainWindow(PxLicenseInfo.Editions.Enterprise, main =>
             {
-                ((BarItem)Field(OpenStockList(main, DocTypes.ST_TO), "bbiNew")).PerformClick();
-                DevExpress.XtraGrid.GridControl grid = Visible<Elvotor.Garmenix.Document.frmDocST_TO>().View.GridControl;
+                DevExpress.XtraGrid.GridControl grid = NewTransferOut(main, false).View.GridControl;
                 GridStandInTests.TypeIntoNewItemRow(grid, "MPCode", "ZZZ", -1, true);
                 for (int i = 0; i < 2; i++)
                     typeof(DevExpress.XtraGrid.GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Escape });
