@@ -585,21 +585,30 @@ namespace Elvotor.Tests
             Assert.Equal("8850000000035", PxConvert.ToString(PxBaseDoc.Db.GetScalar("SELECT BC.BCCode FROM MAS_MP_BC BC, MAS_MP MP WHERE MP.Id = BC.MP_Id AND MP.TMPName = 'Milk'")));
         }
 
-        [Fact]
-        public void A_stock_adjustment_lines_quantity_is_typed_into_its_cell()
+        /// <summary>A new database with Pen (barcode ...201), and a new stock adjustment open for editing.</summary>
+        private frmDocST_AJ OpenNewStockAdjustment(out PxDocST_AJ doc, out int mp_id)
         {
             new GarmenixDocumentTests(this.server).NewDatabase();
             PxUser.CurrentUser.WorkDate = DateTime.Today;
             PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(frmGetBC);
-            int mp_id, bc_id;
+            int bc_id;
             GarmenixDocumentTests.NewProduct(0, "Pen", "8850000000201", 10m, out mp_id, out bc_id);
             PxBaseDocST_AJ.TypeOfFormItem = typeof(frmDocST_AJ);
-            PxDocST_AJ doc = DocumentTests.NewDocument(() => new PxDocST_AJ(100, new DocParams("321000")));
+            doc = DocumentTests.NewDocument(() => new PxDocST_AJ(100, new DocParams("321000")));
             doc.OpenDoc();
-            using (frmDocST_AJ form = Application.OpenForms.OfType<frmDocST_AJ>().Single())
+            frmDocST_AJ form = Application.OpenForms.OfType<frmDocST_AJ>().Single();
+            Application.DoEvents();
+            typeof(frmDocST_AJ).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            return form;
+        }
+
+        [Fact]
+        public void A_stock_adjustment_lines_quantity_is_typed_into_its_cell()
+        {
+            PxDocST_AJ doc;
+            int mp_id;
+            using (frmDocST_AJ form = OpenNewStockAdjustment(out doc, out mp_id))
             {
-                Application.DoEvents();
-                typeof(frmDocST_AJ).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                 TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000201");
                 // The Qty cell opens (the screen's ShowingEditor reads the focused column) and takes the count.
                 TypeIntoNewItemRow(form.View.GridControl, "Qty", "5", 0);
@@ -607,6 +616,23 @@ namespace Elvotor.Tests
                 Assert.Equal(5m, PxConvert.ToDecimal(form.View.GetRowCellValue(0, "Qty")));
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void A_stock_adjustment_lines_negative_quantity_ended_with_Enter_keeps_the_line_under_its_document()
+        {
+            PxDocST_AJ doc;
+            int mp_id;
+            using (frmDocST_AJ form = OpenNewStockAdjustment(out doc, out mp_id))
+            {
+                // The code and Enter, then a count of -2 and Enter (the window's Validating then goes to the line's first column).
+                TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000201", enter: true);
+                TypeIntoNewItemRow(form.View.GridControl, "Qty", "-2", 0, true);
+                form.Close();
+            }
+
+            DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId, "lines");
+            Assert.Equal(new[] { -2m }, lines.Rows.Cast<DataRow>().Select(r => PxConvert.ToDecimal(r["Qty"])).ToArray());
         }
     }
 }
