@@ -1803,11 +1803,14 @@ namespace DevExpress.XtraEditors.Repository
         internal void SetOwnerEdit(DevExpress.XtraEditors.BaseEdit edit)
         {
             OwnerEdit = edit;
-            edit.EditValueChanged += delegate(object sender, EventArgs e)
-            {
-                if (EditValueChanged != null)
-                    EditValueChanged(sender, e);
-            };
+            edit.EditValueChanged += RaiseEditValueChanged;
+        }
+
+        /// <summary>The owner's value changed, or a grid cell's editor took another value.</summary>
+        internal void RaiseEditValueChanged(object sender, EventArgs e)
+        {
+            if (EditValueChanged != null)
+                EditValueChanged(sender, e);
         }
 
         /// <summary>

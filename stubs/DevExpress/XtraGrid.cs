@@ -293,7 +293,7 @@ namespace DevExpress.XtraGrid
                     shown = new DataGridViewCheckBoxColumn();
                 else if (type == typeof(byte[]) || type == typeof(Image))
                     shown = new DataGridViewImageColumn();
-                else if (column.ColumnEdit is RepositoryItemGridLookUpEdit)
+                else if (column.ColumnEdit is RepositoryItemLookUpEditBase)
                     shown = new DataGridViewTextBoxColumn { CellTemplate = new LookupCell() };
                 else
                     shown = new DataGridViewTextBoxColumn();
@@ -687,7 +687,7 @@ namespace DevExpress.XtraGrid
                 try
                 {
                     // The item's Validating is raised for a changed value only (BaseEdit.IsModified).
-                    if (editor.IsModified)
+                    if (editor.IsModified && TakeLookUpText(column, editor, typed, cancel))
                         column.ColumnEdit.RaiseValidating(editor, cancel);
                 }
                 finally
@@ -703,6 +703,21 @@ namespace DevExpress.XtraGrid
                 // A code typed into a lookup cell is kept as its row's key (set again once the cell took the text: Mono raises no CellParsing).
                 lookupKey = !e.Cancel && !ReferenceEquals(editor.EditValue, typed) ? editor.EditValue : null;
             }
+        }
+
+        /// <summary>
+        /// A lookup's cell takes the display text of a row of its list only: other text is refused (the cell keeping its
+        /// value), and a row's key other than the cell's raises the item's EditValueChanged, as a row picked in the lookup.
+        /// </summary>
+        private bool TakeLookUpText(GridColumn column, DevExpress.XtraEditors.BaseEdit editor, object typed, CancelEventArgs cancel)
+        {
+            RepositoryItemLookUpEdit lookUp = column.ColumnEdit as RepositoryItemLookUpEdit;
+            if (lookUp == null || string.IsNullOrEmpty(lookUp.DisplayMember) || Convert.ToString(typed).Trim().Length == 0)
+                return true;
+            cancel.Cancel = ReferenceEquals(editor.EditValue, typed);
+            if (!cancel.Cancel && Convert.ToString(editor.EditValue) != Convert.ToString(this.CurrentCell.Value))
+                lookUp.RaiseEditValueChanged(editor, EventArgs.Empty);
+            return !cancel.Cancel;
         }
 
         private object lookupKey;

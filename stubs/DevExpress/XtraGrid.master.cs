@@ -308,7 +308,7 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// A grid lookup column's cell: the text typed is a row's display text, taken as that row's key
+        /// A lookup column's cell (either lookup kind): the text typed is a row's display text, taken as that row's key
         /// (Mono's grid parses the text as the key's type first, and refused a name for a number key).
         /// </summary>
         internal sealed class LookupCell : DataGridViewTextBoxCell
@@ -321,17 +321,20 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// The key of the grid lookup row whose display member is the typed text (a code typed into
-        /// the cell picks its row, as the lookup's popup does), else the text.
+        /// The key of the lookup row (of a grid lookup or a lookup) whose display member is the typed text (a code typed
+        /// into the cell picks its row, as the lookup's popup does), else the text.
         /// </summary>
         internal static object ParseDisplayText(GridColumn column, object text)
         {
             DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit gridLookUp = column == null ? null : column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit;
-            System.Collections.IList rows = gridLookUp == null || string.IsNullOrEmpty(gridLookUp.DisplayMember) ? null : gridLookUp.GetList();
+            DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUp = column == null ? null : column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit;
+            System.Collections.IList rows = gridLookUp != null && !string.IsNullOrEmpty(gridLookUp.DisplayMember) ? gridLookUp.GetList()
+                : lookUp != null && !string.IsNullOrEmpty(lookUp.DisplayMember) ? lookUp.GetRows() : null;
             foreach (object row in rows ?? new object[0])
             {
-                if (string.Equals(Convert.ToString(gridLookUp.GetRowValue(row, gridLookUp.DisplayMember)), Convert.ToString(text).Trim(), StringComparison.OrdinalIgnoreCase))
-                    return gridLookUp.GetKeyValue(row);
+                object shown = gridLookUp != null ? gridLookUp.GetRowValue(row, gridLookUp.DisplayMember) : lookUp.GetRowValue(row, lookUp.DisplayMember);
+                if (string.Equals(Convert.ToString(shown), Convert.ToString(text).Trim(), StringComparison.OrdinalIgnoreCase))
+                    return gridLookUp != null ? gridLookUp.GetKeyValue(row) : lookUp.GetRowValue(row, lookUp.ValueMember);
             }
             return text;
         }

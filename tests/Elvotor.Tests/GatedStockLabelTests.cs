@@ -253,6 +253,32 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
+        /// A transfer out's line takes the other branch's second warehouse by its name typed into its To Warehouse cell;
+        /// "3" typed into its From Warehouse cell names no warehouse and is refused: the line saved keeps the main one.
+        /// </summary>
+        [Fact]
+        public void Enterprise_transfer_out_line_takes_a_warehouse_by_its_name_and_refuses_text_naming_none()
+        {
+            int mp_id = NewProductInStock("Warehouse pick", "8850000029004", 5m);
+            NewBranch();
+            Exec("IF NOT EXISTS (SELECT 1 FROM MAS_WH WHERE Id = 129000002) INSERT MAS_WH (Id, BH_Id, WHCode, TWHName, EWHName) VALUES (129000002, 129, 'W2', N'Store 2', N'Store 2')");
+            bool refused = false;
+            InMainWindow(PxLicenseInfo.Editions.Enterprise, main =>
+            {
+                Elvotor.Garmenix.Document.frmDocST_TO form = NewTransferOut(main, true);
+                DevExpress.XtraGrid.GridControl grid = form.View.GridControl;
+                GridStandInTests.TypeIntoNewItemRow(grid, "BCCode", "8850000029004", -1, true);
+                GridStandInTests.TypeIntoNewItemRow(grid, "WH_Id_TR", "W2", 0, true);
+                GridStandInTests.TypeIntoNewItemRow(grid, "WH_Id", "3", 0, true);
+                refused = grid.IsCurrentCellInEditMode;
+                typeof(DevExpress.XtraGrid.GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Escape });
+            });
+            Assert.True(refused);
+            DataRow line = PxBaseMas.Data.GetDataTable("SELECT WH_Id, WH_Id_TR FROM DOC_SX_I WHERE DocType = '" + DocTypes.ST_TO + "' AND MP_Id = " + mp_id, "DOC_SX_I").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new[] { MainWarehouse, 129000002 }, new[] { PxConvert.ToInt32(line["WH_Id"]), PxConvert.ToInt32(line["WH_Id_TR"]) });
+        }
+
+        /// <summary>
         /// Enterprise shows Branch Order: an order typed in its window and applied is kept applied
         /// with its line.
         /// </summary>
