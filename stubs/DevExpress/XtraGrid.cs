@@ -681,10 +681,10 @@ namespace DevExpress.XtraGrid
                 // Mono hands the value parsed for the cell's type: the lookup reads the text typed.
                 object typed = this.EditingControl != null ? this.EditingControl.Text : e.FormattedValue;
                 editor.EditValue = ParseDisplayText(column, typed);
-                // Changed by its value parsed against the cell's (its text "-2" against the shown "-2 " counted as changed): a value
-                // taken is in the cell, so Mono's grid committing it again as the edit ends checks it once.
+                // Changed by its value parsed against the cell's (its text "-2" against the shown "-2 " counted as changed, a lookup's
+                // key by the text typed): a value taken is in the cell, so Mono's grid committing it again as the edit ends checks it once.
                 object held = this.CurrentCell.Value;
-                editor.IsModified = !Equals(e.FormattedValue, held) && Convert.ToString(e.FormattedValue) != Convert.ToString(held) && !Equals(typed, textSetFromCode);
+                editor.IsModified = !Equals(editor.EditValue, held) && Convert.ToString(editor.EditValue) != Convert.ToString(held) && !Equals(typed, textSetFromCode);
                 CancelEventArgs cancel = new CancelEventArgs();
                 ValidatingCell = true;
                 try
