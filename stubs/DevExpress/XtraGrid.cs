@@ -709,8 +709,9 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// A lookup's cell takes the display text of a row of its list only: other text is refused (the cell keeping its
-        /// value), and a row's key other than the cell's raises the item's EditValueChanged, as a row picked in the lookup.
+        /// A lookup's changed cell (IsModified: its key other than the cell's) takes the display text of a row of its list
+        /// only: other text is refused (the cell keeping its value), and a row's key raises the item's EditValueChanged, as
+        /// a row picked in the lookup.
         /// </summary>
         private bool TakeLookUpText(GridColumn column, DevExpress.XtraEditors.BaseEdit editor, object typed, CancelEventArgs cancel)
         {
@@ -718,7 +719,7 @@ namespace DevExpress.XtraGrid
             if (lookUp == null || string.IsNullOrEmpty(lookUp.DisplayMember) || Convert.ToString(typed).Trim().Length == 0)
                 return true;
             cancel.Cancel = ReferenceEquals(editor.EditValue, typed);
-            if (!cancel.Cancel && Convert.ToString(editor.EditValue) != Convert.ToString(this.CurrentCell.Value))
+            if (!cancel.Cancel)
                 lookUp.RaiseEditValueChanged(editor, EventArgs.Empty);
             return !cancel.Cancel;
         }
