@@ -1624,6 +1624,143 @@ END
 GO
 
 -- ------------------------------------------------------------------------------------
+-- Lines of a deleted document. A document window's Delete deletes the header row only
+-- (DeleteDoc); its lines go with it here, so that the next document given the same Id
+-- takes none of them: DOC_SX_I and SN_DOC_I by the header's Id and DocType, each other
+-- header's own line table by its DocId.
+-- ------------------------------------------------------------------------------------
+CREATE TRIGGER tr_DOC_AP_AP_DeleteLines ON DOC_AP_AP AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_SX_I I, deleted D WHERE I.DocId = D.Id AND I.DocType = D.DocType
+    DELETE  S FROM SN_DOC_I S, deleted D WHERE S.DocId = D.Id AND S.DocType = D.DocType
+END
+GO
+
+CREATE TRIGGER tr_DOC_AR_AR_DeleteLines ON DOC_AR_AR AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_SX_I I, deleted D WHERE I.DocId = D.Id AND I.DocType = D.DocType
+    DELETE  S FROM SN_DOC_I S, deleted D WHERE S.DocId = D.Id AND S.DocType = D.DocType
+END
+GO
+
+CREATE TRIGGER tr_DOC_ST_ST_DeleteLines ON DOC_ST_ST AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_SX_I I, deleted D WHERE I.DocId = D.Id AND I.DocType = D.DocType
+    DELETE  S FROM SN_DOC_I S, deleted D WHERE S.DocId = D.Id AND S.DocType = D.DocType
+END
+GO
+
+CREATE TRIGGER tr_DOC_AP_AE_DeleteLines ON DOC_AP_AE AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_AP_AE_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+CREATE TRIGGER tr_DOC_AP_OE_DeleteLines ON DOC_AP_OE AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_AP_OE_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+CREATE TRIGGER tr_DOC_AP_PR_DeleteLines ON DOC_AP_PR AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_AP_PR_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+CREATE TRIGGER tr_DOC_AP_PO_DeleteLines ON DOC_AP_PO AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_AP_PO_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+CREATE TRIGGER tr_DOC_AP_BR_DeleteLines ON DOC_AP_BR AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_AP_BR_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+CREATE TRIGGER tr_DOC_AP_PS_DeleteLines ON DOC_AP_PS AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_AP_PS_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+CREATE TRIGGER tr_DOC_AR_AI_DeleteLines ON DOC_AR_AI AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_AR_AI_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+CREATE TRIGGER tr_DOC_AR_OI_DeleteLines ON DOC_AR_OI AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_AR_OI_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+CREATE TRIGGER tr_DOC_AR_QT_DeleteLines ON DOC_AR_QT AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_AR_QT_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+CREATE TRIGGER tr_DOC_AR_SO_DeleteLines ON DOC_AR_SO AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_AR_SO_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+CREATE TRIGGER tr_DOC_AR_BI_DeleteLines ON DOC_AR_BI AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_AR_BI_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+CREATE TRIGGER tr_DOC_AR_RE_DeleteLines ON DOC_AR_RE AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_AR_RE_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+CREATE TRIGGER tr_DOC_ST_RO_DeleteLines ON DOC_ST_RO AFTER DELETE
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE  I FROM DOC_ST_RO_I I, deleted D WHERE I.DocId = D.Id
+END
+GO
+
+-- ------------------------------------------------------------------------------------
 -- Functions used in document printing and lists
 -- ------------------------------------------------------------------------------------
 

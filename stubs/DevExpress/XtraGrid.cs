@@ -641,7 +641,10 @@ namespace DevExpress.XtraGrid
         {
             base.OnValidating(e);
             ColumnView view = mainView as ColumnView;
-            if (e.Cancel || view == null || this.CurrentCell == null || this.Rows[this.CurrentCell.RowIndex].IsNewRow)
+            // An editor still open while the focus is in another window (a document's Delete asking Yes or No, its
+            // window then closing) is not posted: the line it edits is not saved again after its document is gone.
+            if (e.Cancel || view == null || this.CurrentCell == null || this.Rows[this.CurrentCell.RowIndex].IsNewRow
+                || (this.IsCurrentCellInEditMode && !this.ContainsFocus))
                 return;
             if (this.IsCurrentCellInEditMode && !EndCellEdit() && valueRefused)
             {

@@ -634,5 +634,26 @@ namespace Elvotor.Tests
             DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId, "lines");
             Assert.Equal(new[] { -2m }, lines.Rows.Cast<DataRow>().Select(r => PxConvert.ToDecimal(r["Qty"])).ToArray());
         }
+
+        [Fact]
+        public void A_stock_adjustment_deleted_from_its_window_leaves_none_of_its_lines()
+        {
+            PxDocST_AJ doc;
+            int mp_id;
+            using (frmDocST_AJ form = OpenNewStockAdjustment(out doc, out mp_id))
+            {
+                // A line saved, the next one's code still in its cell as the user clicks Delete and answers Yes.
+                GridControl grid = form.View.GridControl;
+                TypeIntoNewItemRow(grid, "BCCode", "8850000000201");
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[ColumnIndex(grid, "BCCode")];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "8850000000201";
+                grid.NotifyCurrentCellDirty(true);
+                GatedCustomerDocumentTests.Answer(() => typeof(frmDocST_AJ).GetMethod("Delete", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                Assert.False(form.Visible);
+            }
+
+            Assert.Equal(0, PxConvert.ToInt32(PxBaseDoc.Db.GetScalar("SELECT COUNT(*) FROM DOC_SX_I WHERE DocId = " + doc.DocId)));
+        }
     }
 }
