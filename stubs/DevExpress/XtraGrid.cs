@@ -705,6 +705,15 @@ namespace DevExpress.XtraGrid
                 }
                 // A code typed into a lookup cell is kept as its row's key (set again once the cell took the text: Mono raises no CellParsing).
                 lookupKey = !e.Cancel && !ReferenceEquals(editor.EditValue, typed) ? editor.EditValue : null;
+                // A Validating that moved the focus (a stock adjustment's quantity of 0 or less goes on to the next line) had the
+                // value committed to the cell edited as Mono's grid left it; the grid's commit into the cell now current is held back
+                // (it wrote the quantity into the next line), and the view's focused column is the cell's now current (a column not
+                // shown, such as the line's DocId, took the count typed next).
+                if (this.CurrentCell != null && (this.CurrentCell.RowIndex != e.RowIndex || this.CurrentCell.ColumnIndex != e.ColumnIndex))
+                {
+                    e.Cancel = true;
+                    OnCurrentCellChanged(EventArgs.Empty);
+                }
             }
         }
 

@@ -634,5 +634,29 @@ namespace Elvotor.Tests
             DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId, "lines");
             Assert.Equal(new[] { -2m }, lines.Rows.Cast<DataRow>().Select(r => PxConvert.ToDecimal(r["Qty"])).ToArray());
         }
+
+        [Fact]
+        public void A_stock_adjustment_lines_quantity_changed_to_a_negative_one_leaves_the_line_below_as_it_was()
+        {
+            PxDocST_AJ doc;
+            int mp_id, ink_mp, ink_bc;
+            using (frmDocST_AJ form = OpenNewStockAdjustment(out doc, out mp_id))
+            {
+                GarmenixDocumentTests.NewProduct(0, "Ink", "8850000000202", 5m, out ink_mp, out ink_bc);
+                TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000201", enter: true);
+                TypeIntoNewItemRow(form.View.GridControl, "Qty", "5", 0, true);
+                TypeIntoNewItemRow(form.View.GridControl, "BCCode", "8850000000202", enter: true);
+                TypeIntoNewItemRow(form.View.GridControl, "Qty", "3", 1, true);
+                // Line 1's count changed to -1 and Enter (the window's Validating then goes on to line 2).
+                TypeIntoNewItemRow(form.View.GridControl, "Qty", "-1", 0, true);
+                Assert.Equal(3m, PxConvert.ToDecimal(form.View.GetRowCellValue(1, "Qty")));
+                // Line 2, focused now, takes a count of its own.
+                TypeIntoNewItemRow(form.View.GridControl, "Qty", "4", 1, true);
+                form.Close();
+            }
+
+            DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM " + doc.DocParam.DetailTableName + " WHERE DocId = " + doc.DocId + " ORDER BY ItemId", "lines");
+            Assert.Equal(new[] { -1m, 4m }, lines.Rows.Cast<DataRow>().Select(r => PxConvert.ToDecimal(r["Qty"])).ToArray());
+        }
     }
 }
