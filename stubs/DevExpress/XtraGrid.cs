@@ -641,10 +641,17 @@ namespace DevExpress.XtraGrid
         {
             base.OnValidating(e);
             ColumnView view = mainView as ColumnView;
+            if (e.Cancel || view == null || this.CurrentCell == null)
+                return;
             // An editor still open while the focus is in another window (a document's Delete asking Yes or No, its
-            // window then closing) is not posted: the line it edits is not saved again after its document is gone.
-            if (e.Cancel || view == null || this.CurrentCell == null || this.Rows[this.CurrentCell.RowIndex].IsNewRow
-                || (this.IsCurrentCellInEditMode && !this.ContainsFocus))
+            // window then closing) is cancelled, not posted: the line it edits is not saved again after its document is
+            // gone, and no editor is left open for the window's closing code (it hides the new-item row as it saves).
+            if (this.IsCurrentCellInEditMode && !this.ContainsFocus)
+            {
+                this.CancelEdit();
+                return;
+            }
+            if (this.Rows[this.CurrentCell.RowIndex].IsNewRow)
                 return;
             if (this.IsCurrentCellInEditMode && !EndCellEdit() && valueRefused)
             {
