@@ -208,10 +208,15 @@ namespace DevExpress.XtraVerticalGrid
             }
         }
 
-        /// <summary>Another control bound to the list moved its position: that record is shown.</summary>
+        /// <summary>
+        /// Another control bound to the list moved its position: that record is shown. A list read again raises this
+        /// at the same position (the barcode grid, whose new row a click here posted, reads its rows again after the
+        /// click): an editor opened on the record stays.
+        /// </summary>
         private void CurrencyManager_PositionChanged(object sender, EventArgs e)
         {
-            CloseEditor();
+            if (currencyManager.Position != focusedRecord)
+                CloseEditor();
             focusedRecord = currencyManager.Position;
             RefreshView();
         }

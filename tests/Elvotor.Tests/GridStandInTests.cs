@@ -585,6 +585,44 @@ namespace Elvotor.Tests
             Assert.Equal("8850000000035", PxConvert.ToString(PxBaseDoc.Db.GetScalar("SELECT BC.BCCode FROM MAS_MP_BC BC, MAS_MP MP WHERE MP.Id = BC.MP_Id AND MP.TMPName = 'Milk'")));
         }
 
+        [Fact]
+        public void A_price_clicked_right_after_a_barcode_begun_in_the_new_line_takes_the_price_typed()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            DataRow product = PxBaseMas.Data.GetMetaTable("MAS_MP").Copy().NewRow();
+            product["MPType"] = 0;
+            PxBaseMas.Product.SetDefaultRowColumnValue(product);
+            product.Table.Rows.Add(product);
+            using (frmSetMP_Form form = new frmSetMP_Form(product))
+            {
+                form.Show();
+                Application.DoEvents();
+                ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("te_TMPName", true)[0]).EditValue = "Tea";
+                ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("te_EMPName", true)[0]).EditValue = "Tea";
+                GridControl barcodes = (GridControl)form.Controls.Find("gridBC", true)[0];
+                barcodes.Focus();
+                barcodes.CurrentCell = barcodes.Rows[barcodes.NewRowIndex].Cells[ColumnIndex(barcodes, "BCCode")];
+                Assert.True(barcodes.BeginEdit(true));
+                barcodes.EditingControl.Text = "8851234500028";
+                barcodes.NotifyCurrentCellDirty(true);
+                // A click on price 1's value: the barcode grid posts its row as the focus leaves it, and reads its rows
+                // again only after the mouse-up has opened the price's editor.
+                DevExpress.XtraVerticalGrid.VGridControl prices = (DevExpress.XtraVerticalGrid.VGridControl)form.Controls.Find("vGridBP", true)[0];
+                prices.Focus();
+                System.Drawing.Rectangle price1 = prices.Items[0].Bounds;
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(prices,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, price1.Right - 10, price1.Y + price1.Height / 2, 0) });
+                Application.DoEvents();
+                Assert.NotNull(prices.ActiveEditor);
+                prices.ActiveEditor.Controls.OfType<DevExpress.XtraEditors.TextBoxMaskBox>().Single().Text = "890.50";
+                prices.CloseEditor();
+                Assert.True((bool)typeof(frmSetMP_Form).GetMethod("Save", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                form.Close();
+            }
+
+            Assert.Equal(890.5m, PxConvert.ToDecimal(PxBaseDoc.Db.GetScalar("SELECT BC.Price1 FROM MAS_MP_BC BC WHERE BC.BCCode = '8851234500028'")));
+        }
+
         /// <summary>A new database with Pen (barcode ...201), and a new stock adjustment open for editing.</summary>
         private frmDocST_AJ OpenNewStockAdjustment(out PxDocST_AJ doc, out int mp_id)
         {
