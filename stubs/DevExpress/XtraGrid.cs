@@ -665,6 +665,18 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
+        /// A dialog shown from a cell's Validating (a code several products match opens the product picker) gives the focus
+        /// back to the window as it closes: Mono's grid took that for the focus leaving it and ended the edit being validated
+        /// (the row went into the list without the product picked, and the grid's commit then lost its current cell). The
+        /// edit stays with the Validating, as the real grid's editor does.
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            if (!ValidatingCell)
+                base.OnLeave(e);
+        }
+
+        /// <summary>
         /// True while a cell's editor value is checked by its repository item's Validating handlers.
         /// </summary>
         internal bool ValidatingCell { get; private set; }
@@ -715,11 +727,12 @@ namespace DevExpress.XtraGrid
                 }
                 // A code typed into a lookup cell is kept as its row's key (set again once the cell took the text: Mono raises no CellParsing).
                 lookupKey = !e.Cancel && !ReferenceEquals(editor.EditValue, typed) ? editor.EditValue : null;
-                // A Validating that moved the focus (a stock adjustment's quantity of 0 or less goes on to the next line) had the
-                // value committed to the cell edited as Mono's grid left it; the grid's commit into the cell now current is held back
-                // (it wrote the quantity into the next line), and the view's focused column is the cell's now current (a column not
-                // shown, such as the line's DocId, took the count typed next).
-                if (this.CurrentCell != null && (this.CurrentCell.RowIndex != e.RowIndex || this.CurrentCell.ColumnIndex != e.ColumnIndex))
+                // A Validating that moved the focus (a stock adjustment's quantity of 0 or less goes on to the next line) or ended the
+                // edit (the sticker list's line filled and posted, whose table then reset the grid's rows) had the value committed to the
+                // cell edited as Mono's grid left it; the grid's commit into the cell now current is held back (it wrote the quantity into
+                // the next line, the code typed over the product picked, or read a current cell no longer there), and the view's focused
+                // column is the cell's now current (a column not shown, such as the line's DocId, took the count typed next).
+                if (this.CurrentCell == null || this.CurrentCell.RowIndex != e.RowIndex || this.CurrentCell.ColumnIndex != e.ColumnIndex || !this.IsCurrentCellInEditMode)
                 {
                     e.Cancel = true;
                     OnCurrentCellChanged(EventArgs.Empty);
@@ -752,11 +765,12 @@ namespace DevExpress.XtraGrid
         /// <summary>
         /// A value set from code into the cell in edit shows in its editor, as in the real grid, and counts as
         /// unchanged there (Mono's grid, ending the edit, wrote the editor's old text back: the first line filled
-        /// from the documents' item picker, pressed on its code cell's button, lost its code).
+        /// from the documents' item picker, pressed on its code cell's button, lost its code), from the cell's own
+        /// Validating too (the product picked for a code several products match took the code typed back).
         /// </summary>
         internal void ShowInEditor(GridColumn column, object value)
         {
-            if (!this.IsCurrentCellInEditMode || this.EditingControl == null || ValidatingCell || this.CurrentCell.OwningColumn.Tag != column)
+            if (!this.IsCurrentCellInEditMode || this.EditingControl == null || this.CurrentCell.OwningColumn.Tag != column)
                 return;
             textSetFromCode = FormatDisplayText(column, value, Convert.ToString(value));
             this.EditingControl.Text = textSetFromCode;

@@ -250,6 +250,51 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void A_sticker_code_several_products_match_becomes_the_line_of_the_product_picked()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(frmGetBC);
+            int pen_mp, pen_bc, pencil_mp, pencil_bc;
+            GarmenixDocumentTests.NewProduct(0, "Pen", "8850000000201", 10m, out pen_mp, out pen_bc);
+            GarmenixDocumentTests.NewProduct(0, "Pencil", "8850000000202", 5m, out pencil_mp, out pencil_bc);
+            string pencil = PxConvert.ToString(PxBaseMas.Data.Db.GetScalar("SELECT MPCode FROM MAS_MP WHERE Id = " + pencil_mp));
+            using (Timer pick = new Timer { Interval = 50 })
+            {
+                // In Find Product (opened by the code's Validating) Pencil's row is ticked and taken with OK; other boxes are closed.
+                pick.Tick += delegate
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (top is frmGetBC)
+                    {
+                        GridControl list = ((frmGetBC)top).GridView.GridControl;
+                        ClickCell(list, "CheckMarkSelection", ((frmGetBC)top).GridView.LocateByValue("BCCode", "8850000000202"));
+                        ((Button)BackofficeTests.Field(top, "sbOK")).PerformClick();
+                    }
+                    else if (top != null)
+                        top.Close();
+                };
+                pick.Start();
+                // The window inside a main window, as the back office shows it: the picker, as it closes, activates that window.
+                using (Form main = new Form { IsMdiContainer = true })
+                using (frmPrintBarcodeSticker form = new frmPrintBarcodeSticker { MdiParent = main })
+                {
+                    main.Show();
+                    form.Show();
+                    Application.DoEvents();
+                    GridControl grid = (GridControl)BackofficeTests.Field(form, "gridBC");
+                    grid.Focus();
+                    TypeIntoNewItemRow(grid, "MPCode", "pen", -1, true, Keys.Tab);
+                    Assert.Equal(pencil, Convert.ToString(grid.Rows[0].Cells[ColumnIndex(grid, "MPCode")].Value));
+                    form.Close();
+                }
+            }
+            // The picker, kept for its next use, lists this database's products: the next test starts without it.
+            PxBaseMas.Product.Barcode.FormGetItems.Dispose();
+            PxBaseMas.Product.Barcode.FormGetItems = null;
+            Assert.Equal(pencil, PxConvert.ToString(PxBaseMas.Data.Db.GetScalar("SELECT MPCode FROM REC_BP_BC WHERE BCCode = '8850000000202'")));
+        }
+
+        [Fact]
         public void A_second_bank_account_typed_after_a_click_on_the_new_item_row_is_saved_beside_the_first()
         {
             using (frmSetBK form = OpenBankWindow(this.server))
