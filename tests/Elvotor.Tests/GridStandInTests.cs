@@ -608,17 +608,8 @@ namespace Elvotor.Tests
         [Fact]
         public void A_barcode_typed_into_a_new_products_barcode_grid_is_saved_with_the_product()
         {
-            new GarmenixDocumentTests(this.server).NewDatabase();
-            DataRow product = PxBaseMas.Data.GetMetaTable("MAS_MP").Copy().NewRow();
-            product["MPType"] = 0;
-            PxBaseMas.Product.SetDefaultRowColumnValue(product);
-            product.Table.Rows.Add(product);
-            using (frmSetMP_Form form = new frmSetMP_Form(product))
+            using (frmSetMP_Form form = OpenNewProduct("Milk"))
             {
-                form.Show();
-                Application.DoEvents();
-                ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("te_TMPName", true)[0]).EditValue = "Milk";
-                ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("te_EMPName", true)[0]).EditValue = "Milk";
                 GridControl barcodes = (GridControl)form.Controls.Find("gridBC", true)[0];
                 barcodes.Focus();
                 TypeIntoNewItemRow(barcodes, "BCCode", "8850000000035");
@@ -633,17 +624,8 @@ namespace Elvotor.Tests
         [Fact]
         public void A_price_clicked_right_after_a_barcode_begun_in_the_new_line_takes_the_price_typed()
         {
-            new GarmenixDocumentTests(this.server).NewDatabase();
-            DataRow product = PxBaseMas.Data.GetMetaTable("MAS_MP").Copy().NewRow();
-            product["MPType"] = 0;
-            PxBaseMas.Product.SetDefaultRowColumnValue(product);
-            product.Table.Rows.Add(product);
-            using (frmSetMP_Form form = new frmSetMP_Form(product))
+            using (frmSetMP_Form form = OpenNewProduct("Tea"))
             {
-                form.Show();
-                Application.DoEvents();
-                ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("te_TMPName", true)[0]).EditValue = "Tea";
-                ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("te_EMPName", true)[0]).EditValue = "Tea";
                 GridControl barcodes = (GridControl)form.Controls.Find("gridBC", true)[0];
                 barcodes.Focus();
                 barcodes.CurrentCell = barcodes.Rows[barcodes.NewRowIndex].Cells[ColumnIndex(barcodes, "BCCode")];
@@ -666,6 +648,22 @@ namespace Elvotor.Tests
             }
 
             Assert.Equal(890.5m, PxConvert.ToDecimal(PxBaseDoc.Db.GetScalar("SELECT BC.Price1 FROM MAS_MP_BC BC WHERE BC.BCCode = '8851234500028'")));
+        }
+
+        /// <summary>A new database, and a new general product named <paramref name="name"/> open in the product window.</summary>
+        private frmSetMP_Form OpenNewProduct(string name)
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            DataRow product = PxBaseMas.Data.GetMetaTable("MAS_MP").Copy().NewRow();
+            product["MPType"] = 0;
+            PxBaseMas.Product.SetDefaultRowColumnValue(product);
+            product.Table.Rows.Add(product);
+            frmSetMP_Form form = new frmSetMP_Form(product);
+            form.Show();
+            Application.DoEvents();
+            ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("te_TMPName", true)[0]).EditValue = name;
+            ((DevExpress.XtraEditors.TextEdit)form.Controls.Find("te_EMPName", true)[0]).EditValue = name;
+            return form;
         }
 
         /// <summary>A new database with Pen (barcode ...201), and a new stock adjustment open for editing.</summary>
