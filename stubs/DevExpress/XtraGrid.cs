@@ -1484,7 +1484,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>
-        /// Validates a row with pending changes (ValidateRow), ends its edit and posts it (RowUpdated).
+        /// Validates a row with pending changes (ValidateRow), ends its edit and posts it (RowUpdated); false, with the
+        /// error, where ValidateRow or the row's table refuses it.
         /// </summary>
         internal bool PostRow(int rowHandle, out string errorText)
         {
@@ -1501,10 +1502,19 @@ namespace DevExpress.XtraGrid.Views.Base
                 focusedRowModified = false;
                 if (!RaiseValidateRow(rowHandle, out errorText))
                     return false;
-                if (rowHandle == FocusedRowHandle)
-                    manager.EndCurrentEdit();
-                else if (row != null)
-                    row.EndEdit();
+                try
+                {
+                    if (rowHandle == FocusedRowHandle)
+                        manager.EndCurrentEdit();
+                    else if (row != null)
+                        row.EndEdit();
+                }
+                catch (DataException ex)
+                {
+                    // A row its table refuses (a column that allows no nulls left empty) is not valid, as one ValidateRow refuses.
+                    errorText = ex.Message;
+                    return false;
+                }
                 if (GridControl != null)
                     GridControl.RestoreNewItemRowLater();
                 RaiseRowUpdated(rowHandle);

@@ -250,7 +250,7 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void A_sticker_code_several_products_match_becomes_the_line_of_the_product_picked()
+        public void A_sticker_code_several_products_match_becomes_the_line_of_the_product_picked_and_one_already_listed_adds_none()
         {
             new GarmenixDocumentTests(this.server).NewDatabase();
             PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(frmGetBC);
@@ -285,6 +285,9 @@ namespace Elvotor.Tests
                     grid.Focus();
                     TypeIntoNewItemRow(grid, "MPCode", "pen", -1, true, Keys.Tab);
                     Assert.Equal(pencil, Convert.ToString(grid.Rows[0].Cells[ColumnIndex(grid, "MPCode")].Value));
+                    // Pencil's code again: its barcode is already listed (a box says so), and the line begun for it, with no
+                    // barcode, is not posted; the window goes on.
+                    TypeIntoNewItemRow(grid, "MPCode", pencil, -1, true, Keys.Tab);
                     form.Close();
                 }
             }
@@ -292,6 +295,7 @@ namespace Elvotor.Tests
             PxBaseMas.Product.Barcode.FormGetItems.Dispose();
             PxBaseMas.Product.Barcode.FormGetItems = null;
             Assert.Equal(pencil, PxConvert.ToString(PxBaseMas.Data.Db.GetScalar("SELECT MPCode FROM REC_BP_BC WHERE BCCode = '8850000000202'")));
+            Assert.Equal(1, PxConvert.ToInt32(PxBaseMas.Data.Db.GetScalar("SELECT COUNT(*) FROM REC_BP_BC")));
         }
 
         [Fact]
