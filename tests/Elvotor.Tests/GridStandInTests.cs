@@ -49,15 +49,21 @@ namespace Elvotor.Tests
         /// <summary>The user clicks the column's cell in the row (the grid's new-item row when none is given), types the text and ends the edit (or presses the key, Enter unless another is given).</summary>
         internal static void TypeIntoNewItemRow(GridControl grid, string fieldName, string text, int row = -1, bool enter = false, Keys key = Keys.Enter)
         {
-            grid.CurrentCell = grid.Rows[row < 0 ? grid.NewRowIndex : row].Cells[ColumnIndex(grid, fieldName)];
-            Assert.True(grid.BeginEdit(true));
-            grid.EditingControl.Text = text;
-            grid.NotifyCurrentCellDirty(true);
+            BeginTyping(grid, fieldName, text, row);
             if (enter)
                 typeof(GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { key });
             else
                 grid.EndEdit();
             Application.DoEvents();
+        }
+
+        /// <summary>The text typed into the cell (the row's, or the new-item row's), its editor left open.</summary>
+        internal static void BeginTyping(GridControl grid, string fieldName, string text, int row = -1)
+        {
+            grid.CurrentCell = grid.Rows[row < 0 ? grid.NewRowIndex : row].Cells[ColumnIndex(grid, fieldName)];
+            Assert.True(grid.BeginEdit(true));
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
         }
 
         /// <summary>A new database with Pen (barcode ...201) and Ink (...202) to buy, and a new purchase open for editing.</summary>
@@ -145,10 +151,7 @@ namespace Elvotor.Tests
                 TypeIntoNewItemRow(grid, "BCCode", "8850000000201");
 
                 // The user types a price into the line and presses Enter (the window sets EnterMoveNextColumn).
-                grid.CurrentCell = grid.Rows[0].Cells[ColumnIndex(grid, "UnitPrice")];
-                Assert.True(grid.BeginEdit(true));
-                grid.EditingControl.Text = "12";
-                grid.NotifyCurrentCellDirty(true);
+                BeginTyping(grid, "UnitPrice", "12", 0);
                 Assert.True((bool)typeof(GridControl).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter }));
                 Application.DoEvents();
 
@@ -316,10 +319,7 @@ namespace Elvotor.Tests
                 int row = grid.CurrentCell.RowIndex;
                 foreach (string[] cell in new[] { new[] { "BK_Id", "SCB" }, new[] { "AC_No", "2222" }, new[] { "FullName", "Shop2" } })
                     TypeIntoNewItemRow(grid, cell[0], cell[1], row);
-                grid.CurrentCell = grid.Rows[row].Cells[ColumnIndex(grid, "AbbName")];
-                Assert.True(grid.BeginEdit(true));
-                grid.EditingControl.Text = "S2";
-                grid.NotifyCurrentCellDirty(true);
+                BeginTyping(grid, "AbbName", "S2", row);
                 ClickCell(grid, "Branch", 0);
                 Application.DoEvents();
                 // No blank row shows above the new-item row.
@@ -632,10 +632,7 @@ namespace Elvotor.Tests
             {
                 GridControl barcodes = (GridControl)form.Controls.Find("gridBC", true)[0];
                 barcodes.Focus();
-                barcodes.CurrentCell = barcodes.Rows[barcodes.NewRowIndex].Cells[ColumnIndex(barcodes, "BCCode")];
-                Assert.True(barcodes.BeginEdit(true));
-                barcodes.EditingControl.Text = "8851234500028";
-                barcodes.NotifyCurrentCellDirty(true);
+                BeginTyping(barcodes, "BCCode", "8851234500028");
                 // A click on price 1's value: the barcode grid posts its row as the focus leaves it, and reads its rows
                 // again only after the mouse-up has opened the price's editor.
                 DevExpress.XtraVerticalGrid.VGridControl prices = (DevExpress.XtraVerticalGrid.VGridControl)form.Controls.Find("vGridBP", true)[0];
@@ -730,10 +727,7 @@ namespace Elvotor.Tests
                 // A line saved, the next one's code still in its cell as the user clicks Delete and answers Yes.
                 GridControl grid = form.View.GridControl;
                 TypeIntoNewItemRow(grid, "BCCode", "8850000000201");
-                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[ColumnIndex(grid, "BCCode")];
-                Assert.True(grid.BeginEdit(true));
-                grid.EditingControl.Text = "8850000000201";
-                grid.NotifyCurrentCellDirty(true);
+                BeginTyping(grid, "BCCode", "8850000000201");
                 GatedCustomerDocumentTests.Answer(() => typeof(frmDocST_AJ).GetMethod("Delete", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
                 Assert.False(form.Visible);
             }
