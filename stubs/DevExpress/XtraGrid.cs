@@ -196,6 +196,10 @@ namespace DevExpress.XtraGrid
         private void RowsTable_RowDeleting(object sender, DataRowChangeEventArgs e)
         {
             rowDeleting = true;
+            // An editor open on the row that goes goes with it (Mono's grid wrote its text into the row that moved up).
+            DataRowView edited = this.IsCurrentCellInEditMode && !this.Rows[this.CurrentCell.RowIndex].IsNewRow ? this.Rows[this.CurrentCell.RowIndex].DataBoundItem as DataRowView : null;
+            if (edited != null && edited.Row == e.Row)
+                this.CancelEdit();
         }
 
         private void RowsTable_RowDeleted(object sender, DataRowChangeEventArgs e)
@@ -370,7 +374,8 @@ namespace DevExpress.XtraGrid
                 EndAdding();
             if (toNewRow && this.NewRowIndex >= 0)
                 rowIndex = this.NewRowIndex;
-            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            // A right press opens no editor, as in the real grid (Mono's grid opened one on a press on its current cell).
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick && pressedButton != MouseButtons.Right);
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)

@@ -1,7 +1,8 @@
 // Stand-in for DevExpress XtraGrid (see DevExpress.csproj): what the DB synchronize program (004)
 // uses: the cell custom-draw event (raised as the stand-in grid paints each cell: the handler draws
 // the cell, or its font and colours are applied to it), the view's MouseUp (a right press focuses
-// the row under it first, as the grid does), and the customization and menu options (plain settings).
+// the row under it first and opens no editor, as the grid does), and the customization and menu options
+// (plain settings).
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -42,11 +43,13 @@ namespace DevExpress.XtraGrid
     public partial class GridControl
     {
         private bool customDrawCellHooked;
+        private MouseButtons pressedButton;
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
             GridView view = mainView as GridView;
             HitTestInfo hit = this.HitTest(e.X, e.Y);
+            pressedButton = e.Button;
             if (view != null && e.Button == MouseButtons.Right)
             {
                 if (hit.RowIndex >= 0)

@@ -245,6 +245,32 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Request_line_deleted_from_its_right_click_menu_leaves_the_next_lines_text_as_typed()
+        {
+            Gated(() =>
+            {
+                int bc_id;
+                DocumentTests.NewProduct("8850000000451", out bc_id);
+                DocumentTests.NewProduct("8850000000468", out bc_id);
+                Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP_BC SET Buying = 1"));
+
+                // Two lines, each Description typed and ended with Enter; the first line's Description right-clicked, Delete in its menu.
+                frmDocAP_PR request = NewInList<frmDocAP_PR>("121000");
+                GridControl grid = request.View.GridControl;
+                foreach (string[] line in new[] { new[] { "8850000000451", "alpha" }, new[] { "8850000000468", "bravo" } })
+                {
+                    GridStandInTests.TypeIntoNewItemRow(grid, "BCCode", line[0], -1, true);
+                    GridStandInTests.TypeIntoNewItemRow(grid, "Description", line[1], request.View.RowCount - 1, true);
+                }
+                GridStandInTests.ClickCell(grid, "Description", 0, MouseButtons.Right);
+                Assert.False(request.View.IsEditing);
+                Press(request, "docItemsButtonDelete");
+                Assert.True(request.Save());
+                Assert.Equal("bravo", Scalar("SELECT Description FROM DOC_AP_PR_I WHERE DocId = " + request.Doc.DocId));
+            });
+        }
+
+        [Fact]
         public void Deposit_payment_of_one_line_is_applied_and_a_credit_purchase_naming_it_uses_its_balance()
         {
             Gated(() =>

@@ -37,11 +37,11 @@ namespace Elvotor.Tests
             return grid.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == fieldName).Index;
         }
 
-        /// <summary>The user clicks the column's cell in the row with the left mouse button.</summary>
-        internal static void ClickCell(GridControl grid, string fieldName, int row)
+        /// <summary>The user clicks the column's cell in the row with the mouse button (the left one unless another is given).</summary>
+        internal static void ClickCell(GridControl grid, string fieldName, int row, MouseButtons button = MouseButtons.Left)
         {
             System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(ColumnIndex(grid, fieldName), row, false);
-            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            MouseEventArgs press = new MouseEventArgs(button, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
             foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
                 typeof(Control).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { press });
         }
