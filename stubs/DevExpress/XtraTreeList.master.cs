@@ -234,13 +234,7 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNode FocusedNode
         {
-            get
-            {
-                // Mono's tree forgets its selection with its window; the focused node outlives a closed form.
-                if (SelectedNode == null && !IsHandleCreated)
-                    return lastFocused;
-                return SelectedNode == null ? null : SelectedNode.Tag as TreeListNode;
-            }
+            get { return SelectedNode == null ? null : SelectedNode.Tag as TreeListNode; }
             set { SelectedNode = value == null ? null : value.TreeNode; }
         }
 
@@ -543,6 +537,17 @@ namespace DevExpress.XtraTreeList
                 source.Position = node.Id;
             if (FocusedNodeChanged != null)
                 FocusedNodeChanged(this, new FocusedNodeChangedEventArgs(old, node));
+        }
+
+        private const int WM_DESTROY = 0x0002;
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            // Without its window Mono's tree answers the node selected before the window was made: once the
+            // window is gone (a closed form) it is the last focused node, as the real tree keeps it.
+            if (m.Msg == WM_DESTROY && !IsHandleCreated)
+                SelectedNode = lastFocused == null ? null : lastFocused.TreeNode;
         }
 
         protected override void OnAfterExpand(TreeViewEventArgs e)

@@ -220,6 +220,29 @@ namespace Elvotor.Tests
             }
         }
 
+        /// <summary>
+        /// A pick list filled as New Member Card fills it with the card types: the item focused and OK'd, not the
+        /// first, is its SelectedValue once the dialog has closed.
+        /// </summary>
+        [Fact]
+        public void Item_list_answers_the_focused_item_after_it_closes()
+        {
+            DataTable types = new DataTable();
+            types.Columns.Add("Id", typeof(int));
+            types.Rows.Add(1);
+            types.Rows.Add(2);
+            using (frmItemList form = new frmItemList("Card type"))
+            {
+                form.TreeList.DataSource = types;
+                GatedCrmReportTests.Run(() => form.ShowDialog(), GatedCrmReportTests.On("frmItemList", f =>
+                {
+                    form.TreeList.FocusedNode = form.TreeList.FindNodeByFieldValue("Id", 2);
+                    ((Button)BackofficeTests.Field(f, "sbOK")).PerformClick();
+                }));
+                Assert.Equal(2, form.SelectedValue);
+            }
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
