@@ -417,6 +417,21 @@ namespace DevExpress.XtraVerticalGrid
             SetCellValue(editorRow, FocusedRecord, editor.EditValue);
         }
 
+        /// <summary>
+        /// Validating the control (focus leaving it, or the form's Validate) posts the open editor. The form's Validate
+        /// has validated the editor first, which then counts as unchanged: a value other than the record's is posted too.
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            if (e.Cancel || editor == null)
+                return;
+            object held = GetCellValue(editorRow, FocusedRecord);
+            if (!Equals(editor.EditValue, held) && Convert.ToString(editor.EditValue) != Convert.ToString(held))
+                editor.IsModified = true;
+            PostActiveEditor();
+        }
+
         /// <summary>Writes the editor's value into the record and closes the editor.</summary>
         public void CloseEditor()
         {

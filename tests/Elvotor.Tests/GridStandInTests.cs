@@ -651,6 +651,22 @@ namespace Elvotor.Tests
             Assert.Equal(890.5m, PxConvert.ToDecimal(PxBaseDoc.Db.GetScalar("SELECT BC.Price1 FROM MAS_MP_BC BC WHERE BC.BCCode = '8851234500028'")));
         }
 
+        [Fact]
+        public void A_price_left_in_its_open_editor_is_saved_by_the_windows_close_with_yes()
+        {
+            using (frmSetMP_Form form = OpenNewProduct("Soap"))
+            {
+                TypeIntoNewItemRow((GridControl)form.Controls.Find("gridBC", true)[0], "BCCode", "8851234500035");
+                DevExpress.XtraVerticalGrid.VGridControl prices = (DevExpress.XtraVerticalGrid.VGridControl)form.Controls.Find("vGridBP", true)[0];
+                prices.FocusedRow = (DevExpress.XtraVerticalGrid.Rows.BaseRow)prices.Items[0].Tag;
+                prices.ShowEditor();
+                prices.ActiveEditor.Controls.OfType<DevExpress.XtraEditors.TextBoxMaskBox>().Single().Text = "250";
+                GatedCustomerDocumentTests.Answer(() => form.Close());
+            }
+
+            Assert.Equal(250m, PxConvert.ToDecimal(PxBaseDoc.Db.GetScalar("SELECT BC.Price1 FROM MAS_MP_BC BC WHERE BC.BCCode = '8851234500035'")));
+        }
+
         /// <summary>A new database, and a new general product named <paramref name="name"/> open in the product window.</summary>
         private frmSetMP_Form OpenNewProduct(string name)
         {
