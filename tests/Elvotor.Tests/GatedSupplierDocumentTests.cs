@@ -210,18 +210,23 @@ namespace Elvotor.Tests
             });
         }
 
+        /// <summary>Two products bought by their barcodes 8850000000451 and 8850000000468, and a new purchase request.</summary>
+        private static frmDocAP_PR NewRequestOfTwoBuyingProducts()
+        {
+            int bc_id;
+            DocumentTests.NewProduct("8850000000451", out bc_id);
+            DocumentTests.NewProduct("8850000000468", out bc_id);
+            Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP_BC SET Buying = 1"));
+            return NewInList<frmDocAP_PR>("121000");
+        }
+
         [Fact]
         public void Request_lines_ended_with_Enter_add_no_line_of_defaults_and_a_line_deleted_or_typed_after_leaves_the_others()
         {
             Gated(() =>
             {
-                int bc_id;
-                DocumentTests.NewProduct("8850000000451", out bc_id);
-                DocumentTests.NewProduct("8850000000468", out bc_id);
-                Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP_BC SET Buying = 1"));
-
                 // Each code typed into the new-item row and ended with Enter, the first line's quantity 6.
-                frmDocAP_PR request = NewInList<frmDocAP_PR>("121000");
+                frmDocAP_PR request = NewRequestOfTwoBuyingProducts();
                 GridControl grid = request.View.GridControl;
                 GridStandInTests.TypeIntoNewItemRow(grid, "BCCode", "8850000000451", -1, true);
                 GridStandInTests.TypeIntoNewItemRow(grid, "Qty", "6", 0, true);
@@ -249,13 +254,8 @@ namespace Elvotor.Tests
         {
             Gated(() =>
             {
-                int bc_id;
-                DocumentTests.NewProduct("8850000000451", out bc_id);
-                DocumentTests.NewProduct("8850000000468", out bc_id);
-                Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE MAS_MP_BC SET Buying = 1"));
-
                 // Two lines, each Description typed and ended with Enter; the first line's Description right-clicked, Delete in its menu.
-                frmDocAP_PR request = NewInList<frmDocAP_PR>("121000");
+                frmDocAP_PR request = NewRequestOfTwoBuyingProducts();
                 GridControl grid = request.View.GridControl;
                 foreach (string[] line in new[] { new[] { "8850000000451", "alpha" }, new[] { "8850000000468", "bravo" } })
                 {
