@@ -408,18 +408,31 @@ namespace DevExpress.XtraVerticalGrid
             HideEditor();
         }
 
-        /// <summary>Writes the open editor's value into the record when the user changed it.</summary>
-        private void PostActiveEditor()
+        /// <summary>
+        /// Writes the open editor's value into the record when the user changed it; false where the record's column can't
+        /// hold it (text in a price), which leaves the record as it was.
+        /// </summary>
+        private bool PostActiveEditor()
         {
             if (editor == null || !editor.IsModified)
-                return;
+                return true;
             editor.IsModified = false;
-            SetCellValue(editorRow, FocusedRecord, editor.EditValue);
+            try
+            {
+                SetCellValue(editorRow, FocusedRecord, editor.EditValue);
+            }
+            catch (ArgumentException)
+            {
+                editor.IsModified = true;
+                return false;
+            }
+            return true;
         }
 
         /// <summary>
         /// Validating the control (focus leaving it, or the form's Validate) posts the open editor. The form's Validate
         /// has validated the editor first, which then counts as unchanged: a value other than the record's is posted too.
+        /// A value the record can't hold keeps the focus in the editor, as the real editor does.
         /// </summary>
         protected override void OnValidating(CancelEventArgs e)
         {
@@ -429,7 +442,7 @@ namespace DevExpress.XtraVerticalGrid
             object held = GetCellValue(editorRow, FocusedRecord);
             if (!Equals(editor.EditValue, held) && Convert.ToString(editor.EditValue) != Convert.ToString(held))
                 editor.IsModified = true;
-            PostActiveEditor();
+            e.Cancel = !PostActiveEditor();
         }
 
         /// <summary>Writes the editor's value into the record and closes the editor.</summary>

@@ -660,7 +660,11 @@ namespace Elvotor.Tests
                 DevExpress.XtraVerticalGrid.VGridControl prices = (DevExpress.XtraVerticalGrid.VGridControl)form.Controls.Find("vGridBP", true)[0];
                 prices.FocusedRow = (DevExpress.XtraVerticalGrid.Rows.BaseRow)prices.Items[0].Tag;
                 prices.ShowEditor();
-                prices.ActiveEditor.Controls.OfType<DevExpress.XtraEditors.TextBoxMaskBox>().Single().Text = "250";
+                TextBox text = prices.ActiveEditor.Controls.OfType<DevExpress.XtraEditors.TextBoxMaskBox>().Single();
+                // Text a price can't hold is refused by the window's Validate, its editor left open; the number then typed is saved.
+                text.Text = "x";
+                Assert.False(form.Validate());
+                text.Text = "250";
                 GatedCustomerDocumentTests.Answer(() => form.Close());
             }
 
