@@ -197,7 +197,7 @@ namespace DevExpress.XtraGrid
         {
             rowDeleting = true;
             // An editor open on the row that goes goes with it (Mono's grid wrote its text into the row that moved up).
-            DataRowView edited = this.IsCurrentCellInEditMode && !this.Rows[this.CurrentCell.RowIndex].IsNewRow ? this.Rows[this.CurrentCell.RowIndex].DataBoundItem as DataRowView : null;
+            DataRowView edited = this.IsCurrentCellInEditMode && !this.CurrentRow.IsNewRow ? this.CurrentRow.DataBoundItem as DataRowView : null;
             if (edited != null && edited.Row == e.Row)
                 this.CancelEdit();
         }
