@@ -264,8 +264,9 @@ namespace DevExpress.XtraTreeList
 
         public void RefreshNode(TreeListNode node)
         {
+            // A node added unbound (AppendNode, Id -1) shows its own value of the first visible column.
             if (node != null)
-                node.TreeNode.Text = NodeText(node.Id);
+                node.TreeNode.Text = node.Id < 0 ? node.GetDisplayText((object)columns.FirstVisible ?? 0) : NodeText(node.Id);
         }
 
         /// <summary>The record behind a node: a DataRowView of the bound table, or the list item.</summary>

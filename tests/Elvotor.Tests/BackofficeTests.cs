@@ -162,6 +162,37 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
+        /// The main window's item list (Company: Products to Branch And Warehouse) keeps each label
+        /// once the mouse has passed over it and left the list.
+        /// </summary>
+        [Fact]
+        public void The_main_window_item_list_keeps_its_labels_under_the_mouse()
+        {
+            TypeLogOn("Admin", "elvotor");
+            Assert.True(PxBaseBackoffice.LogOn());
+            PxBaseBackoffice.InitializeElvotorLicense(PxUser.CurrentUser.BH_Id);
+            Type program = Assembly.Load("Elvotor.App.Backoffice").GetType("Elvotor.App.Backoffice.Program");
+            Form main = (Form)program.GetMethod("CreateMainForm").Invoke(null, null);
+            try
+            {
+                main.Show();
+                Application.DoEvents();
+                TreeView items = (TreeView)Field(main, "treeList_ItemList");
+                string[] labels = items.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                Assert.Equal(new[] { "Products", "Customers", "Suppliers", "Employees", "Branch And Warehouse" }, labels);
+                MethodInfo move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (TreeNode node in items.Nodes)
+                    move.Invoke(items, new object[] { new MouseEventArgs(MouseButtons.None, 0, node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2, 0) });
+                typeof(Control).GetMethod("OnMouseLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(items, new object[] { EventArgs.Empty });
+                Assert.Equal(labels, items.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        /// <summary>
         /// Day end is offered by the Ixrenex main window only (ConfigDb.CustomizeVersion, a setting,
         /// not the licence): the day of a POS cash sale under the seeded policy (VAT added on top) is
         /// listed open, its bill passes the bill check, and POS > POS Day End closes the ticked day.
