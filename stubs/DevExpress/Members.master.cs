@@ -870,6 +870,11 @@ namespace DevExpress.XtraVerticalGrid
                 PropertyDescriptor property = TypeDescriptor.GetProperties(list[recordIndex]).Find(row.Properties.FieldName, true);
                 if (property != null)
                     property.SetValue(list[recordIndex], value ?? DBNull.Value);
+                // The record's edit (its binding manager begins one) ends once the value is posted, so a row
+                // written through its DataRowView is Modified, not left Unchanged with the value proposed.
+                IEditableObject record = list[recordIndex] as IEditableObject;
+                if (record != null)
+                    record.EndEdit();
             }
             else
             {

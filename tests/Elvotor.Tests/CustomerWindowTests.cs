@@ -107,6 +107,40 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
+        /// An existing customer opened, Edit, on the Personal Data tab Education set to its 5th item and
+        /// Career clicked, Save And Close: MAS_CT_AF holds the new Education.
+        /// </summary>
+        [Fact]
+        public void An_existing_customers_personal_data_changed_in_its_window_is_saved()
+        {
+            Hashtable values = new Hashtable();
+            values["BH_Id"] = 100;
+            values["CTName"] = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            values["Phone"] = "";
+            values["Mobile"] = "";
+            values["CardNo"] = "";
+            DataRow customer = PxBaseMas.CreateNewItem("MAS_CT", values);
+            Assert.Null(PxBaseMas.Db.ExecQuery("INSERT MAS_CT_AF (CT_Id, Education) VALUES (@id, 3)", new[] { new System.Data.SqlClient.SqlParameter("@id", customer["Id"]) }));
+            GatedCrmReportTests.Run(() => PxBaseMas.Customer.OpenItem(customer));
+            Form form = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "frmSetCT_Form");
+            ((BarItem)BackofficeTests.Field(form, "buttonEdit")).PerformClick();
+            DevExpress.XtraTab.XtraTabControl tabs = (DevExpress.XtraTab.XtraTabControl)BackofficeTests.Field(form, "xtc_Main");
+            tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)BackofficeTests.Field(form, "xtp_PersonalData");
+            Application.DoEvents();
+            DevExpress.XtraVerticalGrid.VGridControl grid = (DevExpress.XtraVerticalGrid.VGridControl)BackofficeTests.Field(form, "vGridControl_PersonalData");
+            grid.FocusedRow = grid.GetRowByFieldName("Education");
+            grid.ShowEditor();
+            ((DevExpress.XtraEditors.ImageComboBoxEdit)grid.ActiveEditor).SelectedIndex = 4;
+            grid.FocusedRow = grid.GetRowByFieldName("Career");
+            Application.DoEvents();
+            GatedCrmReportTests.Run(((BarItem)BackofficeTests.Field(form, "buttonSaveAndClose")).PerformClick);
+
+            Assert.True(form.IsDisposed);
+            DataRow saved = PxBaseMas.Data.GetDataTable("SELECT CT_Id, Education FROM MAS_CT_AF", "MAS_CT_AF").Rows.Cast<DataRow>().Single(r => r["CT_Id"].Equals(customer["Id"]));
+            Assert.Equal(4, PxConvert.ToInt32(saved["Education"]));
+        }
+
+        /// <summary>
         /// Customers > File > Import.., Sample File: the sheet it writes, its sample rows replaced by two
         /// customers and a row without names, is read into the import window; Import marks that row.
         /// </summary>
