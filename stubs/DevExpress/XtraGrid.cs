@@ -1470,7 +1470,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void DeleteSelectedRows()
         {
-            int[] handles = GetSelectedRows();
+            int[] handles = SelectedRowHandles();
             Array.Sort(handles);
             for (int i = handles.Length - 1; i >= 0; i--)
                 DeleteRow(handles[i]);
@@ -1588,10 +1588,21 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>
+        /// The selected rows' handles; a row still being added (begun in the new-item row, or by AddNewRow, and not yet
+        /// posted) has the new-item row's handle, no data row's, as in the real grid, where it stands in the new-item row:
+        /// Mono's grid shows it above its own new-item row, and a sales invoice line begun by a Qty and Escape, then Delete
+        /// Row from its menu or the Delete key, was handed to the window's delete as a row its table does not hold.
+        /// </summary>
+        public int[] GetSelectedRows()
+        {
+            return SelectedRowHandles().Select(h => GetRow(h) is DataRowView && ((DataRowView)GetRow(h)).IsNew ? GridControl.NewItemRowHandle : h).ToArray();
+        }
+
+        /// <summary>
         /// The selected rows as the grid shows them (the rows selected from code while the grid
         /// shows none); without multi-select, the focused row.
         /// </summary>
-        public int[] GetSelectedRows()
+        private int[] SelectedRowHandles()
         {
             if (!optionsSelection.MultiSelect)
             {

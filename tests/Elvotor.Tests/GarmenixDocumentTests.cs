@@ -189,6 +189,32 @@ namespace Elvotor.Tests
             Assert.Equal(3m, PxBaseStock.GetBalanceQty(DocumentTests.MainWarehouse, mp_id));
         }
 
+        [Fact]
+        public void Sales_invoice_line_begun_by_a_qty_and_escape_then_deleted_from_its_right_click_menu_leaves_line_1_saved()
+        {
+            this.NewDatabase();
+            int bc_id;
+            int mp_id = DocumentTests.NewProduct("8850000000661", out bc_id);
+            Exec("UPDATE MAS_MP_BC SET Selling = 1");
+            PxBaseMas.Product.Barcode.TypeOfFormGetItems = typeof(Elvotor.Garmenix.Master.frmGetBC);
+            PxBaseDocAR_HS.TypeOfFormItem = typeof(frmDocAR_HS);
+            PxDocAR_HS doc = DocumentTests.NewDocument(() => new PxDocAR_HS(100, new DocParams("241000")));
+            doc.OpenDoc();
+            using (frmDocAR_HS form = System.Windows.Forms.Application.OpenForms.OfType<frmDocAR_HS>().Single())
+            {
+                // Line 1 by its barcode and Enter; in the new line 2, 3 typed into Qty and Escape; line 2 right-clicked, Delete Row, Yes.
+                DevExpress.XtraGrid.GridControl grid = form.View.GridControl;
+                GridStandInTests.TypeIntoNewItemRow(grid, "BCCode", "8850000000661", -1, true);
+                GridStandInTests.TypeIntoNewItemRow(grid, "Qty", "3", -1, true, System.Windows.Forms.Keys.Escape);
+                GridStandInTests.ClickCell(grid, "Qty", 1, System.Windows.Forms.MouseButtons.Right);
+                GatedCustomerDocumentTests.Answer(() => ((DevExpress.XtraBars.BarItem)BackofficeTests.Field(form, "docItemsButtonDelete")).PerformClick());
+                Assert.True(form.Save());
+            }
+
+            DataTable lines = DocumentTests.LoadItems(doc.DocParam.DetailTableName, doc.DocId, DocTypes.AR_HS);
+            Assert.Equal(new[] { mp_id }, lines.Rows.Cast<DataRow>().Select(r => PxConvert.ToInt32(r["MP_Id"])).ToArray());
+        }
+
         [Theory]
         [InlineData("AP_AE", "DOC_AP_AE", "111000")]
         [InlineData("AP_OE", "DOC_AP_OE", "151000")]
