@@ -1589,9 +1589,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>
         /// The selected rows' handles; a row still being added (begun in the new-item row, or by AddNewRow, and not yet
-        /// posted) has the new-item row's handle, no data row's, as in the real grid, where it stands in the new-item row:
-        /// Mono's grid shows it above its own new-item row, and a sales invoice line begun by a Qty and Escape, then Delete
-        /// Row from its menu or the Delete key, was handed to the window's delete as a row its table does not hold.
+        /// posted) has the new-item row's handle, no data row's, as in the real grid, where it stands in the new-item row
+        /// (Mono's grid shows it above its own new-item row).
         /// </summary>
         public int[] GetSelectedRows()
         {
