@@ -957,7 +957,9 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// A list of the items with their check boxes; checking one updates the item at once.
+        /// A list of the items with their check boxes; checking one updates the item at once. Opened on a record of a
+        /// vertical grid, the items show the record's value (a bound editor's items follow its value), not the ticks
+        /// another record left; a bar's editor keeps its items' own.
         /// </summary>
         protected override Form CreatePopupWindow()
         {
@@ -972,8 +974,11 @@ namespace DevExpress.XtraEditors
                 if (!form.Visible)
                     return;
                 list.Items.Clear();
+                List<string> values = new List<string>(Array.ConvertAll(Convert.ToString(EditValue).Split(Properties.SeparatorChar), v => v.Trim()));
                 foreach (CheckedListBoxItem item in Properties.Items)
                 {
+                    if (Parent is DevExpress.XtraVerticalGrid.VGridControl)
+                        item.CheckState = values.Contains(Convert.ToString(item.Value)) ? CheckState.Checked : CheckState.Unchecked;
                     list.Items.Add(item.Description ?? Convert.ToString(item.Value), item.CheckState == CheckState.Checked);
                 }
             };

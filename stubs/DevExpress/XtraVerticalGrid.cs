@@ -414,6 +414,9 @@ namespace DevExpress.XtraVerticalGrid
         /// </summary>
         private bool PostActiveEditor()
         {
+            // A popup still open takes its value first, as a click outside it (on another row, a bar button) does.
+            if (editor != null)
+                editor.ClosePopup();
             if (editor == null || !editor.IsModified)
                 return true;
             editor.IsModified = false;

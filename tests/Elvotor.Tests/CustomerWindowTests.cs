@@ -107,8 +107,9 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
-        /// An existing customer opened, Edit, on the Personal Data tab Education set to its 5th item and
-        /// Career clicked, Save And Close: MAS_CT_AF holds the new Education.
+        /// An existing customer opened, Edit, on the Personal Data tab Education set to its 5th item, Activities
+        /// (the list shows the record's ticks) given one more tick in its list and Career clicked, Career set, Save
+        /// And Close: MAS_CT_AF holds the new Education, Career and Activities.
         /// </summary>
         [Fact]
         public void An_existing_customers_personal_data_changed_in_its_window_is_saved()
@@ -120,7 +121,7 @@ namespace Elvotor.Tests
             values["Mobile"] = "";
             values["CardNo"] = "";
             DataRow customer = PxBaseMas.CreateNewItem("MAS_CT", values);
-            Assert.Null(PxBaseMas.Db.ExecQuery("INSERT MAS_CT_AF (CT_Id, Education) VALUES (@id, 3)", new[] { new System.Data.SqlClient.SqlParameter("@id", customer["Id"]) }));
+            Assert.Null(PxBaseMas.Db.ExecQuery("INSERT MAS_CT_AF (CT_Id, Education, Activities) VALUES (@id, 3, @activities)", new[] { new System.Data.SqlClient.SqlParameter("@id", customer["Id"]), new System.Data.SqlClient.SqlParameter("@activities", "0, 2") }));
             GatedCrmReportTests.Run(() => PxBaseMas.Customer.OpenItem(customer));
             Form form = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "frmSetCT_Form");
             ((BarItem)BackofficeTests.Field(form, "buttonEdit")).PerformClick();
@@ -131,13 +132,22 @@ namespace Elvotor.Tests
             grid.FocusedRow = grid.GetRowByFieldName("Education");
             grid.ShowEditor();
             ((DevExpress.XtraEditors.ImageComboBoxEdit)grid.ActiveEditor).SelectedIndex = 4;
+            grid.FocusedRow = grid.GetRowByFieldName("Activities");
+            Application.DoEvents();
+            grid.ShowEditor();
+            ((DevExpress.XtraEditors.PopupBaseEdit)grid.ActiveEditor).ShowPopup();
+            ((CheckedListBox)((DevExpress.XtraEditors.PopupBaseEdit)grid.ActiveEditor).PopupWindow.Controls[0]).SetItemChecked(1, true);
             grid.FocusedRow = grid.GetRowByFieldName("Career");
             Application.DoEvents();
+            grid.ShowEditor();
+            ((DevExpress.XtraEditors.ImageComboBoxEdit)grid.ActiveEditor).SelectedIndex = 2;
             GatedCrmReportTests.Run(((BarItem)BackofficeTests.Field(form, "buttonSaveAndClose")).PerformClick);
 
             Assert.True(form.IsDisposed);
-            DataRow saved = PxBaseMas.Data.GetDataTable("SELECT CT_Id, Education FROM MAS_CT_AF", "MAS_CT_AF").Rows.Cast<DataRow>().Single(r => r["CT_Id"].Equals(customer["Id"]));
+            DataRow saved = PxBaseMas.Data.GetDataTable("SELECT CT_Id, Education, Career, Activities FROM MAS_CT_AF", "MAS_CT_AF").Rows.Cast<DataRow>().Single(r => r["CT_Id"].Equals(customer["Id"]));
             Assert.Equal(4, PxConvert.ToInt32(saved["Education"]));
+            Assert.Equal(2, PxConvert.ToInt32(saved["Career"]));
+            Assert.Equal("0, 1, 2", saved["Activities"]);
         }
 
         /// <summary>
