@@ -723,6 +723,7 @@ namespace DevExpress.XtraTreeList.Nodes
                 int index = ColumnIndex(column);
                 if (index >= 0 && index < UnboundValues.Length)
                     UnboundValues[index] = value;
+                treeList.RefreshNode(this);
                 return;
             }
             treeList.SetRowValue(id, FieldName(column), value);

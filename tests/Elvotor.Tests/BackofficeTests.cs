@@ -6,11 +6,13 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraNavBar;
 using Elvotor.Base.Backoffice;
 using Elvotor.Base.Document;
 using Elvotor.Base.POS;
 using Elvotor.Data;
 using Elvotor.Garmenix.LicenseServer;
+using Elvotor.Resource;
 using Elvotor.User;
 using Elvotor.Util;
 using Xunit;
@@ -163,16 +165,19 @@ namespace Elvotor.Tests
 
         /// <summary>
         /// The main window's item list (Company: Products to Branch And Warehouse) keeps each label
-        /// once the mouse has passed over it and left the list.
+        /// once the mouse has passed over it and left the list; a document item's label follows the
+        /// language when it changes.
         /// </summary>
         [Fact]
-        public void The_main_window_item_list_keeps_its_labels_under_the_mouse()
+        public void The_main_window_item_list_keeps_its_labels_under_the_mouse_and_follows_the_language()
         {
+            PxResource.Languages language = PxResource.Language;
             TypeLogOn("Admin", "elvotor");
             Assert.True(PxBaseBackoffice.LogOn());
             PxBaseBackoffice.InitializeElvotorLicense(PxUser.CurrentUser.BH_Id);
             Type program = Assembly.Load("Elvotor.App.Backoffice").GetType("Elvotor.App.Backoffice.Program");
             Form main = (Form)program.GetMethod("CreateMainForm").Invoke(null, null);
+            NavBarControl nav = (NavBarControl)Field(main, "navBarControl1");
             try
             {
                 main.Show();
@@ -185,9 +190,17 @@ namespace Elvotor.Tests
                     move.Invoke(items, new object[] { new MouseEventArgs(MouseButtons.None, 0, node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2, 0) });
                 typeof(Control).GetMethod("OnMouseLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(items, new object[] { EventArgs.Empty });
                 Assert.Equal(labels, items.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+                nav.ActiveGroup = (NavBarGroup)Field(main, "nbg_Customer");
+                labels = items.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                PxResource.Language = language == PxResource.Languages.Thai ? PxResource.Languages.EnglishUS : PxResource.Languages.Thai;
+                string[] changed = items.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                Assert.NotEqual(labels, changed);
+                Assert.DoesNotContain("", changed);
             }
             finally
             {
+                PxResource.Language = language;
+                nav.ActiveGroup = (NavBarGroup)Field(main, "nbg_Company");
                 main.Close();
             }
         }
