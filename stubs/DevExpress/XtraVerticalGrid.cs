@@ -414,10 +414,11 @@ namespace DevExpress.XtraVerticalGrid
         /// </summary>
         private bool PostActiveEditor()
         {
+            if (editor == null)
+                return true;
             // A popup still open takes its value first, as a click outside it (on another row, a bar button) does.
-            if (editor != null)
-                editor.ClosePopup();
-            if (editor == null || !editor.IsModified)
+            editor.ClosePopup();
+            if (!editor.IsModified)
                 return true;
             editor.IsModified = false;
             try

@@ -183,17 +183,18 @@ namespace Elvotor.Tests
                 main.Show();
                 Application.DoEvents();
                 TreeView items = (TreeView)Field(main, "treeList_ItemList");
-                string[] labels = items.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                Func<string[]> shown = () => items.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                string[] labels = shown();
                 Assert.Equal(new[] { "Products", "Customers", "Suppliers", "Employees", "Branch And Warehouse" }, labels);
                 MethodInfo move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic);
                 foreach (TreeNode node in items.Nodes)
                     move.Invoke(items, new object[] { new MouseEventArgs(MouseButtons.None, 0, node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2, 0) });
                 typeof(Control).GetMethod("OnMouseLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(items, new object[] { EventArgs.Empty });
-                Assert.Equal(labels, items.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+                Assert.Equal(labels, shown());
                 nav.ActiveGroup = (NavBarGroup)Field(main, "nbg_Customer");
-                labels = items.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                labels = shown();
                 PxResource.Language = language == PxResource.Languages.Thai ? PxResource.Languages.EnglishUS : PxResource.Languages.Thai;
-                string[] changed = items.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                string[] changed = shown();
                 Assert.NotEqual(labels, changed);
                 Assert.DoesNotContain("", changed);
             }
