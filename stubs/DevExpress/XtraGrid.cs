@@ -378,6 +378,27 @@ namespace DevExpress.XtraGrid
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick && pressedButton != MouseButtons.Right);
         }
 
+        /// <summary>
+        /// The user's change of the selection (a click, Ctrl+ or Shift+click, keys) raises the view's SelectionChanged, as the
+        /// real grid does: once, after the grid is done with the mouse or key (Mono's grid selects row by row, and as it binds).
+        /// </summary>
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            if (selectionChangedPending || !this.IsHandleCreated)
+                return;
+            selectionChangedPending = true;
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                selectionChangedPending = false;
+                ColumnView view = mainView as ColumnView;
+                if (!this.IsDisposed && view != null)
+                    view.OnSelectionChanged();
+            });
+        }
+
+        private bool selectionChangedPending;
+
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             base.OnCurrentCellChanged(e);
@@ -1669,7 +1690,7 @@ namespace DevExpress.XtraGrid.Views.Base
             OnSelectionChanged();
         }
 
-        private void OnSelectionChanged()
+        internal void OnSelectionChanged()
         {
             if (SelectionChanged != null)
                 SelectionChanged(this, new DevExpress.Data.SelectionChangedEventArgs());

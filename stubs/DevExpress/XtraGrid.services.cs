@@ -5,6 +5,7 @@
 // (plain settings).
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
@@ -61,7 +62,13 @@ namespace DevExpress.XtraGrid
             if (this.IsCurrentCellInEditMode && (hit.ColumnIndex != this.CurrentCell.ColumnIndex || hit.RowIndex != this.CurrentCell.RowIndex)
                 && !this.CommitEdit(DataGridViewDataErrorContexts.Commit))
                 return;
+            // Ctrl+click in a multi-select view adds the row to the selection or takes it out, as in the real grid (Mono's grid,
+            // moving to another row, selected that row alone and then took it out).
+            int[] kept = view != null && view.OptionsSelection.MultiSelect && (Control.ModifierKeys & Keys.Control) != 0 && e.Button == MouseButtons.Left
+                && hit.RowIndex >= 0 ? this.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToArray() : null;
             base.OnMouseDown(e);
+            for (int i = 0; kept != null && i < this.Rows.Count; i++)
+                this.Rows[i].Selected = kept.Contains(i) != (i == hit.RowIndex);
             if (view != null)
                 view.RaiseMouseDown(e);
         }

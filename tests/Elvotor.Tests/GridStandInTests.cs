@@ -609,6 +609,46 @@ namespace Elvotor.Tests
             }
         }
 
+        /// <summary>
+        /// The products list as the main window opens it, View All: an inactive product clicked enables Make Active (and not
+        /// Make Inactive), and Make Active saves the product as active.
+        /// </summary>
+        [Fact]
+        public void An_inactive_product_clicked_in_the_products_list_is_made_active()
+        {
+            GatedCrmReportTests.OpenBackofficeDatabase(this.server);
+            int active_mp, inactive_mp, bc_id;
+            GarmenixDocumentTests.NewProduct(0, "Blue Shirt", "8850000000701", 10m, out active_mp, out bc_id);
+            GarmenixDocumentTests.NewProduct(0, "Red Cap", "8850000000702", 5m, out inactive_mp, out bc_id);
+            Assert.Null(PxBaseMas.Db.ExecQuery("UPDATE MAS_MP SET Active = 0 WHERE Id = " + inactive_mp));
+            Form main = GatedCrmReportTests.OpenMainWindow();
+            try
+            {
+                ((DevExpress.XtraBars.BarItem)BackofficeTests.Field(main, "bbi_Products")).PerformClick();
+                Form list = main.MdiChildren.OfType<frmSetMP>().Single();
+                Application.DoEvents();
+                ((Elvotor.Forms.PxForm.MenuBar)BackofficeTests.Field(list, "menu")).ButtonCurrentView_All.PerformClick();
+                Application.DoEvents();
+                GridControl grid = (GridControl)BackofficeTests.Field(list, "gridMP");
+                int row = ((DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView).LocateByValue("Id", inactive_mp);
+                grid.FirstDisplayedScrollingRowIndex = row;
+
+                ClickCell(grid, "TMPName", row);
+                Application.DoEvents();
+
+                DevExpress.XtraBars.BarItem makeActive = (DevExpress.XtraBars.BarItem)BackofficeTests.Field(list, "buttonMakeActive");
+                Assert.True(makeActive.Enabled, "Make Active is enabled for the inactive product clicked");
+                Assert.False(((DevExpress.XtraBars.BarItem)BackofficeTests.Field(list, "buttonMakeInactive")).Enabled);
+                makeActive.PerformClick();
+                Application.DoEvents();
+                Assert.True(PxConvert.ToBoolean(PxBaseMas.Db.GetScalar("SELECT Active FROM MAS_MP WHERE Id = " + inactive_mp)));
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
         [Fact]
         public void A_barcode_typed_into_a_new_products_barcode_grid_is_saved_with_the_product()
         {
