@@ -889,6 +889,14 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public partial class CheckedComboBoxEdit : PopupBaseEdit
     {
+        /// <summary>The editor whose list is shown, if any.</summary>
+        private static CheckedComboBoxEdit openEdit;
+
+        static CheckedComboBoxEdit()
+        {
+            Application.AddMessageFilter(new ClickOutside());
+        }
+
         public CheckedComboBoxEdit()
         {
             Control created = InnerControl;
@@ -946,9 +954,13 @@ namespace DevExpress.XtraEditors
             InnerControl.Text = string.Join(Properties.SeparatorChar + " ", texts.ToArray());
         }
 
+        /// <summary>
+        /// Opens the list; the window, used again, comes up above the window clicked since it last showed.
+        /// </summary>
         public override void ShowPopup()
         {
-            ShowPopupWindow();
+            if (ShowPopupWindow())
+                PopupWindow.BringToFront();
         }
 
         public override void ClosePopup()
@@ -957,9 +969,10 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// A list of the items with their check boxes; checking one updates the item at once. Opened on a record of a
-        /// vertical grid, the items show the record's value (a bound editor's items follow its value), not the ticks
-        /// another record left; a bar's editor keeps its items' own.
+        /// A list of the items with their check boxes; checking one updates the item at once. Each time it opens the
+        /// items show the editor's value (the items follow the value, as SynchronizeEditValueWithCheckedItems keeps
+        /// them): a vertical grid's record, or a bar editor's value set by code, not the ticks another record or a
+        /// cancelled list left.
         /// </summary>
         protected override Form CreatePopupWindow()
         {
@@ -971,14 +984,14 @@ namespace DevExpress.XtraEditors
             form.Size = new Size(Math.Max(this.Width, 150), 160);
             form.VisibleChanged += delegate
             {
+                openEdit = form.Visible ? this : openEdit == this ? null : openEdit;
                 if (!form.Visible)
                     return;
                 list.Items.Clear();
                 List<string> values = new List<string>(Array.ConvertAll(Convert.ToString(EditValue).Split(Properties.SeparatorChar), v => v.Trim()));
                 foreach (CheckedListBoxItem item in Properties.Items)
                 {
-                    if (Parent is DevExpress.XtraVerticalGrid.VGridControl)
-                        item.CheckState = values.Contains(Convert.ToString(item.Value)) ? CheckState.Checked : CheckState.Unchecked;
+                    item.CheckState = values.Contains(Convert.ToString(item.Value)) ? CheckState.Checked : CheckState.Unchecked;
                     list.Items.Add(item.Description ?? Convert.ToString(item.Value), item.CheckState == CheckState.Checked);
                 }
             };
@@ -1001,6 +1014,30 @@ namespace DevExpress.XtraEditors
                     values.Add(Convert.ToString(item.Value));
             }
             return string.Join(Properties.SeparatorChar + " ", values.ToArray());
+        }
+
+        /// <summary>
+        /// A mouse button pressed outside the shown list and its editor closes the list and takes its ticks, as a click
+        /// outside does (the vertical grid closes it so before it posts). Mono with no window manager never deactivates
+        /// the list: the window clicked covered it, still open, and the next press of the button closed it unseen.
+        /// </summary>
+        private sealed class ClickOutside : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                CheckedComboBoxEdit edit = openEdit;
+                if ((m.Msg != 0x201 && m.Msg != 0x204) || edit == null)
+                    return false;
+                Control control = Control.FromHandle(m.HWnd);
+                for (Control c = control; c != null; c = c.Parent)
+                {
+                    if (c == edit || c == edit.PopupWindow)
+                        return false;
+                }
+                if (control != null)
+                    edit.ClosePopup();
+                return false;
+            }
         }
     }
 

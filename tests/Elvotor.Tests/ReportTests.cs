@@ -175,5 +175,49 @@ namespace Elvotor.Tests
                 Assert.Equal(new[] { typeof(frmRepSales_DailyReport) }, reports.ToArray());
             }
         }
+
+        /// <summary>
+        /// General Report > Stock Balance Report opened from the menu: the options box's button opens the list with
+        /// the window's default options (zero, negative, by warehouse) ticked; FIFO ticked too and the button pressed
+        /// again, the box holds all four and the list opens again with them.
+        /// </summary>
+        [Fact]
+        public void Stock_balance_report_options_list_shows_the_default_options_and_keeps_them_with_fifo()
+        {
+            PxData data = this.NewDatabaseWithBills();
+            PxBaseDoc.SetData(data);
+            PxUser.CurrentUser.US_Id = PxUser.Admin.Id;
+            using (frmGeneralReport menu = new frmGeneralReport())
+            {
+                menu.RefreshNodes();
+                TreeListNode report = null;
+                Stack<TreeListNode> nodes = new Stack<TreeListNode>(menu.treeList.Nodes.Cast<TreeListNode>());
+                while (report == null)
+                {
+                    TreeListNode node = nodes.Pop();
+                    if (typeof(frmRepInventory_StockBalanceReport).Equals(node.GetValue(0))) report = node;
+                    foreach (TreeListNode child in node.Nodes) nodes.Push(child);
+                }
+                menu.treeList.FocusedNode = report;
+                menu.OpenFocusedReport();
+            }
+            using (System.Windows.Forms.Form form = System.Windows.Forms.Application.OpenForms.OfType<frmRepInventory_StockBalanceReport>().Single())
+            {
+                System.Windows.Forms.Application.DoEvents();
+                BarEditItem options = (BarEditItem)form.GetType().GetField("editReportOption", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                DevExpress.XtraEditors.CheckedComboBoxEdit box = (DevExpress.XtraEditors.CheckedComboBoxEdit)((BarEditItemLink)options.Links[0]).Editor;
+                Func<int[]> ticked = () => ((System.Windows.Forms.CheckedListBox)box.PopupWindow.Controls[0]).CheckedIndices.Cast<int>().ToArray();
+
+                box.PerformClick(box.Properties.Buttons[0]);
+                Assert.Equal(new[] { 0, 1, 3 }, ticked());
+                ((System.Windows.Forms.CheckedListBox)box.PopupWindow.Controls[0]).SetItemChecked(4, true);
+                box.PerformClick(box.Properties.Buttons[0]);
+
+                Assert.Equal("0, 1, 3, 4", options.EditValue);
+                box.PerformClick(box.Properties.Buttons[0]);
+                Assert.True(box.PopupWindow.Visible);
+                Assert.Equal(new[] { 0, 1, 3, 4 }, ticked());
+            }
+        }
     }
 }
