@@ -170,7 +170,9 @@ namespace DevExpress.XtraGrid
                         rowsTable.RowDeleted -= RowsTable_RowDeleted;
                     }
                     currencyManager = manager;
-                    rowsTable = manager != null && manager.List is DataView ? ((DataView)manager.List).Table : null;
+                    // A table under a binding source too (the permission windows' users).
+                    IList rows = manager != null && manager.List is BindingSource ? ((BindingSource)manager.List).List : manager != null ? manager.List : null;
+                    rowsTable = rows is DataView ? ((DataView)rows).Table : null;
                     if (manager != null)
                     {
                         manager.PositionChanged += CurrencyManager_PositionChanged;
@@ -192,10 +194,13 @@ namespace DevExpress.XtraGrid
         /// </summary>
         private bool rowDeleting;
         private DataTable rowsTable;
+        private HashSet<DataGridViewRow> selectedBeforeDelete;
 
         private void RowsTable_RowDeleting(object sender, DataRowChangeEventArgs e)
         {
             rowDeleting = true;
+            ColumnView multi = mainView as ColumnView;
+            selectedBeforeDelete = multi != null && multi.OptionsSelection.MultiSelect ? new HashSet<DataGridViewRow>(this.SelectedRows.Cast<DataGridViewRow>()) : null;
             // An editor open on the row that goes goes with it (Mono's grid wrote its text into the row that moved up).
             DataRowView edited = this.IsCurrentCellInEditMode && !this.CurrentRow.IsNewRow ? this.CurrentRow.DataBoundItem as DataRowView : null;
             if (edited != null && edited.Row == e.Row)
@@ -205,6 +210,11 @@ namespace DevExpress.XtraGrid
         private void RowsTable_RowDeleted(object sender, DataRowChangeEventArgs e)
         {
             rowDeleting = false;
+            // In a multi-select view the row gone leaves the selection and the rest stay as they were; the row that takes
+            // the focus is not added, as in the real grid (Mono's grid selected it, so a loop removing selected rows went on).
+            for (int i = 0; selectedBeforeDelete != null && i < this.Rows.Count; i++)
+                this.Rows[i].Selected = selectedBeforeDelete.Contains(this.Rows[i]);
+            selectedBeforeDelete = null;
         }
 
         private void CurrencyManager_PositionChanged(object sender, EventArgs e)

@@ -649,6 +649,54 @@ namespace Elvotor.Tests
             }
         }
 
+        /// <summary>
+        /// The products list's Permission Setting as the main window opens it: Edit, the last user row clicked, Remove and OK
+        /// delete that row's MAS_UR row only; Administrators stays.
+        /// </summary>
+        [Fact]
+        public void Permission_setting_removes_only_the_user_clicked()
+        {
+            GatedCrmReportTests.OpenBackofficeDatabase(this.server);
+            const string rights = "SELECT COUNT(*) FROM MAS_UR WHERE Id = 965192";
+            int before = -1, removed = -1;
+            Form main = GatedCrmReportTests.OpenMainWindow();
+            EventHandler idle = null;
+            idle = delegate
+            {
+                frmSetUR shown = Application.OpenForms.OfType<frmSetUR>().FirstOrDefault(f => f.Visible);
+                if (shown == null)
+                    return;
+                Application.Idle -= idle;
+                before = PxConvert.ToInt32(PxBaseMas.Db.GetScalar(rights));
+                ((DevExpress.XtraEditors.SimpleButton)BackofficeTests.Field(shown, "sbEditMode")).PerformClick();
+                GridControl grid = (GridControl)BackofficeTests.Field(shown, "gridControlUR");
+                DevExpress.XtraGrid.Views.Base.ColumnView view = (DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView;
+                int last = view.RowCount - 1;
+                removed = PxConvert.ToInt32(view.GetRowCellValue(last, "US_Id"));
+                ClickCell(grid, "Name", last);
+                Application.DoEvents();
+                ((DevExpress.XtraEditors.SimpleButton)BackofficeTests.Field(shown, "sbRemove_US")).PerformClick();
+                ((DevExpress.XtraEditors.SimpleButton)BackofficeTests.Field(shown, "sbOK")).PerformClick();
+            };
+            try
+            {
+                ((DevExpress.XtraBars.BarItem)BackofficeTests.Field(main, "bbi_Products")).PerformClick();
+                Form list = main.MdiChildren.OfType<frmSetMP>().Single();
+                Application.DoEvents();
+                Application.Idle += idle;
+                ((DevExpress.XtraBars.BarItem)BackofficeTests.Field(list, "buttonPermissionSetting")).PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                main.Close();
+            }
+            Assert.NotEqual(-1, removed);
+            Assert.Equal(before - 1, PxConvert.ToInt32(PxBaseMas.Db.GetScalar(rights)));
+            Assert.Equal(0, PxConvert.ToInt32(PxBaseMas.Db.GetScalar(rights + " AND US_Id = " + removed)));
+            Assert.Equal(1, PxConvert.ToInt32(PxBaseMas.Db.GetScalar(rights + " AND US_Id = " + PxUser.Administrators.Id)));
+        }
+
         [Fact]
         public void A_barcode_typed_into_a_new_products_barcode_grid_is_saved_with_the_product()
         {
