@@ -984,9 +984,13 @@ namespace DevExpress.XtraEditors
             form.Size = new Size(Math.Max(this.Width, 150), 160);
             form.VisibleChanged += delegate
             {
-                openEdit = form.Visible ? this : openEdit == this ? null : openEdit;
                 if (!form.Visible)
+                {
+                    if (openEdit == this)
+                        openEdit = null;
                     return;
+                }
+                openEdit = this;
                 list.Items.Clear();
                 List<string> values = new List<string>(Array.ConvertAll(Convert.ToString(EditValue).Split(Properties.SeparatorChar), v => v.Trim()));
                 foreach (CheckedListBoxItem item in Properties.Items)

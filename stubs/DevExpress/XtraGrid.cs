@@ -171,7 +171,7 @@ namespace DevExpress.XtraGrid
                     }
                     currencyManager = manager;
                     // A table under a binding source too (the permission windows' users).
-                    IList rows = manager != null && manager.List is BindingSource ? ((BindingSource)manager.List).List : manager != null ? manager.List : null;
+                    IList rows = manager == null ? null : manager.List is BindingSource ? ((BindingSource)manager.List).List : manager.List;
                     rowsTable = rows is DataView ? ((DataView)rows).Table : null;
                     if (manager != null)
                     {

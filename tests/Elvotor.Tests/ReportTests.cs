@@ -164,15 +164,20 @@ namespace Elvotor.Tests
             {
                 menu.RefreshNodes();
 
-                List<Type> reports = new List<Type>();
-                Stack<TreeListNode> nodes = new Stack<TreeListNode>(menu.treeList.Nodes.Cast<TreeListNode>());
-                while (nodes.Count > 0)
-                {
-                    TreeListNode node = nodes.Pop();
-                    if (node.GetValue(0) is Type) reports.Add((Type)node.GetValue(0));
-                    foreach (TreeListNode child in node.Nodes) nodes.Push(child);
-                }
+                List<Type> reports = AllNodes(menu).Select(node => node.GetValue(0)).OfType<Type>().ToList();
                 Assert.Equal(new[] { typeof(frmRepSales_DailyReport) }, reports.ToArray());
+            }
+        }
+
+        /// <summary>Every node of the report menu's tree, parents before their children.</summary>
+        private static IEnumerable<TreeListNode> AllNodes(frmGeneralReport menu)
+        {
+            Stack<TreeListNode> nodes = new Stack<TreeListNode>(menu.treeList.Nodes.Cast<TreeListNode>());
+            while (nodes.Count > 0)
+            {
+                TreeListNode node = nodes.Pop();
+                yield return node;
+                foreach (TreeListNode child in node.Nodes) nodes.Push(child);
             }
         }
 
@@ -190,21 +195,13 @@ namespace Elvotor.Tests
             using (frmGeneralReport menu = new frmGeneralReport())
             {
                 menu.RefreshNodes();
-                TreeListNode report = null;
-                Stack<TreeListNode> nodes = new Stack<TreeListNode>(menu.treeList.Nodes.Cast<TreeListNode>());
-                while (report == null)
-                {
-                    TreeListNode node = nodes.Pop();
-                    if (typeof(frmRepInventory_StockBalanceReport).Equals(node.GetValue(0))) report = node;
-                    foreach (TreeListNode child in node.Nodes) nodes.Push(child);
-                }
-                menu.treeList.FocusedNode = report;
+                menu.treeList.FocusedNode = AllNodes(menu).First(node => typeof(frmRepInventory_StockBalanceReport).Equals(node.GetValue(0)));
                 menu.OpenFocusedReport();
             }
             using (System.Windows.Forms.Form form = System.Windows.Forms.Application.OpenForms.OfType<frmRepInventory_StockBalanceReport>().Single())
             {
                 System.Windows.Forms.Application.DoEvents();
-                BarEditItem options = (BarEditItem)form.GetType().GetField("editReportOption", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                BarEditItem options = (BarEditItem)BackofficeTests.Field(form, "editReportOption");
                 DevExpress.XtraEditors.CheckedComboBoxEdit box = (DevExpress.XtraEditors.CheckedComboBoxEdit)((BarEditItemLink)options.Links[0]).Editor;
                 Func<int[]> ticked = () => ((System.Windows.Forms.CheckedListBox)box.PopupWindow.Controls[0]).CheckedIndices.Cast<int>().ToArray();
 
