@@ -430,7 +430,15 @@ namespace Elvotor.App.Database.Connection
                 {
                     if (e.KeyCode == Keys.F8)
                     {
-                        SetupFromKeyDown();
+                        try
+                        {
+                            SetupFromKeyDown();
+                        }
+                        catch (SqlException ex)
+                        {
+                            MessageBox.Show("SqlException Handle : {" + ex.ErrorCode.ToString() + "}\n" + ex.Message, "ELVOTOR.net",
+                                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 };
 
@@ -441,7 +449,16 @@ namespace Elvotor.App.Database.Connection
 
                 form.sbSetKeylockDBNRestartService.Click += delegate(object sender, EventArgs e)
                 {
-                    SetKeylockDB();
+                    try
+                    {
+                        SetKeylockDB();
+                    }
+                    catch (SqlException ex)
+                    {
+                        MessageBox.Show("SqlException Handle : {" + ex.ErrorCode.ToString() + "}\n" + ex.Message, "ELVOTOR.net",
+                                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     RestartLicenseService();
 
                     form.sbOK.PerformClick();
@@ -471,7 +488,15 @@ namespace Elvotor.App.Database.Connection
                     string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
                     if (files.Length > 0 && files[0].ToUpper().EndsWith(".MDF"))
                     {
-                        SetupFromDraggingFile(files[0]);
+                        try
+                        {
+                            SetupFromDraggingFile(files[0]);
+                        }
+                        catch (SqlException ex)
+                        {
+                            MessageBox.Show("SqlException Handle : {" + ex.ErrorCode.ToString() + "}\n" + ex.Message, "ELVOTOR.net",
+                                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 }
 
@@ -622,13 +647,25 @@ namespace Elvotor.App.Database.Connection
                 string sql = "EXEC sp_attach_single_file_db @dbname, @physname";
 
                 var cnn = PxDatabaseConnection.GetSQLConnection(server, "master", userID, passWd);
-                cnn.Open();
+                try
+                {
+                    cnn.Open();
 
-                var cmd = new SqlCommand(sql, cnn);
-                cmd.Parameters.AddWithValue("@dbname", dbname);
-                cmd.Parameters.AddWithValue("@physname", filePath);
-                cmd.ExecuteNonQuery();
-                cnn.Close();
+                    var cmd = new SqlCommand(sql, cnn);
+                    cmd.Parameters.AddWithValue("@dbname", dbname);
+                    cmd.Parameters.AddWithValue("@physname", filePath);
+                    cmd.ExecuteNonQuery();
+                }
+                catch (SqlException ex)
+                {
+                    MessageBox.Show("SqlException Handle : {" + ex.ErrorCode.ToString() + "}\n" + ex.Message, "ELVOTOR.net",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                finally
+                {
+                    cnn.Close();
+                }
 
                 SetupFromDraggingFile(filePath);
                 SetUIState();
