@@ -1367,7 +1367,7 @@ namespace Elvotor.App.Database.Synchronize
                 string tableName = "DOC_DR";
                 SyncForm.WriteLog("Update " + tableName + " ..");
 
-                string sql_UPDATE_SET = Db.Command.GetSQL_UPDATE_SET_BetweenTable(tableName, "C", "DocNextNo");
+                string sql_UPDATE_SET = Db.Command.GetSQL_UPDATE_SET_BetweenTable(tableName, "#", "DocNextNo");
                 string sql_JoinWithPkey = Db.Command.GetSQL_JoinWithPrimaryKey(tableName, "L", "C");
                 string centralTableName = centralDbSqlFormat + "." + tableName;
 
