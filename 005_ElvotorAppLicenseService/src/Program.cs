@@ -215,6 +215,8 @@ namespace Elvotor.App.LicenseService
                 try
                 {
                     PerformanceCounter CpuCounter = new PerformanceCounter("Processor", "% Processor Time", "_Total");
+                    CpuCounter.NextValue();
+                    Thread.Sleep(1000);
                     processorTime = (int)CpuCounter.NextValue();
                 }
                 catch
@@ -310,6 +312,7 @@ namespace Elvotor.App.LicenseService
 
             if (row["ProductEditionCode"].Equals(string.Empty))
             {
+                db.Connection.Close();
                 return "Keylock is not activate.";
             }
             int editionId = Product.GetProductID(row["ProductEditionCode"].ToString());
@@ -317,6 +320,7 @@ namespace Elvotor.App.LicenseService
                                             editionId ,
                                             row["ProductUnlockCode"].ToString()))
             {
+                db.Connection.Close();
                 return "Invalid Unlock code of Product Edition.";
             }
             BroadcastMessage(keylock, db, row);
@@ -452,6 +456,7 @@ namespace Elvotor.App.LicenseService
         #region Override Service Methods
         #region USB insert/remove
         private List<string> drives;
+        private readonly object syncRoot = new object();
         private static readonly string CR = Environment.NewLine;
 
         /// <summary>
@@ -461,17 +466,20 @@ namespace Elvotor.App.LicenseService
         /// </summary>
         void USBInserted(object sender, EventArrivedEventArgs e)
         {
-            List<string> newDrives = keylock.GetConnectedKeylockDrives();
-            for (int i = 0; i < newDrives.Count; i++)
+            lock (syncRoot)
             {
-                if (drives.IndexOf(newDrives[i]) == -1)
+                List<string> newDrives = keylock.GetConnectedKeylockDrives();
+                for (int i = 0; i < newDrives.Count; i++)
                 {
-                    string drive = newDrives[i];
-                    DriveStateChanged(drive, DriveState.Insert);
-                    break;
+                    if (drives.IndexOf(newDrives[i]) == -1)
+                    {
+                        string drive = newDrives[i];
+                        DriveStateChanged(drive, DriveState.Insert);
+                        break;
+                    }
                 }
+                drives = newDrives;
             }
-            drives = newDrives;
         }
         /// <summary>
         /// Mirror of USBInserted: only the first drive missing from the new list is reported as
@@ -479,17 +487,20 @@ namespace Elvotor.App.LicenseService
         /// </summary>
         void USBRemoved(object sender, EventArrivedEventArgs e)
         {
-            List<string> newDrives = keylock.GetConnectedKeylockDrives();
-            for (int i = 0; i < drives.Count; i++)
+            lock (syncRoot)
             {
-                if (newDrives.IndexOf(drives[i]) == -1)
+                List<string> newDrives = keylock.GetConnectedKeylockDrives();
+                for (int i = 0; i < drives.Count; i++)
                 {
-                    string drive = drives[i];
-                    DriveStateChanged(drive, DriveState.Remove);
-                    break;
+                    if (newDrives.IndexOf(drives[i]) == -1)
+                    {
+                        string drive = drives[i];
+                        DriveStateChanged(drive, DriveState.Remove);
+                        break;
+                    }
                 }
+                drives = newDrives;
             }
-            drives = newDrives;
         }
 
 		public enum DriveState{Insert,Remove}
@@ -574,7 +585,10 @@ namespace Elvotor.App.LicenseService
 
             UpdateLog("Set timer event");
             timer.Elapsed += (delegate(object sender, ElapsedEventArgs e) {
-                RefreshMessage();
+                lock (syncRoot)
+                {
+                    RefreshMessage();
+                }
             });
             timer.Interval = 60000 * MessageUpdatingIntervalMinute;
             timer.Enabled = true;
@@ -682,7 +696,7 @@ namespace Elvotor.App.LicenseService
                 }
             }
             // When a service with this name is already registered, no installers are added, so
-            // installing again changes nothing.
+            // installing again changes nothing. They are added only when uninstalling.
             if (!thereIs)
             {
                 Installers.Add(process);
@@ -692,6 +706,14 @@ namespace Elvotor.App.LicenseService
                 {
                     ServiceController sc = new ServiceController(service.ServiceName);
                     sc.Start();
+                };
+            }
+            else
+            {
+                BeforeUninstall += (sender, e) =>
+                {
+                    Installers.Add(process);
+                    Installers.Add(service);
                 };
             }
         }
