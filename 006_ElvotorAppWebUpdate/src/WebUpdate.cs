@@ -367,6 +367,12 @@ namespace Elvotor.App.WebUpdate
 
             info = update.getUpdateInfo(this.downloadsurl.Text, versionfilename, Application.StartupPath + "\\", devExpressLookupRowInVersionFile);
 
+            if (info == null)
+            {
+                devExpressHasUpdate = false;
+                return;
+            }
+
             devExpressDownloadURL = info[3];
             devExpressDownloadFileName = info[4];
 
