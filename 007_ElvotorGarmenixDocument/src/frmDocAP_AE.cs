@@ -339,7 +339,8 @@ namespace Elvotor.Garmenix.Document
                 // Commits the row being edited in the grid before saving, so the copy is taken
                 // from the saved data and not from the grid editor.
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save())
+                    return;
             }
 
             PxDocAP_AE newDoc = new PxDocAP_AE(Doc.BH_Id, Doc.DocParam);
@@ -487,8 +488,13 @@ namespace Elvotor.Garmenix.Document
                     }
                     // Status 1 is set before Save, so the applied status is written in the same
                     // save as the pending grid edits.
+                    var prevStatus = Doc.DocStatus;
                     Doc.DocStatus = 1;
-                    Save();
+                    if (!Save())
+                    {
+                        Doc.DocStatus = prevStatus;
+                        return;
+                    }
 
                     //  Update Item Net Val
                     PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
