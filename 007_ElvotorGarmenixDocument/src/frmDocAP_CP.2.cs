@@ -407,6 +407,7 @@ namespace Elvotor.Garmenix.Document
 
             // Cash on delivery leaves the document as not paid (1); every other debt method is
             // marked paid (3) at once. Status 1 keeps Void enabled, status 3 does not.
+            int oldStatus = Doc.DocStatus;
             if (Doc.RDebtMethod == PxBaseDocAP_CP.RDebtMethods.KeepAtPayments)
             {
                 Doc.DocStatus = 1;
@@ -418,7 +419,11 @@ namespace Elvotor.Garmenix.Document
 
             // Saving must come before the net values and the pending stock run, since both read
             // the document by its id and need the new status stored.
-            this.Save();
+            if (!this.Save())
+            {
+                Doc.DocStatus = oldStatus;
+                return;
+            }
             PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
             PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
         }
