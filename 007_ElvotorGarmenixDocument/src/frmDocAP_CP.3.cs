@@ -65,7 +65,7 @@ namespace Elvotor.Garmenix.Document
             newRow["Qty"] = 1;
             newRow["Total"] = 0;
             // Inserts before the focused row. A position past the row count appends at the end.
-            iTable.Rows.InsertAt(newRow, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(newRow, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
 
         private void docItemsButtonDelete_ItemClick(object sender, ItemClickEventArgs e)
@@ -581,7 +581,7 @@ namespace Elvotor.Garmenix.Document
                         LEFT OUTER JOIN  " + PxBaseMas.GetBC(Doc.BH_Id) + @" BC ON (BC.Id = I.BC_Id) 
                 WHERE   (I.DocType = 'AP_HP') AND
                         (I.DocId = " + Doc.AP_DocId + @") AND
-                        (I.ItemId NOT IN (SELECT Ref_ItemId FROM " + iTable.TableName + @" WHERE DocId = " + Doc.DocId + @" AND DocType = '" + Doc.DocParam.DocType + @"')) AND
+                        (I.ItemId NOT IN (SELECT Ref_ItemId FROM " + iTable.TableName + @" WHERE Ref_ItemId IS NOT NULL AND DocId = " + Doc.DocId + @" AND DocType = '" + Doc.DocParam.DocType + @"')) AND
                         (I.Qty_Ret < Qty) 
                 ORDER BY I.ItemNo ";
 
