@@ -45,6 +45,7 @@ namespace Elvotor.Garmenix.Document
             if (View.IsEditing)
                 View.UpdateCurrentRow();
 
+            int oldStatus = Doc.DocStatus;
             if (Doc.RDebtMethod == PxBaseDocAP_GR.RDebtMethods.ReduceFromReceipt)
             {
                 // The note's net must not exceed what is still owed on the referenced invoice. For
@@ -77,9 +78,9 @@ namespace Elvotor.Garmenix.Document
                 Doc.DocStatus = 3;
             }
             // Save runs before the item net values and stock card are refreshed, so both work from
-            // the stored document and its new status. If Save fails, the two calls below still
-            // run.
-            Save();
+            // the stored document and its new status. If Save fails, the two calls below are
+            // skipped, and the status the setter stored at once is put back.
+            if (!Save()) { Doc.DocStatus = oldStatus; return; }
 
             PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
             PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
