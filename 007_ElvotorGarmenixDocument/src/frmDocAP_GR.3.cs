@@ -107,7 +107,7 @@ namespace Elvotor.Garmenix.Document
             row["Qty"] = 1;
             row["Total"] = 0;
 
-            iTable.Rows.InsertAt(row, focusedRowHandle);
+            iTable.Rows.InsertAt(row, focusedRowHandle < 0 ? iTable.Rows.Count : focusedRowHandle);
         }
 
         private void docItemsButtonDelete_ItemClick(object sender, ItemClickEventArgs e)
