@@ -15,6 +15,7 @@ namespace Elvotor.Garmenix.Document
 {
     public partial class frmDocAP_HP : DevExpress.XtraEditors.XtraForm
     {
+        private Control paymentGrid;
         private void BCCode_Validating(object sender, CancelEventArgs e)
         {
             TextEdit editText = (TextEdit)sender;
@@ -69,7 +70,14 @@ namespace Elvotor.Garmenix.Document
 
                 if (Doc.IsCredit)
                 {
+                    if (paymentGrid != null)
+                    {
+                        panel_PaymentItems.Controls.Remove(paymentGrid);
+                        paymentGrid.Dispose();
+                    }
+
                     PxDocAP.DocumentToPaided docToPaided = new PxDocAP.DocumentToPaided(DocId);
+                    paymentGrid = docToPaided.Grid;
 
                     panel_PaymentItems.Controls.Clear();
                     panel_PaymentItems.Controls.Add(docToPaided.Grid);
