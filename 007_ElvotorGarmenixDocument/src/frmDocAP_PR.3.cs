@@ -109,7 +109,7 @@ namespace Elvotor.Garmenix.Document {
 			docItemsPopupMenu.LinksPersistInfo.Add(new LinkPersistInfo(item_Column));
 			tools.LinksPersistInfo.Add(new LinkPersistInfo(item_Column));
 			{
-				BarButtonItem item = new BarButtonItem(barManager, "Ordered") { Tag = "%Qty_Ord", ButtonStyle = BarButtonStyle.DropDown };
+				BarButtonItem item = new BarButtonItem(barManager, "Ordered") { Tag = "%Qty_Ord", ButtonStyle = BarButtonStyle.Check };
 				item.ItemClick += new ItemClickEventHandler(visibleColumn_Qty_Ord_ItemClick);
 				item_Column.LinksPersistInfo.Add(new LinkPersistInfo(item));
 			}
@@ -118,7 +118,7 @@ namespace Elvotor.Garmenix.Document {
 			docItemsButtonEditRemark.ItemClick += new ItemClickEventHandler(docItemsButtonEditRemark_ItemClick);
 			docItemsPopupMenu.LinksPersistInfo.Add(new LinkPersistInfo(docItemsButtonEditRemark, true));
 			
-			docItemsButtonPreviewRemark = new BarButtonItem(barManager, "PreviewRemark") { Tag = "%PreviewRowRemark", ButtonStyle = BarButtonStyle.DropDown }; 
+			docItemsButtonPreviewRemark = new BarButtonItem(barManager, "PreviewRemark") { Tag = "%PreviewRowRemark", ButtonStyle = BarButtonStyle.Check }; 
 			docItemsButtonPreviewRemark.ItemClick += new ItemClickEventHandler(docItemsButtonPreviewRemark_ItemClick);
 			docItemsPopupMenu.LinksPersistInfo.Add(new LinkPersistInfo(docItemsButtonPreviewRemark));
 		
@@ -342,7 +342,7 @@ namespace Elvotor.Garmenix.Document {
 			
 			// The row is inserted at the focused row handle, which is treated here as a table
 			// position; with grouping or sorting the two may differ.
-			iTable.Rows.InsertAt(row, View.FocusedRowHandle);
+			iTable.Rows.InsertAt(row, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
 		}
 		private void docItemsButtonDelete_ItemClick(object sender, ItemClickEventArgs e) {
 			// With nothing selected, the focused row is selected so Delete acts on the row under
