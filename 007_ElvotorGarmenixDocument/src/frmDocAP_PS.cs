@@ -789,7 +789,8 @@ namespace Elvotor.Garmenix.Document
         private DataTable GetDocDataTable()
         {
             // These are the candidates for the picker. They are this supplier's documents with Net
-            // - PaidAmount above zero and a status other than 0 or -1, that are not already on
+            // - PaidAmount (Net - Abs(PaidAmount) for credit notes) above zero and a status other
+            // than 0 or -1, that are not already on
             // this voucher while it is not voided. They must also be one of three types: HP only
             // when on credit, and CP and GR only when RdebtMethod is 1.
             string sql = "            \r\n" +
@@ -798,7 +799,7 @@ namespace Elvotor.Garmenix.Document
             "            FROM	DOC_AP_AP AP                                                                                                                                                                                              \r\n" +
             "            WHERE	AP.Id NOT IN (SELECT PS_I.AP_DocId FROM DOC_AP_PS PS, DOC_AP_PS_I PS_I WHERE PS.Id = " + Doc.DocId + " AND PS.Id = PS_I.DocId AND PS.DocStatus <> -1)\r\n" +
             "		            AND SP_Id = " + Doc.SP_Id + "                                                                                                                                                                               \r\n" +
-            "		            AND Net-PaidAmount > 0                                                                                                                                                                                      \r\n" +
+            "		            AND (CASE DocType WHEN 'AP_GR' THEN Net-Abs(PaidAmount) ELSE Net-PaidAmount END) > 0                                                                                                                                                                                      \r\n" +
             "		            AND                                                                                                                                                                                                         \r\n" +
             "		            (                                                                                                                                                                                                           \r\n" +
             "		                (DocType = 'AP_HP' AND IsCredit = 'True' AND DocStatus NOT IN (0,-1)) OR\r\n" +
