@@ -103,8 +103,9 @@ namespace Elvotor.Garmenix.Document
 
             // The flag banner shows only when a flag id is set. FG_Color is used as a packed ARGB
             // integer.
-            panel_Flag.Visible = (Doc.FG_Id != DBNull.Value) ? true : false;
-            if (panel_Flag.Visible)
+            bool hasFlag = (Doc.FG_Id != DBNull.Value) ? true : false;
+            panel_Flag.Visible = hasFlag;
+            if (hasFlag)
             {
                 this.label_Flag.Appearance.BackColor = System.Drawing.Color.FromArgb(PxConvert.ToInt32(Doc.FG_Color));
                 label_Flag.Text = PxConvert.ToString(Doc.FG_Name);
@@ -802,8 +803,8 @@ namespace Elvotor.Garmenix.Document
                     txtEdit.Focus(); return;
                 }
 
-                Doc.CTName = rows[0][PxResource.Prefix + "CTName"].ToString();
                 SetCT_Id(PxConvert.ToInt32(rows[0]["Id"]));
+                Doc.CTName = rows[0][PxResource.Prefix + "CTName"].ToString();
                 cbe_CT_ContactName.Focus();
             }
         }
@@ -928,7 +929,7 @@ namespace Elvotor.Garmenix.Document
             FROM	DOC_AR_AR AR 
             WHERE	AR.Id NOT IN (SELECT BR_I.AR_DocId FROM DOC_AR_BI BR, DOC_AR_BI_I BR_I WHERE BR.Id = BR_I.DocId AND BR.DocStatus <> -1)
 		            AND CT_Id = " + Doc.CT_Id + @"
-		            AND Net-PaidAmount > 0
+		            AND (CASE DocType WHEN 'AR_SR' THEN Net-Abs(PaidAmount) ELSE Net-PaidAmount END) > 0
 		            AND 
 		            (
 		                (DocType = 'AR_HS' AND DocStatus NOT IN (0,-1)) OR
