@@ -54,12 +54,13 @@ namespace Elvotor.Garmenix.Document
             // Credit sales stay open as not paid (1) and wait for settlement; any other debt
             // method is treated as paid at once (3). These values match the flags read in
             // Table_RowChanged.
+            var oldStatus = Doc.DocStatus;
             Doc.DocStatus = Doc.RDebtMethod == PxBaseDocAR_DR.RDebtMethods.KeepAtPayments
                                 ? 1
                                 : 3;
             // The save must come before the follow-up updates below, since they work from the
             // stored document by DocId rather than from the form.
-            Save();
+            if (!Save()) { Doc.DocStatus = oldStatus; return; }
 
             // Item net values are recalculated first so the stock card pass and the purchase-point
             // update see the final figures.
