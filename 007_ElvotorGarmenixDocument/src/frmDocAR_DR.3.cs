@@ -85,7 +85,12 @@ namespace Elvotor.Garmenix.Document
             dr["UMRatio"] = -1;
             dr["Qty"] = 1;
             dr["Total"] = 0;
-            iTable.Rows.InsertAt(dr, View.FocusedRowHandle);
+            int insertPos = iTable.Rows.IndexOf(View.GetDataRow(View.FocusedRowHandle));
+            if (insertPos < 0)
+            {
+                insertPos = iTable.Rows.Count;
+            }
+            iTable.Rows.InsertAt(dr, insertPos);
         }
 
         private void docItemsButtonDelete_ItemClick(object sender, ItemClickEventArgs e)
