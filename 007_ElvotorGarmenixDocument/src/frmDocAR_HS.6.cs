@@ -392,7 +392,7 @@ namespace Elvotor.Garmenix.Document
 
             long DocId = PxConvert.ToInt64(view.GetRowCellValue(rowHandle, "Id"));
             // The deposit opens only if the document object reports that it was created.
-            PxDocAR_SO doc = new PxDocAR_SO(DocId);
+            PxDocAR_AI doc = new PxDocAR_AI(DocId);
             if (doc.Created)
             {
                 doc.OpenDoc();
@@ -549,6 +549,9 @@ namespace Elvotor.Garmenix.Document
                 // payment items, but only when the currency feature is licensed.
                 if (Doc.IsCredit)
                 {
+                    for (int i = panel_ReceivePaymentItems.Controls.Count - 1; i >= 0; i--)
+                        panel_ReceivePaymentItems.Controls[i].Dispose();
+                    docReceivePaymentItems = null;
                     PxDocAR.DocumentToPaided ui = new PxDocAR.DocumentToPaided(DocId);
 
                     panel_ReceivePaymentItems.Controls.Add(ui.Grid);
