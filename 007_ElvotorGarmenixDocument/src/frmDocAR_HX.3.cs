@@ -136,8 +136,15 @@ namespace Elvotor.Garmenix.Document
 
                 // DocStatus is set and saved before the net recalculation, last-purchase, stock
                 // card and point updates, which run against the stored document.
+                var oldStatus = Doc.DocStatus;
                 Doc.DocStatus = 1; // -- Not Paid
-                Save();
+                if (!Save())
+                {
+                    // The setter stored the status at once; serials posted above are released.
+                    Doc.DocStatus = oldStatus;
+                    PxBaseDoc.DocItemsSerialNumber.VoidAccountSN(Doc.DocId, Doc.DocParam.DocType);
+                    return;
+                }
 
                 // -- Recalc DocNet for Promotion
                 PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
