@@ -384,7 +384,7 @@ namespace Elvotor.Garmenix.Document {
 
 
             long docId = PxConvert.ToInt64(gridView.GetRowCellValue(docIndex, "Id"));
-            PxDocAR_SO doc = new PxDocAR_SO(docId);
+            PxDocAR_AI doc = new PxDocAR_AI(docId);
             // The deposit opens only when the document object reports Created.
             if (doc.Created) {
                 doc.OpenDoc();
