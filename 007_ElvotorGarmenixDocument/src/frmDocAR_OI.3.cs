@@ -774,7 +774,7 @@ namespace Elvotor.Garmenix.Document
             if (!gv.IsDataRow(focusedRowHandle)) return;
 
             long id = PxConvert.ToInt64(gv.GetRowCellValue(focusedRowHandle, "Id"));
-            PxDocAR_SO doc = new PxDocAR_SO(id);
+            PxDocAR_AI doc = new PxDocAR_AI(id);
             // The document opens only when it was created successfully.
             if (doc.Created)
                 doc.OpenDoc();
