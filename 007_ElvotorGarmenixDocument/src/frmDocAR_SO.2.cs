@@ -206,7 +206,7 @@ namespace Elvotor.Garmenix.Document
           return;
 
         View.UpdateCurrentRow();
-        Save();
+        if (!Save()) { return; }
       }
 
       // Create new Sale Order
@@ -508,7 +508,7 @@ namespace Elvotor.Garmenix.Document
         s = string.Format(PxResource.GetStringMessages("EndEditDocBeforeAction"), Doc.DocParam.GetDocDescByCurrentLanguage(), PxResource.GetStringControls("CreateInvoice"));
         if (MessageBox.Show(s, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) != DialogResult.Yes) { return; }
         View.UpdateCurrentRow();
-        Save();
+        if (!Save()) { return; }
       }
 
       // Create Invoice
