@@ -308,7 +308,7 @@ namespace Elvotor.Garmenix.Document
                         LEFT OUTER JOIN  " + PxBaseMas.GetBC(Doc.BH_Id) + @" BC ON (BC.Id = I.BC_Id) 
                 WHERE   (I.DocType = 'AR_HS') AND
                         (I.DocId = " + Doc.AR_DocId + @") AND
-                        (I.ItemId NOT IN (SELECT Ref_ItemId FROM " + iTable.TableName + " WHERE DocId = " + Doc.DocId + " AND DocType = '" + DocTypes.AR_SR + @"')) AND
+                        (I.ItemId NOT IN (SELECT Ref_ItemId FROM " + iTable.TableName + " WHERE Ref_ItemId IS NOT NULL AND DocId = " + Doc.DocId + " AND DocType = '" + DocTypes.AR_SR + @"')) AND
                         (I.Qty_Ret < Qty) 
                 ORDER BY I.ItemNo ";
 
@@ -418,7 +418,7 @@ namespace Elvotor.Garmenix.Document
             col.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
             PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(col.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
 
-            (gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
+            (col.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             col = colView.Columns.Add();
             col.FieldName = "UMRatio";
