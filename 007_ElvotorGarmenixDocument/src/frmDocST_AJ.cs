@@ -306,7 +306,7 @@ namespace Elvotor.Garmenix.Document
             dataRow["ListPrice"] = 0;
             dataRow["Qty"] = 1;
             dataRow["Total"] = 0;
-            iTable.Rows.InsertAt(dataRow, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(dataRow, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
 
         void docItemsButtonDelete_ItemClick(object sender, ItemClickEventArgs e)
@@ -600,7 +600,7 @@ namespace Elvotor.Garmenix.Document
                 string strMessage = string.Format(PxResource.GetStringMessages("EndEditDocBeforeAction"), Doc.DocParam.GetDocDescByCurrentLanguage(), PxResource.GetStringControls("CopyAndEdit"));
                 if (MessageBox.Show(strMessage, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) != DialogResult.Yes) return;
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save()) return;
             }
 
             PxDocST_AJ doc = new PxDocST_AJ(Doc.BH_Id, Doc.DocParam);
@@ -715,8 +715,13 @@ namespace Elvotor.Garmenix.Document
                 string strMessage = string.Format(PxResource.GetStringMessages("ConfirmApplyDoc"), Doc.DocParam.GetDocDescByCurrentLanguage());
                 if (MessageBox.Show(strMessage, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) != DialogResult.Yes) return;
                 if (View.IsEditing) View.UpdateCurrentRow();
+                var prevStatus = Doc.DocStatus;
                 Doc.DocStatus = 1;
-                Save();
+                if (!Save())
+                {
+                    Doc.DocStatus = prevStatus;
+                    return;
+                }
                 PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
 
                 // Stock
