@@ -191,7 +191,8 @@ namespace Elvotor.Garmenix.Document {
                 // Pending grid edits must therefore be committed and saved first, or they would
                 // not be copied.
                 this.View.UpdateCurrentRow();
-                Save();
+                if(Save() == false)
+                    return;
             }
 
             PxDocST_CJ newDoc = new PxDocST_CJ(Doc.BH_Id, Doc.DocParam);
@@ -309,8 +310,12 @@ namespace Elvotor.Garmenix.Document {
             // Status values used by this form are 0 for unapplied, 1 for applied and -1 for
             // voided. Net values and stock cards are updated only after the new status has gone
             // through Save.
+            var prevStatus = Doc.DocStatus;
             Doc.DocStatus = 1;
-            this.Save();
+            if(this.Save() == false) {
+                Doc.DocStatus = prevStatus;
+                return;
+            }
             PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
             PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
         }
@@ -338,8 +343,12 @@ namespace Elvotor.Garmenix.Document {
 
             // Unlike Apply, voiding does not recompute item net values and does not require items.
             // It only reprocesses the stock card.
+            var prevStatus = Doc.DocStatus;
             Doc.DocStatus = -1;
-            this.Save();
+            if(this.Save() == false) {
+                Doc.DocStatus = prevStatus;
+                return;
+            }
             PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
         }
         private void ExportToExcel() {
@@ -628,7 +637,7 @@ namespace Elvotor.Garmenix.Document {
             newRow["ListPrice"] = 0;
             newRow["Qty"] = 1;
             newRow["Total"] = 0;
-            iTable.Rows.InsertAt(newRow, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(newRow, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
         /// <summary>
         /// When nothing is selected, the focused line is deleted. The document totals are
