@@ -58,7 +58,8 @@ namespace Elvotor.Garmenix.Document
                     // Commits the focused grid row before saving, so its last edit is part of the
                     // copy.
                     View.UpdateCurrentRow();
-                    Save();
+                    if (!Save())
+                        return;
                 }
                 PxDocST_SC docST_SC = new PxDocST_SC(Doc.BH_Id, Doc.DocParam);
                 if (docST_SC.Created)
@@ -245,9 +246,16 @@ namespace Elvotor.Garmenix.Document
                 if (View.IsEditing)
                     View.UpdateCurrentRow();
 
+                bool oldCompleted = this.Doc.Completed;
+                var oldStatus = this.Doc.DocStatus;
                 this.Doc.Completed = true;
                 this.Doc.DocStatus = 1;
-                this.Save();
+                if (!this.Save())
+                {
+                    this.Doc.Completed = oldCompleted;
+                    this.Doc.DocStatus = oldStatus;
+                    return;
+                }
 
                 // This is queued after Save so that the stock-card process reads the new status
                 // and items from the database. If it ran before Save, it would read the previous
@@ -284,11 +292,18 @@ namespace Elvotor.Garmenix.Document
                 if (View.IsEditing)
                     View.UpdateCurrentRow();
 
+                bool oldCompleted = Doc.Completed;
+                var oldStatus = Doc.DocStatus;
                 Doc.Completed = true;
                 Doc.DocStatus = -1;
                 // The save has to come before StockCardPendingProcess for the same reason as in
                 // Apply.
-                Save();
+                if (!Save())
+                {
+                    Doc.Completed = oldCompleted;
+                    Doc.DocStatus = oldStatus;
+                    return;
+                }
 
                 PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
             }
