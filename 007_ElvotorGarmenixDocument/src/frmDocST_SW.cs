@@ -586,7 +586,7 @@ namespace Elvotor.Garmenix.Document
                     return;
 
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save()) return;
             }
 
             PxDocST_SW doc = new PxDocST_SW(Doc.BH_Id, Doc.DocParam);
@@ -716,8 +716,9 @@ namespace Elvotor.Garmenix.Document
             hRow["DocType_TR"] = Base.Document.DocTypes.ST_SW;
             hRow["DPCode_TR"] = Base.Document.PxBaseDoc.Helpers.GetDFDataRow(Base.Document.DocTypes.ST_SW)[0]["DPCode"].ToString();
             hRow["DocStatus_TR"] = 1;
+            var oldStatus = Doc.DocStatus;
             Doc.DocStatus = 1;
-            Save();
+            if (!Save()) { Doc.DocStatus = oldStatus; return; }
             Base.Document.PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
             Base.Stock.PxBaseStock.StockCardProcess(Doc.DocId, Doc.DocParam.DocType);
 
@@ -919,7 +920,7 @@ namespace Elvotor.Garmenix.Document
             row["ListPrice"] = 0;
             row["Qty"] = 1;
             row["Total"] = 0;
-            this.iTable.Rows.InsertAt(row, View.FocusedRowHandle);
+            this.iTable.Rows.InsertAt(row, View.FocusedRowHandle < 0 ? this.iTable.Rows.Count : View.FocusedRowHandle);
         }
 
         private void docItemsButtonDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -1130,8 +1131,8 @@ namespace Elvotor.Garmenix.Document
             {
                 if (Doc.IsEdit && !View.IsEmpty)
                 {
-                    if (View.FocusedColumn.FieldName == "WH_Id") { Doc.WH_Id = Util.PxConvert.ToInt32((sender as Elvotor.Controls.PxGridLookUpEdit).EditValue); }
-                    else if (View.FocusedColumn.FieldName == "WH_Id_TR") { Doc.WH_Id_TR = Util.PxConvert.ToInt32((sender as Elvotor.Controls.PxGridLookUpEdit).EditValue); }
+                    if (sender == px_WH_Id) { Doc.WH_Id = Util.PxConvert.ToInt32((sender as Elvotor.Controls.PxGridLookUpEdit).EditValue); }
+                    else if (sender == px_WH_Id_TR) { Doc.WH_Id_TR = Util.PxConvert.ToInt32((sender as Elvotor.Controls.PxGridLookUpEdit).EditValue); }
                     UpdateItemsWH_Id();
                     LoadDocItems();
                 }
