@@ -306,8 +306,13 @@ namespace Elvotor.Garmenix.Document
                             }
                             // The status is set before Save so the stored document is written as
                             // applied. The stock-card reprocess runs only after that save.
+                            var previousStatus = this.Doc.DocStatus_TR;
                             this.Doc.DocStatus_TR = 1;
-                            this.Save();
+                            if (!this.Save())
+                            {
+                                this.Doc.DocStatus_TR = previousStatus;
+                                return;
+                            }
                             PxBaseStock.StockCardPendingProcess(this.Doc.DocId, this.Doc.DocParam.DocType);
                         }
                     }
