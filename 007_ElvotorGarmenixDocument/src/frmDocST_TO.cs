@@ -68,7 +68,7 @@ namespace Elvotor.Garmenix.Document
             // Rows.Find needs a primary key on the lookup table. Removing the document's own
             // branch keeps a transfer from targeting its source branch.
             DataRow row = table.Rows.Find(Doc.BH_Id);
-            table.Rows.Remove(row); // remove self branch from list
+            if (row != null) table.Rows.Remove(row); // remove self branch from list
         }
         public void DisplayDocDesc()
         {
@@ -517,7 +517,7 @@ namespace Elvotor.Garmenix.Document
                     System.Windows.Forms.MessageBoxIcon.Warning,
                     System.Windows.Forms.MessageBoxDefaultButton.Button1) != System.Windows.Forms.DialogResult.Yes) return;
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save()) return;
             }
 
             PxDocST_TO docNew = new PxDocST_TO(Doc.BH_Id, Doc.DocParam);
@@ -659,6 +659,7 @@ namespace Elvotor.Garmenix.Document
             if(View.IsEditing)
                 View.UpdateCurrentRow();
 
+            var oldStatus = Doc.DocStatus;
             hRow.BeginEdit();
             // Applying fills the receiving side: it takes the same date, type ST_TI, the DPCode
             // from ST_TI's first default row and receiving status 0, and marks this document
@@ -671,7 +672,7 @@ namespace Elvotor.Garmenix.Document
             hRow.EndEdit();
             // Saving comes before the net value update and stock-card processing, so both work on
             // the stored lines. The lines are reloaded afterwards to show the values they wrote.
-            Save();
+            if (!Save()) { Doc.DocStatus = oldStatus; return; }
             PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
             PxBaseStock.StockCardProcess(Doc.DocId, Doc.DocParam.DocType);
             LoadDocItems();
@@ -1022,7 +1023,7 @@ namespace Elvotor.Garmenix.Document
             row["ListPrice"] = 0;
             row["Qty"] = 1;
             row["Total"] = 0;
-            iTable.Rows.InsertAt(row, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(row, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
         void docItemsButtonDelete_ItemClick(object sender, ItemClickEventArgs e)
         {
