@@ -219,6 +219,7 @@ namespace Elvotor.Garmenix.Document {
 
         private void FormDemo_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
+            timer.Stop();
             // Save the settings
             global::Elvotor.Garmenix.Document.Properties.Settings.Default["CurFrom"] = px_CurFrom.Text;
             global::Elvotor.Garmenix.Document.Properties.Settings.Default["CurTo"] = px_CurTo.Text;
@@ -258,6 +259,7 @@ namespace Elvotor.Garmenix.Document {
         {
             if( disposing )
             {
+                timer.Dispose();
                 if(components != null)
                 {
                     components.Dispose();
