@@ -132,8 +132,9 @@ namespace Elvotor.Garmenix.Document {
 
         /// <summary>
         /// Builds the barcode batch. A barcode missing from MAS_MP_BC leaves MP.Id null, and such
-        /// rows, together with those that match non-inventory items, go to the third set. Here raw
-        /// quantities are summed per product before the big/small conversion.
+        /// rows, together with those that match non-inventory items, go to the third set. Here each
+        /// raw row is converted by its barcode's unit, and the converted quantities are summed per
+        /// product before the big/small conversion.
         /// </summary>
         void LoadDataFromBarcode() {
             string sql =
@@ -173,7 +174,7 @@ namespace Elvotor.Garmenix.Document {
                 "                -- รายการที่สามารถนำเข้าได้ --\r\n" +
                 "\r\n" +
                 "                DECLARE @TableMP_Qty TableTypeMP_Qty\r\n" +
-                "                INSERT  @TableMP_Qty SELECT BC.MP_Id, SUM(T.Qty) FROM @Table T, MAS_MP_BC BC WHERE BC.BCCode = T.BCCode GROUP BY BC.MP_Id\r\n" +
+                "                INSERT  @TableMP_Qty SELECT T.MP_Id, SUM(T.Qty) FROM @Tmp T GROUP BY T.MP_Id\r\n" +
                 "              \r\n" +
                 "                DECLARE @TmpMP TABLE(MP_Id int, UM_Id_BU int, UM_Id_BU_UMRatio decimal(19,6), UM_Id_SU int, Qty_Big decimal(19,6), Qty_Sml decimal(19,6), Qty decimal(19,6))\r\n" +
                 "                INSERT  @TmpMP EXEC sp_ConvertToBigNSmallUnitFromMP @TableMP_Qty\r\n" +
