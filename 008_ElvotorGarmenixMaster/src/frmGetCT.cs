@@ -377,7 +377,14 @@ namespace Elvotor.Garmenix.Master
         }
         private void FindClear()
         {
-            this.grid.DataSource = Customer.GetDataTable(1000, memberCardAppearance);
+            if (this.Filter != null && this.Filter != string.Empty)
+            {
+                this.grid.DataSource = Customer.GetDataTable(this.Filter, 1000, memberCardAppearance);
+            }
+            else
+            {
+                this.grid.DataSource = Customer.GetDataTable(1000, memberCardAppearance);
+            }
         }
         private void view_DoubleClick(object sender, EventArgs e)
         {
