@@ -258,7 +258,10 @@ namespace Elvotor.Garmenix.Master
         }
         void FindClear()
         {
-            gridControl.DataSource = Supplier.GetDataTable(Supplier.ActiveViews.All);
+            if (Filter != null && Filter != string.Empty)
+                gridControl.DataSource = Supplier.GetDataTable(Supplier.ActiveViews.All, Filter);
+            else
+                gridControl.DataSource = Supplier.GetDataTable(Supplier.ActiveViews.All);
         }
 
         #region "System Event"
