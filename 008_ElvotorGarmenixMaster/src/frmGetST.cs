@@ -218,7 +218,7 @@ namespace Elvotor.Garmenix.Master {
 
         private void LoadAll() {
             Cursor.Current = Cursors.WaitCursor;
-            DataTable dataTable = PxBaseMas.Employee.GetDataTable(PxBaseMas.Employee.ActiveViews.V1);
+            DataTable dataTable = ((this.Filter != null) && (this.Filter != string.Empty)) ? PxBaseMas.Employee.GetDataTable(PxBaseMas.Employee.ActiveViews.V1, "(" + this.Filter + ")", new long[0]) : PxBaseMas.Employee.GetDataTable(PxBaseMas.Employee.ActiveViews.V1);
             Cursor.Current = Cursors.Default;
             this.setFocusToGrid = true;
             this.gridControl.DataSource = dataTable;
@@ -340,6 +340,9 @@ namespace Elvotor.Garmenix.Master {
             if (this.treeList.FocusedNode != null) {
                 int num = Convert.ToInt32(this.dtEmployeeGroups.Rows[this.treeList.FocusedNode.Id]["Id"]);
                 string filter = "GX_Id = " + num;
+                if ((this.Filter != null) && (this.Filter != string.Empty)) {
+                    filter = "(" + filter + ") AND (" + this.Filter + ")";
+                }
                 Cursor.Current = Cursors.WaitCursor;
                 this.gridControl.DataSource = PxBaseMas.Employee.GetDataTable(PxBaseMas.Employee.ActiveViews.V1, filter, new long[0]);
                 Cursor.Current = Cursors.Default;
