@@ -480,7 +480,7 @@ namespace Elvotor.Garmenix.Master
             // Execute
             if (currentDataRow.RowState == DataRowState.Added)
             {
-                dtCustomer.Rows.Remove(currentDataRow);
+                currentDataRow.Table.Rows.Remove(currentDataRow);
                 this.Close();
                 return;
             }
