@@ -81,7 +81,7 @@ namespace Elvotor.Garmenix.Master
                                 // When Ixrenex is also on, a card of type 2001 whose expiry plus
                                 // six months is on or after the new card's issue date brings up
                                 // the point-carry notice and sets pointAdded.
-                                if (PxConfigDb.IsCustom_Ixrenex && PxConvert.ToInt32(dr["CD_Id"]) == 2001)
+                                if (PxConfigDb.IsCustom_Ixrenex && dr != drNew && PxConvert.ToInt32(dr["CD_Id"]) == 2001)
                                 {
                                     var expire = PxConvert.ToDateTime(dr["DateExpire"]); 
                                     // For example, expiry 31 Jan plus six months gives 31 Jul, so
