@@ -1190,7 +1190,7 @@ namespace Elvotor.Garmenix.Master
                 DevExpress.XtraTreeList.TreeListHitInfo hit = treeList.CalcHitInfo(treeList.PointToClient(new Point(e.X, e.Y)));
                 DevExpress.XtraTreeList.Nodes.TreeListNode selectNode = hit.Node;
                 int[] selectedRows = this.viewMP.GetSelectedRowsOfDataRow();
-                if (selectedRows.Length == 0 )
+                if (selectNode == null || selectedRows.Length == 0 )
                 {
                     return;
                 }
@@ -1214,6 +1214,10 @@ namespace Elvotor.Garmenix.Master
 
                 DevExpress.XtraTreeList.TreeListHitInfo hit = treeList.CalcHitInfo(treeList.PointToClient(new Point(e.X, e.Y)));
                 DevExpress.XtraTreeList.Nodes.TreeListNode selectNode = hit.Node;
+                if (selectNode == null)
+                {
+                    return;
+                }
                 if (dragNode["RootId"].ToString() != selectNode["RootId"].ToString() && dragNode["RootId"].ToString() != selectNode["Id"].ToString())
                 {
                     string message = string.Empty;
