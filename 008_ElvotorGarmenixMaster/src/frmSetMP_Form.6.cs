@@ -570,7 +570,7 @@ namespace Elvotor.Garmenix.Master {
             sn_WarrantyButtonDelete = new BarButtonItem(barManager, "Delete");
             sn_WarrantyButtonDelete.Tag = "%Delete";
             sn_WarrantyButtonDelete.ItemClick += new ItemClickEventHandler(sn_WarrantyButtonDelete_ItemClick);
-            barcodePopupMenu.LinksPersistInfo.Add(new LinkPersistInfo(sn_WarrantyButtonDelete));
+            sn_WarrantyPopupMenu.LinksPersistInfo.Add(new LinkPersistInfo(sn_WarrantyButtonDelete));
         }
 
         void LoadDataSN_Warranty() {
