@@ -409,7 +409,7 @@ namespace Elvotor.Garmenix.Master
                 });
 
 
-                this.te_CB_ExpNMonth.Text = PxResource.SetText_TH_EN("ระยะเวลา", "Course Age");
+                this.lci_CB_ExpNMonth.Text = PxResource.SetText_TH_EN("ระยะเวลา", "Course Age");
                 this.te_CB_ExpNMonth.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                 // The month word is inserted as literal text inside a custom numeric format. A
                 // value of 3 displays as " 3 " followed by the month word, and the leading space
