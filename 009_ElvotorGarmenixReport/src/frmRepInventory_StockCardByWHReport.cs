@@ -27,6 +27,7 @@ namespace Elvotor.Garmenix.Report {
 		/// the right and always in the front application.
 		/// </summary>
 		bool   costVisible = PxUser.CurrentUser.CostVisible && ! PxShare .IsFrontApplication ;
+		volatile bool queryOk = false ;
 
 		// Constructor functions ..........................................................
 
@@ -91,6 +92,7 @@ namespace Elvotor.Garmenix.Report {
             // Start Thread , Start Timer .........
 
             this.StartReport() ;
+            this.queryOk = false ;
 
             // *************************************************************************************************************************
             // เรียก Thread ตรวจเช็คข้อมูล เพื่อดึงข้อมูลออกรายงาน
@@ -111,6 +113,7 @@ namespace Elvotor.Garmenix.Report {
             // Stop Thread , Stop Timer .........
 
             this.StopReport() ;
+            if (! this.queryOk) return ;
 
             // Run Report .......................................
             try {
@@ -331,6 +334,7 @@ namespace Elvotor.Garmenix.Report {
             ((DataComponentBase)this.report.GetDataSource("Company")   ).Enabled = true;
             ((DataComponentBase)this.report.GetDataSource("MASTER")).Enabled = true;
             ((DataComponentBase)this.report.GetDataSource("DETAIL")).Enabled = true;
+            this.queryOk = true ;
         }
 
         //==========================================
