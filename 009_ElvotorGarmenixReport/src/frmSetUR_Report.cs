@@ -145,7 +145,7 @@ namespace Elvotor.Garmenix.Report
                 {
                     // Both ActionValue enum types are compared by their integer value as text.
                     actionValue = ((int)(ActionValue)node.Tag).ToString();
-                    if (rightValueText.IndexOf(actionValue.ToString()) == -1)
+                    if (("," + rightValueText + ",").IndexOf("," + actionValue + ",") == -1)
                     {
                         node.Checked = false;
                     }
@@ -157,7 +157,7 @@ namespace Elvotor.Garmenix.Report
                 else if (node.Tag is PxReport.GeneralReport.UserRights.ActionValue)
                 {
                     actionValue = ((int)(PxReport.GeneralReport.UserRights.ActionValue)node.Tag).ToString();
-                    if (rightValueText.IndexOf(actionValue.ToString()) == -1)
+                    if (("," + rightValueText + ",").IndexOf("," + actionValue + ",") == -1)
                     {
                         node.Checked = false;
                     }
