@@ -462,7 +462,7 @@ namespace Elvotor.Base.Backoffice
                 // stay until their own loaders run.
                 DataRow[] drs = tableReminder.Select("ObjectId = " + (int)RemindObject.QuoteInDecision);
                 for ( int i=0; i<drs.Length; i++){ tableReminder.Rows.Remove(drs[i]); }
-                tableReminder.BeginLoadData();     
+                tableReminder.EndLoadData();     
 
                 // Only quotes of the current user's branch with QTStatus 0 are listed.
                 string sqlString = @"
@@ -505,7 +505,7 @@ namespace Elvotor.Base.Backoffice
                 tableReminder.BeginLoadData();     
                 DataRow[] drs = tableReminder.Select("ObjectId = " + (int)RemindObject.UnappliedGoodsTransfer);
                 for ( int i=0; i<drs.Length; i++){ tableReminder.Rows.Remove(drs[i]); }
-                tableReminder.BeginLoadData();     
+                tableReminder.EndLoadData();     
                 
                 // One DOC_ST_ST row carries both the sending and the receiving side. The first
                 // SELECT returns transfer-outs of this branch. The second returns transfer-ins
@@ -561,7 +561,7 @@ namespace Elvotor.Base.Backoffice
                 tableReminder.BeginLoadData();     
                 DataRow[] drs = tableReminder.Select("ObjectId = " + (int)RemindObject.InventoryToReorder);
                 for ( int i=0; i<drs.Length; i++){ tableReminder.Rows.Remove(drs[i]); }
-                tableReminder.BeginLoadData();     
+                tableReminder.EndLoadData();     
                 
                 // sp_Rep_ReorderPoint fills @Table for every warehouse of the branch. The final
                 // SELECT folds these into one line per product, converting each quantity by its
@@ -641,7 +641,7 @@ namespace Elvotor.Base.Backoffice
                 tableReminder.BeginLoadData();     
                 DataRow[] drs = tableReminder.Select("ObjectId = " + (int)RemindObject.OverdueInvoices);
                 for ( int i=0; i<drs.Length; i++){ tableReminder.Rows.Remove(drs[i]); }
-                tableReminder.BeginLoadData();     
+                tableReminder.EndLoadData();     
                 
                 // UnpaidAmount depends on the document type. For AR_HS and AR_DR it is Net -
                 // PaidAmount, so Net 500 with 200 paid leaves 300. For AR_SR it is -(Net +
@@ -721,7 +721,7 @@ namespace Elvotor.Base.Backoffice
                 tableReminder.BeginLoadData();     
                 DataRow[] drs = tableReminder.Select("ObjectId = " + (int)RemindObject.BillsToPay);
                 for ( int i=0; i<drs.Length; i++){ tableReminder.Rows.Remove(drs[i]); }
-                tableReminder.BeginLoadData();     
+                tableReminder.EndLoadData();     
                 
                 // The same document rules as the overdue-invoice query, on the payable side
                 // (AP_HP, AP_GR, AP_CP). There is no due-date condition, though: every bill with a
