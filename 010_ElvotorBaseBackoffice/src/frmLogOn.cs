@@ -93,7 +93,8 @@ namespace Elvotor.Base.Backoffice
                 te_Password.Focus();
 
             // สำหรับทดสอบเท่านั้น
-            te_Password.Text = "<test-password>";
+            if (System.Diagnostics.Debugger.IsAttached)
+                te_Password.Text = "<test-password>";
             te_Password.SelectAll();
         }
 
@@ -103,7 +104,7 @@ namespace Elvotor.Base.Backoffice
             {
                 this.Close();
             }
-            else if (e.Control && e.KeyCode == Keys.Space)
+            else if (e.Control && e.KeyCode == Keys.Space && System.Diagnostics.Debugger.IsAttached)
             {
                 //สำหรับ Admin User เท่านั้น ไม่ต้องใส่รหัสผ่าน ( demo )
                 if (!PxBaseBackoffice.Db.IsCleverRouteDB)
