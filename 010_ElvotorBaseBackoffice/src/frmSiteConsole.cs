@@ -261,6 +261,7 @@ namespace Elvotor.Base.Backoffice
             }
             private void alertor_OnNewMessage()
             {
+                if (alertor == null) return;
                 // The alert can arrive on another thread. BeginInvoke re-enters this method on the
                 // UI thread, where InvokeRequired is false and the load runs.
                 if (this.InvokeRequired)
