@@ -826,11 +826,15 @@ namespace Elvotor.Base.Document
                     {
                         // Each selected row adds ", <Id>". Remove then drops the leading
                         // separator, so rows 5 and 9 become "5, 9". If no rows are selected, the
-                        // string is empty and Remove throws.
+                        // string is empty and nothing is printed.
                         string IDs = string.Empty;
                         foreach (int i in view.GetSelectedRows())
                         {
                             IDs += ", " + PxConvert.ToInt64(view.GetRowCellValue(i, "Id"));
+                        }
+                        if (IDs.Length == 0)
+                        {
+                            return;
                         }
                         IDs = IDs.Remove(0, 2);
 
