@@ -166,10 +166,7 @@ namespace Elvotor.Base.Document
 
                         -- เคลียร์ S/N ตามเอกสารนี้ ออกจากบิลซื้อทั้งหมดที่บันทึกใน SN_ACC ก่อนที่จะทำการบันทึกลงไปใหม่ตามเอกสารใบนี้ --
                         UPDATE  SN_ACC SET AP_BH_Id = NULL, AP_DocId = NULL, SP_Id = NULL, SP_S_Date = NULL, SP_E_Date = NULL, SP_WarId = NULL 
-                        FROM    DOC_SX_I I, SN_DOC_I S, SN_ACC A
-                        WHERE   I.DocId = @DocId AND I.DocType = @DocType AND
-                                I.DocId = S.DocId AND I.DocType = S.DocType AND I.ItemId = S.ItemId AND 
-                                I.MP_Id = A.MP_Id AND S.SNCode = A.SNCode                        
+                        WHERE   AP_DocId = @DocId
                         ------
 
                         UPDATE  SN_ACC      SET 
@@ -211,10 +208,7 @@ namespace Elvotor.Base.Document
 
                         -- เคลียร์ S/N ตามเอกสารนี้ ออกจากบิลขายทั้งหมดที่บันทึกใน SN_ACC ก่อนที่จะทำการบันทึกลงไปใหม่ตามเอกสารใบนี้ --
                         UPDATE  SN_ACC SET AR_BH_Id = NULL, AR_DocId = NULL, CT_Id = NULL, US_S_Date = NULL, US_E_Date = NULL, US_WarId = NULL 
-                        FROM    DOC_SX_I I, SN_DOC_I S, SN_ACC A
-                        WHERE   I.DocId = @DocId AND I.DocType = @DocType AND
-                                I.DocId = S.DocId AND I.DocType = S.DocType AND I.ItemId = S.ItemId AND 
-                                I.MP_Id = A.MP_Id AND S.SNCode = A.SNCode                        
+                        WHERE   AR_DocId = @DocId
                         ------
 
                         UPDATE  SN_ACC      SET 
