@@ -601,12 +601,12 @@ namespace Elvotor.Base.Document
                                     
             // An edit to Total is taken as fixed. It clears the discount and works back to a unit
             // price to 4 places: a Total of 100 over a Qty of 3 gives 33.3333. A Qty of zero
-            // throws here.
+            // keeps the unit price.
             if (view.FocusedColumn.FieldName == "Total")
             {
                 discStr = "";
                 discAmt = 0;
-                unitPrice = decimal.Round(total / qty, 4);
+                unitPrice = qty == 0 ? unitPrice : decimal.Round(total / qty, 4);
             }
             else
             {
@@ -677,9 +677,9 @@ namespace Elvotor.Base.Document
             }
 
             afterDisc = sumTotal - discAmt;
-            // Val_AfterDisc takes away the whole discAmt, not only the non-vatable share, after
+            // Val_AfterDisc takes away only the non-vatable share of discAmt after
             // GetVal has worked on the vatable part.
-            val_AfterDisc = PxConvert.GetVal(sumTotal_Vat - discAmt_Vat, (int)vatType, vatRate) + sumTotal_NonVat - discAmt;
+            val_AfterDisc = PxConvert.GetVal(sumTotal_Vat - discAmt_Vat, (int)vatType, vatRate) + sumTotal_NonVat - (discAmt - discAmt_Vat);
             
             // The advance deduction is taken from both totals before VAT is worked out, so VAT is
             // charged only on what is left to pay.
