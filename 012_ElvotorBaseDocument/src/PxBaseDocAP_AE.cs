@@ -208,7 +208,12 @@ namespace Elvotor.Base.Document
             
             DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox obj
                 = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-            obj.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] { item_Unapplied, item_Voided });
+            int blankIndex = imageCol.Images.IndexOf(imageCol.Images["Blank"]);
+            obj.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] { item_Unapplied,
+                new DevExpress.XtraEditors.Controls.ImageComboBoxItem(PxResource.GetStringControls("Open"), 1, blankIndex),
+                new DevExpress.XtraEditors.Controls.ImageComboBoxItem(PxResource.GetStringControls("AE_PartiallyRedeem"), 2, blankIndex),
+                new DevExpress.XtraEditors.Controls.ImageComboBoxItem(PxResource.GetStringControls("AE_Redeemed"), 3, blankIndex),
+                item_Voided });
             return obj.Items;
         }
 
@@ -428,7 +433,13 @@ namespace Elvotor.Base.Document
             this.SetDefaultDocColumnValue(newRow);
 
             t.Rows.Add(newRow);                      
-            PxBaseDoc.Data.PostDataRow(newRow);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(newRow);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                return false;
+            }
 
             // AcceptChanges
             newRow.AcceptChanges();
