@@ -421,7 +421,13 @@ namespace Elvotor.Base.Document
             SetDefaultDocColumnValue(row);
 
             table.Rows.Add(row);
-            Data.PostDataRow(row);
+            PxErrorMsg error = Data.PostDataRow(row);
+            if (error != null)
+            {
+                error.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             row.AcceptChanges();
             row.SetModified();
 
