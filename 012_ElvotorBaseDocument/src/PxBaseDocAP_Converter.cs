@@ -46,10 +46,13 @@ namespace Elvotor.Base.Document
                 DECLARE	@PR_DocId BIGINT;	
                 SET		@PR_DocId = " + pr_DocId.ToString() + @"
 
+                DECLARE	@error INT SET @error = 0
+                BEGIN TRY
+
                 -- Update PO_I --
                 UPDATE	DOC_AP_PO_I	SET Qty = PO_I.Qty + (PR_I.Qty - PR_I.Qty_Ord)
                 FROM	DOC_AP_PO_I PO_I, DOC_AP_PR_I PR_I
-                WHERE	PO_I.PR_DocId = PR_I.DocId AND PO_I.PR_ItemId = PR_I.ItemId AND
+                WHERE	PR_I.DocId = @PR_DocId AND PO_I.PR_DocId = PR_I.DocId AND PO_I.PR_ItemId = PR_I.ItemId AND
 	                    PO_I.DocId = @PO_DocId AND PR_I.Qty_Ord < PR_I.Qty
             	 
                 -- Insert PO_I --
@@ -79,7 +82,10 @@ namespace Elvotor.Base.Document
                 UPDATE	DOC_AP_PR_I	SET	Qty_Ord = Qty
                 WHERE	DocId = @PR_DocId  
 
-                DECLARE	@error INT SET @error = @@ERROR 
+                END TRY
+                BEGIN CATCH
+                    SET @error = ERROR_NUMBER()
+                END CATCH
                 IF	@error > 0 
 	                ROLLBACK TRANSACTION 
                 ELSE 
@@ -87,8 +93,8 @@ namespace Elvotor.Base.Document
 
                 SELECT @error Error
                 ";
-                // @@ERROR is read after the last statement only, so an error in an earlier
-                // statement inside the batch is not seen by the rollback test.
+                // An error in any statement between BEGIN TRY and END TRY is caught, so the
+                // rollback test sees it.
                 SqlDataReader dr = PxBaseMas.Db.GetSqlDataReader(stmt);
                 if (!dr.HasRows)
                 {
@@ -147,10 +153,13 @@ namespace Elvotor.Base.Document
                 DECLARE	@PO_DocId BIGINT;	
                 SET		@PO_DocId = " + po_DocId.ToString() + @"
 
+                DECLARE	@error INT SET @error = 0
+                BEGIN TRY
+
                 -- Update HP_I --
                 UPDATE	DOC_SX_I	SET Qty = HP_I.Qty + (PO_I.Qty - PO_I.Qty_Rev)
                 FROM	DOC_SX_I HP_I, DOC_AP_PO_I PO_I
-                WHERE	HP_I.Ref_DocId = PO_I.DocId AND HP_I.Ref_ItemId = PO_I.ItemId AND
+                WHERE	PO_I.DocId = @PO_DocId AND HP_I.Ref_DocId = PO_I.DocId AND HP_I.Ref_ItemId = PO_I.ItemId AND
 	                    HP_I.DocId = @HP_DocId AND HP_I.DocType = 'AP_HP' AND PO_I.Qty_Rev < PO_I.Qty 
                         " + itemIdList + @"
             	 
@@ -180,7 +189,10 @@ namespace Elvotor.Base.Document
                 FROM    DOC_AP_PO_I PO_I
                 WHERE	DocId = @PO_DocId " + itemIdList + @"
 
-                DECLARE	@error INT SET @error = @@ERROR 
+                END TRY
+                BEGIN CATCH
+                    SET @error = ERROR_NUMBER()
+                END CATCH
                 IF	@error > 0 
 	                ROLLBACK TRANSACTION 
                 ELSE 
@@ -258,10 +270,13 @@ namespace Elvotor.Base.Document
                 DECLARE	@PO_DocId BIGINT;	
                 SET		@PO_DocId = " + po_DocId.ToString() + @"
 
+                DECLARE	@error INT SET @error = 0
+                BEGIN TRY
+
                 -- Update HX_I --
                 UPDATE	DOC_SX_I	SET Qty = HX_I.Qty + (PO_I.Qty - PO_I.Qty_Rev)
                 FROM	DOC_SX_I HX_I, DOC_AP_PO_I PO_I
-                WHERE	HX_I.Ref_DocId = PO_I.DocId AND HX_I.Ref_ItemId = PO_I.ItemId AND
+                WHERE	PO_I.DocId = @PO_DocId AND HX_I.Ref_DocId = PO_I.DocId AND HX_I.Ref_ItemId = PO_I.ItemId AND
 	                    HX_I.DocId = @HX_DocId AND HX_I.DocType = 'AP_HX' AND PO_I.Qty_Rev < PO_I.Qty
             	 
                 -- Insert HX_I --
@@ -288,7 +303,10 @@ namespace Elvotor.Base.Document
                 UPDATE	DOC_AP_PO_I	SET	Qty_Rev = Qty
                 WHERE	DocId = @PO_DocId  
 
-                DECLARE	@error INT SET @error = @@ERROR 
+                END TRY
+                BEGIN CATCH
+                    SET @error = ERROR_NUMBER()
+                END CATCH
                 IF	@error > 0 
 	                ROLLBACK TRANSACTION 
                 ELSE 
@@ -348,6 +366,9 @@ namespace Elvotor.Base.Document
                 -- Update GR_I --
                 -- No Update HP_I --
 
+                DECLARE	@error INT SET @error = 0
+                BEGIN TRY
+
                 -- Insert GR_I --
                 INSERT	DOC_SX_I(DocId,DocType,ItemId,ItemNo,Ref_DocId,Ref_DocType,Ref_ItemId,MP_Id,BC_Id,[Description],Remark,MPType,GReturn,Vatable,ListPrice,UnitPrice,WH_Id,UM_Id,UMRatio,Qty,DiscountStr)
                 SELECT	@GR_DocId, 'AP_GR', 
@@ -366,7 +387,10 @@ namespace Elvotor.Base.Document
                 UPDATE	DOC_SX_I	SET	Total = (Qty*UnitPrice) - DiscountAmt
                 WHERE	DocId = @GR_DocId AND DocType = 'AP_GR'   
     	                   
-                DECLARE	@error INT SET @error = @@ERROR 
+                END TRY
+                BEGIN CATCH
+                    SET @error = ERROR_NUMBER()
+                END CATCH
                 IF	@error > 0 
 	                ROLLBACK TRANSACTION 
                 ELSE 
@@ -421,6 +445,9 @@ namespace Elvotor.Base.Document
                 -- Update CP_I --
                 -- No Update HP_I --
 
+                DECLARE	@error INT SET @error = 0
+                BEGIN TRY
+
                 -- Insert CP_I --
                 INSERT	DOC_SX_I(DocId,DocType,ItemId,ItemNo,Ref_DocId,Ref_DocType,Ref_ItemId,MP_Id,BC_Id,[Description],Remark,MPType,GReturn,Vatable,ListPrice,UnitPrice,WH_Id,UM_Id,UMRatio,Qty)
                 SELECT	@CP_DocId, 'AP_CP', 
@@ -435,7 +462,10 @@ namespace Elvotor.Base.Document
                 UPDATE	DOC_SX_I	SET	Total = (Qty*UnitPrice) - DiscountAmt
                 WHERE	DocId = @CP_DocId AND DocType = 'AP_CP'   
     	                   
-                DECLARE	@error INT SET @error = @@ERROR 
+                END TRY
+                BEGIN CATCH
+                    SET @error = ERROR_NUMBER()
+                END CATCH
                 IF	@error > 0 
 	                ROLLBACK TRANSACTION 
                 ELSE 
