@@ -379,7 +379,13 @@ namespace Elvotor.Base.Document
 
             // The new row is posted to the database at once, then accepted and marked modified so
             // the later SaveDoc posts it as an update rather than a second insert.
-            PxBaseDoc.Data.PostDataRow(row);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(row);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             row.AcceptChanges();
             row.SetModified();
             HRow = row;
