@@ -678,7 +678,7 @@ namespace Elvotor.Base.Document
             {
                 discountStr = "";
                 discountAmt = 0;
-                unitPrice = Math.Round(total / qty,4);
+                unitPrice = qty == 0 ? unitPrice : Math.Round(total / qty,4);
             }
             else
             {
@@ -773,7 +773,7 @@ namespace Elvotor.Base.Document
             if (totalCash > 0)
                 discountAmt_Vat = totalVatable * (discountAmt / totalCash);
             afterDisc = totalCash - discountAmt;
-            val_AfterDisc = totalNonVat + PxConvert.GetVal(totalVatable - discountAmt_Vat, (int)vatType, vatRate) - discountAmt;
+            val_AfterDisc = totalNonVat + PxConvert.GetVal(totalVatable - discountAmt_Vat, (int)vatType, vatRate) - (discountAmt - discountAmt_Vat);
             total = totalCash - discountAmt - minus_ai_Amount;
             total_Vat = totalVatable - discountAmt_Vat - minus_ai_Amount;
             vatAmt = PxConvert.GetVat(total_Vat, (int)vatType, vatRate);
@@ -896,10 +896,12 @@ namespace Elvotor.Base.Document
                 DECLARE	@QT_DocId BIGINT;	
                 SET		@QT_DocId = " + qt_DocId + @"
 
+                DECLARE	@error INT SET @error = 0
+                BEGIN TRY
                 -- Update SO_I --
                 UPDATE	DOC_AR_SO_I	SET Qty = SO_I.Qty + (QT_I.Qty - QT_I.Qty_Ord)
                 FROM	DOC_AR_SO_I SO_I, DOC_AR_QT_I QT_I
-                WHERE	SO_I.QT_DocId = QT_I.DocId AND SO_I.QT_ItemId = QT_I.ItemId AND
+                WHERE	QT_I.DocId = @QT_DocId AND SO_I.QT_DocId = QT_I.DocId AND SO_I.QT_ItemId = QT_I.ItemId AND
 	                    SO_I.DocId = @SO_DocId AND QT_I.Qty_Ord < QT_I.Qty
             	 
                 -- Insert SO_I --
@@ -928,8 +930,11 @@ namespace Elvotor.Base.Document
                 -- Update QT_I (Qty_Ord) --
                 UPDATE	DOC_AR_QT_I	SET	Qty_Ord = Qty
                 WHERE	DocId = @QT_DocId  
+                END TRY
+                BEGIN CATCH
+                    SET @error = ERROR_NUMBER()
+                END CATCH
 
-                DECLARE	@error INT SET @error = @@ERROR 
                 IF	@error > 0 
 	                ROLLBACK TRANSACTION 
                 ELSE 
@@ -976,10 +981,12 @@ namespace Elvotor.Base.Document
                 DECLARE	@SO_DocId BIGINT;	
                 SET		@SO_DocId = " + so_DocId + @"
 
+                DECLARE	@error INT SET @error = 0
+                BEGIN TRY
                 -- Update HS_I --
                 UPDATE	DOC_SX_I	SET Qty = HS_I.Qty + (SO_I.Qty - SO_I.Qty_Inv)
                 FROM	DOC_SX_I HS_I, DOC_AR_SO_I SO_I
-                WHERE	HS_I.Ref_DocId = SO_I.DocId AND HS_I.Ref_ItemId = SO_I.ItemId AND
+                WHERE	SO_I.DocId = @SO_DocId AND HS_I.Ref_DocId = SO_I.DocId AND HS_I.Ref_ItemId = SO_I.ItemId AND
 	                    HS_I.DocId = @HS_DocId AND HS_I.DocType = 'AR_HS' AND SO_I.Qty_Inv < SO_I.Qty
                         " + itemIdWhereString + @"
             	 
@@ -1023,8 +1030,11 @@ namespace Elvotor.Base.Document
                 UPDATE	DOC_AR_SO_I	SET	Qty_Inv = Qty
                 FROM    DOC_AR_SO_I SO_I
                 WHERE	DocId = @SO_DocId " + itemIdWhereString + @"
+                END TRY
+                BEGIN CATCH
+                    SET @error = ERROR_NUMBER()
+                END CATCH
 
-                DECLARE	@error INT SET @error = @@ERROR 
                 IF	@error > 0 
 	                ROLLBACK TRANSACTION 
                 ELSE 
@@ -1067,10 +1077,12 @@ namespace Elvotor.Base.Document
                 DECLARE	@SO_DocId BIGINT;	
                 SET		@SO_DocId = " + so_DocId + @"
 
+                DECLARE	@error INT SET @error = 0
+                BEGIN TRY
                 -- Update HX_I --
                 UPDATE	DOC_SX_I	SET Qty = HX_I.Qty + (SO_I.Qty - SO_I.Qty_Inv)
                 FROM	DOC_SX_I HX_I, DOC_AR_SO_I SO_I
-                WHERE	HX_I.Ref_DocId = SO_I.DocId AND HX_I.Ref_ItemId = SO_I.ItemId AND
+                WHERE	SO_I.DocId = @SO_DocId AND HX_I.Ref_DocId = SO_I.DocId AND HX_I.Ref_ItemId = SO_I.ItemId AND
 	                    HX_I.DocId = @HX_DocId AND HX_I.DocType = 'AR_HX' AND SO_I.Qty_Inv < SO_I.Qty
             	 
                 -- Insert HX_I --
@@ -1111,8 +1123,11 @@ namespace Elvotor.Base.Document
                 -- Update SO_I (Qty_Inv) --
                 UPDATE	DOC_AR_SO_I	SET	Qty_Inv = Qty
                 WHERE	DocId = @SO_DocId  
+                END TRY
+                BEGIN CATCH
+                    SET @error = ERROR_NUMBER()
+                END CATCH
 
-                DECLARE	@error INT SET @error = @@ERROR 
                 IF	@error > 0 
 	                ROLLBACK TRANSACTION 
                 ELSE 
@@ -1158,6 +1173,8 @@ namespace Elvotor.Base.Document
                 -- Update SR_I --
                 -- No Update HS_I --
 
+                DECLARE	@error INT SET @error = 0
+                BEGIN TRY
                 -- Insert SR_I --
                 INSERT	DOC_SX_I(DocId,DocType,ItemId,ItemNo,Ref_DocId,Ref_DocType,Ref_ItemId,MP_Id,BC_Id,[Description],Remark,MPType,GReturn,Vatable,ListPrice,UnitPrice,WH_Id,UM_Id,UMRatio,Qty,DiscountStr)
                 SELECT	@SR_DocId, 'AR_SR', 
@@ -1176,7 +1193,10 @@ namespace Elvotor.Base.Document
                 UPDATE	DOC_SX_I	SET	Total = (Qty*UnitPrice) - DiscountAmt
                 WHERE	DocId = @SR_DocId AND DocType = 'AR_SR'   
     	                   
-                DECLARE	@error INT SET @error = @@ERROR 
+                END TRY
+                BEGIN CATCH
+                    SET @error = ERROR_NUMBER()
+                END CATCH
                 IF	@error > 0 
 	                ROLLBACK TRANSACTION 
                 ELSE 
@@ -1222,6 +1242,8 @@ namespace Elvotor.Base.Document
                 -- Update DR_I --
                 -- No Update HS_I --
 
+                DECLARE	@error INT SET @error = 0
+                BEGIN TRY
                 -- Insert DR_I --
                 INSERT	DOC_SX_I(DocId,DocType,ItemId,ItemNo,Ref_DocId,Ref_DocType,Ref_ItemId,MP_Id,BC_Id,[Description],Remark,MPType,GReturn,Vatable,ListPrice,UnitPrice,WH_Id,UM_Id,UMRatio,Qty)
                 SELECT	@DR_DocId, 'AR_DR', 
@@ -1236,7 +1258,10 @@ namespace Elvotor.Base.Document
                 UPDATE	DOC_SX_I	SET	Total = (Qty*UnitPrice) - DiscountAmt
                 WHERE	DocId = @DR_DocId AND DocType = 'AR_DR'   
     	                   
-                DECLARE	@error INT SET @error = @@ERROR 
+                END TRY
+                BEGIN CATCH
+                    SET @error = ERROR_NUMBER()
+                END CATCH
                 IF	@error > 0 
 	                ROLLBACK TRANSACTION 
                 ELSE 
