@@ -297,8 +297,13 @@ namespace Elvotor.Base.Document
             pblic_Receipt_VoidedItem.ImageIndex = imageCollection.Images.IndexOf(imageCollection.Images["Voided"]);
             pblic_Receipt_VoidedItem.Description = PxResource.GetStringControls("Voided");
 
+            int blankImageIndex = imageCollection.Images.IndexOf(imageCollection.Images["Blank"]);
             RepositoryItemImageComboBox riic = new RepositoryItemImageComboBox();
-            riic.Items.AddRange(new ImageComboBoxItem[] { public_Ticket_UnAppliedImageItem, pblic_Receipt_VoidedItem });
+            riic.Items.AddRange(new ImageComboBoxItem[] { public_Ticket_UnAppliedImageItem,
+                new ImageComboBoxItem(PxResource.GetStringControls("Open"), (int)DocState.Applied, blankImageIndex),
+                new ImageComboBoxItem(PxResource.GetStringControls("AI_PartiallyRedeem"), (int)DocState.PartiallyRedeem, blankImageIndex),
+                new ImageComboBoxItem(PxResource.GetStringControls("AI_Redeemed"), (int)DocState.Redeemed, blankImageIndex),
+                pblic_Receipt_VoidedItem });
             return riic.Items;
         }
 
@@ -514,7 +519,13 @@ namespace Elvotor.Base.Document
 
             // Add New Row ให้ Main Table ชั่วคราว
             table.Rows.Add(row);
-            Data.PostDataRow(row);
+            PxErrorMsg errMsg = Data.PostDataRow(row);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             row.AcceptChanges();
             row.SetModified();
 
