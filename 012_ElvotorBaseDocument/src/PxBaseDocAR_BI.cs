@@ -430,7 +430,13 @@ namespace Elvotor.Base.Document
 			this.SetDefaultDocColumnValue(hRow);
 			hTable.Rows.Add(hRow);
 
-			PxBaseDoc.Data.PostDataRow(hRow);
+			PxErrorMsg errorMsg = PxBaseDoc.Data.PostDataRow(hRow);
+			if(errorMsg != null)
+			{
+				Cursor.Current = Cursors.Default;
+				errorMsg.ShowError();
+				return false;
+			}
 			hRow.AcceptChanges();
             hRow.SetModified();             //tell caller (e.g. doc form) the document instance is modified. 
 			this.HRow = hRow;
