@@ -536,7 +536,13 @@ namespace Elvotor.Base.Document
             metaTable.Rows.Add(docRow);
 
             /* Update DataRow from Server */
-            PxBaseDoc.Data.PostDataRow(docRow);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(docRow);
+            if (errMsg != null)
+            {
+                Cursor.Current = Cursors.Default;
+                errMsg.ShowError();
+                return false;
+            }
             // AcceptChanges followed by SetModified leaves the row in the Modified state, so the
             // next PostDataRow updates the record that was just inserted instead of inserting it a
             // second time.
