@@ -73,6 +73,7 @@ namespace Elvotor.Base.Document
                         }
                         int _handle = view.FocusedRowHandle;
                         DataRow _dr = view.GetDataRow(_handle);
+                        if (_dr == null) return;
                         // The flag button's Tag holds the DOC_FG row it was built from, so Id,
                         // Color and the prefixed Name column are read from it when clicked, not
                         // from the grid.
