@@ -301,7 +301,7 @@ namespace Elvotor.Base.Document
                     Form frm = FindForm(chequeId);
                     if (frm != null)
                     {
-                        if(showStyleDialog)
+                        if(showStyleDialog && !frm.Visible)
                             frm.ShowDialog();
                         else
                         frm.Show();
