@@ -405,13 +405,14 @@ namespace Elvotor.Base.Document
 
         private void columnSNCode_Validating(object sender, CancelEventArgs e)
         {
-            // This text is not trimmed, unlike the entry box, and a match anywhere in dtSN cancels
-            // the edit.
+            // This text is not trimmed, unlike the entry box, and a match in any other row of dtSN
+            // cancels the edit.
             var value = (sender as TextEdit).Text;
 
             DataRow[] drs = dtSN.Select("SNCode = '" + (value ?? String.Empty).Replace("'", "''") + "'");
 
-            e.Cancel = drs.Length > 0;
+            DataRow current = View.GetDataRow(View.FocusedRowHandle);
+            e.Cancel = Array.Exists(drs, dr => dr != current);
         }
 
         private void Remove_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
