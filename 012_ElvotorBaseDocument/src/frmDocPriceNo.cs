@@ -229,7 +229,7 @@ namespace Elvotor.Base.Document
             // Reads the focused row. PriceNo is the level number, not a grid position.
             DataRow dataRow = this.viewBP.GetDataRow(this.viewBP.FocusedRowHandle);
             this.PriceNo = Convert.ToInt32(dataRow["PriceNo"]);
-            this.Price = Convert.ToDecimal(dataRow["Price"]);
+            this.Price = dataRow.IsNull("Price") ? 0m : Convert.ToDecimal(dataRow["Price"]);
             base.DialogResult = DialogResult.OK;
             base.Close();
         }
