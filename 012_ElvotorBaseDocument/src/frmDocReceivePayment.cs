@@ -162,8 +162,9 @@ namespace Elvotor.Base.Document
                 else
                 {
                     view.DeleteRow(rowHandle);
+                    tableXRV.Rows.Remove(row);
+                    UpdateTopAmount();
                 }
-                tableXRV.Rows.Remove(row);
             }
         }
 
