@@ -118,7 +118,9 @@ namespace Elvotor.Base.Document {
             SetCashButton(sender as SimpleButton, row);
             // Marking the row Modified is what makes OK write this slot. Slots whose row is not
             // Modified are skipped on save.
-            row.SetModified();
+            if (row.RowState == DataRowState.Unchanged) {
+                row.SetModified();
+            }
         }
 
         private void SetCashButton(SimpleButton btn, DataRow row) {
