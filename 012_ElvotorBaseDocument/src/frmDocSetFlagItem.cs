@@ -57,7 +57,7 @@ namespace Elvotor.Base.Document
             // RowOrder equals the current row count, placing the new flag last.
             row["RowOrder"] = table.Rows.Count;
             this.ShowDialog();
-            return row;
+            return this.DialogResult == DialogResult.OK ? row : null;
         }
 
         public bool Edit(DataRow row)
