@@ -454,6 +454,7 @@ namespace Elvotor.Base.Document
 
                 // ApplyToBranch takes DPCode and DocMask from whichever bs_DF row is current at
                 // this point.
+                bs_DF.Position = bs_DF.Find("DPCode", row["DPCode"]);
                 ApplyToBranch(PxBaseMas.Company.HeadOffice.Id);
 
                 // Adding or deleting a doc file makes closing the form restart the application.
@@ -911,6 +912,7 @@ namespace Elvotor.Base.Document
             {
                 lv_FormPrint.Items.Remove(item);
             }
+            dropIndex = Math.Min(dropIndex, lv_FormPrint.Items.Count);
 
             foreach (ListViewItem item in _items)
             {
