@@ -155,9 +155,10 @@ namespace Elvotor.Base.Master
                         txt = new TextObject();
                         txt.Name = "Text5";
                         txt.Font = new Font("Arial", 8);
-                        // The time is fixed when the layout is built, so every sticker from this
-                        // stored layout shows that same moment.
-                        txt.Text = DateTime.Now.ToString("dd/MM/yyyy HH:mm");
+                        // The time is taken from the report's Date variable, so each sticker shows
+                        // the moment it is printed.
+                        txt.Text = "[Date]";
+                        txt.Format = new CustomFormat() { Format = "dd/MM/yyyy HH:mm" };
                         txt.Bounds = new RectangleF(0 * Units.Centimeters, 0, 5 * Units.Centimeters, 0.5f * Units.Centimeters);
                         // Sits 0.5 cm above the band bottom, inside the space kept free by the
                         // label text.
