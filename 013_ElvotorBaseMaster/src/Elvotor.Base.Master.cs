@@ -39,7 +39,7 @@ namespace Elvotor.Base.Master {
 		                        Phone,	 	
 		                        Mobile,
 		                        Email,
-                                Password,
+                                " + (createSampleData ? "CASE WHEN 1 = 0 THEN Password END  Password" : "Password") + @",
                                 Sex,
                                 BirthDate,
                                 CAST(NULL AS varchar(10))   BranchCode  
