@@ -44,7 +44,7 @@ namespace Elvotor.Base.Master
                 if (view.IsNewItemRow(gridHitInfo.RowHandle)) return;
                 if (gridHitInfo.InRow || gridHitInfo.InRowCell)
                 {
-                    if (e.Button == MouseButtons.Right && gridHitInfo.Column.FieldName == fieldName)
+                    if (e.Button == MouseButtons.Right && gridHitInfo.Column != null && gridHitInfo.Column.FieldName == fieldName)
                     {
                         popupFlag.ShowPopup(Control.MousePosition);
                     }
