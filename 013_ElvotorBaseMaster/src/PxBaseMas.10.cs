@@ -564,6 +564,7 @@ namespace Elvotor.Base.Master
                                         IF  NOT EXISTS(SELECT 1 FROM MAS_CT_CD WHERE CT_Id = @CT_Id AND CD_Id = " + idCD + @")
                                         BEGIN
 
+                                            EXEC dbo.sp_GetNewId32 'MAS_CT_CD', @BH_Id_BL, @id OUTPUT
                                             INSERT  MAS_CT_CD(Id,CT_Id,CD_Id,CardNo,DateIssue,DateExpire,BH_Id_Issue,DateFirst)
                                             VALUES  (@id,@CT_Id," + PxSQL.ToValues(idCD, row[cardNoColumnName], row[dateIssueColumnName], row[dateExpireColumnName]) + @",@BH_Id_BL," + PxSQL.ToValues(row[dateIssueColumnName]) + @")
 
