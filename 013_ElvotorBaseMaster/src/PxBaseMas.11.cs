@@ -611,7 +611,7 @@ namespace Elvotor.Base.Master {
                 DataTable table = PxBaseMas.Data.GetDataTable(sql);
 
                 foreach (DataRow row in table.Rows) {
-                    bItem = new DevExpress.XtraBars.BarButtonItem(barManager, PxConvert.ToString(row["TName"]));
+                    bItem = new DevExpress.XtraBars.BarButtonItem(barManager, PxConvert.ToString(row[PxResource.Prefix + "Name"]));
                     bItem.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
 
                     // Each glyph is a 16×16 swatch filled with the flag's ARGB color and outlined
@@ -634,6 +634,7 @@ namespace Elvotor.Base.Master {
 
                         int rowHandle = view.FocusedRowHandle;
                         DataRow dataRow = view.GetDataRow(rowHandle);
+                        if (dataRow == null) return;
 
                         // Copies the flag's Id, color and localized name onto the focused row,
                         // then posts and accepts it right away, so the flag is saved without a
