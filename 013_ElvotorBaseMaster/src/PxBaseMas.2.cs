@@ -53,7 +53,8 @@ namespace Elvotor.Base.Master
                 if (sqlDataReader.HasRows)
                 {
                     sqlDataReader.Read();
-                    image = PxConvert.ByteArrayToImage((byte[])sqlDataReader["Image"]);
+                    if (!(sqlDataReader["Image"] is DBNull))
+                        image = PxConvert.ByteArrayToImage((byte[])sqlDataReader["Image"]);
                 }
                 sqlDataReader.Close();
                 return image;
@@ -238,7 +239,7 @@ namespace Elvotor.Base.Master
 	            UPDATE MAS_CT_CD SET Active = 'False'
 	            FROM MAS_CT_CD,(
 		            SELECT ROW_NUMBER() OVER(PARTITION BY A.CT_Id, A.CD_Id ORDER BY A.CT_Id, A.CD_Id, A.DateIssue DESC, A.UpdateDt DESC) RowNo, A.* FROM MAS_CT_CD A , (SELECT CT_Id,CD_Id FROM MAS_CT_CD CD WHERE Active = 'True' GROUP BY CT_Id,CD_Id HAVING COUNT(*) > 1 ) B
-		            WHERE A.CT_Id = B.CT_Id AND A.CD_Id = B.CD_Id 
+		            WHERE A.CT_Id = B.CT_Id AND A.CD_Id = B.CD_Id AND A.Active = 'True'
 		            ) R
 	            WHERE MAS_CT_CD.Id = R.Id AND R.RowNo > 1
             END
