@@ -76,7 +76,7 @@ namespace Elvotor.Base.Master
 
                     public static DataRow GetDataRow(int id)
                     {
-                        DataTable dtbl = data.GetDataTable("SELECT * FROM " + TableName + " WHERE Id = " + id, TableName);
+                        DataTable dtbl = Data.GetDataTable("SELECT * FROM " + TableName + " WHERE Id = " + id, TableName);
                         if (dtbl.Rows.Count == 0) return null;
                         return dtbl.Rows[0];
                     }
