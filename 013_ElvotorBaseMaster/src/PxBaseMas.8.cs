@@ -291,7 +291,7 @@ namespace Elvotor.Base.Master
                         /// </summary>
                         public static DataRow GetDataRow(string bccode)
                         {
-                            DataTable table = PxBaseMas.data.GetDataTable("SELECT * FROM " + TableName + " WHERE BCCode = " + PxSQL.ToValues(bccode), TableName);
+                            DataTable table = PxBaseMas.data.GetDataTable("SELECT OD.* FROM " + TableName + " OD, MAS_MP_BC BC WHERE OD.BC_Id = BC.Id AND BC.BCCode = " + PxSQL.ToValues(bccode), TableName);
                             if (table.Rows.Count == 0) return null;
 
                             return table.Rows[0];
