@@ -359,7 +359,7 @@ namespace Elvotor.Base.Master
                     r.NullText = "";
                     r.ValueMember = "Id";
                     r.DisplayMember = "CDName";
-                    r.DataSource = PxBaseMas.Customer.MemberCardTypes.Table;
+                    r.DataSource = Table;
                     return r;
                 }
             }
