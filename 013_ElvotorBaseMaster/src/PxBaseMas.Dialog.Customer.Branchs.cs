@@ -369,6 +369,17 @@ namespace Elvotor.Base.Master
                     {
                         RepositoryItemPxGridLookUpEdit item = sender as RepositoryItemPxGridLookUpEdit;
                         item.DataSource = PxBaseMas.Customer.Branchs.GetDataTable(CustomerId, withHeadOfficeItem);
+                        if (PxBaseMas.Customer.IsDefaultCustomerId(CustomerId))
+                        {
+                            DataTable dataTable = item.DataSource as DataTable;
+                            DataRow row = dataTable.NewRow();
+                            row["Id"] = PxBaseMas.Customer.Branchs.IdForDefaultCustomerSetBranchItem;
+                            row["CT_Id"] = CustomerId;
+                            row["BranchNo"] = string.Empty;
+                            row["TBHName"] = "สาขาลำดับที่..";
+                            row["EBHName"] = "Branch No..";
+                            dataTable.Rows.Add(row);
+                        }
                     }
                 }
             }
