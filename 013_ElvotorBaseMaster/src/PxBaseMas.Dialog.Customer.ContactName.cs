@@ -190,7 +190,7 @@ namespace Elvotor.Base.Master
                     if (PxResource.Language == PxResource.Languages.Thai)
                     {
                         column = r.View.Columns.Add();
-                        column.FieldName = "TFullName";
+                        column.FieldName = "FullName";
                         column.Visible = true;
                         column.Width = 300;
 
@@ -199,7 +199,7 @@ namespace Elvotor.Base.Master
                     else if (PxResource.Language == PxResource.Languages.EnglishUS)
                     {
                         column = r.View.Columns.Add();
-                        column.FieldName = "EFullName";
+                        column.FieldName = "FullName";
                         column.Visible = true;
                         column.Width = 300;
 
