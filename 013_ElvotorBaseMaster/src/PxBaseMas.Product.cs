@@ -96,11 +96,14 @@ namespace Elvotor.Base.Master
                     _table.Columns["ModelCode"].Caption = "รหัสรุ่น\nไม่เกิน 10 ตัวอักษร\nA..Z 0..9 เท่านั้น\nห้ามมีช่องว่าง";
                     _table.Columns["ColorCode"].Caption = "รหัสสี\nไม่เกิน 6 ตัวอักษร\nA..Z 0..9 เท่านั้น\nห้ามมีช่องว่าง";
                     _table.Columns["Size"].Caption = "ขนาด\nไม่เกิน 2 ตัวอักษร\nA..Z 0..9 เท่านั้น\nห้ามมีช่องว่าง";
-                    // On fashion templates the model, colour and size columns reject DBNull, so a
-                    // row left blank in these three columns cannot be stored in this table.
-                    _table.Columns["ModelCode"].AllowDBNull = false;
-                    _table.Columns["ColorCode"].AllowDBNull = false;
-                    _table.Columns["Size"].AllowDBNull = false;
+                    // On fashion templates that start with no rows, the model, colour and size columns
+                    // reject DBNull, so a row left blank in these three columns cannot be stored in this table.
+                    if (_table.Rows.Count == 0)
+                    {
+                        _table.Columns["ModelCode"].AllowDBNull = false;
+                        _table.Columns["ColorCode"].AllowDBNull = false;
+                        _table.Columns["Size"].AllowDBNull = false;
+                    }
                 }
                 _table.Columns["Vatable"].Caption = "สินค้าคิดภาษี (vat)\nTRUE = ใช่\nFALSE = ไม่ใช่";
                 if (_table.Columns.IndexOf("SupplierCode") != -1) _table.Columns["SupplierCode"].Caption = "รหัสผู้จำหน่าย\nไม่เกิน 10 ตัวอักษร";
