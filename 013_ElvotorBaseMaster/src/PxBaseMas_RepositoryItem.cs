@@ -107,7 +107,7 @@ namespace Elvotor.Base.Master
             public RepositoryItemCheckEdit GetRepositoryItemCheckEdit(bool useStyleRadio)
             {
                 RepositoryItemCheckEdit rpItem = new RepositoryItemCheckEdit();
-                rpItem.CheckStyle = (DevExpress.XtraEditors.Controls.CheckStyles)(-1);
+                rpItem.CheckStyle = useStyleRadio ? DevExpress.XtraEditors.Controls.CheckStyles.Radio : DevExpress.XtraEditors.Controls.CheckStyles.Standard;
                 // The default look and feel is turned off, or the style set on the next line would
                 // not take effect.
                 rpItem.LookAndFeel.UseDefaultLookAndFeel = false;
