@@ -115,9 +115,10 @@ namespace Elvotor.Base.Master
                     // its stored value.
                     if (employeeDataRow.RowState != DataRowState.Unchanged)
                     {
-                        // The mask is rebuilt from scratch on every check event, so the value
-                        // written is exactly the set of checked items.
-                        long sFunctionMask = 0L;
+                        // The mask is rebuilt on every check event from the checked items, and
+                        // stored bits that have no item in the list are kept.
+                        long sFunctionMask = PxConvert.ToInt64(employeeDataRow["FunctionMask"]);
+                        foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in checkedListBoxControl.Items) { sFunctionMask = sFunctionMask & ~(long)item.Value; }
                         long nFUnctionMask;
                         foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in checkedListBoxControl.Items)
                         {
@@ -549,7 +550,7 @@ namespace Elvotor.Base.Master
                         msLogoImage.Position = 0;
                         msLogoImage.Seek(0, System.IO.SeekOrigin.Begin);
                         // The image is built from the stored bytes of the Logo column.
-                        image = System.Drawing.Image.FromStream(msLogoImage);
+                        using (System.Drawing.Image streamImage = System.Drawing.Image.FromStream(msLogoImage)) { image = new System.Drawing.Bitmap(streamImage); }
                         msLogoImage.Flush();
                         msLogoImage.Close();
                     }
