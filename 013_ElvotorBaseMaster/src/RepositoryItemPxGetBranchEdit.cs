@@ -65,8 +65,8 @@ namespace Elvotor.Base.Master
         }
         private void SetMultiSelect(bool value)
         {
-            // When the value equals the current state nothing changes, including for the call from
-            // the constructor, which passes the current value.
+            // When the value equals the current state nothing changes. The constructor flips the
+            // field before its call, so the initial value is applied.
             if (multiSelect != value) {
                 multiSelect = value;
                 treeList.SelectImageList = new PxCollection().ImageCollectionTreeListLevel;       
@@ -105,9 +105,8 @@ namespace Elvotor.Base.Master
         public bool IsEmpty
         {
             get { 
-                // A null array throws here, and so does GetText. An empty array or one starting
-                // with the marker counts as empty.
-                return selectedIds.Length == 0 || selectedIds[0] == -2516; 
+                // A null or empty array, or one starting with the marker, counts as empty.
+                return selectedIds == null || selectedIds.Length == 0 || selectedIds[0] == -2516; 
             }
         }
         /// <summary>
@@ -137,7 +136,8 @@ namespace Elvotor.Base.Master
             // Without a data connection no popup control is built and no handlers are attached.
             if (PxBaseMas.Data != null) {
                 BuildControl();
-                SetMultiSelect(multiSelect);
+                multiSelect = !multiSelect;
+                SetMultiSelect(!multiSelect);
                 this.QueryResultValue += new DevExpress.XtraEditors.Controls.QueryResultValueEventHandler(RepositoryItemPxGetBranchEdit_QueryResultValue);
                 this.QueryDisplayText += new DevExpress.XtraEditors.Controls.QueryDisplayTextEventHandler(RepositoryItemPxGetBranchEdit_QueryDisplayText);
                 this.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(RepositoryItemPxGetBranchEdit_CloseUp);
@@ -367,7 +367,7 @@ namespace Elvotor.Base.Master
                -- UNION   ALL
              SELECT   -1 Id, NULL BHCode, '<Ungroup>' BHName, NULL ParentId, 0 Level 
                 UNION ALL
-             SELECT   Id, BHCode, TBHName, -1, 1 FROM MAS_BH WHERE GX_Id NOT IN (SELECT Id FROM MAS_LU WHERE LUType=" + 1002 + @" ) OR GX_Id IS NULL
+             SELECT   Id, BHCode, " + prefix + @"BHName, -1, 1 FROM MAS_BH WHERE GX_Id NOT IN (SELECT Id FROM MAS_LU WHERE LUType=" + 1002 + @" ) OR GX_Id IS NULL
                 UNION ALL  
              SELECT   -Id, NULL BHCode, " + prefix + "FullName BHName, NULL ParentId, 0 Level FROM MAS_LU WHERE LUType=" + 1002 + @" 
                 UNION ALL
@@ -382,8 +382,8 @@ namespace Elvotor.Base.Master
         }
         /// <summary>
         /// Everything is cleared first, so ids that are not found simply stay unchecked. In
-        /// checkbox mode each id must be a branch row, because its ParentNode is checked and
-        /// top-level rows have none. In single mode only the first id is used, and it is only
+        /// checkbox mode a branch's group is checked too; a group id, having no parent, checks
+        /// only itself. In single mode only the first id is used, and it is only
         /// focused.
         /// </summary>
         public void LoadSelected(int[] selectedIds) {
@@ -394,7 +394,7 @@ namespace Elvotor.Base.Master
             if (treeList.OptionsView.ShowCheckBoxes) {
                 foreach (int id in selectedIds) {
                     TreeListNode row = treeList.FindNodeByFieldValue("Id", id);
-                    if (row != null) { row.Checked = true; row.ParentNode.Checked = true; }
+                    if (row != null) { row.Checked = true; if (row.ParentNode != null) row.ParentNode.Checked = true; }
                 }
                 UpdateSelectedList();
             }
@@ -406,7 +406,7 @@ namespace Elvotor.Base.Master
 
         public string GetText()
         {
-            if (selectedIds.Length == 0) {
+            if (selectedIds == null || selectedIds.Length == 0) {
                 return string.Empty;
             } else if (selectedIds.Length == 1) {
                 return GetBHName(selectedIds[0]);
