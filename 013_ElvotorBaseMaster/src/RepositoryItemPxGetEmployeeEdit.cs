@@ -74,7 +74,8 @@ namespace Elvotor.Base.Master
             // so the item then acts as a plain popup container edit.
             if (PxBaseMas.Data == null) return;
             BuildControl();
-            SetMultiSelect(multiSelect);
+            multiSelect = !multiSelect;
+            SetMultiSelect(!multiSelect);
             QueryResultValue += new QueryResultValueEventHandler(RepositoryItemPxGetEmployeeEdit_QueryResultValue);
             QueryDisplayText += new QueryDisplayTextEventHandler(RepositoryItemPxGetEmployeeEdit_QueryDisplayText);
             CloseUp += new CloseUpEventHandler(RepositoryItemPxGetEmployeeEdit_CloseUp);
@@ -175,7 +176,7 @@ namespace Elvotor.Base.Master
         {
             // An array whose first element is -2516 also counts as empty. That is the field's
             // starting value.
-            get { return (selectedIds.Length == 0) || (selectedIds[0] == -2516); }
+            get { return (selectedIds == null) || (selectedIds.Length == 0) || (selectedIds[0] == -2516); }
         }
 
         public void GetAppearanceLanguage()
@@ -368,7 +369,7 @@ namespace Elvotor.Base.Master
                -- UNION   ALL
              SELECT   -1 Id, NULL STCode, '<Ungroup>' STName, NULL ParentId, 0 Level 
                 UNION ALL
-             SELECT   Id, STCode, TSTName, -1, 1 FROM MAS_ST WHERE GX_Id NOT IN (SELECT Id FROM MAS_LU WHERE LUType=" + 2002 + " ) OR GX_Id IS NULL\r\n " +
+             SELECT   Id, STCode, " + PREFIX + "STName, -1, 1 FROM MAS_ST WHERE GX_Id NOT IN (SELECT Id FROM MAS_LU WHERE LUType=" + 2002 + " ) OR GX_Id IS NULL\r\n " +
                @" UNION ALL  
              SELECT   -Id, NULL STCode, " + PREFIX + "FullName STName, NULL ParentId, 0 Level " +
                "FROM MAS_LU WHERE LUType=" + 2002 + " \r\n " +
@@ -401,7 +402,8 @@ namespace Elvotor.Base.Master
                         // The side list only shows members whose group node is checked, so the
                         // parent must be checked too or this employee would never reach the list
                         // or the value.
-                        node.ParentNode.Checked = true;
+                        if (node.ParentNode != null)
+                            node.ParentNode.Checked = true;
                     }
                 }
                 UpdateSelectedList();
@@ -419,11 +421,11 @@ namespace Elvotor.Base.Master
         {
             // A single id shows that employee's name. Any other count shows a number, for example
             // 3 ids give "3 Employees selected" and 0 ids give "0 Employees selected".
-            if (selectedIds.Length == 1)
+            if (selectedIds != null && selectedIds.Length == 1)
             {
                 return GetSTName(selectedIds[0]);
             }
-            return selectedIds.Length + " Employees selected";
+            return (selectedIds == null ? 0 : selectedIds.Length) + " Employees selected";
         }
 
         public string GetSTName(int id)
