@@ -111,7 +111,7 @@ namespace Elvotor.Base.Master
         {
             // Empty when there are no ids or when the first id is the -2516 marker. Ids after the
             // first are not looked at.
-            get { return (selectedIds.Length == 0 || selectedIds[0] == -2516); }
+            get { return (selectedIds == null || selectedIds.Length == 0 || selectedIds[0] == -2516); }
         }
 
         public void GetAppearanceLanguage()
@@ -146,7 +146,8 @@ namespace Elvotor.Base.Master
             {
                 BuildControl();
 
-                this.SetMultiSelect(multiSelect);
+                multiSelect = !multiSelect;
+                this.SetMultiSelect(!multiSelect);
 
                 this.QueryResultValue += new QueryResultValueEventHandler(RepositoryItemSPGroupEdit_QueryResultValue);
                 this.QueryDisplayText += new QueryDisplayTextEventHandler(RepositoryItemSPGroupEdit_QueryDisplayText);
@@ -392,7 +393,7 @@ namespace Elvotor.Base.Master
                -- UNION   ALL
              SELECT   -1 Id, NULL SPCode, '<Ungroup>' SPName, NULL ParentId, 0 Level 
                 UNION ALL
-             SELECT   Id, SPCode, TSPName, -1, 1 FROM MAS_SP WHERE GX_Id NOT IN (SELECT Id FROM MAS_LU WHERE LUType=3002) OR GX_Id IS NULL
+             SELECT   Id, SPCode, " + prefix + @"SPName, -1, 1 FROM MAS_SP WHERE GX_Id NOT IN (SELECT Id FROM MAS_LU WHERE LUType=3002) OR GX_Id IS NULL
                 UNION ALL  
 
              -- Id ที่ได้จาก MAS_LU จะต้องให้เป็นค่าติดลบ  
@@ -429,7 +430,8 @@ namespace Elvotor.Base.Master
                         node.Checked = true;
                         // The parent has to be ticked too. UpdateSelectedList only lists suppliers
                         // that sit under a ticked group.
-                        node.ParentNode.Checked = true;
+                        if (node.ParentNode != null)
+                            node.ParentNode.Checked = true;
                     }
                 }
                 UpdateSelectedList();
@@ -448,10 +450,10 @@ namespace Elvotor.Base.Master
             // One id shows its name; any other count shows a number. For example, 3 ids give "3
             // Suppliers selected" and 0 ids give "0 Suppliers selected". An id with no row gives
             // an empty name.
-            if (selectedIds.Length == 1)
+            if (selectedIds != null && selectedIds.Length == 1)
                 return GetSPName(selectedIds[0]);
             else
-                return selectedIds.Length.ToString() + " Suppliers selected";
+                return (selectedIds == null ? 0 : selectedIds.Length).ToString() + " Suppliers selected";
         }
         public string GetSPName(int id)
         {
