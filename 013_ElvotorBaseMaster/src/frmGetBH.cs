@@ -107,9 +107,9 @@ namespace Elvotor.Base.Master
                SELECT   Id, " + prefix + @"BHName, GX_Id, 1 FROM MAS_BH WHERE GX_Id IN (SELECT Id FROM MAS_LU) ";
 
             dtBH = PxBaseMas.Data.GetDataTable(cmd, "MAS_BH");
-            // Unit ids and branch ids share this key column, so setting the key throws if a unit
-            // and a branch have the same Id.
-            dtBH.PrimaryKey = new DataColumn[] { dtBH.Columns["Id"] };
+            // Unit ids and branch ids share the Id column, so the key also takes Level to keep a
+            // unit and a branch with the same Id apart.
+            dtBH.PrimaryKey = new DataColumn[] { dtBH.Columns["Id"], dtBH.Columns["Level"] };
             treeList.DataSource = dtBH;
             treeList.RefreshDataSource();
             treeList.ForceInitialize();
