@@ -373,6 +373,7 @@ namespace Elvotor.Base.Master
                         table.Rows.Add(dr);
                     }
                 table.AcceptChanges();
+                CheckEnableButton();
             }
         }
 
