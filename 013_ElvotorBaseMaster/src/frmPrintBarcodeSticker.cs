@@ -343,7 +343,8 @@ namespace Elvotor.Base.Master
                 }
                 else
                 {
-                    // The first pick reuses the focused new-item row when it is still empty. Every
+                    // The first pick reuses the focused new-item row when it is still empty, or the
+                    // row whose code cell is being edited; else (Add Items) it opens a new row. Every
                     // later pick in the same batch always opens a new row.
                     if (i > 0)
                     {
@@ -357,6 +358,10 @@ namespace Elvotor.Base.Master
                         {
                             viewBC.AddNewRow();
                         }
+                    }
+                    else if (!viewBC.IsEditing)
+                    {
+                        viewBC.AddNewRow();
                     }
 
                     SetRowCellValue(viewBC.FocusedRowHandle, source[i]);
