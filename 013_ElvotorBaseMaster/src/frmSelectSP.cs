@@ -135,10 +135,10 @@ namespace Elvotor.Base.Master
                          + @"WHERE (DP.DPRoot = " + root.ToString() + @") AND (DP.DPNode = " + node.ToString() + @") ))";
             }
 
-            // Group queries rebuild from cmdSELECT without the row limit or the caller's
+            // Group queries rebuild from cmdSELECT without the row limit, keeping the caller's
             // whereCondition.
             cmdORDER = " ORDER BY FullName";
-            dtSP = PxBaseMas.Data.GetDataTable(cmdSELECT + " " + cmdFROM + " " + cmdWHERE + " " + cmdORDER, "MAS_SP");
+            dtSP = PxBaseMas.Data.GetDataTable(cmdSELECT + " " + cmdFROM + " " + cmdWHERE + " " + whereCondition + cmdORDER, "MAS_SP");
             LoadSP();
         }
 
@@ -152,7 +152,7 @@ namespace Elvotor.Base.Master
         {
             // Every "SELECT " in the input gets TOP, so pass only the outer select clause.
             // EditValue must convert to int, and the spin editor allows up to 100000.
-            return cmdSelect.Replace("SELECT ", "SELECT TOP " + Convert.ToInt32(bei_SelectTop.EditValue).ToString());
+            return cmdSelect.Replace("SELECT ", "SELECT TOP " + Convert.ToInt32(bei_SelectTop.EditValue).ToString() + " ");
         }
 
         private bool IsSearchField(string fieldName)
