@@ -683,6 +683,7 @@ namespace Elvotor.Base.Master
             int rowHandle = viewBH.FocusedRowHandle;
 
             gridBH.DataSource = Company.Branch.GetDataTable(Company.Branch.LastSqlSelectCommand);
+            AddColumnBHType();
             
             viewBH.FocusedRowHandle = rowHandle;
             viewBH.ClearSelection();
@@ -754,6 +755,7 @@ namespace Elvotor.Base.Master
         void FindClear()
         {
             gridBH.DataSource = Company.Branch.GetDataTable(activeView);
+            AddColumnBHType();
         }
         #endregion
     }
