@@ -51,6 +51,13 @@ namespace Elvotor.Base.Master
 
             GetAppearanceLanguage();
             this.Shown += new EventHandler(frmSetCT_CD_MemberCard_Info_Shown);
+            this.FormClosing += (sender, e) =>
+                {
+                    if (this.DialogResult != DialogResult.OK && row != null)
+                    {
+                        sb_Cancel_Click(this, EventArgs.Empty);
+                    }
+                };
         }
 
         void be_CardNo_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
@@ -120,7 +127,7 @@ namespace Elvotor.Base.Master
             // The row is added to the table before the dialog opens, so Cancel has to remove it
             // again.
             table.Rows.Add(row);
-            bindingSource.Position = table.Rows.IndexOf(row);
+            bindingSource.Position = bindingSource.Find("Id", row["Id"]);
             SetControlsBinding();
 
             px_DateIssue.Properties.ReadOnly = true;
@@ -158,7 +165,7 @@ namespace Elvotor.Base.Master
             row["Active"] = true;
             // Position must point at this row before binding, or the editors would show and write
             // another row.
-            bindingSource.Position = table.Rows.IndexOf(row);
+            bindingSource.Position = bindingSource.Find("Id", row["Id"]);
             SetControlsBinding();
 
             be_CardNo.Properties.ReadOnly = true;
@@ -192,7 +199,7 @@ namespace Elvotor.Base.Master
             row["US_Id_Update"] = PxUser.CurrentUser.US_Id;
             row["Active"] = true;
 
-            bindingSource.Position = table.Rows.IndexOf(row);
+            bindingSource.Position = bindingSource.Find("Id", row["Id"]);
             SetControlsBinding();
 
             px_DateIssue.Properties.ReadOnly = true;
@@ -284,7 +291,7 @@ namespace Elvotor.Base.Master
         {
             // New already added its row to the table, so cancelling removes it. New then returns
             // null because it returns this field.
-            if (action == Actions.New)
+            if (action == Actions.New && row != null)
             {
                 row.Table.Rows.Remove(row);
                 row = null;
