@@ -294,6 +294,13 @@ namespace Elvotor.Base.Master
 
 			this.Validate() ;
 
+			// A code and a size group are required before anything is saved.
+			if (rowMD["MDCode"] == DBNull.Value || rowMD["MDCode"].ToString().Trim().Equals(string.Empty) || rowMD["GroupSizeId"] == DBNull.Value)
+			{
+				System.Windows.Forms.MessageBox.Show(PxResource.GetStringMessages("NotEmpty"), PxShare.ApplicationName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+				return ;
+			}
+
 			// save
 			if (rowMD.RowState == DataRowState.Added)
 			{
@@ -318,13 +325,13 @@ namespace Elvotor.Base.Master
 
 			PxErrorMsg err = null ;
 			err = PxBaseMas.Data.PostDataRow(rowMD) ;
-			rowMD.AcceptChanges();
 			if (err != null)
 			{
 				err.ShowError() ;
 				// On a failed post the dialog stays open with the entered values.
 				return;
 			}
+			rowMD.AcceptChanges();
 
 			this.Close();
 		}
