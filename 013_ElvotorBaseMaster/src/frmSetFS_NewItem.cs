@@ -94,7 +94,7 @@ namespace Elvotor.Base.Master
         private void sb_Finish_Click(object sender, EventArgs e)
         {
             // Finish is also enabled on page 2, so the SKU list may not have been built yet.
-            if (viewSKU.RowCount == 0) { LoadSKU(); }
+            LoadSKU();
             if (viewSKU.RowCount == 0)
             {
                 MessageBox.Show(PxResource.SetText_TH_EN("ไม่มีรายการสินค้าที่สร้างใหม่ โปรดตรวจสอบการเลือกสีและขนาด", "No SKU to create. Please verify a selected of color and size"), PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
