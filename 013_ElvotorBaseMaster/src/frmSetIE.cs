@@ -537,9 +537,16 @@ namespace Elvotor.Base.Master
 
             frmGroupList f = new frmGroupList(false, frmGroupList.TitleCaption.MoveToGroup);
             f.ButtonNew.Click += new EventHandler(MoveToGroup_ButtonNew_Click);
-            // The tree is bound to the income group table. The hidden Id column is what the dialog
-            // returns as f.Id.
-            f.TreeList.DataSource = Income.Group.Table;
+            // The tree is bound to the group table of the current ieType. The hidden Id column is
+            // what the dialog returns as f.Id.
+            if (ieType == IETypes.Expense)
+            {
+                f.TreeList.DataSource = Expense.Group.Table;
+            }
+            else
+            {
+                f.TreeList.DataSource = Income.Group.Table;
+            }
             var column = f.TreeList.Columns.Add();
             column.FieldName = "Id";
             column.Visible = false;
@@ -578,7 +585,7 @@ namespace Elvotor.Base.Master
 
             // Only when Add returns a row does the new group get focus in the tree, so a null row
             // leaves the dialog as it was.
-            var row = Income.Group.Add();
+            var row = (ieType == IETypes.Expense) ? Expense.Group.Add() : Income.Group.Add();
 
             if (row != null)
             {
