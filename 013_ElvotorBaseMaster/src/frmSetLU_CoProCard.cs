@@ -80,6 +80,10 @@ namespace Elvotor.Base.Master
 
             SetControlsBinding();
             this.ShowDialog();
+            if ((this.DialogResult != DialogResult.OK) && (this.row != null)) {
+                this.table.Rows.Remove(this.row);
+                this.row = null;
+            }
 
             // Returns null when the dialog was cancelled.
             return this.row;
@@ -109,8 +113,6 @@ namespace Elvotor.Base.Master
                 return;
             }
 
-            this.row.EndEdit();
-
             string filterExpression = "";
             if ((this.action == Actions.Add) || (this.action == Actions.Edit)) {
                 // Apostrophes are doubled so the name is a valid literal in a DataTable.Select
@@ -124,6 +126,8 @@ namespace Elvotor.Base.Master
                 MessageBox.Show(Message, PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
+
+            this.row.EndEdit();
 
             // A new row still holds the placeholder Id -1 here. The real branch-scoped Id is
             // fetched only once validation and the duplicate check have passed.
