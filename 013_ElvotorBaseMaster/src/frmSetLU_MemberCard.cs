@@ -146,6 +146,11 @@ namespace Elvotor.Base.Master
             bindingSource.Position = table.Rows.IndexOf(row);
             SetControlsBinding();
             ShowDialog();
+            if (this.DialogResult != DialogResult.OK && row != null)
+            {
+                table.Rows.Remove(row);
+                row = null;
+            }
             return row;
         }
 
@@ -173,10 +178,6 @@ namespace Elvotor.Base.Master
                 return;
             }
 
-            // Commits the values from the bound editors into the row before the name check and the
-            // post read it.
-            row.EndEdit();
-
             //ตรวจสอบชื่อซ้ำ
             string filter = "";
             if (action == Actions.Add || action == Actions.Edit)
@@ -194,6 +195,9 @@ namespace Elvotor.Base.Master
                 MessageBox.Show(s, PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+
+            // Commits the values from the bound editors into the row before the post reads it.
+            row.EndEdit();
 
             // Only a row that has never been saved gets a real Id. This runs after every check has
             // passed, so a rejected attempt never requests an Id.
