@@ -107,7 +107,7 @@ namespace Elvotor.Base.Master
                 else
                 {
                     // Rows.Find needs a primary key on the table. If that Id is in the database
-                    // but not in this table, the add fails with the exception below.
+                    // but not in this table, the row is appended at the end of the table.
                     DataRow r = table.Rows.Find(id);
                     if (r != null)
                     {
@@ -117,7 +117,7 @@ namespace Elvotor.Base.Master
                     }
                     else
                     {
-                        throw new NotImplementedException("*** Error on add new U/M");
+                        table.Rows.Add(row);
                     }
                 }
             }
@@ -174,7 +174,9 @@ namespace Elvotor.Base.Master
         /// </returns>
         private bool ValidateControls()
         {
+            te_TLUName.ErrorText = "";
             te_TFullName.ErrorText = "";
+            te_ELUName.ErrorText = "";
             te_EFullName.ErrorText = "";
 
             string message = PxResource.GetStringMessages("NotEmpty");
