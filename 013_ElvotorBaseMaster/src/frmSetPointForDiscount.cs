@@ -212,6 +212,10 @@ namespace Elvotor.Base.Master
 
         private void sbOK_Click(object sender, EventArgs e)
         {
+            viewPR.CloseEditor();
+            if (!viewPR.UpdateCurrentRow())
+                return;
+
             int newMasterId = PxBaseMas.GetNewId(tablePR.TableName);
             int newDetailId = PxBaseMas.GetNewId(tablePR, "Id");
 
@@ -227,7 +231,10 @@ namespace Elvotor.Base.Master
             PxErrorMsg error = PxBaseMas.Data.PostDataTable(tablePR);
 
             if (error != null)
+            {
                 error.ShowError();
+                return;
+            }
 
             this.Close();
         }
