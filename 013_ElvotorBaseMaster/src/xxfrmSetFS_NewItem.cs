@@ -133,6 +133,8 @@ namespace Elvotor.Base.Master {
 			if (!IsExistsModelCode(te_MDCode.Text)) {
 				if (!ProcessNewModel()) {
 					this.te_MDCode.ErrorText = string.Format(PxResource.GetStringMessages("NotExistsInDatabase"), PxResource.GetStringControls("MDCode") + " '" + te_MDCode.Text + "' ");
+				} else {
+					this.te_MDCode.ErrorText = string.Empty;
 				}
 			} else {
 				this.te_MDCode.ErrorText = string.Empty;
