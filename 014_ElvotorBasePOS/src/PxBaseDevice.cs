@@ -488,6 +488,7 @@ namespace Elvotor.Base.POS
                 {
                     if (Device != null)
                     {
+                        bool charSetReady = true;
                         try
                         {
                             Device.CharacterSet = CharacterSet;
@@ -496,9 +497,14 @@ namespace Elvotor.Base.POS
                         {
                             Device.Close();
                             RaiseError(ex.Message);
+                            charSetReady = false;
                         }
 
-                        if (prefixPrintCommand != String.Empty || suffixPrintCommand != String.Empty)
+                        if (!charSetReady)
+                        {
+                            // device was closed above, nothing is sent to it
+                        }
+                        else if (prefixPrintCommand != String.Empty || suffixPrintCommand != String.Empty)
                         {
                             Device.PrintNormal(PrinterStation.Receipt, prefixPrintCommand + UnicodeToAscii(dataToPrint) + suffixPrintCommand);
                         }
@@ -1320,15 +1326,16 @@ namespace Elvotor.Base.POS
                 int read = 0;
                 byte[] bbData = new byte[2000];
                 byte[] bData;
+                int total = 0;
 
                 do
                 {
                     Thread.Sleep(700);
 
-                    int bufferSize = Com.BytesToRead;
+                    int bufferSize = Math.Min(Com.BytesToRead, bbData.Length - total);
 
                     // Read all the bytes and get the number of bytes read
-                    read = Com.Read(bbData, 0, bufferSize);
+                    read = Com.Read(bbData, total, bufferSize);
 
                     if (read <= 0)
                     {
@@ -1340,7 +1347,8 @@ namespace Elvotor.Base.POS
                         return;
                     }
 
-                    bData = UnpackSerial(bbData, read);
+                    total += read;
+                    bData = UnpackSerial(bbData, total);
                     if (bData.Length > 0)
                     {
                         break;
