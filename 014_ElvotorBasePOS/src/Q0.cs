@@ -148,10 +148,14 @@ namespace Elvotor.Base.POS
         public static void ShowOfferDetail(int id)
         {
             // GetDataRow returns null when the id is missing. The type must also have a form in
-            // GetTypeOfForm; otherwise the reflection calls below fail.
+            // GetTypeOfForm; otherwise nothing is shown.
             DataRow dr = PxPromo.GetDataRow(id);
             string pxType = PxConvert.ToString(dr["PXType"]);
             System.Type t = PromoType.GetTypeOfForm(pxType);
+            if (t == null)
+            {
+                return;
+            }
             System.Windows.Forms.Form frm = (System.Windows.Forms.Form)Activator.CreateInstance(t, dr);
 
             bool readOnly = true;
@@ -560,7 +564,7 @@ namespace Elvotor.Base.POS
                 qtyData = qtyData.Trim().TrimEnd(',');
 
                 // After a redemption, the customer may decline to carry the leftovers. In that
-                // case MAS_CT_EX keeps its old value and the units used are not taken off it.
+                // case the leftovers are cleared and an empty value is stored in MAS_CT_EX.
                 if (hasRedeemed && qtyData != string.Empty &&
                     MessageBox.Show(
                         PxResource.SetText_TH_EN("ลูกค้าต้องการสะสมชิ้นที่เหลือต่อหรือไม่?", "Do you want to accumulated the remain items?"),
@@ -568,7 +572,7 @@ namespace Elvotor.Base.POS
                         MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question) == DialogResult.No)
                 {
-                    return;
+                    qtyData = string.Empty;
                 }
 
                 // This inserts or updates the customer's record. When nothing is left, qtyData is
