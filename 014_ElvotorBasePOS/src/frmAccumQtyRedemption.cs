@@ -187,7 +187,7 @@ namespace Elvotor.Base.POS
             
             string sql = @"
                         DECLARE	@PX_Id	int = " + px_id + @"
-                        DECLARE	@Flag_S varchar(1) = " + PxSQL.ToValues(offerQty) + @"
+                        DECLARE	@Flag_S varchar(1) = " + PxSQL.ToValues(offerType) + @"
 	                    DECLARE	@DType	varchar(1) = " + PxSQL.ToValues(dtype) + @"
 						DECLARE	@DVal	decimal(19,6) = " + PxSQL.ToValues(dval) + @"
 						
