@@ -123,7 +123,7 @@ namespace Elvotor.Base.POS
             }
             // Abort only a worker that is still running. If it finished just as Cancel was
             // clicked, execution falls through and the report is built anyway.
-            if (userRequestStop && ExecuteThread.ThreadState == System.Threading.ThreadState.Running)
+            if (userRequestStop && ExecuteThread.IsAlive)
             {
                 ExecuteThread.Abort();
                 this.sbExecute.Text = "&Load Journal";
@@ -147,10 +147,10 @@ namespace Elvotor.Base.POS
             report.RegisterData(table.DataSet);
             report.GetDataSource(table.TableName).Enabled = true;
             page.CreateUniqueName();
-            page.TopMargin = 0.1F * FastReport.Utils.Units.Centimeters;
-            page.LeftMargin = 0.1F * FastReport.Utils.Units.Centimeters;
-            page.RightMargin = 0.1F * FastReport.Utils.Units.Centimeters;
-            page.BottomMargin = 0.1F * FastReport.Utils.Units.Centimeters;
+            page.TopMargin = 1F;
+            page.LeftMargin = 1F;
+            page.RightMargin = 1F;
+            page.BottomMargin = 1F;
             // In millimetres: 110 mm of text width plus 1 mm left and 1 mm right margin gives 112.
             page.PaperWidth = 112E0f;
             report.Pages.Add(page);
