@@ -100,7 +100,8 @@ namespace Elvotor.Base.POS
             SetCashButton(sender as SimpleButton, row);
             // Marking the row Modified is what makes OK save it. Rows loaded at startup stay
             // unchanged and are skipped.
-            row.SetModified();
+            if (row.RowState == DataRowState.Unchanged)
+                row.SetModified();
         }
 
         private void SetCashButton(SimpleButton btn, DataRow row)
