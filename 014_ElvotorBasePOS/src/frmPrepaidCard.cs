@@ -55,7 +55,7 @@ namespace Elvotor.Base.POS
             if (cardNo != String.Empty)
             {
                 // This runs the lookup now so balance, net, dates and holder are filled before the
-                // cashier touches anything. ValidateAll_UseCard depends on that net value.
+                // cashier touches anything. ValidateAll_UseCard depends on the dates it fills.
                 te_CardNo_UseCard_Leave(null, new EventArgs());
             }
         }
@@ -375,7 +375,7 @@ namespace Elvotor.Base.POS
 
             long PC_Id = PxConvert.ToInt64(dr["Id"]);
             decimal amount = PxConvert.ToDecimal(this.te_Amount_Refill.EditValue);
-            decimal balance = PxConvert.ToDecimal(this.te_Balance_Refill.EditValue);
+            decimal balance = PxConvert.ToDecimal(this.te_Balance_Refill.EditValue) + amount;
             DateTime dateIssue = this.pxDateEdit_DateIssue_Refill.DateTime;
             DateTime dateExpire = this.pxDateEdit_DateExpire_Refill.DateTime;
             int bh_Id = PxBasePOS.CurrentSession.BH_Id;
@@ -515,10 +515,11 @@ namespace Elvotor.Base.POS
 
             this.te_Amount_UseCard.ErrorText = String.Empty;
             decimal amount = PxConvert.ToDecimal(this.te_Amount_UseCard.EditValue);
-            decimal net = PxConvert.ToDecimal(this.te_Net_UseCard.EditValue);
-            // The net field is the only check against overspending. Example: balance 100 and
-            // amount 120 give net -20, which is rejected. Net is read from the display, so it is
-            // only as fresh as the last lookup or amount edit.
+            decimal net = PxBasePOS.PrepaidCard.GetBalance(PxConvert.ToInt64(
+                PxBasePOS.PrepaidCard.GetDataRow(cardNo)["Id"])) - amount;
+            // The net value is the only check against overspending. Example: balance 100 and
+            // amount 120 give net -20, which is rejected. Net is computed from the current
+            // balance of the card number in the field.
             if (amount <= 0 || net < 0)
             {
                 this.te_Amount_UseCard.ErrorText = PxResource.GetStringMessages("InvalidValue");
