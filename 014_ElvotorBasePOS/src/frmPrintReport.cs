@@ -483,6 +483,7 @@ namespace Elvotor.Base.POS
 	                    WHERE   GX_Id <> @rootId+1
                     )   GX  ON GX.GX_Id = P.GX_Id
                
+                WHERE   (1=1) " + sqlCondition + @"
                 GROUP   BY  " + dbFieldIntComma + @", GX.RowNo, GX.nPath
                 ORDER   BY  GX.RowNo           
 
