@@ -71,7 +71,7 @@ namespace Elvotor.Base.POS
                         }
                         // The branch list is editable only while the radio is on the
                         // limited-branches choice (true).
-                        pxSelectList1.Enabled = System.Convert.ToBoolean((sender as DevExpress.XtraEditors.RadioGroup).EditValue);
+                        pxSelectList1.Enabled = !rg_BHLimit.Properties.ReadOnly && System.Convert.ToBoolean((sender as DevExpress.XtraEditors.RadioGroup).EditValue);
                     };
                 pxSelectList1.SelectButtonClick += new EventHandler(pxSelectList1_SelectButtonClick);
                 pxSelectList1.ListViewItemCountChanged += new EventHandler(pxSelectList1_ListViewItemCountChanged);
