@@ -379,6 +379,10 @@ namespace Elvotor.Base.POS
                 posPrinter.CutPaper();
                 posPrinter.DeviceClose();
             }
+            else
+            {
+                posPrinter.DeviceClose();
+            }
         }
 
         private void sbTestPrinter_Click(object sender, EventArgs e)
