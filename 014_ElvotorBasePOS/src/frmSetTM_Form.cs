@@ -96,8 +96,13 @@ namespace Elvotor.Base.POS
             this.bindingSource.Position = this.table.Rows.IndexOf(this.row);
             this.SetControlsBinding();
             base.ShowDialog();
-            // Returns null after Cancel, because the cancel handler removes the row and clears
-            // this field.
+            if ((base.DialogResult != DialogResult.OK) && (this.row != null))
+            {
+                this.row.Table.Rows.Remove(this.row);
+                this.row = null;
+            }
+            // Returns null after Cancel or the close box, because the row is then removed and
+            // this field cleared.
             return this.row;
         }
 
@@ -105,9 +110,17 @@ namespace Elvotor.Base.POS
         {
             this.action = Actions.Edit;
             this.row = row;
+            object[] values = row.ItemArray;
             this.bindingSource.Position = this.table.Rows.IndexOf(row);
             this.SetControlsBinding();
             base.ShowDialog();
+            if (base.DialogResult != DialogResult.OK)
+            {
+                // OK may have ended the edit before it found a duplicate code, so the values the
+                // dialog opened with are put back.
+                this.row.CancelEdit();
+                this.row.ItemArray = values;
+            }
             return base.DialogResult == DialogResult.OK;
         }
 
