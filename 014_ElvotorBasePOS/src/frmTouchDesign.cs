@@ -1577,7 +1577,7 @@ namespace Elvotor.Base.POS
 
         private void rLookUpEdit_ThemeList_EditValueChanging(object sender, ChangingEventArgs e)
         {
-            if (((this.dtTH.GetChanges() != null) || (this.dtPG.GetChanges() != null)) || (this.dtBT.GetChanges() != null))
+            if ((((this.dtTH.GetChanges() != null) || (this.dtPG.GetChanges() != null)) || (this.dtBT.GetChanges() != null)) || (this.dtMP.GetChanges() != null))
             {
                 DialogResult result = MessageBox.Show(PxResource.GetStringMessages("SaveChanges"), PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (result == DialogResult.Yes)
@@ -1681,8 +1681,10 @@ namespace Elvotor.Base.POS
                 row2.AcceptChanges();
                 int num3 = 0;
                 int num4 = 1;
-                // Pages deleted on screen are dropped from the copy; the source theme keeps its stored rows.
+                // Pages, buttons and links deleted on screen are dropped from the copy; the source theme keeps its stored rows.
                 foreach (DataRow deleted in this.dtPG.Select(null, null, DataViewRowState.Deleted)) deleted.AcceptChanges();
+                foreach (DataRow deleted in this.dtBT.Select(null, null, DataViewRowState.Deleted)) deleted.AcceptChanges();
+                foreach (DataRow deleted in this.dtMP.Select(null, null, DataViewRowState.Deleted)) deleted.AcceptChanges();
                 foreach (DataRow row3 in this.dtPG.Rows)
                 {
                     // The button and link rows must be picked by the old page id before row3["Id"]
@@ -1813,7 +1815,7 @@ namespace Elvotor.Base.POS
 
         private void frmTouchDesign_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (((this.dtTH.GetChanges() != null) || (this.dtPG.GetChanges() != null)) || (this.dtBT.GetChanges() != null))
+            if ((((this.dtTH.GetChanges() != null) || (this.dtPG.GetChanges() != null)) || (this.dtBT.GetChanges() != null)) || (this.dtMP.GetChanges() != null))
             {
                 // Cancel keeps the form open. No closes it without saving.
                 DialogResult result = MessageBox.Show(PxResource.GetStringMessages("SaveChanges"), PxShare.ApplicationName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
