@@ -50,8 +50,9 @@ namespace Elvotor.Base.POS
             if (dtPT.Rows.Count > 0)
             {
                 // Find needs a primary key on dtPT whose columns take values in this order:
-                // branch, terminal, bill number, work date.
-                DataRow r = dtPT.Rows.Find(new object[] { PxBasePOS.CurrentSession.BH_Id, tmcode, abbno, PxBasePOS.CurrentSession.WorkDate});
+                // terminal, bill number. The query already limits rows to the current branch.
+                dtPT.PrimaryKey = new DataColumn[] { dtPT.Columns["TMCode"], dtPT.Columns["AbbNo"] };
+                DataRow r = dtPT.Rows.Find(new object[] { tmcode, abbno });
                 if (r != null)
                 {
                     // The DataTable index stands in for the grid row handle, which matches only
