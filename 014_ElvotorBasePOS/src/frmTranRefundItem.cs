@@ -336,7 +336,8 @@ namespace Elvotor.Base.POS
                     int ct_Id = PxConvert.ToInt32(ctRow["Id"]);
                     DataRow cbRow = PxBasePOS.Treatment.GetDataRowCB(currentRow);
                     
-                    PxBasePOS.Treatment.Show(ct_Id, PxConvert.ToInt64(cbRow["Id"]));
+                    if (cbRow != null)
+                        PxBasePOS.Treatment.Show(ct_Id, PxConvert.ToInt64(cbRow["Id"]));
                 }
             }
         }
