@@ -229,6 +229,7 @@ namespace Elvotor.Base.POS
 
                                 // Each card payment is reversed on its own, with a new terminal
                                 // connection that is disposed after each payment.
+                                int voidedCount = 0;
                                 foreach (DataRow dr in dt.Rows)
                                 {
                                     using (PxBaseDevice.EDC edc = new PxBaseDevice.EDC(portName, "1"))
@@ -244,14 +245,17 @@ namespace Elvotor.Base.POS
                                             if (v != null && v.IsApproved)
                                             {
                                                 // เงื่อนไขนี้จะทำงานต่อเมื่อตัดจ่ายเรียบร้อยแล้วเท่านั้น
+                                                voidedCount++;
                                             }
                                             else
                                             {
+                                                MessageBox.Show("EDC void failed. Card payments already voided on EDC: " + voidedCount + ". Bill was not voided.", PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                 return;
                                             }
                                         }
                                         else
                                         {
+                                            MessageBox.Show("EDC port could not be opened. Card payments already voided on EDC: " + voidedCount + ". Bill was not voided.", PxShare.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                             return;
                                         }
                                     }
