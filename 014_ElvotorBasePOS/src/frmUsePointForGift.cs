@@ -64,8 +64,8 @@ namespace Elvotor.Base.POS
             get { return ct_id; }
             set
             {
-                // Points are re-read and totals recomputed only when the id changes; assigning the
-                // same id again does nothing.
+                // Points are re-read only when the id changes; totals are always recomputed, since
+                // the grid may have been reloaded.
                 if (ct_id != value)
                 {
                     ct_id = value;
@@ -73,8 +73,8 @@ namespace Elvotor.Base.POS
                     viewPR.Focus();
 
                     ExistPoint = PxBaseMas.CRM.GetPointTotal(ct_id);
-                    UpdatePoint();
                 }
+                UpdatePoint();
             }
         }
         #endregion
@@ -358,8 +358,18 @@ namespace Elvotor.Base.POS
 
             if (row != null && row.Length > 0)
             {
-                dtCT = PxBasePOS.Data.GetDataTable(sqlCT + " AND CT.Id = " + (PxConvert.ToInt32(row[0]["Id"])), "MAS_CT");
-                SetInfo(rowCT);
+                dtCT = PxBasePOS.Data.GetDataTable(sqlCT + " AND CT.Id = " + (PxConvert.ToInt32(row[0]["Id"])) + " AND (CT_CD.CD_Id = " + PxConvert.ToInt32(row[0]["CD_Id"]) + ") AND (CT_CD.Active = 'True')", "MAS_CT");
+                if (dtCT.Rows.Count > 0)
+                {
+                    SetInfo(rowCT);
+                }
+                else
+                {
+                    MessageBox.Show(PxResource.SetText_TH_EN("บัตรสมาชิกไม่มีในระบบหรือบัตรอาจจะถูกยกเลิก", "Member card is not found or may be canceled"),
+                        PxShare.ApplicationName,
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    ClearInfo();
+                }
             }
         }
         #endregion
