@@ -117,6 +117,7 @@ namespace Elvotor.Base.Stock
         private bool useOnScreenKeyboard;
         private DataTable tableMP, tableBL;
         private int bh_id;
+        private string lastCriteria;
 
 		/// <summary>
 		/// Form costructor
@@ -182,7 +183,7 @@ namespace Elvotor.Base.Stock
 
         void editWarehouseOption_EditValueChanged(object sender, EventArgs e)
         {
-            if (viewMP.RowCount > 0) FindNow();
+            if (lastCriteria != null) LoadData(lastCriteria);
         }
 
         private void frmStockBalance_Shown(object sender, EventArgs e)
@@ -431,6 +432,7 @@ namespace Elvotor.Base.Stock
         #region == LOAD DATA ==
         private void LoadData(string criteria)
         {
+            lastCriteria = criteria;
             string sqlGetTable = string.Empty;
             if ((int)editWarehouseOption.EditValue == 0) sqlGetTable += "DECLARE	@TableWH_Id TableTypeWH_Id" +
                 " INSERT @TableWH_Id SELECT WH_Id_DF FROM MAS_BH WHERE WH_Id_DF IS NOT NULL ";
