@@ -263,7 +263,8 @@ namespace Elvotor.Base.Stock
                     error.ShowError();
                     // Stopping here leaves Progress at the last finished warehouse, so the row is
                     // picked up again by ReprocessUncomplete.
-                    Thread.CurrentThread.Abort();  // exit error
+                    if (InvokeRequired)
+                        Thread.CurrentThread.Abort();  // exit error
                     return;
                 }
                 db.Connection.Close();
@@ -372,9 +373,9 @@ namespace Elvotor.Base.Stock
                         Thread t = new Thread(new ParameterizedThreadStart(StockProcess));
                         t.Start(row);
                         // GetThreadRunningCount counts only threads in the Running state. The new
-                        // thread is added to ts only after it reaches that state, so it counts
+                        // thread is added to ts once it has started, so it counts
                         // toward the limit of two.
-                        while (!t.IsAlive || t.ThreadState != ThreadState.Running)
+                        while ((t.ThreadState & ThreadState.Unstarted) != 0)
                             Application.DoEvents();
                         ts.Add(t);
                         // At most two products are processed at once. Finished threads are dropped
@@ -431,7 +432,7 @@ namespace Elvotor.Base.Stock
             for (int i = tableMP.Rows.Count - 1; i >= 0; i--)
             {
                 DataRow row = tableMP.Rows[i];
-                if (PxConvert.ToInt32(row["Progress"]) == tableWH.Rows.Count)
+                if (row.RowState != DataRowState.Deleted && PxConvert.ToInt32(row["Progress"]) == tableWH.Rows.Count)
                     tableMP.Rows.Remove(row);
             }
             viewMP.EndDataUpdate();
