@@ -85,7 +85,11 @@ namespace Elvotor.Controls
             {
                 // Null is ignored and the current instance is kept.
                 if (value != null)
+                {
+                    actionButton.PropertyChanged -= new PropertyChangedEventHandler(actionButton_PropertyChanged);
                     actionButton = value;
+                    actionButton.PropertyChanged += new PropertyChangedEventHandler(actionButton_PropertyChanged);
+                }
             }
         }
 
