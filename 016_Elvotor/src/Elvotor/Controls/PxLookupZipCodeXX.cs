@@ -1120,15 +1120,23 @@ namespace Elvotor.Controls
             // rows. Examples are จอมทอง under both 10150 and 50160, and เฉลิมพระเกียรติ under
             // several provinces. Single quotes in the name are doubled because DataTable.Select
             // would otherwise read a quote inside a quoted literal as the end of the string.
-            System.Data.DataRow[] rows = table.Select("Amphoe = '" + e.Value.ToString().Replace("'", "''") + "'");
+            System.Data.DataRow[] rows = table.Select("Amphoe = '" + Convert.ToString(e.Value).Replace("'", "''") + "'");
             // When no row matches, nothing is replaced and AmphoeSelected is not raised. The
             // editor then keeps whatever value the dropdown closed with.
             if (rows.Length > 0)
             {
-                // When several rows match, the first row in table order is taken, and table order
-                // is the row order of zipData. Moving rows in zipData can therefore change which
-                // zip code and province a repeated district name resolves to.
+                // When several rows match, the row whose code equals the typed text is taken. If
+                // none does, the first row in table order is taken, and table order is the row
+                // order of zipData.
                 System.Data.DataRow row = rows[0];
+                foreach (System.Data.DataRow candidate in rows)
+                {
+                    if (candidate["ZipCode"].ToString() == this.Text)
+                    {
+                        row = candidate;
+                        break;
+                    }
+                }
 
                 //set ค่าที่เลือก เป็น ZipCode เนื่องจาก property Value = ZipCode
                 e.Value = row["ZipCode"].ToString();
