@@ -27,7 +27,11 @@ namespace Elvotor.Controls
             {
                 // Null is ignored, so the getter never returns null.
                 if (value != null)
+                {
+                    this.actionButton.PropertyChanged -= new PropertyChangedEventHandler(actionButton_PropertyChanged);
                     this.actionButton = value;
+                    this.actionButton.PropertyChanged += new PropertyChangedEventHandler(actionButton_PropertyChanged);
+                }
             }
         }
 
