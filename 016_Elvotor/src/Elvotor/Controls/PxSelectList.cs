@@ -75,7 +75,12 @@ namespace Elvotor.Controls
             set
             {
                 // A null value is ignored, so Group never returns null.
-                if (value != null) this.itemsGroup = value;
+                if (value != null)
+                {
+                    this.itemsGroup.PropertyChanged -= new PropertyChangedEventHandler(itemsGroup_PropertyChanged);
+                    this.itemsGroup = value;
+                    this.itemsGroup.PropertyChanged += new PropertyChangedEventHandler(itemsGroup_PropertyChanged);
+                }
             }
         }
 
