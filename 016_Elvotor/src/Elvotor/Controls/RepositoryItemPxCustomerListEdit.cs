@@ -12,7 +12,7 @@ namespace Elvotor.Controls
     /// An editor for grids and forms whose popup holds a customer list. The attribute names the
     /// static method that registers the editor with DevExpress.
     /// </summary>
-    [UserRepositoryItem("RegisterPxCustomerListEdit")]
+    [UserRepositoryItem("RegisterCustomCustomerEdit")]
     public class RepositoryItemPxCustomerListEdit : RepositoryItemPopupContainerEdit
     {
         public const string CustomCustomerListEditName = "PxCustomerListEdit";
@@ -30,8 +30,8 @@ namespace Elvotor.Controls
 
         /// <summary>
         /// Each repository item owns its own list control, and BuildControl docks it inside the
-        /// popup. If CustomerList is replaced later, the popup still holds the original control,
-        /// while the text queries read the new one.
+        /// popup. If CustomerList is replaced later, the new control takes the place of the
+        /// original one in the popup.
         /// </summary>
         private PxCustomerList customerList = new PxCustomerList();
 
@@ -115,7 +115,17 @@ namespace Elvotor.Controls
         public PxCustomerList CustomerList
         {
             get { return customerList; }
-            set { customerList = value;}
+            set
+            {
+                if (value != null && value != customerList && this.PopupControl != null)
+                {
+                    this.PopupControl.Controls.Remove(customerList);
+                    value.Dock = System.Windows.Forms.DockStyle.Fill;
+                    value.Language = (PxCustomerList.Languages)Elvotor.Resource.PxResource.Language;
+                    this.PopupControl.Controls.Add(value);
+                }
+                customerList = value;
+            }
         }
 
         public enum Languages
