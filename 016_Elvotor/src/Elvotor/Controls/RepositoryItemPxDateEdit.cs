@@ -14,7 +14,7 @@ namespace Elvotor.Controls {
     /// The attribute names the static method the designer calls to register this editor; the string
     /// must match RegisterCustomDateEdit exactly or registration is skipped.
     /// </summary>
-    [UserRepositoryItem("RegisterPxDateEdit")]
+    [UserRepositoryItem("RegisterCustomDateEdit")]
     public class RepositoryItemPxDateEdit : RepositoryItemDateEdit {
         public const string CustomDateEditName = "PxDateEdit";
 
