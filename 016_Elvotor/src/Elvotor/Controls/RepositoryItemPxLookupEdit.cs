@@ -112,9 +112,9 @@ namespace Elvotor.Controls
             this.PopupControl = this.popupContainerControl;
             this.Popup += PxLookupEdit_Popup;
             this.Validating += PxLookupEdit_Validating;
-            this.OwnerEdit.TextChanged += PxLookupEdit_TextChanged;
+            this.EditValueChanged += PxLookupEdit_TextChanged;
             this.KeyDown += PxLookupEdit_KeyDown;
-            this.OwnerEdit.DataBindings.CollectionChanged += DataBindings_CollectionChanged;
+            if (this.OwnerEdit != null) this.OwnerEdit.DataBindings.CollectionChanged += DataBindings_CollectionChanged;
             this.CreateChildControls();
         }
         private void CreateChildControls()
@@ -219,6 +219,20 @@ namespace Elvotor.Controls
             try
             {
                 base.Assign(item);
+                RepositoryItemPxLookupEdit source = item as RepositoryItemPxLookupEdit;
+                if (source != null)
+                {
+                    this.LookupType = source.lookupType;
+                    this.valueMember = source.valueMember;
+                    this.displayMember = source.displayMember;
+                    this.SearchType = source.searchType;
+                    this.NewItemText = source.NewItemText;
+                    this.db = source.db;
+                    this.data = source.data;
+                    this.dataTable = source.dataTable;
+                    this.DataSource = source.dataSource;
+                    this.AddNewItemClick = source.AddNewItemClick;
+                }
             }
             finally
             {
@@ -409,7 +423,7 @@ namespace Elvotor.Controls
             {
                 loadType = LoadTypes.LoadAll;
                 ValueMember = "Id";
-                DisplayMember = "SPName";
+                DisplayMember = "FullName";
                 tableName = "MAS_SP";
             }
             else if (lookupType == LookupTypes.BranchGroups ||
@@ -1227,7 +1241,9 @@ namespace Elvotor.Controls
             // A character typed while the grid has focus is sent back to the editor, so typing
             // keeps refining the search text.
             OwnerEdit.Focus();
-            System.Windows.Forms.SendKeys.Send(e.KeyChar.ToString());
+            string key = e.KeyChar.ToString();
+            if ("+^%~(){}[]".IndexOf(e.KeyChar) >= 0) key = "{" + key + "}";
+            System.Windows.Forms.SendKeys.Send(key);
         }
         private void gridView_KeyDown(object sender, KeyEventArgs e)
         {
