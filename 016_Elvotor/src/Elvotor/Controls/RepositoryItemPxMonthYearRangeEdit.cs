@@ -11,7 +11,7 @@ using Elvotor.Resource;
 
 namespace Elvotor.Controls
 {
-    [UserRepositoryItem("RegisterPxMonthYearRangeEdit")]
+    [UserRepositoryItem("RegisterCustomMonthYearEdit")]
     public class RepositoryItemPxMonthYearRangeEdit : RepositoryItemPopupContainerEdit
     {
         /// <summary>
@@ -76,6 +76,7 @@ namespace Elvotor.Controls
                 RepositoryItemPxMonthYearRangeEdit source = item as RepositoryItemPxMonthYearRangeEdit;
                 if (source == null) return;
                 this.useDefaultMode = source.UseDefaultMode;
+                this.monthYearCalendar = source.MonthYearCalendar;
             }
             finally
             {
