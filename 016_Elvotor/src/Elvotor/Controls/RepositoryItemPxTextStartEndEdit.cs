@@ -14,7 +14,7 @@ namespace Elvotor.Controls
     /// The static constructor registers the editor with the DevExpress registrator the first time
     /// this type is touched, so the designer can find it by CustomTextStartEndEditName.
     /// </summary>
-    [UserRepositoryItem("RegisterPxTextStartEndEdit")]
+    [UserRepositoryItem("RegisterCustomTextStartEndEdit")]
     public class RepositoryItemPxTextStartEndEdit : RepositoryItemPopupContainerEdit
     {
         public const string CustomTextStartEndEditName = "PxTextStartEndEdit";
@@ -140,9 +140,12 @@ namespace Elvotor.Controls
         public PxTextStartEnd ProductList
         {
             get { return this.textStartEnd; }
-            // Replacing the model does not rebuild the popup. The popup keeps the control that was
-            // added in BuildControl.
-            set { this.textStartEnd = value; }
+            // Replacing the model rebuilds the popup around the new control through BuildControl.
+            set
+            {
+                this.textStartEnd = value;
+                this.BuildControl();
+            }
         }//ProductList
 
         protected override void OnLoaded()
