@@ -310,7 +310,12 @@ namespace Elvotor.Data
                 ALTER DATABASE [" + this.Connection.Database.Replace("]", "]]") + @"] SET DISABLE_BROKER
                 ALTER DATABASE [" + this.Connection.Database.Replace("]", "]]") + @"] SET NEW_BROKER
                 ALTER DATABASE [" + this.Connection.Database.Replace("]", "]]") + @"] SET MULTI_USER ";
-                this.ExecQuery(sqlCmd);
+                PxErrorMsg errorMsg = this.ExecQuery(sqlCmd);
+                if (errorMsg != null)
+                {
+                    this.ExecQuery("ALTER DATABASE [" + this.Connection.Database.Replace("]", "]]") + "] SET MULTI_USER");
+                    errorMsg.ShowError();
+                }
                 return false;
             }
             return true;
@@ -705,6 +710,7 @@ namespace Elvotor.Data
                     // registered script will run.
                     decimal currVersion = 0;
                     SqlDataReader dr = db.GetSqlDataReader("SELECT DBVersion FROM ConfigDb");
+                    if (dr == null) throw new InvalidOperationException("DBVersion could not be read from ConfigDb.");
                     if (dr.HasRows)
                     {
                         dr.Read();
@@ -739,7 +745,10 @@ namespace Elvotor.Data
                     decimal nextVersion = keyValue.Key;
                     // CurrentVersion is re-read on every pass. A script that already moved the
                     // version past a key makes that key's script skip.
-                    if (this.CurrentVersion < nextVersion)
+                    decimal currVersion;
+                    try { currVersion = this.CurrentVersion; }
+                    catch (InvalidOperationException) { break; }
+                    if (currVersion < nextVersion)
                     {
                         try
                         {
