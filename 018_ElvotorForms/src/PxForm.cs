@@ -674,7 +674,8 @@ namespace Elvotor.Forms
             }
             else if (showStyle == "ShowDialog")
             {
-                form.ShowDialog();
+                if (form.Visible) form.Activate();
+                else form.ShowDialog();
             }
         }
 
@@ -739,7 +740,8 @@ namespace Elvotor.Forms
             }
             else if (showStyle.Equals(ShowStyle.ShowDialog))
             {
-                form.ShowDialog();
+                if (form.Visible) form.Activate();
+                else form.ShowDialog();
             }
         }
 
