@@ -308,12 +308,12 @@ namespace Elvotor.Forms
                 char1 = ""; char2 = "";
                 if (sLanguage == SelectLanguage.EN)
                 {
-                    // For letter keys both picks below are keys[1], so Caps Lock does not change
-                    // the token here. Shift still applies through the "+" prefix.
+                    // For letters, digits and symbols alike both picks below are keys[1], so Caps
+                    // Lock does not change the token here. Shift still applies through the "+" prefix.
                     if (keys[0][0] >= 'A' && keys[0][0] <= 'Z')
                         char1 = keys[1];
                     else
-                        char1 = keys[0]; 
+                        char1 = keys[1];
                     char2 = keys[1];
                 }
                 else
@@ -341,15 +341,15 @@ namespace Elvotor.Forms
             // The tag spells space as "{SPACE}" because a literal space would be split away; it is
             // turned into a real space here.
             if (sendKey == "{SPACE}") sendKey = " ";
+            // A lone brace, parenthesis, tilde or modifier character is wrapped in braces so
+            // SendKeys types it instead of treating it as syntax. Brackets are sent as they are.
+            if (sendKey.Length == 1 && "{}+^%~()".IndexOf(sendKey[0]) >= 0)
+                sendKey = "{" + sendKey + "}";
             // SendKeys modifier prefixes are + for Shift, ^ for Ctrl and % for Alt. With all three
             // on, "a" becomes "%^+a".
             if (shiftLock == Locked.On) sendKey = "+" + sendKey;
             if (ctrlLock == Locked.On) sendKey = "^" + sendKey;
             if (altLock == Locked.On) sendKey = "%" + sendKey;
-            // A lone brace or modifier character is wrapped in braces so SendKeys types it instead
-            // of treating it as syntax.
-            if (sendKey == "{" || sendKey == "}" || sendKey == "+" || sendKey == "^" || sendKey == "%")
-                sendKey = "{" + sendKey + "}";
 
             System.Windows.Forms.SendKeys.Send(sendKey);
         }
