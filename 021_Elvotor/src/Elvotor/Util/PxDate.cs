@@ -257,11 +257,11 @@ namespace Elvotor.Util
 
             public SelectDate()
             {
-                // Defaults to the first and last day of the current month. Subtracting today's day
-                // number from the same day next month lands on the month's last day. For example,
-                // 15 Jan gives 15 Feb minus 15 days, which is 31 Jan.
+                // Defaults to the first and last day of the current month. The last day comes from
+                // LastDayOfMonth. For example,
+                // 15 Jan gives 31 Jan.
                 sDate = DateTime.Today.AddDays(-(DateTime.Today.Day - 1));
-                eDate = DateTime.Today.AddMonths(1).AddDays(-DateTime.Today.Day);
+                eDate = PxDate.LastDayOfMonth(DateTime.Today);
 
                 month = DateTime.Today.Month;
                 year = DateTime.Today.Year;
@@ -273,7 +273,7 @@ namespace Elvotor.Util
             public SelectDate(SelectType select)
             {
                 sDate = DateTime.Today.AddDays(-(DateTime.Today.Day - 1));
-                eDate = DateTime.Today.AddMonths(1).AddDays(-DateTime.Today.Day);
+                eDate = PxDate.LastDayOfMonth(DateTime.Today);
 
                 month = DateTime.Today.Month;
                 year = DateTime.Today.Year;
