@@ -43,9 +43,9 @@ namespace Elvotor.Util
             {
                 for (int i = 0; i < colCount; i++)
                 {
-                    // Commas are stripped from values rather than quoted, so a value never splits
+                    // Commas, quotes and line breaks are stripped from values rather than quoted, so a value never splits
                     // into extra fields; DBNull writes an empty field between the separators.
-                    if (!System.Convert.IsDBNull(row[i])) { excelDoc.Write(row[i].ToString().Replace(",", "")); }
+                    if (!System.Convert.IsDBNull(row[i])) { excelDoc.Write(row[i].ToString().Replace(",", "").Replace("\"", "").Replace("\r", " ").Replace("\n", " ")); }
                     if (i < (colCount - 1)) { excelDoc.Write(","); }
                 }
                 excelDoc.Write(excelDoc.NewLine);
