@@ -582,7 +582,13 @@ namespace Elvotor.Base.Document
             SetDefaultDocColumnValue(r);
             dt.Rows.Add(r);
 
-            PxBaseDoc.Data.PostDataRow(r);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(r);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             r.AcceptChanges();//Prevent BeforeSave to execute SQLCommand(INSERT NEW ITEM!!!)
             r.SetModified();
             HRow = r;
