@@ -727,7 +727,13 @@ namespace Elvotor.Base.Document
             SetDefaultDocColumnValue(row);
 
             aTable.Rows.Add(row);
-            PxBaseDoc.Data.PostDataRow(row);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(row);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
 
             // The row has already been posted. AcceptChanges first moves it to Unchanged, and
             // SetModified then marks it Modified, so a later save updates the record instead of
