@@ -650,7 +650,13 @@ namespace Elvotor.Base.Document
 
             // After posting, the row is accepted and then marked modified again. Later saves then
             // treat it as an existing row to update rather than a new insert.
-            PxBaseDoc.Data.PostDataRow(item_Row);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(item_Row);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             item_Row.AcceptChanges();
             item_Row.SetModified();
             this.HRow = item_Row;
