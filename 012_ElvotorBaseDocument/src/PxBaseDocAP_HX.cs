@@ -631,7 +631,13 @@ namespace Elvotor.Base.Document
             dt.Rows.Add(row);
             // The row is inserted at once, then accepted and marked modified so the later save
             // treats it as an update of an existing record.
-            PxBaseDoc.Data.PostDataRow(row);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(row);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             row.AcceptChanges();
             row.SetModified();
             this.HRow = row;
