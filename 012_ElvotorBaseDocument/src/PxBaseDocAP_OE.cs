@@ -349,7 +349,13 @@ GetDocListSelectCommandString +
 
             SetDefaultDocColumnValue(row);
             table.Rows.Add(row);
-            PxBaseDoc.Data.PostDataRow(row);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(row);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             row.AcceptChanges();
             row.SetModified();
 
