@@ -468,7 +468,13 @@ namespace Elvotor.Base.Document
             headerTable.Rows.Add(headerRow);
 
             //---Insert blank record to database---
-            Data.PostDataRow(headerRow);
+            PxErrorMsg errMsg = Data.PostDataRow(headerRow);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             headerRow.AcceptChanges();
             headerRow.SetModified();
 
