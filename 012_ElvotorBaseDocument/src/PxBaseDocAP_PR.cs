@@ -451,7 +451,13 @@ namespace Elvotor.Base.Document
 
             mainTable.Rows.Add(row);
 
-            PxBaseDoc.Data.PostDataRow(row);
+            Data.PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(row);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                return false;
+            }
             
             row.AcceptChanges();
             row.SetModified();
