@@ -672,7 +672,13 @@ namespace Elvotor.Base.Document
 
             SetDefaultDocColumnValue(newRow);
             table.Rows.Add(newRow);
-            PxBaseDoc.Data.PostDataRow(newRow);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(newRow);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                return false;
+            }
 
             newRow.AcceptChanges();
             newRow.SetModified();
