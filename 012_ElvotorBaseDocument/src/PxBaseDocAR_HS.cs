@@ -554,7 +554,12 @@ namespace Elvotor.Base.Document {
             row["IsCredit"] = Default_IsCredit;
             SetDefaultDocColumnValue(row);
             table.Rows.Add(row);
-            PxBaseDoc.Data.PostDataRow(row);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(row);
+            if (errMsg != null) {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             row.AcceptChanges();
             row.SetModified();
             HRow = row;
