@@ -488,7 +488,13 @@ namespace Elvotor.Base.Document
             newDocRow["DPCode"] = DocParam.DPCode;
             SetDefaultDocColumnValue(newDocRow);
             newDocTable.Rows.Add(newDocRow);
-            Data.PostDataRow(newDocRow);
+            PxErrorMsg errMsg = Data.PostDataRow(newDocRow);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             newDocRow.AcceptChanges();
             newDocRow.SetModified();
             HRow = newDocRow;
