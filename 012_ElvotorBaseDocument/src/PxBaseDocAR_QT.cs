@@ -519,7 +519,13 @@ namespace Elvotor.Base.Document
             row["DPCode"] = DocParam.DPCode;
             SetDefaultDocColumnValue(row);
             MetaTable.Rows.Add(row);
-            PxBaseDoc.Data.PostDataRow(row);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(row);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             // AcceptChanges and then SetModified mark the posted row as existing, so the next save
             // treats it as an update rather than an insert.
             row.AcceptChanges();
