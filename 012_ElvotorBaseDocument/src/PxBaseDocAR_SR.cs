@@ -665,7 +665,13 @@ namespace Elvotor.Base.Document
 
             // After posting, AcceptChanges followed by SetModified leaves the row in the Modified
             // state, so the next save runs an update and not a second insert.
-            PxBaseDoc.Data.PostDataRow(newRow);
+            Elvotor.Data.PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(newRow);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                return false;
+            }
             newRow.AcceptChanges();
             newRow.SetModified();
             this.HRow = newRow;
