@@ -485,7 +485,13 @@ namespace Elvotor.Base.Document
             headerTable.Rows.Add(row);
 
             // set new DataRow  (this is a must-do)
-            PxBaseDoc.Data.PostDataRow(row);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(row);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             // The row is accepted then marked modified so the next save still processes it.
             row.AcceptChanges();
             row.SetModified(); // เพื่อให้ SaveDocRepeat ประมวลผล Row นี้ ถึงแม้จะไม่ใช่ Run ครั้งสุดท้ายกี่ตาม
