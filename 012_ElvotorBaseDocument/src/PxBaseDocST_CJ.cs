@@ -325,7 +325,13 @@ namespace Elvotor.Base.Document
             SetDefaultDocColumnValue(newDoc);
             Doc_H.Rows.Add(newDoc);
 
-            PxBaseDoc.Data.PostDataRow(newDoc);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(newDoc);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
 
             newDoc.AcceptChanges();
             newDoc.SetModified();
