@@ -336,7 +336,13 @@ namespace Elvotor.Base.Document
             SetDefaultDocColumnValue(row);
 
             table.Rows.Add(row);
-            PxBaseDoc.Data.PostDataRow(row);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(row);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             row.AcceptChanges();
             row.SetModified();
 
