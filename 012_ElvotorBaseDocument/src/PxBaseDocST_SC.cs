@@ -494,7 +494,13 @@ namespace Elvotor.Base.Document
             nTable.Rows.Add(nRow);
 
             // Insert / Update this new data to database
-            PxBaseDoc.Data.PostDataRow(nRow);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(nRow);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             nRow.AcceptChanges();
             // As we copy from another table, we have to reset modify to they can SAVE back to database
             // So we copy as a based to save in the future
