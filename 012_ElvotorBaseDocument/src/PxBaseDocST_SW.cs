@@ -443,7 +443,13 @@ namespace Elvotor.Base.Document
             masterTable.Rows.Add(row);
 
             // ต้อง Detect Changes(Product) ด้วย PostRow เพื่อให้ได้ค่า NetAmount และอื่น ๆ
-            PxBaseDoc.Data.PostDataRow(row);
+            Elvotor.Data.PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(row);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
 
             // ต้อง Reset ให้เป็น Unchange แล้วและ SetModified
             row.AcceptChanges();
