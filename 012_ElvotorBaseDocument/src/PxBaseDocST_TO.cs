@@ -480,7 +480,13 @@ namespace Elvotor.Base.Document
             SetDefaultDocColumnValue(docRow);
 
             docTable.Rows.Add(docRow);
-            PxBaseDoc.Data.PostDataRow(docRow);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(docRow);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
 
             docRow.AcceptChanges();
             docRow.SetModified();
