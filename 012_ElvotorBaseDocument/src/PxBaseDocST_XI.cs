@@ -416,7 +416,13 @@ namespace Elvotor.Base.Document
 			// ----------------------------------------------
 
 			t.Rows.Add(r);
-			PxBaseDoc.Data.PostDataRow(r);
+			PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(r);
+			if (errMsg != null)
+			{
+				errMsg.ShowError();
+				Cursor.Current = Cursors.Default;
+				return false;
+			}
 			
 			r.AcceptChanges();
 			r.SetModified();
