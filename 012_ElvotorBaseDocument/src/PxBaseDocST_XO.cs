@@ -309,7 +309,13 @@ namespace Elvotor.Base.Document
             SetDefaultDocColumnValue(newRow);
 
             tbl.Rows.Add(newRow);
-            PxBaseDoc.Data.PostDataRow(newRow);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(newRow);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             newRow.AcceptChanges();
             newRow.SetModified();
 
