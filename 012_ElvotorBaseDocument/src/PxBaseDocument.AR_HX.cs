@@ -573,7 +573,13 @@ namespace Elvotor.Base.Document
             SetDefaultDocColumnValue(headerRow);
 
             table.Rows.Add(headerRow);
-            PxBaseDoc.Data.PostDataRow(headerRow);
+            PxErrorMsg errMsg = PxBaseDoc.Data.PostDataRow(headerRow);
+            if (errMsg != null)
+            {
+                errMsg.ShowError();
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
 
             headerRow.AcceptChanges();
             headerRow.SetModified();
