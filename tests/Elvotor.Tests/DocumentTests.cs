@@ -185,6 +185,23 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Purchase_header_discount_is_taken_once_from_its_value_after_discount()
+        {
+            NewDatabase(this.server);
+            int bc_id;
+            int mp_id = NewProduct("8850000000055", out bc_id);
+            PxBaseDocAP_HP doc = NewDocument(() => new PxBaseDocAP_HP(HeadOffice, new DocParams("141000")));
+            doc.ITable = LoadItems(doc.DocParam.DetailTableName, doc.DocId, DocTypes.AP_HP);
+            AddItem(doc.ITable, doc.DocId, DocTypes.AP_HP, mp_id, bc_id, MainWarehouse, 10, 100m);
+            doc.HRow["VatType"] = (int)PxBaseMas.VatTypes.Exclusive;
+            doc.HRow["DiscountStr"] = "100";
+            doc.UpdateDocTotal();
+
+            // 1000 of vatable lines less 100 off the bill, VAT added on top: 900 before VAT.
+            Assert.Equal(900m, PxConvert.ToDecimal(doc.HRow["Val_AfterDisc"]));
+        }
+
+        [Fact]
         public void Stock_transfer_moves_the_balance_to_the_other_warehouse_and_back_when_voided()
         {
             NewDatabase(this.server);
