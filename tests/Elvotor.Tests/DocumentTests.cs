@@ -202,6 +202,28 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Request_copied_into_an_order_holding_another_requests_line_adds_only_its_own_quantity()
+        {
+            NewDatabase(this.server);
+            int bc_id;
+            int mp_id = NewProduct("8850000000062", out bc_id);
+            // Request 3001 asks for 8, of which order 4001 holds 5 (the request was raised after it
+            // was ordered); request 3002 asks for 4.
+            string line = "INSERT DOC_AP_PR_I(DocId, ItemId, ItemNo, MP_Id, BC_Id, Qty, Qty_Ord, UnitPrice) VALUES (";
+            Assert.Null(PxBaseDoc.Db.ExecQuery(line + "3001, 1, 1, " + mp_id + ", " + bc_id + ", 8, 5, 10)"));
+            Assert.Null(PxBaseDoc.Db.ExecQuery(line + "3002, 1, 1, " + mp_id + ", " + bc_id + ", 4, 0, 10)"));
+            Assert.Null(PxBaseDoc.Db.ExecQuery("INSERT DOC_AP_PO_I(DocId, ItemId, ItemNo, PR_DocId, PR_ItemId, MP_Id, BC_Id, Qty, UnitPrice) " +
+                "VALUES (4001, 1, 1, 3001, 1, " + mp_id + ", " + bc_id + ", 5, 10)"));
+
+            Assert.Equal(0, PxBaseDocAP.Converter.CreatePO_Items_From_PR(3002, 4001));
+
+            DataTable lines = PxBaseDoc.Data.GetDataTable("SELECT * FROM DOC_AP_PO_I WHERE DocId = 4001 ORDER BY ItemId", "DOC_AP_PO_I");
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(5m, PxConvert.ToDecimal(lines.Rows[0]["Qty"]));
+            Assert.Equal(4m, PxConvert.ToDecimal(lines.Rows[1]["Qty"]));
+        }
+
+        [Fact]
         public void Stock_transfer_moves_the_balance_to_the_other_warehouse_and_back_when_voided()
         {
             NewDatabase(this.server);
