@@ -224,6 +224,27 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Serial_taken_off_a_purchase_posted_again_is_no_longer_held_by_it()
+        {
+            NewDatabase(this.server);
+            int bc_id;
+            int mp_id = NewProduct("8850000000079", out bc_id);
+            Assert.Null(PxBaseDoc.Db.ExecQuery("INSERT DOC_SX_I(DocId, DocType, ItemId, ItemNo, MP_Id, BC_Id, Qty) VALUES (5001, 'AP_HP', 1, 1, " + mp_id + ", " + bc_id + ", 2)"));
+            Assert.Null(PxBaseDoc.Db.ExecQuery("INSERT SN_DOC_I(DocId, DocType, ItemId, SNCode) VALUES (5001, 'AP_HP', 1, 'SN-1') " +
+                "INSERT SN_DOC_I(DocId, DocType, ItemId, SNCode) VALUES (5001, 'AP_HP', 1, 'SN-2')"));
+            Assert.Null(PxBaseDoc.DocItemsSerialNumber.PostAccountSN(5001, DocTypes.AP_HP, DateTime.Today, HeadOffice, PxBaseMas.Supplier.DefaultSupplierId));
+
+            // SN-2 is taken off the purchase, which is posted again.
+            Assert.Null(PxBaseDoc.Db.ExecQuery("DELETE SN_DOC_I WHERE SNCode = 'SN-2'"));
+            Assert.Null(PxBaseDoc.DocItemsSerialNumber.PostAccountSN(5001, DocTypes.AP_HP, DateTime.Today, HeadOffice, PxBaseMas.Supplier.DefaultSupplierId));
+
+            DataTable serials = PxBaseDoc.Data.GetDataTable("SELECT SNCode, AP_DocId, Onhand FROM SN_ACC ORDER BY SNCode", "SN_ACC");
+            Assert.Equal(5001L, PxConvert.ToInt64(serials.Rows[0]["AP_DocId"]));
+            Assert.Equal(DBNull.Value, serials.Rows[1]["AP_DocId"]);
+            Assert.False(PxConvert.ToBoolean(serials.Rows[1]["Onhand"]));
+        }
+
+        [Fact]
         public void Stock_transfer_moves_the_balance_to_the_other_warehouse_and_back_when_voided()
         {
             NewDatabase(this.server);
