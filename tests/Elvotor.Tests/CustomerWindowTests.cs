@@ -151,6 +151,80 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
+        /// Ixrenex version, an existing customer with 100 points and no card: Edit, New Member Card of
+        /// type 2001 (the receipt asked, a number of its range typed), Save And Close: no point-carry
+        /// notice comes and no '*ADD' point row is written, the new card being no earlier card.
+        /// </summary>
+        [Fact]
+        public void A_first_type_2001_card_issued_in_the_ixrenex_version_carries_no_points()
+        {
+            Hashtable values = new Hashtable();
+            values["BH_Id"] = 100;
+            values["CTName"] = "X" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            values["Phone"] = "";
+            values["Mobile"] = "";
+            values["CardNo"] = "";
+            DataRow customer = PxBaseMas.CreateNewItem("MAS_CT", values);
+            Assert.Null(PxBaseMas.Db.ExecQuery("IF NOT EXISTS (SELECT * FROM MAS_CD WHERE Id = 2001) INSERT MAS_CD (Id, CDName, Duration) VALUES (2001, 'Gold', 12) " +
+                "IF NOT EXISTS (SELECT * FROM MAS_CD_PF WHERE Id = 2001) INSERT MAS_CD_PF (Id, CD_Id, Prefix, RunDigit, S_Date, E_Date) VALUES (2001, 2001, 'G', 6, '2000-01-01', '2099-12-31') " +
+                "IF NOT EXISTS (SELECT * FROM MAS_CD_NO WHERE Id = 2001) INSERT MAS_CD_NO (Id, PF_Id, BH_Id, S_CardNo, E_CardNo) VALUES (2001, 2001, 100, 'G000001', 'G999999') " +
+                "INSERT MAS_CT_PN (CT_Id, BH_Id, ADate, DocType, Point) VALUES (@id, 100, @today, 'AR_HS', 100)",
+                new[] { new System.Data.SqlClient.SqlParameter("@id", customer["Id"]), new System.Data.SqlClient.SqlParameter("@today", DateTime.Today) }));
+            Assert.Null(PxBaseMas.Db.ExecQuery("UPDATE ConfigDb SET CustomizeVersion = 'Ixrenex'"));
+            Elvotor.Data.PxConfigDb.LoadData();
+            List<string> notices = new List<string>();
+            EventHandler idle = delegate
+            {
+                // The card type, the receipt and the card's number are given as they are asked; any other
+                // dialog (a notice) is noted and closed.
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    if (dialog is frmItemList)
+                        ((frmItemList)dialog).TreeList.FocusedNode = ((frmItemList)dialog).TreeList.FindNodeByKeyID(2001);
+                    if (dialog is frmItemList || dialog is frmGetRefNo)
+                        dialog.DialogResult = DialogResult.OK;
+                    else if (dialog is frmSetCT_CD_MemberCard_Info)
+                    {
+                        ((Control)BackofficeTests.Field(dialog, "be_CardNo")).Text = "G" + new Random().Next(1, 999999).ToString("000000");
+                        ((Button)BackofficeTests.Field(dialog, "sb_OK")).PerformClick();
+                    }
+                    else
+                    {
+                        notices.Add(string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                        dialog.Close();
+                    }
+                }
+            };
+            Form form = null;
+            Application.Idle += idle;
+            try
+            {
+                GatedCrmReportTests.Run(() => PxBaseMas.Customer.OpenItem(customer));
+                form = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "frmSetCT_Form");
+                ((BarItem)BackofficeTests.Field(form, "buttonEdit")).PerformClick();
+                ((DevExpress.XtraLayout.TabbedControlGroup)BackofficeTests.Field(form, "tabbedControlGroup2")).SelectedTabPage = (DevExpress.XtraLayout.LayoutGroup)BackofficeTests.Field(form, "lcg_MemberCard");
+                Application.DoEvents();
+                GatedCrmReportTests.Run(((Button)BackofficeTests.Field(form, "sb_NewMemberCard")).PerformClick);
+                GatedCrmReportTests.Run(((BarItem)BackofficeTests.Field(form, "buttonSaveAndClose")).PerformClick);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                PxBaseMas.Db.ExecQuery("UPDATE ConfigDb SET CustomizeVersion = NULL");
+                Elvotor.Data.PxConfigDb.LoadData();
+                if (form != null && !form.IsDisposed)
+                {
+                    form.GetType().GetField("forceTerminate", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, true);
+                    form.Close();
+                }
+            }
+
+            Assert.Empty(notices);
+            Assert.Equal(1, PxConvert.ToInt32(PxBaseMas.Db.GetScalar("SELECT COUNT(*) FROM MAS_CT_CD WHERE CD_Id = 2001 AND CT_Id = " + customer["Id"])));
+            Assert.Equal(0, PxConvert.ToInt32(PxBaseMas.Db.GetScalar("SELECT COUNT(*) FROM MAS_CT_PN WHERE DocType = '*ADD' AND CT_Id = " + customer["Id"])));
+        }
+
+        /// <summary>
         /// Customers > File > Import.., Sample File: the sheet it writes, its sample rows replaced by two
         /// customers and a row without names, is read into the import window; Import marks that row.
         /// </summary>
