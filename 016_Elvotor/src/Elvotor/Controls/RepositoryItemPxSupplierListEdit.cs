@@ -14,7 +14,7 @@ namespace Elvotor.Controls
     /// Registered from the static constructor, like the start–end editor, under
     /// CustomSupplierListEditName.
     /// </summary>
-    [UserRepositoryItem("RegisterPxSupplierListEdit")]
+    [UserRepositoryItem("RegisterCustomSupplierEdit")]
     public class RepositoryItemPxSupplierListEdit : RepositoryItemPopupContainerEdit
     {
         public const string CustomSupplierListEditName = "PxSupplierListEdit";
