@@ -13,7 +13,7 @@ using Elvotor.Resource;
 
 namespace Elvotor.Controls
 {
-    [UserRepositoryItem("RegisterPxDateRangeEdit")]
+    [UserRepositoryItem("RegisterCustomDateEdit")]
     public class RepositoryItemPxDateRangeEdit : RepositoryItemPopupContainerEdit
     {
         public enum Languages
