@@ -20,7 +20,7 @@ namespace Elvotor.Controls
     /// <summary>
     /// The designer calls the named static method to register this editor.
     /// </summary>
-    [UserRepositoryItem("RegisterPxProductModelListEdit")]
+    [UserRepositoryItem("RegisterCustomProductModelEdit")]
     public class RepositoryItemPxProductModelListEdit : RepositoryItemPopupContainerEdit
     {
         public enum Languages
