@@ -14,7 +14,7 @@ namespace Elvotor.Controls
     /// Registers "PxProductListEdit" in the static constructor so the editor is known before any
     /// instance is created.
     /// </summary>
-    [UserRepositoryItem("RegisterPxProductListEdit")]
+    [UserRepositoryItem("RegisterCustomProductEdit")]
     public class RepositoryItemPxProductListEdit : RepositoryItemPopupContainerEdit
     {
         static RepositoryItemPxProductListEdit()
