@@ -14,7 +14,7 @@ namespace Elvotor.Controls
     /// Registers the editor under "PxYearEdit" the first time the type is used, so grids and
     /// designers can create it by name.
     /// </summary>
-    [UserRepositoryItem("RegisterPxYearEdit")]
+    [UserRepositoryItem("RegisterCustomYearEdit")]
     public class RepositoryItemPxYearEdit : RepositoryItemImageComboBox
     {
         static RepositoryItemPxYearEdit()
