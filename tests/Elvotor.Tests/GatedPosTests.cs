@@ -305,6 +305,37 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Prepaid_card_typed_over_the_card_looked_up_is_checked_against_its_own_balance()
+        {
+            Gated(PxLicenseInfo.Editions.Standard, "HasPrepaidCard=True", (data, abb) =>
+            {
+                // Two new cards, of 500 and of 50 baht.
+                foreach (string[] sold in new[] { new[] { "PC-0001", "500" }, new[] { "PC-0002", "50" } })
+                {
+                    WhenShown<frmPrepaidCard>(card =>
+                    {
+                        ((Control)Field(card, "te_CardNo_New")).Text = sold[0];
+                        ((Control)Field(card, "te_Amount_New")).Text = sold[1];
+                        ((Button)Field(card, "sbOK_New")).PerformClick();
+                    });
+                    PxBasePOS.PrepaidCard.NewCard();
+                }
+
+                // 100 baht to pay on the first card; the cashier types the second card over it and presses F8 at once.
+                WhenShown<frmPrepaidCard>(card =>
+                {
+                    Type((Control)Field(card, "te_CardNo_UseCard"), "PC-0002");
+                    Call(card, "frmPrepaidCard_KeyDown", card, new KeyEventArgs(Keys.F8));
+                    if (card.Visible)
+                        Call(card, "frmPrepaidCard_KeyDown", card, new KeyEventArgs(Keys.Escape));
+                });
+                decimal amount = 100m;
+                string cardNo = "PC-0001";
+                Assert.False(PxBasePOS.PrepaidCard.UseCard(ref amount, ref cardNo));
+            });
+        }
+
+        [Fact]
         public void Quantity_promotion_set_in_the_back_office_applies_in_a_sale_on_the_sale_screen()
         {
             Gated(PxLicenseInfo.Editions.Standard, "HasPromotion=True", (data, abb) =>
