@@ -259,6 +259,55 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
+        /// The terminal report of the current terminal with its categories sold, printed while
+        /// another terminal of the branch has sales too.
+        /// </summary>
+        [Fact]
+        public void Terminal_report_of_the_current_terminal_prints_its_categories_beside_another_terminals_sales()
+        {
+            string connection = this.server.NewDatabase();
+            SqlServerFixture.SaveConnectionProfile(connection);
+            PxData data = NewData(connection);
+            PxBasePOS.BaseAbb abb = LogOn(data);
+            DataRow soap = Product(data, 1, 107m, true);
+            try
+            {
+                // The first bill as terminal 002 sold it, the second at this terminal.
+                string other = Sell(abb, 200m, 85.51m, soap);
+                foreach (string table in new[] { "POS_PT", "POS_PI", "POS_PY" })
+                    Assert.Null(data.Db.ExecQuery("UPDATE " + table + " SET TMCode = '002' WHERE AbbNo = '" + other + "'"));
+                Sell(abb, 200m, 85.51m, soap);
+            }
+            finally
+            {
+                Elvotor.Util.PxShare.IsPOSApplication = false;
+            }
+            PxBasePOS.Terminal.PosPrinterInstalled = true;
+            PxBasePOS.Terminal.PosPrinter = new PxBaseDevice.PosPrinter("PosPrinter Stand-in", 0, false);
+            PxBasePOS.Terminal.PosPrinter.DeviceOpen();
+            string printer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PosPrinter Stand-in.txt");
+            File.Delete(printer);
+            using (frmPrintReport report = new frmPrintReport())
+            {
+                report.Show();
+                Elvotor.Controls.PxCalendar days = (Elvotor.Controls.PxCalendar)BackofficeTests.Field(report, "pxCalendar1");
+                days.StartDate = DateTime.Today;
+                days.EndDate = DateTime.Today;
+                ((DevExpress.XtraEditors.CheckEdit)BackofficeTests.Field(report, "ce_PrintTerminalReport")).Checked = true;
+                ((DevExpress.XtraEditors.CheckEdit)BackofficeTests.Field(report, "ce_PrintCashierReport")).Checked = false;
+                ((DevExpress.XtraEditors.CheckEdit)BackofficeTests.Field(report, "ce_PrintCategorySoldReport")).Checked = true;
+                // Terminal: Current; categories: All.
+                ((DevExpress.XtraEditors.BaseEdit)BackofficeTests.Field(report, "icbe_PrintTerminalReport")).EditValue = 1;
+                ((DevExpress.XtraEditors.BaseEdit)BackofficeTests.Field(report, "icbe_PrintCategorySoldReport")).EditValue = 0;
+                ((DevExpress.XtraEditors.SimpleButton)BackofficeTests.Field(report, "sbPrint")).PerformClick();
+                ((DevExpress.XtraEditors.SimpleButton)BackofficeTests.Field(report, "sbClose")).PerformClick();
+            }
+            PxBasePOS.Terminal.PosPrinter.DeviceClose();
+            string printed = File.ReadAllText(printer);
+            Assert.Contains("Category Sold", printed);
+        }
+
+        /// <summary>
         /// The bill browser (POS Browse Receive): a click on the second bill of the list shows that
         /// bill's own figures in the totals panel beside it.
         /// </summary>
