@@ -12,12 +12,15 @@ namespace Elvotor.Tests
     /// <summary>
     /// The jobs of 019 (captions), 021 (conversions, keylock check) and 003 (connection profile and dialog).
     /// </summary>
+    [Collection("SqlServer")]
     public class CoreTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "Elvotor.Tests." + Guid.NewGuid().ToString("N"));
+        private readonly SqlServerFixture server;
 
-        public CoreTests()
+        public CoreTests(SqlServerFixture server)
         {
+            this.server = server;
             Directory.CreateDirectory(folder);
         }
 
@@ -76,6 +79,45 @@ namespace Elvotor.Tests
             Assert.Equal("Central", central.InitialCatalog);
             Assert.Equal("hq-pass", central.Password);
             Assert.DoesNotContain("hq-pass", File.ReadAllText(frmDbConnection.CentralDB_FilePath));
+        }
+
+        [Fact]
+        public void AnMdfFileTheServerCannotAttachIsReportedAndTheDialogStaysOpen()
+        {
+            System.Data.SqlClient.SqlConnectionStringBuilder login = new System.Data.SqlClient.SqlConnectionStringBuilder(this.server.ConnectionString);
+            string mdf = Path.Combine(folder, "Shop.mdf");
+            File.WriteAllText(mdf, "");
+            using (frmDbConnection form = new frmDbConnection(PxDatabaseConnection.Storage.LocalProfile, Path.Combine(folder, "c.xml")))
+            {
+                form.Show();
+                Field<Control>(form, "cbe_lc_ServerName").Text = login.DataSource;
+                Field<Control>(form, "te_lc_UserID").Text = login.UserID;
+                Field<Control>(form, "te_lc_Password").Text = login.Password;
+                // The file dropped on the window; the stand-in attaches no file, and its error is shown
+                // in a message box, closed as the user would.
+                typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] {
+                    new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { mdf }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                bool shown = false;
+                Timer closer = new Timer { Interval = 200 };
+                closer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open != form && open.Modal)
+                        {
+                            shown = true;
+                            open.BeginInvoke((MethodInvoker)open.Close);
+                        }
+                    }
+                };
+                closer.Start();
+                Field<Button>(form, "sbAttachDB").PerformClick();
+                closer.Stop();
+
+                Assert.True(shown);
+                Assert.True(form.Visible);
+                Assert.True(Field<Button>(form, "sbAttachDB").Enabled);
+            }
         }
 
         [Fact]
