@@ -198,6 +198,9 @@ namespace Elvotor.Tests
             Assert.Null(centralDb.ExecQuery("UPDATE MAS_LU SET ELUName = 'Day (central)', UpdateDt = DATEADD(mi, 5, UpdateDt) WHERE Id = 100000045"));
             Assert.Null(localDb.ExecQuery("INSERT MAS_LU (Id, TLUName, TFullName, ELUName, EFullName, LUType, SubType) VALUES (100000998, N'Gone', N'Gone', 'Gone', 'Gone', 5003, 5)"));
             Assert.Null(localDb.ExecQuery("INSERT MAS_CT (Id, CTCode) VALUES (100000501, 'C501')"));
+            // A ticket file's numbering changed at the branch since the central copy.
+            Assert.Null(centralDb.ExecQuery("INSERT DOC_DR (BH_Id, DPCode, DocMask, UpdateDt) VALUES (1, '911000', 'RCyy(e)mm9999', '2026-01-01')"));
+            Assert.Null(localDb.ExecQuery("INSERT DOC_DR (BH_Id, DPCode, DocMask, UpdateDt) VALUES (1, '911000', 'RByy(e)mm9999', '2026-01-02')"));
             // The merges listed centrally are matched with local customers through tv_SplitValue (none here).
             Assert.Null(centralDb.ExecQuery("INSERT REC_MRG (ATable, Id_From, Id_To, SQLParams) VALUES ('MAS_CT', '100000901,100000902', '100000903', 'Table=MAS_CT;Id_From=100000901,100000902;Id_To=100000903')"));
 
@@ -253,6 +256,7 @@ namespace Elvotor.Tests
             Assert.Equal(0, Convert.ToInt32(localDb.GetScalar("SELECT COUNT(*) FROM MAS_LU WHERE Id = 100000998")));
             Assert.Equal("Day (central)", localDb.GetScalar("SELECT ELUName FROM MAS_LU WHERE Id = 100000045"));
             Assert.Equal(1, Convert.ToInt32(centralDb.GetScalar("SELECT COUNT(*) FROM MAS_CT WHERE Id = 100000501")));
+            Assert.Equal("RByy(e)mm9999", centralDb.GetScalar("SELECT DocMask FROM DOC_DR WHERE BH_Id = 1 AND DPCode = '911000'"));
             Assert.Equal("  Complete", centralDb.GetScalar("SELECT Process FROM SYS_SITE WHERE BH_Id = 1"));
         }
     }
