@@ -612,12 +612,12 @@ namespace Elvotor.Base.Master {
 			PxErrorMsg error = null;
 
             error = PxBaseMas.Data.PostDataRow(rowCF);
-            rowCF.AcceptChanges();
 			// A non-null result reports the failure, and the dialog then stays open.
 			if(error != null) {
 				error.ShowError();
 				return;
 			}
+            rowCF.AcceptChanges();
             this.Close();
         }
 
