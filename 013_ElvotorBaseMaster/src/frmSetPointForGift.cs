@@ -394,6 +394,11 @@ namespace Elvotor.Base.Master
 
         private void sbOK_Click(object sender, EventArgs e)
         {
+            this.viewPR.CloseEditor();
+            if (!this.viewPR.UpdateCurrentRow())
+            {
+                return;
+            }
             // New Ids come from the larger of the two GetNewId results, so they clear both the
             // source behind the table name and the Ids already held in the loaded rows. For
             // example, 120 and 118 give added rows 120, 121, 122 in row order.
@@ -409,12 +414,12 @@ namespace Elvotor.Base.Master
                     row["Id"] = num3++;
                 }
             }
-            // The form closes after posting whether or not an error came back. A returned error is
-            // shown first.
+            // A returned error is shown and the form stays open, so the changes can be posted again.
             PxErrorMsg msg = PxBaseMas.Data.PostDataTable(this.tablePR);
             if (msg != null)
             {
                 msg.ShowError();
+                return;
             }
             base.Close();
         }
