@@ -97,6 +97,35 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Expense_codes_moved_to_a_group_take_the_expense_group_picked()
+        {
+            new GarmenixDocumentTests(this.server).NewDatabase();
+            Assert.Null(PxBaseMas.Data.Db.ExecQuery("INSERT MAS_LU(Id, LUType, TFullName, EFullName) VALUES(100000101, 5103, N'Sales', 'Sales'), (100000102, 5203, N'Rent', 'Rent')"));
+            Assert.Null(PxBaseMas.Data.Db.ExecQuery("INSERT MAS_IE(Id, IECode, IEType, TIEName, EIEName, Active) VALUES(100000001, 'E01', " + (int)PxBaseMas.IETypes.Expense + ", N'Shop rent', 'Shop rent', 1)"));
+            using (frmSetIE form = new frmSetIE(PxBaseMas.IETypes.Expense))
+            {
+                form.Show();
+                Application.DoEvents();
+                ((DevExpress.XtraGrid.Views.Grid.GridView)BackofficeTests.Field(form, "viewIE")).SelectRow(0);
+                // Move To Group lists the expense groups: the user picks Rent and clicks OK (a list without it is closed).
+                GatedCrmReportTests.Run(() => typeof(frmSetIE).GetMethod("MoveToGroup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null),
+                    GatedCrmReportTests.On("frmGroupList", f =>
+                    {
+                        frmGroupList list = (frmGroupList)f;
+                        DevExpress.XtraTreeList.Nodes.TreeListNode rent = list.TreeList.FindNodeByFieldValue("Id", 100000102);
+                        if (rent == null)
+                            list.Close();
+                        else
+                        {
+                            list.TreeList.FocusedNode = rent;
+                            list.ButtonOK.PerformClick();
+                        }
+                    }));
+            }
+            Assert.Equal(100000102, Convert.ToInt32(PxBaseMas.Data.Db.GetScalar("SELECT GX_Id FROM MAS_IE WHERE Id = 100000001")));
+        }
+
+        [Fact]
         public void A_product_saved_with_Save_And_New_leaves_the_next_product_its_own_code_and_names()
         {
             new GarmenixDocumentTests(this.server).NewDatabase();
