@@ -216,6 +216,29 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
+        /// Point For Discount: a discount typed into a line's cell and still in its editor when OK is clicked is saved.
+        /// </summary>
+        [Fact]
+        public void A_discount_still_in_its_cell_editor_when_ok_is_clicked_is_saved()
+        {
+            int id = 800000 + new Random().Next(99999);
+            Assert.Null(PxBaseMas.Db.ExecQuery("INSERT MAS_CT_PR(Id, PRType, Point, Discount) VALUES(" + id + ", " + (int)PxBaseMas.PointForGiftNDiscountType.CashDiscount + ", " + id + ", 10)"));
+            using (frmSetPointForDiscount form = new frmSetPointForDiscount())
+            {
+                form.Show();
+                Application.DoEvents();
+                GridControl grid = (GridControl)BackofficeTests.Field(form, "gridControl");
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)BackofficeTests.Field(form, "viewPR");
+                grid.CurrentCell = grid.Rows[view.LocateByValue("Id", id)].Cells[GridStandInTests.ColumnIndex(grid, "Discount")];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "25";
+                grid.NotifyCurrentCellDirty(true);
+                Press(form, "sbOK");
+            }
+            Assert.Equal(25m, Convert.ToDecimal(Scalar("SELECT Discount FROM MAS_CT_PR WHERE Id = " + id)));
+        }
+
+        /// <summary>
         /// Standard edition: a member card is issued to a customer on the customer window's member card
         /// tab (the type picked, the number typed) and saved; a POS sale to that member (the customer
         /// taken as the sale screen's customer search takes it, the points kept as the payment screen
