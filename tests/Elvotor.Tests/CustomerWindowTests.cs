@@ -278,6 +278,62 @@ namespace Elvotor.Tests
             }
         }
 
+        /// <summary>
+        /// Customers > File > Import..: a sheet row holding the card numbers of two member card types is
+        /// imported (Complete) and the new customer holds both cards.
+        /// </summary>
+        [Fact]
+        public void A_customer_imported_with_the_card_numbers_of_two_member_card_types_holds_both_cards()
+        {
+            string name = "I" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string file = Path.Combine(Path.GetTempPath(), "elvotor-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            int cd_id = 0;
+            if (PxConvert.ToInt32(PxBaseMas.Db.GetScalar("SELECT COUNT(*) FROM MAS_CD WHERE CDType = 0")) < 2)
+            {
+                cd_id = PxConvert.ToInt32(PxBaseMas.Db.GetScalar("SELECT MAX(Id) FROM MAS_CD")) + 1;
+                Assert.Null(PxBaseMas.Db.ExecQuery("INSERT MAS_CD(Id, CDName, CDType) VALUES (" + cd_id + ", 'Gold', 0)"));
+            }
+            using (XLWorkbook book = new XLWorkbook())
+            {
+                IXLWorksheet sheet = book.Worksheets.Add("Sheet1");
+                string[] header = { "ThaiCustomerName", "ThaiCustomerFullName", "MemberCardNo_1", "MemberCardNo_2" };
+                string[] row = { name, name, name + "-1", name + "-2" };
+                for (int c = 0; c < header.Length; c++)
+                {
+                    sheet.Cell(1, c + 1).Value = header[c];
+                    sheet.Cell(2, c + 1).Value = row[c];
+                }
+                book.SaveAs(file);
+            }
+            try
+            {
+                GatedCrmReportTests.Run(PxBaseMas.Customer.Import,
+                    GatedCrmReportTests.On("frmImportFrom", f => ((Button)BackofficeTests.Field(f, "sbOK")).PerformClick()),
+                    GatedCrmReportTests.On("DialogForm", f =>
+                    {
+                        f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
+                        f.AcceptButton.PerformClick();
+                    }));
+                frmImportData window = Application.OpenForms.OfType<frmImportData>().Last();
+                try
+                {
+                    GatedCrmReportTests.Run(window.Import.PerformClick, GatedCrmReportTests.On("MessageBoxForm", f => f.DialogResult = DialogResult.OK));
+                }
+                finally
+                {
+                    window.Close();
+                }
+
+                Assert.Equal(2, PxConvert.ToInt32(PxBaseMas.Db.GetScalar("SELECT COUNT(*) FROM MAS_CT_CD CD, MAS_CT CT WHERE CD.CT_Id = CT.Id AND CT.TFullName = '" + name + "'")));
+            }
+            finally
+            {
+                if (cd_id != 0)
+                    PxBaseMas.Db.ExecQuery("DELETE MAS_CT_CD WHERE CD_Id = " + cd_id + "; DELETE MAS_CD WHERE Id = " + cd_id);
+            }
+        }
+
         /// <summary>The user finds the customer in the customer picker and takes it (OK).</summary>
         private static void Pick(Form picker, string text)
         {
