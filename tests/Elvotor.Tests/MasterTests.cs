@@ -116,6 +116,30 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Employee_import_sample_file_holds_the_employees_but_not_their_passwords()
+        {
+            // The back office's libraries, whose administrator holds the import right.
+            GatedCrmReportTests.OpenBackofficeDatabase(this.server);
+            Assert.Equal("001", PxBaseMas.Db.GetScalar("SELECT Password FROM MAS_ST WHERE STCode = '001'"));
+
+            GatedCrmReportTests.Run(PxBaseMas.Employee.Import, GatedCrmReportTests.On("frmImportFrom", f =>
+            {
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                ((Button)BackofficeTests.Field(f, "sbSample")).PerformClick();
+                f.DialogResult = DialogResult.Cancel;
+                // The Excel stand-in writes the workbook it shows.
+                FileInfo sample = new DirectoryInfo(Path.Combine(Path.GetTempPath(), "Elvotor.Excel")).GetFiles("*.xlsx").Where(x => x.LastWriteTime >= before).OrderByDescending(x => x.LastWriteTime).First();
+                using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(sample.FullName))
+                {
+                    ClosedXML.Excel.IXLWorksheet sheet = book.Worksheet(1);
+                    string[] header = sheet.Row(1).Cells(1, sheet.LastColumnUsed().ColumnNumber()).Select(c => c.GetString().TrimStart('*')).ToArray();
+                    Assert.Contains("001", Enumerable.Range(2, sheet.LastRowUsed().RowNumber() - 1).Select(r => sheet.Cell(r, Array.IndexOf(header, "EmployeeCode") + 1).GetString()));
+                    Assert.All(Enumerable.Range(2, sheet.LastRowUsed().RowNumber() - 1), r => Assert.Equal("", sheet.Cell(r, Array.IndexOf(header, "Password") + 1).GetString()));
+                }
+            }));
+        }
+
+        [Fact]
         public void Opening_balance_becomes_the_warehouse_balance()
         {
             PxData data = NewData();
