@@ -70,7 +70,7 @@ namespace Elvotor.Base.Document
 				// and swatches paired in row order.
 				ImageComboBoxItem imageComboBoxItem = new ImageComboBoxItem(imageCollection.Images.Count - 1);
 				imageComboBoxItem.Value = PxConvert.ToInt32(dataRow["Id"]);
-				imageComboBoxItem.Description = PxConvert.ToString(dataRow["TName"]);
+				imageComboBoxItem.Description = PxConvert.ToString(dataRow[PxResource.Prefix + "Name"]);
 				this.edit.Properties.Items.Add(imageComboBoxItem);
 			}
 		}
