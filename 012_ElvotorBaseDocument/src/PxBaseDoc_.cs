@@ -49,7 +49,7 @@ namespace Elvotor.Base.Document
                 DataTable dtbl = Data.GetDataTable(sql);
                 foreach (DataRow drFlag in dtbl.Rows)
                 {
-                    bItem = new BarButtonItem(barManager, PxConvert.ToString(drFlag["TName"]));
+                    bItem = new BarButtonItem(barManager, PxConvert.ToString(drFlag[PxResource.Prefix + "Name"]));
                     bItem.PaintStyle = BarItemPaintStyle.CaptionGlyph;
                     // Each menu glyph is a 16 by 16 swatch filled with the flag colour and
                     // outlined with a darker shade of the same colour, matching what the grid cell
