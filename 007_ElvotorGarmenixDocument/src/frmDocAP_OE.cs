@@ -414,7 +414,7 @@ namespace Elvotor.Garmenix.Document
             newDataRow["Qty"] = 1;
             newDataRow["Total"] = 0;
 
-            iTable.Rows.InsertAt(newDataRow, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(newDataRow, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
 
         private void docItemsButtonDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
