@@ -105,6 +105,7 @@ namespace Elvotor.Garmenix.Document
                 View.UpdateCurrentRow();
             }
             
+            var oldStatus = Doc.DocStatus;
             #region
             // The debt method decides the status written on save: reducing from the invoice or any
             // unlisted method marks the note fully paid, while pay later leaves it outstanding.
@@ -143,13 +144,16 @@ namespace Elvotor.Garmenix.Document
             }
             #endregion
 
-            Save();
+            if (!Save())
+            {
+                Doc.DocStatus = oldStatus;
+                return;
+            }
 
             PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
             PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType); 
             // After a successful save this refreshes item net values, stock card and customer
-            // purchase points in that order; these calls run even when Save returned false, so a
-            // failed validation still triggers the follow-up updates.
+            // purchase points in that order; a failed save puts back the status its setter stored.
             PxBaseMas.Customer.UpdatePurchaseNPoint(Doc.CT_Id, Doc.BH_Id);
         }
         /// <summary>
@@ -194,8 +198,8 @@ namespace Elvotor.Garmenix.Document
             }
             Doc.DocStatus = (int)PxBaseDocAR_SR.DocState.Voided;
 
-            // Stock card and purchase points are recalculated after the void save, just as after
-            // apply, even if the save failed validation.
+            // Stock card and purchase points are recalculated after the void save, even if the save
+            // failed validation: the setter has already stored the void.
             Save();
 
             PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
