@@ -49,7 +49,10 @@ namespace Elvotor.Garmenix.Document
 
                 // Commits the grid cell being edited so that its value is included in the save.
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save())
+                {
+                    return;
+                }
             }
 
             var iDoc = new PxDocAP_HP(Doc.BH_Id, Doc.DocParam);
@@ -252,8 +255,16 @@ namespace Elvotor.Garmenix.Document
 
                 // Status is set to 1 and saved before the item net values, last purchase info and
                 // stock card are updated, so those steps run against a receipt already stored as
-                // posted.
-                Doc.DocStatus = 1; Save();
+                // posted. A failed save puts back the status the setter stored and releases the
+                // serials posted above.
+                var oldStatus = Doc.DocStatus;
+                Doc.DocStatus = 1;
+                if (!Save())
+                {
+                    Doc.DocStatus = oldStatus;
+                    PxBaseDoc.DocItemsSerialNumber.VoidAccountSN(Doc.DocId, Doc.DocParam.DocType);
+                    return;
+                }
                 PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
                 Doc.UpdateLastPurchaseInfo();
                 PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
