@@ -216,13 +216,18 @@ namespace Elvotor.Garmenix.Document
                 // Apply always stores status 1 at this point, never 2. The partial-receipt status
                 // is not set on confirm; UpdateDocStatus above handles the filled-items case and
                 // saves then returns early.
+                var oldStatus = Doc.DocStatus;
                 Doc.DocStatus = 1; // Always Save Not a Partialy Receive
-                Save();
+                if (!Save())
+                {
+                    Doc.DocStatus = oldStatus;
+                    PxBaseDoc.DocItemsSerialNumber.VoidAccountSN(Doc.DocId, Doc.DocParam.DocType);
+                    return;
+                }
             }
 
-            // These run after Save, and the result of Save is not checked. Item net values, the
-            // last purchase info and the stock card are updated even if ValidateAll rejected the
-            // save.
+            // These run only after a successful Save; a failed one puts back the status the
+            // setter stored and releases the serials posted above.
             PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);            
             Doc.UpdateLastPurchaseInfo();
             PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
