@@ -373,7 +373,7 @@ namespace Elvotor.Garmenix.Document
                 mes = String.Format(PxResource.GetStringMessages("EndEditDocBeforeAction"), Doc.DocParam.GetDocDescByCurrentLanguage(), PxResource.GetStringControls("CopyAndEdit"));
                 if (System.Windows.Forms.MessageBox.Show(mes, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes) { return; }
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save()) { return; }
             }
 
             PxDocAP_HX newDoc = new PxDocAP_HX(Doc.BH_Id, Doc.DocParam);
