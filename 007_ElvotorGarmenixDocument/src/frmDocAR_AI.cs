@@ -606,8 +606,13 @@ namespace Elvotor.Garmenix.Document
                     this.View.UpdateCurrentRow();
                 }
 
+                var oldStatus = this.Doc.DocStatus;
                 this.Doc.DocStatus = 1;
-                Save();
+                if (!Save())
+                {
+                    this.Doc.DocStatus = oldStatus;
+                    return;
+                }
 
                 // Runs after Save because it works on the stored items of this DocId.
                 PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
