@@ -310,12 +310,18 @@ namespace Elvotor.Garmenix.Document
             // Status is set to applied before Save so the saved header carries it; the net-value,
             // last-purchase, stock-card and customer updates below all run after the save and read
             // the stored document.
+            var oldStatus = Doc.DocStatus;
             Doc.DocStatus = 1; //Applied 
 
-            Save();
+            if (!Save())
+            {
+                Doc.DocStatus = oldStatus;
+                PxBaseDoc.DocItemsSerialNumber.VoidAccountSN(Doc.DocId, Doc.DocParam.DocType);
+                return;
+            }
 
-            // These four follow-up calls run only after Save returns; none of them is reached when
-            // any earlier check returns.
+            // These four follow-up calls run only after a successful Save; a failed one puts back
+            // the status the setter stored and releases the serials posted above.
             PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
 
             Doc.UpdateLastPurchaseInfo();
