@@ -382,7 +382,8 @@ namespace Elvotor.Garmenix.Document
                 // Commits the grid row still being edited, otherwise its pending values would not
                 // be saved and would be missing from the copy.
                 this.View.UpdateCurrentRow();
-                this.Save();
+                if (!this.Save())
+                    return;
             }
 
             PxDocAR_OI newDoc = new PxDocAR_OI(Doc.BH_Id, Doc.DocParam);
@@ -532,9 +533,14 @@ namespace Elvotor.Garmenix.Document
                 this.View.UpdateCurrentRow();
 
             // Status 1 is set before Save, so the save writes the document as applied.
+            var oldStatus = Doc.DocStatus;
             Doc.DocStatus = 1;
 
-            this.Save();
+            if (!this.Save())
+            {
+                Doc.DocStatus = oldStatus;
+                return;
+            }
 
             // Runs after Save, so it works from the item rows just stored under this DocId.
             PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
