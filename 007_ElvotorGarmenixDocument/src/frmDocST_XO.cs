@@ -340,7 +340,7 @@ namespace Elvotor.Garmenix.Document
                     DELETE  " + Doc.DocParam.DetailTableName + @" WHERE DocId = @DocId AND DocType = @DocType  
                     INSERT	" + Doc.DocParam.DetailTableName + @"(DocId,DocType,ItemId,ItemNo,MP_Id,BC_Id,[Description],MPType,Vatable,ListPrice,UnitPrice,WH_Id,UM_Id,UMRatio,Qty,Total)
                     SELECT	@DocId,@DocType,ROW_NUMBER() OVER(ORDER BY T.RowNo),ROW_NUMBER() OVER(ORDER BY T.RowNo),
-                            MP.Id,BC.Id,MP.TMPName,MP.MPType,MP.Vatable,BC." + PxBaseDoc.PriceX + @",MP.StandardCost,@WH_Id,BC.UM_Id,BC.UMRatio,T.Qty,MP.StandardCost*T.Qty
+                            MP.Id,BC.Id,MP.TMPName,MP.MPType,MP.Vatable,BC." + PxBaseDoc.PriceX + @",MP.StandardCost*BC.UMRatio,@WH_Id,BC.UM_Id,BC.UMRatio,T.Qty,MP.StandardCost*BC.UMRatio*T.Qty
                     FROM	@Table T, MAS_MP MP, MAS_MP_BC BC 
                     WHERE	T.Barcode = BC.BCCode AND MP.Id = BC.MP_Id AND  
                     " + PxSQL.CreateAndCriteria(PxBaseMas.Product.Barcode.FilterString.InventoryItems) + @"
@@ -500,7 +500,7 @@ namespace Elvotor.Garmenix.Document
                 if (MessageBox.Show(s, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning,
                     MessageBoxDefaultButton.Button1) != DialogResult.Yes) return;
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save()) return;
             }
 
             PxDocST_XO copy = new PxDocST_XO(Doc.BH_Id, Doc.DocParam);
@@ -617,8 +617,9 @@ namespace Elvotor.Garmenix.Document
             if (View.IsEditing) View.UpdateCurrentRow();
             // The order matters: the status is set and saved first, and only then are line net
             // values updated and stock cards queued for the saved document.
+            var oldStatus = Doc.DocStatus;
             Doc.DocStatus = 1;
-            Save();
+            if (!Save()) { Doc.DocStatus = oldStatus; return; }
             PxBaseDoc.UpdateItemNetVal(Doc.DocParam, Doc.DocId);
             PxBaseStock.StockCardPendingProcess(Doc.DocId, Doc.DocParam.DocType);
         }
@@ -936,7 +937,7 @@ namespace Elvotor.Garmenix.Document
             newRow["ListPrice"] = 0;
             newRow["Qty"] = 1;
             newRow["Total"] = 0;
-            iTable.Rows.InsertAt(newRow, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(newRow, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
         private void docItemsButtonDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
