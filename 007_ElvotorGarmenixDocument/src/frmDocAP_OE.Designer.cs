@@ -453,8 +453,13 @@ namespace Elvotor.Garmenix.Document
 			if (View.IsEditing)
 				View.UpdateCurrentRow ();
 
+			var oldStatus = Doc.DocStatus;
 			Doc.DocStatus = 1;
-			Save ();
+			if (!Save ())
+			{
+				Doc.DocStatus = oldStatus;
+				return;
+			}
 
 			PxBaseDoc.UpdateItemNetVal (Doc.DocParam, Doc.DocId);
 		}
