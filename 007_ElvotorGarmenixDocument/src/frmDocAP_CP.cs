@@ -354,7 +354,10 @@ namespace Elvotor.Garmenix.Document
                     // The current grid row is committed into the data source before Save;
                     // otherwise the row being typed in would not be saved.
                     this.View.UpdateCurrentRow();
-                    this.Save();
+                    if (!this.Save())
+                    {
+                        return;
+                    }
                 }
                 PxDocAP_CP cp = new PxDocAP_CP(this.Doc.BH_Id, this.Doc.DocParam);
                 // If the new document could not be created, nothing is copied and no message is
