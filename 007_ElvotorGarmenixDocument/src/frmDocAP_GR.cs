@@ -250,7 +250,8 @@ namespace Elvotor.Garmenix.Document
                 // The current grid row is committed before saving so the last typed value is not
                 // lost.
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save())
+                    return;
             }
 
             PxDocAP_GR newDoc = new PxDocAP_GR(Doc.BH_Id, Doc.DocParam);
