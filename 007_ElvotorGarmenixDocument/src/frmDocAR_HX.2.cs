@@ -309,7 +309,7 @@ namespace Elvotor.Garmenix.Document
                 if (MessageBox.Show(msg, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning
                     , MessageBoxDefaultButton.Button1) != DialogResult.Yes) return;
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save()) return;
             }
 
             PxDocAR_HX doc = new PxDocAR_HX(Doc.BH_Id, Doc.DocParam);
