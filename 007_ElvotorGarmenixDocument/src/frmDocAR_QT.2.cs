@@ -225,7 +225,7 @@ namespace Elvotor.Garmenix.Document
                 if (MessageBox.Show(s, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) != DialogResult.Yes) return;
 
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save()) return;
             }
 
 
@@ -402,7 +402,7 @@ namespace Elvotor.Garmenix.Document
                 if (MessageBox.Show(msg, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) != DialogResult.Yes) return;
 
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save()) return;
             }
 
 			// The sales order uses the first AR_SO document setting found; this throws if no such
