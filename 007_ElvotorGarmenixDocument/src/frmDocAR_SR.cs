@@ -367,7 +367,8 @@ namespace Elvotor.Garmenix.Document
                 // The grid's pending row edit is committed first so the Save that follows writes
                 // the row the user is still typing in, and the copy then reads the saved items.
                 View.UpdateCurrentRow();
-                this.Save();
+                if (!this.Save())
+                    return;
             }
 
             // The new document takes the same branch and document parameters as the current one;
