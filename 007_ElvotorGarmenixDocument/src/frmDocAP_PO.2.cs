@@ -198,7 +198,7 @@ namespace Elvotor.Garmenix.Document {
                 // Pending grid edits are committed and saved first, so the copy reads the stored
                 // lines rather than the ones still in the form.
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save()) { return; }
             }
 
             PxDocAP_PO newDoc = new PxDocAP_PO(Doc.BH_Id, Doc.DocParam);
@@ -427,7 +427,7 @@ namespace Elvotor.Garmenix.Document {
                 msg = string.Format(PxResource.GetStringMessages("EndEditDocBeforeAction"), Doc.DocParam.GetDocDescByCurrentLanguage(), PxResource.GetStringControls("CreatePurchaseOrder"));
                 if (MessageBox.Show(msg, Util.PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) != DialogResult.Yes) { return; }
                 View.UpdateCurrentRow();
-                Save();
+                if (!Save()) { return; }
             }
 
             // The goods receipt uses the first document format defined for the AP_HP type.
