@@ -540,7 +540,7 @@ namespace Elvotor.Garmenix.Document
             row["Description"] = string.Empty;
             row["Total"] = 0;
 
-            iTable.Rows.InsertAt(row, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(row, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
 
         //------ Delete Row
