@@ -1022,7 +1022,7 @@ namespace Elvotor.Garmenix.Document
             row["ListPrice"] = 0;
             row["Qty"] = 1;
             row["Total"] = 0;
-            iTable.Rows.InsertAt(row, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(row, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
 
         /// <summary>Delete doc item()
