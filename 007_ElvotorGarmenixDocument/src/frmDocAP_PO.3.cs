@@ -456,7 +456,7 @@ namespace Elvotor.Garmenix.Document
             row["UMRatio"] = -1;
             row["Qty"] = 1;
             row["Total"] = 0;
-            iTable.Rows.InsertAt(row, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(row, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
 
         private void docItemsButtonDelete_ItemClick(object sender, ItemClickEventArgs e)
