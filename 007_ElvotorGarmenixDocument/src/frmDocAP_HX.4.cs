@@ -473,7 +473,7 @@ namespace Elvotor.Garmenix.Document
 
             // The focused row handle is used as the table index; this matches the line's place
             // only while the grid order follows the table order.
-            iTable.Rows.InsertAt(iRow, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(iRow, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
 
         private void docItemsButtonDelete_ItemClick(object sender, ItemClickEventArgs e)
