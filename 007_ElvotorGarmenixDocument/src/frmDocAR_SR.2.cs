@@ -153,7 +153,7 @@ namespace Elvotor.Garmenix.Document {
             newRow["Qty"] = 1;
             newRow["Total"] = 0;
 
-            iTable.Rows.InsertAt(newRow, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(newRow, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
 
         private void docItemsButtonDelete_ItemClick(object sender, ItemClickEventArgs e) {
