@@ -465,7 +465,7 @@ namespace Elvotor.Garmenix.Document
 
             // Insert at the focused handle. The key handler only triggers this on a data row, so
             // the handle is a valid position there.
-            iTable.Rows.InsertAt(Row, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(Row, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
         void docItemsButtonDelete_ItemClick(object sender, ItemClickEventArgs e)
         {
