@@ -436,7 +436,7 @@ namespace Elvotor.Garmenix.Document {
             row["Total"] = 0;
             // The focused row handle is used as the position in the table, and ItemNo takes that
             // row's visible index.
-            iTable.Rows.InsertAt(row, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(row, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
 
         private void docItemsButtonDelete_ItemClick(Object sender, ItemClickEventArgs e) {
