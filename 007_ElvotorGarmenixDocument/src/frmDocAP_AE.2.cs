@@ -336,7 +336,7 @@ namespace Elvotor.Garmenix.Document
             row["Description"] = string.Empty;
             row["Total"] = 0;
 
-            iTable.Rows.InsertAt(row, View.FocusedRowHandle);
+            iTable.Rows.InsertAt(row, View.FocusedRowHandle < 0 ? iTable.Rows.Count : View.FocusedRowHandle);
         }
 
         private void docItemsButtonDelete_ItemClick(object sender, ItemClickEventArgs e)
