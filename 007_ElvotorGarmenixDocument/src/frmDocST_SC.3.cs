@@ -295,7 +295,7 @@ namespace Elvotor.Garmenix.Document
             row["Qty_Sml"] = 0;
             // The new row is inserted at the focused position rather than appended, and ItemNo
             // takes that same position.
-            this.iTable.Rows.InsertAt(row, this.View.FocusedRowHandle);
+            this.iTable.Rows.InsertAt(row, this.View.FocusedRowHandle < 0 ? this.iTable.Rows.Count : this.View.FocusedRowHandle);
         }
 
         private void docItemsButtonDelete_ItemClick(object sender, ItemClickEventArgs e)
