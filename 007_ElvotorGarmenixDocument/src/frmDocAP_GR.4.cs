@@ -42,7 +42,7 @@ namespace Elvotor.Garmenix.Document {
                         LEFT OUTER JOIN  " + Elvotor.Base.Master.PxBaseMas.GetBC(Doc.BH_Id) + @" BC ON (BC.Id = I.BC_Id) 
                 WHERE   (I.DocType = 'AP_HP') AND
                         (I.DocId = " + Doc.AP_DocId + @") AND
-                        (I.ItemId NOT IN (SELECT Ref_ItemId FROM " + iTable.TableName + @" WHERE DocId = " + Doc.DocId +
+                        (I.ItemId NOT IN (SELECT Ref_ItemId FROM " + iTable.TableName + @" WHERE Ref_ItemId IS NOT NULL AND DocId = " + Doc.DocId +
                         @" AND DocType = '" + Base.Document.DocTypes.AP_GR + @"')) AND
                         (I.Qty_Ret < Qty) 
                 ORDER BY I.ItemNo ";
