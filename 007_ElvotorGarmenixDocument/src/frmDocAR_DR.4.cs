@@ -168,7 +168,7 @@ namespace Elvotor.Garmenix.Document
                         LEFT OUTER JOIN  " + PxBaseMas.GetBC(Doc.BH_Id) + @" BC ON (BC.Id = I.BC_Id) 
                 WHERE   (I.DocType = 'AR_HS') AND
                         (I.DocId = " + Doc.AR_DocId + @") AND
-                        (I.ItemId NOT IN (SELECT Ref_ItemId FROM " + iTable.TableName + " WHERE DocId = " + Doc.DocId + " AND DocType = '" + Doc.DocParam.DocType + @"')) AND
+                        (I.ItemId NOT IN (SELECT Ref_ItemId FROM " + iTable.TableName + " WHERE Ref_ItemId IS NOT NULL AND DocId = " + Doc.DocId + " AND DocType = '" + Doc.DocParam.DocType + @"')) AND
                         (I.Qty_Ret < Qty) 
                 ORDER BY I.ItemNo ";
             DataTable dt = PxBaseDoc.Data.GetDataTable(sqlCmd);
