@@ -1081,7 +1081,7 @@ namespace Elvotor.Garmenix.Document
         #region "Get Doc"
         /// <summary>
         /// Offers AR documents of this customer that are not already on this receipt and still have
-        /// Net - PaidAmount &gt; 0. Credit sales (AR_HS) need IsCredit 'True'. Debit and credit
+        /// Net - PaidAmount (Net - Abs(PaidAmount) for sales returns) &gt; 0. Credit sales (AR_HS) need IsCredit 'True'. Debit and credit
         /// notes need RdebtMethod 1. None may have status 0 or -1.
         /// </summary>
         private DataTable GetDocDataTable()
@@ -1092,7 +1092,7 @@ namespace Elvotor.Garmenix.Document
             FROM	DOC_AR_AR AR 
             WHERE	AR.Id NOT IN (SELECT RE_I.AR_DocId FROM DOC_AR_RE RE, DOC_AR_RE_I RE_I WHERE RE.Id = " + Doc.DocId + @" AND RE.Id = RE_I.DocId AND RE.DocStatus <> -1)
 		            AND CT_Id = " + Doc.CT_Id + @"
-		            AND Net-PaidAmount > 0
+		            AND (CASE DocType WHEN 'AR_SR' THEN Net-Abs(PaidAmount) ELSE Net-PaidAmount END) > 0
 		            AND 
 		            (
 		                (DocType = 'AR_HS' AND IsCredit = 'True' AND DocStatus NOT IN (0,-1)) OR
