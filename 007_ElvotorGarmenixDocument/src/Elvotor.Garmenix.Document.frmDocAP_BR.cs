@@ -812,7 +812,7 @@ namespace Elvotor.Garmenix.Document
             FROM	DOC_AP_AP AP 
             WHERE	AP.Id NOT IN (SELECT BR_I.AP_DocId FROM DOC_AP_BR BR, DOC_AP_BR_I BR_I WHERE BR.Id = BR_I.DocId AND BR.DocStatus <> -1)
 		            AND SP_Id = " + Doc.SP_Id + @"
-		            AND Net-PaidAmount > 0
+		            AND (CASE DocType WHEN 'AP_GR' THEN Net-Abs(PaidAmount) ELSE Net-PaidAmount END) > 0
 		            AND 
 		            (
 		                (DocType = 'AP_HP' AND DocStatus NOT IN (0,-1)) OR
