@@ -190,6 +190,41 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void A_goods_return_applied_with_its_number_cleared_stays_unapplied_and_takes_nothing_out_of_stock()
+        {
+            this.NewDatabase();
+            PxUser.CurrentUser.WorkDate = DateTime.Today;
+            int mp_id, bc_id;
+            NewProduct(0, "Pen", "8850000000201", 120m, out mp_id, out bc_id);
+            PxBaseDocAP_HP purchase = DocumentTests.NewDocument(() => new PxBaseDocAP_HP(100, new DocParams("141000")));
+            purchase.ITable = DocumentTests.LoadItems(purchase.DocParam.DetailTableName, purchase.DocId, DocTypes.AP_HP);
+            purchase.ITable.Columns["Qty_Ret"].DefaultValue = 0;
+            DocumentTests.AddItem(purchase.ITable, purchase.DocId, DocTypes.AP_HP, mp_id, bc_id, DocumentTests.MainWarehouse, 5, 120m);
+            purchase.UpdateDocTotal();
+            purchase.DocStatus = (int)PxBaseDocAP_HP.DocState.NotPaid;
+            Assert.True(purchase.SaveDoc());
+            PxBaseStock.StockCardPendingProcess(purchase.DocId, purchase.DocParam.DocType);
+
+            // The return of 2 is saved, then edited again, its number cleared and Apply answered Yes: the save refuses the empty number.
+            PxBaseDocAP_GR.TypeOfFormItem = typeof(frmDocAP_GR);
+            PxDocAP_GR doc = DocumentTests.NewDocument(() => new PxDocAP_GR(100, new DocParams("181000")));
+            doc.OpenDoc();
+            using (frmDocAP_GR form = System.Windows.Forms.Application.OpenForms.OfType<frmDocAP_GR>().Single())
+            {
+                foreach (string action in new[] { "Edit", "AP_SetValue", "Show_ReceiveItems" })
+                    GatedCustomerDocumentTests.Answer(() => typeof(frmDocAP_GR).GetMethod(action, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                GridStandInTests.TypeIntoNewItemRow(form.View.GridControl, "Qty", "2", 0);
+                Assert.True(form.Save());
+                typeof(frmDocAP_GR).GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                ((DevExpress.XtraEditors.TextEdit)BackofficeTests.Field(form, "te_DocNo")).EditValue = "";
+                GatedCustomerDocumentTests.Answer(() => typeof(frmDocAP_GR).GetMethod("Apply", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+            }
+
+            Assert.Equal(0, PxConvert.ToInt32(PxBaseDoc.Db.GetScalar("SELECT DocStatus FROM DOC_AP_AP WHERE Id = " + doc.DocId)));
+            Assert.Equal(5m, PxBaseStock.GetBalanceQty(DocumentTests.MainWarehouse, mp_id));
+        }
+
+        [Fact]
         public void Sales_invoice_line_begun_by_a_qty_and_escape_then_deleted_from_its_right_click_menu_leaves_line_1_saved()
         {
             this.NewDatabase();
