@@ -502,34 +502,34 @@ namespace Elvotor.Garmenix.Document
 
             KeyPreview = true;
 
-            this.Load += new EventHandler(frmSetMP_Form_Load);
-            this.Shown += new EventHandler(frmSetMP_Form_Shown);
-            this.Activated += new EventHandler(frmSetMP_Form_Activated);
-            this.FormClosing += new FormClosingEventHandler(frmSetMP_Form_FormClosing);
+            this.Load += new EventHandler(frmDocAR_SR_Load);
+            this.Shown += new EventHandler(frmDocAR_SR_Shown);
+            this.Activated += new EventHandler(frmDocAR_SR_Activated);
+            this.FormClosing += new FormClosingEventHandler(frmDocAR_SR_FormClosing);
             this.Disposed += new EventHandler(frmDocAR_SR_Disposed);
-            this.KeyDown += new KeyEventHandler(frmSetMP_Form_KeyDown);
+            this.KeyDown += new KeyEventHandler(frmDocAR_SR_KeyDown);
         }
         #endregion
 
         #region Form Events
-        private void frmSetMP_Form_Load(object sender, EventArgs e)
+        private void frmDocAR_SR_Load(object sender, EventArgs e)
         {
             GetAppearanceLanguage();
         }
-        private void frmSetMP_Form_Shown(object sender, EventArgs e)
+        private void frmDocAR_SR_Shown(object sender, EventArgs e)
         {
             if (Doc.IsEdit)
             {
                 be_CTName.Focus();
             }
         }
-        private void frmSetMP_Form_Activated(object sender, EventArgs e)
+        private void frmDocAR_SR_Activated(object sender, EventArgs e)
         {}
         /// <summary>
         /// While editing, closing is cancelled whenever the save fails, which keeps unsaved edits
         /// on screen.
         /// </summary>
-        private void frmSetMP_Form_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmDocAR_SR_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (Doc.IsEdit)
             {

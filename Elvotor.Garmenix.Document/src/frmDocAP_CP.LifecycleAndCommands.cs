@@ -179,21 +179,21 @@ namespace Elvotor.Garmenix.Document
             LoadDocItems();
 
             this.KeyPreview = true;
-            this.Load += new EventHandler(frmSetMP_Form_Load);
-            this.Shown += new EventHandler(frmSetMP_Form_Shown);
-            this.Activated += new EventHandler(frmSetMP_Form_Activated);
-            this.FormClosing += new FormClosingEventHandler(frmSetMP_Form_FormClosing);
+            this.Load += new EventHandler(frmDocAP_CP_Load);
+            this.Shown += new EventHandler(frmDocAP_CP_Shown);
+            this.Activated += new EventHandler(frmDocAP_CP_Activated);
+            this.FormClosing += new FormClosingEventHandler(frmDocAP_CP_FormClosing);
             this.Disposed += new EventHandler(frmDocAP_CP_Disposed);
-            this.KeyDown += new KeyEventHandler(frmSetMP_Form_KeyDown);
+            this.KeyDown += new KeyEventHandler(frmDocAP_CP_KeyDown);
 
         }
 
-        private void frmSetMP_Form_Load(object sender, EventArgs e)
+        private void frmDocAP_CP_Load(object sender, EventArgs e)
         {
             GetAppearanceLanguage();
         }
 
-        private void frmSetMP_Form_Shown(object sender, EventArgs e)
+        private void frmDocAP_CP_Shown(object sender, EventArgs e)
         {
             if (Doc.IsEdit)
             {
@@ -201,12 +201,12 @@ namespace Elvotor.Garmenix.Document
             }
         }
 
-        private void frmSetMP_Form_Activated(object sender, EventArgs e)
+        private void frmDocAP_CP_Activated(object sender, EventArgs e)
         {
 
         }
 
-        private void frmSetMP_Form_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmDocAP_CP_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (Doc.IsEdit)
             {
@@ -226,7 +226,7 @@ namespace Elvotor.Garmenix.Document
             }
         }
 
-        private void frmSetMP_Form_KeyDown(object sender, KeyEventArgs e)
+        private void frmDocAP_CP_KeyDown(object sender, KeyEventArgs e)
         {
             // F12 is caught here first and returns, so the later F12 branch that focuses the
             // remark box is never reached.

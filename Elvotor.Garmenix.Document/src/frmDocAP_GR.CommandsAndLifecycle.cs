@@ -339,29 +339,29 @@ namespace Elvotor.Garmenix.Document
 
             KeyPreview = true;
 
-            Load += new EventHandler(frmSetMP_Form_Load);
-            Shown += new EventHandler(frmSetMP_Form_Shown);
-            Activated += new EventHandler(frmSetMP_Form_Activated);
-            FormClosing += new FormClosingEventHandler(frmSetMP_Form_FormClosing);
+            Load += new EventHandler(frmDocAP_GR_Load);
+            Shown += new EventHandler(frmDocAP_GR_Shown);
+            Activated += new EventHandler(frmDocAP_GR_Activated);
+            FormClosing += new FormClosingEventHandler(frmDocAP_GR_FormClosing);
             Disposed += new EventHandler(frmDocAP_GR_Disposed);
-            KeyDown += new KeyEventHandler(frmSetMP_Form_KeyDown);
+            KeyDown += new KeyEventHandler(frmDocAP_GR_KeyDown);
         }
 
-        void frmSetMP_Form_Load(object sender, EventArgs e)
+        void frmDocAP_GR_Load(object sender, EventArgs e)
         {
             GetAppearanceLanguage();
         }
 
-        void frmSetMP_Form_Shown(object sender, EventArgs e)
+        void frmDocAP_GR_Shown(object sender, EventArgs e)
         {
             if (Doc.IsEdit) px_SP_Id.Focus();
         }
 
-        void frmSetMP_Form_Activated(object sender, EventArgs e)
+        void frmDocAP_GR_Activated(object sender, EventArgs e)
         {
         }
 
-        void frmSetMP_Form_FormClosing(object sender, FormClosingEventArgs e)
+        void frmDocAP_GR_FormClosing(object sender, FormClosingEventArgs e)
         {
             // In edit mode, closing saves first. A failed save cancels the close.
             if (Doc.IsEdit) e.Cancel = !Save();
@@ -374,7 +374,7 @@ namespace Elvotor.Garmenix.Document
             if (Doc.IsEdit) Save();
         }
 
-        void frmSetMP_Form_KeyDown(object sender, KeyEventArgs e)
+        void frmDocAP_GR_KeyDown(object sender, KeyEventArgs e)
         {
             // F12 reveals the Excel export menu and returns straight away.
             if (e.KeyCode == Keys.F12)

@@ -324,29 +324,29 @@ namespace Elvotor.Garmenix.Document
 
             KeyPreview = true;
 
-            Load += frmSetMP_Form_Load;
-            Shown += frmSetMP_Form_Shown;
-            Activated += frmSetMP_Form_Activated;
-            FormClosing += frmSetMP_Form_FormClosing;
+            Load += frmDocAR_DR_Load;
+            Shown += frmDocAR_DR_Shown;
+            Activated += frmDocAR_DR_Activated;
+            FormClosing += frmDocAR_DR_FormClosing;
             Disposed += frmDocAR_DR_Disposed;
-            KeyDown += frmSetMP_Form_KeyDown;
+            KeyDown += frmDocAR_DR_KeyDown;
         }
 
-        private void frmSetMP_Form_Load(object sender, EventArgs e)
+        private void frmDocAR_DR_Load(object sender, EventArgs e)
         {
             GetAppearanceLanguage();
         }
 
-        private void frmSetMP_Form_Shown(object sender, EventArgs e)
+        private void frmDocAR_DR_Shown(object sender, EventArgs e)
         {
             if (Doc.IsEdit) be_CTName.Focus();
         }
 
-        private void frmSetMP_Form_Activated(object sender, EventArgs e)
+        private void frmDocAR_DR_Activated(object sender, EventArgs e)
         {   
         }
 
-        private void frmSetMP_Form_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmDocAR_DR_FormClosing(object sender, FormClosingEventArgs e)
         {
             // While editing, closing is cancelled when the save fails, so the user stays on the
             // form to correct it.
@@ -360,7 +360,7 @@ namespace Elvotor.Garmenix.Document
             if (Doc.IsEdit) Save();
         }
 
-        private void frmSetMP_Form_KeyDown(object sender, KeyEventArgs e)
+        private void frmDocAR_DR_KeyDown(object sender, KeyEventArgs e)
         {
             // F12 only shows the Excel export menu; the later F12 branch that focuses the remark
             // box is never reached.

@@ -27,7 +27,7 @@ using PxDocAR = Elvotor.Base.Document.PxBaseDocAR;
 namespace Elvotor.Garmenix.Document {
     public partial class frmDocAR_SR : DevExpress.XtraEditors.XtraForm {
         #region Form Controls
-        private void frmSetMP_Form_KeyDown(object sender, KeyEventArgs e) {
+        private void frmDocAR_SR_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.F12) {
                 menuExportToExcel.Visibility = BarItemVisibility.Always;
             } else if (!Doc.IsEdit && e.KeyCode == Keys.Escape) {
