@@ -13,8 +13,7 @@ using Xunit;
 namespace Elvotor.Tests
 {
     /// <summary>
-    /// Jobs as the user does them from the back office's screens, after the grid, bars and schema
-    /// mends came together.
+    /// Jobs as the user does them from the back office's screens.
     /// </summary>
     [Collection("SqlServer")]
     public class UserPathTests
