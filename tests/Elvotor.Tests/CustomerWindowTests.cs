@@ -106,6 +106,18 @@ namespace Elvotor.Tests
             }
         }
 
+        /// <summary>A customer of the head office by that name, with no phone, mobile or card.</summary>
+        private static DataRow NewCustomer(string name)
+        {
+            Hashtable values = new Hashtable();
+            values["BH_Id"] = 100;
+            values["CTName"] = name;
+            values["Phone"] = "";
+            values["Mobile"] = "";
+            values["CardNo"] = "";
+            return PxBaseMas.CreateNewItem("MAS_CT", values);
+        }
+
         /// <summary>
         /// An existing customer opened, Edit, on the Personal Data tab Education set to its 5th item, Activities
         /// (the list shows the record's ticks) given one more tick in its list and Career clicked, Career set, Save
@@ -114,13 +126,7 @@ namespace Elvotor.Tests
         [Fact]
         public void An_existing_customers_personal_data_changed_in_its_window_is_saved()
         {
-            Hashtable values = new Hashtable();
-            values["BH_Id"] = 100;
-            values["CTName"] = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            values["Phone"] = "";
-            values["Mobile"] = "";
-            values["CardNo"] = "";
-            DataRow customer = PxBaseMas.CreateNewItem("MAS_CT", values);
+            DataRow customer = NewCustomer("P" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Assert.Null(PxBaseMas.Db.ExecQuery("INSERT MAS_CT_AF (CT_Id, Education, Activities) VALUES (@id, 3, @activities)", new[] { new System.Data.SqlClient.SqlParameter("@id", customer["Id"]), new System.Data.SqlClient.SqlParameter("@activities", "0, 2") }));
             GatedCrmReportTests.Run(() => PxBaseMas.Customer.OpenItem(customer));
             Form form = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "frmSetCT_Form");
@@ -158,13 +164,7 @@ namespace Elvotor.Tests
         [Fact]
         public void A_first_type_2001_card_issued_in_the_ixrenex_version_carries_no_points()
         {
-            Hashtable values = new Hashtable();
-            values["BH_Id"] = 100;
-            values["CTName"] = "X" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            values["Phone"] = "";
-            values["Mobile"] = "";
-            values["CardNo"] = "";
-            DataRow customer = PxBaseMas.CreateNewItem("MAS_CT", values);
+            DataRow customer = NewCustomer("X" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Assert.Null(PxBaseMas.Db.ExecQuery("IF NOT EXISTS (SELECT * FROM MAS_CD WHERE Id = 2001) INSERT MAS_CD (Id, CDName, Duration) VALUES (2001, 'Gold', 12) " +
                 "IF NOT EXISTS (SELECT * FROM MAS_CD_PF WHERE Id = 2001) INSERT MAS_CD_PF (Id, CD_Id, Prefix, RunDigit, S_Date, E_Date) VALUES (2001, 2001, 'G', 6, '2000-01-01', '2099-12-31') " +
                 "IF NOT EXISTS (SELECT * FROM MAS_CD_NO WHERE Id = 2001) INSERT MAS_CD_NO (Id, PF_Id, BH_Id, S_CardNo, E_CardNo) VALUES (2001, 2001, 100, 'G000001', 'G999999') " +
@@ -355,13 +355,7 @@ namespace Elvotor.Tests
             int[] ids = new int[2];
             for (int i = 0; i < 2; i++)
             {
-                Hashtable values = new Hashtable();
-                values["BH_Id"] = 100;
-                values["CTName"] = name + i;
-                values["Phone"] = "";
-                values["Mobile"] = "";
-                values["CardNo"] = "";
-                ids[i] = PxConvert.ToInt32(PxBaseMas.CreateNewItem("MAS_CT", values)["Id"]);
+                ids[i] = PxConvert.ToInt32(NewCustomer(name + i)["Id"]);
             }
             Assert.Null(PxBaseMas.Db.ExecQuery("INSERT DOC_AR_AR(Id, DocType, DocNo, BH_Id, CT_Id) VALUES (" + ids[1] + ", 'AR_HS', '" + name + "', 100, " + ids[1] + ")"));
             Form main = GatedCrmReportTests.OpenMainWindow();

@@ -154,14 +154,13 @@ namespace Elvotor.Tests
             Assert.Equal(2m, PxConvert.ToDecimal(cup["Qty"]));
         }
 
-        [Fact]
-        public void A_goods_return_line_changed_from_5_to_2_is_saved_with_2_and_takes_2_out_of_stock()
+        /// <summary>A new database holding a pen (its product id returned) and an applied purchase of 5 of them, as the purchase window applies it.</summary>
+        private int NewDatabaseWithAnAppliedPurchaseOfFivePens()
         {
             this.NewDatabase();
             PxUser.CurrentUser.WorkDate = DateTime.Today;
             int mp_id, bc_id;
             NewProduct(0, "Pen", "8850000000201", 120m, out mp_id, out bc_id);
-            // An applied purchase of 5 pens, as the purchase window applies it.
             PxBaseDocAP_HP purchase = DocumentTests.NewDocument(() => new PxBaseDocAP_HP(100, new DocParams("141000")));
             purchase.ITable = DocumentTests.LoadItems(purchase.DocParam.DetailTableName, purchase.DocId, DocTypes.AP_HP);
             purchase.ITable.Columns["Qty_Ret"].DefaultValue = 0;
@@ -171,6 +170,13 @@ namespace Elvotor.Tests
             Assert.True(purchase.SaveDoc());
             PxBaseDoc.UpdateItemNetVal(purchase.DocParam, purchase.DocId);
             PxBaseStock.StockCardPendingProcess(purchase.DocId, purchase.DocParam.DocType);
+            return mp_id;
+        }
+
+        [Fact]
+        public void A_goods_return_line_changed_from_5_to_2_is_saved_with_2_and_takes_2_out_of_stock()
+        {
+            int mp_id = NewDatabaseWithAnAppliedPurchaseOfFivePens();
 
             // The return refers the purchase, takes its line (Create Item From), 2 typed over its 5, then Apply.
             PxBaseDocAP_GR.TypeOfFormItem = typeof(frmDocAP_GR);
@@ -192,18 +198,7 @@ namespace Elvotor.Tests
         [Fact]
         public void A_goods_return_applied_with_its_number_cleared_stays_unapplied_and_takes_nothing_out_of_stock()
         {
-            this.NewDatabase();
-            PxUser.CurrentUser.WorkDate = DateTime.Today;
-            int mp_id, bc_id;
-            NewProduct(0, "Pen", "8850000000201", 120m, out mp_id, out bc_id);
-            PxBaseDocAP_HP purchase = DocumentTests.NewDocument(() => new PxBaseDocAP_HP(100, new DocParams("141000")));
-            purchase.ITable = DocumentTests.LoadItems(purchase.DocParam.DetailTableName, purchase.DocId, DocTypes.AP_HP);
-            purchase.ITable.Columns["Qty_Ret"].DefaultValue = 0;
-            DocumentTests.AddItem(purchase.ITable, purchase.DocId, DocTypes.AP_HP, mp_id, bc_id, DocumentTests.MainWarehouse, 5, 120m);
-            purchase.UpdateDocTotal();
-            purchase.DocStatus = (int)PxBaseDocAP_HP.DocState.NotPaid;
-            Assert.True(purchase.SaveDoc());
-            PxBaseStock.StockCardPendingProcess(purchase.DocId, purchase.DocParam.DocType);
+            int mp_id = NewDatabaseWithAnAppliedPurchaseOfFivePens();
 
             // The return of 2 is saved, then edited again, its number cleared and Apply answered Yes: the save refuses the empty number.
             PxBaseDocAP_GR.TypeOfFormItem = typeof(frmDocAP_GR);

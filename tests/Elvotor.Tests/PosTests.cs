@@ -238,12 +238,7 @@ namespace Elvotor.Tests
             {
                 Elvotor.Util.PxShare.IsPOSApplication = false;
             }
-            // The terminal's receipt printer, as the log-on opens it where Device is ticked.
-            PxBasePOS.Terminal.PosPrinterInstalled = true;
-            PxBasePOS.Terminal.PosPrinter = new PxBaseDevice.PosPrinter("PosPrinter Stand-in", 0, false);
-            PxBasePOS.Terminal.PosPrinter.DeviceOpen();
-            string printer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PosPrinter Stand-in.txt");
-            File.Delete(printer);
+            string printer = OpenReceiptPrinter();
             using (frmTranReprint reprint = new frmTranReprint(100, "001"))
             {
                 reprint.Show();
@@ -256,6 +251,17 @@ namespace Elvotor.Tests
             string printed = File.ReadAllText(printer);
             Assert.Contains("001" + abbNo, printed);
             Assert.Contains("114.49", printed);
+        }
+
+        /// <summary>The terminal's receipt printer opened, as the log-on opens it where Device is ticked; returns its emptied output file.</summary>
+        private static string OpenReceiptPrinter()
+        {
+            PxBasePOS.Terminal.PosPrinterInstalled = true;
+            PxBasePOS.Terminal.PosPrinter = new PxBaseDevice.PosPrinter("PosPrinter Stand-in", 0, false);
+            PxBasePOS.Terminal.PosPrinter.DeviceOpen();
+            string printer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PosPrinter Stand-in.txt");
+            File.Delete(printer);
+            return printer;
         }
 
         /// <summary>
@@ -282,11 +288,7 @@ namespace Elvotor.Tests
             {
                 Elvotor.Util.PxShare.IsPOSApplication = false;
             }
-            PxBasePOS.Terminal.PosPrinterInstalled = true;
-            PxBasePOS.Terminal.PosPrinter = new PxBaseDevice.PosPrinter("PosPrinter Stand-in", 0, false);
-            PxBasePOS.Terminal.PosPrinter.DeviceOpen();
-            string printer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PosPrinter Stand-in.txt");
-            File.Delete(printer);
+            string printer = OpenReceiptPrinter();
             using (frmPrintReport report = new frmPrintReport())
             {
                 report.Show();
