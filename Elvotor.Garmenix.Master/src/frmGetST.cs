@@ -252,25 +252,25 @@ namespace Elvotor.Garmenix.Master {
         }
 
         private void FindNow() {
-            object obj2 = this.menu.FindBar.FindText.EditValue;
-            object obj3 = this.menu.FindBar.FindUnder.EditValue;
-            if (((obj3 != null) && (obj3.ToString() != string.Empty)) && (obj2 != null)) {
-                string[] strArray = obj3.ToString().Split(new char[] { ',' });
-                string str = obj2.ToString().Trim().Replace("'", "''");
+            object findText = this.menu.FindBar.FindText.EditValue;
+            object findUnder = this.menu.FindBar.FindUnder.EditValue;
+            if (((findUnder != null) && (findUnder.ToString() != string.Empty)) && (findText != null)) {
+                string[] findFields = findUnder.ToString().Split(new char[] { ',' });
+                string pattern = findText.ToString().Trim().Replace("'", "''");
                 if (this.menu.FindBar.FindOption == Elvotor.Forms.PxForm.FindBar.FindOptions.Like) {
-                    str = str + "%";
+                    pattern = pattern + "%";
                 } else if (this.menu.FindBar.FindOption == Elvotor.Forms.PxForm.FindBar.FindOptions.Like2) {
-                    str = "%" + str + "%";
+                    pattern = "%" + pattern + "%";
                 }
-                string str2 = "";
-                for (int i = 0; i < strArray.Length; i++) {
-                    str2 = str2 + ((i > 0L) ? " OR " : "") + "(" + strArray[i] + " Like '" + str + "')";
+                string filter = "";
+                for (int i = 0; i < findFields.Length; i++) {
+                    filter = filter + ((i > 0L) ? " OR " : "") + "(" + findFields[i] + " Like '" + pattern + "')";
                 }
                 if ((this.Filter != null) && (this.Filter != string.Empty)) {
-                    str2 = "(" + str2 + ") AND (" + this.Filter + ")";
+                    filter = "(" + filter + ") AND (" + this.Filter + ")";
                 }
                 this.Cursor = Cursors.WaitCursor;
-                this.gridControl.DataSource = PxBaseMas.Employee.GetDataTable(PxBaseMas.Employee.ActiveViews.V1, str2, new long[0]);
+                this.gridControl.DataSource = PxBaseMas.Employee.GetDataTable(PxBaseMas.Employee.ActiveViews.V1, filter, new long[0]);
                 this.Cursor = Cursors.Default;
                 this.viewST.Focus();
                 if (this.menu.FindBar.IsPressedEnterKey) {
@@ -338,16 +338,16 @@ namespace Elvotor.Garmenix.Master {
 
         private void treeList_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e) {
             if (this.treeList.FocusedNode != null) {
-                int num = Convert.ToInt32(this.dtEmployeeGroups.Rows[this.treeList.FocusedNode.Id]["Id"]);
-                string filter = "GX_Id = " + num;
+                int groupId = Convert.ToInt32(this.dtEmployeeGroups.Rows[this.treeList.FocusedNode.Id]["Id"]);
+                string filter = "GX_Id = " + groupId;
                 if ((this.Filter != null) && (this.Filter != string.Empty)) {
                     filter = "(" + filter + ") AND (" + this.Filter + ")";
                 }
                 Cursor.Current = Cursors.WaitCursor;
                 this.gridControl.DataSource = PxBaseMas.Employee.GetDataTable(PxBaseMas.Employee.ActiveViews.V1, filter, new long[0]);
                 Cursor.Current = Cursors.Default;
-                string str2 = this.treeList.FocusedNode["TFullName"].ToString();
-                this.bsi_Caption.Caption = PxResource.GetStringControls("Employee") + "  (" + str2 + ")";
+                string groupName = this.treeList.FocusedNode["TFullName"].ToString();
+                this.bsi_Caption.Caption = PxResource.GetStringControls("Employee") + "  (" + groupName + ")";
             }
         }
 
