@@ -376,8 +376,8 @@ namespace Elvotor.Garmenix.Master
             int focusedRowHandle = this.viewMP.FocusedRowHandle;
             if (this.viewMP.IsDataRow(focusedRowHandle))
             {
-                int num2 = PxConvert.ToInt32(this.viewMP.GetRowCellValue(focusedRowHandle, "Id"));
-                Elvotor.Base.Stock.PxBaseStock.StockCardProcess(num2, true);
+                int productId = PxConvert.ToInt32(this.viewMP.GetRowCellValue(focusedRowHandle, "Id"));
+                Elvotor.Base.Stock.PxBaseStock.StockCardProcess(productId, true);
             }
         }
 
