@@ -38,24 +38,24 @@ namespace Elvotor.Garmenix.Document {
                 if (Doc.IsEdit || Doc.AllowModify) {
                     // A true result means the status has already changed, so the form only saves
                     // and does not void or ask.
-                    Boolean flag = Doc.UpdateDocStatus();
-                    if (flag) {
+                    Boolean statusChanged = Doc.UpdateDocStatus();
+                    if (statusChanged) {
                         Save();
                         return;
                     }
                     // Any received payment rows make the confirmation text start with a warning
                     // that all payments will be cleared.
-                    Boolean flag2 = PxBaseDoc.DocReceivePaymentItems.GetDataTable(Doc.DocParam.DocType, DocId, false).Rows.Count > 0;
+                    Boolean hasReceivedPayments = PxBaseDoc.DocReceivePaymentItems.GetDataTable(Doc.DocParam.DocType, DocId, false).Rows.Count > 0;
 
                     stringMessages = string.Format(PxResource.GetStringMessages("ConfirmVoidDoc"), Doc.DocParam.GetDocDescByCurrentLanguage());
-                    if (flag2) {
+                    if (hasReceivedPayments) {
                         stringMessages = PxResource.SetText_TH_EN("การยกเลิกเอกสารที่มีรายการรับชำระแล้ว ระบบะจะทำการล้างรายการรับชำระออกทั้งหมด", "Voiding a document that has a received payment items.\nSystem must be remove all payment items from the document.") + "\n\n" + stringMessages;
                     }
 
                     if (MessageBox.Show(stringMessages, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) != DialogResult.Yes) {
                         return;
                     }
-                    if (flag2) {
+                    if (hasReceivedPayments) {
                         // Payments are removed only after the user answers Yes, so a No leaves
                         // them in place.
                         PxBaseDoc.DocReceivePaymentItems.RemoveAll(Doc.DocParam.DocType, DocId);
