@@ -477,8 +477,8 @@ namespace Elvotor.Garmenix.Document
         /// </summary>
         private bool CompleteTotal()
         {
-            decimal num = PxConvert.ToDecimal(this.hRow["RightAmt"]);
-            if (num < 0M)
+            decimal rightAmt = PxConvert.ToDecimal(this.hRow["RightAmt"]);
+            if (rightAmt < 0M)
             {
                 string text = "";
                 // Only Thai and English texts are defined. For any other language, the message box
