@@ -266,8 +266,8 @@ namespace Elvotor.Garmenix.Document
                         string text = string.Empty;
                         // Option_TRConfirm: 1 resets the transfer date to today, after an info
                         // message; 2 asks for the date; any other value keeps the current date.
-                        int num = PxConvert.ToInt32(PxConfigPolicy.GetValue("Option_TRConfirm"));
-                        if (num == 1)
+                        int trConfirmOption = PxConvert.ToInt32(PxConfigPolicy.GetValue("Option_TRConfirm"));
+                        if (trConfirmOption == 1)
                         {
                             if (PxResource.Language == PxResource.Languages.Thai)
                             {
@@ -282,11 +282,11 @@ namespace Elvotor.Garmenix.Document
                         text = string.Format(PxResource.GetStringMessages("ConfirmApplyDoc"), this.Doc.DocParam.GetDocDescByCurrentLanguage());
                         if (MessageBox.Show(text, PxShare.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
-                            if (num == 1)
+                            if (trConfirmOption == 1)
                             {
                                 this.Doc.DocDate_TR = DateTime.Today;
                             }
-                            else if (num == 2)
+                            else if (trConfirmOption == 2)
                             {
                                 frmGetDate date = new frmGetDate(this.Doc.DocDate_TR, PxResource.GetStringControls("DocDateEditing"));
                                 date.ShowDialog();
