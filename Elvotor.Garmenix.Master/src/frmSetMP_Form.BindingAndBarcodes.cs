@@ -172,13 +172,13 @@ namespace Elvotor.Garmenix.Master
 		{
             vGridBP.ToolTipController = this.toolTipController1;
 
-			int num = PxConfigPolicy.NumSalePrice;         // 售價數量策略
+			int numSalePrice = PxConfigPolicy.NumSalePrice;         // 售價數量策略
             foreach (DevExpress.XtraVerticalGrid.Rows.EditorRow eR in vGridBP.Rows)
 			{
 				String fn = eR.Properties.FieldName;
 				// Any field starting with "Price" must end in a number. For example, "Price6"
 				// gives 6, so with NumSalePrice 5 the rows Price6 to Price10 are hidden.
-				if (fn.StartsWith("Price") && Convert.ToInt32(fn.Replace("Price", "")) > num)
+				if (fn.StartsWith("Price") && Convert.ToInt32(fn.Replace("Price", "")) > numSalePrice)
 					eR.Visible = false;
 			}
 
