@@ -92,7 +92,7 @@ namespace Elvotor.Base.Master
                             dataTable.PrimaryKey = new DataColumn[1] { dataTable.Columns["MPCode"] };
                             DataTable dataTable2 = pxData.GetDataTable("SELECT Id, MPCode FROM MAS_MP WHERE MPType = " + 4, "MAS_MP");
                             dataTable2.PrimaryKey = new DataColumn[1] { dataTable2.Columns["MPCode"] };
-                            int num = 1;
+                            int rowNo = 1;
                             int rowCount = table.Rows.Count;
                             frmImportData.Progress.Visible = true;
                             frmImportData.Progress.Enabled = true;
@@ -111,12 +111,12 @@ namespace Elvotor.Base.Master
                             {
                                 foreach (DataRow dataRow in table.Rows)
                                 {
-                                    frmImportData.Progress.Text = ++num + "/" + rowCount;
+                                    frmImportData.Progress.Text = ++rowNo + "/" + rowCount;
                                     frmImportData.Progress.Update();
                                     // DoEvents runs only every 300 rows so the form repaints
                                     // during long imports without paying the message-pump cost on
                                     // every row.
-                                    if (num % 300 == 0)
+                                    if (rowNo % 300 == 0)
                                     {
                                         Application.DoEvents();
                                     }
@@ -197,8 +197,8 @@ namespace Elvotor.Base.Master
                                     pxDb.CommitTransaction();
                                     // The connection is closed only after a commit.
                                     pxDb.Connection.Close();
-                                    string text2 = string.Format(PxResource.GetStringMessages("TotalImport"), table.Rows.Count);
-                                    MessageBox.Show(text2, "Complete", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                    string message = string.Format(PxResource.GetStringMessages("TotalImport"), table.Rows.Count);
+                                    MessageBox.Show(message, "Complete", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     frmImportData.Close();
                                     // The product list is refreshed only when it is open and
                                     // visible. RefreshData is found by name, so the open form must
@@ -296,16 +296,16 @@ namespace Elvotor.Base.Master
                             // the first id is 500 and the sheet has three rows where the second is
                             // an update, the inserts get 500 and 502.
                             int newId = PxBaseMas.GetNewId("MAS_FS_MD");
-                            int num = 1;
+                            int rowNo = 1;
                             int rowCount = table.Rows.Count;
                             frmImportData.Progress.Visible = true;
                             frmImportData.Progress.Enabled = true;
                             frmImportData.Update();
                             foreach (DataRow dataRow in table.Rows)
                             {
-                                frmImportData.Progress.Text = ++num + "/" + rowCount;
+                                frmImportData.Progress.Text = ++rowNo + "/" + rowCount;
                                 frmImportData.Progress.Update();
-                                if (num % 300 == 0)
+                                if (rowNo % 300 == 0)
                                 {
                                     Application.DoEvents();
                                 }
@@ -526,8 +526,8 @@ namespace Elvotor.Base.Master
 
                             pxDb.CommitTransaction();
                             pxDb.Connection.Close();
-                            string text2 = string.Format(PxResource.GetStringMessages("TotalImport"), table.Rows.Count);
-                            MessageBox.Show(text2, "Complete", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            string message = string.Format(PxResource.GetStringMessages("TotalImport"), table.Rows.Count);
+                            MessageBox.Show(message, "Complete", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             frmImportData.Close();
                             if (FormItems != null && FormItems.Visible)
                             {
