@@ -79,21 +79,21 @@ namespace Elvotor.Base.Document
             {
                 this.icbe_RunDigit.EditValue = 6;
             }
-            string str = this.te_Prefix.EditValue.ToString();
-            string str2 = "";
-            string str3 = "";
-            int num = Convert.ToInt32(this.icbe_RunDigit.EditValue);
+            string prefix = this.te_Prefix.EditValue.ToString();
+            string yearPart = "";
+            string monthPart = "";
+            int runDigit = Convert.ToInt32(this.icbe_RunDigit.EditValue);
             // Equals(true) matches the boxed bool values held by the combo items.
             if (this.icbe_DocYear.EditValue.Equals(true))
             {
-                str2 = "yy(e)";
+                yearPart = "yy(e)";
             }
             if (this.icbe_DocMonth.EditValue.Equals(true))
             {
-                str3 = "mm";
+                monthPart = "mm";
             }
             // Prefix "AB", year on, month off, 5 digits gives "AByy(e)99999".
-            this.DocMask = str + str2 + str3 + new string('9', num);
+            this.DocMask = prefix + yearPart + monthPart + new string('9', runDigit);
             this.lc_DocMask.Text = this.DocMask;
         }
 
