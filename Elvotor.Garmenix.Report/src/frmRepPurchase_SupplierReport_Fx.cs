@@ -83,10 +83,10 @@ namespace Elvotor.Garmenix.Report {
             CreateEditReportLanguage();
 
             // btRes
-            BarButtonItem tmp2 = CreateButtonExecute();
-            tmp2.ItemClick += new ItemClickEventHandler(ExecuteReport);
-            tools.LinksPersistInfo.Add(new LinkPersistInfo(tmp2, true));
-            ExucuteBarItem = tmp2;
+            BarButtonItem buttonExecute = CreateButtonExecute();
+            buttonExecute.ItemClick += new ItemClickEventHandler(ExecuteReport);
+            tools.LinksPersistInfo.Add(new LinkPersistInfo(buttonExecute, true));
+            ExucuteBarItem = buttonExecute;
         }
 
         void editReportType_EditValueChanged(object sender, EventArgs e) {
