@@ -430,15 +430,7 @@ namespace Elvotor.App.Database.Connection
                 {
                     if (e.KeyCode == Keys.F8)
                     {
-                        try
-                        {
-                            SetupFromKeyDown();
-                        }
-                        catch (SqlException ex)
-                        {
-                            MessageBox.Show("SqlException Handle : {" + ex.ErrorCode.ToString() + "}\n" + ex.Message, "ELVOTOR.net",
-                                            MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
+                        RunShowingSqlError(SetupFromKeyDown);
                     }
                 };
 
@@ -449,14 +441,8 @@ namespace Elvotor.App.Database.Connection
 
                 form.sbSetKeylockDBNRestartService.Click += delegate(object sender, EventArgs e)
                 {
-                    try
+                    if (!RunShowingSqlError(SetKeylockDB))
                     {
-                        SetKeylockDB();
-                    }
-                    catch (SqlException ex)
-                    {
-                        MessageBox.Show("SqlException Handle : {" + ex.ErrorCode.ToString() + "}\n" + ex.Message, "ELVOTOR.net",
-                                        MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                     RestartLicenseService();
@@ -488,20 +474,31 @@ namespace Elvotor.App.Database.Connection
                     string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
                     if (files.Length > 0 && files[0].ToUpper().EndsWith(".MDF"))
                     {
-                        try
-                        {
-                            SetupFromDraggingFile(files[0]);
-                        }
-                        catch (SqlException ex)
-                        {
-                            MessageBox.Show("SqlException Handle : {" + ex.ErrorCode.ToString() + "}\n" + ex.Message, "ELVOTOR.net",
-                                            MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
+                        RunShowingSqlError(() => SetupFromDraggingFile(files[0]));
                     }
                 }
 
             }
 
+
+            /// <summary>
+            /// Runs a step against the server; a SqlException (a wrong login, a server out of reach) is shown
+            /// and false returned.
+            /// </summary>
+            private static bool RunShowingSqlError(Action step)
+            {
+                try
+                {
+                    step();
+                    return true;
+                }
+                catch (SqlException ex)
+                {
+                    MessageBox.Show("SqlException Handle : {" + ex.ErrorCode.ToString() + "}\n" + ex.Message, "ELVOTOR.net",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
+            }
 
             private void SetupFromKeyDown()
             {
