@@ -153,7 +153,7 @@ namespace Elvotor.Base.POS
                     te_Password.Text = "YOUR_PASSWORD"; 
                     sbLogOn.PerformClick();
                 }
-                else
+                else if (System.Diagnostics.Debugger.IsAttached)
                 {
                     SqlDataReader dr = PxBasePOS.Db.GetSqlDataReader("SELECT * FROM MAS_ST WHERE ReleaseDate IS NULL");
                     if (dr.HasRows)

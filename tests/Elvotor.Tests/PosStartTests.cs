@@ -67,5 +67,42 @@ namespace Elvotor.Tests
                 PxFile.File.DatabaseConnection = saved;
             }
         }
+
+        [Fact]
+        public void Ctrl_Space_on_the_log_on_screen_logs_no_cashier_on_without_a_password()
+        {
+            string saved = PxFile.File.DatabaseConnection;
+            try
+            {
+                SqlServerFixture.SaveConnectionProfile(this.server.NewDatabase());
+
+                Type program = Assembly.Load("Elvotor.App.POS").GetType("Elvotor.App.POS.Program");
+                program.GetMethod("SetLibrary").Invoke(null, null);
+
+                bool stillOpen = false;
+                EventHandler idle = null;
+                idle = delegate
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(frmLogOnPOS) && f.Visible);
+                    if (form == null)
+                        return;
+                    Application.Idle -= idle;
+                    form.GetType().GetMethod("frmLogOnPOS_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.Space) });
+                    stillOpen = form.Visible;
+                    if (form.Visible)
+                        form.Close();
+                };
+                Application.Idle += idle;
+
+                Assert.False(PxBasePOS.LogOnPOS());
+                Assert.True(stillOpen);
+                Assert.Equal("False", Convert.ToString(PxBasePOS.Db.GetScalar("SELECT LogStatus FROM POS_TM WHERE BH_Id = 100 AND TMCode = '001'")));
+            }
+            finally
+            {
+                PxFile.File.DatabaseConnection = saved;
+            }
+        }
     }
 }
