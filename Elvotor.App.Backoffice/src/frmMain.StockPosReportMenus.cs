@@ -293,7 +293,7 @@ namespace Elvotor.App.Backoffice
             String myLocalFolder = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\";
             
             PxWaitForm waitForm = new PxWaitForm("Please wait", "Downloading Ammyy..");
-            Util.Web.WebData.DownloadFromWeb("http://www.vendor-site.example/download/RemoteTools/",
+            Util.Web.WebData.DownloadFromWeb("https://www.vendor-site.example/download/RemoteTools/",
                             fileName, myLocalFolder);
             waitForm.Close();
             // Minimize me
