@@ -244,7 +244,8 @@ namespace Elvotor.Garmenix.Master
             if (CurrentClientType == ClientTypes.Organization)
             {
                 // The primary contact is written before the customer row is posted so it goes out
-                // in the same statement. It is set again before the billing date is saved.
+                // in the same statement. A contact added in the list has its stored id only once the
+                // contacts are saved, so it is set and written again before the billing date is saved.
                 currentDataRow["CP_Id"] = GetIsPrimaryContactName();
             }
 
@@ -298,6 +299,8 @@ namespace Elvotor.Garmenix.Master
             if (CurrentClientType == ClientTypes.Organization)
             {
                 currentDataRow["CP_Id"] = this.GetIsPrimaryContactName();
+                if (HasErrorResult(Db.ExecQuery("UPDATE " + pb.Customer.TableName + " SET CP_Id = @CP_Id WHERE Id = @Id", new System.Data.SqlClient.SqlParameter[] {
+                    new System.Data.SqlClient.SqlParameter("@CP_Id", currentDataRow["CP_Id"]), new System.Data.SqlClient.SqlParameter("@Id", this.CustomerId) }))) return false;
 
                 if (dtBillingDate.Rows.Count > 0)
                 {

@@ -157,6 +157,31 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
+        /// An existing organization with no contact: Edit, a contact added in the contact list (the
+        /// first, so the primary one), Save And Close: the customer's CP_Id is the saved contact's Id.
+        /// </summary>
+        [Fact]
+        public void A_contact_added_to_an_organization_is_saved_as_its_primary_contact()
+        {
+            DataRow customer = NewCustomer("O" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Assert.Null(PxBaseMas.Db.ExecQuery("UPDATE MAS_CT SET ClientType = 1 WHERE Id = " + customer["Id"]));
+            customer["ClientType"] = 1;
+            GatedCrmReportTests.Run(() => PxBaseMas.Customer.OpenItem(customer));
+            Form form = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "frmSetCT_Form");
+            ((BarItem)BackofficeTests.Field(form, "buttonEdit")).PerformClick();
+            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)BackofficeTests.Field(form, "viewCP");
+            view.AddNewRow();
+            view.SetRowCellValue(view.FocusedRowHandle, "FullName", "Somchai Jaidee");
+            view.UpdateCurrentRow();
+            GatedCrmReportTests.Run(((BarItem)BackofficeTests.Field(form, "buttonSaveAndClose")).PerformClick);
+
+            Assert.True(form.IsDisposed);
+            object contactId = PxBaseMas.Db.GetScalar("SELECT Id FROM MAS_CT_CP WHERE CT_Id = " + customer["Id"]);
+            Assert.NotNull(contactId);
+            Assert.Equal(contactId, PxBaseMas.Db.GetScalar("SELECT CP_Id FROM MAS_CT WHERE Id = " + customer["Id"]));
+        }
+
+        /// <summary>
         /// Ixrenex version, an existing customer with 100 points and no card: Edit, New Member Card of
         /// type 2001 (the receipt asked, a number of its range typed), Save And Close: no point-carry
         /// notice comes and no '*ADD' point row is written, the new card being no earlier card.
