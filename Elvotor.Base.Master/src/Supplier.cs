@@ -556,9 +556,12 @@ namespace Elvotor.Base.Master
 
                         r.RefreshClick += delegate(object sender, EventArgs e)
                         {
-
+                            // A default supplier's placeholder row, with the branch number set on
+                            // it, is carried over into the reloaded list.
+                            DataRow placeholder = Table == null ? null : GetDataRow(PxBaseMas.Supplier.Branchs.IdForDefaultSupplierSetBranchItem);
                             RepositoryItemPxGridLookUpEdit b = sender as RepositoryItemPxGridLookUpEdit;
                             b.DataSource = PxBaseMas.Supplier.Branchs.GetDataTable(SupplierId, withHeadOfficeItem);
+                            if (placeholder != null) Table.ImportRow(placeholder);
                         };
 
                         r.View.Columns.Clear();

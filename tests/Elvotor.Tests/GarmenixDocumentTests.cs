@@ -280,5 +280,35 @@ namespace Elvotor.Tests
                 form.Close();
             }
         }
+
+        /// <summary>
+        /// An expense document of the default supplier on its branch-number item (Branch No 5): Refresh in
+        /// the branch look-up's list keeps that item with its number, and a number can then be set on it.
+        /// </summary>
+        [Fact]
+        public void The_default_suppliers_branch_number_item_stays_in_the_branch_lookup_after_refresh()
+        {
+            this.NewDatabase();
+            Exec("INSERT DOC_AP_AE(Id, DocNo, DocDate, DPCode, BH_Id, DocStatus, SP_Id, SP_BranchId, SP_BranchNo) VALUES (3001, 'D0001', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '111000', 100, 0, "
+                + PxBaseMas.Supplier.DefaultSupplierId + ", " + PxBaseMas.Supplier.Branchs.IdForDefaultSupplierSetBranchItem + ", '5')");
+            using (frmDocAP_AE form = new frmDocAP_AE(new PxDocAP_AE(3001)))
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                Elvotor.Controls.PxGridLookUpEdit branch = (Elvotor.Controls.PxGridLookUpEdit)BackofficeTests.Field(form, "px_SP_BranchId");
+                PxBaseMas.Supplier.Branchs.SetRepositoryItemPxGridLookUpEdit lookup = (PxBaseMas.Supplier.Branchs.SetRepositoryItemPxGridLookUpEdit)BackofficeTests.Field(form, "supplierBranchs");
+
+                // The Refresh link of the look-up's list.
+                typeof(Elvotor.Controls.RepositoryItemPxGridLookUpEdit).GetMethod("OnRefreshClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(branch.Properties, new object[] { EventArgs.Empty });
+                System.Windows.Forms.Application.DoEvents();
+
+                DataRow item = lookup.GetDataRow(PxBaseMas.Supplier.Branchs.IdForDefaultSupplierSetBranchItem);
+                Assert.NotNull(item);
+                Assert.Equal("สาขาลำดับที่: 5", PxConvert.ToString(item["TBHName"]));
+                Assert.Equal("6", lookup.SetBranchNoForDefaultSupplierSetBranchItem("6", false));
+                Assert.Equal("สาขาลำดับที่: 6", PxConvert.ToString(lookup.GetDataRow(PxBaseMas.Supplier.Branchs.IdForDefaultSupplierSetBranchItem)["TBHName"]));
+                form.Close();
+            }
+        }
     }
 }
