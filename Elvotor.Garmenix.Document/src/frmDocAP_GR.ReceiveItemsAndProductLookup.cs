@@ -154,7 +154,7 @@ namespace Elvotor.Garmenix.Document {
             Elvotor.Base.Master.PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(
                 col.ColumnEdit as Elvotor.Controls.RepositoryItemPxGridLookUpEdit,
                 Elvotor.Base.Master.PxBaseMas.NameTypes.FullName);
-            (gridColumn_I_UM_Id.ColumnEdit as Elvotor.Controls.RepositoryItemPxGridLookUpEdit).Buttons.Clear();
+            (col.ColumnEdit as Elvotor.Controls.RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             col = view.Columns.Add();
             col.FieldName = "UMRatio";

@@ -219,6 +219,27 @@ namespace Elvotor.Tests
             Assert.Equal(5m, PxBaseStock.GetBalanceQty(DocumentTests.MainWarehouse, mp_id));
         }
 
+        [Theory]
+        [InlineData("AP_GR", "181000")]
+        public void Purchase_lines_picker_of_a_return_shows_its_unit_column_without_a_lookup_button(string docType, string dpcode)
+        {
+            NewDatabaseWithAnAppliedPurchaseOfFivePens();
+
+            // The return refers the purchase and opens the picker of its lines (Create Item From).
+            Assembly documents = typeof(PxDoc).Assembly;
+            Type formType = documents.GetType("Elvotor.Garmenix.Document.frmDoc" + docType);
+            typeof(PxBaseDoc).Assembly.GetType("Elvotor.Base.Document.PxBaseDoc" + docType).GetProperty("TypeOfFormItem").SetValue(null, formType);
+            object doc = DocumentTests.NewDocument(() => Activator.CreateInstance(documents.GetType("Elvotor.Garmenix.Document.PxDoc" + docType), 100, new DocParams(dpcode)));
+            doc.GetType().GetMethod("OpenDoc", Type.EmptyTypes).Invoke(doc, null);
+            using (System.Windows.Forms.Form form = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Single(f => f.GetType() == formType))
+            {
+                foreach (string action in new[] { "Edit", "AP_SetValue", "Show_ReceiveItems" })
+                    GatedCustomerDocumentTests.Answer(() => formType.GetMethod(action, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                frmDocList picker = (frmDocList)BackofficeTests.Field(form, "fDocList");
+                Assert.Empty(((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)picker.View.Columns["UM_Id"].ColumnEdit).Buttons);
+            }
+        }
+
         [Fact]
         public void Sales_invoice_line_begun_by_a_qty_and_escape_then_deleted_from_its_right_click_menu_leaves_line_1_saved()
         {
