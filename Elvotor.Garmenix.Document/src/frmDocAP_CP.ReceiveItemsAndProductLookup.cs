@@ -115,7 +115,7 @@ namespace Elvotor.Garmenix.Document {
 
       gcol.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
       PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit((RepositoryItemPxGridLookUpEdit)gcol.ColumnEdit, NameTypes.AbbName);
-      ((RepositoryItemPxGridLookUpEdit)(gridColumn_I_UM_Id.ColumnEdit)).Buttons.Clear();
+      ((RepositoryItemPxGridLookUpEdit)(gcol.ColumnEdit)).Buttons.Clear();
 
       gcol = view.Columns.Add();
       gcol.FieldName = "UMRatio";

@@ -221,6 +221,7 @@ namespace Elvotor.Tests
 
         [Theory]
         [InlineData("AP_GR", "181000")]
+        [InlineData("AP_CP", "171000")]
         public void Purchase_lines_picker_of_a_return_shows_its_unit_column_without_a_lookup_button(string docType, string dpcode)
         {
             NewDatabaseWithAnAppliedPurchaseOfFivePens();
