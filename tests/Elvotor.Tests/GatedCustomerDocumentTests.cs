@@ -328,6 +328,34 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Debit_note_window_shows_the_invoice_lines_picker_unit_column_without_a_lookup_button()
+        {
+            int ct_id = this.NewDatabaseBehindTheGate(PxLicenseInfo.Editions.Enterprise);
+            try
+            {
+                NewAppliedCreditSale(ct_id, "8850000000293", 200m, 0, 0m);
+
+                // The debit note window names the customer, picks the invoice and opens the picker of its lines (Create From).
+                PxBaseDocAR_DR.TypeOfFormItem = typeof(frmDocAR_DR);
+                PxDocAR_DR debit = DocumentTests.NewDocument(() => new PxDocAR_DR(HeadOffice, new DocParams("271000")));
+                debit.OpenDoc();
+                frmDocAR_DR window = Application.OpenForms.OfType<frmDocAR_DR>().Single();
+                Call(window, "Edit");
+                Call(window, "SetCT_Id", ct_id);
+                Answer(() => Call(window, "AR_SetValue"));
+                Answer(() => Call(window, "Show_ReceiveItems"));
+                frmDocList picker = (frmDocList)BackofficeTests.Field(window, "fDocList");
+                Assert.Equal(1, picker.View.RowCount);
+                Assert.Empty(((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)picker.View.Columns["UM_Id"].ColumnEdit).Buttons);
+            }
+            finally
+            {
+                PxBaseDocAR_DR.TypeOfFormItem = null;
+                ResetEdition();
+            }
+        }
+
+        [Fact]
         public void Deposit_receipt_of_one_line_typed_and_applied_in_its_window_keeps_its_value_until_an_invoice_takes_it()
         {
             int ct_id = this.NewDatabaseBehindTheGate(PxLicenseInfo.Editions.Standard);
