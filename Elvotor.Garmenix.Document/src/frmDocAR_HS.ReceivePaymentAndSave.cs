@@ -185,7 +185,7 @@ namespace Elvotor.Garmenix.Document
             _col.Width = 54;
             _col.ColumnEdit = new RepositoryItemPxGridLookUpEdit();
             PxBaseMas.Product.UnitMeasure.SetRepositoryItemPxGridLookUpEdit(_col.ColumnEdit as RepositoryItemPxGridLookUpEdit, PxBaseMas.NameTypes.AbbName);
-            (gridColumn_I_UM_Id.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
+            (_col.ColumnEdit as RepositoryItemPxGridLookUpEdit).Buttons.Clear();
 
             _col = _view.Columns.Add();
             _col.FieldName = "UMRatio";
