@@ -740,6 +740,9 @@ CREATE TABLE DOC_AR_SO
     CreditTerm          int             NULL,
     DueDate             datetime        NULL,
     ShipDate            datetime        NULL,
+    ShipTo              nvarchar(500)   NULL,
+    BillNo              nvarchar(30)    NULL,
+    BillDate            datetime        NULL,
     CreateDt            datetime        NULL DEFAULT GETDATE(),
     UpdateDt            datetime        NULL DEFAULT GETDATE()
 )

@@ -99,6 +99,26 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Print_of_a_sales_order_carries_its_header_and_its_lines()
+        {
+            PxData data = this.NewData();
+            Assert.Null(data.Db.ExecQuery(@"
+                INSERT DOC_AR_SO(Id, DocNo, DocDate, DPCode, BH_Id, DocStatus, CT_Id, VatType, Qty, Subtotal, Total, Net, Val)
+                VALUES(1000000000002, 'SO0001', '2026-03-02', '231000', 100, 0, 1, 1, 3, 90, 90, 96.3, 90)
+                INSERT DOC_AR_SO_I(DocId, ItemId, ItemNo, Description, Qty, UnitPrice, Total)
+                VALUES(1000000000002, 1, 1, N'Paper cups', 3, 30, 90)"));
+
+            // An error the read shows is answered with its OK, so the print goes on to what it returns.
+            FastReport.Report report = null;
+            GatedCustomerDocumentTests.Answer(() => report = new PxBaseDoc.Printing().PreparePrintDoc(new DocParams("231000"), "Sales Order", "H.Id = 1000000000002"));
+
+            Assert.Equal("SO0001", report.GetDataSource("Doc").Table.Rows.Cast<DataRow>().Single()["DocNo"]);
+            Assert.True(report.Prepare());
+            report.Print();
+            Assert.Contains("Paper cups", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "report-print.txt")));
+        }
+
+        [Fact]
         public void Stock_balance_report_shows_the_opening_balance_without_a_product_filter()
         {
             PxData data = this.NewData();
