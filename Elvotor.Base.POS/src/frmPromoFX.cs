@@ -595,6 +595,12 @@ namespace Elvotor.Base.POS
                     }
                 }                
             }
+            else
+            {
+                // Nothing changed since the layout was loaded: the loaded rows are Unchanged and
+                // would not be posted again after the DELETE, so the stored rows are left as they are.
+                return;
+            }
 
             // Save Database            
             PxDb db = new PxDb();

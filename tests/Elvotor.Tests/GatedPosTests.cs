@@ -155,6 +155,24 @@ namespace Elvotor.Tests
             }
         }
 
+        /// <summary>
+        /// A stored promotion (Id 1) with an offer of the type (the Id given), as the promotion window saves them.
+        /// </summary>
+        private static void StoreOffer(PxData data, int id, string offerType)
+        {
+            if (Convert.ToInt32(data.Db.GetScalar("SELECT COUNT(*) FROM PX_PROMO WHERE Id = 1")) == 0)
+                Assert.Null(data.Db.ExecQuery("INSERT PX_PROMO(Id, PXName) VALUES(1, N'Promotion')"));
+            Assert.Null(data.Db.ExecQuery("INSERT PX_PROMO(Id, ParentId, PXType, PXName) VALUES(" + id + ", 1, '" + offerType + "', '" + offerType + "')"));
+        }
+
+        /// <summary>Picks the stored offer in the promotion window's tree, as a click does; returns its editor.</summary>
+        private static T OpenOffer<T>(frmPromo promo, int id) where T : Form
+        {
+            TreeView tree = (TreeView)Field(promo, "tvPromo");
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => PxConvert.ToInt32(((DataRow)n.Tag)["Id"]) == id);
+            return (T)((System.Collections.Generic.Dictionary<int, Form>)Field(promo, "editors"))[id];
+        }
+
         /// <summary>The sale's line is sold under the promotion of the offer type, at 96.30 (107 less its 10%).</summary>
         private static void AssertSoldUnderPromotion(PxData data, string sale, string offerType)
         {
@@ -387,6 +405,26 @@ namespace Elvotor.Tests
                 pos.Dispose();
 
                 AssertSoldUnderPromotion(data, sale, "WX");
+            });
+        }
+
+        [Fact]
+        public void Receipt_footer_is_kept_when_only_its_offer_is_renamed_and_saved()
+        {
+            Gated(PxLicenseInfo.Editions.Standard, "HasFootPrint=True", (data, abb) =>
+            {
+                StoreOffer(data, 2, "FX");
+                Assert.Null(data.Db.ExecQuery("INSERT PX_FPRINT(PX_Id, ItemNo, ItemType, Barcode) VALUES(2, 1, 2, 'FX123')"));
+                Assert.Null(data.Db.ExecQuery("INSERT PX_FPRINT(PX_Id, ItemNo, ItemType) VALUES(2, 2, 3)"));
+                using (frmPromo promo = new frmPromo(ModuleTypes.FootPrint))
+                {
+                    promo.Show();
+                    OpenOffer<frmPromoFX>(promo, 2);
+                    // The offer renamed, as the setting's name box does, and saved: the layout stays.
+                    ((DataTable)Field(promo, "dtPROMO")).Rows.Find(2)["PXName"] = "Footer";
+                    ((Button)Field(promo, "sbSave")).PerformClick();
+                    Assert.Equal(2, Convert.ToInt32(data.Db.GetScalar("SELECT COUNT(*) FROM PX_FPRINT WHERE PX_Id = 2")));
+                }
             });
         }
 
