@@ -175,8 +175,8 @@ namespace Elvotor.Base.POS
 
             }
 
-            // Called after the stored rows are rebuilt. Loading never sets DataChanged, so a
-            // freshly opened layout is not counted as changed.
+            // Called after the stored rows are rebuilt, so a freshly opened layout does not mark the
+            // offer changed (filling in a text row sets DataChanged before the offer listens to it).
             frmPromo.SetDataChanged(this.rowOFFER, this.textEditUseForSetModified );            
 
             // There is always one empty panel at the bottom to add the next item. Its Remove
@@ -343,6 +343,8 @@ namespace Elvotor.Base.POS
             textEdit.BorderStyle = BorderStyles.NoBorder;
             textEdit.Dock = DockStyle.Fill;
             textEdit.BringToFront();
+            // Text typed into the row is a change of the layout, as a click on a type button is.
+            textEdit.EditValueChanged += delegate { this.DataChanged = true; };
 
             // Fixed row heights per type: text 96, barcode 100, separator 50. An image row follows
             // the picture height instead.

@@ -409,13 +409,15 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void Receipt_footer_is_kept_when_only_its_offer_is_renamed_and_saved()
+        public void Receipt_footer_is_kept_when_only_its_offer_is_renamed_and_its_text_typed_over_is_saved()
         {
             Gated(PxLicenseInfo.Editions.Standard, "HasFootPrint=True", (data, abb) =>
             {
                 StoreOffer(data, 2, "FX");
                 Assert.Null(data.Db.ExecQuery("INSERT PX_FPRINT(PX_Id, ItemNo, ItemType, Barcode) VALUES(2, 1, 2, 'FX123')"));
                 Assert.Null(data.Db.ExecQuery("INSERT PX_FPRINT(PX_Id, ItemNo, ItemType) VALUES(2, 2, 3)"));
+                StoreOffer(data, 3, "FX");
+                Assert.Null(data.Db.ExecQuery("INSERT PX_FPRINT(PX_Id, ItemNo, ItemType, Text) VALUES(3, 1, 1, N'Thank you')"));
                 using (frmPromo promo = new frmPromo(ModuleTypes.FootPrint))
                 {
                     promo.Show();
@@ -424,6 +426,12 @@ namespace Elvotor.Tests
                     ((DataTable)Field(promo, "dtPROMO")).Rows.Find(2)["PXName"] = "Footer";
                     ((Button)Field(promo, "sbSave")).PerformClick();
                     Assert.Equal(2, Convert.ToInt32(data.Db.GetScalar("SELECT COUNT(*) FROM PX_FPRINT WHERE PX_Id = 2")));
+
+                    // The other footer's stored text line typed over and saved.
+                    Control scroll = (Control)Field(OpenOffer<frmPromoFX>(promo, 3), "xtraScrollableControl1");
+                    Type(scroll.Controls.Cast<Control>().SelectMany(p => p.Controls.OfType<DevExpress.XtraEditors.MemoEdit>()).Single(), "Come again");
+                    ((Button)Field(promo, "sbSave")).PerformClick();
+                    Assert.Equal("Come again", Convert.ToString(data.Db.GetScalar("SELECT Text FROM PX_FPRINT WHERE PX_Id = 3 AND ItemNo = 1")));
                 }
             });
         }
