@@ -219,13 +219,14 @@ namespace Elvotor.Base.POS
 			}
 			if (dtCVC_NO.GetChanges() != null)
 			{
-				// Unchanged rows are marked Added so that they are inserted again after the
+				// Every row still in the grid is marked Added so that it is inserted again after the
 				// blanket DELETE below. Without this, every range the user did not touch would be
-				// lost on save.
+				// lost on save, and an edited range's UPDATE would find no row left to update.
 				foreach (DataRow row in dtCVC_NO.Rows)
 				{
-					if (row.RowState == DataRowState.Unchanged)
+					if (row.RowState != DataRowState.Deleted)
 					{
+						row.AcceptChanges();
 						row.SetAdded();
 					}
 				}

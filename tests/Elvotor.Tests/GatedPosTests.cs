@@ -437,6 +437,28 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Coupon_number_range_edited_in_the_grid_is_saved_with_its_new_end()
+        {
+            Gated(PxLicenseInfo.Editions.Standard, "HasPromotion=True", (data, abb) =>
+            {
+                // A coupon offer of 10% off with two number ranges.
+                Assert.Null(data.Db.ExecQuery("INSERT PX_CVC(PX_Id, DType, DVal, KeepNumber) VALUES(2, 'R', 10, 1)"));
+                Assert.Null(data.Db.ExecQuery("INSERT PX_CVC_NO(PX_Id, S_CVC_No, E_CVC_No) VALUES(2, 'A100', 'A199'), (2, 'B100', 'B199')"));
+                StoreOffer(data, 2, "MD");
+                using (frmPromo promo = new frmPromo())
+                {
+                    promo.Show();
+                    frmPromoMD coupons = OpenOffer<frmPromoMD>(promo, 2);
+                    // The first range's end typed over, as the grid posts the cell.
+                    ((DataTable)Field(coupons, "dtCVC_NO")).Select("S_CVC_No = 'A100'")[0]["E_CVC_No"] = "A299";
+                    ((Button)Field(promo, "sbSave")).PerformClick();
+                }
+                Assert.Equal("A299", Convert.ToString(data.Db.GetScalar("SELECT E_CVC_No FROM PX_CVC_NO WHERE PX_Id = 2 AND S_CVC_No = 'A100'")));
+                Assert.Equal("B199", Convert.ToString(data.Db.GetScalar("SELECT E_CVC_No FROM PX_CVC_NO WHERE PX_Id = 2 AND S_CVC_No = 'B100'")));
+            });
+        }
+
+        [Fact]
         public void E_journal_written_at_a_sale_is_read_back_in_the_e_journal_viewer()
         {
             Gated(PxLicenseInfo.Editions.Standard, "HasEJournal=True", (data, abb) =>
