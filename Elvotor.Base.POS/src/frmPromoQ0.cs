@@ -101,7 +101,7 @@ namespace Elvotor.Base.POS {
             dtSTD_MP.PrimaryKey = new DataColumn[] { dtSTD_MP.Columns["PX_Id"], dtSTD_MP.Columns["RType"], dtSTD_MP.Columns["IType"], dtSTD_MP.Columns["SX_Id"], dtSTD_MP.Columns["GX_Id"], dtSTD_MP.Columns["BC_Id"] };
             pxProductList.DataSource = dtSTD_MP;
 
-            cmd = @" SELECT * FROM PX_STD_IC WHERE (PX_Id = " + px_id + ") AND (RType = " + 0 + ") ORDER BY Qty";
+            cmd = @" SELECT * FROM PX_STD_IC WHERE (PX_Id = " + px_id + ") AND (RType = 0) ORDER BY Qty";
             dtSTD_IC = PxBasePOS.Data.GetDataTable(cmd, "PX_STD_IC");
             gridControlIC.DataSource = dtSTD_IC;
             // Next ItemId for a new tier row. InitNewRow uses it and RowUpdated advances it.
@@ -250,8 +250,8 @@ namespace Elvotor.Base.POS {
             }
 
             if (dtSTD_MP.GetChanges() != null) {
-                // Unchanged rows are marked Added. The DELETE below clears every PX_STD_MP row for
-                // this PX_Id, so these rows must be written again.
+                // Unchanged rows are marked Added. The DELETE below clears every RType 0 PX_STD_MP
+                // row for this PX_Id, so these rows must be written again.
                 foreach (DataRow row in dtSTD_MP.Rows) {
                     if (row.RowState == DataRowState.Unchanged) {
                         row.SetAdded();
@@ -260,7 +260,7 @@ namespace Elvotor.Base.POS {
 
                 // Must precede the generated inserts in the batch, or the fresh rows would be
                 // deleted too.
-                cmd += " DELETE PX_STD_MP WHERE (PX_Id = " + px_id + ")\n";
+                cmd += " DELETE PX_STD_MP WHERE (PX_Id = " + px_id + ") AND (RType = 0)\n";
                 cmd += PxBasePOS.Data.GetInsertUpdateDeleteSQL(dtSTD_MP);
             }
             if (dtSTD_IC.GetChanges() != null) {

@@ -459,6 +459,39 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Quantity_and_value_offers_saving_their_item_list_keep_the_offer_rows_of_another_side()
+        {
+            Gated(PxLicenseInfo.Editions.Standard, "HasPromotion=True", (data, abb) =>
+            {
+                string[] types = { "Q0" };
+                for (int i = 0; i < types.Length; i++)
+                {
+                    // Each offer lists barcode 1 on its own side (RType 0) and barcode 2 on the other (RType 1).
+                    StoreOffer(data, 2 + i, types[i]);
+                    Assert.Null(data.Db.ExecQuery("INSERT PX_STD_MP(PX_Id, RType, BC_Id, UseField) VALUES(" + (2 + i) + ", 0, 1, 'BC')"));
+                    Assert.Null(data.Db.ExecQuery("INSERT PX_STD_MP(PX_Id, RType, BC_Id, UseField) VALUES(" + (2 + i) + ", 1, 2, 'BC')"));
+                }
+                using (frmPromo promo = new frmPromo())
+                {
+                    promo.Show();
+                    for (int i = 0; i < types.Length; i++)
+                    {
+                        // Its one item taken off the list, as the list's Remove does.
+                        Form offer = OpenOffer<Form>(promo, 2 + i);
+                        Elvotor.Controls.PxProductList list = offer.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(offer)).OfType<Elvotor.Controls.PxProductList>().Single();
+                        ((DataTable)list.DataSource).Rows[0].Delete();
+                    }
+                    ((Button)Field(promo, "sbSave")).PerformClick();
+                }
+                for (int i = 0; i < types.Length; i++)
+                {
+                    Assert.Equal(0, Convert.ToInt32(data.Db.GetScalar("SELECT COUNT(*) FROM PX_STD_MP WHERE PX_Id = " + (2 + i) + " AND RType = 0")));
+                    Assert.Equal(2, Convert.ToInt32(data.Db.GetScalar("SELECT BC_Id FROM PX_STD_MP WHERE PX_Id = " + (2 + i) + " AND RType = 1")));
+                }
+            });
+        }
+
+        [Fact]
         public void E_journal_written_at_a_sale_is_read_back_in_the_e_journal_viewer()
         {
             Gated(PxLicenseInfo.Editions.Standard, "HasEJournal=True", (data, abb) =>
