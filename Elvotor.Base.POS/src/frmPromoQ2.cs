@@ -296,7 +296,7 @@ namespace Elvotor.Base.POS
                     if (row.RowState == DataRowState.Unchanged) row.SetAdded();
                 }
 
-                SQL += " DELETE PX_STD_MP WHERE (PX_Id = " + px_id + ")\n";
+                SQL += " DELETE PX_STD_MP WHERE (PX_Id = " + px_id + ") AND (RType = " + (int)POSQ_RType.Buy + ")\n";
                 SQL += PxBasePOS.Data.GetInsertUpdateDeleteSQL(dtSTD_MP);
             }
 
