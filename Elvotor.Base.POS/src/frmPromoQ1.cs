@@ -107,7 +107,7 @@ namespace Elvotor.Base.POS
             pxProductList.DataSource = dtSTD_MP;
 
             m_sql = " SELECT * FROM PX_STD_IC WHERE"
-                + " (PX_Id = " + px_id + ") AND (RType = " + 0 + ") ORDER BY Qty";
+                + " (PX_Id = " + px_id + ") AND (RType = 0) ORDER BY Qty";
             dtSTD_IC = PxBasePOS.Data.GetDataTable(m_sql, "PX_STD_IC");
             gridControlIC.DataSource = dtSTD_IC;
 
@@ -288,8 +288,8 @@ namespace Elvotor.Base.POS
             //ITEM
             if (dtSTD_MP.GetChanges() != null)
             {
-                // The DELETE below wipes every stored row of this promotion, so rows that were
-                // loaded and left untouched are marked Added to be inserted again.
+                // The DELETE below wipes every stored RType 0 row of this promotion, so rows that
+                // were loaded and left untouched are marked Added to be inserted again.
                 foreach (DataRow row in dtSTD_MP.Rows)
                 {
                     if (row.RowState == DataRowState.Unchanged)
@@ -298,7 +298,7 @@ namespace Elvotor.Base.POS
 
                 // Clears the stored product list for this promotion, so the statements that follow
                 // rebuild it from the table.
-                m_sql += " DELETE PX_STD_MP WHERE (PX_Id = " + px_id + ")\n";
+                m_sql += " DELETE PX_STD_MP WHERE (PX_Id = " + px_id + ") AND (RType = 0)\n";
                 m_sql += PxBasePOS.Data.GetInsertUpdateDeleteSQL(dtSTD_MP);
             }
 
