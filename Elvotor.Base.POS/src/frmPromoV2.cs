@@ -134,7 +134,7 @@ namespace Elvotor.Base.POS
             #endregion
 
             #region PX_STD_IC - dtSTD_IC            
-            cmd = " SELECT * FROM PX_STD_IC WHERE (PX_Id = " + px_id + ") AND (RType = " + 0 + ") ORDER BY Qty";
+            cmd = " SELECT * FROM PX_STD_IC WHERE (PX_Id = " + px_id + ") AND (RType = 0) ORDER BY Qty";
             dtSTD_IC = PxBasePOS.Data.GetDataTable(cmd, "PX_STD_IC");
             
             gridControlIC.DataSource = dtSTD_IC;
@@ -296,8 +296,8 @@ namespace Elvotor.Base.POS
             if (dtSTD_MP.GetChanges() != null)
             {
                 // PX_STD_MP is saved by wiping and reinserting. The DELETE below clears this
-                // promotion's rows, so untouched rows are flagged Added to be written back. Rows
-                // marked Deleted are not Unchanged and are not re-added.
+                // promotion's RType 0 rows, so untouched rows are flagged Added to be written back.
+                // Rows marked Deleted are not Unchanged and are not re-added.
                 foreach (DataRow row in dtSTD_MP.Rows)
                 {
                     if (row.RowState == DataRowState.Unchanged)
@@ -306,7 +306,7 @@ namespace Elvotor.Base.POS
 
                 // This DELETE is placed in the batch ahead of the generated statements, so the
                 // reinserts run after it.
-                cmd += @" DELETE PX_STD_MP WHERE (PX_Id = " + px_id + ")" + "\n";
+                cmd += @" DELETE PX_STD_MP WHERE (PX_Id = " + px_id + ") AND (RType = 0)" + "\n";
                 cmd += PxBasePOS.Data.GetInsertUpdateDeleteSQL(dtSTD_MP);
             }
 

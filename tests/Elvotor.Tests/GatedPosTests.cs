@@ -463,7 +463,7 @@ namespace Elvotor.Tests
         {
             Gated(PxLicenseInfo.Editions.Standard, "HasPromotion=True", (data, abb) =>
             {
-                string[] types = { "Q0", "Q1", "Q2" };
+                string[] types = { "Q0", "Q1", "Q2", "V2" };
                 for (int i = 0; i < types.Length; i++)
                 {
                     // Each offer lists barcode 1 on its own side (RType 0) and barcode 2 on the other (RType 1).
