@@ -157,6 +157,9 @@ namespace Elvotor.Base.POS
             // Only barcode joins are loaded for the offer list; its group button is hidden in the
             // designer.
             dtSTD_MP_O = PxBasePOS.Data.GetDataTable(sql, "PX_STD_MP");
+            // The outer join leaves the table without a key; the add handler's Find needs the
+            // same six-column key as the condition list.
+            dtSTD_MP_O.PrimaryKey = new DataColumn[] { dtSTD_MP_O.Columns["PX_Id"], dtSTD_MP_O.Columns["RType"], dtSTD_MP_O.Columns["IType"], dtSTD_MP_O.Columns["SX_Id"], dtSTD_MP_O.Columns["GX_Id"], dtSTD_MP_O.Columns["BC_Id"] };
             pxProductList_O.DataSource = dtSTD_MP_O;
             pxProductList_O.Tag = PxPromo.RTypes.Benefit;
 
