@@ -389,12 +389,12 @@ namespace Elvotor.Base.POS
             PxErrorMsg errMsg = null;
             // A non-null result means the save reported an error; null means it succeeded.
             errMsg = PxBasePOS.Data.PostDataRow(row);
-            row.AcceptChanges();
             if (errMsg != null)
             {
                 errMsg.ShowError();
                 return;
             }
+            row.AcceptChanges();
             this.Close();
         }
 

@@ -30,8 +30,10 @@ namespace Elvotor.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        [Fact]
-        public void Pos_config_lists_its_settings_and_saves_the_settle_slip_chosen_in_the_grid()
+        /// <summary>
+        /// The default POS settings row (no settle slip) in the list the POS config window reads.
+        /// </summary>
+        private DataRow DefaultConfigRow()
         {
             PosTests.NewData(this.server.NewDatabase());
             Assert.Null(PxBasePOS.Db.ExecQuery("IF NOT EXISTS(SELECT * FROM ConfigPOS WHERE BH_Id = -1) BEGIN INSERT ConfigPOS(BH_Id) VALUES(-1) END"));
@@ -42,6 +44,14 @@ namespace Elvotor.Tests
             row["Description"] = "Default";
             row["PrintSettleSlip"] = false;
             table.AcceptChanges();
+            return row;
+        }
+
+        [Fact]
+        public void Pos_config_lists_its_settings_and_saves_the_settle_slip_chosen_in_the_grid()
+        {
+            DataRow row = DefaultConfigRow();
+            DataTable table = row.Table;
 
             using (frmConfigPOS_Setting form = new frmConfigPOS_Setting(table, row))
             {
@@ -54,6 +64,43 @@ namespace Elvotor.Tests
                 grid.ShowEditor();
                 ImageComboBoxEdit editor = (ImageComboBoxEdit)grid.ActiveEditor;
                 editor.SelectedIndex = 0;
+                Field<SimpleButton>(form, "sbOK").PerformClick();
+            }
+
+            DataTable saved = PxBasePOS.Data.GetDataTable("SELECT PrintSettleSlip FROM ConfigPOS WHERE BH_Id = -1", "ConfigPOS");
+            Assert.True(Convert.ToBoolean(saved.Rows[0]["PrintSettleSlip"]));
+        }
+
+        /// <summary>
+        /// The server refuses the first OK (its error shown, the window closed by its OK button);
+        /// the settings opened again from the list and OK, once the server takes them, save the
+        /// setting chosen.
+        /// </summary>
+        [Fact]
+        public void Pos_config_ok_after_a_refused_save_saves_the_setting_again()
+        {
+            DataRow row = DefaultConfigRow();
+            DataTable table = row.Table;
+            // The server refuses the update and keeps the stored row (SQL Server rolls an update back
+            // when its trigger fails; the stand-in keeps it, so the trigger puts the row back itself).
+            Assert.Null(PxBasePOS.Db.ExecQuery("CREATE TRIGGER ConfigPOS_Refused ON ConfigPOS AFTER UPDATE AS BEGIN "
+                + "UPDATE ConfigPOS SET PrintSettleSlip = d.PrintSettleSlip FROM ConfigPOS JOIN deleted d ON d.BH_Id = ConfigPOS.BH_Id; "
+                + "THROW 50000, 'The settings are locked.', 1; END"));
+
+            using (frmConfigPOS_Setting form = new frmConfigPOS_Setting(table, row))
+            {
+                form.Show();
+                VGridControl grid = Field<VGridControl>(form, "vGrid");
+                grid.FocusedRow = grid.GetRowByFieldName("PrintSettleSlip");
+                grid.ShowEditor();
+                ((ImageComboBoxEdit)grid.ActiveEditor).SelectedIndex = 0;
+                GatedCrmReportTests.Run(Field<SimpleButton>(form, "sbOK").PerformClick, GatedCrmReportTests.On("MessageBoxForm", f => f.DialogResult = DialogResult.OK));
+            }
+
+            Assert.Null(PxBasePOS.Db.ExecQuery("DROP TRIGGER ConfigPOS_Refused"));
+            using (frmConfigPOS_Setting form = new frmConfigPOS_Setting(table, row))
+            {
+                form.Show();
                 Field<SimpleButton>(form, "sbOK").PerformClick();
             }
 
