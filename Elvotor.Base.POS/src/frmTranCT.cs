@@ -80,7 +80,7 @@ namespace Elvotor.Base.POS
             if (CT_Id != null)
             {
                 // If the id matches nothing, SetInfo clears the panel.
-                string sql = sqlCT + " AND CT_Id = '" + SqlText(CT_Id) + "'";
+                string sql = sqlCT + " AND CT.Id = '" + SqlText(CT_Id) + "'";
                 dtCT = PxBasePOS.Data.GetDataTable(sql, "MAS_CT");
 
                 SetInfo();

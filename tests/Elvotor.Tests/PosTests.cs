@@ -396,5 +396,18 @@ namespace Elvotor.Tests
             Assert.True(journal.IsDataFileExists);
             Assert.Equal("Receipt 000001\nTotal 107.00", journal.GetJournal());
         }
+
+        [Fact]
+        public void Customer_dialog_opened_for_a_customer_without_a_member_card_takes_the_customer()
+        {
+            NewData();
+            // The seeded cash customer has no member card.
+            using (frmTranCT form = new frmTranCT("1"))
+            {
+                Assert.NotNull(form.SelectedRow);
+                Assert.Equal(1, Convert.ToInt32(form.SelectedRow["Id"]));
+                Assert.True(EditorsTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "sbOK").Enabled);
+            }
+        }
     }
 }
