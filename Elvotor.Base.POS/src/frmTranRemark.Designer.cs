@@ -105,6 +105,7 @@ namespace Elvotor.Base.POS
             this.sbOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.sbOK.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(222)));
             this.sbOK.Appearance.Options.UseFont = true;
+            this.sbOK.Enabled = false;
             this.sbOK.Location = new System.Drawing.Point(537, 188);
             this.sbOK.Name = "sbOK";
             this.sbOK.Size = new System.Drawing.Size(97, 37);
@@ -123,6 +124,7 @@ namespace Elvotor.Base.POS
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.comboRemark.Size = new System.Drawing.Size(616, 26);
             this.comboRemark.TabIndex = 7;
+            this.comboRemark.EditValueChanged += new System.EventHandler(this.te_Remark_EditValueChanged);
             // 
             // frmTranRemark
             // 

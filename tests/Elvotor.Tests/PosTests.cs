@@ -409,5 +409,30 @@ namespace Elvotor.Tests
                 Assert.True(EditorsTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "sbOK").Enabled);
             }
         }
+
+        [Fact]
+        public void Void_reason_dialog_confirms_no_empty_reason_and_takes_a_typed_one()
+        {
+            NewData();
+            using (frmTranRemark form = new frmTranRemark(frmTranRemark.ReasonFor.VoidTransaction, false))
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                DevExpress.XtraEditors.ComboBoxEdit reason = EditorsTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboRemark");
+                System.Reflection.MethodInfo keyDown = typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+                // Enter with no reason, then with spaces only.
+                keyDown.Invoke(form, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                reason.Text = "   ";
+                keyDown.Invoke(form, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                Assert.Null(form.Remark);
+                Assert.True(form.Visible);
+
+                reason.Text = "Wrong item";
+                keyDown.Invoke(form, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
+                Assert.Equal("Wrong item", form.Remark);
+            }
+        }
     }
 }
