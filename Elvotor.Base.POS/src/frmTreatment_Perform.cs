@@ -134,8 +134,8 @@ namespace Elvotor.Base.POS
 
             gridSX.DataSource = PxBasePOS.Data.GetDataTable(sql);
             pfDate.StartDate = PxConvert.ToDateTime(rowPF["PFDate"]);
-            startTime.EditValue = PxConvert.ToDateTime(rowPF["S_Time"]);
-            endTime.EditValue = PxConvert.ToDateTime(rowPF["E_Time"]);
+            startTime.EditValue = DateTime.Today + PxConvert.ToTimeSpan(rowPF["S_Time"]);
+            endTime.EditValue = DateTime.Today + PxConvert.ToTimeSpan(rowPF["E_Time"]);
             // Edit mode expects tableUS to have at least one row. Both employee selectors take the
             // ST_Id of its first row.
             px_ST_Id_TS.EditValue = tableUS.Rows[0]["ST_Id"];

@@ -434,5 +434,28 @@ namespace Elvotor.Tests
                 Assert.Equal("Wrong item", form.Remark);
             }
         }
+
+        [Fact]
+        public void Use_record_edited_in_its_dialog_keeps_its_times()
+        {
+            PxData data = NewData();
+            // The temporary employee both treats and supervises.
+            Assert.Null(data.Db.ExecQuery("UPDATE MAS_ST SET FunctionMask = 1049600 WHERE Id = 100000001"));
+            long cb_id = Convert.ToInt64(data.Db.GetScalar("INSERT NCB_CB(BH_Id, CT_Id, MP_Id, RegisDate, NTimes) VALUES(100, 1, 1, '2026-01-01', 10) SELECT @@IDENTITY"));
+            long pf_id = Convert.ToInt64(data.Db.GetScalar("INSERT NCB_PF(CB_Id, BH_Id, PFDate, S_Time, E_Time, RoomNo, ST_Id_TS) VALUES(" + cb_id + ", 100, '2026-03-02', '10:00', '10:30', 3, 100000001) SELECT @@IDENTITY"));
+            Assert.Null(data.Db.ExecQuery("INSERT NCB_PI(PF_Id, MP_Id, ST_Id) VALUES(" + pf_id + ", 1, 100000001)"));
+
+            DataSet ds = new PxBasePOS.Treatment(1).GetDataSetPF(cb_id);
+            using (frmTreatment_Perform form = new frmTreatment_Perform(PxBasePOS.Treatment.GetDataRowCB(cb_id), ds.Tables["NCB_PF"].Rows[0], ds.Tables["NCB_PI"]))
+            {
+                form.Show();
+                EditorsTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "sbOK").PerformClick();
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
+            }
+
+            DataRow saved = data.GetDataTable("SELECT S_Time, E_Time FROM NCB_PF WHERE Id = " + pf_id).Rows[0];
+            Assert.Equal(new TimeSpan(10, 0, 0), Elvotor.Util.PxConvert.ToTimeSpan(saved["S_Time"]));
+            Assert.Equal(new TimeSpan(10, 30, 0), Elvotor.Util.PxConvert.ToTimeSpan(saved["E_Time"]));
+        }
     }
 }
