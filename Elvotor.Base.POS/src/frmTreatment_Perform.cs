@@ -136,6 +136,7 @@ namespace Elvotor.Base.POS
             pfDate.StartDate = PxConvert.ToDateTime(rowPF["PFDate"]);
             startTime.EditValue = DateTime.Today + PxConvert.ToTimeSpan(rowPF["S_Time"]);
             endTime.EditValue = DateTime.Today + PxConvert.ToTimeSpan(rowPF["E_Time"]);
+            roomNo.EditValue = PxConvert.ToInt32(rowPF["RoomNo"]);
             // Edit mode expects tableUS to have at least one row. Both employee selectors take the
             // ST_Id of its first row.
             px_ST_Id_TS.EditValue = tableUS.Rows[0]["ST_Id"];

@@ -436,7 +436,7 @@ namespace Elvotor.Tests
         }
 
         [Fact]
-        public void Use_record_edited_in_its_dialog_keeps_its_times()
+        public void Use_record_edited_in_its_dialog_keeps_its_times_and_room()
         {
             PxData data = NewData();
             // The temporary employee both treats and supervises.
@@ -453,9 +453,10 @@ namespace Elvotor.Tests
                 Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
             }
 
-            DataRow saved = data.GetDataTable("SELECT S_Time, E_Time FROM NCB_PF WHERE Id = " + pf_id).Rows[0];
+            DataRow saved = data.GetDataTable("SELECT S_Time, E_Time, RoomNo FROM NCB_PF WHERE Id = " + pf_id).Rows[0];
             Assert.Equal(new TimeSpan(10, 0, 0), Elvotor.Util.PxConvert.ToTimeSpan(saved["S_Time"]));
             Assert.Equal(new TimeSpan(10, 30, 0), Elvotor.Util.PxConvert.ToTimeSpan(saved["E_Time"]));
+            Assert.Equal(3, Convert.ToInt32(saved["RoomNo"]));
         }
     }
 }
