@@ -28,8 +28,11 @@ namespace Elvotor.Tests
             return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        [Fact]
-        public void The_cashier_logs_on_to_the_head_office_terminal_and_opens_a_shift()
+        /// <summary>
+        /// Program.Main's library set-up on a new database, then the log-on screen as PxBasePOS.LogOnPOS
+        /// shows it: onScreen acts on it, and the screen is closed if it is still open.
+        /// </summary>
+        private bool LogOnThroughTheScreen(Action<Form> onScreen)
         {
             string saved = PxFile.File.DatabaseConnection;
             try
@@ -46,21 +49,13 @@ namespace Elvotor.Tests
                     if (form == null)
                         return;
                     Application.Idle -= idle;
-                    ((Control)Field(form, "te_STCode")).Text = "001";
-                    ((Control)Field(form, "te_Password")).Text = "001";
-                    ((Button)Field(form, "sbLogOn")).PerformClick();
+                    onScreen(form);
                     if (form.Visible)
                         form.Close();
                 };
                 Application.Idle += idle;
 
-                Assert.True(PxBasePOS.LogOnPOS());
-
-                Assert.Equal(100, PxBasePOS.CurrentSession.BH_Id);
-                Assert.Equal("001", PxBasePOS.CurrentSession.TMCode);
-                Assert.Equal(100000001, PxBasePOS.CurrentSession.CashierId);
-                Assert.Equal(1, PxBasePOS.CurrentSession.ShiftNo);
-                Assert.Equal("True", Convert.ToString(PxBasePOS.Db.GetScalar("SELECT LogStatus FROM POS_TM WHERE BH_Id = 100 AND TMCode = '001'")));
+                return PxBasePOS.LogOnPOS();
             }
             finally
             {
@@ -69,40 +64,35 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void The_cashier_logs_on_to_the_head_office_terminal_and_opens_a_shift()
+        {
+            Assert.True(LogOnThroughTheScreen(form =>
+            {
+                ((Control)Field(form, "te_STCode")).Text = "001";
+                ((Control)Field(form, "te_Password")).Text = "001";
+                ((Button)Field(form, "sbLogOn")).PerformClick();
+            }));
+
+            Assert.Equal(100, PxBasePOS.CurrentSession.BH_Id);
+            Assert.Equal("001", PxBasePOS.CurrentSession.TMCode);
+            Assert.Equal(100000001, PxBasePOS.CurrentSession.CashierId);
+            Assert.Equal(1, PxBasePOS.CurrentSession.ShiftNo);
+            Assert.Equal("True", Convert.ToString(PxBasePOS.Db.GetScalar("SELECT LogStatus FROM POS_TM WHERE BH_Id = 100 AND TMCode = '001'")));
+        }
+
+        [Fact]
         public void Ctrl_Space_on_the_log_on_screen_logs_no_cashier_on_without_a_password()
         {
-            string saved = PxFile.File.DatabaseConnection;
-            try
+            bool stillOpen = false;
+            Assert.False(LogOnThroughTheScreen(form =>
             {
-                SqlServerFixture.SaveConnectionProfile(this.server.NewDatabase());
+                form.GetType().GetMethod("frmLogOnPOS_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.Space) });
+                stillOpen = form.Visible;
+            }));
 
-                Type program = Assembly.Load("Elvotor.App.POS").GetType("Elvotor.App.POS.Program");
-                program.GetMethod("SetLibrary").Invoke(null, null);
-
-                bool stillOpen = false;
-                EventHandler idle = null;
-                idle = delegate
-                {
-                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(frmLogOnPOS) && f.Visible);
-                    if (form == null)
-                        return;
-                    Application.Idle -= idle;
-                    form.GetType().GetMethod("frmLogOnPOS_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(form, new object[] { form, new KeyEventArgs(Keys.Control | Keys.Space) });
-                    stillOpen = form.Visible;
-                    if (form.Visible)
-                        form.Close();
-                };
-                Application.Idle += idle;
-
-                Assert.False(PxBasePOS.LogOnPOS());
-                Assert.True(stillOpen);
-                Assert.Equal("False", Convert.ToString(PxBasePOS.Db.GetScalar("SELECT LogStatus FROM POS_TM WHERE BH_Id = 100 AND TMCode = '001'")));
-            }
-            finally
-            {
-                PxFile.File.DatabaseConnection = saved;
-            }
+            Assert.True(stillOpen);
+            Assert.Equal("False", Convert.ToString(PxBasePOS.Db.GetScalar("SELECT LogStatus FROM POS_TM WHERE BH_Id = 100 AND TMCode = '001'")));
         }
     }
 }
