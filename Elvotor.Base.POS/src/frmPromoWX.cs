@@ -433,11 +433,11 @@ namespace Elvotor.Base.POS
                         ) + ")\n";
                 }
 
-                // The import writes straight to the database, outside Save. It replaces every item
-                // of this promotion, and the inner join on BCCode drops barcodes that are not in
+                // The import writes straight to the database, outside Save. It replaces every RType 0
+                // item of this promotion, and the inner join on BCCode drops barcodes that are not in
                 // MAS_MP_BC.
                 sql2 += @"
-                    DELETE  PX_STD_MP WHERE PX_Id = " + px_id + @"
+                    DELETE  PX_STD_MP WHERE PX_Id = " + px_id + @" AND RType = 0
                     INSERT	PX_STD_MP (PX_Id,RType,IType,SX_Id,GX_Id,BC_Id,UseField,DiscountStr)
                     SELECT	" + PxSQL.ToValues(new object[] { px_id, 0, 0, -1, -1 }) + @",
                              BC.Id,'BC',T.DiscountStr 

@@ -492,6 +492,36 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Discount_offer_item_import_keeps_the_offer_rows_of_another_side()
+        {
+            Gated(PxLicenseInfo.Editions.Standard, "HasPromotion=True", (data, abb) =>
+            {
+                PosTests.Product(data, 1, 107m, true);
+                StoreOffer(data, 2, "WX");
+                Assert.Null(data.Db.ExecQuery("INSERT PX_STD_MP(PX_Id, RType, BC_Id, UseField) VALUES(2, 1, 2, 'BC')"));
+                // A file of barcode BC1 at 10% off, picked in the import's file dialog.
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "elvotor-import-" + Guid.NewGuid().ToString("N") + ".csv");
+                System.IO.File.WriteAllText(file, "Barcode,DiscountStr\r\nBC1,10%\r\n");
+                System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+                using (frmPromo promo = new frmPromo())
+                {
+                    promo.Show();
+                    frmPromoWX offer = OpenOffer<frmPromoWX>(promo, 2);
+                    GatedCrmReportTests.Run(((Button)Field(offer, "btnImportMP")).PerformClick,
+                        GatedCrmReportTests.On("frmImportFrom", f => ((Button)Field(f, "sbOK")).PerformClick()),
+                        GatedCrmReportTests.On("DialogForm", f =>
+                        {
+                            f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
+                            f.AcceptButton.PerformClick();
+                        }),
+                        GatedCrmReportTests.On("MessageBoxForm", f => f.DialogResult = DialogResult.OK));
+                }
+                Assert.Equal(1, Convert.ToInt32(data.Db.GetScalar("SELECT BC_Id FROM PX_STD_MP WHERE PX_Id = 2 AND RType = 0")));
+                Assert.Equal(2, Convert.ToInt32(data.Db.GetScalar("SELECT BC_Id FROM PX_STD_MP WHERE PX_Id = 2 AND RType = 1")));
+            });
+        }
+
+        [Fact]
         public void E_journal_written_at_a_sale_is_read_back_in_the_e_journal_viewer()
         {
             Gated(PxLicenseInfo.Editions.Standard, "HasEJournal=True", (data, abb) =>
