@@ -626,7 +626,14 @@ namespace Elvotor.Base.POS
                     return;
                 }
 
-                data.PostDataTable(this.dtFPRINT);
+                PxErrorMsg errorPost = data.PostDataTable(this.dtFPRINT);
+                if (errorPost != null)
+                {
+                    errorPost.ShowError();
+                    db.RollbackTransaction();
+                    return;
+                }
+
                 db.CommitTransaction();
                 // Runs only after a successful commit, so the posted rows become Unchanged and a
                 // later post does not treat them as new.
