@@ -736,7 +736,7 @@ namespace Elvotor.Base.Document
             drDOC.BeginEdit();
 
             // ถ้าติด - คือ บวก พปไ.  ถ้าติด +  คือ ลบ พปไ.
-            drDOC["DiscountStr"] = drDOC["DiscountStr"] + decimal.Round((_difADJ - Convert.ToDecimal(drDOC["DiscountAmt"])), 2).ToString("+#,##0.00");
+            drDOC["DiscountStr"] = drDOC["DiscountStr"] + decimal.Round((_difADJ - Convert.ToDecimal(drDOC["DiscountAmt"])), 2).ToString("+#,##0.00;+-#,##0.00");
 
             drDOC.EndEdit();
 

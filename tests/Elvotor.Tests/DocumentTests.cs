@@ -202,6 +202,25 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Total_reflected_above_the_documents_value_adds_the_difference_as_a_negative_discount()
+        {
+            DataTable header = new DataTable("DOC_AR_HS");
+            foreach (string column in new[] { "VatRate", "DiscountAmt", "Val", "Net" })
+                header.Columns.Add(column, typeof(decimal));
+            header.Columns.Add("VatType");
+            header.Columns.Add("DiscountStr");
+            DataRow row = header.Rows.Add(0m, 0m, 100m, 100m, "E", "");
+            DataTable items = new DataTable();
+            items.Columns.Add("Qty", typeof(decimal));
+            items.Columns.Add("Total", typeof(decimal));
+            items.Columns.Add("Vatable", typeof(bool));
+            items.Rows.Add(1m, 100m, true);
+
+            PxBaseDoc._ReflectDocTotal(ref row, items, 105m);
+            Assert.Equal(105m, PxConvert.ToDecimal(row["Net"]));
+        }
+
+        [Fact]
         public void Request_copied_into_an_order_holding_another_requests_line_adds_only_its_own_quantity()
         {
             NewDatabase(this.server);
