@@ -595,15 +595,15 @@ namespace Elvotor.Base.Document
                     lang = "TH";
                 }
 
-                // The year part is always the last two digits of the Gregorian year; the (e) and
-                // (t) markers only switch the year part on. For 2024, y is "24". Every 'y' is
+                // The year part is the last two digits of the Gregorian year for (e) and of the
+                // Thai year (Gregorian + 543) for (t). For 2024, y is "24" or "67". Every 'y' is
                 // stripped from the mask, and the year is appended after the mask text rather than
                 // placed where the 'y' stood.
                 if (lang != "")
                 {
                     int currentYear = DateTime.Now.Year;
 
-                    y = currentYear.ToString().Substring(2, 2);
+                    y = (lang == "TH" ? currentYear + 543 : currentYear).ToString().Substring(2, 2);
 
                     // A null DocYear counts as a change of year, so a DOC_DR row that has never
                     // been used starts at 1.

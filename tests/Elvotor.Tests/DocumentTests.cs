@@ -221,6 +221,15 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Document_number_of_a_thai_year_mask_carries_the_thai_year()
+        {
+            NewDatabase(this.server);
+            Assert.Null(PxBaseDoc.Db.ExecQuery("UPDATE DOC_DR SET DocMask = 'AIyy(t)mm9999' WHERE BH_Id = 100 AND DPCode = '211000'"));
+            string thaiYear = (DateTime.Today.Year + 543).ToString().Substring(2, 2);
+            Assert.Equal("HO-AI" + thaiYear + DateTime.Today.Month.ToString("00") + "0001", PxBaseDoc.Helpers.GetDocNextNo(HeadOffice, new DocParams("211000"), false));
+        }
+
+        [Fact]
         public void Request_copied_into_an_order_holding_another_requests_line_adds_only_its_own_quantity()
         {
             NewDatabase(this.server);
