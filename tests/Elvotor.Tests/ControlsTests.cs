@@ -220,6 +220,31 @@ namespace Elvotor.Tests
             Assert.Equal(5m + 19.5m, PxDiscount.GetDiscountValue(200m, "5+10%"));
         }
 
+        private static bool GroupEnabledAfterReadOnly(Control list, Action<bool> setReadOnly)
+        {
+            setReadOnly(true);
+            setReadOnly(false);
+            return list.Controls.Find("b_Group", true)[0].Enabled;
+        }
+
+        [Fact]
+        public void ListsLeavingReadOnlyKeepTheGroupButtonDisabledThroughButton()
+        {
+            PxCustomerList customers = new PxCustomerList();
+            customers.Button.EnabledGroupButton = false;
+            Assert.False(GroupEnabledAfterReadOnly(customers, v => customers.ReadOnly = v));
+            PxSupplierList suppliers = new PxSupplierList();
+            suppliers.Button.EnabledGroupButton = false;
+            Assert.False(GroupEnabledAfterReadOnly(suppliers, v => suppliers.ReadOnly = v));
+            PxProductList products = new PxProductList();
+            products.Button.EnabledGroupButton = false;
+            Assert.False(GroupEnabledAfterReadOnly(products, v => products.ReadOnly = v));
+            PxProductModelList models = new PxProductModelList();
+            models.Button.EnabledGroupButton = false;
+            Assert.False(GroupEnabledAfterReadOnly(models, v => models.ReadOnly = v));
+            Assert.True(customers.Controls.Find("b_Customer", true)[0].Enabled);
+        }
+
         public class SingleForm : Form
         {
         }

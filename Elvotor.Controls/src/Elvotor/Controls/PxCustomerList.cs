@@ -130,11 +130,11 @@ namespace Elvotor.Controls
                 // The field is set before the updates below because UpdateButtonState reads
                 // readOnly when it computes Enabled.
                 readOnly = value;
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledEntireButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledGroupButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledCustomerButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledRemoveButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledClearButton", !value));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledEntireButton", actionButton.EnabledEntireButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledGroupButton", actionButton.EnabledGroupButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledCustomerButton", actionButton.EnabledCustomerButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledRemoveButton", actionButton.EnabledRemoveButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledClearButton", actionButton.EnabledClearButton));
                 this.Invalidate();
             }
         }

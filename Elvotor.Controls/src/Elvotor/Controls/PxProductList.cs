@@ -95,14 +95,14 @@ namespace Elvotor.Controls
             {
                 this.readOnly = value;
 
-                // Leaving read-only passes true for all six buttons, so each becomes enabled
-                // regardless of Enabled values set earlier through Button.
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledEntireButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledScopeButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledGroupButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledProductButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledRemoveButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledClearButton", !value));
+                // Each of the six buttons takes its Enabled value set through Button, held down
+                // while read-only.
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledEntireButton", this.actionButton.EnabledEntireButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledScopeButton", this.actionButton.EnabledScopeButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledGroupButton", this.actionButton.EnabledGroupButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledProductButton", this.actionButton.EnabledProductButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledRemoveButton", this.actionButton.EnabledRemoveButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledClearButton", this.actionButton.EnabledClearButton));
                 Invalidate();
             }
         }

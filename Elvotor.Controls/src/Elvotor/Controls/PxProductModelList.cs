@@ -170,17 +170,17 @@ namespace Elvotor.Controls
         }
         private void SetReadOnly(bool value)
         {
-            // Acts only on an actual change. Each button is then set to the opposite of the new
-            // value.
+            // Acts only on an actual change. Each button then takes its Enabled value set through
+            // Button, held down while read-only.
             if (value != this.readOnly)
             {
                 readOnly = value;
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledEntireButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledScopeButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledGroupButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledProductButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledRemoveButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledClearButton", !value));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledEntireButton", actionButton.EnabledEntireButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledScopeButton", actionButton.EnabledScopeButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledGroupButton", actionButton.EnabledGroupButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledProductButton", actionButton.EnabledProductButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledRemoveButton", actionButton.EnabledRemoveButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledClearButton", actionButton.EnabledClearButton));
                 this.Invalidate();
             }
         }

@@ -126,7 +126,8 @@ namespace Elvotor.Controls
 
         /// <summary>
         /// Only a real change runs the updates. readOnly is stored first because UpdateButtonState
-        /// ANDs every Enabled value with !readOnly. Clearing read-only enables all five buttons.
+        /// ANDs every Enabled value with !readOnly. Clearing read-only gives the five buttons back
+        /// the Enabled values set through Button.
         /// </summary>
         private void SetReadOnly(bool value)
         {
@@ -134,11 +135,11 @@ namespace Elvotor.Controls
             {
                 readOnly = value;
 
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledEntireButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledGroupButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledSupplierButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledRemoveButton", !value));
-                UpdateButtonState(new PropertyChangedEventArgs("EnabledClearButton", !value));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledEntireButton", actionButton.EnabledEntireButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledGroupButton", actionButton.EnabledGroupButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledSupplierButton", actionButton.EnabledSupplierButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledRemoveButton", actionButton.EnabledRemoveButton));
+                UpdateButtonState(new PropertyChangedEventArgs("EnabledClearButton", actionButton.EnabledClearButton));
                 this.Invalidate();
             }
         }
