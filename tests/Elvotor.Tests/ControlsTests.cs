@@ -245,6 +245,15 @@ namespace Elvotor.Tests
             Assert.True(customers.Controls.Find("b_Customer", true)[0].Enabled);
         }
 
+        [Fact]
+        public void ZipCodeLookupGivenANewEditHeightGrowsWithItsEditor()
+        {
+            PxLookupZipCodes zip = new PxLookupZipCodes();
+            zip.EditHeight = 40;
+            Assert.Equal(40, zip.Height);
+            Assert.Equal(40, zip.EditHeight);
+        }
+
         public class SingleForm : Form
         {
         }

@@ -98,9 +98,10 @@ namespace Elvotor.Controls
             {
                 // This sets the control and the text box together. The designer turns AutoHeight
                 // off, so the text box keeps the height given here instead of sizing itself to its
-                // font. Realign later copies this height back to the control.
-                this.Height = value;
+                // font. The text box goes first, since the control's Resize runs Realign, which
+                // copies the text box height back to the control.
                 this.textEdit.Height = value;
+                this.Height = value;
             }
         }
         public object EditValue
