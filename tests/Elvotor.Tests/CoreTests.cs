@@ -208,6 +208,14 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void ProfileReadsAnEntryFromASectionThatHoldsAComment()
+        {
+            PxXmlProfile profile = new PxXmlProfile();
+            profile.LoadFromString("<profile><section name=\"PosTicket\"><!-- receipt --><entry name=\"Title\">TAX INV</entry></section></profile>");
+            Assert.Equal("TAX INV", profile.GetValue("PosTicket", "Title", ""));
+        }
+
+        [Fact]
         public void KeylockRejectsAnUnlockCodeNotSignedByTheVendor()
         {
             Elvotor.KinNumChar.Keylock keylock = new Elvotor.KinNumChar.Keylock("key");

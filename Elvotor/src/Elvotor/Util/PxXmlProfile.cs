@@ -152,7 +152,7 @@ namespace Elvotor.Util
 			//取匹配节点的子节点
 			foreach(XmlNode node in matchNode)
 			{
-				XmlAttribute attr=node.Attributes["name"];
+				XmlAttribute attr=node.Attributes==null?null:node.Attributes["name"];
 				if(attr!=null && attr.Value==entryName)
 				{
 					return node.InnerText;
