@@ -38,6 +38,7 @@ namespace Elvotor.Garmenix.Report
 
 
         private DataTable dt_Data;
+        volatile bool queryOk = false;
 
         private System.ComponentModel.IContainer components;
         
@@ -99,6 +100,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
+            this.queryOk = false;
 
             // Any other item falls back to the Excel export.
             Actions action = Actions.ToExcel;
@@ -124,8 +126,9 @@ namespace Elvotor.Garmenix.Report
             StopReport();
 
             // Labels print here on the UI thread after the worker has finished, from the rows
-            // QueryData left in dt_Data. The worker's switch has no PrintLabel case.
-            if (action == Actions.PrintLabel)
+            // QueryData left in dt_Data, only when this run's query read rows. The worker's switch
+            // has no PrintLabel case.
+            if (action == Actions.PrintLabel && this.queryOk)
             {
                 PxReport.PrintLabel(dt_Data);
             }
@@ -196,6 +199,7 @@ namespace Elvotor.Garmenix.Report
             {
                 return;
             }
+            this.queryOk = true;
 
             // arg must be a boxed Actions value, as passed by ExecuteReport.
             Actions action = (Actions)(arg);

@@ -357,5 +357,22 @@ namespace Elvotor.Tests
                     main.Close();
             }
         }
+
+        /// <summary>
+        /// Membership Expire Report's Print Label over a month in which no card expires: the screen says there is no
+        /// report data and opens no label window.
+        /// </summary>
+        [Fact]
+        public void Membership_expire_print_label_of_a_month_without_expiring_cards_opens_no_labels()
+        {
+            using (Elvotor.Garmenix.Report.frmCustomer_MembershipExpireReport form = new Elvotor.Garmenix.Report.frmCustomer_MembershipExpireReport())
+            {
+                form.Show();
+                ReportTests.SetDates(form, new DateTime(1990, 1, 1), new DateTime(1990, 1, 31));
+                int labels = Application.OpenForms.OfType<Elvotor.Garmenix.Report.frmCustomer_PrintLabel>().Count();
+                Run(((BarItem)BackofficeTests.Field(form, "buttonPrintLabel")).PerformClick, On("MessageBoxForm", f => f.DialogResult = DialogResult.OK));
+                Assert.Equal(labels, Application.OpenForms.OfType<Elvotor.Garmenix.Report.frmCustomer_PrintLabel>().Count());
+            }
+        }
     }
 }
