@@ -23,6 +23,7 @@ namespace Elvotor.Garmenix.Report
     public class frmRepDebtor_DebtorMovementReport : frmReportUI_Fx
     {
         private string reportName = "Debtor_DebtorMovementReport";
+        private volatile bool queryOk = false;
         private BarEditItem editDate;
         private BarEditItem editBranch;
         private BarEditItem editCustomerList;
@@ -87,6 +88,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(Object sender, ItemClickEventArgs e)
         {
             StartReport();
+            this.queryOk = false;
 
             // Threading
             var t = new System.Threading.Thread(QueryData);
@@ -100,6 +102,10 @@ namespace Elvotor.Garmenix.Report
             }
 
             StopReport();
+            if (!this.queryOk)
+            {
+                return;
+            }
 
             try
             {
@@ -207,6 +213,7 @@ namespace Elvotor.Garmenix.Report
             FastReport.Data.DataComponentBase dc;
             dc = report.GetDataSource("MASTER");
             dc.Enabled = true;
+            this.queryOk = true;
         }
 
         protected override void Dispose(bool disposing)

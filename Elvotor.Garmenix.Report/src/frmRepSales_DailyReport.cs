@@ -79,6 +79,7 @@ namespace Elvotor.Garmenix.Report
         #region Main Program
 
         string reportName = "Sales_DailyReport";
+        volatile bool queryOk = false;
 
         public frmRepSales_DailyReport()
         {
@@ -109,11 +110,13 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
+            this.queryOk = false;
             System.Threading.Thread thd = new System.Threading.Thread(this.QueryData);
             thd.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             thd.Start();
             while (thd.IsAlive) { Application.DoEvents(); }
             StopReport();
+            if (!this.queryOk) return;
 
             try
             {
@@ -236,6 +239,7 @@ namespace Elvotor.Garmenix.Report
             report.SetParameterValue("ReportDate", GetDateString(editDate));
             SetReportElementText(report.ChildObjects, ReportLanguage);
             report.GetDataSource("MASTER").Enabled = true;
+            this.queryOk = true;
         }
 
         #endregion

@@ -24,6 +24,7 @@ namespace Elvotor.Garmenix.Report
         /// a _By suffix per report type.
         /// </summary>
         private string reportName = "Sales_EmployeeReport";        
+        private volatile bool queryOk = false;
 
         public frmRepSales_EmployeeReport()
         {
@@ -113,6 +114,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
+            queryOk = false;
             // The UI culture is copied so resource lookups on the worker use the form's language.
             Thread th = new Thread(new ThreadStart(QueryData));
             th.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
@@ -124,6 +126,10 @@ namespace Elvotor.Garmenix.Report
             }
             
             StopReport();
+            if (!queryOk)
+            {
+                return;
+            }
 
             try
             {
@@ -346,6 +352,7 @@ namespace Elvotor.Garmenix.Report
             SetReportElementText(((FastReport.Base)report).ChildObjects, ReportLanguage);
 
             report.GetDataSource("MASTER").Enabled = true;
+            queryOk = true;
 
         }
     }

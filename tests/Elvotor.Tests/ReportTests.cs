@@ -145,6 +145,37 @@ namespace Elvotor.Tests
                 Assert.Equal(220, sheet.Cell(8, 5).GetDouble(), 6);
             }
         }
+        /// <summary>
+        /// Execute of a General report over a month with no sales and no customer movements: the screen says there is
+        /// no report data and shows no preview.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(frmRepSales_DailyReport))]
+        [InlineData(typeof(frmRepSales_EmployeeReport))]
+        [InlineData(typeof(frmRepDebtor_DebtorMovementReport))]
+        public void General_report_of_a_month_without_rows_shows_no_preview(Type screen)
+        {
+            this.NewDatabaseWithBills();
+            int shown = 0;
+            EventHandler opened = (s, e) => shown++;
+            FastReport.Utils.Config.PreviewSettings.PreviewOpened += opened;
+            try
+            {
+                using (frmReportUI form = (frmReportUI)Activator.CreateInstance(screen))
+                {
+                    form.Show();
+                    SetDates(form, new DateTime(1990, 1, 1), new DateTime(1990, 1, 31));
+                    GatedCrmReportTests.Run(() => screen.GetMethod("ExecuteReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null }),
+                        GatedCrmReportTests.On("MessageBoxForm", f => f.DialogResult = System.Windows.Forms.DialogResult.OK));
+                }
+            }
+            finally
+            {
+                FastReport.Utils.Config.PreviewSettings.PreviewOpened -= opened;
+            }
+            Assert.Equal(0, shown);
+        }
+
             [Fact]
         public void General_report_menu_lists_only_the_reports_the_user_has_a_right_to()
         {
