@@ -498,9 +498,9 @@ namespace Elvotor.App.Database.Synchronize
         }
 
         /// <summary>
-        /// Fills the server labels and, when asked, tests the central database; an empty result
-        /// means connected. With an empty server name, it returns the label text and skips the
-        /// test.
+        /// Fills the server labels (posted to the UI thread when the TestConnect worker calls it)
+        /// and, when asked, tests the central database; an empty result means connected. With an
+        /// empty server name, it returns the label text and skips the test.
         /// </summary>
         private string GetCentralDbConnection(bool withTestConnect)
         {
@@ -514,13 +514,27 @@ namespace Elvotor.App.Database.Synchronize
 
             if (PxDBSynchronize.CentralDB_ServerName == string.Empty)
             {
-                this.lc_ServerName.Text = "( not been set )";
-                this.lc_ConnectionStatus.Text = "";
-                return this.lc_ServerName.Text;
+                MethodInvoker showNotSet = delegate
+                {
+                    this.lc_ServerName.Text = "( not been set )";
+                    this.lc_ConnectionStatus.Text = "";
+                };
+                if (this.InvokeRequired)
+                    this.BeginInvoke(showNotSet);
+                else
+                    showNotSet();
+                return "( not been set )";
             }
             else
             {
-                this.lc_ServerName.Text = PxDBSynchronize.CentralDB_ServerName;
+                MethodInvoker showServer = delegate
+                {
+                    this.lc_ServerName.Text = PxDBSynchronize.CentralDB_ServerName;
+                };
+                if (this.InvokeRequired)
+                    this.BeginInvoke(showServer);
+                else
+                    showServer();
             }
 
             if (withTestConnect)

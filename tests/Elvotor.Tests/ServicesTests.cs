@@ -259,5 +259,38 @@ namespace Elvotor.Tests
             Assert.Equal("RByy(e)mm9999", centralDb.GetScalar("SELECT DocMask FROM DOC_DR WHERE BH_Id = 1 AND DPCode = '911000'"));
             Assert.Equal("  Complete", centralDb.GetScalar("SELECT Process FROM SYS_SITE WHERE BH_Id = 1"));
         }
+
+        /// <summary>
+        /// Test Connect at a branch whose central server is not set yet, run on a worker thread as a pass runs it: the
+        /// window's labels are written on the window's own thread (cross-thread checks on, as under a debugger).
+        /// </summary>
+        [Fact]
+        public void DbSynchronizeTestConnectOnItsWorkerShowsTheUnsetServerThroughTheWindowsThread()
+        {
+            SqlServerFixture.SaveConnectionProfile(this.server.NewDatabase());
+            string savedCentral = frmDbConnection.CentralDB_FilePath;
+            frmDbConnection.CentralDB_FilePath = Path.Combine(Path.GetTempPath(), "Elvotor.Test." + Guid.NewGuid().ToString("N") + ".central.xml");
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                using (Elvotor.App.Database.Synchronize.frmDBSync form = new Elvotor.App.Database.Synchronize.frmDBSync())
+                {
+                    // The window and its label made on this thread, as the window shown has them.
+                    Label serverName = (Label)BackofficeTests.Field(form, "lc_ServerName");
+                    Assert.NotEqual(IntPtr.Zero, form.Handle);
+                    Assert.NotEqual(IntPtr.Zero, serverName.Handle);
+                    object result = null;
+                    PosTests.RunWithin(TimeSpan.FromSeconds(30), () => result = form.GetType().GetMethod("GetCentralDbConnection", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { true }));
+                    Application.DoEvents();
+                    Assert.Equal("( not been set )", result);
+                    Assert.Equal("( not been set )", serverName.Text);
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+                frmDbConnection.CentralDB_FilePath = savedCentral;
+            }
+        }
     }
 }
