@@ -27,6 +27,7 @@ namespace Elvotor.Garmenix.Report
         private BarEditItem editBranch;
 
         private string reportName = "Checking_ProductSetItemReport";
+        private volatile bool queryOk = false;
 
         public void GetAppearanceLanguage()
         {
@@ -75,6 +76,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
+            queryOk = false;
 
             Thread t = new Thread(new ThreadStart(QueryData));
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
@@ -82,6 +84,7 @@ namespace Elvotor.Garmenix.Report
             while (t.IsAlive) { Application.DoEvents(); }
 
             StopReport();
+            if (!queryOk) return;
 
             try
             {
@@ -145,6 +148,7 @@ namespace Elvotor.Garmenix.Report
             SetReportElementText(report.ChildObjects, ReportLanguage);
             report.GetDataSource("MASTER").Enabled = true;
             report.GetDataSource("DETAIL").Enabled = true;
+            queryOk = true;
         }
     }
 }

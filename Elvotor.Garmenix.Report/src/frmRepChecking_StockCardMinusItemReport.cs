@@ -26,6 +26,7 @@ namespace Elvotor.Garmenix.Report
         private BarEditItem editBranch;
 
         private string reportName = "Checking_StockCardMinusItemReport";
+        private volatile bool queryOk = false;
 
         public void GetAppearanceLanguage()
         {
@@ -74,6 +75,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
+            queryOk = false;
 
             Thread t = new Thread(new ThreadStart(QueryData));
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
@@ -81,6 +83,7 @@ namespace Elvotor.Garmenix.Report
             while (t.IsAlive) { Application.DoEvents(); }
 
             StopReport();
+            if (!queryOk) return;
 
             try
             {
@@ -144,6 +147,7 @@ namespace Elvotor.Garmenix.Report
             report.SetParameterValue("ReportDate", GetDateString(editDate));
             SetReportElementText(report.ChildObjects, ReportLanguage);
             report.GetDataSource("MASTER").Enabled = true;
+            queryOk = true;
         }
     }
 }

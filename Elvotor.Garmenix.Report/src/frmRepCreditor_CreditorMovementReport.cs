@@ -30,6 +30,7 @@ namespace Elvotor.Garmenix.Report
         /// the .frx layout file.
         /// </summary>
         private string                              reportName        = "Creditor_CreditorMovementReport";
+        private volatile bool                       queryOk           = false;
         public frmRepCreditor_CreditorMovementReport()
         {
             //
@@ -104,6 +105,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
+            queryOk                                         = false;
 
             // Fetch data in thread
             Thread thread                                   = new Thread(QueryData);
@@ -116,6 +118,7 @@ namespace Elvotor.Garmenix.Report
 
             // Display report        
             StopReport();
+            if (!queryOk) return;
             try
             {
                 // Prepare is called only in this branch. With AutoShrink on, the shrink settings
@@ -204,8 +207,8 @@ namespace Elvotor.Garmenix.Report
                 Thread.CurrentThread.Abort(); return;
 	        }
 
-            // If the layout file cannot be loaded, the data is dropped and the preview has nothing
-            // new to show.
+            // If the layout file cannot be loaded, the data is dropped and Execute shows no
+            // preview.
             if (!PxReport.LoadReportForm(report, FR_ReportFormFileName)) return;
 
             DataSet ds                                = new DataSet();
@@ -221,6 +224,7 @@ namespace Elvotor.Garmenix.Report
             // Enabled explicitly so the report includes the registered data source when it
             // prepares.
             report.GetDataSource("MASTER").Enabled			= true;	
+            queryOk                                   = true;
         }
 
         protected override void Dispose(bool disposing)

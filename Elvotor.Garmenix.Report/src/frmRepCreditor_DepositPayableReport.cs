@@ -31,6 +31,7 @@ namespace Elvotor.Garmenix.Report
         private System.ComponentModel.IContainer components  = null;
         
         private string                              reportName        = "Creditor_DepositPayableReport";
+        private volatile bool                       queryOk           = false;
         public frmRepCreditor_DepositPayableReport()
         {
             //
@@ -122,6 +123,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
+            queryOk                                         = false;
 
             // Fetch data in thread
             Thread thread                                   = new Thread(QueryData);
@@ -132,6 +134,7 @@ namespace Elvotor.Garmenix.Report
 
             // Display report  
             StopReport();
+            if (!queryOk) return;
             try
             {
                 if (!AutoShrink)
@@ -237,6 +240,7 @@ namespace Elvotor.Garmenix.Report
             report.GetDataSource("MASTER").Enabled			= true;	
             // Both sources must be enabled, or the detail band has no rows to print.
             report.GetDataSource("DETAIL").Enabled			= true;	
+            queryOk                                 = true;
         }
 
         protected override void Dispose(bool disposing)

@@ -26,6 +26,7 @@ namespace Elvotor.Garmenix.Report
         private System.ComponentModel.IContainer    components        = null;
         
         private string                              reportName        = "Creditor_DuePaymentReport";
+        private volatile bool                       queryOk           = false;
         public frmRepCreditor_DuePaymentReport()
         {
             //
@@ -108,6 +109,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
+            queryOk                                         = false;
 
             // Fetch data in thread
             Thread thread                                   = new Thread(QueryData);
@@ -118,6 +120,7 @@ namespace Elvotor.Garmenix.Report
 
             // Display report      
             StopReport();
+            if (!queryOk) return;
             try
             {
                 if (!AutoShrink)
@@ -222,6 +225,7 @@ namespace Elvotor.Garmenix.Report
             SetReportElementText(report.ChildObjects		,ReportLanguage);
 
             report.GetDataSource("MASTER").Enabled			= true;	
+            queryOk                                 = true;
         }
 
         protected override void Dispose(bool disposing)

@@ -23,6 +23,7 @@ namespace Elvotor.Garmenix.Report
     public class frmRepCreditor_OutstandingCreditorReport : frmReportUI_Fx
     {
         private string reportName = "Creditor_OutstandingCreditorReport";
+        private volatile bool queryOk = false;
         private BarEditItem editBranch;
         private BarEditItem editSupplierGroup;
         private IContainer components;
@@ -84,6 +85,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(Object sender, ItemClickEventArgs e)
         {
             StartReport();
+            this.queryOk = false;
 
             // Threading
             var t = new System.Threading.Thread(QueryData);
@@ -99,6 +101,10 @@ namespace Elvotor.Garmenix.Report
             }
 
             StopReport();
+            if (!this.queryOk)
+            {
+                return;
+            }
 
             try
             {
@@ -264,6 +270,7 @@ namespace Elvotor.Garmenix.Report
 
             dc = report.GetDataSource("DETAIL");
             dc.Enabled = true;
+            this.queryOk = true;
         }
 
         protected override void Dispose(bool disposing)

@@ -22,6 +22,7 @@ namespace Elvotor.Garmenix.Report
     public class frmRepDebtor_DepositReceivedReport : frmReportUI_Fx
     {
         private string reportName = "Debtor_DepositReceivedReport";
+        private volatile bool queryOk = false;
         private BarEditItem editDate;
         private BarEditItem editBranch;
         private BarEditItem editCustomerGroup;
@@ -103,6 +104,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(Object sender, ItemClickEventArgs e)
         {
             StartReport();
+            this.queryOk = false;
 
             // Threading
             var t = new System.Threading.Thread(QueryData);
@@ -114,6 +116,10 @@ namespace Elvotor.Garmenix.Report
             }
 
             StopReport();
+            if (!this.queryOk)
+            {
+                return;
+            }
 
             try
             {
@@ -215,6 +221,7 @@ namespace Elvotor.Garmenix.Report
 
             dc = report.GetDataSource("DETAIL");
             dc.Enabled = true;
+            this.queryOk = true;
         }
 
         protected override void Dispose(bool disposing)

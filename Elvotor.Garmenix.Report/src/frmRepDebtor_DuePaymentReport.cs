@@ -27,6 +27,7 @@ namespace Elvotor.Garmenix.Report
 	public class frmRepDebtor_DuePaymentReport : frmReportUI_Fx
 	{
 		string reportName = "Debtor_DuePaymentReport";
+		volatile bool queryOk = false;
 
 		private BarEditItem editDate;
 		private BarEditItem editBranch;
@@ -94,6 +95,7 @@ namespace Elvotor.Garmenix.Report
 		private void ExecuteReport(object sender, ItemClickEventArgs e)
 		{
 			StartReport();
+			queryOk = false;
 			// The UI culture is copied to the worker so resource strings looked up in QueryData
 			// match the form's language.
 			System.Threading.Thread t = new System.Threading.Thread(QueryData);
@@ -104,6 +106,8 @@ namespace Elvotor.Garmenix.Report
 				Application.DoEvents();
 			}
 			StopReport();
+			if (!queryOk)
+				return;
 			try
 			{
 				// With AutoShrink off, shrink settings are cleared from the layout before the
@@ -211,6 +215,7 @@ namespace Elvotor.Garmenix.Report
 			report.SetParameterValue("ReportDate", GetDateString(editDate));
 			SetReportElementText(report.ChildObjects, ReportLanguage);
 			report.GetDataSource("MASTER").Enabled = true;
+			queryOk = true;
 		}
 
 		protected override void Dispose(bool disposing)

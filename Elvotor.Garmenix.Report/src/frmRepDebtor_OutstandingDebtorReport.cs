@@ -27,6 +27,7 @@ namespace Elvotor.Garmenix.Report
 	public class frmRepDebtor_OutstandingDebtorReport : frmReportUI_Fx
 	{
 		string reportName = "Debtor_OutstandingDebtorReport";
+		volatile bool queryOk = false;
 
 		private BarEditItem editBranch;
 		private BarEditItem editCustomerGroup;
@@ -80,6 +81,7 @@ namespace Elvotor.Garmenix.Report
 		private void ExecuteReport(object sender, ItemClickEventArgs e)
 		{
 			StartReport();
+			queryOk = false;
 			System.Threading.Thread t = new System.Threading.Thread(QueryData);
 			t.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
 			t.Start();
@@ -88,6 +90,8 @@ namespace Elvotor.Garmenix.Report
 				Application.DoEvents();
 			}
 			StopReport();
+			if (!queryOk)
+				return;
 			try
 			{
 				if (!AutoShrink)
@@ -245,6 +249,7 @@ namespace Elvotor.Garmenix.Report
 			SetReportElementText(report.ChildObjects, ReportLanguage);
 			report.GetDataSource("MASTER").Enabled = true;
 			report.GetDataSource("DETAIL").Enabled = true;
+			queryOk = true;
 		}
 
 		protected override void Dispose(bool disposing)

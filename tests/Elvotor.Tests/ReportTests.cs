@@ -153,6 +153,13 @@ namespace Elvotor.Tests
         [InlineData(typeof(frmRepSales_DailyReport))]
         [InlineData(typeof(frmRepSales_EmployeeReport))]
         [InlineData(typeof(frmRepDebtor_DebtorMovementReport))]
+        [InlineData(typeof(frmRepChecking_ProductSetItemReport))]
+        [InlineData(typeof(frmRepChecking_StockCardMinusItemReport))]
+        [InlineData(typeof(frmRepCreditor_CreditorMovementReport))]
+        [InlineData(typeof(frmRepCreditor_DepositPayableReport))]
+        [InlineData(typeof(frmRepCreditor_DuePaymentReport))]
+        [InlineData(typeof(frmRepDebtor_DepositReceivedReport))]
+        [InlineData(typeof(frmRepDebtor_DuePaymentReport))]
         public void General_report_of_a_month_without_rows_shows_no_preview(Type screen)
         {
             this.NewDatabaseWithBills();
