@@ -86,6 +86,7 @@ namespace Elvotor.Garmenix.Report
         #endregion
 
         private string reportName = "Purchase_DailyReport";
+        private volatile bool queryOk = false;
 
         public frmRepPurchase_DailyReport()
         {
@@ -118,6 +119,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
+            this.queryOk = false;
 
             // Same background pattern as the other report screens. The worker copies the UI
             // culture, and DoEvents keeps the form responsive while the thread runs.
@@ -128,6 +130,7 @@ namespace Elvotor.Garmenix.Report
                 System.Windows.Forms.Application.DoEvents();
 
             StopReport();
+            if (this.queryOk == false) return;
             try
             {
                 if (this.AutoShrink == false)
@@ -261,6 +264,7 @@ namespace Elvotor.Garmenix.Report
             SetReportElementText(report.ChildObjects, ReportLanguage);
 
             report.GetDataSource("MASTER").Enabled = true;
+            this.queryOk = true;
  
         } 
 

@@ -20,6 +20,7 @@ namespace Elvotor.Garmenix.Report
         /// template file name built in the constructor.
         /// </summary>
         string reportName = "Purchase_QuarterlyReport";
+        volatile bool queryOk = false;
 
         public void GetAppearanceLanguage() // เปลี่ยนภาษา
         {
@@ -79,6 +80,7 @@ namespace Elvotor.Garmenix.Report
         void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
+            queryOk = false;
 
             Thread queryDataThread = new Thread(QueryData);
             // Copies the form's UI culture so anything in QueryData that reads CurrentUICulture
@@ -91,6 +93,8 @@ namespace Elvotor.Garmenix.Report
                 System.Windows.Forms.Application.DoEvents();
 
             StopReport();
+            if (!queryOk)
+                return;
 
             try
             {
@@ -198,6 +202,7 @@ namespace Elvotor.Garmenix.Report
             // The table is looked up by the name set before RegisterData, so this has to come
             // after registration.
             report.GetDataSource("MASTER").Enabled = true;
+            queryOk = true;
         }
     }
 }

@@ -17,6 +17,7 @@ namespace Elvotor.Garmenix.Report
     public partial class frmRepPurchase_SkuReport : frmReportUI_Fx
     {
         string reportName = "Purchase_SkuReport";
+        volatile bool queryOk = false;
 
         public void GetAppearanceLanguage() // เปลี่ยนภาษา
         {
@@ -89,6 +90,7 @@ namespace Elvotor.Garmenix.Report
         void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
+            queryOk = false;
 
             Thread queryDataThread = new Thread(QueryData);
             queryDataThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
@@ -99,6 +101,8 @@ namespace Elvotor.Garmenix.Report
                 System.Windows.Forms.Application.DoEvents();
 
             StopReport();
+            if (!queryOk)
+                return;
 
             try
             {
@@ -278,6 +282,7 @@ namespace Elvotor.Garmenix.Report
 
             report.GetDataSource("MASTER").Enabled = true;
             report.GetDataSource("DETAIL").Enabled = true;
+            queryOk = true;
         }
     }
 }

@@ -33,6 +33,7 @@ namespace Elvotor.Garmenix.Report {
         }
 
         private string reportName = "Purchase_SupplierReport";
+        private volatile bool queryOk = false;
         public void GetAppearanceLanguage() {                        
             this.Text = PxResource.GetStringReport(reportName);
         }
@@ -98,6 +99,7 @@ namespace Elvotor.Garmenix.Report {
 
         private void ExecuteReport(object sender, ItemClickEventArgs e) {
             this.StartReport();
+            this.queryOk = false;
             Thread t = new Thread(new ThreadStart(QueryData));
             // The worker looks up localized strings for the report parameters, so it gets the same
             // UI culture as the form.
@@ -109,6 +111,9 @@ namespace Elvotor.Garmenix.Report {
                 Application.DoEvents();
             }
             this.StopReport();
+            if (!this.queryOk) {
+                return;
+            }
             try {
                 // With AutoShrink off, the shrink settings are cleared from the layout and the
                 // report is prepared before it is shown.
@@ -280,6 +285,7 @@ namespace Elvotor.Garmenix.Report {
             // The registered data source is switched on so the layout uses it when the report is
             // prepared.
             report.GetDataSource("MASTER").Enabled = true;
+            this.queryOk = true;
         }
     }
 }

@@ -23,6 +23,7 @@ namespace Elvotor.Garmenix.Report
     public class frmRepSales_CustomerReport : frmReportUI_Fx
     {
         private string reportName = "Sales_CustomerReport";
+        private volatile bool queryOk = false;
         private BarEditItem editDate;
         private BarEditItem editBranch;
         private BarEditItem editCustomer;
@@ -121,6 +122,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
+            this.queryOk = false;
 
             Thread worker = new Thread(QueryData);
             
@@ -138,6 +140,10 @@ namespace Elvotor.Garmenix.Report
             }
 
             StopReport();
+            if (this.queryOk == false)
+            {
+                return;
+            }
 
             try
             {
@@ -334,6 +340,7 @@ namespace Elvotor.Garmenix.Report
             SetReportElementText(base.report.ChildObjects, ReportLanguage);
 
             report.GetDataSource("MASTER").Enabled = true;
+            this.queryOk = true;
         }
         #endregion
 

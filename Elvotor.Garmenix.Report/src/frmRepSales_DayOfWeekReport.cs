@@ -22,6 +22,7 @@ namespace Elvotor.Garmenix.Report
         /// the .frx report form.
         /// </summary>
         private string reportName = "Sales_DayOfWeekReport";
+        private volatile bool queryOk = false;
 
         public frmRepSales_DayOfWeekReport()
         {
@@ -79,6 +80,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
+            queryOk = false;
             // The query and report setup run off the UI thread. The UI culture is copied so
             // resource strings looked up there come out in the same language as the form.
             Thread th = new Thread(new ThreadStart(QueryData)); 
@@ -92,6 +94,10 @@ namespace Elvotor.Garmenix.Report
             }
             
             StopReport();
+            if (!queryOk)
+            {
+                return;
+            }
 
             try
             {
@@ -227,6 +233,7 @@ namespace Elvotor.Garmenix.Report
             SetReportElementText(((FastReport.Base)report).ChildObjects, ReportLanguage);
 
             report.GetDataSource("MASTER").Enabled = true;
+            queryOk = true;
         }
     }
 }

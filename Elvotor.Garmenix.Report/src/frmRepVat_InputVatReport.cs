@@ -23,6 +23,7 @@ namespace Elvotor.Garmenix.Report
     public partial class frmRepVat_InputVatReport : frmReportUI_Fx
     {
         string reportName = "Vat_InputVatReport";
+        volatile bool queryOk = false;
 
         public void GetAppearanceLanguage()
         {
@@ -90,6 +91,7 @@ namespace Elvotor.Garmenix.Report
         {
             // Load Report Data
             StartReport();
+            queryOk = false;
             System.Threading.Thread t = new System.Threading.Thread(
                 new System.Threading.ThreadStart(QueryData));
             
@@ -105,6 +107,10 @@ namespace Elvotor.Garmenix.Report
             }
             // Don't stop report until the thread is started
             StopReport();
+            if (!queryOk)
+            {
+                return;
+            }
 
             // Show Report
             try
@@ -220,6 +226,7 @@ namespace Elvotor.Garmenix.Report
             // Show data
             report.GetDataSource("Company").Enabled = true;
             report.GetDataSource("MASTER").Enabled = true;
+            queryOk = true;
 
         }
 

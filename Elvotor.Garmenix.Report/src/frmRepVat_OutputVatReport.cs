@@ -25,6 +25,7 @@ namespace Elvotor.Garmenix.Report
         private BarEditItem editDate;
         private BarEditItem editBranch;
         private BarEditItem editReportType;
+        private volatile bool queryOk = false;
         private System.ComponentModel.IContainer components;
 
         public void GetAppearanceLanguage() {
@@ -80,6 +81,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e) 
         {
             StartReport();
+            queryOk                         = false;
 
             Thread threadReport             = new Thread(QueryData);
             // The worker inherits the UI culture, so resource text built during the query uses the
@@ -91,6 +93,7 @@ namespace Elvotor.Garmenix.Report
             while (threadReport.IsAlive)
                 Application.DoEvents();
             StopReport();
+            if (!queryOk) return;
             try
             {
                 if (!AutoShrink)
@@ -186,6 +189,7 @@ namespace Elvotor.Garmenix.Report
 
             report.GetDataSource("Company").Enabled  = true;
             report.GetDataSource("MASTER").Enabled   = true;
+            queryOk                         = true;
         }
         protected override void Dispose(bool disposing)
         {

@@ -160,6 +160,11 @@ namespace Elvotor.Tests
         [InlineData(typeof(frmRepCreditor_DuePaymentReport))]
         [InlineData(typeof(frmRepDebtor_DepositReceivedReport))]
         [InlineData(typeof(frmRepDebtor_DuePaymentReport))]
+        [InlineData(typeof(frmRepPurchase_DailyReport))]
+        [InlineData(typeof(frmRepPurchase_SkuReport))]
+        [InlineData(typeof(frmRepPurchase_SupplierReport))]
+        [InlineData(typeof(frmRepSales_CustomerReport))]
+        [InlineData(typeof(frmRepSales_DayOfWeekReport))]
         public void General_report_of_a_month_without_rows_shows_no_preview(Type screen)
         {
             this.NewDatabaseWithBills();
