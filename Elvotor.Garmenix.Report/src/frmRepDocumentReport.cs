@@ -24,6 +24,7 @@ namespace Elvotor.Garmenix.Report
 	public partial class frmRepDocumentReport : frmReportUI_Fx
 	{
 		string reportName = string.Empty;
+		volatile bool queryOk = false;
 
 		private BarEditItem editBranch;
 		private BarEditItem editDate;
@@ -217,6 +218,7 @@ namespace Elvotor.Garmenix.Report
 			}
 
 			StartReport();
+			this.queryOk = false;
 			System.Threading.Thread t = new System.Threading.Thread(QueryData);
 			t.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
 			t.Start();
@@ -225,6 +227,7 @@ namespace Elvotor.Garmenix.Report
 				Application.DoEvents();
 			}
 			StopReport();
+			if (!this.queryOk) return;
 			try
 			{
 				if (!this.AutoShrink)
@@ -344,6 +347,7 @@ namespace Elvotor.Garmenix.Report
 			SetReportElementText(report.ChildObjects, ReportLanguage);
 			report.GetDataSource("MASTER").Enabled = true;
 			report.GetDataSource("DETAIL").Enabled = printItems;
+			this.queryOk = true;
 		}
 
 		#endregion

@@ -27,6 +27,7 @@ namespace Elvotor.Garmenix.Report
 
         // Variable
         private string reportName = "Finance_ProfitNLossByDocReport";
+        private volatile bool queryOk = false;
 
         // User
         private bool costVisible = Elvotor.User.PxUser.CurrentUser.CostVisible;
@@ -106,6 +107,7 @@ namespace Elvotor.Garmenix.Report
             }
 
             StartReport();
+            this.queryOk = false;
 
             Thread t = new Thread(new ThreadStart(QueryData));
             // The query runs on a worker thread. It takes the UI culture so that resource strings
@@ -116,6 +118,10 @@ namespace Elvotor.Garmenix.Report
             { Application.DoEvents(); }
 
             StopReport();
+            if (!this.queryOk)
+            {
+                return;
+            }
 
             try
             {
@@ -238,6 +244,7 @@ namespace Elvotor.Garmenix.Report
             dscb1.Enabled = true;
             DataComponentBase dscb2 = report.GetDataSource("DETAIL");
             dscb2.Enabled = true;
+            this.queryOk = true;
         }
     }
 }

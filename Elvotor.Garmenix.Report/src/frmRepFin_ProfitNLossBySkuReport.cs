@@ -89,6 +89,7 @@ namespace Elvotor.Garmenix.Report
 
         }
         private string reportName = "Finance_ProfitNLossBySkuReport";
+        private volatile bool queryOk = false;
         private BarEditItem editReportType = new BarEditItem();
         /// <summary>
         /// Cost rights are read once, when the form is built, so a later change applies only to a
@@ -129,11 +130,13 @@ namespace Elvotor.Garmenix.Report
                 return;
             }
             StartReport();
+            queryOk = false;
             Thread runThread = new Thread(QueryData);
             runThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             runThread.Start();
             while (runThread.IsAlive) Application.DoEvents();
             StopReport();
+            if (!queryOk) return;
             try
             {
                 // With AutoShrink off, shrink settings are cleared and the report is prepared
@@ -327,6 +330,7 @@ namespace Elvotor.Garmenix.Report
             // Show.
             report.GetDataSource("MASTER").Enabled = true;
             report.GetDataSource("DETAIL").Enabled = true;
+            queryOk = true;
         }
 
         #region Windows Form Designer generated code

@@ -27,6 +27,7 @@ namespace Elvotor.Garmenix.Report
         private BarEditItem editBranch;
 
         private string reportName = "Finance_ProfitNLossReport";
+        private volatile bool queryOk = false;
 
         private bool costVisible = PxUser.CurrentUser.CostVisible;
 
@@ -84,6 +85,7 @@ namespace Elvotor.Garmenix.Report
             }
 
             StartReport();
+            this.queryOk = false;
 
             Thread t = new Thread(new ThreadStart(QueryData));
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
@@ -91,6 +93,10 @@ namespace Elvotor.Garmenix.Report
             while (t.IsAlive) { Application.DoEvents(); }
 
             StopReport();
+            if (!this.queryOk)
+            {
+                return;
+            }
 
             try
             {
@@ -169,6 +175,7 @@ namespace Elvotor.Garmenix.Report
             report.SetParameterValue("ReportDate", GetDateString(editDate));
             SetReportElementText(report.ChildObjects, ReportLanguage);
             report.GetDataSource("MASTER").Enabled = true;
+            this.queryOk = true;
         }
     }
 }

@@ -26,6 +26,7 @@ namespace Elvotor.Garmenix.Report
         private BarEditItem editBranch;
 
         private string reportName = "Finance_SummaryIncomeExpenseReport";
+        private volatile bool queryOk = false;
 
         public void GetAppearanceLanguage()
         {
@@ -75,6 +76,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
+            this.queryOk = false;
 
             Thread t = new Thread(new ThreadStart(QueryData));
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
@@ -82,6 +84,10 @@ namespace Elvotor.Garmenix.Report
             while (t.IsAlive) { Application.DoEvents(); }
 
             StopReport();
+            if (!this.queryOk)
+            {
+                return;
+            }
 
             try
             {
@@ -181,6 +187,7 @@ namespace Elvotor.Garmenix.Report
             report.SetParameterValue("ReportDate", GetDateString(editDate));
             SetReportElementText(report.ChildObjects, ReportLanguage);
             report.GetDataSource("MASTER").Enabled = true;
+            this.queryOk = true;
         }
     }
 }

@@ -31,6 +31,7 @@ namespace Elvotor.Garmenix.Report
         private System.ComponentModel.IContainer components;
 
         private string reportName = "Inventory_StockBalanceReport";
+        private volatile bool queryOk = false;
         /// <summary>
         /// This is read once when the form is built, so a later change to the user's rights has no
         /// effect on an open form.
@@ -128,6 +129,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
+            queryOk = false;
             // The query runs on a worker thread and this loop pumps messages so the form keeps
             // repainting. The worker copies the UI culture so resource strings and formats match
             // the screen.
@@ -139,6 +141,8 @@ namespace Elvotor.Garmenix.Report
             while (query.IsAlive)
                 Application.DoEvents();
             StopReport();
+            if (!queryOk)
+                return;
 
             try
             {
@@ -474,6 +478,7 @@ namespace Elvotor.Garmenix.Report
 
             // must be close() here.
             db.Connection.Close();
+            queryOk = true;
         }
         #endregion
 

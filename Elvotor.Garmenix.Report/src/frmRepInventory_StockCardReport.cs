@@ -76,6 +76,7 @@ namespace Elvotor.Garmenix.Report
         #endregion
 
         private string reportName = "Inventory_StockCardReport";
+        private volatile bool queryOk = false;
         /// <summary>
         /// Read once when the form is built. When false, the query returns null instead of
         /// MP.StandardCost, so cost never reaches the report data.
@@ -112,6 +113,7 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
+            this.queryOk = false;
 
             // The query runs on a worker thread that copies the UI culture, so resource strings
             // resolve in the same language. DoEvents keeps the form painting until the thread
@@ -123,6 +125,7 @@ namespace Elvotor.Garmenix.Report
                 System.Windows.Forms.Application.DoEvents();
 
             StopReport();
+            if (this.queryOk == false) return;
             try
             {
                 // With AutoShrink off, the shrink settings are cleared from every report object
@@ -310,6 +313,7 @@ namespace Elvotor.Garmenix.Report
             report.GetDataSource("Company").Enabled = true;
             report.GetDataSource("MASTER").Enabled = true;
             report.GetDataSource("DETAIL").Enabled = true;
+            this.queryOk = true;
 
             
         } 

@@ -165,6 +165,8 @@ namespace Elvotor.Tests
         [InlineData(typeof(frmRepPurchase_SupplierReport))]
         [InlineData(typeof(frmRepSales_CustomerReport))]
         [InlineData(typeof(frmRepSales_DayOfWeekReport))]
+        [InlineData(typeof(frmRepFin_SummaryIncomeExpenseReport))]
+        [InlineData(typeof(frmRepInventory_StockBalanceReport))]
         public void General_report_of_a_month_without_rows_shows_no_preview(Type screen)
         {
             this.NewDatabaseWithBills();
