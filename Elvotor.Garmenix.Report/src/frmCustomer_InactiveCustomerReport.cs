@@ -33,6 +33,7 @@ namespace Elvotor.Garmenix.Report
         private BarButtonItem buttonPrintLabel = null;
 
         private DataTable dt_Data;
+        private volatile bool queryOk = false;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -110,6 +111,7 @@ namespace Elvotor.Garmenix.Report
         void ExecuteReport(Object sender, ItemClickEventArgs e)
         {
             StartReport();
+            queryOk = false;
 
             // Any item other than the two known buttons falls back to the Excel export.
             Actions action = Actions.ToExcel;
@@ -137,7 +139,7 @@ namespace Elvotor.Garmenix.Report
 
             StopReport();
 
-            if (action == Actions.PrintLabel)
+            if (action == Actions.PrintLabel && queryOk)
             {
                  PxReport.PrintLabel(dt_Data);
             }
@@ -219,6 +221,7 @@ namespace Elvotor.Garmenix.Report
             {
                 return;
             }
+            queryOk = true;
 
             // Only ToExcel has work here; for PrintLabel this method just fills dt_Data.
             switch ((Actions)arg)

@@ -80,11 +80,13 @@ namespace Elvotor.Garmenix.Report
         BarEditItem editBranch;
         BarButtonItem buttonPrintLabel;
         DataTable dt_Data;
+        volatile bool queryOk = false;
 
 
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
+            queryOk = false;
 
             Actions actionOption = Actions.ToExcel;
             // Both buttons share this handler, so the clicked item decides the action.
@@ -104,7 +106,7 @@ namespace Elvotor.Garmenix.Report
             }
 
             StopReport();
-            if (actionOption == Actions.PrintLabel)
+            if (actionOption == Actions.PrintLabel && queryOk)
             {
                 // Labels print on the UI thread from dt_Data, which the worker filled before it
                 // returned.
@@ -216,6 +218,7 @@ namespace Elvotor.Garmenix.Report
             {
                 return;
             }
+            queryOk = true;
 
             // The keys let Rows.Find look up a customer's pivot row. Every customer in dt_Data
             // comes from @Table through the CT.Id = TS.CT_Id filter, so it also has a row in both

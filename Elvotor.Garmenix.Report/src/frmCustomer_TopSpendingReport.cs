@@ -34,6 +34,7 @@ namespace Elvotor.Garmenix.Report
         private DataTable tableCD = PxBaseMas.Customer.MemberCardTypes.Table;
         private DataTable dt_BHName;
         private DataTable dt_Data;
+        private volatile bool queryOk = false;
         private BarEditItem editDate;
         private BarEditItem editBranch;
         private BarEditItem editTopNo;
@@ -161,6 +162,7 @@ namespace Elvotor.Garmenix.Report
             }
 
             StartReport();
+            this.queryOk = false;
 
             // Any item other than the label button exports to Excel.
             Actions action = Actions.ToExcel;
@@ -188,7 +190,7 @@ namespace Elvotor.Garmenix.Report
 
             // Label printing runs here on the UI thread after the worker has filled dt_Data, not
             // inside QueryData.
-            if (action == Actions.PrintLabel && editReportType.EditValue.Equals("Combinded"))
+            if (action == Actions.PrintLabel && editReportType.EditValue.Equals("Combinded") && this.queryOk)
                 PxReport.PrintLabel(dt_Data);
 
         }
@@ -327,6 +329,7 @@ namespace Elvotor.Garmenix.Report
 
             if (PxReport.AlertNoReportData(dt_Data.Rows.Count == 0, this.Text))
                 return;
+            this.queryOk = true;
 
             Actions action = (Actions)arg;
 

@@ -16,6 +16,7 @@ namespace Elvotor.Garmenix.Report
     {
         //Members
         string reportName = "Sales_HourlyReport";
+        volatile bool queryOk = false;
 
         //-------------------------------
         public void GetAppearanceLanguage()
@@ -90,6 +91,7 @@ namespace Elvotor.Garmenix.Report
         //--------------------------------------------------
         {
             StartReport();
+            queryOk = false;
 
             // The query runs on a worker thread that takes this thread's UI culture, so resource
             // text matches the user's language. The loop keeps the form pumping messages until
@@ -102,6 +104,10 @@ namespace Elvotor.Garmenix.Report
                 System.Windows.Forms.Application.DoEvents();
             }
             StopReport();
+            if (!queryOk)
+            {
+                return;
+            }
 
             try
             {
@@ -206,6 +212,7 @@ namespace Elvotor.Garmenix.Report
             report.SetParameterValue("ReportDate", GetDateString(editDate));
             SetReportElementText(report.ChildObjects, ReportLanguage);
             report.GetDataSource("MASTER").Enabled = true;
+            queryOk = true;
         }
         #endregion
 

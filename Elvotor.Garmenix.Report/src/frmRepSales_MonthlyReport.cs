@@ -14,6 +14,7 @@ namespace Elvotor.Garmenix.Report
     {
         //Members
         string reportName = "Sales_MonthlyReport";
+        volatile bool queryOk = false;
 
         //-------------------------------
         public void GetAppearanceLanguage()
@@ -77,6 +78,7 @@ namespace Elvotor.Garmenix.Report
         //--------------------------------------------------
         {
             StartReport();
+            queryOk = false;
 
             // The worker thread copies the UI culture so localized text built during the query
             // matches the form. DoEvents keeps the window responsive until the thread has
@@ -89,6 +91,10 @@ namespace Elvotor.Garmenix.Report
                 System.Windows.Forms.Application.DoEvents();
             }
             StopReport();
+            if (!queryOk)
+            {
+                return;
+            }
 
             try
             {
@@ -189,6 +195,7 @@ namespace Elvotor.Garmenix.Report
             report.SetParameterValue("ReportDate", GetMonthYearString(editMonthYear));
             SetReportElementText(report.ChildObjects, ReportLanguage);
             report.GetDataSource("MASTER").Enabled = true;
+            queryOk = true;
         }
         #endregion
 

@@ -16,6 +16,7 @@ namespace Elvotor.Garmenix.Report
     {
         //Members
         string reportName = "Sales_QuarterlyReport";
+        volatile bool queryOk = false;
 
         //-------------------------------
         public void GetAppearanceLanguage()
@@ -77,6 +78,7 @@ namespace Elvotor.Garmenix.Report
         //--------------------------------------------------
         {
             StartReport();
+            queryOk = false;
 
             // The worker thread inherits the UI culture so resource strings match. The loop pumps
             // messages until the thread has ended.
@@ -88,6 +90,10 @@ namespace Elvotor.Garmenix.Report
                 System.Windows.Forms.Application.DoEvents();
             }
             StopReport();
+            if (!queryOk)
+            {
+                return;
+            }
 
             try
             {
@@ -178,6 +184,7 @@ namespace Elvotor.Garmenix.Report
             report.SetParameterValue("ReportDate", PxResource.GetStringControls("Year", ReportLanguage) + "  " + (editYear.Edit as RepositoryItemPxYearEdit).GetDisplayText((int)editYear.EditValue));
             SetReportElementText(report.ChildObjects, ReportLanguage);
             report.GetDataSource("MASTER").Enabled = true;
+            queryOk = true;
         }
         #endregion
 

@@ -70,6 +70,7 @@ namespace Elvotor.Garmenix.Report
         }
 
         private string reportName = "Sales_SkuReport";
+        private volatile bool queryOk = false;
 
         public frmRepSales_SkuReport()
         {
@@ -105,6 +106,7 @@ namespace Elvotor.Garmenix.Report
         {
             //----- เริ่มต้น report -----
             StartReport();
+            queryOk = false;
 
             //----- Call procudure , show wait message -----
             System.Threading.Thread t = new System.Threading.Thread(this.QueryData);
@@ -121,6 +123,8 @@ namespace Elvotor.Garmenix.Report
             }
 
             StopReport();
+            if (!queryOk)
+                return;
 
             try
             {
@@ -318,6 +322,7 @@ namespace Elvotor.Garmenix.Report
             report.GetDataSource("MASTER").Enabled = true;
             report.GetDataSource("DETAIL").Enabled = true;
             //-------------------------------------------
+            queryOk = true;
 
             //***** ครั้งแรกให้ใส่ .frx ของรายงานมาก่อน  จากนั้น SAVE แล้วค่อย ใช้คำสั่ง report.Design() **** 
         }

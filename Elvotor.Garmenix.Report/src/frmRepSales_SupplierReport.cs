@@ -85,6 +85,7 @@ namespace Elvotor.Garmenix.Report
             FR_ReportFormFileName = FR_ReportFormFolder + "\\" + reportName + "_By" + reportType + ".frx";
         }
         private string reportName = "Sales_SupplierReport";
+        private volatile bool queryOk = false;
 
         public frmRepSales_SupplierReport()
         {
@@ -120,6 +121,7 @@ namespace Elvotor.Garmenix.Report
         {
             //----- เริ่มต้น report -----
             StartReport();
+            queryOk = false;
 
             //----- Call procudure , show wait message -----
             System.Threading.Thread t = new System.Threading.Thread(this.QueryData);
@@ -136,6 +138,8 @@ namespace Elvotor.Garmenix.Report
             }
 
             StopReport();
+            if (!queryOk)
+                return;
 
             try
             {
@@ -321,6 +325,7 @@ namespace Elvotor.Garmenix.Report
 
             //--- Project Script เรียกใช้ก่อน Prepare ---
             report.GetDataSource("MASTER").Enabled = true;
+            queryOk = true;
 
             //***** ครั้งแรกให้ใส่ .frx ของรายงานมาก่อน  จากนั้น SAVE แล้วค่อย ใช้คำสั่ง report.Design() **** 
         }

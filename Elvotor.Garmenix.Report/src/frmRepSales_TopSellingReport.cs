@@ -24,6 +24,7 @@ namespace Elvotor.Garmenix.Report
     public partial class frmRepSales_TopSellingReport : frmReportUI_Fx
     {
         string reportName = "Sales_TopSellingReport";
+        volatile bool queryOk = false;
 
         public void GetAppearanceLanguage()
         {
@@ -128,6 +129,7 @@ namespace Elvotor.Garmenix.Report
            
             // Load Report Data
             StartReport();
+            queryOk = false;
             System.Threading.Thread t = new System.Threading.Thread(
                 new System.Threading.ThreadStart(QueryData));
             
@@ -143,6 +145,10 @@ namespace Elvotor.Garmenix.Report
             }
             // Don't stop report until the thread is started
             StopReport();
+            if (!queryOk)
+            {
+                return;
+            }
 
             // Show Report
             try
@@ -334,6 +340,7 @@ namespace Elvotor.Garmenix.Report
 
             // Show data
             report.GetDataSource("MASTER").Enabled = true;
+            queryOk = true;
 
         }
 

@@ -76,6 +76,7 @@ namespace Elvotor.Garmenix.Report
             this.FR_ReportFormFileName = this.FR_ReportFormFolder + @"\" + reportName + "_By" + ReportType + ".frx";
         }
         private string reportName = "Sales_WarehouseReport";
+        private volatile bool queryOk = false;
         public frmRepSales_WarehouseReport()
         {
             InitializeComponent();
@@ -105,11 +106,13 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
+            this.queryOk = false;
             Thread runThread = new Thread(QueryData);
             runThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             runThread.Start();
             while (runThread.IsAlive) Application.DoEvents();
             StopReport();
+            if (!this.queryOk) return;
 
             try
             {
@@ -276,6 +279,7 @@ namespace Elvotor.Garmenix.Report
             report.SetParameterValue("ReportDate", GetDateString(editDate));
             SetReportElementText(report.ChildObjects, ReportLanguage);
             report.GetDataSource("MASTER").Enabled = true;
+            this.queryOk = true;
         }
 
         #region Windows Form Designer generated code

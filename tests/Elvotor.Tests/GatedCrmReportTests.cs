@@ -359,13 +359,17 @@ namespace Elvotor.Tests
         }
 
         /// <summary>
-        /// Membership Expire Report's Print Label over a month in which no card expires: the screen says there is no
-        /// report data and opens no label window.
+        /// A customer report's Print Label over a month with no rows (no card expires, no customer registered before
+        /// it, no purchase in it): the screen says there is no report data and opens no label window.
         /// </summary>
-        [Fact]
-        public void Membership_expire_print_label_of_a_month_without_expiring_cards_opens_no_labels()
+        [Theory]
+        [InlineData(typeof(Elvotor.Garmenix.Report.frmCustomer_MembershipExpireReport))]
+        [InlineData(typeof(Elvotor.Garmenix.Report.frmCustomer_InactiveCustomerReport))]
+        [InlineData(typeof(Elvotor.Garmenix.Report.frmCustomer_PurchaseNPointReport))]
+        [InlineData(typeof(Elvotor.Garmenix.Report.frmCustomer_TopSpendingReport))]
+        public void Customer_report_print_label_of_a_month_without_rows_opens_no_labels(Type screen)
         {
-            using (Elvotor.Garmenix.Report.frmCustomer_MembershipExpireReport form = new Elvotor.Garmenix.Report.frmCustomer_MembershipExpireReport())
+            using (Elvotor.Garmenix.Report.frmReportUI form = (Elvotor.Garmenix.Report.frmReportUI)Activator.CreateInstance(screen))
             {
                 form.Show();
                 ReportTests.SetDates(form, new DateTime(1990, 1, 1), new DateTime(1990, 1, 31));

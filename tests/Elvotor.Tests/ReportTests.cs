@@ -167,6 +167,11 @@ namespace Elvotor.Tests
         [InlineData(typeof(frmRepSales_DayOfWeekReport))]
         [InlineData(typeof(frmRepFin_SummaryIncomeExpenseReport))]
         [InlineData(typeof(frmRepInventory_StockBalanceReport))]
+        [InlineData(typeof(frmRepSales_HourlyReport))]
+        [InlineData(typeof(frmRepSales_SkuReport))]
+        [InlineData(typeof(frmRepSales_SupplierReport))]
+        [InlineData(typeof(frmRepSales_TopSellingReport))]
+        [InlineData(typeof(frmRepSales_WarehouseReport))]
         public void General_report_of_a_month_without_rows_shows_no_preview(Type screen)
         {
             this.NewDatabaseWithBills();
