@@ -33,7 +33,6 @@ namespace Elvotor.Garmenix.Report
         private BarButtonItem buttonPrintLabel = null;
 
         private DataTable dt_Data;
-        private volatile bool queryOk = false;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -111,7 +110,6 @@ namespace Elvotor.Garmenix.Report
         void ExecuteReport(Object sender, ItemClickEventArgs e)
         {
             StartReport();
-            queryOk = false;
 
             // Any item other than the two known buttons falls back to the Excel export.
             Actions action = Actions.ToExcel;

@@ -38,7 +38,6 @@ namespace Elvotor.Garmenix.Report
 
 
         private DataTable dt_Data;
-        volatile bool queryOk = false;
 
         private System.ComponentModel.IContainer components;
         
@@ -100,7 +99,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
-            this.queryOk = false;
 
             // Any other item falls back to the Excel export.
             Actions action = Actions.ToExcel;

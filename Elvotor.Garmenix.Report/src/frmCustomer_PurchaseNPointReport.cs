@@ -80,13 +80,11 @@ namespace Elvotor.Garmenix.Report
         BarEditItem editBranch;
         BarButtonItem buttonPrintLabel;
         DataTable dt_Data;
-        volatile bool queryOk = false;
 
 
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
-            queryOk = false;
 
             Actions actionOption = Actions.ToExcel;
             // Both buttons share this handler, so the clicked item decides the action.

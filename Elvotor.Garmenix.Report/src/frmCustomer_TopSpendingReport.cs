@@ -34,7 +34,6 @@ namespace Elvotor.Garmenix.Report
         private DataTable tableCD = PxBaseMas.Customer.MemberCardTypes.Table;
         private DataTable dt_BHName;
         private DataTable dt_Data;
-        private volatile bool queryOk = false;
         private BarEditItem editDate;
         private BarEditItem editBranch;
         private BarEditItem editTopNo;
@@ -162,7 +161,6 @@ namespace Elvotor.Garmenix.Report
             }
 
             StartReport();
-            this.queryOk = false;
 
             // Any item other than the label button exports to Excel.
             Actions action = Actions.ToExcel;

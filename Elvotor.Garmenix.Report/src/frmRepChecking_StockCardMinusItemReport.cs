@@ -26,7 +26,6 @@ namespace Elvotor.Garmenix.Report
         private BarEditItem editBranch;
 
         private string reportName = "Checking_StockCardMinusItemReport";
-        private volatile bool queryOk = false;
 
         public void GetAppearanceLanguage()
         {
@@ -75,7 +74,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
-            queryOk = false;
 
             Thread t = new Thread(new ThreadStart(QueryData));
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;

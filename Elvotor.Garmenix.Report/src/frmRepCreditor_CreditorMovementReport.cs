@@ -30,7 +30,6 @@ namespace Elvotor.Garmenix.Report
         /// the .frx layout file.
         /// </summary>
         private string                              reportName        = "Creditor_CreditorMovementReport";
-        private volatile bool                       queryOk           = false;
         public frmRepCreditor_CreditorMovementReport()
         {
             //
@@ -105,7 +104,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
-            queryOk                                         = false;
 
             // Fetch data in thread
             Thread thread                                   = new Thread(QueryData);

@@ -31,7 +31,6 @@ namespace Elvotor.Garmenix.Report
         private System.ComponentModel.IContainer components  = null;
         
         private string                              reportName        = "Creditor_DepositPayableReport";
-        private volatile bool                       queryOk           = false;
         public frmRepCreditor_DepositPayableReport()
         {
             //
@@ -123,7 +122,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
-            queryOk                                         = false;
 
             // Fetch data in thread
             Thread thread                                   = new Thread(QueryData);

@@ -26,7 +26,6 @@ namespace Elvotor.Garmenix.Report
         private System.ComponentModel.IContainer    components        = null;
         
         private string                              reportName        = "Creditor_DuePaymentReport";
-        private volatile bool                       queryOk           = false;
         public frmRepCreditor_DuePaymentReport()
         {
             //
@@ -109,7 +108,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
-            queryOk                                         = false;
 
             // Fetch data in thread
             Thread thread                                   = new Thread(QueryData);

@@ -23,7 +23,6 @@ namespace Elvotor.Garmenix.Report
     public class frmRepCreditor_OutstandingCreditorReport : frmReportUI_Fx
     {
         private string reportName = "Creditor_OutstandingCreditorReport";
-        private volatile bool queryOk = false;
         private BarEditItem editBranch;
         private BarEditItem editSupplierGroup;
         private IContainer components;
@@ -85,7 +84,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(Object sender, ItemClickEventArgs e)
         {
             StartReport();
-            this.queryOk = false;
 
             // Threading
             var t = new System.Threading.Thread(QueryData);

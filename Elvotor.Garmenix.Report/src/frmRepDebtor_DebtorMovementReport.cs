@@ -23,7 +23,6 @@ namespace Elvotor.Garmenix.Report
     public class frmRepDebtor_DebtorMovementReport : frmReportUI_Fx
     {
         private string reportName = "Debtor_DebtorMovementReport";
-        private volatile bool queryOk = false;
         private BarEditItem editDate;
         private BarEditItem editBranch;
         private BarEditItem editCustomerList;
@@ -88,7 +87,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(Object sender, ItemClickEventArgs e)
         {
             StartReport();
-            this.queryOk = false;
 
             // Threading
             var t = new System.Threading.Thread(QueryData);

@@ -22,7 +22,6 @@ namespace Elvotor.Garmenix.Report
     public class frmRepDebtor_DepositReceivedReport : frmReportUI_Fx
     {
         private string reportName = "Debtor_DepositReceivedReport";
-        private volatile bool queryOk = false;
         private BarEditItem editDate;
         private BarEditItem editBranch;
         private BarEditItem editCustomerGroup;
@@ -104,7 +103,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(Object sender, ItemClickEventArgs e)
         {
             StartReport();
-            this.queryOk = false;
 
             // Threading
             var t = new System.Threading.Thread(QueryData);

@@ -27,7 +27,6 @@ namespace Elvotor.Garmenix.Report
 	public class frmRepDebtor_DuePaymentReport : frmReportUI_Fx
 	{
 		string reportName = "Debtor_DuePaymentReport";
-		volatile bool queryOk = false;
 
 		private BarEditItem editDate;
 		private BarEditItem editBranch;
@@ -95,7 +94,6 @@ namespace Elvotor.Garmenix.Report
 		private void ExecuteReport(object sender, ItemClickEventArgs e)
 		{
 			StartReport();
-			queryOk = false;
 			// The UI culture is copied to the worker so resource strings looked up in QueryData
 			// match the form's language.
 			System.Threading.Thread t = new System.Threading.Thread(QueryData);

@@ -27,7 +27,6 @@ namespace Elvotor.Garmenix.Report
 	public class frmRepDebtor_OutstandingDebtorReport : frmReportUI_Fx
 	{
 		string reportName = "Debtor_OutstandingDebtorReport";
-		volatile bool queryOk = false;
 
 		private BarEditItem editBranch;
 		private BarEditItem editCustomerGroup;
@@ -81,7 +80,6 @@ namespace Elvotor.Garmenix.Report
 		private void ExecuteReport(object sender, ItemClickEventArgs e)
 		{
 			StartReport();
-			queryOk = false;
 			System.Threading.Thread t = new System.Threading.Thread(QueryData);
 			t.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
 			t.Start();

@@ -24,7 +24,6 @@ namespace Elvotor.Garmenix.Report
 	public partial class frmRepDocumentReport : frmReportUI_Fx
 	{
 		string reportName = string.Empty;
-		volatile bool queryOk = false;
 
 		private BarEditItem editBranch;
 		private BarEditItem editDate;
@@ -218,7 +217,6 @@ namespace Elvotor.Garmenix.Report
 			}
 
 			StartReport();
-			this.queryOk = false;
 			System.Threading.Thread t = new System.Threading.Thread(QueryData);
 			t.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
 			t.Start();

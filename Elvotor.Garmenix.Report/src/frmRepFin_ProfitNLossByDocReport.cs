@@ -27,7 +27,6 @@ namespace Elvotor.Garmenix.Report
 
         // Variable
         private string reportName = "Finance_ProfitNLossByDocReport";
-        private volatile bool queryOk = false;
 
         // User
         private bool costVisible = Elvotor.User.PxUser.CurrentUser.CostVisible;
@@ -107,7 +106,6 @@ namespace Elvotor.Garmenix.Report
             }
 
             StartReport();
-            this.queryOk = false;
 
             Thread t = new Thread(new ThreadStart(QueryData));
             // The query runs on a worker thread. It takes the UI culture so that resource strings

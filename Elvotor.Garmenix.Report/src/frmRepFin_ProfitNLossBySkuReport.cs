@@ -89,7 +89,6 @@ namespace Elvotor.Garmenix.Report
 
         }
         private string reportName = "Finance_ProfitNLossBySkuReport";
-        private volatile bool queryOk = false;
         private BarEditItem editReportType = new BarEditItem();
         /// <summary>
         /// Cost rights are read once, when the form is built, so a later change applies only to a
@@ -130,7 +129,6 @@ namespace Elvotor.Garmenix.Report
                 return;
             }
             StartReport();
-            queryOk = false;
             Thread runThread = new Thread(QueryData);
             runThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             runThread.Start();

@@ -27,7 +27,6 @@ namespace Elvotor.Garmenix.Report
         private BarEditItem editBranch;
 
         private string reportName = "Finance_ProfitNLossReport";
-        private volatile bool queryOk = false;
 
         private bool costVisible = PxUser.CurrentUser.CostVisible;
 
@@ -85,7 +84,6 @@ namespace Elvotor.Garmenix.Report
             }
 
             StartReport();
-            this.queryOk = false;
 
             Thread t = new Thread(new ThreadStart(QueryData));
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;

@@ -26,7 +26,6 @@ namespace Elvotor.Garmenix.Report
         private BarEditItem editBranch;
 
         private string reportName = "Finance_SummaryIncomeExpenseReport";
-        private volatile bool queryOk = false;
 
         public void GetAppearanceLanguage()
         {
@@ -76,7 +75,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
-            this.queryOk = false;
 
             Thread t = new Thread(new ThreadStart(QueryData));
             t.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;

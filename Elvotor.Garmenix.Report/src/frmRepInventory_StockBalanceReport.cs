@@ -31,7 +31,6 @@ namespace Elvotor.Garmenix.Report
         private System.ComponentModel.IContainer components;
 
         private string reportName = "Inventory_StockBalanceReport";
-        private volatile bool queryOk = false;
         /// <summary>
         /// This is read once when the form is built, so a later change to the user's rights has no
         /// effect on an open form.
@@ -129,7 +128,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
-            queryOk = false;
             // The query runs on a worker thread and this loop pumps messages so the form keeps
             // repainting. The worker copies the UI culture so resource strings and formats match
             // the screen.

@@ -27,7 +27,6 @@ namespace Elvotor.Garmenix.Report {
 		/// the right and always in the front application.
 		/// </summary>
 		bool   costVisible = PxUser.CurrentUser.CostVisible && ! PxShare .IsFrontApplication ;
-		volatile bool queryOk = false ;
 
 		// Constructor functions ..........................................................
 
@@ -92,7 +91,6 @@ namespace Elvotor.Garmenix.Report {
             // Start Thread , Start Timer .........
 
             this.StartReport() ;
-            this.queryOk = false ;
 
             // *************************************************************************************************************************
             // เรียก Thread ตรวจเช็คข้อมูล เพื่อดึงข้อมูลออกรายงาน

@@ -76,7 +76,6 @@ namespace Elvotor.Garmenix.Report
         #endregion
 
         private string reportName = "Inventory_StockCardReport";
-        private volatile bool queryOk = false;
         /// <summary>
         /// Read once when the form is built. When false, the query returns null instead of
         /// MP.StandardCost, so cost never reaches the report data.
@@ -113,7 +112,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
-            this.queryOk = false;
 
             // The query runs on a worker thread that copies the UI culture, so resource strings
             // resolve in the same language. DoEvents keeps the form painting until the thread

@@ -86,7 +86,6 @@ namespace Elvotor.Garmenix.Report
         #endregion
 
         private string reportName = "Purchase_DailyReport";
-        private volatile bool queryOk = false;
 
         public frmRepPurchase_DailyReport()
         {
@@ -119,7 +118,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
-            this.queryOk = false;
 
             // Same background pattern as the other report screens. The worker copies the UI
             // culture, and DoEvents keeps the form responsive while the thread runs.

@@ -20,7 +20,6 @@ namespace Elvotor.Garmenix.Report
         /// template file name built in the constructor.
         /// </summary>
         string reportName = "Purchase_QuarterlyReport";
-        volatile bool queryOk = false;
 
         public void GetAppearanceLanguage() // เปลี่ยนภาษา
         {
@@ -80,7 +79,6 @@ namespace Elvotor.Garmenix.Report
         void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
-            queryOk = false;
 
             Thread queryDataThread = new Thread(QueryData);
             // Copies the form's UI culture so anything in QueryData that reads CurrentUICulture

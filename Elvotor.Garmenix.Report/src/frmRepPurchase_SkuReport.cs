@@ -17,7 +17,6 @@ namespace Elvotor.Garmenix.Report
     public partial class frmRepPurchase_SkuReport : frmReportUI_Fx
     {
         string reportName = "Purchase_SkuReport";
-        volatile bool queryOk = false;
 
         public void GetAppearanceLanguage() // เปลี่ยนภาษา
         {
@@ -90,7 +89,6 @@ namespace Elvotor.Garmenix.Report
         void ExecuteReport(object sender, ItemClickEventArgs e)
         {
             StartReport();
-            queryOk = false;
 
             Thread queryDataThread = new Thread(QueryData);
             queryDataThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;

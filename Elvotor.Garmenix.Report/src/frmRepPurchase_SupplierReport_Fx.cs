@@ -33,7 +33,6 @@ namespace Elvotor.Garmenix.Report {
         }
 
         private string reportName = "Purchase_SupplierReport";
-        private volatile bool queryOk = false;
         public void GetAppearanceLanguage() {                        
             this.Text = PxResource.GetStringReport(reportName);
         }
@@ -99,7 +98,6 @@ namespace Elvotor.Garmenix.Report {
 
         private void ExecuteReport(object sender, ItemClickEventArgs e) {
             this.StartReport();
-            this.queryOk = false;
             Thread t = new Thread(new ThreadStart(QueryData));
             // The worker looks up localized strings for the report parameters, so it gets the same
             // UI culture as the form.

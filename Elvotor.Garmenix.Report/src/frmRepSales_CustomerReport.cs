@@ -23,7 +23,6 @@ namespace Elvotor.Garmenix.Report
     public class frmRepSales_CustomerReport : frmReportUI_Fx
     {
         private string reportName = "Sales_CustomerReport";
-        private volatile bool queryOk = false;
         private BarEditItem editDate;
         private BarEditItem editBranch;
         private BarEditItem editCustomer;
@@ -122,7 +121,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
-            this.queryOk = false;
 
             Thread worker = new Thread(QueryData);
             

@@ -79,7 +79,6 @@ namespace Elvotor.Garmenix.Report
         #region Main Program
 
         string reportName = "Sales_DailyReport";
-        volatile bool queryOk = false;
 
         public frmRepSales_DailyReport()
         {
@@ -110,7 +109,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
-            this.queryOk = false;
             System.Threading.Thread thd = new System.Threading.Thread(this.QueryData);
             thd.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentUICulture;
             thd.Start();

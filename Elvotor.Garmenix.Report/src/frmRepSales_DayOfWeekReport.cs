@@ -22,7 +22,6 @@ namespace Elvotor.Garmenix.Report
         /// the .frx report form.
         /// </summary>
         private string reportName = "Sales_DayOfWeekReport";
-        private volatile bool queryOk = false;
 
         public frmRepSales_DayOfWeekReport()
         {
@@ -80,7 +79,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
-            queryOk = false;
             // The query and report setup run off the UI thread. The UI culture is copied so
             // resource strings looked up there come out in the same language as the form.
             Thread th = new Thread(new ThreadStart(QueryData)); 

@@ -24,7 +24,6 @@ namespace Elvotor.Garmenix.Report
         /// a _By suffix per report type.
         /// </summary>
         private string reportName = "Sales_EmployeeReport";        
-        private volatile bool queryOk = false;
 
         public frmRepSales_EmployeeReport()
         {
@@ -114,7 +113,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
-            queryOk = false;
             // The UI culture is copied so resource lookups on the worker use the form's language.
             Thread th = new Thread(new ThreadStart(QueryData));
             th.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;

@@ -16,7 +16,6 @@ namespace Elvotor.Garmenix.Report
     {
         //Members
         string reportName = "Sales_HourlyReport";
-        volatile bool queryOk = false;
 
         //-------------------------------
         public void GetAppearanceLanguage()
@@ -91,7 +90,6 @@ namespace Elvotor.Garmenix.Report
         //--------------------------------------------------
         {
             StartReport();
-            queryOk = false;
 
             // The query runs on a worker thread that takes this thread's UI culture, so resource
             // text matches the user's language. The loop keeps the form pumping messages until

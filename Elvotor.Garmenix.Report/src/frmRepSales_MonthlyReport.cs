@@ -14,7 +14,6 @@ namespace Elvotor.Garmenix.Report
     {
         //Members
         string reportName = "Sales_MonthlyReport";
-        volatile bool queryOk = false;
 
         //-------------------------------
         public void GetAppearanceLanguage()
@@ -78,7 +77,6 @@ namespace Elvotor.Garmenix.Report
         //--------------------------------------------------
         {
             StartReport();
-            queryOk = false;
 
             // The worker thread copies the UI culture so localized text built during the query
             // matches the form. DoEvents keeps the window responsive until the thread has

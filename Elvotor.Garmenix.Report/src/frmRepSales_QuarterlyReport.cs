@@ -16,7 +16,6 @@ namespace Elvotor.Garmenix.Report
     {
         //Members
         string reportName = "Sales_QuarterlyReport";
-        volatile bool queryOk = false;
 
         //-------------------------------
         public void GetAppearanceLanguage()
@@ -78,7 +77,6 @@ namespace Elvotor.Garmenix.Report
         //--------------------------------------------------
         {
             StartReport();
-            queryOk = false;
 
             // The worker thread inherits the UI culture so resource strings match. The loop pumps
             // messages until the thread has ended.

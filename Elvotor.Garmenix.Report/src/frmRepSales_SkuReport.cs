@@ -70,7 +70,6 @@ namespace Elvotor.Garmenix.Report
         }
 
         private string reportName = "Sales_SkuReport";
-        private volatile bool queryOk = false;
 
         public frmRepSales_SkuReport()
         {
@@ -106,7 +105,6 @@ namespace Elvotor.Garmenix.Report
         {
             //----- เริ่มต้น report -----
             StartReport();
-            queryOk = false;
 
             //----- Call procudure , show wait message -----
             System.Threading.Thread t = new System.Threading.Thread(this.QueryData);

@@ -85,7 +85,6 @@ namespace Elvotor.Garmenix.Report
             FR_ReportFormFileName = FR_ReportFormFolder + "\\" + reportName + "_By" + reportType + ".frx";
         }
         private string reportName = "Sales_SupplierReport";
-        private volatile bool queryOk = false;
 
         public frmRepSales_SupplierReport()
         {
@@ -121,7 +120,6 @@ namespace Elvotor.Garmenix.Report
         {
             //----- เริ่มต้น report -----
             StartReport();
-            queryOk = false;
 
             //----- Call procudure , show wait message -----
             System.Threading.Thread t = new System.Threading.Thread(this.QueryData);

@@ -24,7 +24,6 @@ namespace Elvotor.Garmenix.Report
     public partial class frmRepSales_TopSellingReport : frmReportUI_Fx
     {
         string reportName = "Sales_TopSellingReport";
-        volatile bool queryOk = false;
 
         public void GetAppearanceLanguage()
         {
@@ -129,7 +128,6 @@ namespace Elvotor.Garmenix.Report
            
             // Load Report Data
             StartReport();
-            queryOk = false;
             System.Threading.Thread t = new System.Threading.Thread(
                 new System.Threading.ThreadStart(QueryData));
             

@@ -76,7 +76,6 @@ namespace Elvotor.Garmenix.Report
             this.FR_ReportFormFileName = this.FR_ReportFormFolder + @"\" + reportName + "_By" + ReportType + ".frx";
         }
         private string reportName = "Sales_WarehouseReport";
-        private volatile bool queryOk = false;
         public frmRepSales_WarehouseReport()
         {
             InitializeComponent();
@@ -106,7 +105,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StartReport();
-            this.queryOk = false;
             Thread runThread = new Thread(QueryData);
             runThread.CurrentUICulture = Thread.CurrentThread.CurrentUICulture;
             runThread.Start();

@@ -23,7 +23,6 @@ namespace Elvotor.Garmenix.Report
     public partial class frmRepVat_InputVatReport : frmReportUI_Fx
     {
         string reportName = "Vat_InputVatReport";
-        volatile bool queryOk = false;
 
         public void GetAppearanceLanguage()
         {
@@ -91,7 +90,6 @@ namespace Elvotor.Garmenix.Report
         {
             // Load Report Data
             StartReport();
-            queryOk = false;
             System.Threading.Thread t = new System.Threading.Thread(
                 new System.Threading.ThreadStart(QueryData));
             

@@ -25,7 +25,6 @@ namespace Elvotor.Garmenix.Report
         private BarEditItem editDate;
         private BarEditItem editBranch;
         private BarEditItem editReportType;
-        private volatile bool queryOk = false;
         private System.ComponentModel.IContainer components;
 
         public void GetAppearanceLanguage() {
@@ -81,7 +80,6 @@ namespace Elvotor.Garmenix.Report
         private void ExecuteReport(object sender, ItemClickEventArgs e) 
         {
             StartReport();
-            queryOk                         = false;
 
             Thread threadReport             = new Thread(QueryData);
             // The worker inherits the UI culture, so resource text built during the query uses the

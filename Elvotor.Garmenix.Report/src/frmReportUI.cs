@@ -43,6 +43,11 @@ namespace Elvotor.Garmenix.Report
         public BarButtonItem ButtonApplyFilter;    
         private System.Timers.Timer statusTimer;
         private DateTime startTime;
+        /// <summary>
+        /// Cleared by StartReport; a screen's worker sets it once its query has read rows, and the
+        /// screen shows or prints nothing after StopReport while it is false.
+        /// </summary>
+        protected volatile bool queryOk;
 
         DevExpress.Utils.ImageCollection image16 = new PxCollection().ImageCollection16;
 
@@ -1130,6 +1135,8 @@ namespace Elvotor.Garmenix.Report
             // Commits a value the user is still typing in a toolbar editor, so filters read after
             // this call see it.
             if (barManager.ActiveEditItemLink != null) barManager.ActiveEditItemLink.PostEditor();
+
+            queryOk = false;
 
             // start report execute time loop
             startTime = DateTime.Now;
