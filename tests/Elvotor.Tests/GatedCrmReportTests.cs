@@ -372,6 +372,8 @@ namespace Elvotor.Tests
             using (Elvotor.Garmenix.Report.frmReportUI form = (Elvotor.Garmenix.Report.frmReportUI)Activator.CreateInstance(screen))
             {
                 form.Show();
+                // Hidden after its Load, so that this thread paints nothing while the worker's alert paints.
+                form.Hide();
                 ReportTests.SetDates(form, new DateTime(1990, 1, 1), new DateTime(1990, 1, 31));
                 int labels = Application.OpenForms.OfType<Elvotor.Garmenix.Report.frmCustomer_PrintLabel>().Count();
                 Run(((BarItem)BackofficeTests.Field(form, "buttonPrintLabel")).PerformClick, On("MessageBoxForm", f => f.DialogResult = DialogResult.OK));

@@ -183,6 +183,9 @@ namespace Elvotor.Tests
                 using (frmReportUI form = (frmReportUI)Activator.CreateInstance(screen))
                 {
                     form.Show();
+                    // Hidden after its Load, so that this thread paints nothing while the worker's alert paints: libgdiplus
+                    // under Mono is not safe on two threads at once.
+                    form.Hide();
                     SetDates(form, new DateTime(1990, 1, 1), new DateTime(1990, 1, 31));
                     GatedCrmReportTests.Run(() => screen.GetMethod("ExecuteReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null }),
                         GatedCrmReportTests.On("MessageBoxForm", f => f.DialogResult = System.Windows.Forms.DialogResult.OK));
