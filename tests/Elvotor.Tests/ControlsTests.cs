@@ -107,6 +107,20 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void GetDataRowsSkipsTheNewItemRowWithoutLeavingNulls()
+        {
+            DataTable table = Items();
+            PxGridView view = ShowGrid(table);
+            int[] handles = { 0, DevExpress.XtraGrid.GridControl.NewItemRowHandle, 2 };
+            Assert.Equal(new[] { table.Rows[0], table.Rows[2] }, view.GetDataRows(handles));
+
+            PxBandedGridView banded = new PxBandedGridView();
+            banded.GridControl = view.GridControl;
+            view.GridControl.MainView = banded;
+            Assert.Equal(new[] { table.Rows[0], table.Rows[2] }, banded.GetDataRows(handles));
+        }
+
+        [Fact]
         public void GridLookUpShowsTheRowTextRaisesAddNewAndDeleteClears()
         {
             PxGridLookUpEdit lookUp = new PxGridLookUpEdit();

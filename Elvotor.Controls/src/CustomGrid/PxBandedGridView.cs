@@ -68,16 +68,14 @@ namespace CustomGrid
         /// <returns><see cref="DataRow"/>の配列</returns>
         public DataRow[] GetDataRows(int[] rowHandles)
         {
-            // Array length matches the input, so when some handles are not data rows the tail
-            // holds nulls; cnt counts the filled slots.
-            int cnt = 0;
-            DataRow[] dataRows = new DataRow[rowHandles.Length];
+            // Group rows and the new-item row are skipped, so the array holds only data rows.
+            List<DataRow> dataRows = new List<DataRow>();
             foreach (int row in rowHandles)
             {
                 if (this.IsDataRow(row))
-                    dataRows[cnt++] = this.GetDataRow(row);
+                    dataRows.Add(this.GetDataRow(row));
             }
-            return dataRows;
+            return dataRows.ToArray();
         }
 
         /// <summary>

@@ -67,15 +67,14 @@ namespace CustomGrid
         /// <returns><see cref="DataRow"/>の配列</returns>
         public DataRow[] GetDataRows(int[] rowHandles)
         {
-            int cnt = 0;
-            // Sized to the input, so skipped handles leave nulls at the end of the array.
-            DataRow[] dataRows = new DataRow[rowHandles.Length];
+            // Group rows and the new-item row are skipped, so the array holds only data rows.
+            List<DataRow> dataRows = new List<DataRow>();
             foreach (int row in rowHandles)
             {
                 if (this.IsDataRow(row))
-                    dataRows[cnt++] = this.GetDataRow(row);
+                    dataRows.Add(this.GetDataRow(row));
             }
-            return dataRows;
+            return dataRows.ToArray();
         }
 
         /// <summary>
