@@ -356,9 +356,10 @@ namespace Elvotor.Base.Master
                             row["Phone"] = form.Phone;
                             row["Fax"] = form.Fax;
                             dataTable.Rows.Add(row);
-                            // The post result isn't checked. The reload below shows what the
+                            // An error from the post is shown. The reload below shows what the
                             // database actually holds.
-                            PxBaseMas.data.PostDataRow(row);
+                            PxErrorMsg err = PxBaseMas.data.PostDataRow(row);
+                            if (err != null) err.ShowError();
                         }
                         // Reloading drops any default-customer placeholder row, because this path
                         // doesn't add it again.

@@ -534,8 +534,8 @@ namespace Elvotor.Base.Master
                             if (form.DialogResult == DialogResult.OK)
                             {
                                 // The id, supplier and all address fields are set only when the
-                                // form is confirmed, just before the row is added and posted; any
-                                // error returned by the post is not checked.
+                                // form is confirmed, just before the row is added and posted; an
+                                // error returned by the post is shown.
                                 nRow["Id"] = PxBaseMas.Supplier.Branchs.GetNewId(PxUser.CurrentUser.BH_Id);
                                 nRow["SP_Id"] = this.sp_id;
                                 nRow["BranchNo"] = form.BranchNo;
@@ -547,7 +547,8 @@ namespace Elvotor.Base.Master
                                 nRow["Phone"] = form.Phone;
                                 nRow["Fax"] = form.Fax;
                                 dt.Rows.Add(nRow);
-                                PxBaseMas.data.PostDataRow(nRow);
+                                PxErrorMsg err = PxBaseMas.data.PostDataRow(nRow);
+                                if (err != null) err.ShowError();
                             }
                             // The list is reloaded even when the form is cancelled, which also
                             // drops any placeholder row that was added for a default supplier.
