@@ -49,6 +49,8 @@ namespace Elvotor.Base.Master
                 edit.Location = new Point(128, top);
                 edit.Width = 240;
                 edit.Name = "te_" + field;
+                // A box takes no more characters than its column holds (-1, no limit, gives 0).
+                if (table.Columns.Contains(field)) edit.Properties.MaxLength = Math.Max(0, table.Columns[field].MaxLength);
                 this.Controls.Add(label);
                 this.Controls.Add(edit);
                 editors.Add(field, edit);

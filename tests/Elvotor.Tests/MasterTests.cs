@@ -75,6 +75,35 @@ namespace Elvotor.Tests
             Assert.True(PxBaseMas.POSFunctionLock.HasRight(6, PxBaseMas.POSFunctionLock.Functions.ItemVoid));
         }
 
+        /// <summary>
+        /// Add New Branch of a supplier's branch look-up: a branch number typed longer than its column
+        /// (varchar(10)) stops at ten characters, and the branch is saved.
+        /// </summary>
+        [Fact]
+        public void A_branch_number_typed_too_long_in_add_new_branch_stops_at_its_column_length()
+        {
+            GatedCrmReportTests.OpenBackofficeDatabase(this.server);
+            Elvotor.Controls.PxGridLookUpEdit edit = new Elvotor.Controls.PxGridLookUpEdit();
+            new PxBaseMas.Supplier.Branchs.SetRepositoryItemPxGridLookUpEdit(edit.Properties, 5, false);
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            GatedCrmReportTests.Run(
+                () => typeof(Elvotor.Controls.RepositoryItemPxGridLookUpEdit).GetMethod("OnAddNewItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edit.Properties, new object[] { EventArgs.Empty }),
+                GatedCrmReportTests.On("frmSetAddress", f =>
+                {
+                    foreach (var typed in new[] { Tuple.Create("te_TBHName", "North"), Tuple.Create("te_BranchNo", "00001234567890") })
+                    {
+                        // The user's keys: one character message each to the editor's box.
+                        Control box = f.Controls.Find(typed.Item1, false)[0].Controls.OfType<TextBoxBase>().First();
+                        foreach (char c in typed.Item2)
+                            wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+                    }
+                    f.AcceptButton.PerformClick();
+                }));
+
+            Assert.Equal("0000123456", PxBaseMas.Db.GetScalar("SELECT BranchNo FROM MAS_SP_BH WHERE SP_Id = 5"));
+        }
+
         [Fact]
         public void Branch_picker_tree_holds_a_group_whose_id_equals_a_branch_id()
         {
