@@ -127,6 +127,10 @@ namespace Elvotor.Base.POS
 
             lc_EditPhoneNo.Visible = true;
             lc_BirthDayInThisMonth.Visible = false;
+            // Set again below only for a customer with a card, so a card-less customer shows no
+            // point total and no expired card from the customer loaded before.
+            lc_PointTotal.Text = "";
+            MemberCardIsExpired = false;
 
             if (SelectedRow["BirthDate"] != DBNull.Value)
             {

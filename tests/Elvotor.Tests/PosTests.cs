@@ -411,6 +411,36 @@ namespace Elvotor.Tests
         }
 
         [Fact]
+        public void Customer_dialog_keeps_no_point_total_or_expired_card_for_a_card_less_customer_found_next()
+        {
+            NewData();
+            System.Collections.Hashtable values = new System.Collections.Hashtable();
+            values["BH_Id"] = 100; values["CTName"] = "Somchai"; values["Phone"] = ""; values["Mobile"] = ""; values["CardNo"] = "M0001"; values["CD_Id"] = 1;
+            int ct_id = Convert.ToInt32(PxBaseMas.CreateNewItem("MAS_CT", values)["Id"]);
+            Assert.Null(PxBaseMas.Db.ExecQuery("INSERT MAS_CT_PN(CT_Id,BH_Id,ADate,DocType,Point) VALUES(" + ct_id + ",100,GETDATE(),'S',125); UPDATE MAS_CT_CD SET DateExpire = DATEADD(day,-1,GETDATE()) WHERE CT_Id = " + ct_id));
+            PxBaseMas.Customer.TypeOfFormGetItems = typeof(Elvotor.Garmenix.Master.frmGetCT);
+            var ok = GatedCrmReportTests.On("MessageBoxForm", f => f.DialogResult = System.Windows.Forms.DialogResult.OK);
+
+            frmTranCT form = null;
+            GatedCrmReportTests.Run(() => form = new frmTranCT(ct_id.ToString()), ok);
+            using (form)
+            {
+                DevExpress.XtraEditors.LabelControl points = EditorsTests.Field<DevExpress.XtraEditors.LabelControl>(form, "lc_PointTotal");
+                Assert.Equal("125", points.Text.Trim());
+                Assert.True(form.MemberCardIsExpired);
+
+                // The cash customer, who has no card, is found next by name.
+                DevExpress.XtraEditors.ButtonEdit name = EditorsTests.Field<DevExpress.XtraEditors.ButtonEdit>(form, "be_FullName");
+                name.Text = "General Cash Selling";
+                System.Reflection.MethodInfo keyDown = typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                GatedCrmReportTests.Run(() => keyDown.Invoke(name, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) }), ok);
+                Assert.Equal(1, Convert.ToInt32(form.SelectedRow["Id"]));
+                Assert.Equal("", points.Text);
+                Assert.False(form.MemberCardIsExpired);
+            }
+        }
+
+        [Fact]
         public void Void_reason_dialog_confirms_no_empty_reason_and_takes_a_typed_one()
         {
             NewData();
