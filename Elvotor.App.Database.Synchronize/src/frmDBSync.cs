@@ -868,6 +868,7 @@ namespace Elvotor.App.Database.Synchronize
             // A failed final report is passed to SetError for the TestConnect row.
             if (err.errorText != null)
             {
+                errMsg = err;
                 SetError(Process.TestConnect);
             }
             // Resumes the schedule that timer_Elapsed stopped.

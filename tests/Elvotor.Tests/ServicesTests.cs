@@ -292,5 +292,30 @@ namespace Elvotor.Tests
                 frmDbConnection.CentralDB_FilePath = savedCentral;
             }
         }
+
+        /// <summary>
+        /// The end of a pass reports the branch status to a central database that has no site table: the Test Connect
+        /// row shows that failure instead of Complete.
+        /// </summary>
+        [Fact]
+        public void DbSynchronizeFinalStatusThatFailsShowsOnTheTestConnectRow()
+        {
+            SqlConnectionStringBuilder central = new SqlConnectionStringBuilder(this.server.NewDatabase());
+            Assert.Null(new Elvotor.Data.PxDb(central.ConnectionString).ExecQuery("DROP TABLE SYS_SITE"));
+            Elvotor.App.Database.Synchronize.PxDBSynchronize.CentralDB_ServerName = central.DataSource;
+            Elvotor.App.Database.Synchronize.PxDBSynchronize.CentralDB_DatabaseName = central.InitialCatalog;
+            string local = this.server.NewDatabase();
+            SqlServerFixture.SaveConnectionProfile(local);
+            using (Elvotor.App.Database.Synchronize.frmDBSync form = new Elvotor.App.Database.Synchronize.frmDBSync())
+            {
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                form.GetType().GetField("db", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new Elvotor.Data.PxDb(local));
+                form.GetType().GetMethod("CreateProcessList", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                form.GetType().GetMethod("StopProcess", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                DataRow testConnect = ((DataTable)BackofficeTests.Field(form, "dtProcess")).Rows[0];
+                Assert.Equal(3, Convert.ToInt32(testConnect["ProcessStatus"]));
+                Assert.Contains("SYS_SITE", Convert.ToString(testConnect["ErrorText"]));
+            }
+        }
     }
 }
